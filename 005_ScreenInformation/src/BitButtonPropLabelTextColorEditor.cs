@@ -1,0 +1,75 @@
+using System;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.Drawing;
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
+namespace ScreenInformation {
+    /// <summary>
+    /// Property-grid editor for the label text colour. It stores a palette index and previews a
+    /// shared static colour.
+    /// </summary>
+    public class BitButtonPropLabelTextColorEditor : UITypeEditor {
+        //  Store the value of the Property in a static variable.
+        static Color objCurrColor = Color.White;
+
+        /// <summary>
+        /// Palette size. Valid indexes are from 0 to this minus 1.
+        /// </summary>
+        private int _colorDlgColorSupportedValue = ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0);
+
+        public static Color ColorEditorColor {
+            get { return objCurrColor; }
+            set { objCurrColor = value; }
+        }
+
+        // Draw a visual representation(in the VE) of the object's PropertyValue
+        public override bool GetPaintValueSupported(System.ComponentModel.ITypeDescriptorContext context) {
+            return true;
+        }
+
+        public override void PaintValue(PaintValueEventArgs e) {
+            Rectangle R = e.Bounds;
+            var bmColorBitMap = new Bitmap(R.Width, R.Height);
+
+            int i;
+            // The fill starts at Bounds.X and Y but stops at Width and Height. Any pixels it does
+            // not reach stay transparent.
+            for (i = e.Bounds.X; i < e.Bounds.Width; i++) {
+                int j;
+                for (j = e.Bounds.Y; j < e.Bounds.Height; j++) {
+                    bmColorBitMap.SetPixel(i, j, objCurrColor);
+                }
+            }
+
+            bmColorBitMap.MakeTransparent();
+            e.Graphics.DrawImage(bmColorBitMap, R);
+        }
+
+        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context) {
+            return UITypeEditorEditStyle.Modal;
+        }
+
+        // Step 2: Display custom modal UI
+
+        // edit value will call when edit style selected
+        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value) {
+            var objWindowsFormsEditorService = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+
+            if (objWindowsFormsEditorService != null) {
+                // The picker also receives the screen background colour, for contrast with the
+                // current choice.
+                var objColorDlg = new ColorDialog(_colorDlgColorSupportedValue, ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
+                objColorDlg.WindowFormEdService = objWindowsFormsEditorService;
+                objWindowsFormsEditorService.ShowDialog(objColorDlg);
+
+                // The property holds the index string, and that is what gets persisted.
+                value = objColorDlg.SelectedColorIndex.ToString();
+                // Palette columns 0, 1 and 2 hold R, G and B. An out-of-range index throws.
+                objCurrColor = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[Int32.Parse(objColorDlg.SelectedColorIndex.ToString()), 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[Int32.Parse(objColorDlg.SelectedColorIndex.ToString()), 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[Int32.Parse(objColorDlg.SelectedColorIndex.ToString()), 2]);
+            }
+
+            return value;
+        }
+    }
+}
