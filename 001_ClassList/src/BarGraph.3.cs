@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using ClassList.CommonConstants;
+using static ClassList.CommonConstants;
 namespace ClassList
 {
     public partial class BarGraph : Rectangular

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
 using System.Collections.Generic;
-using Proj_WizardDatabase;
 using System.Runtime.InteropServices;
 using System.Management;
 using System.Collections;

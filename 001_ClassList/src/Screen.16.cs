@@ -1,10 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Ev3;
-using Ev3.Constants;
-using actUtilz;
-using BitmapMicroMaker;
-using NewColors;
 using System.Drawing;
 
 namespace ClassList

@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Data.Odbc;
 using System.Security.Permissions;
-using Utilities;
-using DrawingObjects;
 using ExpansionConfiguration;
 
 namespace ClassList
@@ -125,7 +123,7 @@ namespace ClassList
                 // next line reads this same object back as the last entry, so nothing may be added
                 // between these two lines.
                 _screenShapes.Add(objDate);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.DATE;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DATE;
                 //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
@@ -177,7 +175,7 @@ namespace ClassList
 
                 Time objTime = new Time();
                 _screenShapes.Add(objTime);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.TIME;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.TIME;
                 //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
@@ -223,12 +221,12 @@ namespace ClassList
                 // the +/- values, fill the label and on-text arrays, then draw.
                 BitWizard oBitWizard1 = new BitWizard();
                 _screenShapes.Add(oBitWizard1);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 // Defaults are applied before anything else on the button, so every assignment
                 // that follows is made on top of them.
                 oBitWizard1.SetDefaultProperties();
                 oBitWizard1.ShapeName = "Bit Button";
-                oBitWizard1._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard1._shapeID = DrawingObjects.BITBUTTON;
                 //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
@@ -335,10 +333,10 @@ namespace ClassList
                 // Day-of-week "-" button, directly below the "+".
                 BitWizard oBitWizard2 = new BitWizard();
                 _screenShapes.Add(oBitWizard2);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard2.SetDefaultProperties();
                 oBitWizard2.ShapeName = "Bit Button";
-                oBitWizard2._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard2._shapeID = DrawingObjects.BITBUTTON;
                 //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
@@ -419,10 +417,10 @@ namespace ClassList
                 // Date "+" button.
                 BitWizard oBitWizard3 = new BitWizard();
                 _screenShapes.Add(oBitWizard3);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard3.SetDefaultProperties();
                 oBitWizard3.ShapeName = "Bit Button";
-                oBitWizard3._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard3._shapeID = DrawingObjects.BITBUTTON;
                 //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
@@ -508,10 +506,10 @@ namespace ClassList
                 BitWizard oBitWizard4 = new BitWizard();
                 // Date "-" button.
                 _screenShapes.Add(oBitWizard4);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard4.SetDefaultProperties();
                 oBitWizard4.ShapeName = "Bit Button";
-                oBitWizard4._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard4._shapeID = DrawingObjects.BITBUTTON;
 
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
@@ -591,10 +589,10 @@ namespace ClassList
                 // Month "+" button.
                 BitWizard oBitWizard5 = new BitWizard();
                 _screenShapes.Add(oBitWizard5);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard5.SetDefaultProperties();
                 oBitWizard5.ShapeName = "Bit Button";
-                oBitWizard5._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard5._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard5.SetBottomRight(181, 87);//PWX-28261
@@ -675,10 +673,10 @@ namespace ClassList
                 BitWizard oBitWizard6 = new BitWizard();
                 // Month "-" button.
                 _screenShapes.Add(oBitWizard6);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard6.SetDefaultProperties();
                 oBitWizard6.ShapeName = "Bit Button";
-                oBitWizard6._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard6._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard6.SetBottomRight(181, 128);//PWX-28261
@@ -759,10 +757,10 @@ namespace ClassList
                 BitWizard oBitWizard7 = new BitWizard();
                 // Year "+" button.
                 _screenShapes.Add(oBitWizard7);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard7.SetDefaultProperties();
                 oBitWizard7.ShapeName = "Bit Button";
-                oBitWizard7._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard7._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard7.SetBottomRight(233, 87);//PWX-28261
@@ -845,10 +843,10 @@ namespace ClassList
                 BitWizard oBitWizard8 = new BitWizard();
                 // Year "-" button.
                 _screenShapes.Add(oBitWizard8);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard8.SetDefaultProperties();
                 oBitWizard8.ShapeName = "Bit Button";
-                oBitWizard8._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard8._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard8.SetBottomRight(233, 128);//PWX-28261
@@ -929,7 +927,7 @@ namespace ClassList
                 // off.
                 Line oLine = new Line();
                 _screenShapes.Add(oLine);
-                oLine._shapeID = DrawingObjects.DrawingObjects.LINE;
+                oLine._shapeID = DrawingObjects.LINE;
                 oLine.ColorAnimation = false;
                 oLine.FlashAnimation = false;
                 oLine.ShowHideAnimation = false;
@@ -972,10 +970,10 @@ namespace ClassList
                 BitWizard oBitWizard10 = new BitWizard();
                 // Hour "+" button, first of the time row below the divider.
                 _screenShapes.Add(oBitWizard10);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard10.SetDefaultProperties();
                 oBitWizard10.ShapeName = "Bit Button";
-                oBitWizard10._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard10._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     // 39 by 33 for the two Pid_4070 ids, with its top at 185, 45 below the divider
@@ -1060,10 +1058,10 @@ namespace ClassList
                 BitWizard oBitWizard11 = new BitWizard();
                 // Hour "-" button.
                 _screenShapes.Add(oBitWizard11);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard11.SetDefaultProperties();
                 oBitWizard11.ShapeName = "Bit Button";
-                oBitWizard11._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard11._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard11.SetBottomRight(75, 264);//PWX-28261
@@ -1145,10 +1143,10 @@ namespace ClassList
                 BitWizard oBitWizard12 = new BitWizard();
                 // Minute "+" button.
                 _screenShapes.Add(oBitWizard12);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard12.SetDefaultProperties();
                 oBitWizard12.ShapeName = "Bit Button";
-                oBitWizard12._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard12._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard12.SetBottomRight(138, 217);//PWX-28261
@@ -1229,10 +1227,10 @@ namespace ClassList
                 BitWizard oBitWizard13 = new BitWizard();
                 // Minute "-" button.
                 _screenShapes.Add(oBitWizard13);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard13.SetDefaultProperties();
                 oBitWizard13.ShapeName = "Bit Button";
-                oBitWizard13._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard13._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard13.SetBottomRight(139, 263);//PWX-28261
@@ -1316,10 +1314,10 @@ namespace ClassList
                 BitWizard oBitWizard14 = new BitWizard();
                 // Second "+" button.
                 _screenShapes.Add(oBitWizard14);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard14.SetDefaultProperties();
                 oBitWizard14.ShapeName = "Bit Button";
-                oBitWizard14._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard14._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard14.SetBottomRight(204, 217);//PWX-28261
@@ -1401,10 +1399,10 @@ namespace ClassList
                 BitWizard oBitWizard15 = new BitWizard();
                 // Second "-" button.
                 _screenShapes.Add(oBitWizard15);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard15.SetDefaultProperties();
                 oBitWizard15.ShapeName = "Bit Button";
-                oBitWizard15._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard15._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     oBitWizard15.SetBottomRight(204, 263);//PWX-28261
@@ -1486,11 +1484,11 @@ namespace ClassList
                 // and uses ButtonStyle 2 with a raised border and black text instead of the
                 // style-0, black-filled look of the +/- buttons.
                 _screenShapes.Add(oBitWizard17);
-                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard17.SetDefaultProperties();
                 oBitWizard17.LanguageIndex = 0;
                 oBitWizard17.OnTextBorderStyle = RectBorderStyle.Raised;
-                oBitWizard17._shapeID = DrawingObjects.DrawingObjects.BITBUTTON;
+                oBitWizard17._shapeID = DrawingObjects.BITBUTTON;
                 oBitWizard17.ButtonStyle = 2;
                 oBitWizard17.SetTextColor(Color.Black);
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)

@@ -1,4 +1,3 @@
-using AccessLibrary;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

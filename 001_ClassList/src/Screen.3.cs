@@ -4,16 +4,13 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.VisualBasic;
-using Expansion;
 using ExpansionConfiguration;
 using System.Collections.Generic;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Drawing.Printing;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Management;
-using VCDLL;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace ClassList

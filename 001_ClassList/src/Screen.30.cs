@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Xml.Serialization;
-using TestVCDLL;
 using System.Management;
 using ExpansionConfiguration;
  

@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Common.CoreConstants;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Drawing;
 using System.Data;
-using Common;
-using ClassList.DownloadUtilityDll;
 using ClassList;
 
 namespace ClassList
@@ -269,7 +266,7 @@ namespace ClassList
                             catch ( Exception ex )
                             {
                                 string msg = "Error occured for task of object " + ( ( Shape )( ( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ] ) )._shapeID.ToString() + " at Screen: " + ScreenName + "(" + ScreenNumber.ToString() + ")";
-                                ExceptionLogger.log(ex, msg, XML.CoreConstStrings.ExWrScrnObjGrpTskHdr, FileName + @"\");
+                                ExceptionLogger.log(ex, msg, CoreConstStrings.ExWrScrnObjGrpTskHdr, FileName + @"\");
                             }
                         }
                     }                    
@@ -288,7 +285,7 @@ namespace ClassList
                         catch ( Exception ex )
                         {
                             string msg = "Error occured for task of object " + ( ( Shape )this._screenShapes[ i ] )._shapeID.ToString() + " at Screen: " + ScreenName + "(" + ScreenNumber.ToString() + ")";
-                            ExceptionLogger.log(ex, msg, XML.CoreConstStrings.ExWrScrnObjTskHdr, FileName + @"\");
+                            ExceptionLogger.log(ex, msg, CoreConstStrings.ExWrScrnObjTskHdr, FileName + @"\");
                         }
                     }
                 }

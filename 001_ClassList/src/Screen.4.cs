@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Runtime.InteropServices;
-using DrawingTool;
-using TestVCDLL;
 using System.Windows.Forms;
 
 namespace ClassList
@@ -61,23 +59,23 @@ namespace ClassList
             for (i = 0; i < this._screenShapes.Count; i++)
             {
                 //Ver 992 to set the flag for 5x7,10x14,7x14 objects
-                if (((DrawingTool.Shape)_screenShapes[i])._shapeID == DrawingObjects.ALARM)
+                if (((Shape)_screenShapes[i])._shapeID == DrawingObjects.ALARM)
                 {
                     // The flags are shared and are only ever set to true here. Once all three are
                     // true, the thickness test is skipped. Thickness 0, 1 and 3 each set one flag;
                     // any other value sets none.
                     if (!CommonConstants.blFiveBySeven || !CommonConstants.blTenByFourteen || !CommonConstants.blSevenByFourteen)
                     {
-                        if (((DrawingTool.Shape)_screenShapes[i]).ev3ScreenObject._Thickness == 0)
+                        if (((Shape)_screenShapes[i]).ev3ScreenObject._Thickness == 0)
                             CommonConstants.blFiveBySeven = true;
-                        else if (((DrawingTool.Shape)_screenShapes[i]).ev3ScreenObject._Thickness == 1)
+                        else if (((Shape)_screenShapes[i]).ev3ScreenObject._Thickness == 1)
                             CommonConstants.blTenByFourteen = true;
-                        else if (((DrawingTool.Shape)_screenShapes[i]).ev3ScreenObject._Thickness == 3)
+                        else if (((Shape)_screenShapes[i]).ev3ScreenObject._Thickness == 3)
                             CommonConstants.blSevenByFourteen = true;
                     }
                 }
 
-                if (((DrawingTool.Shape)_screenShapes[i])._shapeID == DrawingObjects.GROUP)
+                if (((Shape)_screenShapes[i])._shapeID == DrawingObjects.GROUP)
                 {
                     // Polygon and polyline groups are the temporary groups built at the end of
                     // this loop. They are broken apart rather than written as a group. If a
@@ -106,15 +104,15 @@ namespace ClassList
                                 ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).SetWriteKeyPadCoordinate();
 
                             if (CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
-                                ((DrawingTool.Shape)((DrawingTool.Group)_screenShapes[i]).ShapesInGroup[iNo]).AdjustObjectCoordinatesForPictureObject_Write();
+                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).AdjustObjectCoordinatesForPictureObject_Write();
                             else
                             {
-                                if (((DrawingTool.Shape)((DrawingTool.Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.WORDBUTTON ||
-                                    ((DrawingTool.Shape)((DrawingTool.Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.WORDLAMP)
+                                if (((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.WORDBUTTON ||
+                                    ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.WORDLAMP)
                                 {
                                     //ver 12.2.1.6 Tscreen wordlamp and wordbutton 13 bytes wide  leftside will have one pixel wider on left side zoom view
                                     //this added to restrict bordersize 1px completive with touchscreen firmware
-                                    ((DrawingTool.Shape)((DrawingTool.Group)_screenShapes[i]).ShapesInGroup[iNo]).AdjustObjectCoordinatesForWordWizard_Write();
+                                    ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).AdjustObjectCoordinatesForWordWizard_Write();
                                 }
                             }
                             //Ver954
@@ -127,7 +125,7 @@ namespace ClassList
                                 ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID != DrawingObjects.DATAENTRYCOIL)
                             {
                                 cTempObj = new Shape.EV3Shape();
-                                cTempObj = ((DrawingTool.Shape)_screenShapes[i]).ev3ScreenObject;
+                                cTempObj = ((Shape)_screenShapes[i]).ev3ScreenObject;
                                 // With popup type 1, the written coordinates are ShapeTL and
                                 // ShapeBR plus the popup's top-left.
                                 if (Prizm3ScreenStructure._BasePopupType == 1) //Coordinates of the objects inside the popup screen fix.
@@ -224,7 +222,7 @@ namespace ClassList
                         ((Shape)_screenShapes[i]).SetWriteKeyPadCoordinate();
 
                     if (CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
-                        ((DrawingTool.Shape)_screenShapes[i]).AdjustObjectCoordinatesForPictureObject_Write();
+                        ((Shape)_screenShapes[i]).AdjustObjectCoordinatesForPictureObject_Write();
 
                     //Ver954
                     if (((Shape)_screenShapes[i])._shapeID == DrawingObjects.LINE)

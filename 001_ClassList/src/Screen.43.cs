@@ -8,8 +8,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Security.Cryptography;
 using System.IO.Compression;
-using ICSharpCode.SharpZipLib.Zip;
-using ExpConfigProperties;
 
 namespace ClassList
 {

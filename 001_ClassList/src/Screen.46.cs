@@ -6,7 +6,7 @@ using BitWizard = ClassList.BitWizard;
 
 
 
-using CommonConstants;
+using static ClassList.CommonConstants;
 namespace ClassList
 {
 	public partial class Screen

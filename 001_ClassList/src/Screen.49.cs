@@ -1,4 +1,3 @@
-using GDShapeLib;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -4,12 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 
-using PropertyProvide;
-using ShapeInformation;
-using CommonAccessVariables;
-using ExceptionLogging;
 
-using ExpConfiguration;
 
 namespace ClassList
 {

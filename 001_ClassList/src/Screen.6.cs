@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using ExpLib;
 using System.Windows.Forms;
 namespace ClassList
 {

@@ -2,33 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using AdvanceSP;
-using BitMapSheet;
-using WindowsMenuDemo;
-using MultiLanguageButtons;
-using TSD.BGImageScreen;
-using TSD.DataTabPage;
-using TSD.Presets;
-using TSD.ProductScreens;
-using TSD.ProductLayout;
-using TSD.TextMessage;
-using TSD.PictureScreens;
-using TSD.Taglist;
-using TSD.UnitScreensTestingChange100;
-using TSD.Languages;
-using TSD.RelightTimePreset;
-using TSD.TaglistError;
-using TSD.TaglistText;
-using TSD;
-using ScreenManagerSoft;
-using fMsgBox;
-using infoMsgBox;
-using TSD.RuntimeLogs;
 using ExpansionConfiguration;
-using TSD.ProductAppkey;
-using TestVCDLL;
-using ExpansionConfigurationClassMethods;
-using ProductConfigurationFile;
 
 namespace ClassList
 {

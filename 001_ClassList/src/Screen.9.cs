@@ -6,10 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Security;
 
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Core;
 using System.Data;
-using TestVCDLL;
 using System.Drawing.Drawing2D;
 
 namespace ClassList

@@ -17,7 +17,6 @@ using static ClassList.PointCloudLinearization;
 using static ClassList.PLCMemory;
 namespace ClassList
 {
-    [Serializable()]
     public partial class Screen
     {
         protected ProjectType _screenProjectType;

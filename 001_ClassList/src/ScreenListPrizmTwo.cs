@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Data;
-using ICSharpCode.SharpZipLib.Zip;
 
 
 namespace ClassList

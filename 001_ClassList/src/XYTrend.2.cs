@@ -8,7 +8,7 @@ using System.IO;
 namespace ClassList
 {
     [Serializable]
-    public class XYTrend : Rectangular
+    public partial class XYTrend : Rectangular
     {
         //---------------------------------------------------------------------------------*/
         //  Description :  write the XYPlot data to XML file.

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using ClassList;
 using System.Drawing;
 using System.Windows.Forms;
-using TestVCDLL;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Management;
 using ExpansionConfiguration;
-using ICSharpCode.SharpZipLib.GZip;
-using ICSharpCode.SharpZipLib.Tar;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Resources;
 using Microsoft.VisualBasic;
 

@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using System.Resources;
-using ExpansionConfiguration16;
 using System.IO.Compression;
 using System.Text;
-using PrizmBlockToAlarmData;
-using TestVCDLL;
 
 #endregion
 

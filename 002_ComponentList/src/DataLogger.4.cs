@@ -16,7 +16,7 @@ namespace ComponentList
         {
             // Start and end print tags are only editable when the check above passes; otherwise
             // everything below is disabled.
-            if (k())
+            if (_isPrintTagsPresent())
             {
                 // Single-day printing is only offered in frequency-tag mode; the other modes force
                 // multi-day and enable the start and end tags.
@@ -290,7 +290,7 @@ namespace ComponentList
             // spinner is reset to the current count and nothing else changes.
             if (nudDataLogger_NoofGroups.Value < _LogGrpinfo.Count)
             {
-                if (l(_LogGrpinfo.Count - 1))
+                if (_isLoggingTaskPresentForGroup(_LogGrpinfo.Count - 1))
                 {
                     MessageBox.Show(_DataLoggerResMngr.GetString("strEraseGroupMessage"), _DataLoggerResMngr.GetString("strDatalogError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     nudDataLogger_NoofGroups.Value = _LogGrpinfo.Count;
@@ -307,7 +307,7 @@ namespace ComponentList
                 {
                     for (int iCntTag = 0; iCntTag < _LogGrpinfo[iCntGrp - 1].LoggedTags; iCntTag++)
                     {
-                        if (g(_tagList[iCntGrp - 1, iCntTag]))
+                        if (_isTagPresentInHistoricalTrend(_tagList[iCntGrp - 1, iCntTag]))
                         {
                             MessageBox.Show("Tag belong to this group present in Historical Trend", _DataLoggerResMngr.GetString("strDatalogError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             nudDataLogger_NoofGroups.Value = _LogGrpinfo.Count;
@@ -496,10 +496,10 @@ namespace ComponentList
                 // tags than the tag-address count would overflow it.
                 for (int iCntGrp = 0; iCntGrp < _LogGrpinfo.Count; iCntGrp++)
                 {
-                    if (b(iCntGrp) != null)
+                    if (_addLoggedTags(iCntGrp) != null)
                     {
-                        for (int iTagCnt = 0; iTagCnt < b(iCntGrp).Count; iTagCnt++)
-                            _tagList[iCntGrp, iTagCnt] = b(iCntGrp)[iTagCnt];
+                        for (int iTagCnt = 0; iTagCnt < _addLoggedTags(iCntGrp).Count; iTagCnt++)
+                            _tagList[iCntGrp, iTagCnt] = _addLoggedTags(iCntGrp)[iTagCnt];
                     }
                 }
                 DefaultValueofGroups();
@@ -627,7 +627,7 @@ namespace ComponentList
                     if (_PrintPropInfo.Count > 0 && lbDataLogger_Groups.SelectedIndex < _PrintPropInfo.Count)
                     {
                         if (_PrintPropInfo[lbDataLogger_Groups.SelectedIndex].NoofTagstobePrinted > 0)
-                            _PrintTagsInfo = c(lbDataLogger_Groups.SelectedIndex);
+                            _PrintTagsInfo = _printTagsInformation(lbDataLogger_Groups.SelectedIndex);
                     }
                 }
                 catch (Exception ex)

@@ -276,7 +276,7 @@ namespace ComponentList
                     {
                         this.gbDataLogger_DataType.Enabled = false;
                     }
-                    del_UpdateKeepHotStandByListBox.Invoke();
+                    _setDataloggerInformation.Invoke();
                 }
             }
 
@@ -296,7 +296,7 @@ namespace ComponentList
             _saveDatalogger = true;
 
             if (IsLoggedTagsPresentInAnyGroups())
-                del_UpdateKeepHotStandByListBox.Invoke();
+                _setDataloggerInformation.Invoke();
 
             // This resets the whole control: the groups are cleared, the control is reloaded, and
             // the group count is set to zero.
@@ -368,7 +368,7 @@ namespace ComponentList
             // cancel delegate is then raised so the owner can close the dialog.
             _saveDatalogger = false;
 
-            del_DataLoggerCancelled.Invoke();
+            _discardDataloggerChanges.Invoke();
         }
 
         /// <summary>

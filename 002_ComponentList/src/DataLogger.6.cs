@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using ClassList;
-using System.Data.SqlServerCe;
-using System.Data.SQLite;
 using System.Collections.Generic;
 
 namespace ComponentList

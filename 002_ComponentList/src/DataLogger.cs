@@ -200,28 +200,20 @@ namespace ComponentList
             for (int i = 0; i < _dataLoggerLoggingBitTagId.Length; i++)
                 _dataLoggerLoggingBitTagId[i] = -1;
         }    
-        public delegate void AddLoggedTags(ComboBox cbCombobox);
         public event AddLoggedTags _addLoggedTags;
-        public delegate void PrintTagsInformation(ComboBox cbMainCombobox);
         public event PrintTagsInformation _printTagsInformation;
-        public delegate void SetPrintTagsInformation(DataLogger uPrinttag);
         public event SetPrintTagsInformation _setPrintTagsInformation;
         /// <summary>
         /// Raised to ask the host whether the given tag, in the given group, is also used by a
         /// historical trend. The answer comes back as the return value.
         /// </summary>
-        public delegate bool IsTagPresentInHistoricalTrend(int pGroupNumber, int pTagId);
         public event IsTagPresentInHistoricalTrend _isTagPresentInHistoricalTrend;
-        public delegate void SetDataloggerInformation(ClassList.CommonConstants.DataLoggerInformation _dataLoggerinfo);
         public event SetDataloggerInformation _setDataloggerInformation;
-        public delegate void DiscardDataLoggerChanges();
         public event DiscardDataLoggerChanges _discardDataloggerChanges;
-        public delegate bool IsPrintTagsPresent();
         public event IsPrintTagsPresent _isPrintTagsPresent;
         /// <summary>
         /// Raised to ask the host whether a logging task exists for the given group.
         /// </summary>
-        public delegate bool IsLoggingTaskPresentForGroup(int pGroupNumber);
         public event IsLoggingTaskPresentForGroup _isLoggingTaskPresentForGroup;
         #endregion partial Functions
 

@@ -362,7 +362,7 @@ namespace ComponentList
                 // at least one task was pasted.
                 if (blnPasteTask)
                 {
-                     bd.Invoke(this.GlobalKeysList);
+                     _GlobalKeysList.Invoke(this.GlobalKeysList);
                     AddExistingTasks(this.PressTaskIDList, lbxTasksList_PressTask);
                 }
                 lbxTasksList_PressTask.Focus();
@@ -427,7 +427,7 @@ namespace ComponentList
                 }
                 if (blnPasteTask)
                 {
-                    bd.Invoke(this.GlobalKeysList);
+                    _GlobalKeysList.Invoke(this.GlobalKeysList);
                     AddExistingTasks(PressedTaskIDList, lbxTasksList_PressedTask);
                 }
                 lbxTasksList_PressedTask.Focus();
@@ -477,7 +477,7 @@ namespace ComponentList
                 }
                 if (blnPasteTask)
                 {
-                    bd.Invoke(this.GlobalKeysList);
+                    _GlobalKeysList.Invoke(this.GlobalKeysList);
                     AddExistingTasks(ReleasedTaskIDList, lbxTasksList_ReleasedTask);
                 }
                 lbxTasksList_ReleasedTask.Focus();

@@ -717,7 +717,7 @@ namespace ComponentList
             // Also called with null arguments after every add, edit, move and delete, so changes
             // are pushed on at once and not only when OK is clicked.
             this._gkOK = true;
-            this.bd(this.GlobalKeysList);
+            this._GlobalKeysList(this.GlobalKeysList);
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace ComponentList
         {
             // Clears the OK flag and puts the panel back in add mode.
             this._gkOK = false;
-            this.be(true);
+            this._cancelGlobalKeysList(true);
             this.btnTasksList_AddTask.Enabled = true;
         }
 

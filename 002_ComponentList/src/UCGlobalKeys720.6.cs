@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using Resources;
 using ClassList;
 
 namespace ComponentList

@@ -17,35 +17,6 @@ namespace ComponentList
         /// follow the UI language.
         /// </summary>
         private ResourceManager _gkResource = null;
-        /// <summary>
-        /// Task IDs for each key event, indexed by pSelectedIndex in the fill methods.
-        /// </summary>
-        public List<int> PressTaskIDList{get;set;}
-        public List<int> PressedTaskIDList { get; set; }
-        public List<int> ReleasedTaskIDList { get; set; }
-        /// <summary>
-        /// RegisterTagInformationList and RegisterTagIDList are kept index-parallel. The IEC
-        /// branches replace the first and rebuild the second in place.
-        /// </summary>
-        public ArrayList RegisterTagInformationList { get; set; }
-        public ArrayList RegisterTagIDList { get; set; }
-        /// <summary>
-        /// Scratch value for GetLongestString, reset before each combo is measured.
-        /// </summary>
-        private int _cmbWidth;
-        private ArrayList TagADefaulTagList;
-        private ArrayList TagADefaulTagNameList;
-        private ArrayList TagBDefaultTagList;
-        private ArrayList TagBDefaultTagNameList;
-        /// <summary>
-        /// Shared by the bit and register-constant fillers. Each call clears and refills it, so it
-        /// only matches whichever of cmbTasksList_BitOperTag or cmbTasksList_Tag was filled last.
-        /// Entries are added in the same order as that combo's items, so an index into one is an
-        /// index into the other.
-        /// </summary>
-        private ArrayList _TempTagList;
-        private ArrayList _TempTagNameList;
-
         private ComboBox cmbTasksList_NumberType;
         private TextBox tbxTasksList_Number;
         private ComboBox cmbTasksList_Tag;

@@ -14,10 +14,6 @@ namespace ComponentList
     public partial class UCGlobalKeys720 : System.Windows.Forms.UserControl
     {
         /// <summary>
-        /// GlobalKeys details event
-        /// </summary>
-        public delegate void UCGlobalKeysList(int _gkMode, int _gkType, byte _gkNumber, List<int> _gkPressTaskIDList, List<int> _gkPressedTaskIDList, List<int> _gkReleasedTaskIDList);
-        /// <summary>
         /// Raised with the details of the configured global key
         /// </summary>
         public event UCGlobalKeysList _GlobalKeysList;
@@ -25,16 +21,10 @@ namespace ComponentList
         /// <summary>
         /// Cancel global keys
         /// </summary>
-        public delegate void CancelGlobalKeysList(bool _Cancelgk);
-        /// <summary>
-        /// Cancel global keys
-        /// </summary>
         public event CancelGlobalKeysList _cancelGlobalKeysList;
 
-        public delegate void IsPrintingTagsPresentforGroup(int _IsPrintingTagsPresent);
         public event IsPrintingTagsPresentforGroup _isPrintingTagsPresentforGroup;
 
-        public delegate void IsLoggingModeKeyTask(bool _isLoggingModeKeyTask);
         public event IsLoggingModeKeyTask _isLoggingModeKeyTask;
         bool _gkOK = false;
         int iNoOfDataloggerGrp = 0;

@@ -41,20 +41,6 @@ namespace ComponentList
         private Label lblLK_MaxFilenameLength;
         private Button btnFilenameTag;
 
-        /// <summary>
-        /// Parallel pairs: entry idx of each tag list matches entry idx of its name list. The copy
-        /// loops index the name list by the tag list's Count, so a shorter name list throws
-        /// ArgumentOutOfRangeException.
-        /// </summary>
-        ArrayList TagADefaulTagList, TagADefaulTagNameList, TagBDefaultTagList, TagBDefaultTagNameList;
-        ArrayList TagCDefaultTagList, TagCDefaultTagNameList, TagDDefaultTagList, TagDDefaultTagNameList;
-
-        /// <summary>
-        /// Tags from the most recently closed picker. getTagNameForAnimation resolves display
-        /// strings only against this list, and btnTag1 and btnTag2 preload their pickers from it
-        /// instead of from a fixed default set.
-        /// </summary>
-        ArrayList _TempTagList, _TempTagNameList;
         #endregion
 
         #region Button Handler(s)

@@ -16,7 +16,6 @@ namespace ComponentList
         /// _TagTagID of the entry at the same index. The lookups below read both lists with one
         /// index, so the two must always be rebuilt together.
         /// </summary>
-        private ResourceManager _lkResource;
         private ArrayList _lkRegPrizmPLCTaskInfoList;
         private ArrayList _lkRegPrizmPLCTaskIDList;
         private ArrayList _lkRegPrizmTaskInfoList;
@@ -25,28 +24,8 @@ namespace ComponentList
         private ComboBox cmbTasksList_NumberType;
         private TextBox tbxTasksList_Number;
         private NumericUpDown nudTasksList_CopyBlockBlockSize;
-        private ComboBox cmbTasksList_CopyBlockTagB;
-        private ComboBox cmbTasksList_CopyBlockTagA;
         private RadioButton rbtnTasksList_PressedTask;
         private RadioButton rbtnTasksList_PressTask;
-        private int _cmbWidth;
-        /// <summary>
-        /// These hold task IDs for the key's press, pressed and released tasks. pSelectedIndex
-        /// indexes whichever list matches the checked radio button.
-        /// </summary>
-        public List<int> PressTaskIDList { get; set; }
-        public List<int> PressedTaskIDList { get; set; }
-        public List<int> ReleasedTaskIDList { get; set; }
-        /// <summary>
-        /// These are filled in the same order as the items of the two tag combos, so a combo index
-        /// also indexes these lists.
-        /// </summary>
-        private ArrayList TagADefaulTagList;
-        private ArrayList TagADefaulTagNameList;
-        private ArrayList TagBDefaultTagList;
-        private ArrayList TagBDefaultTagNameList;
-        private ArrayList _TempTagList;
-        private ArrayList _TempTagNameList;
 
         #region Copy PrizmPLC TagA Block to Prizm TagB Block Functions
 

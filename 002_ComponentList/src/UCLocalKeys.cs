@@ -19,24 +19,28 @@ namespace ComponentList
         #region Class Member Declarations
 
         //Generating events to the Parent Form for updation of KeyTaskIDs present in the Parent Form.
+        private UCLocalKeysList bm;
         public event UCLocalKeysList _LocalKeysList
         {
             add { bm += value; }
             remove { bm -= value; }
         }
 
+        private CancelLocalKeysList bn;
         public event CancelLocalKeysList _cancelLocalKeysList
         {
             add { bn += value; }
             remove { bn -= value; }
         }
 
+        private IsPrintingTagsPresentforGroup bo;
         public event IsPrintingTagsPresentforGroup _isPrintingTagsPresentforGroup
         {
             add { bo += value; }
             remove { bo -= value; }
         }
 
+        private IsLoggingModeKeyTask bp;
         public event IsLoggingModeKeyTask _isLoggingModeKeyTask
         {
             add { bp += value; }
@@ -168,54 +172,6 @@ namespace ComponentList
         #endregion Component Designer generated code
 
         #region Delegates
-
-        /// <summary>
-        /// Function to send the load the LocalKeys List to the parent form based on the selection in the Components
-        /// </summary>
-        /// <param name="lkList">System.Collections.Generic.List</param>
-        /// <param name="lkIsGBUseKeys">bool</param>
-        /// <param name="PressTaskIDList">System.Collections.Generic.List</param>
-        /// <param name="PressedTaskIDList">System.Collections.Generic.List</param>
-        /// <param name="RealesedTaskIDList">System.Collections.Generic.List</param>
-        /// <param name="RegTagInformationList">System.Collections.ArrayList</param>
-        /// <param name="BitTagInformationList">System.Collections.ArrayList</param>
-        /// <param name="RegTagIDList">System.Collections.ArrayList</param>
-        /// <param name="BitTagIDList">System.Collections.ArrayList</param>
-        /// <param name="RegBitTaskInfoList">System.Collections.ArrayList</param>
-        /// <param name="RegBitTaskIDList">System.Collections.ArrayList</param>
-        /// <param name="RegRWBitTaskInfoList">System.Collections.ArrayList</param>
-        /// <param name="RegRWBitTaskIDList">System.Collections.ArrayList</param>
-        /// <param name="ScreenNumbersList">System.Collections.Generic.List</param>
-        /// <param name="ScreenNameList">System.Collections.Generic.List</param>
-        public delegate void UCLocalKeysList(List<GlobalKeys> lkList, bool lkIsGBUseKeys, 
-                                           List<int> PressTaskIDList,List<int> PressedTaskIDList, List<int> RealesedTaskIDList,
-                                           ArrayList RegTagInformationList   , ArrayList BitTagInformationList    , ArrayList InternalTwoByteTagInformationList,
-                                           ArrayList RegTagIDList       , ArrayList BitTagIDList        , ArrayList InternalTwoByteTagIDList,
-                                           ArrayList RegBitTaskInfoList , ArrayList RegBitTaskIDList,
-                                           ArrayList HMIDeviceTaskInfoList, ArrayList HMIDeviceTaskIDList,
-                                           ArrayList RegRWBitTaskInfoList, ArrayList RegRWBitTaskIDList,
-                                           List<int> ScreenNumbersList, List<int> ScreenNameList,
-                                           bool IsKeyObject,bool IsPanelInformation_Key,string Key_FP_DateTimetag,string Key_FP_DateTimeStringtag,string Key_PanelInformation_GrpTag,string Key_FileNameTag,string Key_StatusTag);
-
-        /// <summary>
-        /// function to send the LocalKey List to the parent Form, If cancel button is clicked in the Component
-        /// </summary>
-        /// <param name="lkCancel">bool</param>
-        public delegate void CancelLocalKeysList(bool lkCancel);
-
-
-        /// <summary>
-        /// Function to Check if Printing Tags are present for a Group or not
-        /// </summary>
-        /// <param name="LoggerGrpNumber">Int32</param>
-        public delegate void IsPrintingTagsPresentforGroup(Int32 LoggerGrpNumber);
-
-        /// <summary>
-        /// Function to Check if IsLoggingModeKeyTask is present for a Group or not
-        /// </summary>
-        /// <param name="LoggerGrpNumber">Int32</param>
-        public delegate bool IsLoggingModeKeyTask(Int32 LoggerGrpNumber);
-
         #endregion
 
         #region KeyRelatedFunctions 

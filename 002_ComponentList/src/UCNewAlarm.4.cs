@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using ClassList;
 using System.Resources;
-using ClassList.CommonConstants;
+using static ClassList.CommonConstants;
 using System.Drawing;
 
 namespace ComponentList

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ComponentList.CommonFuctionality.CommonTasks;
-using ComponentList.DataModelServices;
-using CommonFunctionality;
-using ComponentList.Controllers;
 
 namespace ComponentList
 {

@@ -11,30 +11,6 @@ namespace ComponentList
 {
     public partial class UCPowerOnTasklistCntrl : UserControl
     {
-        #region Properties
-
-        // Task ID List for PowerUP/Power ON Tasks
-        public List<int> PowerOnTaskIDList { get; set; }
-
-        // Task ID List for Global/Periodic Tasks
-        public List<int> GlobalTaskIDList { get; set; }
-
-        // Register Tag Information List
-        public ArrayList RegisterTagInformationList { get; set; }
-
-        // Temporary Tags
-        public ArrayList TempRegisterTagInformationList { get; set; }
-
-        // Internal Bit Tag Information List
-        public ArrayList InternalBitTagInformationList { get; set; }
-
-        // Internal Bit Tag ID List
-        public ArrayList InternalBitTagIDList { get; set; }
-
-        // Register Tag ID List 
-        public ArrayList RegisterTagIDList { get; set; }
-        #endregion
-
         #region Members
 
         // USBHOST Task Info list

@@ -37,7 +37,6 @@ namespace ComponentList
         /// </summary>
         String strTag;
 
-        System.Resources.ResourceManager _tasksListResource;
         /// <summary>
         /// Set to "Yes" or "No" from the enable radio buttons at the start of every AddTask call,
         /// before any task helper runs.
@@ -45,37 +44,7 @@ namespace ComponentList
         string strEnableControl;
         #endregion
 
-        #region Properties
-        /// <summary>
-        /// Gets Power On Task ID List
-        /// </summary>
-        public List<int> PowerOnTaskIDList { get; set; }
-
-        /// <summary>
-        /// Gets Global Task ID List
-        /// </summary>
-        public List<int> GlobalTaskIDList { get; set; }
-
-        public bool OK { get; set; }
-
-        /// <summary>
-        /// Read by index together with BlockDescList, so the description list must be at least as
-        /// long as this one.
-        /// </summary>
-        public ArrayList BlockNameList { get; set; }
-
-        public ArrayList BlockDescList { get; set; }
-
-        #endregion
-
         #region Swap Tag Task Information
-        /// To update Swap Tag B default Tag
-        ArrayList TagADefaulTagList = new ArrayList();
-        ArrayList TagADefaulTagNameList = new ArrayList();
-        ArrayList TagBDefaultTagList = new ArrayList();
-        ArrayList TagBDefaultTagNameList = new ArrayList();
-        ArrayList _TempTagList = new ArrayList();
-        ArrayList _TempTagNameList = new ArrayList();
 
         /// <summary>
         /// Update Swap Tag Task Information during task editing

@@ -14,15 +14,15 @@ namespace Ixravik
         /// Callback that adds a serial printer node from the given printer port settings on the
         /// given port byte and returns the resulting AddNode.
         /// </summary>
-        public delegate AddNode AddSerialPrinterNode(CommonConstants.PrinterPortSettings pobjPrinterPortSettings, byte pbtPort);
-        public delegate AddNode AddNodeInformation(CommonConstants.NodeInfo pNodeInfo);
-        public delegate AddNode AddG9SPNodeInformation(CommonConstants.G9SPNodeInfo pG9SPNodeInfo);
+        public delegate ClassList.AddNode AddSerialPrinterNode(CommonConstants.PrinterPortSettings pobjPrinterPortSettings, byte pbtPort);
+        public delegate ClassList.AddNode AddNodeInformation(CommonConstants.NodeInfo pNodeInfo);
+        public delegate ClassList.AddNode AddG9SPNodeInformation(CommonConstants.G9SPNodeInfo pG9SPNodeInfo);
         /// <summary>
         /// Edits keep the previous node name so the handler can find the existing node even when
         /// the name itself was changed.
         /// </summary>
-        public delegate AddNode UpdateNodeInformation(string pstrPrevNodeName, CommonConstants.NodeInfo objNodeInfo);
-        public delegate AddNode UpdateG9SPNodeInformation(string pstrPrevNodeName, CommonConstants.G9SPNodeInfo objNodeInfo);
+        public delegate ClassList.AddNode UpdateNodeInformation(string pstrPrevNodeName, CommonConstants.NodeInfo objNodeInfo);
+        public delegate ClassList.AddNode UpdateG9SPNodeInformation(string pstrPrevNodeName, CommonConstants.G9SPNodeInfo objNodeInfo);
         public delegate void SetHardwareInformation(byte pbtPort, byte pbtProtocol);
         public delegate bool AddNodeIsNodePresent(string pstrNodeName);
         public delegate bool IsOldToshibaInverterNodePresent();

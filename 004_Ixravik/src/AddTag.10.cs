@@ -40,7 +40,7 @@ namespace Ixravik
 				if (objTagStruct._StratonBlockType == 1)
 				{
 					Totaltag.Clear();
-					da(ref Totaltag);
+					_GETtaginfo(ref Totaltag);
 					AutoaddTag_No = 1;
 					RetentiveTag.Clear();
 					for (int index = 0; index < Totaltag.Count; index++)
@@ -153,8 +153,8 @@ namespace Ixravik
 				if (renameResult != 0)
 					return false;
 
-				if (dd != null)
-					dd(_stratonPrevName, objTagStruct._TagName);
+				if (_updateTagName_Controls != null)
+					_updateTagName_Controls(_stratonPrevName, objTagStruct._TagName);
 			}
 
 			// The init value and the string length are each written only when they differ from the

@@ -174,7 +174,7 @@ namespace Ixravik
                 {
                     this.AutoaddTag_No = 1;
                 }
-                this.da(ref this.Totaltag);
+                this._GETtaginfo(ref this.Totaltag);
                 this.RetentiveTag.Clear();
                 // Retentive tags are those whose _StratonBlockType is 1. Their summed size is
                 // checked against the retentive memory limit.
@@ -201,7 +201,7 @@ namespace Ixravik
                     {
                         DataSet set2;
                         this.AutoAddMemCheck = false;
-                        this.da(ref this.Totaltag);
+                        this._GETtaginfo(ref this.Totaltag);
                         this.GetTagtotalSize(ref this.Tagtotalsize, this.Totaltag);
                         this.Tagtotalsize += this.InstanceMemory;
                         this.getAutoaddTagmemory(this._tagDatatype, this.AutoaddTag_No, ref num6);

@@ -13,14 +13,6 @@ namespace Ixravik
     {
       #region | AddExpansionTag |
 
-        /// <summary>
-        /// Write-only; the list is indexed by expansion node type further down, so it must hold an
-        /// entry at every node index used.
-        /// </summary>
-        public ArrayList ModelName
-        {
-            set { _addTagModelName = value; }
-        }
 
         /// <summary>
         /// Adds one expansion tag, or ExpansionAutoAdd_NoOfTag tags at consecutive addresses, for
@@ -299,7 +291,7 @@ namespace Ixravik
                                     _addTagTagStructure._BitNumber = Convert.ToByte(strTestString[1]);
                                     // A true result is treated as "already present" and goes to
                                     // the report instead of being added.
-                                    IsVariableAdded = cq.Invoke(strGentrateTagadd, _addTagTagStructure);
+                                    IsVariableAdded = _addTagIsTagAddPresent.Invoke(strGentrateTagadd, _addTagTagStructure);
                                     if (!IsVariableAdded)
                                     {
                                         _addTagTagStructure._TagAddress = strTestString[0];
@@ -307,7 +299,7 @@ namespace Ixravik
                                         if (AutoTagNameFlag)
                                             strGenrateName = GenrateTagName(ExpansionTagName, iAddress);
                                         _addTagTagStructure._TagName = strGenrateName;
-                                        cp.Invoke(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+                                        _addTagData.Invoke(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
                                         TagSelectionDelegateClass.TagSelectionIsTagAdded = true;
                                     }
                                     else
@@ -377,7 +369,7 @@ namespace Ixravik
                                 // The full address is prefix + digits + suffix, and it is also the
                                 // key checked for duplicates.
                                 strGentrateTagadd = _addTagTagStructure._TagAddress = strPrefix + strDummy + strSuffix;
-                                IsVariableAdded = cq.Invoke(strGentrateTagadd, _addTagTagStructure);
+                                IsVariableAdded = _addTagIsTagAddPresent.Invoke(strGentrateTagadd, _addTagTagStructure);
                                 if (!IsVariableAdded)
                                 {
                                     _addTagTagStructure._TagAddress = strGentrateTagadd;
@@ -416,7 +408,7 @@ namespace Ixravik
                                         // Every tag re-reads Configure.xml and recomputes total
                                         // tag memory before it is added, including the memory for
                                         // the whole auto-add count.
-                                        da(ref Totaltag);
+                                        _GETtaginfo(ref Totaltag);
                                         if (cbxAddTag_AutoAdd.Checked)
                                         {
                                             AutoaddTag_No = Convert.ToInt32(nuAddTag_NoOfTag.Value);
@@ -450,7 +442,7 @@ namespace Ixravik
                                          // exceeded.
                                          if (Tagtotalsize < _TempTagTotalsize)
                                         {
-                                            cp.Invoke(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+                                            _addTagData.Invoke(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
                                             TagSelectionDelegateClass.TagSelectionIsTagAdded = true;
                                            
                                             //Add tag to K5
@@ -496,7 +488,7 @@ namespace Ixravik
                                             {
                                                 string _tagName = _TempaddTagTagStructure_ExpansiontagList[i]._TagName;
                                                 string _TagAddress = _TempaddTagTagStructure_ExpansiontagList[i]._TagAddress;
-                                                db(_TagAddress, _tagName);
+                                                _DeletetagTagmemoryexceed(_TagAddress, _tagName);
                                                 CommonConstants._ExpansionTagExceed = true;
                                             }                                            
 
@@ -506,7 +498,7 @@ namespace Ixravik
                                     }
                                     else
                                     {                                        
-                                    cp.Invoke(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+                                    _addTagData.Invoke(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
                                     TagSelectionDelegateClass.TagSelectionIsTagAdded = true;
                                 }
                                 

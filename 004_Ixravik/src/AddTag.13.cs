@@ -499,7 +499,7 @@ namespace Ixravik
             // g_Logix is true only while dc() runs, so code reached from dc() can tell that the
             // call came from the import button.
             ClassList.CommonConstants.g_Logix = true;
-            dc();
+            _importLogixTags();
             ClassList.CommonConstants.g_Logix = false;
 
         }

@@ -282,7 +282,7 @@ namespace Ixravik
                 if (CommonConstants.g_Support_IEC_Ladder == true && !_addTagEditTag)
                 {
                     ArrayList arrBlockNames = new ArrayList();
-                    cv(ref arrBlockNames);
+                    _getLadderScreenName(ref arrBlockNames);
                     for (int i = 0; i < arrBlockNames.Count; i++)
                     {
                         // Default block names are left out, so only other blocks are offered.

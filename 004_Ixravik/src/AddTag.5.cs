@@ -199,7 +199,7 @@ namespace Ixravik
             {
                 System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
 
-                cv.Invoke(ref arrayList);
+                _getLadderScreenName.Invoke(ref arrayList);
 
                 for (Int32 iCounter = 0; iCounter < arrayList.Count; iCounter++)
                 {

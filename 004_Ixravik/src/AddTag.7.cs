@@ -15,76 +15,6 @@ namespace Ixravik
 
 	public partial class AddTag : System.Windows.Forms.Form
 	{
-		#region Variables
-
-		#region Controls
-
-		#region private
-
-		private System.Windows.Forms.ComboBox cmbAddTag_NodeName;
-		private System.Windows.Forms.ComboBox cmbAddTag_RegisterCoilType;
-
-
-		private System.Windows.Forms.RadioButton rbtnAddTag_CoilOrBitAddRegister;
-		private System.Windows.Forms.ComboBox cmbAddTag_Bytes;
-		private System.Windows.Forms.TextBox tbxAddTag_TagName;
-		private System.Windows.Forms.Label lblAddTag_RegisterValue;
-		private System.Windows.Forms.NumericUpDown nudAddTag_RegisterRange;
-		private System.Windows.Forms.NumericUpDown nudAddTag_BitNumber;
-		private System.Windows.Forms.RadioButton rbtnAddTag_LowByte;
-
-		#endregion
-
-		#endregion
-		private System.Resources.ResourceManager _addTagResources;
-		private DataSet _addTagDataSet;
-		private string _addTagstrMinValue;
-		private CommonConstants.Prizm3BlockStructure _addTagBlockStructure;
-		private CommonConstants.Prizm3TagStructure _addTagTagStructure;
-		private int _addTagUndefinedTagID;
-		private int _addTagPlcCode;
-		private System.Windows.Forms.NumericUpDown nudAddTag_RegisterRange2;
-		private string strRegMaxValue;
-		private System.Windows.Forms.RadioButton rbtnAddTag_Local;
-		private System.Windows.Forms.RadioButton rbtnAddTag_Retentive;
-		private System.Windows.Forms.RadioButton rbtnAddTag_Global;
-		private System.Windows.Forms.NumericUpDown nuAddTag_NoOfTag;
-		private System.Windows.Forms.CheckBox cbxAddTag_AutoAdd;
-		private System.Windows.Forms.ComboBox cmbBxBlockType;
-		private System.Windows.Forms.NumericUpDown nuAddTag_StringLength;
-
-		#region "using Delegate"
-
-		private TagAddTag cp = null;
-		private AddTagIsTagAddPresent cq = null;
-		private AddTagIsTagNamePresent cr = null;
-		private AddTagGetNextSTTagAddress cu = new AddTagGetNextSTTagAddress(ClassList.CommonFunctions.AddTagGetNextSTTagAddress);
-		private Gettaginfo da;
-		#endregion
-		#endregion
-		#region "Local Variables"
-		private bool _addTagblDefineTag;
-		private string _addTagsstrMinValue2;
-		private string _addTagsPartInformationRange;
-		private bool _isSpecialNodePresent;
-		private bool _addTagError;
-		private int _addTagNoofParts;
-		private int _addTagRegNo;
-		private string _addTagPart1Type;
-		private string _addTagPart2Type;
-		private int _addTagPart1Length;
-		private int _addTagPart2Length;
-		private string _tagDatatype;
-		int AutoaddTag_No = 0;
-		int Tagtotalsize;
-		int TotalRetentiveTagsize;
-		ArrayList Totaltag;
-		ArrayList RetentiveTag;
-		private int _TempTagTotalsize;
-		private int RetentiveTagMemory;
-
-		public int InstanceMemory { get; set; }
-		#endregion
 
 		#region AddTagInformationForStructure(DataRow drTagType)
 
@@ -478,12 +408,12 @@ namespace Ixravik
 								{
 									// The name check here uses the instance name without the
 									// member suffix, unlike the default branch below.
-									if (!cr(tbxAddTag_TagName.Text.Trim()))
+									if (!_addTagIsTagNamePresent(tbxAddTag_TagName.Text.Trim()))
 									{
 										_addTagTagStructure._TagAddress = lblAddTag_RegisterValue.Text;
 										// cq reports whether the address is already used by
 										// another tag. A true result blocks registration.
-										if (!cq(lblAddTag_RegisterValue.Text, _addTagTagStructure))
+										if (!_addTagIsTagAddPresent(lblAddTag_RegisterValue.Text, _addTagTagStructure))
 										{
 											// Retentive registers on the first node are flagged
 											// retentive. With IEC ladder support, they also get a
@@ -505,7 +435,7 @@ namespace Ixravik
 											}
 											// cp registers the tag. The selection flag is set only
 											// after a successful add.
-											cp(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+											_addTagData(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
 											ClassList.TagSelectionDelegateClass.TagSelectionIsTagAdded = true;
 										}
 										else
@@ -535,10 +465,10 @@ namespace Ixravik
 								_nValue = Convert.ToInt32(nudAddTag_RegisterRange.Value);
 								if (IsValidTagAdressFor4ByteTag(_strPrefix, _nValue, _strTagAddressLength, _strRegSuffix, Convert.ToInt32(strRegMaxValue)))
 								{
-									if (!cr(tbxAddTag_TagName.Text.Trim()))
+									if (!_addTagIsTagNamePresent(tbxAddTag_TagName.Text.Trim()))
 									{
 										_addTagTagStructure._TagAddress = lblAddTag_RegisterValue.Text;
-										if (!cq(lblAddTag_RegisterValue.Text, _addTagTagStructure))
+										if (!_addTagIsTagAddPresent(lblAddTag_RegisterValue.Text, _addTagTagStructure))
 										{
 											if (CommonConstants.g_Support_IEC_Ladder && cmbAddTag_NodeName.SelectedIndex == 0 && cmbAddTag_RegisterCoilType.Text == "Retentive Registers")
 											{
@@ -555,7 +485,7 @@ namespace Ixravik
 											{
 												_addTagTagStructure._IsRetentiveRegister = Convert.ToByte(1);
 											}
-											cp(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+											_addTagData(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
 											ClassList.TagSelectionDelegateClass.TagSelectionIsTagAdded = true;
 										}
 										else
@@ -581,7 +511,7 @@ namespace Ixravik
 							else
 							{
 								// In this branch the name check uses the full member tag name.
-								if (!cr(tbxAddTag_TagName.Text.Trim() + "_" + sta[0]))
+								if (!_addTagIsTagNamePresent(tbxAddTag_TagName.Text.Trim() + "_" + sta[0]))
 								{
 
 									// On the first node with IEC ladder support, the address is
@@ -595,7 +525,7 @@ namespace Ixravik
 										{
 											_addTagTagStructure._strPrefix = _addTagTagStructure._strPrefix.ToUpper();
 										}
-										int value = cu(_addTagTagStructure._strPrefix);
+										int value = _GetNextStTagAddress(_addTagTagStructure._strPrefix);
 										_addTagTagStructure._TagValue = value;
 										_strStratonTagValue = "";
 										_strStratonTagValue += _addTagTagStructure._strPrefix;
@@ -622,7 +552,7 @@ namespace Ixravik
 										if (rbtnAddTag_Local.Checked == true)
 											_strTagNameIn = cmbBxBlockType.Text;
 
-										if (!cq(_strStratonTagAddress, _addTagTagStructure))
+										if (!_addTagIsTagAddPresent(_strStratonTagAddress, _addTagTagStructure))
 										{
 											bool isMemoryExceed = false;
 											if (CommonConstants.g_Support_IEC_Ladder)
@@ -643,7 +573,7 @@ namespace Ixravik
 
 
 												/*Memory crunching issue*/
-												da(ref Totaltag);
+												_GETtaginfo(ref Totaltag);
 												// The retentive subset is rebuilt from the refreshed
 												// tag list on each pass. Only tags with block type 1
 												// count.
@@ -672,7 +602,7 @@ namespace Ixravik
 												{
 
 													/*Memory crunching issue*/
-													da(ref Totaltag);
+													_GETtaginfo(ref Totaltag);
 													// The total is the size of the existing tags plus
 													// the instance memory plus the memory for the new
 													// tags of this type. It is compared with the
@@ -708,7 +638,7 @@ namespace Ixravik
 														// name, as "Block/Tag".
 														if (rbtnAddTag_Local.Checked == true)
 															_addTagTagStructure._TagName = _strTagNameIn + "/" + _addTagTagStructure._TagName;
-														cp(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+														_addTagData(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
 														ClassList.TagSelectionDelegateClass.TagSelectionIsTagAdded = true;
 													}
 													else
@@ -734,7 +664,7 @@ namespace Ixravik
 
 									else
 									{
-										if (!cq(lblAddTag_RegisterValue.Text, _addTagTagStructure))
+										if (!_addTagIsTagAddPresent(lblAddTag_RegisterValue.Text, _addTagTagStructure))
 										{
 											if (CommonConstants.g_Support_IEC_Ladder && cmbAddTag_NodeName.SelectedIndex == 0 && cmbAddTag_RegisterCoilType.Text == "Retentive Registers")
 											{
@@ -751,7 +681,7 @@ namespace Ixravik
 											{
 												_addTagTagStructure._IsRetentiveRegister = Convert.ToByte(1);
 											}
-											cp(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+											_addTagData(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
 											ClassList.TagSelectionDelegateClass.TagSelectionIsTagAdded = true;
 										}
 										else

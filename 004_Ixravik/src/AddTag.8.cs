@@ -162,12 +162,12 @@ namespace Ixravik
                 // Each probe overwrites _TagAddress, so the structure keeps the last address
                 // probed, not the tag being added.
                 _addTagTagStructure._TagAddress = generatedTagAddress1;
-                if (cq.Invoke(generatedTagAddress1, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress1, _addTagTagStructure))
                     strtag = true;
                 
                 String generatedTagAddress2 = GenrateTagAdd(strPrefix, pTagValue + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress2;
-                if (cq.Invoke(generatedTagAddress2, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress2, _addTagTagStructure))
                     endtag = true;
                 if (strtag || endtag)
                     return false;
@@ -179,7 +179,7 @@ namespace Ixravik
             {
                 String generatedTagAddress2 = GenrateTagAdd(strPrefix, pTagValue + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress2;
-                if (cq.Invoke(generatedTagAddress2, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress2, _addTagTagStructure))
                     endtag = true;
                 if (endtag)
                     return false;
@@ -220,32 +220,32 @@ namespace Ixravik
                
                 String generatedTagAddress1 = GenrateTagAdd(strPrefix, pTagValue - 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress1;
-                if (cq.Invoke(generatedTagAddress1, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress1, _addTagTagStructure))
                     strtag = true;
                 
                 String generatedTagAddress2 = GenrateTagAdd(strPrefix, pTagValue - 2, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress2;
-                if (cq.Invoke(generatedTagAddress2, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress2, _addTagTagStructure))
                     strtag1 = true;
                
                 String generatedTagAddress3 = GenrateTagAdd(strPrefix, pTagValue - 3, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress3;
-                if (cq.Invoke(generatedTagAddress3, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress3, _addTagTagStructure))
                     strtag2 = true;
                 
                 String generatedTagAddress4 = GenrateTagAdd(strPrefix, pTagValue + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress4;
-                if (cq.Invoke(generatedTagAddress4, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress4, _addTagTagStructure))
                     endtag = true;
 
                 String generatedTagAddress5 = GenrateTagAdd(strPrefix, pTagValue + 2, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress5;
-                if (cq.Invoke(generatedTagAddress5, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress5, _addTagTagStructure))
                     endtag1 = true;
 
                 String generatedTagAddress6 = GenrateTagAdd(strPrefix, pTagValue + 3, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress6;
-                if (cq.Invoke(generatedTagAddress6, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress6, _addTagTagStructure))
                     endtag2 = true;
                 
                 if (strtag || endtag || strtag1 || endtag1 || strtag2 || endtag2)
@@ -259,7 +259,7 @@ namespace Ixravik
                 
                 String generatedTagAddress6 = GenrateTagAdd(strPrefix, pTagValue + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress6;
-                if (cq.Invoke(generatedTagAddress6, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress6, _addTagTagStructure))
                     endtag = true;
                 if (endtag)
                     return false;
@@ -309,12 +309,12 @@ namespace Ixravik
                 
                 String generatedTagAddress1 = GenrateTagAddAllen(strPrefix, pTagValue, pTagValue1 - 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress1;
-                if (cq.Invoke(generatedTagAddress1, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress1, _addTagTagStructure))
                     strtag = true;
                 
                 String generatedTagAddress2 = GenrateTagAddAllen(strPrefix, pTagValue, pTagValue1 + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress2;
-                if (cq.Invoke(generatedTagAddress2, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress2, _addTagTagStructure))
                     endtag = true;
                 if (strtag || endtag)
                     return false;
@@ -327,7 +327,7 @@ namespace Ixravik
                
                 String generatedTagAddress2 = GenrateTagAddAllen(strPrefix, pTagValue, pTagValue1 + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = generatedTagAddress2;
-                if (cq.Invoke(generatedTagAddress2, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress2, _addTagTagStructure))
                     endtag = true;
                 if (endtag)
                     return false;
@@ -352,12 +352,12 @@ namespace Ixravik
                 
                 String generatedTagAddress1 = GenerateTagAdderessSeimensSpecialTags(strPrefix, pTagValue, pTagValue1 - 1, RegMinRange, RegMaxRange);
                 _addTagTagStructure._TagAddress = generatedTagAddress1;
-                if (cq.Invoke(generatedTagAddress1, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress1, _addTagTagStructure))
                     strtag = true;
                 
                 String generatedTagAddress2 = GenerateTagAdderessSeimensSpecialTags(strPrefix, pTagValue, pTagValue1 + 1, RegMinRange, RegMaxRange);
                 _addTagTagStructure._TagAddress = generatedTagAddress2;
-                if (cq.Invoke(generatedTagAddress2, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress2, _addTagTagStructure))
                     endtag = true;
                 if (strtag || endtag)
                     return false;
@@ -370,7 +370,7 @@ namespace Ixravik
                 
                 String generatedTagAddress2 = GenerateTagAdderessSeimensSpecialTags(strPrefix, pTagValue, pTagValue1 + 1, RegMinRange, RegMaxRange);
                 _addTagTagStructure._TagAddress = generatedTagAddress2;
-                if (cq.Invoke(generatedTagAddress2, _addTagTagStructure))
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress2, _addTagTagStructure))
                     endtag = true;
                 if (endtag)
                     return false;
@@ -634,7 +634,7 @@ namespace Ixravik
             // padded to five digits. For example, "Pump" gives "Pump_00001", then "Pump_00002".
             // Once the counter has six digits, no switch case matches, tagCalculation stays 0 and
             // no padding is added.
-            while (cr.Invoke(tagNameAutoGenrated))
+            while (_addTagIsTagNamePresent.Invoke(tagNameAutoGenrated))
             {
                 tagAddress = strNameHolder;
                 switch (tagCount.ToString().Length)
@@ -705,7 +705,7 @@ namespace Ixravik
             else
                 fbTagNameAutoGenrated = tagNameAutoGenrated;
 
-            while (cr.Invoke(fbTagNameAutoGenrated))
+            while (_addTagIsTagNamePresent.Invoke(fbTagNameAutoGenrated))
             {
                 tagAddress = strNameHolder;
                 switch (tagCount.ToString().Length)

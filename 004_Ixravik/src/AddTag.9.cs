@@ -482,7 +482,7 @@ namespace Ixravik
                             strT = "";
 
                             strAddress[0] = _addTagTagStructure._strPrefix;
-                            iSum = cu.Invoke(strAddress[0]);
+                            iSum = _GetNextStTagAddress.Invoke(strAddress[0]);
                             strT = strT + strAddress[0];
 
                             // If the index already has five or more digits, the count is zero or
@@ -504,7 +504,7 @@ namespace Ixravik
                             strT = "";
 
                             strAddress[0] = _addTagTagStructure._strPrefix;
-                            iSum = cu.Invoke(strAddress[0]);
+                            iSum = _GetNextStTagAddress.Invoke(strAddress[0]);
                             strT = strT + strAddress[0];
 
                             iUthagarIndex = 5 - iSum.ToString().Length;
@@ -531,7 +531,7 @@ namespace Ixravik
 
                 // A tag that ct reports as in use by a data logger is not saved. The fields
                 // already changed in the structure are not reverted.
-                if (ct.Invoke(_addTagTagStructure._TagTagID))
+                if (_isTagUsedInDataLogger.Invoke(_addTagTagStructure._TagTagID))
                 {
                     System.Windows.Forms.MessageBox.Show("This tag is used in datalogger, hence not be updated.", this._addTagResources.GetString("strInformation"),
                                        System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -561,7 +561,7 @@ namespace Ixravik
                                         _addTagTagStructure._strPrefix = _addTagstrStartCharacter;
                                         _addTagTagStructure._TagType = GetTagType(_addTagTagType, this.rbtnAddTag_CoilOrBitAddRegister.Checked);
                                         _addTagTagStructure._RegNo = _addTagRegNo;
-                                        iSum = cu.Invoke(_addTagTagStructure._strPrefix);
+                                        iSum = _GetNextStTagAddress.Invoke(_addTagTagStructure._strPrefix);
                                         _addTagTagStructure._TagValue = iSum;
 
                                         strNewTagAddress = "";
@@ -587,7 +587,7 @@ namespace Ixravik
                     // cs stores the tag.
                     if (_addTagPrevTagName != _addTagTagStructure._TagName && _addTagPrevTagAddress != strT)
                     {//added to overcome error in save as because of _addTagPrevTagAddress =_addTagTagStructure._TagAddress here
-                        if (cr.Invoke(_addTagTagStructure._TagName) == false)
+                        if (_addTagIsTagNamePresent.Invoke(_addTagTagStructure._TagName) == false)
                         {
                             if (CommonConstants.g_Support_IEC_Ladder && _addTagTagStructure._PLCCode == 0
                                 && _addTagTagStructure._TagBy == 1 && _addTagTagStructure._strPrefix != "R")
@@ -596,7 +596,7 @@ namespace Ixravik
                                 bool status1 = false;
                                 status1 = EditTaginStratonVMDB(_addTagTagStructure, _addTagPrevTagName, strPrevDimension, StratonBlockType, ref res);
                                 EditTagTypeinStratonVMDB(_addTagTagStructure, _addTagPrevType, ref res);
-                                cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                                _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                                 // The previous name and address are refreshed only after a
                                 // successful save, so a later call in the same dialog compares
                                 // against the saved values.
@@ -605,9 +605,9 @@ namespace Ixravik
                             }
                             else
                             {
-                                if (cq.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
+                                if (_addTagIsTagAddPresent.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
                                 {
-                                    cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                                    _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                                     _addTagPrevTagName = _addTagTagStructure._TagName.ToString();
                                     _addTagPrevTagAddress = _addTagTagStructure._TagAddress.ToString();
                                 }
@@ -629,9 +629,9 @@ namespace Ixravik
                     else if (_addTagPrevTagName != _addTagTagStructure._TagName && _addTagPrevTagAddress == strT &&
                         _addTagbtPrevNoOfBytes == _addTagTagStructure._NoOfBytes && _addTagbtPrevLowHigh == _addTagTagStructure._LowHigh)
                     {
-                        if (cr.Invoke(_addTagTagStructure._TagName) == false)
+                        if (_addTagIsTagNamePresent.Invoke(_addTagTagStructure._TagName) == false)
                         {
-                            if (cq.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == true)
+                            if (_addTagIsTagAddPresent.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == true)
                             {
                                 if (CommonConstants.g_Support_IEC_Ladder && _addTagTagStructure._PLCCode == 0
                                     && _addTagTagStructure._strPrefix != "R")
@@ -658,7 +658,7 @@ namespace Ixravik
                                     }
                                     if (status1)
                                     {
-                                        cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                                        _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                                         // For ComID 0 with a changed dimension, dg is called after
                                         // saving.
                                         if (_addTagTagStructure._ComID == 0)
@@ -678,7 +678,7 @@ namespace Ixravik
                                     }
                                 }
                                 else
-                                    cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                                    _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                                 _addTagPrevTagName = _addTagTagStructure._TagName.ToString();
                             }
                             else
@@ -702,15 +702,15 @@ namespace Ixravik
                         {
                             SByte res = 0;
                             EditTagTypeinStratonVMDB(_addTagTagStructure, _addTagPrevType, ref res);
-                            cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                            _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                             if (res == 2)
                             {
                                 this._addTagError = true;
                             }
                         }
-                        else if (cq.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
+                        else if (_addTagIsTagAddPresent.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
                         {
-                            cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                            _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                             _addTagPrevTagAddress = _addTagTagStructure._TagAddress.ToString();
                         }
                         else
@@ -723,9 +723,9 @@ namespace Ixravik
                     }
                     else if (_addTagbtPrevNoOfBytes != _addTagTagStructure._NoOfBytes || _addTagbtPrevLowHigh != _addTagTagStructure._LowHigh)
                     {
-                        if (cq.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
+                        if (_addTagIsTagAddPresent.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
                         {
-                            cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                            _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                             _addTagbtPrevNoOfBytes = _addTagTagStructure._NoOfBytes;
                             _addTagbtPrevLowHigh = _addTagTagStructure._LowHigh;
 
@@ -750,7 +750,7 @@ namespace Ixravik
                                 this._addTagError = true;
                                 return;
                             }
-                            cs.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                            _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                             _addTagbtPrevNoOfBytes = _addTagTagStructure._NoOfBytes;
                             _addTagbtPrevLowHigh = _addTagTagStructure._LowHigh;
                         }

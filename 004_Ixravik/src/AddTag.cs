@@ -85,7 +85,6 @@ namespace Ixravik
         ShrinkArea _addTagShrinkArea2;
         ShrinkArea _addTagShrinkArea3;
 
-        public delegate void TagAddTag(TagProperties _addTagProperties);
         public event TagAddTag _addTagData;
 
         /// <summary>
@@ -93,63 +92,48 @@ namespace Ixravik
         /// returns only the last handler's result. With no subscriber the event is null, so it must
         /// be checked before raising.
         /// </summary>
-        public delegate bool AddTagIsTagAddPresent(string tagAdd);
         public event AddTagIsTagAddPresent _addTagIsTagAddPresent;
 
-        public delegate bool AddTagIsTagNamePresent(string tagName);
         public event AddTagIsTagNamePresent _addTagIsTagNamePresent;
 
-        public delegate void AddTagUpdateTagInformation(string strPrevTagName, string strNewTagName, string strTagAdd);
         public event AddTagUpdateTagInformation _addTagUpdateInformation;
 
         // declaration for delegate function
-        public delegate bool IsTagUsedInDataLogger(string _tagName);
         public event IsTagUsedInDataLogger _isTagUsedInDataLogger;
 
-        public delegate string AddTagGetNextSTTagAddress(string strAddTagNum, ST_TAGS eModelTagType);
-        public event AddTagGetNextSTTagAddress _GetNextStTagAddress;
+        public event AddTagGetNextSTTagAddress _GetNextStTagAddress = new AddTagGetNextSTTagAddress(ClassList.CommonFunctions.AddTagGetNextSTTagAddress);
 
         /// <summary>
         /// With an out parameter and several subscribers, the caller receives the value set by the
         /// last handler to run.
         /// </summary>
-        public delegate void GetLadderScreenName(out List<LadderProperties> strScreenllist);
         public event GetLadderScreenName _getLadderScreenName;
 
-        public delegate void AddTagGroup(clsGroupdata clsgrp);
         public event AddTagGroup _addTagAddGroup;
 
         /// <summary>
         /// The group id comes back through the out parameter. As with the other out-parameter
         /// events, the last subscriber's assignment is the one that wins.
         /// </summary>
-        public delegate void _getTagGroups(out int GroupiD);
         public event _getTagGroups _addTagGetTagGroups;
 
         /// <summary>
         /// The list is returned through the out parameter and the bool is the handler's own result.
         /// Both reflect only the last subscriber.
         /// </summary>
-        public delegate bool Gettaginfo(out List<Getinfo> _lstinfo);
         public event Gettaginfo _GETtaginfo;
 
-        public delegate bool DeleteTag(List<Getinfo> _lst_del);
         public event DeleteTag _DeletetagTagmemoryexceed;
 
-        public delegate bool ImportLogixTags(string CurrentFolderPath);     // delegate function for importing tags from Rockwell logix to Prizm
         public event ImportLogixTags _importLogixTags;
 
-        public delegate void UpdateTagName_Controls(string _oldTagName,string _oldTagAddress,string _newTagName,string _newTagAddress);
         public event UpdateTagName_Controls _updateTagName_Controls;
 
-        public delegate bool IsTagUsed(string _tagName);
         public event IsTagUsed _isTagUsed;
 
         // event for delegate functions to check whether tag or elements of array tag are used in the project
-        public delegate bool IsArrayElementTagUsed(string _arrayTagName);
         public event IsArrayElementTagUsed _isArrayElementTagUsed;
 
-        public delegate void UpdateArrayElementTags(string _oldTagName, string _newTagName);
         public event UpdateArrayElementTags _updateArrayElementTags;
 
         CommonConstants.Prizm3BlockStructure _addTagBlockStructure;

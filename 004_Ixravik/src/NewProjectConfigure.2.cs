@@ -3356,27 +3356,6 @@ namespace Ixravik
 
         }
 
-        private void cmbxProtocolSel_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // Clearing the model items first means the "please select" entry is not in the list,
-            // so setting SelectedItem to it has no effect.
-            cmbxProtocolModelSel.Items.Clear();
-            cmbxProtocolModelSel.SelectedItem = ApplicationData.Language.GetString("PleaseSelect");
-            cmbxProtocolModelSel.Enabled = true;
-
-            if (cmbxProtocolSel.Text == ApplicationData.Language.GetString("NoProtocolText"))
-            {
-                cmbxProtocolModelSel.SelectedItem = ApplicationData.Language.GetString("PleaseSelect");
-                gbxSelProtocol.Enabled = false;
-                cmbxProtocolModelSel.Enabled = false;
-                gbxCommSettings.Enabled = false;
-            }
-            else
-            {
-                gbxCommSettings.Enabled = true;
-                gbxSelProtocol.Enabled = true;
-            }
-        }
         #endregion
 
         #region COM2 Settings
@@ -3772,11 +3751,6 @@ namespace Ixravik
         private void btnOk_Click(object sender, EventArgs e)
         {
             OnEvent();
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            OnEventCancel();
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
@@ -5330,5 +5304,283 @@ namespace Ixravik
                 chbxAlarmLogText.Checked = true;
             }
         }
+        private System.Windows.Forms.Label Lable1;
+        private System.Windows.Forms.Label Lable2;
+        private System.Windows.Forms.Label Lable3;
+        private System.Windows.Forms.Label Lable4;
+        private System.Windows.Forms.Button btnBrowse;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnHelp;
+        private System.Windows.Forms.Button btnNewProjectConfigurationCom1_AddNode;
+        private System.Windows.Forms.Button btnNewProjectConfigurationCom2_AddNode;
+        private System.Windows.Forms.Button btnNewProjectConfigurationETH_AddNode;
+        private System.Windows.Forms.Button btnNewProjectConfigurationExpPort_AddNode;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnSetAnalogConfig;
+        private System.Windows.Forms.CheckBox chbxAccelerateScanTime;
+        private System.Windows.Forms.CheckBox chbxAlarmLogText;
+        private System.Windows.Forms.CheckBox chbxMiscDwnldTag;
+        private System.Windows.Forms.CheckBox chbxMiscEraseDataLoggerMem;
+        private System.Windows.Forms.CheckBox chbxMiscScreenSaver;
+        private System.Windows.Forms.CheckBox chbxScreenExplorer;
+        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox chkAutoLoggOff;
+        private System.Windows.Forms.CheckBox chkNewProjectConfigure_DHCP;
+        private System.Windows.Forms.ComboBox cmbAccLvlScrNam;
+        private System.Windows.Forms.ComboBox cmbBaudRate;
+        private System.Windows.Forms.ComboBox cmbBaudRateExpPort;
+        private System.Windows.Forms.ComboBox cmbBaudRateport2;
+        private System.Windows.Forms.ComboBox cmbDataBitsExpPort;
+        private System.Windows.Forms.ComboBox cmbDataBitsPort1;
+        private System.Windows.Forms.ComboBox cmbDataBitsPort2;
+        private System.Windows.Forms.ComboBox cmbEtherModel;
+        private System.Windows.Forms.ComboBox cmbEtherProtocol;
+        private System.Windows.Forms.ComboBox cmbParityExpPort;
+        private System.Windows.Forms.ComboBox cmbParityPort1;
+        private System.Windows.Forms.ComboBox cmbParityPort2;
+        private System.Windows.Forms.ComboBox cmbProtocolModelPort2;
+        private System.Windows.Forms.ComboBox cmbProtocolPort2;
+        private System.Windows.Forms.ComboBox cmbSelModuleExpPort;
+        private System.Windows.Forms.ComboBox cmbStopBitsExpPort;
+        private System.Windows.Forms.ComboBox cmbStopBitsPort1;
+        private System.Windows.Forms.ComboBox cmbStopBitsPort2;
+        private System.Windows.Forms.ComboBox cmbxDefProLang;
+        private System.Windows.Forms.ComboBox cmbxFont;
+        private System.Windows.Forms.ComboBox cmbxProtocolModelSel;
+        private System.Windows.Forms.ComboBox cmbxProtocolModelSelExpPort;
+        private System.Windows.Forms.ComboBox cmbxProtocolSel;
+        private System.Windows.Forms.ComboBox cmbxProtocolSelExpPort;
+        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.ComboBox comboBox3;
+        private System.Windows.Forms.ComboBox comboBox4;
+        private System.Windows.Forms.ComboBox comboBox5;
+        private System.Windows.Forms.GroupBox gbxAccLvlScrprop;
+        private System.Windows.Forms.GroupBox gbxAlarm;
+        private System.Windows.Forms.GroupBox gbxAlarmBufferFull;
+        private System.Windows.Forms.GroupBox gbxCommSettings;
+        private System.Windows.Forms.GroupBox gbxCommSettingsExpPort;
+        private System.Windows.Forms.GroupBox gbxCommSettingsPort2;
+        private System.Windows.Forms.GroupBox gbxEtherSelProtocol;
+        private System.Windows.Forms.GroupBox gbxEthernetConfig;
+        private System.Windows.Forms.GroupBox gbxFontProperties;
+        private System.Windows.Forms.GroupBox gbxMisc;
+        private System.Windows.Forms.GroupBox gbxMiscFloatFormat;
+        private System.Windows.Forms.GroupBox gbxModelDetails;
+        private System.Windows.Forms.GroupBox gbxModelImageInfo;
+        private System.Windows.Forms.GroupBox gbxModelInfo;
+        private System.Windows.Forms.GroupBox gbxRTCSettings;
+        private System.Windows.Forms.GroupBox gbxRTCSource;
+        private System.Windows.Forms.GroupBox gbxSelProtocol;
+        private System.Windows.Forms.GroupBox gbxSelProtocolExpPort;
+        private System.Windows.Forms.GroupBox gbxSelProtocolPort2;
+        private System.Windows.Forms.GroupBox gbxUSBSettings;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox groupBox11;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.GroupBox groupBox8;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox groupBoxScreenSaver;
+        private IPAddressControlLib.IPAddressControl ipacNewProjectConfigure_DefaultGateway;
+        private IPAddressControlLib.IPAddressControl ipacNewProjectConfigure_IpAdderess;
+        private IPAddressControlLib.IPAddressControl ipacNewProjectConfigure_SubnetMask;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label lbConfirmPassword;
+        private System.Windows.Forms.Label lblAccLvlScrNam;
+        private System.Windows.Forms.Label lblAlarmBufferSize;
+        private System.Windows.Forms.Label lblAlarmScanTime;
+        private System.Windows.Forms.Label lblAlarmScanTimeRange;
+        private System.Windows.Forms.Label lblAnalogInputType;
+        private System.Windows.Forms.Label lblAnalogOutputType;
+        private System.Windows.Forms.Label lblBaudRate;
+        private System.Windows.Forms.Label lblBaudRateExpPort;
+        private System.Windows.Forms.Label lblBaudRatePort2;
+        private System.Windows.Forms.Label lblCOM1Protocol;
+        private System.Windows.Forms.Label lblCOM2Protocol;
+        private System.Windows.Forms.Label lblColorSupp;
+        private System.Windows.Forms.Label lblDataBitsExpPort;
+        private System.Windows.Forms.Label lblDataBitsPort1;
+        private System.Windows.Forms.Label lblDataBitsport2;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.Label lblDateLastEdited;
+        private System.Windows.Forms.Label lblDigitalOutputType;
+        private System.Windows.Forms.Label lblDispSize;
+        private System.Windows.Forms.Label lblDisplay;
+        private System.Windows.Forms.Label lblEtherModel;
+        private System.Windows.Forms.Label lblEtherPLCPort;
+        private System.Windows.Forms.Label lblEtherProtocol;
+        private System.Windows.Forms.Label lblEthernet;
+        private System.Windows.Forms.Label lblExpProtocol;
+        private System.Windows.Forms.Label lblFont;
+        private System.Windows.Forms.Label lblFuncKeys;
+        private System.Windows.Forms.Label lblFunctionKeys;
+        private System.Windows.Forms.Label lblIPAddr;
+        private System.Windows.Forms.Label lblModelSel;
+        private System.Windows.Forms.Label lblNoOfAnaInp;
+        private System.Windows.Forms.Label lblNoOfAnalogInputs;
+        private System.Windows.Forms.Label lblNoOfAnaolgOutputs;
+        private System.Windows.Forms.Label lblNoOfDigitalInputs;
+        private System.Windows.Forms.Label lblNoOfDigitalOutputs;
+        private System.Windows.Forms.Label lblNoOfPorts;
+        private System.Windows.Forms.Label lblPLCPortRange;
+        private System.Windows.Forms.Label lblParityExpPort;
+        private System.Windows.Forms.Label lblParityPort1;
+        private System.Windows.Forms.Label lblParityport2;
+        private System.Windows.Forms.Label lblPorts;
+        private System.Windows.Forms.Label lblProj45Author;
+        private System.Windows.Forms.Label lblProj45chars;
+        private System.Windows.Forms.Label lblProj8PsswdChar;
+        private System.Windows.Forms.Label lblProjAuthor;
+        private System.Windows.Forms.Label lblProjDesc;
+        private System.Windows.Forms.Label lblProjPsswd;
+        private System.Windows.Forms.Label lblProjectName;
+        private System.Windows.Forms.Label lblProtocolModel;
+        private System.Windows.Forms.Label lblProtocolModelExpPort;
+        private System.Windows.Forms.Label lblProtocolModelPort2;
+        private System.Windows.Forms.Label lblProtocolPort2;
+        private System.Windows.Forms.Label lblRTCSec;
+        private System.Windows.Forms.Label lblRTCSettings;
+        private System.Windows.Forms.Label lblRTCSettingsHR;
+        private System.Windows.Forms.Label lblRTCSettingsMin;
+        private System.Windows.Forms.Label lblRTCSettingsSec;
+        private System.Windows.Forms.TextBox lblRTCSettingsTag;
+        private System.Windows.Forms.Label lblRTCSettingsTag1;
+        private System.Windows.Forms.Label lblRTCSettingsTag2;
+        private System.Windows.Forms.Label lblResolution;
+        private System.Windows.Forms.Label lblSavePath;
+        private System.Windows.Forms.Label lblScreenSaverTime;
+        private System.Windows.Forms.Label lblSelModuleExpPort;
+        private System.Windows.Forms.Label lblSelProtocol;
+        private System.Windows.Forms.Label lblSelProtocolExpPort;
+        private System.Windows.Forms.Label lblSelectedModelName;
+        private System.Windows.Forms.Label lblStopBitsExpPort;
+        private System.Windows.Forms.Label lblStopBitsPort1;
+        private System.Windows.Forms.Label lblStopBitsPort2;
+        private System.Windows.Forms.Label lblTime;
+        private System.Windows.Forms.Label lblTimeLastEdited;
+        private System.Windows.Forms.Label lblTimeRange;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox1;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox2;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox3;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox4;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox5;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox6;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox7;
+        private System.Windows.Forms.MaskedTextBox maskedTextBox8;
+        private System.Windows.Forms.NumericUpDown nudNewProjectConfigure_DownloadPort;
+        private System.Windows.Forms.NumericUpDown numericMPort;
+        private System.Windows.Forms.PictureBox pbxModelImage;
+        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton radioButton2;
+        private System.Windows.Forms.RadioButton rbtnAlarmStopLog;
+        private System.Windows.Forms.RadioButton rbtnAutoAckAll;
+        private System.Windows.Forms.RadioButton rbtnAutoAckSelectable;
+        private System.Windows.Forms.RadioButton rbtnHorizontal;
+        private System.Windows.Forms.RadioButton rbtnMPIExpPort;
+        private System.Windows.Forms.RadioButton rbtnMiscHWLW;
+        private System.Windows.Forms.RadioButton rbtnMiscLWHW;
+        private System.Windows.Forms.RadioButton rbtnProjectConfig_16ConsWord;
+        private System.Windows.Forms.RadioButton rbtnProjectConfig_16Word;
+        private System.Windows.Forms.RadioButton rbtnProjectConfig_256Alarms;
+        private System.Windows.Forms.RadioButton rbtnSerialExpPort;
+        private System.Windows.Forms.RadioButton rbtnVertical;
+        private System.Windows.Forms.RadioButton rbtntnAlarmFifo;
+        private System.Windows.Forms.RadioButton rdbtnRTCLocalSource;
+        private System.Windows.Forms.RadioButton rdbtnRTCRdFrmPLC;
+        private System.Windows.Forms.RadioButton rdbtnRTCSynHMIinPLC;
+        private System.Windows.Forms.RadioButton rdbtnRTCSynPLCinHMI;
+        private System.Windows.Forms.RichTextBox rtbxProjectDescription;
+        private System.Windows.Forms.TabControl tbcntrlProjectConfig;
+        private System.Windows.Forms.TabPage tbpgAlarm;
+        private System.Windows.Forms.TabPage tbpgCom1;
+        private System.Windows.Forms.TabPage tbpgCom2;
+        private System.Windows.Forms.TabPage tbpgEthernet;
+        private System.Windows.Forms.TabPage tbpgExpansionPort;
+        private System.Windows.Forms.TabPage tbpgIOConfig;
+        private System.Windows.Forms.TabPage tbpgMisc;
+        private System.Windows.Forms.TabPage tbpgProjectInfo;
+        private System.Windows.Forms.TabPage tbpgRTC;
+        private System.Windows.Forms.TabPage tbpgSettings;
+        private System.Windows.Forms.TabPage tbpgUSB;
+        private System.Windows.Forms.TextBox tbxAlarmScanTime;
+        private System.Windows.Forms.TextBox tbxProjAuthor;
+        private System.Windows.Forms.TextBox tbxProjPsswd;
+        private System.Windows.Forms.TextBox tbxProjectName;
+        private System.Windows.Forms.TextBox tbxRTCSettingsHR;
+        private System.Windows.Forms.TextBox tbxRTCSettingsMin;
+        private System.Windows.Forms.TextBox tbxRTCSettingsSec;
+        private System.Windows.Forms.TextBox tbxRTCSettingsSecCount;
+        private System.Windows.Forms.TextBox tbxRTCSettingsTag1;
+        private System.Windows.Forms.TextBox tbxRTCSettingsTag2;
+        private System.Windows.Forms.TextBox textBConfirmPassword;
+        private System.Windows.Forms.TextBox textBPassword;
+        private System.Windows.Forms.TextBox textBUserName;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBox2;
+        private System.Windows.Forms.TextBox textBox3;
+        private System.Windows.Forms.TextBox textBox4;
+        private System.Windows.Forms.TextBox textBox5;
+        private System.Windows.Forms.TextBox textBox6;
+        private System.Windows.Forms.TextBox textBox7;
+        private System.Windows.Forms.TextBox textBoxPorts;
+        private System.Windows.Forms.TextBox txbEtherIPAddr;
+        private System.Windows.Forms.TextBox txbEtherPLCPort;
+        private System.Windows.Forms.TextBox txbNewProjectConfig_ScreenSaverTime;
+        private System.Windows.Forms.TextBox txtAutoLoggOff;
+        private System.Windows.Forms.TextBox txtbSaveDir;
     }
 }

@@ -607,56 +607,6 @@ namespace Ixravik
             }
             cmbEtherProtocol.SelectedIndex = 0;
         }
-        /// <summary>
-        /// The switch is keyed on each tab page's Tag, not its position, so reordering tabs needs
-        /// matching Tags. A non-numeric Tag makes Convert throw.
-        /// </summary>
-        private void tbcntrlProjectConfig_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            switch (Convert.ToInt32(tbcntrlProjectConfig.SelectedTab.Tag))
-            {
-                case 0:/*Main config*/
-                    break;
-                case 1:/*Com 1 Setings*/
-                    break;
-                case 2:/*Com2 settings*/
-                    break;
-                case 3:/*Ethernet settings*/
-                    break;
-                case 4:/*Analog Configuration*/
-                    // Column 11 of the selected unit row controls whether analog configuration is
-                    // available. Columns 4 to 10 fill the I/O count and type labels.
-                    if (drSelUnit.ItemArray[11].ToString().Equals(_newProjectResources.GetString("False")))
-                    {
-                        btnSetAnalogConfig.Enabled = false;
-                        _newProjectAnalogConfig = false;
-                    }
-                    else
-                    {
-                        btnSetAnalogConfig.Enabled = true;
-                        _newProjectAnalogConfig = true;
-                    }
-                    lblNoOfAnalogInputs.Text = drSelUnit.ItemArray[5].ToString();
-                    lblNoOfAnaolgOutputs.Text = drSelUnit.ItemArray[7].ToString();
-                    lblNoOfDigitalInputs.Text = drSelUnit.ItemArray[4].ToString();
-                    lblNoOfDigitalOutputs.Text = drSelUnit.ItemArray[6].ToString();
-                    lblAnalogInputType.Text = drSelUnit.ItemArray[9].ToString();
-                    lblAnalogOutputType.Text = drSelUnit.ItemArray[10].ToString();
-                    lblDigitalOutputType.Text = drSelUnit.ItemArray[8].ToString();
-                    break;
-                case 5:/*Time settings*/
-                    break;
-                case 6:/*RTC*/
-                    // Entering the RTC tab always resets the source to local, discarding an
-                    // earlier choice.
-                    rdbtnRTCLocalSource.Checked = true;
-                    break;
-                case 7:/*Ping settings*/
-                    break;
-                case 8:/*Project Information*/
-                    break;
-            }
-        }
         private void EnableDisableCOM1Settings(bool blFlag)
         {
             // The labels stay enabled in both states; only the group box and combos follow blFlag.

@@ -35,12 +35,12 @@ namespace Ixravik
                 // iy reads the candidate address through _addTagTagStructure._TagAddress as well,
                 // so the field is set first and is left holding the last address probed, not the
                 // caller's own.
-                if (iy(strTag1Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag1Address, _addTagTagStructure) == true)
                     blTag1Address = true;
 
                 string strTag2Address = GenrateTagAdd(strPrefix, pTagValue + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = strTag2Address;
-                if (iy(strTag2Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag2Address, _addTagTagStructure) == true)
                     blTag2Address = true;
                 if (blTag1Address == true || blTag2Address == true)//anyone one is present
                     return false;
@@ -54,7 +54,7 @@ namespace Ixravik
               
                 string strTag2Address = GenrateTagAdd(strPrefix, pTagValue + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = strTag2Address;
-                if (iy(strTag2Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag2Address, _addTagTagStructure) == true)
                     blTag2Address = true;
                 if (blTag2Address == true)
                     return false;
@@ -76,12 +76,12 @@ namespace Ixravik
             {
                 string strTag1Address = GenrateTagAddAllen(strPrefix, pTagValue, pTagValue1 - 1,strAddress,strsuffix);
                 _addTagTagStructure._TagAddress = strTag1Address;
-                if (iy(strTag1Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag1Address, _addTagTagStructure) == true)
                     blTag1Address = true;
 
                 string strTag2Address = GenrateTagAddAllen(strPrefix, pTagValue, pTagValue1 + 1,strAddress,strsuffix);
                 _addTagTagStructure._TagAddress = strTag2Address;
-                if (iy(strTag2Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag2Address, _addTagTagStructure) == true)
                     blTag2Address = true;
                 // Once the first test fails, both flags are false, so this method returns true in
                 // every path that gets past it.
@@ -97,7 +97,7 @@ namespace Ixravik
 
                 string strTag2Address = GenrateTagAddAllen(strPrefix, pTagValue, pTagValue1 + 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = strTag2Address;
-                if (iy(strTag2Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag2Address, _addTagTagStructure) == true)
                     blTag2Address = true;
                 if (blTag2Address == true)
                     return false;
@@ -118,12 +118,12 @@ namespace Ixravik
             {
                 string strTag1Address = GenerateTagAdderessSeimensSpecialTags(strPrefix, pTagValue, pTagValue1-1, RegMinRange, RegMaxRange);
                 _addTagTagStructure._TagAddress = strTag1Address;
-                if (iy(strTag1Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag1Address, _addTagTagStructure) == true)
                     blTag1Address = true;
 
                 string strTag2Address = GenerateTagAdderessSeimensSpecialTags(strPrefix, pTagValue, pTagValue1 + 1, RegMinRange, RegMaxRange);
                 _addTagTagStructure._TagAddress = strTag2Address;
-                if (iy(strTag2Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag2Address, _addTagTagStructure) == true)
                     blTag2Address = true;
                 if (blTag1Address == true || blTag2Address == true)//anyone one is present
                     return false;
@@ -137,7 +137,7 @@ namespace Ixravik
 
                 string strTag2Address = GenerateTagAdderessSeimensSpecialTags(strPrefix, pTagValue, pTagValue1 + 1, RegMinRange, RegMaxRange);
                 _addTagTagStructure._TagAddress = strTag2Address;
-                if (iy(strTag2Address, _addTagTagStructure) == true)
+                if (_addTagIsTagAddPresent(strTag2Address, _addTagTagStructure) == true)
                     blTag2Address = true;
                 if (blTag2Address == true)
                     return false;
@@ -356,7 +356,7 @@ namespace Ixravik
              else strTagUsedName = pstrOnlyTagName + "_" + pstrTagValue;
 
 
-             while (iz(strTagUsedName) == true)//TagName is Present
+             while (_addTagIsTagNamePresent(strTagUsedName) == true)//TagName is Present
              {
                  pstrOnlyTagName = pstrName;
 
@@ -650,18 +650,18 @@ namespace Ixravik
 
                 string k = lblAddTag_RegisterValue.Text;
                 // Tags used by the datalogger are never updated.
-                if (jb(_addTagTagStructure._TagTagID)== true)
+                if (_isTagUsedInDataLogger(_addTagTagStructure._TagTagID)== true)
                 {
                     MessageBox.Show("This tag is used in datalogger, hence not be updated.", _addTagResources.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     _addTagError = true;
                 }
                 else if (_addTagPrevTagName != _addTagTagStructure._TagName && _addTagPrevTagAddress != k)
                 {
-                    if (iz(_addTagTagStructure._TagName) == false)
+                    if (_addTagIsTagNamePresent(_addTagTagStructure._TagName) == false)
                     {
-                        if (iy(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
+                        if (_addTagIsTagAddPresent(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
                         {
-                            ja(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                            _addTagUpdateInformation(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
 
                             _addTagPrevTagName = _addTagTagStructure._TagName.ToString();
                             _addTagPrevTagAddress = _addTagTagStructure._TagAddress.ToString();
@@ -684,14 +684,14 @@ namespace Ixravik
                 }
                 else if (_addTagPrevTagName != _addTagTagStructure._TagName && _addTagPrevTagAddress == k && _addTagbtPrevNoOfBytes == _addTagTagStructure._NoOfBytes && _addTagbtPrevLowHigh == _addTagTagStructure._LowHigh)
                 {
-                    if (iz(_addTagTagStructure._TagName) == false)
+                    if (_addTagIsTagNamePresent(_addTagTagStructure._TagName) == false)
                     {
                         // The address is unchanged here, so this test expects it to be found. That
                         // is the reverse of the other branches.
-                        if (iy(_addTagTagStructure._TagAddress, _addTagTagStructure) == true)
+                        if (_addTagIsTagAddPresent(_addTagTagStructure._TagAddress, _addTagTagStructure) == true)
                         {
                             
-                                 ja(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                                 _addTagUpdateInformation(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                                 
                             _addTagPrevTagName = _addTagTagStructure._TagName.ToString();
                             
@@ -713,10 +713,10 @@ namespace Ixravik
                 }
                 else if (_addTagPrevTagAddress != k && _addTagPrevTagName == _addTagTagStructure._TagName)
                 {
-                    if (iy(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
+                    if (_addTagIsTagAddPresent(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
                     {
                         
-                                ja(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                                _addTagUpdateInformation(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                             
 
                             _addTagPrevTagAddress = _addTagTagStructure._TagAddress.ToString();
@@ -731,10 +731,10 @@ namespace Ixravik
                 }
                 else if (_addTagbtPrevNoOfBytes != _addTagTagStructure._NoOfBytes || _addTagbtPrevLowHigh != _addTagTagStructure._LowHigh)
                 {
-                    if (iy(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
+                    if (_addTagIsTagAddPresent(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
                     {
                       
-                                ja(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
+                                _addTagUpdateInformation(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                            
 
                             _addTagbtPrevNoOfBytes = _addTagTagStructure._NoOfBytes;

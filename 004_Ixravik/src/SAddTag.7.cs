@@ -322,7 +322,7 @@ namespace Ixravik
                         // group the variable was created in.
                         uint hVarFoundModified = K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hVarModifiedGroup, _stratonAddTagPrevName);
                         uint iModifiedResult = K5.DBSrv.RenameVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hVarModifiedGroup, hVarFoundModified, StTagInfo.strStTagName);
-                        ix(_stratonAddTagPrevName, StTagInfo);
+                        _stTagEditTag(_stratonAddTagPrevName, StTagInfo);
                         // The dialog closes after a rename whatever result the database calls
                         // return.
                         this.Close();
@@ -361,7 +361,7 @@ namespace Ixravik
                                 // and iw run for every index.
                                 uint iModifiedResult = K5.DBSrv.CreateVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hVarModifiedGroup, uint.MaxValue, K5.DBSrv.FindType(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, StTagInfo.strStTagDataType), 0, 0, 0, StTagInfo.strStTagName);
                                 uint iModifiedResult2 = K5.DBSrv.SetVarInitValue(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hVarModifiedGroup, iModifiedResult, StTagInfo.intInitValue);
-                                iw(StTagInfo);
+                                _stTagAddTag(StTagInfo);
                                
                             }
                         }
@@ -391,7 +391,7 @@ namespace Ixravik
                             else
                             {
                                 uint iModifiedResult2 = K5.DBSrv.SetVarInitValue(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hVarModifiedGroup, iModifiedResult, StTagInfo.intInitValue);
-                                iw(StTagInfo);
+                                _stTagAddTag(StTagInfo);
                             }
                         }
                     }

@@ -320,14 +320,14 @@ namespace Ixravik
 								_addTagTagStructure._BitNumber = Convert.ToByte(tagtokenlist2[1]);								
 								// iy is the duplicate check. A duplicate is logged and skipped,
 								// but i1 still advances.
-								if (!this.iy(strGentrateTagadd,_addTagTagStructure))
+								if (!this._addTagIsTagAddPresent(strGentrateTagadd,_addTagTagStructure))
 								{
 									_addTagTagStructure._TagAddress = tagtokenlist2[0];
 									_addTagTagStructure._BitNumber = Convert.ToByte(tagtokenlist2[1]);
 									if(AutoTagNameFlag==true)
 									strGenrateName = GenrateTagName(strTagName, Range1);
 									_addTagTagStructure._TagName = strGenrateName;								
-									this.iv(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
+									this._addTagData(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
 								}									
 								else
 								{	
@@ -399,7 +399,7 @@ namespace Ixravik
 								// is stored in the tag and used for the duplicate check.
 								strGentrateTagadd = _addTagTagStructure._TagAddress = prefix + TempRange1 + Suffix;
 								
-								if (!this.iy(strGentrateTagadd,_addTagTagStructure))
+								if (!this._addTagIsTagAddPresent(strGentrateTagadd,_addTagTagStructure))
 								{
 									_addTagTagStructure._TagAddress = strGentrateTagadd;
 									// For two-part registers the name counter is Range2, which is
@@ -414,7 +414,7 @@ namespace Ixravik
 										strGenrateName = strTagName;
 
 									_addTagTagStructure._TagName = strGenrateName;
-									this.iv(_addTagTagStructure,_addTagBlockStructure,_addTagblDefineTag,_addTagUndefinedTagID);
+									this._addTagData(_addTagTagStructure,_addTagBlockStructure,_addTagblDefineTag,_addTagUndefinedTagID);
 									if(CommonConstants.g_Support_IEC_Ladder)
 									{
 										// With IEC ladder support, a matching BOOL global variable

@@ -2,6 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using ClassList;
 
 namespace Ixravik
 {
@@ -457,5 +462,137 @@ namespace Ixravik
             this.PerformLayout();
         }
 		#endregion
+        private StreamWriter _addTagAutoAddTagErrWr;
+        private System.Windows.Forms.Button btSlaveMapping;
+        private System.Windows.Forms.Button btnAddTag_Cancel;
+        private System.Windows.Forms.Button btnAddTag_Ok;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.CheckBox cbxAddTag_AutoAdd;
+        private System.Windows.Forms.CheckBox cbxAddTag_ShowErrorReport;
+        private System.Windows.Forms.CheckBox chkBxAutoAdd;
+        private System.Windows.Forms.CheckBox chkBxRetainVariable;
+        private System.Windows.Forms.ComboBox cmbAddTag_Bytes;
+        private System.Windows.Forms.ComboBox cmbAddTag_NodeName;
+        private System.Windows.Forms.ComboBox cmbAddTag_RegisterCoilType;
+        private System.Windows.Forms.ComboBox cmbSTDataType;
+        private System.Windows.Forms.GroupBox gbxAddTag_AutoAdd;
+        private System.Windows.Forms.GroupBox gbxAddTag_LowHighByte;
+        private System.Windows.Forms.GroupBox gbxAddTag_TagType;
+        private System.Windows.Forms.GroupBox grpBoxFlexi;
+        private System.Windows.Forms.GroupBox grpBoxStraton;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lbAddTag_Range2;
+        private System.Windows.Forms.Label lblAddTag_BitNumber;
+        private System.Windows.Forms.Label lblAddTag_Bytes;
+        private System.Windows.Forms.Label lblAddTag_MaxTagNameChar;
+        private System.Windows.Forms.Label lblAddTag_NoOfTags;
+        private System.Windows.Forms.Label lblAddTag_NodeName;
+        private System.Windows.Forms.Label lblAddTag_Range;
+        private System.Windows.Forms.Label lblAddTag_ReadWriteTag;
+        private System.Windows.Forms.Label lblAddTag_Register;
+        private System.Windows.Forms.Label lblAddTag_RegisterCoilType;
+        private System.Windows.Forms.Label lblAddTag_RegisterValue;
+        private System.Windows.Forms.Label lblAddTag_Size;
+        private System.Windows.Forms.Label lblAddTag_TagName;
+        private System.Windows.Forms.Label lblAddTag_TagType;
+        private System.Windows.Forms.Label lblNoOfTags;
+        private System.Windows.Forms.NumericUpDown nuAddTag_NoOfTag;
+        private System.Windows.Forms.NumericUpDown nudAddTag_BitNumber;
+        private System.Windows.Forms.NumericUpDown nudAddTag_RegisterRange;
+        private System.Windows.Forms.NumericUpDown nudAddTag_RegisterRange2;
+        private System.Windows.Forms.NumericUpDown numericUpDownNoOfTags;
+        private System.Windows.Forms.RadioButton rbtnAddTag_CoilOrBitAddRegister;
+        private System.Windows.Forms.RadioButton rbtnAddTag_HighByte;
+        private System.Windows.Forms.RadioButton rbtnAddTag_LowByte;
+        private System.Windows.Forms.RadioButton rbtnAddTag_Register;
+        private System.Windows.Forms.TextBox tbxAddTag_TagName;
+        private System.Windows.Forms.TextBox textBoxAscii;
+        private System.Windows.Forms.TextBox txtBoxIntialValue;
+        CommonConstants.Prizm3BlockStructure _addTagBlockStructure;
+        long _addTagCurrentLineNum = 0;
+        DataSet _addTagDataSet;
+        bool _addTagEditTag = false;
+        bool _addTagError = false;
+        bool _addTagIsSystemTag = false;
+        List<CommonConstants.PLCGeneralInfo> _addTagListPLCGeneralInfo;
+        ArrayList _addTagModelName;
+        ArrayList _addTagNodeName;
+        int _addTagNoofParts = 1;
+        CommonConstants.PLCGeneralInfo _addTagPLCGeneralInfo;
+        int _addTagPart1Length = 0;
+        string _addTagPart1Type = "D";
+        int _addTagPart2Length = 0;
+        string _addTagPart2Type = "D";
+        int _addTagPlcCode = 0;
+        string _addTagPrevTagAddress;
+        string _addTagPrevTagName;
+        ProjectType _addTagProjectType;
+        ArrayList _addTagProtocol;
+        int _addTagRegNo = 0;
+        ResourceManager _addTagResources;
+        Point _addTagStorePositionOfRange2;
+        string _addTagSuffix = "";
+        CommonConstants.Prizm3TagStructure _addTagTagStructure;
+        string _addTagTagType = "";
+        int _addTagUndefinedTagID;
+        bool _addTagblDefineTag = false;
+        byte _addTagbtPrevLowHigh = 0;
+        byte _addTagbtPrevNoOfBytes = 0;
+        string _addTagsPartInformationRange = "";
+        string _addTagsstrMaxValue2 = "";
+        string _addTagsstrMinValue2 = "";
+        string _addTagstrBitValue;
+        string _addTagstrDefineTagAddress;
+        string _addTagstrMaxValue;
+        string _addTagstrMinValue;
+        string _addTagstrSelValue;
+        string _addTagstrSelValue2 = "";
+        string _addTagstrStartCharacter;
+        bool _blAddTagIsRegisterSelected = false;
+        bool _isSpecialNodePresent = false;
+        string strGenrateName = "";
+        string strGentrateTagadd = "";
+        string strNoofTags = "";
+        string strRegMaxValue;
+        StCommonConstant.StTagInfo _objStTagInfo;
+        bool _stAddTagEditTag = false;
+        string _stratonAddTagPrevName = "";
+        bool _autoAdd = false;
+        ShrinkArea tempShrinkArea;
+        System.ComponentModel.Container components = null;
+
+        public event TagAddTag _addTagData;
+        public event StTagAddTag _stTagAddTag;
+        public event StTagEditTag _stTagEditTag;
+        public event AddTagIsTagAddPresent _addTagIsTagAddPresent;
+        public event AddTagIsTagNamePresent _addTagIsTagNamePresent;
+        public event AddTagUpdateTagInformation _addTagUpdateInformation;
+        public event IsTagUsedInDataLogger _isTagUsedInDataLogger;
+
+        public SAddTag()
+        {
+            _addTagNodeName = new ArrayList();
+            _addTagProtocol = new ArrayList();
+            _addTagModelName = new ArrayList();
+            _addTagResources = new ResourceManager(typeof(SAddTag));
+            _addTagDataSet = new DataSet();
+            _addTagProjectType = ProjectType.Prizm;
+            InitializeComponent();
+            _addTagBlockStructure = new CommonConstants.Prizm3BlockStructure();
+            _addTagTagStructure = new CommonConstants.Prizm3TagStructure();
+            _objStTagInfo = new StCommonConstant.StTagInfo();
+            _addTagPLCGeneralInfo = new CommonConstants.PLCGeneralInfo();
+            _addTagListPLCGeneralInfo = new List<CommonConstants.PLCGeneralInfo>();
+            // The part below the Straton group is only used by the other nodes.
+            tempShrinkArea = new ShrinkArea(this, grpBoxStraton.Bottom, grpBoxFlexi.Bottom);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
 	}
 }

@@ -417,7 +417,7 @@ namespace ScreenInformation
                 objColorPatchPropList.ColorPatchPropertiesList.Clear();
                 for (int count = 0; count < MeterValue.ColorPatchPropertiesList.Count; count++)
                 {
-                    new AnalogMeterProperties();
+                    new SpeedoMeterProperties();
                     // The browser list receives the same band objects, not copies.
                     objColorPatchPropList.ColorPatchPropertiesList.Add(MeterValue.ColorPatchPropertiesList[count]);
                 }

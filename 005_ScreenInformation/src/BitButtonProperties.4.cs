@@ -5,12 +5,6 @@ using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using ClassList;
 using static ClassList.CommonConstants;
-using static ClassList.ButtonEntries;
-using static ClassList.ButtonOrder;
-using static ClassList.JSeries;
-using static ClassList.JSeriesCommon;
-using static ClassList.PacScreen;
-using static ClassList.Utility;
 
 
 namespace ScreenInformation

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using ScreenInformation.ClassList;
-using ScreenInformation.ComponentList;
 
 namespace ScreenInformation
 {

@@ -127,7 +127,6 @@ namespace ScreenInformation
             }
         }
 
-        private string _bwOnTextBottomLeftColor;
         /// <summary>
         /// Property which sets/gets the Bottom Left Color of the text
         /// </summary>
@@ -179,7 +178,6 @@ namespace ScreenInformation
             }
         }
 
-        private Color _bwOnTextBottomLeftColorValue;
         /// <summary>
         /// Property which sets/gets the OnTextBottomLeftColorValue
         /// </summary>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Design;
-using ClassList.CommonConstants;
+using static ClassList.CommonConstants;
 
 namespace ScreenInformation
 {

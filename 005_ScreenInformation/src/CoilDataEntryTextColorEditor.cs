@@ -5,7 +5,7 @@ using System.Drawing;
 using System.ComponentModel.Design;
 using System.ComponentModel;
 using System.Drawing.Design;
-using ClassList.CommonConstants;
+using static ClassList.CommonConstants;
 
 namespace ScreenInformation
 {

@@ -1,8 +1,3 @@
-using ClassList.CommonConstants;
-using ClassList.DynamicScreen;
-using ComponentList.DataBindingManager;
-using ComponentList.UserInterfaceComponent;
-using ComponentList.DynamicScreensLoader;
 using ScreenInformation;
 
 namespace ScreenInformation

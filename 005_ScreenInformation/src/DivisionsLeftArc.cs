@@ -53,7 +53,7 @@ namespace ScreenInformation
             {
                 // Spacing is limited to 1..5 only when the owner is an AnalogMeterProperties;
                 // other owners, or a null owner, keep any byte value.
-                if (ObjectType is AnalogMeterProperties)
+                if (ObjectType is SpeedoMeterProperties)
                 {
                     if (value > 5 || value < 1)
                         value = 5;

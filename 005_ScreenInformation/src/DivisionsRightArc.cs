@@ -48,7 +48,7 @@ namespace ScreenInformation
             {
                 // The 1..5 spacing check applies only for an AnalogMeterProperties owner; a null
                 // ObjectType skips it.
-                if (ObjectType is AnalogMeterProperties)
+                if (ObjectType is SpeedoMeterProperties)
                 {
                     if (value > 5 || value < 1)
                         value = 5;

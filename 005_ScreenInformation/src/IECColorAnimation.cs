@@ -5,7 +5,6 @@ using System.Threading;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.ComponentModel.Design;
-using System.ComponentModel.Design.Behavior;
 using System.Drawing.Design;
 using System.Resources;
 

@@ -1,5 +1,4 @@
 using ClassList;
-using BaseToolControlList;
 
 namespace ScreenInformation
 {

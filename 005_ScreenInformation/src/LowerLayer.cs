@@ -32,7 +32,7 @@ namespace ScreenInformation
             }
             set
             {
-                if (ObjectType is AnalogMeterProperties)
+                if (ObjectType is SpeedoMeterProperties)
                 {
                     // Only analog meters are limited to 1–25; any value outside that range,
                     // including zero or negatives, is stored as 25 rather than rejected. For

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
-using _ClassList;
-using _ComponentList;
 using ScreenInformation;
 
 using System.Resources;

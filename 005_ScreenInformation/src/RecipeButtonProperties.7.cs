@@ -792,8 +792,8 @@ namespace ScreenInformation
                     _rButtonPropTagAAdd = value + _rButtonsPropTagAName;
                     // dp is asked first so that dq only runs for a name and address pair it
                     // reports as absent. This keeps the same undefined tag from being added twice.
-                    if (!dp(_rButtonsPropTagAName, _rButtonPropTagAAdd))
-                        dq(_rButtonsPropTagAName, _rButtonPropTagAAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagAName, _rButtonPropTagAAdd))
+                        _addUndefinedTag(_rButtonsPropTagAName, _rButtonPropTagAAdd);
                 }
                 else
                 {
@@ -843,8 +843,8 @@ namespace ScreenInformation
                 if (intIndex == -1)
                 {
                     _rButtonPropTagAAdd = value + _rButtonsPropTagAName;
-                    if (!dp(_rButtonsPropTagAName, _rButtonPropTagAAdd))
-                        dq(_rButtonsPropTagAName, _rButtonPropTagAAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagAName, _rButtonPropTagAAdd))
+                        _addUndefinedTag(_rButtonsPropTagAName, _rButtonPropTagAAdd);
 
                 }
                 else
@@ -895,8 +895,8 @@ namespace ScreenInformation
                     // by the address. For example, address "D100" gives the name "TagD100". The
                     // pair is registered unless dp reports it as present.
                     _rButtonsPropTagAName = "Tag" + _rButtonPropTagAAdd;
-                    if (!dp(_rButtonsPropTagAName, _rButtonPropTagAAdd))
-                        dq(_rButtonsPropTagAName, _rButtonPropTagAAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagAName, _rButtonPropTagAAdd))
+                        _addUndefinedTag(_rButtonsPropTagAName, _rButtonPropTagAAdd);
                 }
                 else
                     _rButtonsPropTagAName = RecipeButtonList.TagNameA.GetValue(intIndex).ToString();
@@ -939,8 +939,8 @@ namespace ScreenInformation
                     // Same generated-name rule as TagAAddrPrizm. For example, address "D100" gives
                     // the name "TagD100".
                     _rButtonsPropTagAName = "Tag" + _rButtonPropTagAAdd;
-                    if (!dp(_rButtonsPropTagAName, _rButtonPropTagAAdd))
-                        dq(_rButtonsPropTagAName, _rButtonPropTagAAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagAName, _rButtonPropTagAAdd))
+                        _addUndefinedTag(_rButtonsPropTagAName, _rButtonPropTagAAdd);
                 }
                 else
                     _rButtonsPropTagAName = RecipeButtonList.TagNameA.GetValue(intIndex).ToString();
@@ -1032,8 +1032,8 @@ namespace ScreenInformation
                     // holds the previous B name, and the address is built as the entered text
                     // followed by that name.
                     _rButtonPropTagBAdd = value + _rButtonsPropTagBName;
-                    if (!dp(_rButtonsPropTagBName, _rButtonPropTagBAdd))
-                        dq(_rButtonsPropTagBName, _rButtonPropTagBAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagBName, _rButtonPropTagBAdd))
+                        _addUndefinedTag(_rButtonsPropTagBName, _rButtonPropTagBAdd);
 
                 }
                 else
@@ -1085,8 +1085,8 @@ namespace ScreenInformation
                 if (intIndex == -1)
                 {
                     _rButtonPropTagBAdd = value + _rButtonsPropTagBName;
-                    if (!dp(_rButtonsPropTagBName, _rButtonPropTagBAdd))
-                        dq(_rButtonsPropTagBName, _rButtonPropTagBAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagBName, _rButtonPropTagBAdd))
+                        _addUndefinedTag(_rButtonsPropTagBName, _rButtonPropTagBAdd);
 
                 }
                 else
@@ -1140,8 +1140,8 @@ namespace ScreenInformation
                 if (intIndex == -1)
                 {
                     _rButtonsPropTagBName = "Tag" + _rButtonPropTagBAdd;
-                    if (!dp(_rButtonsPropTagBName, _rButtonPropTagBAdd))
-                        dq(_rButtonsPropTagBName, _rButtonPropTagBAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagBName, _rButtonPropTagBAdd))
+                        _addUndefinedTag(_rButtonsPropTagBName, _rButtonPropTagBAdd);
                 }
                 else
                     _rButtonsPropTagBName = RecipeButtonList.TagNameB.GetValue(intIndex).ToString();
@@ -1188,8 +1188,8 @@ namespace ScreenInformation
                 if (intIndex == -1)
                 {
                     _rButtonsPropTagBName = "Tag" + _rButtonPropTagBAdd;
-                    if (!dp(_rButtonsPropTagBName, _rButtonPropTagBAdd))
-                        dq(_rButtonsPropTagBName, _rButtonPropTagBAdd);
+                    if (!_isUndefinedTagPresent(_rButtonsPropTagBName, _rButtonPropTagBAdd))
+                        _addUndefinedTag(_rButtonsPropTagBName, _rButtonPropTagBAdd);
                 }
                 else
                     _rButtonsPropTagBName = RecipeButtonList.TagNameB.GetValue(intIndex).ToString();

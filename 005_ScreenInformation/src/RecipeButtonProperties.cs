@@ -1,8 +1,6 @@
 namespace ScreenInformation
 {
     #region Usings
-    using CSKit;
-    using GraphicalSymbolEditor;
     using System;
     using System.ComponentModel;
     using System.Configuration;
@@ -14,8 +12,6 @@ namespace ScreenInformation
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
     using ClassList;
-    using ClassList.Properties;
-    using AlarmObject;
     using ComponentList;
     using System.Collections.Generic;
     #endregion
@@ -320,17 +316,6 @@ namespace ScreenInformation
         /// </summary>
         private DrawingObjects _rButtonsShapeID;
 
-        /// <summary>
-        /// Delegates of the two events used by the Bit Button Control.
-        /// One that stores the presence of the undefined tag and 
-        /// the other that stores the undefined tags when they occur.
-        /// </summary>
-        public delegate void IsTagAlreadyPresent(byte pshapeId, string ptagName, out int pntagIndex);
-        /// <summary>
-        /// Handlers receive the owner's shape ID together with the full tag description: address,
-        /// name, PLC reference, area, length, data type, comm link, index and the in-use flag.
-        /// </summary>
-        public delegate void AddUndefinedTagAddress(byte pshapeId, string ptagAddress, string ptagName, string pplcReference, float parea, short plength, string pdataType, string pcommLinkName, int ptagIndex, bool pcontInUseValue);
 
         /// <summary>
         /// Events created by the two delegates.

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;
-using XmlProcess;
-using ScreenInformation.XmlProcess;
 
 namespace ScreenInformation
 {

@@ -1,6 +1,4 @@
 using System;
-using XmlProcess;
-using ScreenInformation.XmlProcess;
 
 namespace ScreenInformation
 {

@@ -9,7 +9,6 @@ using System.Drawing.Design;
 using System.Threading;
 using System.Reflection;
 using ClassList;
-using ClassList.CommonParser;
 using System.Linq;
 using System.Text;
 

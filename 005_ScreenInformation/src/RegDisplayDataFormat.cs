@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.ComponentModel;
-using ClassList.ScreenInformation;
 using System.Data;
 
 

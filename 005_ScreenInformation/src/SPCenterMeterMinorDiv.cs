@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using ClassList;
-using ScreenInformation.Converters;
 using ScreenInformation;
 using ComponentList;
 using System.Windows.Forms.Design;
@@ -44,7 +43,7 @@ namespace ScreenInformation
             {
                 // Limits depend on the owning object, so ObjectType must be set before this
                 // property or no limit is applied.
-                if ((ObjectType as AnalogMeterProperties) != null)
+                if ((ObjectType as SpeedoMeterProperties) != null)
                 {
                     // The type is byte, so "below 1" only catches 0. Out-of-range values fall back
                     // to 5, not to the nearer bound; 7 becomes 5, and so does 0.

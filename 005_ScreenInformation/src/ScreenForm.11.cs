@@ -315,7 +315,7 @@ namespace ScreenInformation
                     // resize.
                     if (CommonConstants.ActiveLadderMode == LadderEditorMode.Monitor)
                     {
-                        fz();
+                        _screenFormRefreshCommunicationTagList();
                         _intPrevHeight = this.Height;
                     }
                 }
@@ -337,7 +337,6 @@ namespace ScreenInformation
                 }
             }
         }
-        private delegate void SetFormWindowState(FormWindowState WindowState);
 
         private void ScreenForm_ResizeBegin(object sender, EventArgs e)
         {
@@ -369,7 +368,7 @@ namespace ScreenInformation
                 if (CommonConstants.ActiveLadderMode == LadderEditorMode.Monitor)
                 {
                     if (CommonConstants.bPlcCommunicationStatus)
-                        ga(ScreeenNumber, Oncopoint);
+                        _screenFormIsPointInObject(ScreeenNumber, Oncopoint);
 
                 }
             }
@@ -377,19 +376,19 @@ namespace ScreenInformation
 
         private void miLadderScreen_DuplicateBlock_Click(object sender, EventArgs e)
         {
-            ee(sender, e);
+            _screenScreenDuplicate(sender, e);
         }
 
         private void miLadderScreen_Line_Click(object sender, EventArgs e)
         {
             // Arg 1 is passed by every line-insert item in this file, 0 by rung-insert, 3 by
             // line-delete and 2 by rung-delete. Keep the duplicate menu handlers in step.
-            int Arg = 1; fx(Arg, _screenNumber);
+            int Arg = 1; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void miLadderScreen_Rung_Click(object sender, EventArgs e)
         {
-            int Arg = 0; fx(Arg, _screenNumber);
+            int Arg = 0; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void miLadderScreen_Delete_Click(object sender, System.EventArgs e)
@@ -399,32 +398,32 @@ namespace ScreenInformation
 
         private void miLadderScreen_DeleteLine_Click(object sender, EventArgs e)
         {
-            int Arg = 3; fx(Arg, _screenNumber);
+            int Arg = 3; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void miLadderScreen_DeleteRung_Click(object sender, EventArgs e)
         {
-            int Arg = 2; fx(Arg, _screenNumber);
+            int Arg = 2; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void csmiLadderFormObject_InsertLine_Click(object sender, EventArgs e)
         {
-            int Arg = 1; fx(Arg, _screenNumber);
+            int Arg = 1; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void csmiLadderFormObject_InsertRung_Click(object sender, EventArgs e)
         {
-            int Arg = 0; fx(Arg, _screenNumber);
+            int Arg = 0; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void csmiLadderFormObject_DeleteLine_Click(object sender, EventArgs e)
         {
-            int Arg = 3; fx(Arg, _screenNumber);
+            int Arg = 3; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void csmiLadderFormObject_DeleteRung_Click(object sender, EventArgs e)
         {
-            int Arg = 2; fx(Arg, _screenNumber);
+            int Arg = 2; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void miLadderScreen_FindReplace_Click(object sender, EventArgs e)
@@ -447,22 +446,19 @@ namespace ScreenInformation
 
         }
 
-        private delegate void ScreenDuplicate(object sender, EventArgs e);
 
-        private delegate void ScreenFormInsertDelete(int Arg, int screenNumber);
 
-        private delegate void ScreenFormCopyRungLine(int type, int screenNumber);
 
         private void rungToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // fy gets 1 from the rung item and 0 from the line item, the reverse of the rung/line
             // order used for fx.
-            fy(1, _screenNumber);
+            _screenFormCopyRungLine(1, _screenNumber);
         }
 
         private void lineToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            fy(0, _screenNumber);
+            _screenFormCopyRungLine(0, _screenNumber);
         }
 
         private void ScreenForm_ClientSizeChanged(object sender, EventArgs e)
@@ -517,42 +513,42 @@ namespace ScreenInformation
 
         private void toolStripMenuItemInsertRung_Click(object sender, EventArgs e)
         {
-            int Arg = 0; fx(Arg, _screenNumber);
+            int Arg = 0; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void toolStripMenuItemDeleteRung_Click(object sender, EventArgs e)
         {
-            int Arg = 2; fx(Arg, _screenNumber);
+            int Arg = 2; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            int Arg = 1; fx(Arg, _screenNumber);
+            int Arg = 1; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            int Arg = 3; fx(Arg, _screenNumber);
+            int Arg = 3; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
-            int Arg = 0; fx(Arg, _screenNumber);
+            int Arg = 0; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void toolStripMenuItem4_Click(object sender, EventArgs e)
         {
-            int Arg = 2; fx(Arg, _screenNumber);
+            int Arg = 2; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            int Arg = 1; fx(Arg, _screenNumber);
+            int Arg = 1; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void toolStripMenuItem6_Click(object sender, EventArgs e)
         {
-            int Arg = 3; fx(Arg, _screenNumber);
+            int Arg = 3; _screenFormInsertDelete(Arg, _screenNumber);
         }
 
         private void ScreenForm_MdiChildActivate(object sender, EventArgs e)
@@ -575,9 +571,7 @@ namespace ScreenInformation
 
         }
 
-        private delegate void ScreenFormRefreshCommunicationTagList();
 
-        private delegate void ScreenFormIsPointInObject(int ScreenNumber, System.Drawing.Point Location);
 
     }
 }

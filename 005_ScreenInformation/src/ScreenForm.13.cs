@@ -6,7 +6,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 
 using ClassList;
-using N_Win32debug;
 
 namespace ScreenInformation
 {

@@ -134,16 +134,16 @@ namespace ScreenInformation
                                 hGroup = K5.DBSrv.FindGroup(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, ScreenName);
                                 K5.DBSrv.CreateVar(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, hGroup, 0xFFFFFFFF, K5.DBSrv.FindType(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, "BOOL"), 0,
                                     0, 8u, szLocal);
-                                gx(ScreenName + "/" + szLocal, "BOOL", 2, 0, "0");
+                                _addStTag(ScreenName + "/" + szLocal, "BOOL", 2, 0, "0");
 
                                 szLocal = "RESET";
                                 K5.DBSrv.CreateVar(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, hGroup, 0xFFFFFFFF, K5.DBSrv.FindType(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, "BOOL"), 0,
                                     0, 8u, szLocal);
-                                gx(ScreenName + "/" + szLocal, "BOOL", 2, 0, "0");
+                                _addStTag(ScreenName + "/" + szLocal, "BOOL", 2, 0, "0");
                                 szLocal = "KILL";
                                 K5.DBSrv.CreateVar(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, hGroup, 0xFFFFFFFF, K5.DBSrv.FindType(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, "BOOL"), 0,
                                     0, 8u, szLocal);
-                                gx(ScreenName + "/" + szLocal, "BOOL", 2, 0, "0");
+                                _addStTag(ScreenName + "/" + szLocal, "BOOL", 2, 0, "0");
                             }
 
                             else
@@ -200,7 +200,7 @@ namespace ScreenInformation
                     }
                         
                     string str = "";
-                    gv(ref str);
+                    _getCurrentProjectPath(ref str);
                     _m_Ctrl.SetProjectPath(str);
                     // The handle can still be 0 here if creation returned 0. Only the
                     // local-variable load below checks for that.

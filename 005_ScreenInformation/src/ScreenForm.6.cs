@@ -337,12 +337,12 @@ namespace ScreenInformation
                         }
                     }
 
-                    dr(e.Graphics, ScreeenNumber, this);
+                    _screenformDrawShapes(e.Graphics, ScreeenNumber, this);
                 }
                 else if (Type == ClassList.ScreenType.eLadderEditor)
                 {                   
                     // Ladder images are drawn after dr, so they appear on top of its output.
-                    dr(e.Graphics, ScreeenNumber, this);
+                    _screenformDrawShapes(e.Graphics, ScreeenNumber, this);
                     DrawLaddderEditorImages(e.Graphics);
                 }
                 else if(Type == ClassList.ScreenType.ePop_Screen_Information)
@@ -382,7 +382,7 @@ namespace ScreenInformation
                         }
                     }
 
-                    dr(e.Graphics, ScreeenNumber, this);
+                    _screenformDrawShapes(e.Graphics, ScreeenNumber, this);
                 }
                 else if (Type == ClassList.ScreenType.eWholeLadder)
                 {                   
@@ -421,7 +421,7 @@ namespace ScreenInformation
                         }
                     }
 
-                    dr(e.Graphics, ScreeenNumber, this);             
+                    _screenformDrawShapes(e.Graphics, ScreeenNumber, this);             
 
                 }
                 else //-- Pop up Screen--//
@@ -464,7 +464,7 @@ namespace ScreenInformation
                     }
 
                     // Screen objects are painted last, over the pop-up area and its grid.
-                    dr(e.Graphics, ScreeenNumber, this);
+                    _screenformDrawShapes(e.Graphics, ScreeenNumber, this);
                 }
             }
         }
@@ -543,7 +543,7 @@ namespace ScreenInformation
 
             // ds receives unzoomed canvas coordinates instead of client pixels.
             MouseEventArgs pageArgs = new MouseEventArgs(e.Button, e.Clicks, points[0].X, points[0].Y, e.Delta);
-            ds(sender, pageArgs, _screenNumber, this);
+            _screenScreenMouseMove(sender, pageArgs, _screenNumber, this);
             // Repaints synchronously on every move, which also refreshes the cached scroll
             // offsets.
             this.Refresh();

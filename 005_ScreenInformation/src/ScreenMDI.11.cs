@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using ClassList;
-using ScreenInformation.Properties;
 
 namespace ScreenInformation
 {
@@ -14,29 +13,17 @@ namespace ScreenInformation
 
         #region "Delegates"
 
-        private delegate void ScreenMDIDefineTag(int pProjectID, int pTagID);
 		
-        private delegate void ScreenMDIRenameScreen(int pProjectID, string pOldScreen, string pNewScreen);
 		
-		private delegate void ScreenMDIAddNewScreenEvent(int pProjectID, CommonConstants.ScreenInfo pScreenInfo);
 		
-        private delegate void ScreenMDIChangeTextColor(int pProjectID, Color psColor, int p_iActiveScreenNumber);
 		
-        private delegate void ScreenMDIFillPattern(int pProjectID, BrushType psFillStyle, object pvPatternType, int p_iActiveScreenNumber);
 		
-        private delegate void ScreenMDISetFillPatternColor(int p_iProjectID, Color psColor, int p_iActiveScreenNumber);
 		
-        private delegate void ScreenMDIOpenScreenList(ArrayList p_lstScreenList);
 		
-        private delegate void ScreenMDIGetScreenKeysInfo(int pProjectID, int p_iActiveScreenNum, ref System.Collections.Generic.List<string> p_lstScreenNamesList, ref System.Collections.Generic.List<int> p_lstScreenNumberList, ref System.Collections.Generic.List<GlobalKeys> p_lstScreenKeyList, ref ArrayList p_lstRegTagInfo, ref ArrayList p_lstBitTagInfo, ref ArrayList p_lstTwoByteTagInfo, ref ArrayList p_lstRegTagIDs, ref ArrayList p_lstBitTagIDs, ref ArrayList p_lstTwoByteTagIDs);
 		
-        private delegate void ScreenMDISetScreenKeysInfo(int pProjectID, int p_iActiveScreenNumber, System.Collections.Generic.List<ClassList.GlobalKeys> p_lstScreenKeyList);
 		
-        private delegate void ScreenMDISelectedLanguageChange(int pProjectID, int pLanIndex);
 		
-        private delegate void ScreenMDISetGlobalOnOff(int pProjectID, bool pOnOff);
 		
-        private delegate void ScreenMDISetState(int pProjectID, int pState, bool pIsProperty);
 		#endregion
 
         #region "Event Procedures"
@@ -65,7 +52,7 @@ namespace ScreenInformation
 				
                 // The new colour is handed to the project before the toolbar image is repainted,
                 // so a failure in the handler leaves the button image unchanged.
-                ip.Invoke(this._screenMDIProjectID, InitialColor, iActiveScreenNum);
+                _screenMDIChangeTextColor.Invoke(this._screenMDIProjectID, InitialColor, iActiveScreenNum);
 				Bitmap bmpNewImage = new Bitmap(this.tssbtn_FontColor.Image);
 				// Paints a strip across the bottom of the button image: columns 0 to 15 and rows
 				// 13 to 15 (SetPixel takes x then y), 16 by 3 pixels showing the current text
@@ -105,7 +92,7 @@ namespace ScreenInformation
 				int iColorIndex = dlgForeColor.SelectedColorIndex;
                 InitialColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
 				
-				iu.Invoke(this._screenMDIProjectID, InitialColor, iActiveScreenNum);
+				_screenMDISetFillPatternColor.Invoke(this._screenMDIProjectID, InitialColor, iActiveScreenNum);
 				Bitmap bmpNewImage = new Bitmap(this.tssbtn_PatternColor.Image);
 				// This strip stops at x = 14, one pixel narrower than the text colour strip,
 				// giving 15 by 3 pixels.
@@ -142,11 +129,11 @@ namespace ScreenInformation
                 // solid brush with that pattern attached.
                 if (Convert.ToByte(InitialPattern) == 0)
                 {
-                    iq.Invoke(this._screenMDIProjectID, BrushType.Outline, InitialPattern, iActiveScreenNum);
+                    _screenMDIFillPattern.Invoke(this._screenMDIProjectID, BrushType.Outline, InitialPattern, iActiveScreenNum);
                 }
                 else
                 {
-                    iq.Invoke(this._screenMDIProjectID, BrushType.Solid, InitialPattern, iActiveScreenNum);
+                    _screenMDIFillPattern.Invoke(this._screenMDIProjectID, BrushType.Solid, InitialPattern, iActiveScreenNum);
                 }
 
 				((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])]).DirtyFlag = true;
@@ -235,7 +222,7 @@ namespace ScreenInformation
             // The screen is registered with the project before its index is looked up;
             // GetScreenIndex returns -1 when the number is not found, and then no explorer node is
             // added.
-            this.ht.Invoke(this._screenMDIProjectID, objScreenInfo);
+            this._screenMDIAddNewScreen.Invoke(this._screenMDIProjectID, objScreenInfo);
 			int iScreenInfoListIndex = GetScreenIndex(objScreenInfo.usScrNumber);
 			if (iScreenInfoListIndex != -1)
 			{
@@ -249,7 +236,7 @@ namespace ScreenInformation
 				tvScreenMDi_ScrExplorer.Nodes[0].Nodes[iScreenInfoListIndex].ContextMenuStrip = cmScreenMdl_rightcllick;
 			}
 			_screenMDIOpenScreenList.Add((object)objChildForm.ScreeenNumber);
-            this.jf.Invoke(this._screenMDIOpenScreenList);
+            this._screenMDIOpenScreenListEvent.Invoke(this._screenMDIOpenScreenList);
 			this._screenObjects.Add(objChildForm);
 			// Any BitWizard whose first undefined screen number equals the new screen's number has
 			// its undefined list cleared, since that screen now exists.
@@ -424,7 +411,7 @@ namespace ScreenInformation
 
             // The lists are filled through ref parameters by the handler and then handed to the
             // dialog; keys are written back only when the dialog reports OK.
-            js.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber, ref mlstScreenNamesList, ref mlstScreenNumberList, ref mlstScreenKeyList, ref mlstRegTagInformationList, ref mlstBitTagInformationList, ref mlstTwoByteTagInformationList, ref mlstRegTagIDList, ref mlstBitTagIDList, ref mlstTwoByteTagIDList);
+            _screenMDIGetScreenKeysInfo.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber, ref mlstScreenNamesList, ref mlstScreenNumberList, ref mlstScreenKeyList, ref mlstRegTagInformationList, ref mlstBitTagInformationList, ref mlstTwoByteTagInformationList, ref mlstRegTagIDList, ref mlstBitTagIDList, ref mlstTwoByteTagIDList);
             frmLocalKeys.ScreenNamesList = mlstScreenNamesList;
             frmLocalKeys.ScreenNumbersList = mlstScreenNumberList;
             frmLocalKeys.ScreenKeysList = mlstScreenKeyList;
@@ -437,7 +424,7 @@ namespace ScreenInformation
             frmLocalKeys.ShowDialog();
             if (frmLocalKeys.OK)
             {
-                jt.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber, frmLocalKeys.ScreenKeysList);
+                _screenMDISetScreenKeysInfo.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber, frmLocalKeys.ScreenKeysList);
             } 	 
 		}
 
@@ -454,7 +441,7 @@ namespace ScreenInformation
             // SelectedIndex is -1 when nothing is selected, and no language change is sent then.
             if (tsbCmbx_Language.SelectedIndex > -1)
             {
-                kc.Invoke(_screenMDIProjectID, tsbCmbx_Language.SelectedIndex);
+                _screenMDISelectedLanguageChange.Invoke(_screenMDIProjectID, tsbCmbx_Language.SelectedIndex);
 
                 RefreshProperties();
             }
@@ -478,13 +465,13 @@ namespace ScreenInformation
 
         private void tsbOnState_Click(object sender, EventArgs e)
         {
-            kd.Invoke(this._screenMDIProjectID, true);
+            _screenMDISetGlobalOnOff.Invoke(this._screenMDIProjectID, true);
             RefreshProperties();
         }
 
         private void tsbOffState_Click(object sender, EventArgs e)
         {
-            kd.Invoke(this._screenMDIProjectID, false);
+            _screenMDISetGlobalOnOff.Invoke(this._screenMDIProjectID, false);
             RefreshProperties();
         }
 
@@ -496,7 +483,7 @@ namespace ScreenInformation
             {
                 tsCmbx_State.SelectedIndex = tsCmbx_State.SelectedIndex - 1;
             }
-            ke.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex,false);
+            _screenMDISetState.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex,false);
             RefreshProperties();
 
         }
@@ -507,13 +494,13 @@ namespace ScreenInformation
             {
                 tsCmbx_State.SelectedIndex = tsCmbx_State.SelectedIndex + 1;
             }
-            ke.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
+            _screenMDISetState.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
             RefreshProperties();
         }
 
         private void tsCmbx_State_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ke.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
+            _screenMDISetState.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
             RefreshProperties();
         }
         private void lvScreenMDI_ErrorList_ColumnClick(System.Object sender, System.Windows.Forms.ColumnClickEventArgs e)
@@ -557,7 +544,7 @@ namespace ScreenInformation
 			{
 				if (lvScreenMDI_ErrorList.SelectedItems[0].Tag != null)
 				{
-                    hl.Invoke(this._screenMDIProjectID, Convert.ToInt32(lvScreenMDI_ErrorList.SelectedItems[0].Tag));
+                    _screenMDIDefineTag.Invoke(this._screenMDIProjectID, Convert.ToInt32(lvScreenMDI_ErrorList.SelectedItems[0].Tag));
 		            this.RemoveUndefinedTagID(Convert.ToInt32( lvScreenMDI_ErrorList.SelectedItems[0].Tag));
 				}
 			}
@@ -671,7 +658,7 @@ namespace ScreenInformation
                         else
                         {
                             //Call Rename Screen event
-                            this.hm.Invoke(this._screenMDIProjectID, e.Node.Text, e.Label.Trim());                            
+                            this._screenMDIRenameScreen.Invoke(this._screenMDIProjectID, e.Node.Text, e.Label.Trim());                            
                             for (int iCtr = 0; iCtr < this._screenMDIScreenInfoList.Count; iCtr++)
                             {
                                 // Records are matched by the old node text, which must equal the

@@ -715,8 +715,8 @@ namespace ScreenInformation
 
                 // The bit and register lists are replaced by je's results, with only the boolean
                 // arguments differing. The Clear calls just above act on the old instances.
-                _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-                _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+                _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+                _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
 
                 _screenMDIRegTagInformation.TrimToSize();
                 _screenMDIBitTagInformation.TrimToSize();

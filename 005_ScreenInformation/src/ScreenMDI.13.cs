@@ -16,8 +16,8 @@ namespace ScreenInformation
             this._screenMDITagInformation.Clear();
             // The second argument of je picks bit tags (true) or register tags (false) for the
             // current project.
-            this._screenMDIBitTagInformation = this.je(this._screenMDIProjectID, true, false);
-            this._screenMDIRegTagInformation = this.je(this._screenMDIProjectID, false, false);
+            this._screenMDIBitTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, true, false);
+            this._screenMDIRegTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, false, false);
             this._screenMDIRegTagInformation.TrimToSize();
             this._screenMDIBitTagInformation.TrimToSize();
             // The combined list holds register tags first and bit tags after them. The browser
@@ -130,8 +130,8 @@ namespace ScreenInformation
             this._screenMDITagInformation.Clear();
             // This tag reload matches GetLineProperties: register tags come first in the combined
             // list, then bit tags, and the bit-tag display array is rebuilt each time.
-            this._screenMDIBitTagInformation = this.je(this._screenMDIProjectID, true, false);
-            this._screenMDIRegTagInformation = this.je(this._screenMDIProjectID, false, false);
+            this._screenMDIBitTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, true, false);
+            this._screenMDIRegTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, false, false);
             this._screenMDIRegTagInformation.TrimToSize();
             this._screenMDIBitTagInformation.TrimToSize();
             int num3 = this._screenMDIRegTagInformation.Count - 1;

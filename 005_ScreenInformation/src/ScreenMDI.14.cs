@@ -23,8 +23,8 @@ namespace ScreenInformation
             _screenMDITagInformation.Clear();
             // je returns a new list, so the earlier Clear only empties the old instance; the bit
             // list is then extended with undefined tags, and the combined list is copied from it.
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIUndefinedTagInformation = ho(_screenMDIProjectID);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIUndefinedTagInformation = _screenMDIGetUndefinedTagList(_screenMDIProjectID);
 
             for (int undefTagcount = 0; undefTagcount < _screenMDIUndefinedTagInformation.Count; undefTagcount++)
             {
@@ -131,9 +131,9 @@ namespace ScreenInformation
             _screenMDITagInformation.Clear();
             // je is called once for bit tags and once for register tags; its third argument is
             // false in both calls.
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
-            _screenMDIUndefinedTagInformation = ho(_screenMDIProjectID);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
+            _screenMDIUndefinedTagInformation = _screenMDIGetUndefinedTagList(_screenMDIProjectID);
 
             // Undefined tags are added to the combined list first and also to the bit list, so
             // they can be picked both from the bit browser and from the animation bit list.
@@ -272,9 +272,9 @@ namespace ScreenInformation
             _screenMDIBitTagInformation.Clear();
             _screenMDIRegTagInformation.Clear();
             _screenMDITagInformation.Clear();
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
-            _screenMDIUndefinedTagInformation = ho(_screenMDIProjectID);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
+            _screenMDIUndefinedTagInformation = _screenMDIGetUndefinedTagList(_screenMDIProjectID);
 
             // Here undefined tags go to the register list, not the bit list, because this object
             // shows a register value.

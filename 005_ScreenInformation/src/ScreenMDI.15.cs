@@ -16,9 +16,9 @@ namespace ScreenInformation
 			// The three lists are cleared before being reassigned, and the two lists built here
 			// are merged below into the tag list that the tag browser uses; only bit tags and
 			// undefined tags go into it, register tags do not.
-			this._screenMDIBitTagInformation = this.je(this._screenMDIProjectID, true, true);
-			this._screenMDIRegTagInformation = this.je(this._screenMDIProjectID, false, false);
-			this._screenMDIUndefinedTagInformation = this.ho(this._screenMDIProjectID);
+			this._screenMDIBitTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, true, true);
+			this._screenMDIRegTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, false, false);
+			this._screenMDIUndefinedTagInformation = this._screenMDIGetUndefinedTagList(this._screenMDIProjectID);
 			this._screenMDIRegTagInformation.TrimToSize();
 			this._screenMDIBitTagInformation.TrimToSize();
 			this._screenMDIUndefinedTagInformation.TrimToSize();
@@ -39,7 +39,7 @@ namespace ScreenInformation
 			}
 			this._screenMDIBitButtonProp = new BitButtonProperties();
 			this._screenMDIBitButtonProp.UpdateTagBrowserList(this._screenMDITagInformation);
-			this.jo(this._screenMDIProjectID, CommonConstants.iActiveScreenNumber, pIndex, ref WizardList.ScreenNamesList, ref WizardList.ScreenNumbersList, ref BitButtonList.PressTaskIDList, ref BitButtonList.PressedTaskIDList, ref BitButtonList.ReleasedTaskIDList, ref WizardList.RegisterTagInformationList, ref WizardList.BitTagInformationList, ref WizardList.InternalTwoByteTagInformationList, ref WizardList.RegisterTagIDList, ref WizardList.BitTagIDList, ref WizardList.InternalTwoByteTagIDList, ref WizardList.BlockNameList, ref WizardList.BlockDescList, ref WizardList.PopUpScreenNamesList, ref WizardList.PopUpScreenNumbersList);
+			this._screenMDIGetTouchScreenTasksListInfo(this._screenMDIProjectID, CommonConstants.iActiveScreenNumber, pIndex, ref WizardList.ScreenNamesList, ref WizardList.ScreenNumbersList, ref BitButtonList.PressTaskIDList, ref BitButtonList.PressedTaskIDList, ref BitButtonList.ReleasedTaskIDList, ref WizardList.RegisterTagInformationList, ref WizardList.BitTagInformationList, ref WizardList.InternalTwoByteTagInformationList, ref WizardList.RegisterTagIDList, ref WizardList.BitTagIDList, ref WizardList.InternalTwoByteTagIDList, ref WizardList.BlockNameList, ref WizardList.BlockDescList, ref WizardList.PopUpScreenNamesList, ref WizardList.PopUpScreenNumbersList);
 			// The shown task count is the sum of the press, pressed and released task lists that
 			// the call above fills, followed by the localised "Tasks" text.
 			this._screenMDIBitButtonProp.TasksList = Convert.ToString(BitButtonList.PressTaskIDList.Count + BitButtonList.PressedTaskIDList.Count + BitButtonList.ReleasedTaskIDList.Count) + this._screenMDIResource.GetString("strTasks");

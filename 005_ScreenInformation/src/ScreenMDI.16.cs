@@ -24,8 +24,8 @@ namespace ScreenInformation
 
             // Clear empties the old list object before the reference is replaced, so any other
             // holder of that object also sees it empty.
-            _screenMDITagInformation = je.Invoke(_screenMDIProjectID, false, false);
-            _screenMDIUndefinedTagInformation = ho.Invoke(_screenMDIProjectID);
+            _screenMDITagInformation = _screenMDIGetTagInformation.Invoke(_screenMDIProjectID, false, false);
+            _screenMDIUndefinedTagInformation = _screenMDIGetUndefinedTagList.Invoke(_screenMDIProjectID);
             // Undefined tags are appended after the returned tags, so the tag browser lists them
             // last.
             for (int i = 0; i < _screenMDIUndefinedTagInformation.Count; i++)
@@ -85,7 +85,7 @@ namespace ScreenInformation
             else
             {
                 #region Selected Properties...
-                jp.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber, pIndex, ref WizardList.ScreenNamesList, ref WizardList.ScreenNumbersList, ref WizardList.RegisterTagInformationList, ref WizardList.BitTagInformationList, ref WizardList.InternalTwoByteTagInformationList, ref WizardList.RegisterTagIDList, ref WizardList.BitTagIDList, ref WizardList.InternalTwoByteTagIDList, ref WizardList.BlockNameList, ref WizardList.BlockDescList, ref WizardList.PopUpScreenNamesList, ref WizardList.PopUpScreenNumbersList);
+                _screenMDIGetWordButtonTouchScreenTasksListInfo.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber, pIndex, ref WizardList.ScreenNamesList, ref WizardList.ScreenNumbersList, ref WizardList.RegisterTagInformationList, ref WizardList.BitTagInformationList, ref WizardList.InternalTwoByteTagInformationList, ref WizardList.RegisterTagIDList, ref WizardList.BitTagIDList, ref WizardList.InternalTwoByteTagIDList, ref WizardList.BlockNameList, ref WizardList.BlockDescList, ref WizardList.PopUpScreenNamesList, ref WizardList.PopUpScreenNumbersList);
 
                 // These shared lists are filled one entry per state in the loop below. They must
                 // start empty, or entry i would belong to an earlier button.
@@ -168,9 +168,9 @@ namespace ScreenInformation
 
             // Bit tags feed only the animation tag list. The bar graph's own tag browser gets
             // register tags followed by undefined tags.
-            _screenMDIBitTagInformation = je.Invoke(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je.Invoke(_screenMDIProjectID, false, false);
-            _screenMDIUndefinedTagInformation = ho.Invoke(_screenMDIProjectID);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation.Invoke(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation.Invoke(_screenMDIProjectID, false, false);
+            _screenMDIUndefinedTagInformation = _screenMDIGetUndefinedTagList.Invoke(_screenMDIProjectID);
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
 

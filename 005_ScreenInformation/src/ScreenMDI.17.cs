@@ -25,8 +25,8 @@ namespace ScreenInformation
                 
             // je returns new lists, so the cleared instances are replaced rather than refilled.
             // The second argument picks bit tags when true and register tags when false.
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
 
@@ -130,8 +130,8 @@ namespace ScreenInformation
             _screenMDIRegTagInformation.Clear();
             _screenMDITagInformation.Clear();
 
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
 

@@ -295,7 +295,7 @@ namespace ScreenInformation
                     // Undo availability comes from _screenMDIGetActionID and Redo availability
                     // from iz, both keyed by project and active screen.
                     currentValue = _screenMDIGetActionID.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber);
-                    redovalue = iz.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber);
+                    redovalue = _screenMDIGetRedoActionID.Invoke(_screenMDIProjectID, CommonConstants.iActiveScreenNumber);
                     // Repaints the form after the undo/redo state has been read.
                     Refresh();
                 }

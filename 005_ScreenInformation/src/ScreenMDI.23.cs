@@ -414,7 +414,7 @@ namespace ScreenInformation
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).NoOfReleaseTasks = Convert.ToInt16(BitButtonList.ReleasedTaskIDList.Count);
 				// The three task lists are passed with the project, the active screen number and
 				// the shape index, after the counts above have been stored.
-				this.jq.Invoke(this._screenMDIProjectID, CommonConstants.iActiveScreenNumber, pSelectedObjIndex, BitButtonList.PressTaskIDList, BitButtonList.PressedTaskIDList, BitButtonList.ReleasedTaskIDList);
+				this._screenMDISetTouchScreenTasksListInfo.Invoke(this._screenMDIProjectID, CommonConstants.iActiveScreenNumber, pSelectedObjIndex, BitButtonList.PressTaskIDList, BitButtonList.PressedTaskIDList, BitButtonList.ReleasedTaskIDList);
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = bitButtonProperties.BorderColorValue;
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).BitWizardPicturByteFlag = true;
 				// As with the navigation button, IndexSimLang moves to the new language only after

@@ -1,6 +1,6 @@
 namespace ScreenInformation
 {
-    public class ScreenMDI : System.Windows.Forms.Form
+    public partial class ScreenMDI : System.Windows.Forms.Form
     {
         private System.Collections.ArrayList _screenMDIObjectList;
         private System.Collections.ArrayList _screenMDIObjects;

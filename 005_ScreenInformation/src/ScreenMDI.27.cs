@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Text;
 using System.Configuration;
-using ScreenInformation.Collections;
-using ScreenInformation.Commands;
 using Microsoft.VisualBasic;
 
 using ClassList;

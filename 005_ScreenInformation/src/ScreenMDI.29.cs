@@ -20,8 +20,8 @@ namespace ScreenInformation
             // The combined list is filled by appending, so it is cleared first. Register tags go
             // in before bit tags.
             _screenMDITagInformation.Clear();
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
             // Register tags are added first. Bit tags are appended after them in the loop below.
@@ -125,8 +125,8 @@ namespace ScreenInformation
             _screenMDIBitTagInformation.Clear();
             _screenMDIRegTagInformation.Clear();
             _screenMDITagInformation.Clear();
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
             for (int i = 0; i < _screenMDIRegTagInformation.Count; i++) _screenMDITagInformation.Add(_screenMDIRegTagInformation[i]);

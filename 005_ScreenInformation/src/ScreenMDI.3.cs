@@ -5,7 +5,6 @@ using System.Drawing;
 using ScreenInformation;
 using System.Resources;
 using System.Text.RegularExpressions;
-using Drateto.iEDSControls;
 using ClassList;
 using ComponentList;
 using System.Drawing.Imaging;

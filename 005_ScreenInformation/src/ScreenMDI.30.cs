@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using Description;
 using ClassList;
-using FolderManagement;
 
 namespace ScreenInformation
 {

@@ -3,14 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using VarComponents;
 using System.Data;
-using VarList;
-using GDILibrary;
-using Parsing;
-using UseSpan;  
 using System.Data.SqlClient;
-using clsDBImportExportXMl;
 
 namespace ScreenInformation
 {

@@ -259,7 +259,7 @@ namespace ScreenInformation
                             iTempScreenNumber = ScreenInformationList[0].usScrNumber;
 
 
-                        DeleteScreenMessage intDeleteStatus = jc(_screenMDIProjectID, pScreenNumber, ref szAssociatedScreensList);
+                        DeleteScreenMessage intDeleteStatus = _screenMDIDeleteScreen(_screenMDIProjectID, pScreenNumber, ref szAssociatedScreensList);
 
                         #region "switch statement"
 
@@ -430,7 +430,7 @@ namespace ScreenInformation
                 // The new screen is added right after the source screen, at its index plus one,
                 // and its list index is then looked up again by number before the tree node is
                 // added.
-                jd(_screenMDIProjectID, screenMDIScreenName, screenMDIScreenNumber, screenMDIScreenIndex + 1);
+                _screenMDIDuplicateScreen(_screenMDIProjectID, screenMDIScreenName, screenMDIScreenNumber, screenMDIScreenIndex + 1);
 
                 TotalScreens += 1;
 
@@ -614,7 +614,7 @@ namespace ScreenInformation
             }
             // The full open-screen list is passed on once, after all the requested screens have
             // been shown.
-            jf(_screenMDIOpenScreenList);
+            _screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
         }
 
         /*Name			            :   AssociatedImageToNode
@@ -770,7 +770,7 @@ namespace ScreenInformation
             ClassList.CommonConstants.Prizm3TagStructure TagInfoObj = default(ClassList.CommonConstants.Prizm3TagStructure);
             // The new tag entry is appended to the end of the tag information list, so the entry
             // at index 0, which the trend slots fall back to, stays the same.
-            TagInfoObj = hn(_screenMDIProjectID, pstrTagName, pstrTagAddress);
+            TagInfoObj = _screenMDIAddUndefinedTag(_screenMDIProjectID, pstrTagName, pstrTagAddress);
             _screenMDITagInformation.Add(TagInfoObj);
         }
     }

@@ -59,7 +59,7 @@ namespace ScreenInformation
 
             // The logged tag list is fetched again on every call, so the historical trend tools
             // follow the project's current logging setup.
-            _screenMDILoggedTagIDList = kb.Invoke(_screenMDIProjectID);
+            _screenMDILoggedTagIDList = _screenMDIGetLoggerTagIDList.Invoke(_screenMDIProjectID);
             // Historical trend is only offered when at least one tag is logged; with none, both
             // the toolbar and the menu entry are disabled.
             if (_screenMDILoggedTagIDList.Count > 0)

@@ -750,13 +750,13 @@ namespace ScreenInformation
         void pScreenForm__screenFormUseAsDefault()
         {
             // Passes the project ID and the active screen number to jv.
-            jv.Invoke(_screenMDIProjectID,ClassList.CommonConstants.iActiveScreenNumber );
+            _screenMDIUseAsDefault.Invoke(_screenMDIProjectID,ClassList.CommonConstants.iActiveScreenNumber );
         }
 
         void pScreenForm__screenFormRestoreDefault()
         {
             // Passes the project ID and the active screen number to jw.
-            jw.Invoke(_screenMDIProjectID,ClassList.CommonConstants.iActiveScreenNumber );
+            _screenMDIRestoreDefault.Invoke(_screenMDIProjectID,ClassList.CommonConstants.iActiveScreenNumber );
         }
     }
 

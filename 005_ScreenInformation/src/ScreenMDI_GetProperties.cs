@@ -26,8 +26,8 @@ namespace ScreenInformation
 
             // The bit list and the register list come from the same call and differ only in the
             // second argument.
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
 
@@ -350,8 +350,8 @@ namespace ScreenInformation
             _screenMDIRegTagInformation.Clear();
             _screenMDITagInformation.Clear();
 
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
 

@@ -24,8 +24,8 @@ namespace ScreenInformation
             _screenMDITagInformation.Clear();
 
             //get tag information details for bit and register tags
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
 
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();
@@ -156,8 +156,8 @@ namespace ScreenInformation
             _screenMDITagInformation.Clear();
 
             //get tag information details for bit and register tags
-            _screenMDIBitTagInformation = je(_screenMDIProjectID, true, false);
-            _screenMDIRegTagInformation = je(_screenMDIProjectID, false, false);
+            _screenMDIBitTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, true, false);
+            _screenMDIRegTagInformation = _screenMDIGetTagInformation(_screenMDIProjectID, false, false);
 
             _screenMDIRegTagInformation.TrimToSize();
             _screenMDIBitTagInformation.TrimToSize();

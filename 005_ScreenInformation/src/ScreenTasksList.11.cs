@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using ComponentList.ControlUtilities;
 using ClassList;
 using ComponentList;
 

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using static ScreenInformation.ScreenGeneralTagList;
 using ClassList;
-using GDIGraphicsClass;
 using System.Resources;
 
 

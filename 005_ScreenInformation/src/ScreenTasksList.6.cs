@@ -5,19 +5,11 @@ using System.Drawing.Text;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ProjInfo;
 using ScreenInformation;
-using StartupTasks;
-using GraphicSettings;
-using Communication;
-using MsTeTcpNetwork;
-using ConfigWordAndBitDetails;
-using FileHandlingInterface;
 using Microsoft.VisualBasic;
 using ComponentList;
 using ClassList;
 
-using FileHandling;
 namespace ScreenInformation
 {
     public partial class ScreenTasksList : System.Windows.Forms.Form

@@ -422,7 +422,7 @@ namespace ScreenInformation
                         // The add-tag delegate held in lf must be assigned before a new address is
                         // entered. Every result other than NoError clears the address, which also
                         // skips the prefix update below.
-                        iErrCode = this.lf.Invoke(_objPropertyGridAddTagData);
+                        iErrCode = this._addDefTag.Invoke(_objPropertyGridAddTagData);
 
                         switch (iErrCode)
                         {

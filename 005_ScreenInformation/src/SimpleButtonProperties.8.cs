@@ -556,7 +556,7 @@ namespace ScreenInformation
 
               //
               //  the quick tag data list is build when a node id is selected
-              _sblstQuickTagDefTagStruct = lg.Invoke(piNodeId);
+              _sblstQuickTagDefTagStruct = _quickTagData.Invoke(piNodeId);
 
               for (int i = 0; i < _sblstQuickTagDefTagStruct.Count; i++)
               {

@@ -675,7 +675,7 @@ namespace ScreenInformation
                         tempTagInfo._strTagName = "Tag" + _sButtonTagAddress;
                         // lf is invoked before the dialog is shown, so the tag is already added
                         // when the user sees "Tag Added".
-                        addTagResult = lf.Invoke(tempTagInfo);
+                        addTagResult = _addDefTag.Invoke(tempTagInfo);
                         MesgBox msgBoxVal = new MesgBox();
                         msgBoxVal.MessageNumber = 5;
                         msgBoxVal.MessCaption = "Tag Added";
@@ -691,8 +691,8 @@ namespace ScreenInformation
 
                         // le is invoked only when ld returns false for the generated name and
                         // address.
-                        if (!ld.Invoke(_sButtonTagName, _sButtonTagAddress))
-                            le.Invoke(_sButtonTagName, _sButtonTagAddress);
+                        if (!_isUndefinedTagPresentEvent.Invoke(_sButtonTagName, _sButtonTagAddress))
+                            _addTagUndefined.Invoke(_sButtonTagName, _sButtonTagAddress);
 
                     }
 

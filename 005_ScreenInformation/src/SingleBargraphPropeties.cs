@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Drawing.Design;
 using ClassList;
 using System.ComponentModel;
-using ClassList.StringConversion ;
 using System.Threading;
 namespace ScreenInformation
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Windows.Forms.Design;
-using BaseToolControlList;
 using ClassList;
 
 namespace ScreenInformation

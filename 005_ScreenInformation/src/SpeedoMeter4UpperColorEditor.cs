@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using ClassList;
 using System.Windows.Forms;
-using ScreenComponents;
 
 namespace ScreenInformation
 {

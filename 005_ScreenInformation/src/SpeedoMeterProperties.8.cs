@@ -311,8 +311,8 @@ namespace ScreenInformation
             private void _tagselectionGUI__evntUpdateList()
             {
                 ClassList.TagSelectionDelegateClass.UpdateTagInfoObjects();
-                _tagselectionGUI.DefaultTagList = AnalogMeterProperties.RegTagList;
-                _tagselectionGUI.DefaultTagNamesList = AnalogMeterProperties.RegTagNamesList;
+                _tagselectionGUI.DefaultTagList = SpeedoMeterProperties.RegTagList;
+                _tagselectionGUI.DefaultTagNamesList = SpeedoMeterProperties.RegTagNamesList;
 
             }
 

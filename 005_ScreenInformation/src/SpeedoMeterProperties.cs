@@ -2,7 +2,6 @@ namespace ScreenInformation
 {
     using System;
     using System.Collections.Generic;
-    using DrawingLibrary;
     using System.Drawing;
     using System.ComponentModel;
     using System.Drawing.Design;
@@ -169,8 +168,8 @@ namespace ScreenInformation
             // The patch list starts empty, not null.
             _speedoColorPatchPropertiesList = new List<ColorPatchProperties>();
             _speedoWhiteSpaceTrimString = new System.Configuration.WhiteSpaceTrimStringConverter();
-            // The resources are looked up by the AnalogMeterProperties type, not by this class.
-            _speedoPropResource = new System.Resources.ResourceManager(typeof(AnalogMeterProperties));
+            // The resources are looked up by this type (AnalogMeterProperties was another name of it).
+            _speedoPropResource = new System.Resources.ResourceManager(typeof(SpeedoMeterProperties));
         } 
         #endregion        
         #region MeterDesign

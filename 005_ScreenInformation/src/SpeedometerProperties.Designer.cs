@@ -17,13 +17,13 @@ using System;
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class SpeedoMeterProperties {
+    internal class SpeedometerProperties {
         
         private static global::System.Resources.ResourceManager resourceMan;
         private static global::System.Globalization.CultureInfo resourceCulture;
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal SpeedoMeterProperties() {
+        internal SpeedometerProperties() {
         }
         
         /// <summary>
@@ -33,7 +33,7 @@ using System;
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if ((resourceMan == null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ScreenInformation.SpeedoMeterProperties", typeof(SpeedoMeterProperties).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ScreenInformation.SpeedoMeterProperties", typeof(SpeedometerProperties).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

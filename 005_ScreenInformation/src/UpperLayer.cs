@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using ScreenComponents;
 
 namespace ScreenInformation
 {
@@ -44,7 +43,7 @@ namespace ScreenInformation
             set
             {
                 // With no owner set, any value is stored unchanged.
-                if (ObjectType is AnalogMeterProperties)
+                if (ObjectType is SpeedoMeterProperties)
                 {
                     // Out-of-range values reset to 25 rather than clamping, so 0 and 30 both
                     // become 25.

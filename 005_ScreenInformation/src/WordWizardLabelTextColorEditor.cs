@@ -6,7 +6,6 @@ using ClassList;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Drawing;
-using ClassList.GlobalData;
 using ProductDataInfo = ClassList.CommonConstants.ProductDataInfo;
 
 #region "Word Wizard TextColor"

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 
-using System.ComponentModel.Design.Behavior;
 using System.ComponentModel.Design.Serialization;
 using System.ComponentModel.Design;
 using System.Drawing.Design;

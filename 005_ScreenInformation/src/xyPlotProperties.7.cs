@@ -9,53 +9,6 @@ namespace ScreenInformation
 {
     public partial class xyPlotProperties : ICustomTypeDescriptor
     {
-        /// <summary>
-        /// These are the descriptors the grid starts from. Entries are read by index and never
-        /// replaced by this method.
-        /// </summary>
-        private PropertyDescriptorCollection _xyPlotPropGlobalizedProps;
-        /// <summary>
-        /// This is the working set of descriptors handed to the property grid. Slots are
-        /// overwritten in place each time visibility is recomputed.
-        /// </summary>
-        private PropertyDescriptor[] _xyPlotPropProps;
-        /// <summary>
-        /// The public properties below are the ones looked up by name through GetShowHideIndex.
-        /// Renaming one without updating the matching string breaks the lookup.
-        /// </summary>
-        public byte NoofRefLine { get; set; }
-        public string ShowRefLine { get; set; }
-        public string SelectRefline { get; set; }
-        public string SelectReflinePoint { get; set; }
-        public string RefLineColor { get; set; }
-        public byte NoofPointinRefLine { get; set; }
-        public string xyPlotRefLineType { get; set; }
-        public string TagName_RefLineX_Axis { get; set; }
-        public string TagAddress_RefLineX_Axis { get; set; }
-        public string TagName_RefLine_Y_Axis { get; set; }
-        public string TagAddress_RefLine_Y_Axis { get; set; }
-        public string RefLineMaximum_Y { get; set; }
-        public double RefLinefMaxValue_Y { get; set; }
-        /// <summary>
-        /// Note that RefLineiMaxValueY and RefLineiMaxValue have no underscore axis suffix. The
-        /// lookup strings use these exact spellings.
-        /// </summary>
-        public double RefLineiMaxValueY{ get; set; }
-        public UInt32 RefLineuiMaxValue_Y { get; set; }
-        public string RefLinehMaxValue_Y { get; set; }
-        public string RefLinebMaxValue_Y { get; set; }
-        public string RefLineMaximum_X { get; set; }
-        public double RefLinefMaxValue_X { get; set; }
-        public int RefLineiMaxValue { get; set; }
-        public UInt32 RefLineuiMaxValue_X { get; set; }
-        public string RefLinehMaxValue_X { get; set; }
-        public string RefLinebMaxValue_X { get; set; }
-        public string Reference_Line_Label_Show { get; set; }
-        public string Reference_Line_Label_Text { get; set; }
-        public System.Drawing.Font Reference_Line_Label_Font { get; set; }
-        public string Reference_Line_Control_Feature { get; set; }
-        public string _Reference_Line_Control_Feature_TagName { get; set; }
-        public string _Reference_Line_Control_Feature_TagAddress { get; set; }
 
 
         /// <summary>

@@ -43,21 +43,8 @@ namespace ScreenInformation
         private byte _xyPlotNoofXGrids;
         private byte _xyPlotNoofYGrids;
         // Tag Component members
-        public static string SelTagNameX;
-        public static string SelTagNameY;
-        public static string SelTagNameRefX;
-        public static string SelTagNameRefY;
-        public static string SelTagNameCntrlFea;
-        public static ArrayList RegTagList;
-        public static ArrayList RegTagNamesList;
-        public static ArrayList BitTagList;
-        public static ArrayList BitTagNamesList;
-        public static string SelTagMaxName;
-        public static string SelTagMinName;
         private Color _xyPlotTagColorValue;
         private string _xyPlotTagColor;
-        public static string[] CoilTagName;
-        public static string[] CoilTagAddress;
         private byte _xyPlotNoofTags;
         private string _xyPlotTag;
         private byte _xyPlotNoofRefLine;
@@ -69,17 +56,7 @@ namespace ScreenInformation
         private string _xyPlotRefLineColor;
         private string _xyPlotRefLineType;
         private string _RefLineMaximum_Y;
-        private static double _RefLinedeMaxValue_Y;
-        private static double _RefLinedeIntMaxValue_Y;
-        private static double _RefLinedeHexMaxValue_Y;
-        private static double _RefLinedeBCDMaxValue_Y;
-        private static double _RefLinedeUIMaxValue_Y;
         private string _RefLineMaximum_X;
-        private static double _RefLinedeMaxValue_X;
-        private static double _RefLinedeIntMaxValue_X;
-        private static double _RefLinedeHexMaxValue_X;
-        private static double _RefLinedeBCDMaxValue_X;
-        private static double _RefLinedeUIMaxValue_X;
         private string _xyPlotMinimum_X;
         private double _xyPlotMinValue_X;
         private string _xyPlotMaximum_X;
@@ -88,16 +65,6 @@ namespace ScreenInformation
         private double _xyPlotMinValue_Y;
         private string _xyPlotMaximum_Y;
         private double _xyPlotMaxValue_Y;
-        private static double _xyPlotdeMaxValue_X;
-        private static double _xyPlotdeIntMaxValue_X;
-        private static double _xyPlotdeHexMaxValue_X;
-        private static double _xyPlotdeBCDMaxValue_X;
-        private static double _xyPlotdeUIMaxValue_X;
-        private static double _xyPlotdeMaxValue_Y;
-        private static double _xyPlotdeIntMaxValue_Y;
-        private static double _xyPlotdeHexMaxValue_Y;
-        private static double _xyPlotdeBCDMaxValue_Y;
-        private static double _xyPlotdeUIMaxValue_Y;
         private string _xyPlotType;
         private string _xyPlotStyle;
         private int _xyPlotNoofPlotPoint_NewStyle;
@@ -111,8 +78,6 @@ namespace ScreenInformation
         private string _xyPlotLabelLanguage = List._listofLanguages[0];
         private PropertyDescriptor[] _xyPlotPropProps = null;
         private string _xyPlotLastCulture = "";
-        public static string SelTagNameStartCoil;
-        public static string SelTagNameStopCoil;
         /// <summary>
         /// Both tag sizes default to 2 bytes, which selects the narrower value ranges in the limit
         /// setters.

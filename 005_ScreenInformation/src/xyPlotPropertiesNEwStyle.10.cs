@@ -1,7 +1,6 @@
 namespace ScreenInformation
 {
     using ClassList;
-    using MemoryPoolSettings;
     using System;
     using System.Collections;
     using System.ComponentModel;
@@ -220,77 +219,5 @@ namespace ScreenInformation
         /// Callback signature for reporting a tag name and address pair.
         /// </summary>
         public delegate void AddUndefinedTagAddress(string pstrTagName, string pstrTagAddress);
-
-        /// <summary>
-        /// These selected-tag names are static, so every instance in the process shares them.
-        /// Selecting a tag in one plot's sheet changes the value the next sheet sees.
-        /// </summary>
-        public static string SelTagNameX = "";
-        public static string SelTagNameY = "";
-        public static string SelTagNameRefX = "";
-        public static string SelTagNameRefY = "";
-        public static string SelTagNameCntrlFea = "";
-
-        /// <summary>
-        /// These register and bit tag lists are also static and shared across instances. ArrayList
-        /// is untyped, so readers must cast each element themselves.
-        /// </summary>
-        public static ArrayList RegTagList = new ArrayList();
-        public static ArrayList RegTagNamesList = new ArrayList();
-        public static ArrayList BitTagList = new ArrayList();
-        public static ArrayList BitTagNamesList = new ArrayList();
-        public static string SelTagMaxName = "";
-        public static string SelTagMinName = "";
-
-        /// <summary>
-        /// CoilTagName and CoilTagAddress are parallel arrays, so the entry at index i in one
-        /// belongs to the entry at index i in the other. Keep both the same length when adding
-        /// entries.
-        /// </summary>
-        public static string[] CoilTagName = { "Carry bit" };
-        public static string[] CoilTagAddress = { "s0000" };
-        /// <summary>
-        /// The reference-line Y maximum defaults each data type to 100. They are static, so a
-        /// change here applies to every plot in the process, not just one.
-        /// </summary>
-        public static double _RefLinedeMaxValue_Y = 100;
-        public static double _RefLinedeIntMaxValue_Y = 100;
-        public static double _RefLinedeHexMaxValue_Y = 100;
-        public static double _RefLinedeBCDMaxValue_Y = 100;
-        public static double _RefLinedeUIMaxValue_Y = 100;
-
-        /// <summary>
-        /// These are the same per-type defaults of 100 for the X reference line, also shared
-        /// process-wide.
-        /// </summary>
-        public static double _RefLinedeMaxValue_X = 100;
-        public static double _RefLinedeIntMaxValue_X = 100;
-        public static double _RefLinedeHexMaxValue_X = 100;
-        public static double _RefLinedeBCDMaxValue_X = 100;
-        public static double _RefLinedeUIMaxValue_X = 100;
-
-        /// <summary>
-        /// These are the per-type default maximums of 100 for the plot's X axis, kept apart from
-        /// the reference-line defaults so each can change on its own.
-        /// </summary>
-        public static double _xyPlotdeMaxValue_X = 100;
-        public static double _xyPlotdeIntMaxValue_X = 100;
-        public static double _xyPlotdeHexMaxValue_X = 100;
-        public static double _xyPlotdeBCDMaxValue_X = 100;
-        public static double _xyPlotdeUIMaxValue_X = 100;
-
-        /// <summary>
-        /// These are the per-type default maximums of 100 for the plot's Y axis, also static.
-        /// </summary>
-        public static double _xyPlotdeMaxValue_Y = 100;
-        public static double _xyPlotdeIntMaxValue_Y = 100;
-        public static double _xyPlotdeHexMaxValue_Y = 100;
-        public static double _xyPlotdeBCDMaxValue_Y = 100;
-        public static double _xyPlotdeUIMaxValue_Y = 100;
-        /// <summary>
-        /// The start and stop coil selections are static as well, and shared across all instances.
-        /// </summary>
-        public static string SelTagNameStartCoil = "";
-        public static string SelTagNameStopCoil = "";
     }
 }

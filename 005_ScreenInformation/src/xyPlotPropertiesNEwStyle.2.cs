@@ -7,13 +7,12 @@ namespace ScreenInformation
 	using System.Windows.Forms;
 	using System.Drawing.Design;
 	using System.Drawing;
-	using ComponentList.Properties;
 	public partial class xyPlotPropertiesNEwStyle :  ICustomTypeDescriptor
 	{
 		#region ValueScale Properties
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dschMaxValue")]
+		[GlobalizedCategoryDescriptor("dschMaxValue")]
 		public string hMaxValue_X
 		{
 			get
@@ -67,7 +66,7 @@ namespace ScreenInformation
 		}
 
         [GlobalizedCategoryAttribute("CatValueScaleProperties")]
-        [GlobalizedCategoryDescriptorAttribute("dscbMaxValue")]
+        [GlobalizedCategoryDescriptor("dscbMaxValue")]
         public string bMaxValue_X
         {
             get
@@ -131,7 +130,7 @@ namespace ScreenInformation
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
         [Editor(typeof(xyPlotTagListNameMaxEditor_New), typeof(UITypeEditor))]
 		[MergableProperty(false)]
-		[GlobalizedCategoryDescriptorAttribute("dscMaxName")]
+		[GlobalizedCategoryDescriptor("dscMaxName")]
         public string MaxName_X
 		{
             get
@@ -178,7 +177,7 @@ namespace ScreenInformation
         [GlobalizedCategoryAttribute("CatValueScaleProperties")]
         [TypeConverter(typeof(TagListAddressConverter))]
         [MergableProperty(false)]
-        [GlobalizedCategoryDescriptorAttribute("dscMaxAddress")]
+        [GlobalizedCategoryDescriptor("dscMaxAddress")]
         public string MaxAddress_X
         {
             get
@@ -222,7 +221,7 @@ namespace ScreenInformation
 		/// _xyPlotMinValue_Y. Setting one changes what all the others show.
 		/// </summary>
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dschMinValue")]
+		[GlobalizedCategoryDescriptor("dschMinValue")]
         public string hMinValue_Y
         {
             get
@@ -254,7 +253,7 @@ namespace ScreenInformation
             }
         }
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dscbMinValue")]
+		[GlobalizedCategoryDescriptor("dscbMinValue")]
 		public string bMinValue_Y
 		{
 			get
@@ -271,7 +270,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dscfMinValue")]
+		[GlobalizedCategoryDescriptor("dscfMinValue")]
 		public double fMinValue_Y
 		{
 			get
@@ -304,7 +303,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dsciMinValue")]
+		[GlobalizedCategoryDescriptor("dsciMinValue")]
 		public int iMinValue_Y
 		{
 			get
@@ -351,7 +350,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dscuiMinValue")]
+		[GlobalizedCategoryDescriptor("dscuiMinValue")]
 		public uint uiMinValue_Y
 		{
 			get
@@ -385,7 +384,7 @@ namespace ScreenInformation
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
         [TypeConverter(typeof(xyPlotMinTagListYConverter))]
-		[GlobalizedCategoryDescriptorAttribute("dscTrendMinimum")]
+		[GlobalizedCategoryDescriptor("dscTrendMinimum")]
         [RefreshProperties(RefreshProperties.All)]
         public string xyPlotMinimum_Y
 		{
@@ -404,7 +403,7 @@ namespace ScreenInformation
         }
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dscuiMaxValue")]
+		[GlobalizedCategoryDescriptor("dscuiMaxValue")]
 		public uint uiMaxValue_Y
 		{
 			get
@@ -453,7 +452,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dsciMaxValue")]
+		[GlobalizedCategoryDescriptor("dsciMaxValue")]
 		public int iMaxValueY
 		{
 			get
@@ -525,7 +524,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dscTrendMaximum")]
+		[GlobalizedCategoryDescriptor("dscTrendMaximum")]
         [TypeConverter(typeof(xyPlotMaxTagListConverter))]
         [RefreshProperties(RefreshProperties.All)]
         public string xyPlotMaximum_Y
@@ -544,7 +543,7 @@ namespace ScreenInformation
 		}
    
 		[GlobalizedCategoryAttribute("CatValueScaleProperties")]
-		[GlobalizedCategoryDescriptorAttribute("dscfMaxValue")]
+		[GlobalizedCategoryDescriptor("dscfMaxValue")]
 		public double fMaxValue_Y
 		{
 			get
@@ -594,7 +593,7 @@ namespace ScreenInformation
         [GlobalizedCategoryAttribute("CatValueScaleProperties")]
         [System.ComponentModel.TypeConverter(typeof(ScreenInformation.TagListAddressConverter))]
         [MergableProperty(false)]
-        [GlobalizedCategoryDescriptorAttribute("dscMinAddress")]
+        [GlobalizedCategoryDescriptor("dscMinAddress")]
         public string MinAddress_Y
         {
             get
@@ -637,7 +636,7 @@ namespace ScreenInformation
         [GlobalizedCategoryAttribute("CatValueScaleProperties")]
         [MergableProperty(false)]
         [Editor(typeof(xyPlotTagListNameMinEditor_NEw), typeof(UITypeEditor))]
-        [GlobalizedCategoryDescriptorAttribute("dscMinName")]        
+        [GlobalizedCategoryDescriptor("dscMinName")]        
         public string MinName_Y
         {
             get
@@ -682,7 +681,7 @@ namespace ScreenInformation
 		#region Appearance
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscxyBgColorIndex")]
+		[GlobalizedCategoryDescriptor("dscxyBgColorIndex")]
 		[Editor(typeof(xyPlotBGColorEditor), typeof(UITypeEditor))]
 		public string xyPlotBgColorIndex
 		{
@@ -729,7 +728,7 @@ namespace ScreenInformation
 		
 
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscError Message Color")]
+		[GlobalizedCategoryDescriptor("dscError Message Color")]
 		[Editor(typeof(xyPlotErrorMessageColorEditor),typeof(UITypeEditor))]
 		public string ErrorMessageColor
 		{
@@ -769,7 +768,7 @@ namespace ScreenInformation
 		/// This string is stored in the error-message font-size field.
 		/// </summary>
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscFont1")]
+		[GlobalizedCategoryDescriptor("dscFont1")]
 		[TypeConverter(typeof(xyPlotFontConverter))]
 		public string Font
 		{
@@ -784,7 +783,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscShowGrid")]
+		[GlobalizedCategoryDescriptor("dscShowGrid")]
 		[TypeConverter(typeof(BoolConverter))]
 		[RefreshProperties(RefreshProperties.All)]
 		public string ShowGrid
@@ -800,7 +799,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscGridColor")]
+		[GlobalizedCategoryDescriptor("dscGridColor")]
 		[Editor(typeof(xyPlotGridColorEditor),typeof(UITypeEditor))]
 		public string GridColor
 		{
@@ -837,7 +836,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscLabel")]
+		[GlobalizedCategoryDescriptor("dscLabel")]
 		[TypeConverter(typeof(BoolConverter))]
 		[RefreshProperties(RefreshProperties.All)]
 		public string ShowLabel
@@ -853,7 +852,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscTrendLabelFont")]
+		[GlobalizedCategoryDescriptor("dscTrendLabelFont")]
 		public System.Drawing.Font LabelFont
 		{
 			get
@@ -880,7 +879,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscLabelText")]
+		[GlobalizedCategoryDescriptor("dscLabelText")]
 		public string LabelText
 		{
 			get
@@ -902,7 +901,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscLabelColor")]
+		[GlobalizedCategoryDescriptor("dscLabelColor")]
 		[Editor(typeof(xyPlotLabelColorEditor),typeof(UITypeEditor))]
 		public string LabelColor
 		{
@@ -938,7 +937,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscLabelTextX_Axis")]
+		[GlobalizedCategoryDescriptor("dscLabelTextX_Axis")]
 		public string LabelTextX_Axis
 		{
 			get
@@ -958,7 +957,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscLabelTextY_Axis")]
+		[GlobalizedCategoryDescriptor("dscLabelTextY_Axis")]
 		public string LabelTextY_Axis
 		{
 			get
@@ -978,7 +977,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatAppearance")]
-		[GlobalizedCategoryDescriptorAttribute("dscLanguage")]
+		[GlobalizedCategoryDescriptor("dscLanguage")]
 		[TypeConverter(typeof(LanguageConverter))]
 		public string Language
 		{
@@ -993,7 +992,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatDesign")]
-		[GlobalizedCategoryDescriptorAttribute("dscName")]
+		[GlobalizedCategoryDescriptor("dscName")]
 		[MergableProperty(true)]
 		public string Name
 		{
@@ -1008,7 +1007,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatDesign")]
-		[GlobalizedCategoryDescriptorAttribute("dscId")]
+		[GlobalizedCategoryDescriptor("dscId")]
 		[MergableProperty(false)]
 		public string Id
 		{
@@ -1023,7 +1022,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatLayout")]
-		[GlobalizedCategoryDescriptorAttribute("dscTopLeft")]
+		[GlobalizedCategoryDescriptor("dscTopLeft")]
 		public System.Drawing.Point TopLeft
 		{
 			get
@@ -1040,7 +1039,7 @@ namespace ScreenInformation
 		}
 
 		[GlobalizedCategoryAttribute("CatLayout")]
-		[GlobalizedCategoryDescriptorAttribute("dscBottomRight")]
+		[GlobalizedCategoryDescriptor("dscBottomRight")]
 		[Browsable(false)]
 		[MergableProperty(false)]
 		public System.Drawing.Point BottomRight
@@ -1059,7 +1058,7 @@ namespace ScreenInformation
 		}
 		
 		[GlobalizedCategoryAttribute("CatLayout")]
-		[GlobalizedCategoryDescriptorAttribute("dscSize")]
+		[GlobalizedCategoryDescriptor("dscSize")]
 		[MergableProperty(false)]
 		public System.Drawing.Size Size
 		{

@@ -7,69 +7,6 @@ namespace ScreenInformation
 {
 public partial class xyPlotPropertiesNEwStyle : ICustomTypeDescriptor
 {
-    #region XYPlot Constructor
-        #region xyPlotProperties
-        /// <summary>
-        /// Built once per instance from the base properties and never rebuilt. It is also the
-        /// source collection that GetShowHideIndex positions refer to.
-        /// </summary>
-        private System.ComponentModel.PropertyDescriptorCollection _xyPlotPropGlobalizedProps;
-        /// <summary>
-        /// The array the grid actually sees. It is copied from the globalized collection in the
-        /// same order, so one index addresses the same property in both.
-        /// </summary>
-        private System.ComponentModel.PropertyDescriptor[] _xyPlotPropProps;
-        /// <summary>
-        /// Set at the end of each HideShowProperties call. It is null on the first call, so on that
-        /// call the culture check always differs and every base property gets wrapped.
-        /// </summary>
-        private string _xyPlotLastCulture;
-        #endregion xyPlotProperties
-    #endregion XYPlot Constructor
-
-    #region Class Properties
-        public string Tag
-        {
-            get; set;
-        }
-        public byte NoofTags
-        {
-            get; set;
-        }
-        public string ShowRefLine
-        {
-            get; set;
-        }
-        public string TagAddress
-        {
-            get; set;
-        }
-        public string DataTypesx_axis
-        {
-            get; set;
-        }
-        public string DataTypesy_axis
-        {
-            get; set;
-        }
-        public string ShowLabel
-        {
-            get; set;
-        }
-        public string Name
-        {
-            get; set;
-        }
-        public string Id
-        {
-            get; set;
-        }
-        public string StyleXYPlot
-        {
-            get; set;
-        }
-       
-    #endregion Class Properties
 
   
 

@@ -1,0 +1,145 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>
+    /// Shapes grouped together. Polyline and polygon groups are the temporary groups the screen
+    /// builds from a polyline's lines; they are broken apart again before writing.
+    /// </summary>
+    [Serializable]
+    public partial class Group : Shape
+    {
+        private ArrayList _groupShapesInGroup = new ArrayList();
+
+        public bool IsPolyGonGroup { get; set; }
+        public bool IsPolyLineGroup { get; set; }
+        public bool IsTempGroup { get; set; }
+        /// <summary>Popup-screen origin the members are drawn at.</summary>
+        public int Left { get; set; }
+        public int Top { get; set; }
+
+        public Group()
+        {
+            _shapeID = DrawingObjects.GROUP;
+        }
+
+        public Group(Group pGroup) : this()
+        {
+            foreach (Shape shape in pGroup._groupShapesInGroup)
+                _groupShapesInGroup.Add(CopyShape(shape));
+            IsPolyGonGroup = pGroup.IsPolyGonGroup;
+            IsPolyLineGroup = pGroup.IsPolyLineGroup;
+            IsTempGroup = pGroup.IsTempGroup;
+            _shapeEV3Shape = pGroup._shapeEV3Shape;
+            ShapeName = pGroup.ShapeName;
+            SetAnimation(pGroup);
+            AlignShapes();
+        }
+
+        /// <summary>A copy through the shape's own copy constructor, or the shape itself if it has none.</summary>
+        private static Shape CopyShape(Shape pShape)
+        {
+            System.Reflection.ConstructorInfo copy = pShape.GetType().GetConstructor(new Type[] { pShape.GetType() });
+            if (copy != null)
+                return (Shape)copy.Invoke(new object[] { pShape });
+            return pShape;
+        }
+
+        public ArrayList ShapesInGroup { get { return _groupShapesInGroup; } set { _groupShapesInGroup = value; } }
+
+        /// <summary>Adds the shapes of pShapes at the indices in pIndices and fits the bounds to them.</summary>
+        public void AddShapeInGroup(ArrayList pShapes, ArrayList pIndices)
+        {
+            foreach (object index in pIndices)
+                _groupShapesInGroup.Add(pShapes[Convert.ToInt32(index)]);
+            AlignShapes();
+        }
+
+        /// <summary>Sets the group's bounds to the union of its members' bounds.</summary>
+        public void AlignShapes()
+        {
+            if (_groupShapesInGroup.Count == 0)
+                return;
+            int minX = int.MaxValue, minY = int.MaxValue, maxX = int.MinValue, maxY = int.MinValue;
+            foreach (Shape shape in _groupShapesInGroup)
+            {
+                minX = Math.Min(minX, Math.Min(shape.ShapeTL.X, shape.ShapeBR.X));
+                minY = Math.Min(minY, Math.Min(shape.ShapeTL.Y, shape.ShapeBR.Y));
+                maxX = Math.Max(maxX, Math.Max(shape.ShapeTL.X, shape.ShapeBR.X));
+                maxY = Math.Max(maxY, Math.Max(shape.ShapeTL.Y, shape.ShapeBR.Y));
+            }
+            SetTopLeft(minX, minY);
+            SetBottomRight(maxX, maxY);
+        }
+
+        public bool isNotAllowedOverlappingObjectsPresent()
+        {
+            foreach (Shape shape in _groupShapesInGroup)
+            {
+                if (shape._shapeID == DrawingObjects.GROUP ? ((Group)shape).isNotAllowedOverlappingObjectsPresent() : shape.IsShapeTypeisNotAllowedOverlappedobjects())
+                    return true;
+            }
+            return false;
+        }
+
+        public override void Draw(Graphics pG)
+        {
+            foreach (Shape shape in _groupShapesInGroup)
+            {
+                if (shape._shapeID == DrawingObjects.GROUP)
+                {
+                    ((Group)shape).Left = Left;
+                    ((Group)shape).Top = Top;
+                }
+                shape.Draw(pG);
+            }
+        }
+
+        public override bool IsPointInShape(int pX, int pY)
+        {
+            foreach (Shape shape in _groupShapesInGroup)
+                if (shape.IsPointInShape(pX, pY))
+                    return true;
+            return false;
+        }
+
+        public override void SetLineColor(Color pColor)
+        {
+            foreach (Shape shape in _groupShapesInGroup) shape.SetLineColor(pColor);
+        }
+
+        public override void SetFillColor(Color pColor)
+        {
+            foreach (Shape shape in _groupShapesInGroup) shape.SetFillColor(pColor);
+        }
+
+        /// <summary>Writes every member: its record followed by its own data.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            foreach (Shape shape in _groupShapesInGroup)
+            {
+                byte[] buffer = CommonConstants.RawSerialize(shape.ev3ScreenObject);
+                pfilestream.Write(buffer, 0, buffer.Length);
+                shape.Write(pfilestream);
+            }
+        }
+
+        public override bool IsShapeContainsTagID(int piTagID)
+        {
+            foreach (Shape shape in _groupShapesInGroup)
+                if (shape.IsShapeContainsTagID(piTagID))
+                    return true;
+            return base.IsShapeContainsTagID(piTagID);
+        }
+
+        public override void ReplaceTagID(int OldTagID, int newTagID)
+        {
+            foreach (Shape shape in _groupShapesInGroup)
+                shape.ReplaceTagID(OldTagID, newTagID);
+            base.ReplaceTagID(OldTagID, newTagID);
+        }
+    }
+}

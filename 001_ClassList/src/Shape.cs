@@ -1,0 +1,616 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace ClassList
+{
+    /// <summary>
+    /// Base of every object drawn on a screen. Its fixed screen-file record is EV3Shape; the
+    /// object's own data follows it (written by Write, read back by Read).
+    /// </summary>
+    [Serializable]
+    public abstract partial class Shape
+    {
+        /// <summary>
+        /// The fixed 24-byte record each screen object starts with (Screen.2/.4/.32/.33): the
+        /// background and foreground colours sit at bytes 17 and 18, as the writer's colour
+        /// reversal expects.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct EV3Shape
+        {
+            public Int32 _ScreenObjectSize;                 /* 0 */
+            public byte _ObjectType;                        /* 4 */
+            public byte _AdjustingByte;                     /* 5 */
+            public Int16 _TopLeftX;                         /* 6 */
+            public Int16 _TopLeftY;                         /* 8 */
+            public Int16 _BottomRightX;                     /* 10 */
+            public Int16 _BottomRightY;                     /* 12 */
+            public byte _ObjectNumber;                      /* 14 */
+            public byte _NumberOfAnotherChainedObject;      /* 15 */
+            public byte _Thickness;                         /* 16: font of text objects */
+            public byte _BGColor;                           /* 17 */
+            public byte _FGColor;                           /* 18 */
+            public byte _FlashScrollSpeed;                  /* 19 */
+            public byte _ZLevel;                            /* 20 */
+            public byte _Border;                            /* 21 */
+            public byte _Animation;                         /* 22: bit 0 show/hide, bit 1 flash */
+            public byte _ColorAnimation;                    /* 23 */
+        }
+
+        #region Fields
+        public DrawingObjects _shapeID;
+        public int _shapeZLevel;
+        protected Point _shapeTL = new Point(0, 0);
+        protected Point _shapeBR = new Point(0, 0);
+        protected Size _shapeSize;
+        protected int _shapeWidth;
+        protected int _shapeHeight;
+        protected int _shapeMinimumWidth = 1;
+        protected int _shapeMinimumHeight = 1;
+        protected int _shapeLineWidth = 1;
+        protected DashStyle _shapeLineStyle = DashStyle.Solid;
+        protected Color _shapeLineColor = Color.Black;
+        protected Color _shapeFillColor = Color.White;
+        protected Color _shapePatternColor = Color.Black;
+        protected Color _shapeTextColor = Color.Black;
+        protected BrushType _shapeBrushType = BrushType.Solid;
+        protected object _shapeBrushValue;
+        protected EV3Shape _shapeEV3Shape;
+        protected int _shapeObjectSize;
+        protected byte[] _shapeTempData;
+        protected int _shapeLanguageIndex;
+        protected string _shapeName = "";
+        protected uint _shapeObjectID;
+        private static uint _shapeLastObjectID = 0;
+        private byte[] _shapeIndirectAddressTag = new byte[6];
+        private byte[] _shapeDirectAddressTag = new byte[6];
+        private int _shapeDirectAddressTagID = -1;
+        private int _shapeIndirectAddressTagID = -1;
+        private int _shapeTouchActionTagID = -1;
+        private List<int> _shapePressTaskIDList = new List<int>();
+        private List<int> _shapePressedTaskIDList = new List<int>();
+        private List<int> _shapeReleasedTaskIDList = new List<int>();
+        #endregion
+
+        /// <summary>Size in bytes of the show/hide and flash animation blocks.</summary>
+        protected const int AnimationBlockSize = 17;
+        /// <summary>Size in bytes of the colour animation block: pen and fill tag addresses.</summary>
+        protected const int ColorAnimationBlockSize = 12;
+
+        protected Shape()
+        {
+            _shapeObjectID = ++_shapeLastObjectID;
+            _shapeEV3Shape = new EV3Shape();
+        }
+
+        #region Properties
+        public EV3Shape ev3ScreenObject
+        {
+            get { return _shapeEV3Shape; }
+            set
+            {
+                _shapeEV3Shape = value;
+                _shapeTL = new Point(value._TopLeftX, value._TopLeftY);
+                _shapeBR = new Point(value._BottomRightX, value._BottomRightY);
+            }
+        }
+        public Point ShapeTL { get { return _shapeTL; } set { _shapeTL = value; DirtyFlag = true; } }
+        public Point ShapeBR { get { return _shapeBR; } set { _shapeBR = value; DirtyFlag = true; } }
+        public DrawingObjects ShapeID { get { return _shapeID; } set { _shapeID = value; } }
+        public virtual string ShapeName { get { return _shapeName; } set { _shapeName = value; } }
+        public uint ObjectID { get { return _shapeObjectID; } set { _shapeObjectID = value; } }
+        public int ShapeObjectSize { get { return _shapeObjectSize; } set { _shapeObjectSize = value; } }
+        public int ShapeLineWidth { get { return _shapeLineWidth; } set { _shapeLineWidth = value; } }
+        public virtual Color ShapeLineColor { get { return _shapeLineColor; } set { _shapeLineColor = value; } }
+        public virtual Color ShapeFillColor { get { return _shapeFillColor; } set { _shapeFillColor = value; } }
+        public virtual Color ShapePatternColor { get { return _shapePatternColor; } set { _shapePatternColor = value; } }
+        public virtual Color ShapeTextColor { get { return _shapeTextColor; } set { _shapeTextColor = value; } }
+        public BrushType ShapeBrushType { get { return _shapeBrushType; } set { _shapeBrushType = value; } }
+        public object ShapeBrushValue { get { return _shapeBrushValue; } set { _shapeBrushValue = value; } }
+        /// <summary>Font index of the object, kept in the record's thickness byte.</summary>
+        public byte ShapeFont { get { return _shapeEV3Shape._Thickness; } set { _shapeEV3Shape._Thickness = value; } }
+        public byte ShapeBorder { get { return _shapeEV3Shape._Border; } set { _shapeEV3Shape._Border = value; } }
+        public byte ShapeBgColor { get { return _shapeEV3Shape._BGColor; } set { _shapeEV3Shape._BGColor = value; } }
+        public byte ShapeFgColor { get { return _shapeEV3Shape._FGColor; } set { _shapeEV3Shape._FGColor = value; } }
+        public byte FlashScrollSpeed { get { return _shapeEV3Shape._FlashScrollSpeed; } set { _shapeEV3Shape._FlashScrollSpeed = value; } }
+        public byte ScreenObjectNumber { get { return _shapeEV3Shape._ObjectNumber; } set { _shapeEV3Shape._ObjectNumber = value; } }
+        public int ChainedObjectNumber { get { return _shapeEV3Shape._NumberOfAnotherChainedObject; } set { _shapeEV3Shape._NumberOfAnotherChainedObject = Convert.ToByte(value); } }
+        public byte[] ShapeIndirectAddressTag { get { return _shapeIndirectAddressTag; } set { _shapeIndirectAddressTag = value; } }
+        public byte[] ShapeDirectAddressTag { get { return _shapeDirectAddressTag; } set { _shapeDirectAddressTag = value; } }
+        public int ShapeDirectAddressTagID { get { return _shapeDirectAddressTagID; } set { _shapeDirectAddressTagID = value; } }
+        public int ShapeIdirectAddressTagID { get { return _shapeIndirectAddressTagID; } set { _shapeIndirectAddressTagID = value; } }
+        public int ShapeTouchActionTagID { get { return _shapeTouchActionTagID; } set { _shapeTouchActionTagID = value; } }
+        public virtual int LanguageIndex { get { return _shapeLanguageIndex; } set { _shapeLanguageIndex = value; } }
+        public int PopUpScreenLeft { get; set; }
+        public int PopUpScreenTop { get; set; }
+        /// <summary>Border width that text and display objects add around their text.</summary>
+        public int TempBorderDiff { get; set; }
+        public bool ShapeDrawFlag { get; set; }
+        public bool DirtyFlag { get; set; }
+        public bool AlignShape { get; set; }
+        public virtual bool IsShapeTransparent { get { return false; } }
+        public string ConversionScreenName { get; set; }
+        public int ConversionScreenNumber { get; set; }
+        public int ShapeObjectPictureBytes { get; set; }
+        public byte FlashSpeed { get; set; }
+
+        #region Animation
+        public bool ShowHideAnimation
+        {
+            get { return (_shapeEV3Shape._Animation & 0x01) != 0; }
+            set { _shapeEV3Shape._Animation = (byte)(value ? _shapeEV3Shape._Animation | 0x01 : _shapeEV3Shape._Animation & ~0x01); }
+        }
+        public int ShowHideAnimationTagID { get; set; } = -1;
+        public byte[] ShowHideAnimationTagBytes { get; set; } = new byte[6];
+        public bool ShowHideBitTag { get; set; }
+        public byte ShowHideOnOff { get; set; }
+        public byte ShowHideWithinOutSide { get; set; }
+        public int ShowHideLowLimit { get; set; }
+        public int ShowHideHighLimit { get; set; }
+        public bool ShowHideEnableTaskBit { get; set; }
+        public bool FlashAnimation
+        {
+            get { return (_shapeEV3Shape._Animation & 0x02) != 0; }
+            set { _shapeEV3Shape._Animation = (byte)(value ? _shapeEV3Shape._Animation | 0x02 : _shapeEV3Shape._Animation & ~0x02); }
+        }
+        public int FlashAnimationTagID { get; set; } = -1;
+        public byte[] FlashAnimationTagBytes { get; set; } = new byte[6];
+        public bool FlashBitTag { get; set; }
+        public byte FlashOnOff { get; set; }
+        public byte FlashWithinOutside { get; set; }
+        public int FlashLowLimit { get; set; }
+        public int FlashHighLimit { get; set; }
+        public bool ColorAnimation
+        {
+            get { return _shapeEV3Shape._ColorAnimation != 0; }
+            set { _shapeEV3Shape._ColorAnimation = (byte)(value ? 1 : 0); }
+        }
+        public int TagIdLineColorTag { get; set; } = -1;
+        public int TagIdFillColorTag { get; set; } = -1;
+        public byte[] TagAddressPenColor { get; set; } = new byte[6];
+        public byte[] TagAddressFillColor { get; set; } = new byte[6];
+        #endregion
+        #endregion
+
+        #region Geometry
+        public virtual void SetTopLeft(int pX, int pY)
+        {
+            _shapeTL = new Point(pX, pY);
+            _shapeEV3Shape._TopLeftX = Convert.ToInt16(pX);
+            _shapeEV3Shape._TopLeftY = Convert.ToInt16(pY);
+        }
+
+        public virtual void SetBottomRight(int pX, int pY)
+        {
+            _shapeBR = new Point(pX, pY);
+            _shapeEV3Shape._BottomRightX = Convert.ToInt16(pX);
+            _shapeEV3Shape._BottomRightY = Convert.ToInt16(pY);
+        }
+
+        /// <summary>The normalised bounding rectangle of the shape.</summary>
+        public System.Drawing.Rectangle Rectangle()
+        {
+            int x = Math.Min(_shapeTL.X, _shapeBR.X), y = Math.Min(_shapeTL.Y, _shapeBR.Y);
+            return new System.Drawing.Rectangle(x, y, Math.Abs(_shapeBR.X - _shapeTL.X), Math.Abs(_shapeBR.Y - _shapeTL.Y));
+        }
+
+        public System.Drawing.Rectangle GetShapeRect()
+        {
+            return Rectangle();
+        }
+
+        public virtual bool IsPointInShape(int pX, int pY)
+        {
+            System.Drawing.Rectangle r = Rectangle();
+            r.Inflate(2, 2);
+            return r.Contains(pX, pY);
+        }
+
+        /// <summary>
+        /// Tracker handle under the point: 1 to 8 clockwise from the top-left corner, 0 for none.
+        /// </summary>
+        public virtual int IsPointOnTracker(int pX, int pY)
+        {
+            Point[] handles = GetTrackerPoints();
+            for (int i = 0; i < handles.Length; i++)
+            {
+                if (Math.Abs(handles[i].X - pX) <= 3 && Math.Abs(handles[i].Y - pY) <= 3)
+                    return i + 1;
+            }
+            return 0;
+        }
+
+        protected virtual Point[] GetTrackerPoints()
+        {
+            System.Drawing.Rectangle r = Rectangle();
+            int mx = r.X + r.Width / 2, my = r.Y + r.Height / 2;
+            return new Point[] { new Point(r.Left, r.Top), new Point(mx, r.Top), new Point(r.Right, r.Top), new Point(r.Right, my),
+                new Point(r.Right, r.Bottom), new Point(mx, r.Bottom), new Point(r.Left, r.Bottom), new Point(r.Left, my) };
+        }
+
+        public virtual void DrawTracker(Graphics pG)
+        {
+            foreach (Point p in GetTrackerPoints())
+            {
+                pG.FillRectangle(Brushes.Black, p.X - 2, p.Y - 2, 5, 5);
+            }
+        }
+
+        public virtual bool IsObjectOutsideScreenArea(Point pScreenTopLeft, Size pDrawingSize)
+        {
+            System.Drawing.Rectangle r = Rectangle();
+            return r.Left < pScreenTopLeft.X || r.Top < pScreenTopLeft.Y
+                || r.Right > pScreenTopLeft.X + pDrawingSize.Width || r.Bottom > pScreenTopLeft.Y + pDrawingSize.Height;
+        }
+
+        /// <summary>
+        /// Fixed-grid products keep positions in grid cells: before writing the pixel position is
+        /// turned into cells, and SetReadKeyPadCoordinate turns it back.
+        /// </summary>
+        public virtual void SetWriteKeyPadCoordinate()
+        {
+            _shapeEV3Shape._TopLeftX = Convert.ToInt16(_shapeTL.X / CommonConstants.FixedGridWidth);
+            _shapeEV3Shape._TopLeftY = Convert.ToInt16(_shapeTL.Y / CommonConstants.FixedGridHeight);
+            _shapeEV3Shape._BottomRightX = Convert.ToInt16(_shapeBR.X / CommonConstants.FixedGridWidth);
+            _shapeEV3Shape._BottomRightY = Convert.ToInt16(_shapeBR.Y / CommonConstants.FixedGridHeight);
+        }
+
+        public virtual void SetReadKeyPadCoordinate()
+        {
+            _shapeEV3Shape._TopLeftX = Convert.ToInt16(_shapeTL.X);
+            _shapeEV3Shape._TopLeftY = Convert.ToInt16(_shapeTL.Y);
+            _shapeEV3Shape._BottomRightX = Convert.ToInt16(_shapeBR.X);
+            _shapeEV3Shape._BottomRightY = Convert.ToInt16(_shapeBR.Y);
+        }
+
+        /// <summary>Two-colour products: the record holds the inclusive bottom-right corner.</summary>
+        public virtual void AdjustObjectCoordinatesForPictureObject_Write()
+        {
+            _shapeEV3Shape._TopLeftX = Convert.ToInt16(_shapeTL.X);
+            _shapeEV3Shape._TopLeftY = Convert.ToInt16(_shapeTL.Y);
+            _shapeEV3Shape._BottomRightX = Convert.ToInt16(_shapeBR.X - 1);
+            _shapeEV3Shape._BottomRightY = Convert.ToInt16(_shapeBR.Y - 1);
+        }
+
+        public virtual void AdjustObjectCoordinatesForWordWizard_Write()
+        {
+            _shapeEV3Shape._TopLeftX = Convert.ToInt16(_shapeTL.X + 1);
+        }
+        #endregion
+
+        #region Colours
+        public virtual void SetLineColor(Color pColor)
+        {
+            _shapeLineColor = pColor;
+            _shapeEV3Shape._FGColor = CommonConstants.GetColorIndex(pColor);
+        }
+
+        public virtual void SetFillColor(Color pColor)
+        {
+            _shapeFillColor = pColor;
+            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(pColor);
+        }
+
+        public virtual void SetPatternColor(Color pColor)
+        {
+            _shapePatternColor = pColor;
+        }
+
+        public virtual void FillPattern(BrushType pBrushType, object pBrushValue)
+        {
+            _shapeBrushType = pBrushType;
+            _shapeBrushValue = pBrushValue;
+        }
+
+        public virtual void ReplaceColor(int colorSource, int colorDest)
+        {
+        }
+        #endregion
+
+        #region Drawing and mouse
+        public virtual void Draw(Graphics pG)
+        {
+        }
+
+        public virtual void OnMouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        /// <summary>Moves the shape by the mouse offset while the operation is MOVING.</summary>
+        public virtual void OnMouseMove(ref DrawingOperations pOperation, MouseEventArgs e, DrawingObjects pObject)
+        {
+        }
+        #endregion
+
+        #region Record size and file
+        /// <summary>Number of bytes WriteAnimation writes for the animations in use.</summary>
+        public int GetShapeAnimationBytes()
+        {
+            int bytes = 0;
+            if (ShowHideAnimation) bytes += AnimationBlockSize;
+            if (FlashAnimation) bytes += AnimationBlockSize;
+            if (ColorAnimation) bytes += ColorAnimationBlockSize;
+            return bytes;
+        }
+
+        public virtual void SetTotalSize()
+        {
+            _shapeEV3Shape._ScreenObjectSize = Marshal.SizeOf(_shapeEV3Shape) + ShapeIndirectAddressTag.Length - 4 + GetShapeAnimationBytes();
+            _shapeObjectSize = Marshal.SizeOf(_shapeEV3Shape) + ShapeIndirectAddressTag.Length + GetShapeAnimationBytes();
+        }
+
+        private static void WriteAnimationBlock(FileStream pFileStream, byte[] pTag, bool pBitTag, byte pOnOff, byte pWithin, int pLow, int pHigh)
+        {
+            byte[] tag = new byte[6];
+            if (pTag != null) Array.Copy(pTag, tag, Math.Min(6, pTag.Length));
+            pFileStream.Write(tag, 0, 6);
+            pFileStream.WriteByte((byte)(pBitTag ? 1 : 0));
+            pFileStream.WriteByte(pOnOff);
+            pFileStream.WriteByte(pWithin);
+            pFileStream.Write(BitConverter.GetBytes(pLow), 0, 4);
+            pFileStream.Write(BitConverter.GetBytes(pHigh), 0, 4);
+        }
+
+        private static void ReadAnimationBlock(FileStream pFileStream, out byte[] pTag, out bool pBitTag, out byte pOnOff, out byte pWithin, out int pLow, out int pHigh)
+        {
+            byte[] buffer = new byte[AnimationBlockSize];
+            pFileStream.Read(buffer, 0, buffer.Length);
+            pTag = new byte[6];
+            Array.Copy(buffer, pTag, 6);
+            pBitTag = buffer[6] == 1;
+            pOnOff = buffer[7];
+            pWithin = buffer[8];
+            pLow = BitConverter.ToInt32(buffer, 9);
+            pHigh = BitConverter.ToInt32(buffer, 13);
+        }
+
+        /// <summary>
+        /// Writes the blocks of the animations the record's _Animation and _ColorAnimation bytes
+        /// announce: show/hide, then flash, then colour. ReadAnimation reads them in that order.
+        /// </summary>
+        public void WriteAnimation(FileStream pFileStream)
+        {
+            if (ShowHideAnimation)
+                WriteAnimationBlock(pFileStream, ShowHideAnimationTagBytes, ShowHideBitTag, ShowHideOnOff, ShowHideWithinOutSide, ShowHideLowLimit, ShowHideHighLimit);
+            if (FlashAnimation)
+                WriteAnimationBlock(pFileStream, FlashAnimationTagBytes, FlashBitTag, FlashOnOff, FlashWithinOutside, FlashLowLimit, FlashHighLimit);
+            if (ColorAnimation)
+            {
+                byte[] tag = new byte[6];
+                Array.Copy(TagAddressPenColor ?? tag, tag, 6);
+                pFileStream.Write(tag, 0, 6);
+                tag = new byte[6];
+                Array.Copy(TagAddressFillColor ?? tag, tag, 6);
+                pFileStream.Write(tag, 0, 6);
+            }
+        }
+
+        public void ReadAnimation(FileStream pFileStream)
+        {
+            byte[] tag; bool bitTag; byte onOff, within; int low, high;
+            if (ShowHideAnimation)
+            {
+                ReadAnimationBlock(pFileStream, out tag, out bitTag, out onOff, out within, out low, out high);
+                ShowHideAnimationTagBytes = tag; ShowHideBitTag = bitTag; ShowHideOnOff = onOff;
+                ShowHideWithinOutSide = within; ShowHideLowLimit = low; ShowHideHighLimit = high;
+            }
+            if (FlashAnimation)
+            {
+                ReadAnimationBlock(pFileStream, out tag, out bitTag, out onOff, out within, out low, out high);
+                FlashAnimationTagBytes = tag; FlashBitTag = bitTag; FlashOnOff = onOff;
+                FlashWithinOutside = within; FlashLowLimit = low; FlashHighLimit = high;
+            }
+            if (ColorAnimation)
+            {
+                TagAddressPenColor = new byte[6];
+                pFileStream.Read(TagAddressPenColor, 0, 6);
+                TagAddressFillColor = new byte[6];
+                pFileStream.Read(TagAddressFillColor, 0, 6);
+            }
+        }
+
+        /// <summary>Copies the animation settings of another shape.</summary>
+        public void SetAnimation(Shape pShape)
+        {
+            ShowHideAnimation = pShape.ShowHideAnimation;
+            ShowHideAnimationTagID = pShape.ShowHideAnimationTagID;
+            ShowHideAnimationTagBytes = (byte[])pShape.ShowHideAnimationTagBytes.Clone();
+            ShowHideBitTag = pShape.ShowHideBitTag;
+            ShowHideOnOff = pShape.ShowHideOnOff;
+            ShowHideWithinOutSide = pShape.ShowHideWithinOutSide;
+            ShowHideLowLimit = pShape.ShowHideLowLimit;
+            ShowHideHighLimit = pShape.ShowHideHighLimit;
+            ShowHideEnableTaskBit = pShape.ShowHideEnableTaskBit;
+            FlashAnimation = pShape.FlashAnimation;
+            FlashAnimationTagID = pShape.FlashAnimationTagID;
+            FlashAnimationTagBytes = (byte[])pShape.FlashAnimationTagBytes.Clone();
+            FlashBitTag = pShape.FlashBitTag;
+            FlashOnOff = pShape.FlashOnOff;
+            FlashWithinOutside = pShape.FlashWithinOutside;
+            FlashLowLimit = pShape.FlashLowLimit;
+            FlashHighLimit = pShape.FlashHighLimit;
+            FlashSpeed = pShape.FlashSpeed;
+            ColorAnimation = pShape.ColorAnimation;
+            TagIdLineColorTag = pShape.TagIdLineColorTag;
+            TagIdFillColorTag = pShape.TagIdFillColorTag;
+            TagAddressPenColor = (byte[])pShape.TagAddressPenColor.Clone();
+            TagAddressFillColor = (byte[])pShape.TagAddressFillColor.Clone();
+        }
+
+        /// <summary>Writes the object's data that follows its EV3Shape record.</summary>
+        public virtual void Write(FileStream pfilestream)
+        {
+            WriteAnimation(pfilestream);
+            pfilestream.Write(ShapeIndirectAddressTag, 0, ShapeIndirectAddressTag.Length);
+        }
+
+        /// <summary>Reads what Write wrote; ev3ScreenObject must be set first.</summary>
+        public virtual void Read(FileStream pfilestream)
+        {
+            ReadAnimation(pfilestream);
+            pfilestream.Read(ShapeIndirectAddressTag, 0, ShapeIndirectAddressTag.Length);
+        }
+
+        public virtual void WriteXML(FileStream pfilestream, string SavePath)
+        {
+        }
+
+        public virtual void ReadXML(FileStream pfilestream, string pFilePath, int pObjID)
+        {
+        }
+
+        public virtual bool SetlangaugeText()
+        {
+            return false;
+        }
+        #endregion
+
+        #region Tags and tasks
+        public virtual bool IsShapeContainsTagID(int piTagID)
+        {
+            return ShapeDirectAddressTagID == piTagID || ShapeIdirectAddressTagID == piTagID
+                || (ShowHideAnimation && ShowHideAnimationTagID == piTagID)
+                || (FlashAnimation && FlashAnimationTagID == piTagID)
+                || (ColorAnimation && (TagIdLineColorTag == piTagID || TagIdFillColorTag == piTagID));
+        }
+
+        public virtual void ReplaceTagID(int OldTagID, int newTagID)
+        {
+            if (ShapeDirectAddressTagID == OldTagID) ShapeDirectAddressTagID = newTagID;
+            if (ShapeIdirectAddressTagID == OldTagID) ShapeIdirectAddressTagID = newTagID;
+            if (ShowHideAnimationTagID == OldTagID) ShowHideAnimationTagID = newTagID;
+            if (FlashAnimationTagID == OldTagID) FlashAnimationTagID = newTagID;
+            if (TagIdLineColorTag == OldTagID) TagIdLineColorTag = newTagID;
+            if (TagIdFillColorTag == OldTagID) TagIdFillColorTag = newTagID;
+            if (ShapeTouchActionTagID == OldTagID) ShapeTouchActionTagID = newTagID;
+        }
+
+        public virtual void ClearTagId()
+        {
+            ShapeDirectAddressTagID = -1;
+            ShapeIdirectAddressTagID = -1;
+        }
+
+        public virtual bool IsTagAssociated()
+        {
+            return ShapeDirectAddressTagID != -1 || ShapeIdirectAddressTagID != -1;
+        }
+
+        public virtual ArrayList GetUniqueTagID(ArrayList parrUniqueTagIDList)
+        {
+            foreach (int id in new int[] { ShapeDirectAddressTagID, ShapeIdirectAddressTagID, ShapeTouchActionTagID })
+            {
+                if (id != -1 && !parrUniqueTagIDList.Contains(id))
+                    parrUniqueTagIDList.Add(id);
+            }
+            return parrUniqueTagIDList;
+        }
+
+        public virtual int convertApplication(CommonConstants.ProductConversionParameters prodConvrtPreferences, List<int> lstConvertAppTagId)
+        {
+            if (lstConvertAppTagId.Contains(ShapeDirectAddressTagID))
+                ShapeDirectAddressTagID = CommonConstants.DefaultRegTagId;
+            if (lstConvertAppTagId.Contains(ShapeIdirectAddressTagID))
+                ShapeIdirectAddressTagID = CommonConstants.DefaultRegTagId;
+            return 0;
+        }
+
+        public virtual List<int> GetPressTaskIDList() { return _shapePressTaskIDList; }
+        public virtual List<int> GetPressedTaskIDList() { return _shapePressedTaskIDList; }
+        public virtual List<int> GetReleasedTaskIDList() { return _shapeReleasedTaskIDList; }
+
+        public virtual void SetTouchScreenTasksListIDList(List<int> pPressTaskIDList, List<int> pPressedTaskIDList, List<int> pReleasedTaskIDList)
+        {
+            _shapePressTaskIDList = pPressTaskIDList;
+            _shapePressedTaskIDList = pPressedTaskIDList;
+            _shapeReleasedTaskIDList = pReleasedTaskIDList;
+        }
+
+        public virtual List<int> GetAllTaskID()
+        {
+            List<int> all = new List<int>(_shapePressTaskIDList);
+            all.AddRange(_shapePressedTaskIDList);
+            all.AddRange(_shapeReleasedTaskIDList);
+            return all;
+        }
+
+        public virtual List<int> GetTaskIDList(List<int> parrTaskIDList)
+        {
+            parrTaskIDList.AddRange(GetAllTaskID());
+            return parrTaskIDList;
+        }
+
+        /// <summary>
+        /// Writes the touch task lists: the three counts, then the task records of each list.
+        /// </summary>
+        public virtual void WriteTaskInfo(FileStream pFileStream)
+        {
+            pFileStream.WriteByte(Convert.ToByte(_shapePressTaskIDList.Count));
+            pFileStream.WriteByte(Convert.ToByte(_shapePressedTaskIDList.Count));
+            pFileStream.WriteByte(Convert.ToByte(_shapeReleasedTaskIDList.Count));
+            foreach (int id in _shapePressTaskIDList) TaskManager.WriteTask(pFileStream, id);
+            foreach (int id in _shapePressedTaskIDList) TaskManager.WriteTask(pFileStream, id);
+            foreach (int id in _shapeReleasedTaskIDList) TaskManager.WriteTask(pFileStream, id);
+        }
+        #endregion
+
+        #region Object kind queries
+        /// <summary>Objects that may not overlap others (buttons, lamps, data objects...).</summary>
+        public bool IsShapeTypeisNotAllowedOverlappedobjects()
+        {
+            switch (_shapeID)
+            {
+                case DrawingObjects.LINE:
+                case DrawingObjects.POLYLINE:
+                case DrawingObjects.POLYGON:
+                case DrawingObjects.ELLIPSE:
+                case DrawingObjects.ARC:
+                case DrawingObjects.PIE:
+                case DrawingObjects.ROUNDRECT:
+                case DrawingObjects.RECTANGLE:
+                case DrawingObjects.GROUP:
+                case DrawingObjects.BITMAP:
+                case DrawingObjects.ADVANCEDPICTURE:
+                    return false;
+                default:
+                    return true;
+            }
+        }
+
+        public bool IsShapeisNotONandOFFText()
+        {
+            return _shapeID != DrawingObjects.BITBUTTON && _shapeID != DrawingObjects.BITLAMP
+                && _shapeID != DrawingObjects.WORDBUTTON && _shapeID != DrawingObjects.WORDLAMP;
+        }
+
+        public virtual bool IsShapeTobeExport()
+        {
+            return false;
+        }
+
+        public virtual string GetShapeType()
+        {
+            return _shapeID.ToString();
+        }
+
+        public DrawingObjects GetShapeIdFromName(string pShapeType)
+        {
+            DrawingObjects id;
+            if (Enum.TryParse(pShapeType, out id))
+                return id;
+            return DrawingObjects.NOOBJECT;
+        }
+
+        public virtual List<string> GetPropertiesNamesContainingText()
+        {
+            return new List<string>();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds the solution and runs the xunit tests under Mono inside Xvfb (the README's build-and-test command).
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build PanelConfigurator.slnx -v q -nologo
+export MONO_IOMAP=all
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow | tee /tmp/xunit.out
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/xunit.out |
+  awk '{print "tests: " $1-$2-$3-$4 " passed, " $2+$3 " failed, " $4 " skipped"}'
