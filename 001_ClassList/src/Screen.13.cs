@@ -60,7 +60,7 @@ namespace ClassList
 				// last list element below refers to this same object.
 				TextObject ctextShapeObject = new TextObject();
 				_screenShapes.Add(ctextShapeObject);
-				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
 				ctextShapeObject.ShowHideAnimation = false;
 				ctextShapeObject.ShapeBorder = 0;
 				ctextShapeObject.ShapeFont = 1;
@@ -102,7 +102,7 @@ namespace ClassList
 				// This is called after both corners are set, as it is for every text object in
 				// this method.
 				ctextShapeObject.SetTotalSize();
-				ctextShapeObject._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				ctextShapeObject._shapeID = DrawingObjects.TEXTOBJECT;
 				if ((piProductId == 3503) || (piProductId == 5708)
 					|| (piProductId == 1250) || (piProductId == 1230))
 				{
@@ -147,7 +147,7 @@ namespace ClassList
 
 					ctexMenuShapeObject = new TextObject();
 					_screenShapes.Add(ctexMenuShapeObject);
-					((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+					((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
 					ctexMenuShapeObject.ShowHideAnimation = false;
 					ctexMenuShapeObject.ShapeBorder = 0;
 					ctexMenuShapeObject.ShapeFont = 1;
@@ -155,7 +155,7 @@ namespace ClassList
 					ctexMenuShapeObject.SetTopLeft(180, 10);
 					ctexMenuShapeObject.TextObjectText = "MENU";
 					ctexMenuShapeObject.SetTotalSize();
-					ctexMenuShapeObject._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+					ctexMenuShapeObject._shapeID = DrawingObjects.TEXTOBJECT;
 					if (piProductId == 5712)
 					{
 						ctexMenuShapeObject.SetColorOfText("MENU");
@@ -173,11 +173,11 @@ namespace ClassList
 
 				BitWizard cbitButton = new BitWizard();
 				_screenShapes.Add(cbitButton);
-				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.BITBUTTON;
+				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.BITBUTTON;
 				// This comes first, so every property set below is applied after the defaults.
 				cbitButton.SetDefaultProperties();
 				((Shape)_screenShapes[_screenShapes.Count - 1]).ShapeName = "Bit Button";
-				cbitButton._shapeID = ShapeCommonList.DrawingObjects.BITBUTTON;
+				cbitButton._shapeID = DrawingObjects.BITBUTTON;
 				if ((piProductId == 5712) || (piProductId == 5710))
 				{
 					cbitButton.SetBottomRight(100, 144);
@@ -222,10 +222,10 @@ namespace ClassList
 
 				BitWizard cbitButton2 = new BitWizard();
 				_screenShapes.Add(cbitButton2);
-				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.BITBUTTON;
+				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.BITBUTTON;
 				cbitButton2.SetDefaultProperties();
 				cbitButton2.ShapeName = "Bit Button";
-				cbitButton2._shapeID = ShapeCommonList.DrawingObjects.BITBUTTON;
+				cbitButton2._shapeID = DrawingObjects.BITBUTTON;
 				if ((piProductId == 5712) || (piProductId == 5710))
 				{
 					cbitButton2.SetBottomRight(100, 217);
@@ -263,10 +263,10 @@ namespace ClassList
 
 				BitWizard cbitButton3 = new BitWizard();
 				_screenShapes.Add(cbitButton3);
-				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.BITBUTTON;
+				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.BITBUTTON;
 				cbitButton3.SetDefaultProperties();
 				cbitButton3.ShapeName = "Bit Button";
-				cbitButton3._shapeID = ShapeCommonList.DrawingObjects.BITBUTTON;
+				cbitButton3._shapeID = DrawingObjects.BITBUTTON;
 				if ((piProductId == 5712) || (piProductId == 5710))
 				{
 					// For 5712 and 5710 Exit is 53 by 26, from x 183 to 236 and y 290 to 316.
@@ -303,10 +303,10 @@ namespace ClassList
 
 				TextObject ctextShapeObject1 = new TextObject();
 				_screenShapes.Add(ctextShapeObject1);
-				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
 
 				ctextShapeObject1.ShowHideAnimation = false;
-				ctextShapeObject1._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				ctextShapeObject1._shapeID = DrawingObjects.TEXTOBJECT;
 				ctextShapeObject1.ShapeBorder = 0;
 				ctextShapeObject1.ShapeFont = 3;
 				if ((piProductId == 5712) || (piProductId == 5710))
@@ -370,9 +370,9 @@ namespace ClassList
 					// two labels overlap by 3 pixels.
 					TextObject ctexIconShapeObject = new TextObject();
 					_screenShapes.Add(ctexIconShapeObject);
-					((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+					((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
 					ctexIconShapeObject.ShowHideAnimation = false;
-					ctexIconShapeObject._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+					ctexIconShapeObject._shapeID = DrawingObjects.TEXTOBJECT;
 					ctexIconShapeObject.ShapeBorder = 0;
 					ctexIconShapeObject.ShapeFont = 3;
 					ctexIconShapeObject.SetBottomRight(236, 124);
@@ -394,10 +394,10 @@ namespace ClassList
 
 				TextObject ctexHWObjectShape = new TextObject();
 				_screenShapes.Add(ctexHWObjectShape);
-				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
 
 				ctexHWObjectShape.ShowHideAnimation = false;
-				ctexHWObjectShape._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				ctexHWObjectShape._shapeID = DrawingObjects.TEXTOBJECT;
 				ctexHWObjectShape.ShapeBorder = 0;
 				ctexHWObjectShape.ShapeFont = 3;
 				// Only 1250 and 1230 get the 4070/4121 variants here. 3503, 5708, 5706 and 3801
@@ -455,10 +455,10 @@ namespace ClassList
 
 				TextObject ctexSetupObjectShape = new TextObject();
 				_screenShapes.Add(ctexSetupObjectShape);
-				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
 
 				ctexSetupObjectShape.ShowHideAnimation = false;
-				ctexSetupObjectShape._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+				ctexSetupObjectShape._shapeID = DrawingObjects.TEXTOBJECT;
 				ctexSetupObjectShape.ShapeBorder = 0;
 				ctexSetupObjectShape.ShapeFont = 3;
 				// For 5712 and 5710 the label reads "System Setup" and is completed by the
@@ -525,9 +525,9 @@ namespace ClassList
 				{
 					TextObject etxtModeObjectShape = new TextObject();
 					_screenShapes.Add(etxtModeObjectShape);
-					((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+					((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
 					etxtModeObjectShape.ShowHideAnimation = false;
-					etxtModeObjectShape._shapeID = ShapeCommonList.DrawingObjects.TEXTOBJECT;
+					etxtModeObjectShape._shapeID = DrawingObjects.TEXTOBJECT;
 					etxtModeObjectShape.ShapeBorder = 0;
 					etxtModeObjectShape.ShapeFont = 3;
 					etxtModeObjectShape.SetBottomRight(143, 219);

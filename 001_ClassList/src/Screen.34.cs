@@ -240,7 +240,7 @@ namespace ClassList
             // extension, LastIndexOf("") gives the length and nothing is removed.
             String savPath = pFileStream.Name.Remove(pFileStream.Name.LastIndexOf(f.Extension));
             //Get FileName to open
-            String FileName = savPath + @"\" + XML.CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber;
+            String FileName = savPath + @"\" + CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber;
 
              for ( int i = 0; i < this._screenShapes.Count; i++ )
             {
@@ -303,8 +303,8 @@ namespace ClassList
             System.Data.DataSet screenObjTask = new System.Data.DataSet();
             String savPath = pFileStream.Name.Remove(pFileStream.Name.LastIndexOf(f.Extension));
 
-            String FileName = savPath + @"\" + XML.CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\" + CommonConstants.objectTaskFile;
-            String Folder = savPath + @"\" + XML.CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\";
+            String FileName = savPath + @"\" + CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\" + CommonConstants.objectTaskFile;
+            String Folder = savPath + @"\" + CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\";
             const String Table = "Keys";
             String category = "";
             if ( System.IO.File.Exists( FileName ) )
@@ -475,9 +475,9 @@ namespace ClassList
                 _screenScreenKeys.Clear();
            
              String savPath = pFileStream.Name.Remove(pFileStream.Name.LastIndexOf(f.Extension));
-             String FileName = savPath + @"\" + XML.CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\" + CommonConstants.KeysXMLFile;
+             String FileName = savPath + @"\" + CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\" + CommonConstants.KeysXMLFile;
 
-             String Folder = savPath + @"\" + XML.CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\";
+             String Folder = savPath + @"\" + CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\";
              const String Table = "Keys";
              // The file is read only when the screen declares at least one local function key.
              if ( _screenPrizm3._NoOfLocalFunctionKeys > 0 )
@@ -520,9 +520,9 @@ namespace ClassList
         {
             System.IO.FileInfo f = new FileInfo(pFilestream.Name);
             String savPath = pFilestream.Name.Remove(pFilestream.Name.LastIndexOf(f.Extension));
-            String FileName = savPath + @"\" + XML.CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\" + CommonConstants.TaskXMLFile;
+            String FileName = savPath + @"\" + CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\" + CommonConstants.TaskXMLFile;
             String category = "";
-            String taskfolder = savPath + @"\" + XML.CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\";
+            String taskfolder = savPath + @"\" + CommonConstants.XProjectData + @"\Screens\" + Prizm3ScreenStructure.usScreenNumber + @"\";
 
             // The file is loaded only when at least one task count is above zero. ReadXml is
             // outside any try block, so a missing or broken file throws out to the caller.

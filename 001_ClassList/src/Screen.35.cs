@@ -700,11 +700,11 @@ namespace ClassList
                     ArrayList arrUndoObjects = new ArrayList();
                     arrUndoObjects = parrUndoObjectList;
                     // Data Logger
-                    iValueOfFunctionDataLogger = this.ck();
+                    iValueOfFunctionDataLogger = this._getHistoricaltagId();
                     for (int i = arrUndoObjects.Count - 1; i >= 0; i--)
                     {
                         // When a deleted object, or a member of a deleted group, is a historical
-                        // trend and ck() gave 0, nothing is restored. Both histories are cleared
+                        // trend and _getHistoricaltagId() gave 0, nothing is restored. Both histories are cleared
                         // and the method returns, so the shapes stay deleted.
                         if (((Shape)arrUndoObjects[i])._shapeID == DrawingObjects.HISTORICALTRENDS && iValueOfFunctionDataLogger == 0)
                         {
@@ -739,7 +739,7 @@ namespace ClassList
                         _screenSelectedShapes.Add(_screenShapes.Count - 1);
                     if (iTemp != System.Convert.ToByte(ClassList.ScreenType.Ladder))
                     {
-                        // The flag is only ever set true here, never cleared, and only when ck()
+                        // The flag is only ever set true here, never cleared, and only when _getHistoricaltagId()
                         // allowed historical trends.
                         if (IsScreenContainsHistoricalTrend() && iValueOfFunctionDataLogger > 0)
                             _isHistoricalTrendPresent = true;

@@ -46,7 +46,7 @@ namespace ClassList
                 
                 if ((((ClassList.Shape)(this._screenShapes[iLoop]))._shapeID == ClassList.DrawingObjects.GOTO))
                     if (((Shape)_screenShapes[iLoop]).IsScreenNumberNotPresent(ref scrnName))
-                        if (!ch(((Shape)_screenShapes[iLoop]).GetScreenNumber(ref scrnName)))
+                        if (!_isScreenPresent(((Shape)_screenShapes[iLoop]).GetScreenNumber(ref scrnName)))
                           arrErrors.Add(FillErrorStructure(((Shape)_screenShapes[iLoop]).ObjectID, ((Shape)_screenShapes[iLoop]).ShapeName, scrnName, Convert.ToByte((int)ErrorType.SCREEN_NOT_DEFINED), Convert.ToByte((int)WarningType.NONE)));
 
                 
@@ -54,12 +54,12 @@ namespace ClassList
                 // ch returns false for the GetScreenNumber result.
                 if ((((ClassList.Shape)(this._screenShapes[iLoop]))._shapeID == ClassList.DrawingObjects.DATAENTRYREGISTER) || (((ClassList.Shape)(this._screenShapes[iLoop]))._shapeID == ClassList.DrawingObjects.DATAENTRYCOIL))
                     if (((Shape)_screenShapes[iLoop]).IsKeyPadPresent())
-                        if (!ch(((Shape)_screenShapes[iLoop]).GetScreenNumber(ref scrnName)))
+                        if (!_isScreenPresent(((Shape)_screenShapes[iLoop]).GetScreenNumber(ref scrnName)))
                             arrErrors.Add(FillErrorStructure(((Shape)_screenShapes[iLoop]).ObjectID, ((Shape)_screenShapes[iLoop]).ShapeName, scrnName, Convert.ToByte((int)ErrorType.SCREEN_NOT_DEFINED), Convert.ToByte((int)WarningType.NONE)));
                 
                 if (((ClassList.Shape)(this._screenShapes[iLoop]))._shapeID == ClassList.DrawingObjects.GOTOPOPUPSCREEN)
                     if (((Shape)_screenShapes[iLoop]).IsScreenNumberNotPresent(ref scrnName))
-                        if (!ch(((Shape)_screenShapes[iLoop]).GetScreenNumber(ref scrnName)))   
+                        if (!_isScreenPresent(((Shape)_screenShapes[iLoop]).GetScreenNumber(ref scrnName)))   
                             arrErrors.Add(FillErrorStructure(((Shape)_screenShapes[iLoop]).ObjectID, ((Shape)_screenShapes[iLoop]).ShapeName, scrnName, Convert.ToByte((int)ErrorType.POPUP_SCREEN_NOT_DEFINED), Convert.ToByte((int)WarningType.NONE)));
                 
                 // Both overlap checks report OVERLAP_OBJECT, so one shape can yield two entries of

@@ -600,7 +600,7 @@ namespace ClassList
                         if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
                         {
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagid = piTagID;
-                            ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = cn(piTagID);
+                            ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = _getTagType(piTagID);
                         }
                     }
                 }
@@ -609,7 +609,7 @@ namespace ClassList
                     if (((Shape)_screenShapes[iIndex]).ObjectID == Convert.ToUInt32(piShapeID))
                     {
                         ((Trend)_screenShapes[iIndex]).LowLimitTagid = piTagID;
-                        ((Trend)_screenShapes[iIndex]).LowLimitTagType = cn(piTagID);
+                        ((Trend)_screenShapes[iIndex]).LowLimitTagType = _getTagType(piTagID);
                         break;
                     }
 
@@ -632,7 +632,7 @@ namespace ClassList
                         if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
                         {
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagid = piTagID;
-                            ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagType = cn(piTagID);
+                            ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagType = _getTagType(piTagID);
                         }
                     }
                 }
@@ -641,7 +641,7 @@ namespace ClassList
                     if (((Shape)_screenShapes[iIndex]).ObjectID == Convert.ToUInt32(piShapeID))
                     {
                         ((Trend)_screenShapes[iIndex]).HighLimitTagid = piTagID;
-                        ((Trend)_screenShapes[iIndex]).HighLimitTagType = cn(piTagID);
+                        ((Trend)_screenShapes[iIndex]).HighLimitTagType = _getTagType(piTagID);
                         break;
                     }
 
@@ -788,7 +788,7 @@ namespace ClassList
                         if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
                         {
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagid = piTagID;
-                            ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = cn(piTagID);
+                            ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = _getTagType(piTagID);
                         }
                     }
                 }
@@ -797,7 +797,7 @@ namespace ClassList
                     if (((Shape)_screenShapes[iIndex]).ObjectID == Convert.ToUInt32(piShapeID))
                     {
                         ((XYTrend)_screenShapes[iIndex]).LowLimitTagid = piTagID;
-                        ((XYTrend)_screenShapes[iIndex]).LowLimitTagType = cn(piTagID);
+                        ((XYTrend)_screenShapes[iIndex]).LowLimitTagType = _getTagType(piTagID);
                         break;
                     }
 
@@ -851,7 +851,7 @@ namespace ClassList
                         if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
                         {
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagid = piTagID;
-                            ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagType = cn(piTagID);
+                            ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagType = _getTagType(piTagID);
                         }
                     }
                 }
@@ -860,7 +860,7 @@ namespace ClassList
                     if (((Shape)_screenShapes[iIndex]).ObjectID == Convert.ToUInt32(piShapeID))
                     {
                         ((XYTrend)_screenShapes[iIndex]).HighLimitTagid = piTagID;
-                        ((XYTrend)_screenShapes[iIndex]).HighLimitTagType = cn(piTagID);
+                        ((XYTrend)_screenShapes[iIndex]).HighLimitTagType = _getTagType(piTagID);
                         break;
                     }
 
@@ -910,7 +910,7 @@ namespace ClassList
                         if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
                         {
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagidY = piTagID;
-                            ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = cn(piTagID);
+                            ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = _getTagType(piTagID);
                         }
                     }
                 }
@@ -919,7 +919,7 @@ namespace ClassList
                     if (((Shape)_screenShapes[iIndex]).ObjectID == Convert.ToUInt32(piShapeID))
                     {
                         ((XYTrend)_screenShapes[iIndex]).LowLimitTagidY = piTagID;
-                        ((XYTrend)_screenShapes[iIndex]).LowLimitTagType = cn(piTagID);
+                        ((XYTrend)_screenShapes[iIndex]).LowLimitTagType = _getTagType(piTagID);
                         break;
                     }
 

@@ -29,7 +29,7 @@ using System.Collections;
                             if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).HighLimitTagidY = piTagID;
-                                ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).HighLimitTagType = cn(piTagID);
+                                ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).HighLimitTagType = _getTagType(piTagID);
 
                             }
                         }
@@ -42,7 +42,7 @@ using System.Collections;
                         if (((Shape)_screenShapes[liShapeCt]).ObjectID == Convert.ToUInt32(piShapeID))
                         {
                             ((XYTrend)_screenShapes[liShapeCt]).HighLimitTagidY = piTagID;
-                            ((XYTrend)_screenShapes[liShapeCt]).HighLimitTagType = cn(piTagID);
+                            ((XYTrend)_screenShapes[liShapeCt]).HighLimitTagType = _getTagType(piTagID);
                             // This break ends the whole outer scan, so groups listed after the
                             // first top-level match are never visited.
                             break;

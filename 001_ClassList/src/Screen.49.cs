@@ -333,7 +333,7 @@ namespace ClassList
             // The data-entry types take the tag as their direct address tag, and the display types
             // take it as their indirect one. If the switch value matches none of the four cases, a
             // default RegisterDataEntry comes back with no position, shape ID or tag set.
-            switch (cg(PiTagId))
+            switch (_getTagTypeForObjects(PiTagId))
             {
                 case DrawingObjects.DATAENTRYREGISTER:
                     lShape = new RegisterDataEntry();
@@ -456,7 +456,7 @@ namespace ClassList
 
                     // Reported after each exported shape, so a screen with nothing to export
                     // reports no progress at all.
-                    cf(liProgressBarValue, liProgressBarMax, _screenName);
+                    _exportObjectsProgressBar(liProgressBarValue, liProgressBarMax, _screenName);
                 }
             }
 

@@ -21,9 +21,9 @@ namespace ClassList
             List<int> DataLoggerGroupTagIds = new List<int>();
             // DataLoggerGroupTagIds and HistoricalTagFlag are read once, before any shape is
             // removed, and used for every historical trend on this screen.
-            DataLoggerGroupTagIds = this.cl();
+            DataLoggerGroupTagIds = this._getLoggedTagID();
             int HistoricalTagFlag = 0;
-            HistoricalTagFlag = this.ck();
+            HistoricalTagFlag = this._getHistoricaltagId();
             bool isHistoricalTrendDeleted = false;
             bool bPrintMessage = false;
             bool _bsameResolution = false;
@@ -94,7 +94,7 @@ namespace ClassList
                     if ((_screenShapes[shape] as Shape)._shapeID == DrawingObjects.GROUP)
                         (_screenShapes[shape] as Group).AlignShapes();
 
-                    // Each call adds another handler to the event. The handler answers with ck()
+                    // Each call adds another handler to the event. The handler answers with _getHistoricaltagId()
                     // from this screen.
                     if ((_screenShapes[shape] as Shape)._shapeID == DrawingObjects.BITBUTTON ||
                         (_screenShapes[shape] as Shape)._shapeID == DrawingObjects.BITLAMP ||
@@ -243,7 +243,7 @@ namespace ClassList
                         if (!CommonConstants.IsProductSupportsTrend(prodConvrtPreferences.destination.ModelNo))
                         {
                             // On a destination without trend support, a historical trend is
-                            // deleted only when HistoricalTagFlag (from ck()) is 0. Otherwise it
+                            // deleted only when HistoricalTagFlag (from _getHistoricaltagId()) is 0. Otherwise it
                             // is kept, and its tags are converted if IsHistoricalTagDeleted
                             // reports a hit in lstConvertAppTagId.
                             if (HistoricalTagFlag == 0)
@@ -485,11 +485,11 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Handler for the BitWizard and WordWizard _getHistoricaltagId events. It returns ck().
+        /// Handler for the BitWizard and WordWizard _getHistoricaltagId events. It returns _getHistoricaltagId().
         /// </summary>
         public int Screen__getHistoricaltagId()
         {
-            return ck();
+            return _getHistoricaltagId();
         }
 
         /// <summary>
@@ -731,10 +731,10 @@ namespace ClassList
                         case KeyTaskCode.StopExternalLogger:
                         case KeyTaskCode.StartExternalLoggerOfGroupNo:
                         case KeyTaskCode.StopExternalLoggerOfGroupNo:
-                            // Logger start and stop tasks need both data logger support and ck()
+                            // Logger start and stop tasks need both data logger support and _getHistoricaltagId()
                             // greater than 0. Clear, refresh-trend and Ethernet-screen tasks below
                             // need only their own product feature.
-                            if (CommonConstants.IsProductSupportsDataLogger(prodConvrtPreferences.destination.ModelNo) && this.ck() > 0)
+                            if (CommonConstants.IsProductSupportsDataLogger(prodConvrtPreferences.destination.ModelNo) && this._getHistoricaltagId() > 0)
                                 IsTaskDeleted = true;
                             else
                                 IsTaskDeleted = false;

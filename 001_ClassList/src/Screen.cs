@@ -107,15 +107,12 @@ namespace ClassList
         #region Delegate Declarations
         #region ScreenReadBlocks
         public event ScreenReadBlocks _screenReadBlocks;
-        public delegate void ScreenReadBlocks(Screen Sn);
         #endregion
         #region ExportObjectsProgressBar
         public event ExportObjectsProgressBar _exportObjectsProgressBar;
-        public delegate void ExportObjectsProgressBar(int Type, int ID);
         #endregion
         #region GetTagTypeForObjects
         public event GetTagTypeForObjects _getTagTypeForObjects;
-        public delegate byte GetTagTypeForObjects();
         #endregion
         #region IsScreenPresent
         public event IsScreenPresent _isScreenPresent;
@@ -123,35 +120,28 @@ namespace ClassList
         /// The handler reports whether a screen number exists and passes back its enabled state
         /// through isEnabled.
         /// </summary>
-        public delegate bool IsScreenPresent(int screenNumber, ref bool isEnabled);
         #endregion
         #region GetTagAdderessandNameFromTagId
         public event GetTagAdderessandNameFromTagId _getTagAdderessandNameFromTagId;
-        public delegate void GetTagAdderessandNameFromTagId(ref int[] GetTagaddress, ref string[] Gettagname, ref string[] Getstypedesc, ref int[] GetTagtype);
         #endregion
         #region IsTagIDPresent
         public event IsTagIDPresent _getTagId;
-        public delegate int IsTagIDPresent(int processID);
         #endregion
         #region IsDataLoggerPresent
         public event IsDataLoggerPresent _getHistoricaltagId;
         /// <summary>
         /// The handler returns flags for data loggers related to the given screen number.
         /// </summary>
-        public delegate bool[] IsDataLoggerPresent(bool b, int iScreenNumber);
         #endregion
         #region IsLoggedTagPresent
         public event IsLoggedTagPresent _getLoggedTagID;
-        public delegate bool[] IsLoggedTagPresent();
         #endregion
         #region IsDataLoggerHasAllPLCTags
         public event IsDataLoggerHasAllPLCTags _getIsDataLoggerHasAllPLCTags;
-        public delegate bool IsDataLoggerHasAllPLCTags();
         #endregion
 
         #region GetTagTypefromTagId
         public event GetTagTypefromTagId _getTagType;
-        public delegate byte GetTagTypefromTagId(int TagID);
         #endregion
         #endregion
         #region 'Constructors

@@ -471,6 +471,132 @@ namespace ClassList
         }
         #endregion
 
+        #region Own data of a class
+        /// <summary>
+        /// Writes the instance fields pType itself declares, in declaration order: numbers, flags,
+        /// enums, strings, colours, points and (jagged) arrays of these. ReadFields reads them back
+        /// in the same order.
+        /// </summary>
+        protected void WriteFields(FileStream pFileStream, Type pType)
+        {
+            BinaryWriter writer = new BinaryWriter(pFileStream);
+            foreach (System.Reflection.FieldInfo field in GetOwnFields(pType))
+                WriteValue(writer, field.FieldType, field.GetValue(this));
+            writer.Flush();
+        }
+
+        protected void ReadFields(FileStream pFileStream, Type pType)
+        {
+            BinaryReader reader = new BinaryReader(pFileStream);
+            foreach (System.Reflection.FieldInfo field in GetOwnFields(pType))
+                field.SetValue(this, ReadValue(reader, field.FieldType));
+        }
+
+        private static List<System.Reflection.FieldInfo> GetOwnFields(Type pType)
+        {
+            List<System.Reflection.FieldInfo> fields = new List<System.Reflection.FieldInfo>();
+            foreach (System.Reflection.FieldInfo field in pType.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+            {
+                if (IsStorable(field.FieldType))
+                    fields.Add(field);
+            }
+            fields.Sort((a, b) => a.MetadataToken.CompareTo(b.MetadataToken));
+            return fields;
+        }
+
+        private static bool IsStorable(Type pType)
+        {
+            if (pType.IsArray)
+                return pType.GetArrayRank() == 1 && IsStorable(pType.GetElementType());
+            return pType.IsPrimitive || pType.IsEnum || pType == typeof(string) || pType == typeof(Color) || pType == typeof(Point);
+        }
+
+        private static void WriteValue(BinaryWriter pWriter, Type pType, object pValue)
+        {
+            if (pType.IsArray)
+            {
+                Array array = (Array)pValue;
+                pWriter.Write(array == null ? -1 : array.Length);
+                if (array != null)
+                    foreach (object item in array)
+                        WriteValue(pWriter, pType.GetElementType(), item);
+            }
+            else if (pType == typeof(string)) { pWriter.Write(pValue != null); if (pValue != null) pWriter.Write((string)pValue); }
+            else if (pType == typeof(Color)) pWriter.Write(((Color)pValue).ToArgb());
+            else if (pType == typeof(Point)) { pWriter.Write(((Point)pValue).X); pWriter.Write(((Point)pValue).Y); }
+            else if (pType.IsEnum) pWriter.Write(Convert.ToInt64(pValue));
+            else if (pType == typeof(bool)) pWriter.Write((bool)pValue);
+            else if (pType == typeof(byte)) pWriter.Write((byte)pValue);
+            else if (pType == typeof(sbyte)) pWriter.Write((sbyte)pValue);
+            else if (pType == typeof(char)) pWriter.Write((ushort)(char)pValue);
+            else if (pType == typeof(short)) pWriter.Write((short)pValue);
+            else if (pType == typeof(ushort)) pWriter.Write((ushort)pValue);
+            else if (pType == typeof(int)) pWriter.Write((int)pValue);
+            else if (pType == typeof(uint)) pWriter.Write((uint)pValue);
+            else if (pType == typeof(long)) pWriter.Write((long)pValue);
+            else if (pType == typeof(ulong)) pWriter.Write((ulong)pValue);
+            else if (pType == typeof(float)) pWriter.Write((float)pValue);
+            else if (pType == typeof(double)) pWriter.Write((double)pValue);
+        }
+
+        private static object ReadValue(BinaryReader pReader, Type pType)
+        {
+            if (pType.IsArray)
+            {
+                int length = pReader.ReadInt32();
+                if (length < 0)
+                    return null;
+                Array array = Array.CreateInstance(pType.GetElementType(), length);
+                for (int i = 0; i < length; i++)
+                    array.SetValue(ReadValue(pReader, pType.GetElementType()), i);
+                return array;
+            }
+            if (pType == typeof(string)) return pReader.ReadBoolean() ? pReader.ReadString() : null;
+            if (pType == typeof(Color)) return Color.FromArgb(pReader.ReadInt32());
+            if (pType == typeof(Point)) { int x = pReader.ReadInt32(); return new Point(x, pReader.ReadInt32()); }
+            if (pType.IsEnum) return Enum.ToObject(pType, pReader.ReadInt64());
+            if (pType == typeof(bool)) return pReader.ReadBoolean();
+            if (pType == typeof(byte)) return pReader.ReadByte();
+            if (pType == typeof(sbyte)) return pReader.ReadSByte();
+            if (pType == typeof(char)) return (char)pReader.ReadUInt16();
+            if (pType == typeof(short)) return pReader.ReadInt16();
+            if (pType == typeof(ushort)) return pReader.ReadUInt16();
+            if (pType == typeof(int)) return pReader.ReadInt32();
+            if (pType == typeof(uint)) return pReader.ReadUInt32();
+            if (pType == typeof(long)) return pReader.ReadInt64();
+            if (pType == typeof(ulong)) return pReader.ReadUInt64();
+            if (pType == typeof(float)) return pReader.ReadSingle();
+            if (pType == typeof(double)) return pReader.ReadDouble();
+            return null;
+        }
+
+        /// <summary>
+        /// Copies every instance field of pSource (arrays copied, not shared) except the object
+        /// ID, as the copy constructors of the drawn objects do.
+        /// </summary>
+        protected void CopyFieldsFrom(Shape pSource)
+        {
+            uint objectID = _shapeObjectID;
+            for (Type type = pSource.GetType(); type != null && type != typeof(object); type = type.BaseType)
+            {
+                if (!type.IsInstanceOfType(this))
+                    continue;
+                foreach (System.Reflection.FieldInfo field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    object value = field.GetValue(pSource);
+                    if (value is Array)
+                        value = ((Array)value).Clone();
+                    else if (value is List<int>)
+                        value = new List<int>((List<int>)value);
+                    else if (value is ArrayList)
+                        value = ((ArrayList)value).Clone();
+                    field.SetValue(this, value);
+                }
+            }
+            _shapeObjectID = objectID;
+        }
+        #endregion
+
         #region Tags and tasks
         public virtual bool IsShapeContainsTagID(int piTagID)
         {

@@ -9,7 +9,7 @@ namespace ClassList
     [Serializable()]
     public partial class WordWizard : Rectangular
     {
-        public delegate void IsDataLoggerPresent(ref ushort usHistoricalTagId);
+        public delegate int IsDataLoggerPresent();
         public event IsDataLoggerPresent _getHistoricaltagId;
         byte _wwLblPos;
         CommonProperties _wwComProp;

@@ -2,19 +2,6 @@ using System;using System.Collections;using System.Collections.Generic;using Sys
 namespace ClassList {
 public enum PLCCode : byte { FLEXILOGICS=1, MODBUS_UNIT_AS_MASTER=9 }
 public enum ProductID { PRODUCT_PRIZM12 }
-[Serializable] public partial class Rectangular : Shape { }
-[Serializable] public partial class Line : Shape { }
-[Serializable] public partial class PolyLine : Shape { }
-[Serializable] public partial class Polygon : PolyLine { }
-[Serializable] public partial class Group : Shape { }
-[Serializable] public partial class Rectangle : Rectangular { }
-[Serializable] public partial class TextObject : Rectangular { }
-[Serializable] public partial class TextWizard : Rectangular { }
-[Serializable] public partial class RegisterDataEntry : Rectangular { }
-[Serializable] public partial class RegisterDisplayData : Rectangular { }
-[Serializable] public partial class RegisterTextDisplayData : Rectangular { }
-[Serializable] public partial class CoilDataEntry : Rectangular { }
-[Serializable] public partial class CoilDisplayData : Rectangular { }
 [Serializable] public partial class Trend : Rectangular { }
 [Serializable] public partial class HistoricalTrend : Rectangular { }
 [Serializable] public partial class SingleBargraph : Rectangular { }
@@ -31,11 +18,6 @@ public enum ProductID { PRODUCT_PRIZM12 }
 [Serializable] public partial class AnalogMeter : Rectangular { }
 [Serializable] public partial class SpeedoMeter : Rectangular { }
 [Serializable] public partial class NewAlarmWindow : Rectangular { }
-[Serializable] public partial class Arc : Rectangular { }
-[Serializable] public partial class Pie : Rectangular { }
-public partial class ActionStack { }
-public partial class Task { }
-public partial class GlobalKeys { }
 public partial class TagManager { }
 public partial class Block { }
 public partial class BlockList { }

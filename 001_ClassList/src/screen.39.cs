@@ -97,7 +97,7 @@ namespace ClassList
                 Shape newShape = null;
                 _screenSelectedShapes.Clear();
                 _screenPastingTime = _screenPastingTime + 1;
-                int iNoOfHistoricalTrend = ck();
+                int iNoOfHistoricalTrend = _getHistoricaltagId();
 
                 bool isPasteAllowed = false;
                 // Walks the payload from the last element down to index 5, so shapes are appended
@@ -196,7 +196,7 @@ namespace ClassList
                     {
                         //Do Nothings
                     }
-                    else if (IsTemplateScreen(CommonConstants.iActiveScreenNumber) && (cm() == true) && (newShape._shapeID == DrawingObjects.HISTORICALTRENDS))
+                    else if (IsTemplateScreen(CommonConstants.iActiveScreenNumber) && (_getIsDataLoggerHasAllPLCTags() == true) && (newShape._shapeID == DrawingObjects.HISTORICALTRENDS))
                     {
                         //Do Nothings
                     }
@@ -207,10 +207,10 @@ namespace ClassList
                         // first two comparisons.
                         if ((newShape._shapeID != DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK &&
                             newShape._shapeID != DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK) ||
-                            (cj((newShape as BitWizard).TagID1) &&
-                            cj((newShape as BitWizard).TagID2)))
+                            (_getTagId((newShape as BitWizard).TagID1) &&
+                            _getTagId((newShape as BitWizard).TagID2)))
                         {
-                            // A historical trend is pasted only while ck() reports remaining
+                            // A historical trend is pasted only while _getHistoricaltagId() reports remaining
                             // capacity, so a value of 0 blocks it. All other shapes pass this
                             // test.
                             if ((newShape._shapeID == DrawingObjects.HISTORICALTRENDS) && (iNoOfHistoricalTrend > 0) ||
@@ -342,7 +342,7 @@ namespace ClassList
                 DirtyFlag = true;
                 ScreenFlag = true;
                 // The historical-trend flag is recomputed from the whole screen after the paste.
-                // It is forced false when ck() reported no capacity.
+                // It is forced false when _getHistoricaltagId() reported no capacity.
                 if (IsScreenContainsHistoricalTrend()&& iNoOfHistoricalTrend>0)
                     _isHistoricalTrendPresent = true;
                 else
@@ -455,8 +455,8 @@ namespace ClassList
                                 return;
                             }
                             // On screen type 3, historical trends inside a dropped group are
-                            // refused when cm() is true, matching the template rule in paste.
-                            if (_screenType == 3 && (cm() == true) && (((Shape)((Group)m_shapesToDrop[5]).ShapesInGroup[i])._shapeID == DrawingObjects.HISTORICALTRENDS))
+                            // refused when _getIsDataLoggerHasAllPLCTags() is true, matching the template rule in paste.
+                            if (_screenType == 3 && (_getIsDataLoggerHasAllPLCTags() == true) && (((Shape)((Group)m_shapesToDrop[5]).ShapesInGroup[i])._shapeID == DrawingObjects.HISTORICALTRENDS))
                             {
                                 e.Effect = DragDropEffects.None;
                                 return;

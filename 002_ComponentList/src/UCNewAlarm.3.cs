@@ -44,7 +44,7 @@ namespace ComponentList
                 // back. The filtered result replaces _alarmTagList for every alarm type below.
                 ArrayList arrList = new ArrayList(_alarmTagList);
                 arrList = IECTasksTagValidation(strIECAlarmDataLogger,arrList);
-                _alarmTagList = arrList.ToList<Prizm3TagStructure>();
+                _alarmTagList = arrList.Cast<Prizm3TagStructure>().ToList();
             }
 
             //To fill Tag list and tagnamelist according to Almtype = 0
@@ -398,7 +398,7 @@ namespace ComponentList
             {
                 ArrayList arrList = new ArrayList(_alarmTagList);
                 arrList = IECTasksTagValidation(strIECAlarmDataLogger, arrList);
-                _alarmTagList = arrList.ToList<Prizm3TagStructure>();
+                _alarmTagList = arrList.Cast<Prizm3TagStructure>().ToList();
             }
             //To fill Tag list and tagnamelist according to Almtype = 1
             if (_alarmProjectConfigProperties.almType == Convert.ToByte(AlarmType.AlarmCoilTag))

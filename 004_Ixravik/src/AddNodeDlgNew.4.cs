@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Collections;
 using System.Resources;
-using XPExplorerBar;
 using IPAddressControlLib;
 using ComponentList;
 using ClassList;

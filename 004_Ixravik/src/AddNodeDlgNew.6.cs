@@ -3,7 +3,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Resources;
 using ClassList;
-using XPExplorerBar;
 using IPAddressControlLib;
 
 namespace Ixravik

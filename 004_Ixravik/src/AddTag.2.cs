@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using NCreateCustomTagInfo;
 using ClassList;
 using ScreenInformation;
 using System.Collections.Generic;

@@ -3,8 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using ClassList;
-using YamiApplication;
-using YamiApplication.YamiApplication;
 using ClassList.Positions;
 namespace Ixravik
 {

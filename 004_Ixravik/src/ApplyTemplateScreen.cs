@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ResourceUtility;
 using System.Drawing.Drawing2D;
 using System.IO;
 using Ixravik.Properties;

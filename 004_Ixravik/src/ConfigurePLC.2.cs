@@ -6,8 +6,6 @@ using System.IO.Ports;
 using ClassList;
 using IPAddressControlLib;
 using System.Net.NetworkInformation;
-using ConfigurationExpansionWizard;
-using TuningWizard;
 using System.Linq;
 
 namespace Ixravik

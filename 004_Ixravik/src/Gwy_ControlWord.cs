@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ClassList;
-using ClassList.CommonConstants;
+using static ClassList.CommonConstants;
 
 namespace Ixravik
 {

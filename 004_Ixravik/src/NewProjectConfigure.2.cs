@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using System.IO;
 
 using IPAddressControlLib;
-using Ixravik.ExpansionPortLib;
 using ScreenInformation;
 using System.Text.RegularExpressions;
 using System.Resources;
-using WindowsApp.XPExplorerBar;
 
 namespace Ixravik
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.IO;
 using System.Net.NetworkInformation;
-using XPExplorerBar;
 
 namespace Ixravik
 {

@@ -10,6 +10,7 @@ using System.Drawing.Printing;
 using System.Resources;
 using System.Text;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 using Ixravik;
 
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Resources;
-using ClassList.CommonConstants;
+using static ClassList.CommonConstants;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 namespace Ixravik

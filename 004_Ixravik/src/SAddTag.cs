@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
+using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;

@@ -141,7 +141,7 @@ namespace Ixravik
         /// Keeps the sort column and direction between header clicks, so a second click on the same
         /// column reverses the order.
         /// </summary>
-        private Ixravik.ClassList.ListViewColumnSorter _tagformLvwColumnSorter = null;
+        private ClassList.ListViewColumnSorter _tagformLvwColumnSorter = null;
         #endregion Column Sorting Variables
 
         #region ColData
@@ -175,7 +175,7 @@ namespace Ixravik
             _tagformCmColData = new ContextMenu();
             _tagformToolTip = new ToolTip();
             _tagformResource = new ResourceManager(typeof(TagForm));
-            _tagformLvwColumnSorter = new Ixravik.ClassList.ListViewColumnSorter();
+            _tagformLvwColumnSorter = new ClassList.ListViewColumnSorter();
             InitializeComponent();
 		}
         #endregion
@@ -494,10 +494,10 @@ namespace Ixravik
         /// </summary>
         private void EditTagForm()
         {
-            Ixravik.ClassList.CommonConstants.Prizm3TagStructure oTagStruct = new Ixravik.ClassList.CommonConstants.Prizm3TagStructure();
+            ClassList.CommonConstants.Prizm3TagStructure oTagStruct = new ClassList.CommonConstants.Prizm3TagStructure();
             if (lvTagForm_TagList.SelectedItems.Count > 0)
             {
-                oTagStruct = (Ixravik.ClassList.CommonConstants.Prizm3TagStructure)_tagFormEditTag(lvTagForm_TagList.SelectedItems[0].SubItems[3].Text);
+                oTagStruct = (ClassList.CommonConstants.Prizm3TagStructure)_tagFormEditTag(lvTagForm_TagList.SelectedItems[0].SubItems[3].Text);
                 AddTag frmAddForm = new AddTag();
                 frmAddForm.EditTag = true;
                 frmAddForm.NodeName = this._tagformNodeName;
@@ -629,7 +629,7 @@ namespace Ixravik
             }
         }
         //Project Type Property
-        public Ixravik.ClassList.ProjectType TagFormProjectType
+        public ClassList.ProjectType TagFormProjectType
         {
             set
             {
@@ -676,7 +676,7 @@ namespace Ixravik
 
         #region Methods for Event Handler
         //This method Handles the Tag Add Event called for populating the Tag
-        private void addtag__addTagData(Ixravik.ClassList.CommonConstants.Prizm3TagStructure pTagStructure, Ixravik.ClassList.CommonConstants.Prizm3BlockStructure pBlockStructure, bool pblUndefinedTag, int piUndefinedTagID)
+        private void addtag__addTagData(ClassList.CommonConstants.Prizm3TagStructure pTagStructure, ClassList.CommonConstants.Prizm3BlockStructure pBlockStructure, bool pblUndefinedTag, int piUndefinedTagID)
         {
             // The list is refreshed after the owner stores the tag, so the new row and the counts
             // appear immediately.
@@ -687,7 +687,7 @@ namespace Ixravik
         }
 
         //This method Handles the Tag Add Event in Add Tag Form for checking duplicate entries
-        private bool addtag__addTagIsTagAddPresent(string pstrTagAddress, Ixravik.ClassList.CommonConstants.Prizm3TagStructure pTagStructure)
+        private bool addtag__addTagIsTagAddPresent(string pstrTagAddress, ClassList.CommonConstants.Prizm3TagStructure pTagStructure)
         {
             return this._tagFormIsTagAddPresent(pstrTagAddress);
         }

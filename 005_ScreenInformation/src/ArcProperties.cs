@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms.Design;
+using ComponentList;
 namespace ScreenInformation
 {
     /// <summary>

@@ -6,6 +6,7 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using ClassList;
+using ComponentList;
 
 namespace ScreenInformation
 {

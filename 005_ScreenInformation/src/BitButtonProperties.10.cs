@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using ClassList;
+using ComponentList;
 
 namespace ScreenInformation
 {

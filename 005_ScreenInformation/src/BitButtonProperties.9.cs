@@ -13,6 +13,7 @@ using System.ComponentModel.Design;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using ClassList;
+using ComponentList;
 using Galrovik3TagStructure = ClassList.CommonConstants.Galrovik3TagStructure;
 
 namespace ScreenInformation

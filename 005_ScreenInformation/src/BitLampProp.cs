@@ -15,6 +15,7 @@ using System.IO;
 using ScreenInformation;
 using System.Reflection;
 using System.Security.Permissions;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Resources;
 using ClassList;
+using ComponentList;
 
 
 namespace ScreenInformation

@@ -14,6 +14,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using ClassList;
+using ComponentList;
 
 #endregion
 

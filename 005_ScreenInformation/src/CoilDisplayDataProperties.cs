@@ -8,6 +8,7 @@ using ClassList;
 using System.Collections;
 using System.Configuration;
 using System.Resources;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Threading;
 using System.Drawing;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -6,6 +6,7 @@ using System.Drawing.Design;
 using System.Reflection;
 using System.Resources;
 using System.Threading;
+using ComponentList;
 
 namespace ScreenInformation
 {

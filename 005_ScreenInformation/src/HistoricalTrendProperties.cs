@@ -15,6 +15,7 @@ using System.Linq;
 using System.Text;
 using System.Drawing.Design;
 using ClassList;
+using ComponentList;
 
 #endregion
 

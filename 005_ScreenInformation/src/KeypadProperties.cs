@@ -10,6 +10,7 @@ using System.Resources;
 using System.Threading;
 using Microsoft.VisualBasic;
 using System.Collections.Generic;
+using ComponentList;
 
 namespace ScreenInformation
 {

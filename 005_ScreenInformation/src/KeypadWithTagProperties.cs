@@ -7,6 +7,7 @@ using ClassList;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Threading;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 
 using ClassList;
+using ComponentList;
 
 #endregion
 

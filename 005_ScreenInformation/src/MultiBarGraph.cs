@@ -7,6 +7,7 @@ using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.Resources;
 using ClassList;
+using ComponentList;
 namespace ScreenInformation
 {
     /// <summary>

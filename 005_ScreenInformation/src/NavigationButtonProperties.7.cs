@@ -7,6 +7,7 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ClassList;
+using ComponentList;
 using Galrovik3TagStructure = ClassList.CommonConstants.Galrovik3TagStructure;
 
 namespace ScreenInformation

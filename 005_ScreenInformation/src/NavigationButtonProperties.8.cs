@@ -4,6 +4,7 @@ using System.Text;
 using System.ComponentModel;
 
 using System.Collections;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Drawing.Design;
 using ClassList;
 using System.Collections;
+using ComponentList;
 
 namespace ScreenInformation
 {

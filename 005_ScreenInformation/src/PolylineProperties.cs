@@ -5,6 +5,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Drawing;
 using ClassList;
+using ComponentList;
 
 
 

@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using ClassList;
+using ComponentList;
 
 namespace ScreenInformation
 {

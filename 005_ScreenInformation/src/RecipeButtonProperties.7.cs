@@ -9,6 +9,7 @@ using System.Resources;
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.VisualBasic;
 using ClassList;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -11,6 +11,7 @@ using System.Reflection;
 using ClassList;
 using System.Linq;
 using System.Text;
+using ComponentList;
 
 namespace ScreenInformation
 {

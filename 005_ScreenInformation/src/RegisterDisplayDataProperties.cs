@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Collections;
 using System.Resources;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -7,6 +7,7 @@ namespace ScreenInformation
     using System.Collections;
     using System.ComponentModel;
     using System.Drawing;
+using ComponentList;
     #endregion
 
     #region Class RegisterTextDisplayDataProperties
@@ -1012,7 +1013,7 @@ namespace ScreenInformation
 
         [GlobalizedCategoryDescriptor("dscShowHide")]
         [RefreshPropertiesAttribute(RefreshProperties.All)]
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         [Category("Animation")]
         public string ShowHideSelect
         {
@@ -1025,7 +1026,7 @@ namespace ScreenInformation
         /// </summary>
 
         [RefreshPropertiesAttribute(RefreshProperties.All)]
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         [Category("Animation")]
         [GlobalizedCategoryDescriptor("dscFlashAnimation")]
         public string FlashSelect
@@ -1040,7 +1041,7 @@ namespace ScreenInformation
 
         [RefreshPropertiesAttribute(RefreshProperties.All)]
         [GlobalizedCategoryDescriptor("dscColorAnimation")]
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         [Category("Animation")]
         public string ColorSelect
         {
@@ -1052,7 +1053,7 @@ namespace ScreenInformation
         /// Indicates whether the move animation is true or false.
         /// </summary>
 
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         [Browsable(false)]
         [Category("Animation")]
         public String MoveAnimation
@@ -1071,7 +1072,7 @@ namespace ScreenInformation
         /// Indicates whether the rotate animation is true or false.
         /// </summary>
 
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         [Category("Animation")]
         [Browsable(false)]
         public String RotateAnimation
@@ -1092,7 +1093,7 @@ namespace ScreenInformation
 
         [Browsable(false)]
         [Category("Animation")]
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         public String StretchAnimation
         {
             private set
@@ -1286,7 +1287,7 @@ namespace ScreenInformation
         /// Represents the interlock of the Register Text Display Data object.
         /// </summary>
 
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         [Browsable(false)]
         [Category("Security Properties")]
         public String Interlock
@@ -1328,7 +1329,7 @@ namespace ScreenInformation
         [RefreshPropertiesAttribute(RefreshProperties.All)]
         [GlobalizedCategoryDescriptor("dscColorAnimation")]
         [GlobalizedCategoryAttribute("CatAnimation")]
-        [TypeConverter(typeof(ScreenInformation.BoolConverter))]
+        [TypeConverter(typeof(ComponentList.BoolConverter))]
         public string IECColorSelect
         {
             get { return _rtddPropIECColorSelect; }

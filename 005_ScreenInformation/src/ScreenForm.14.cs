@@ -717,7 +717,7 @@ namespace ScreenInformation
 		/// the call, even when the point lies outside every comment. The handler can write its
 		/// results back through them.
 		/// </summary>
-		public delegate bool IsPtInCommentArea(int screenNumber, Point pt, ref int runNo, ref Rectangle rectComment, ref string strComment);
+		public delegate bool IsPtInCommentArea(int screenNumber, Point pt, ref int runNo, ref System.Drawing.Rectangle rectComment, ref string strComment);
 		public delegate void RefreshErrorListBox(String str);
 		public delegate void UpdateRungCommentText(int pScreenNumber, int RungNo, string strCommentText);
 		public delegate void ShowFindinstruction(CommonConstants.LadderAddressListInfo objList, int ScreenNumber);

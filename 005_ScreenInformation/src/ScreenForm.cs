@@ -617,14 +617,14 @@ namespace ScreenInformation
         private UpdateModedata                       gz;
         private UpdateModeTools                      ha;
         private UpdateSTtools                        hb;
-        private GetTagInformationDelegate            _getTagInformationEx;
-        private ScreenMouseEventIECUndoRedo          _screenMouseEventIECUndoRedo;
-        private RestoreDirtyFlag                     _restoreDirtyFlag;
-        private GetInstanceList                      _getInstanceList;
-        private ShowFindInLogic                      _showFindInLogic;
-        private GenerateHTML                         _generateHTML;
-        private NewWebScreen                         _newWebScreen;
-        private IsPlcTagWithSameNamePresent          _isPlcTagWithSameNamePresent;
+        private GetTagInformationDelegate            hc;
+        private ScreenMouseEventIECUndoRedo          hd;
+        private RestoreDirtyFlag                     he;
+        private GetInstanceList                      hf;
+        private ShowFindInLogic                      hg;
+        private GenerateHTML                         hh;
+        private NewWebScreen                         hi;
+        private IsPlcTagWithSameNamePresent          hj;
 
         /// <summary>
         /// Both message arguments and the result are IntPtr so they stay pointer-sized; declaring
@@ -643,8 +643,7 @@ namespace ScreenInformation
         /// missing export as EntryPointNotFoundException, not when the form is created. Passing a
         /// control's Handle creates that window handle if it does not exist yet.
         /// </summary>
-        [DllImport("K5DBHOOK.dll", CallingConvention=CallingConvention.Cdecl)]
-        static extern void SetWindow(IntPtr hWnd);
+        static void SetWindow(IntPtr hWnd) { K5.K5DBHOOK.SetWindow(hWnd); }
 
         /// <summary>
         /// SetLastError is on, so when this returns false Marshal.GetLastWin32Error gives the

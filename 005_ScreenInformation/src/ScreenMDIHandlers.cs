@@ -135,7 +135,7 @@ namespace ScreenInformation
 
         private void msmiConfigureGrid_Click(object sender, EventArgs e)
         {
-            ConfigureGrid objConfGrid = new ConfigureGrid(_screenMDIProjectType);
+            ConfigureGrid objConfGrid = new ConfigureGrid();
             objConfGrid._configureGridSetConfiguration += objConfGrid__configureGridSetConfiguration;
             objConfGrid.ShowDialog();
             Refresh();

@@ -8,6 +8,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Resources;
+using ComponentList;
 namespace ScreenInformation
 {
 	public partial class SimpleButtonProperties :  ICustomTypeDescriptor
@@ -590,7 +591,7 @@ namespace ScreenInformation
 				// and case-sensitive.
 				if (_sButtonsStyle == "User defined Images")
 				{
-					ClassList.PictureList.IsPictureBrowser = true;
+					PictureList.IsPictureBrowser = true;
 				}
 				return _sButtonFileName;
 			}
@@ -770,7 +771,7 @@ namespace ScreenInformation
 		/// Allows to configure the transparent or stretch alignment of the image to indicate Feedback tag indicated ON.
 		/// </remarks>
 		[RefreshProperties(RefreshProperties.All)]
-		[System.ComponentModel.TypeConverter(typeof(ClassList.FrameAlignment))]
+		[System.ComponentModel.TypeConverter(typeof(FrameAlignment))]
 		[System.ComponentModel.Category("Appearance - Feedback Tag On")]
 		[GlobalizedCategoryDescriptor("dscOnTextFrameAlignment")]
 		public string FrameAlignment
@@ -1122,7 +1123,7 @@ namespace ScreenInformation
 		/// </remarks>
 		[System.ComponentModel.Category("Appearance - Feedback Tag Off")]
 		[RefreshProperties(RefreshProperties.All)]
-		[TypeConverter(typeof(ClassList.FrameAlignment))]
+		[TypeConverter(typeof(FrameAlignment))]
 		[GlobalizedCategoryDescriptor("dscOffTextFrameAlignment")]
 		public string OffTextFrameAlignment
 		{

@@ -11,6 +11,7 @@ using System.Windows.Forms.Design;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using ClassList;
+using ComponentList;
 namespace ScreenInformation
 {
     public partial class SimpleButtonProperties : ICustomTypeDescriptor

@@ -10,6 +10,7 @@ using System.Drawing.Design;
 using ClassList;
 using System.ComponentModel;
 using System.Threading;
+using ComponentList;
 namespace ScreenInformation
 {
 

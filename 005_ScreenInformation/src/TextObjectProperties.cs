@@ -9,6 +9,7 @@ using System.Resources;
 using System.Threading;
 using System.Collections;
 using ClassList;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -7,6 +7,7 @@ using System.Resources;
 using System.Threading;
 using System.Collections.Generic;
 using System.Linq;
+using ComponentList;
 
 //Creating a new Custom Class for new Simple Shape Time Screen Ojbect.
 namespace ScreenInformation

@@ -26,9 +26,6 @@ namespace ScreenInformation
 		/// of them is used depends on the Press or Pressed radio button; when neither is checked,
 		/// the released list is used.
 		/// </summary>
-		public List<Int32> PressTaskIDList { get; set; }
-		public List<Int32> PressedTaskIDList { get; set; }
-		public List<Int32> ReleasedTaskIDList { get; set; }
 
 		// UI Elements
 		private NumericUpDown nudTasksList_CopyBlockBlockSize;

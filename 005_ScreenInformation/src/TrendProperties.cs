@@ -12,6 +12,7 @@ namespace ScreenInformation
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
     using Microsoft.VisualBasic; //PRQA S 0785 #Ref ID 44, since It is allowed to use to get the behavior like VB6.0 HEX function we are using this.
+using ComponentList;
 
     /// <summary>
     /// Trend Properties class is derived from ICustomTypeDescriptor for control TrendProperties

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Resources;
 using System.Threading;
 using System.Drawing.Design;
+using ComponentList;
 
 namespace ScreenInformation
 {

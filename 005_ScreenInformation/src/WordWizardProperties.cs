@@ -17,6 +17,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using ClassList;
 using System.Threading;
 using System.IO;
+using ComponentList;
 #endregion
 
 namespace ScreenInformation

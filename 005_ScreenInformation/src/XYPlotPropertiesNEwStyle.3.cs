@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Linq;
 using Microsoft.VisualBasic;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -8,6 +8,7 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Threading;
 using ClassList;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
+using ComponentList;
 namespace ScreenInformation
 {
     public partial class xyPlotProperties : ICustomTypeDescriptor

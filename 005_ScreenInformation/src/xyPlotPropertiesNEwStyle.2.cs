@@ -7,6 +7,7 @@ namespace ScreenInformation
 	using System.Windows.Forms;
 	using System.Drawing.Design;
 	using System.Drawing;
+using ComponentList;
 	public partial class xyPlotPropertiesNEwStyle :  ICustomTypeDescriptor
 	{
 		#region ValueScale Properties

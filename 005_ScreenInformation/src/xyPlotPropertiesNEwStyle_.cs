@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data;
 using System.Resources;
+using ComponentList;
 
 namespace ScreenInformation
 {

@@ -1,0 +1,101 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>A message display (object type 6): shows the text whose value range holds the tag's value.</summary>
+    [Serializable]
+    public partial class RegisterTextDisplayData : Rectangular
+    {
+        public ushort ScreenNumber;
+        public ushort PopUpScreenNumber;
+        public byte ObjectNumber;
+        public string ScreenName = "";
+
+        /// <summary>Sets the colour the value is shown in.</summary>
+        public void SetTextColor(Color pColor)
+        {
+            _shapeTextColor = pColor;
+            _shapeEV3Shape._FGColor = CommonConstants.GetColorIndex(pColor);
+        }
+
+        /// <summary>Refits the record to the current position and size.</summary>
+        public virtual void refreshData()
+        {
+            SetReadKeyPadCoordinate();
+            SetTotalSize();
+        }
+
+        public byte TotalNoOfPairsOfRangeAndTexts;
+        public byte[][] Text = new byte[0][];
+        public byte[] LenOfText = new byte[0];
+        public byte[] ValueOfBytesForEachPair = new byte[0];
+        public uint[] LowLimit = new uint[0];
+        public uint[] HighLimit = new uint[0];
+
+        /// <summary>Sizes the per-pair arrays to TotalNoOfPairsOfRangeAndTexts, keeping what fits.</summary>
+        public void SetTextDisplayDataProperties()
+        {
+            int n = TotalNoOfPairsOfRangeAndTexts;
+            Array.Resize(ref Text, n);
+            Array.Resize(ref LenOfText, n);
+            Array.Resize(ref ValueOfBytesForEachPair, n);
+            Array.Resize(ref LowLimit, n);
+            Array.Resize(ref HighLimit, n);
+            for (int i = 0; i < n; i++)
+            {
+                if (Text[i] == null)
+                    Text[i] = new byte[0];
+                LenOfText[i] = Convert.ToByte(Text[i].Length);
+            }
+            SetTotalSize();
+        }
+
+        protected virtual string DisplayText()
+        {
+            return Text.Length > 0 && Text[0] != null ? System.Text.Encoding.ASCII.GetString(Text[0]) : "";
+        }
+        public RegisterTextDisplayData()
+        {
+            _shapeID = DrawingObjects.DISPLAYDATAREGISTERTEXT;
+            _shapeEV3Shape._ObjectType = 6;
+            SetTotalSize();
+        }
+
+        public RegisterTextDisplayData(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public RegisterTextDisplayData(RegisterTextDisplayData pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(RegisterTextDisplayData));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(RegisterTextDisplayData));
+        }
+
+        /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
+        public override void Draw(Graphics pG)
+        {
+            base.Draw(pG);
+            using (Brush brush = new SolidBrush(_shapeTextColor))
+                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
+        }
+    }
+}

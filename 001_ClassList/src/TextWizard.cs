@@ -1,0 +1,131 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>A multilingual text (object type 41): one text per project language.</summary>
+    [Serializable]
+    public partial class TextWizard : Rectangular
+    {
+        /// <summary>Colours and border of the text wizard.</summary>
+        [Serializable]
+        public struct ComProp
+        {
+            public byte _yBgCol;
+            public byte _yFgCol;
+            public byte _yBorder;
+        }
+
+        private ComProp _textWizardComProp;
+        public int[][] TextChar = new int[1][] { new int[0] };
+        public byte[] LenOfText = new byte[1];
+        public int IndexSimLang;
+        public byte NoOfLanguage = 1;
+        public bool PicturByteFlag;
+        public byte TextAlignment;
+        public bool _bwFlag;
+        public ushort[] CharOfFaceName = new ushort[0];
+        [NonSerialized]
+        public Font MappedFont;
+        public CommonConstants.FontInfo FontInformation;
+
+        public ComProp CommonProperty
+        {
+            get { return _textWizardComProp; }
+            set { _textWizardComProp = value; }
+        }
+
+        public byte ComProp_Border
+        {
+            get { return _textWizardComProp._yBorder; }
+            set { _textWizardComProp._yBorder = value; }
+        }
+
+        /// <summary>One empty text per project language, left aligned.</summary>
+        public void SetDefaultProperties()
+        {
+            NoOfLanguage = Convert.ToByte(Math.Max(1, CommonConstants.LanguageIdList == null ? 1 : CommonConstants.LanguageIdList.Count));
+            TextChar = new int[NoOfLanguage][];
+            LenOfText = new byte[NoOfLanguage];
+            for (int i = 0; i < NoOfLanguage; i++)
+                TextChar[i] = new int[0];
+            TextAlignment = (byte)ClassList.TextAlignment.Left;
+        }
+
+        /// <summary>The same text in every language, with its font, border type and colours.</summary>
+        public void SetTextProperties(string pText, Font pFont, byte pType, int pFillColor, int pLineColor)
+        {
+            SetDefaultProperties();
+            for (int i = 0; i < NoOfLanguage; i++)
+            {
+                TextChar[i] = new int[pText.Length];
+                for (int j = 0; j < pText.Length; j++)
+                    TextChar[i][j] = pText[j];
+                LenOfText[i] = Convert.ToByte(pText.Length);
+            }
+            MappedFont = pFont;
+            _textWizardComProp._yBorder = pType;
+            _textWizardComProp._yBgCol = Convert.ToByte(pFillColor);
+            _textWizardComProp._yFgCol = Convert.ToByte(pLineColor);
+        }
+
+        /// <summary>Reads a text wizard of a Prizm project file: the same layout as Read.</summary>
+        public void Read_Prizm(FileStream pFileStream)
+        {
+            Read(pFileStream);
+        }
+
+        protected virtual string DisplayText()
+        {
+            int lang = Math.Max(0, Math.Min(IndexSimLang, TextChar.Length - 1));
+            if (TextChar.Length == 0 || TextChar[lang] == null)
+                return "";
+            char[] chars = new char[TextChar[lang].Length];
+            for (int i = 0; i < chars.Length; i++)
+                chars[i] = (char)TextChar[lang][i];
+            return new string(chars);
+        }
+        public TextWizard()
+        {
+            _shapeID = DrawingObjects.TEXTWIZARD;
+            _shapeEV3Shape._ObjectType = 41;
+            SetTotalSize();
+        }
+
+        public TextWizard(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public TextWizard(TextWizard pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(TextWizard));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(TextWizard));
+        }
+
+        /// <summary>Draws the frame and the text of the object.</summary>
+        public override void Draw(Graphics pG)
+        {
+            base.Draw(pG);
+            using (Brush brush = new SolidBrush(_shapeTextColor))
+                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
+        }
+    }
+}
