@@ -165,6 +165,11 @@ namespace ClassList
 			pFont.ToLogFont(pLogFont);
 			pFontInfo._fPtSzForFont = (int)Math.Round(pFont.SizeInPoints);
 			pFontInfo._fFontHeight = pLogFont.lfHeight;
+			pFontInfo._fFontWidth = pLogFont.lfWidth;
+			pFontInfo._fWeight = pLogFont.lfWeight;
+			pFontInfo._fItalic = pLogFont.lfItalic;
+			pFontInfo._fUnderline = pLogFont.lfUnderline;
+			pFontInfo._fStrikeOut = pLogFont.lfStrikeOut;
 			pFontInfo._fLenOfFaceName = pFont.Name.Length;
 		}
 
@@ -174,6 +179,13 @@ namespace ClassList
 			string face = ShortArrayToString(psFaceName);
 			if (face.Length > 0)
 				pLogFont.lfFaceName = face;
+			if (pFontInfo._fWeight != 0)
+			{
+				pLogFont.lfWeight = pFontInfo._fWeight;
+				pLogFont.lfItalic = pFontInfo._fItalic;
+				pLogFont.lfUnderline = pFontInfo._fUnderline;
+				pLogFont.lfStrikeOut = pFontInfo._fStrikeOut;
+			}
 			Font font = Font.FromLogFont(pLogFont);
 			if (pFontInfo._fPtSzForFont > 0)
 				font = new Font(font.FontFamily, pFontInfo._fPtSzForFont, font.Style);

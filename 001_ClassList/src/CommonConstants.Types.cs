@@ -70,6 +70,11 @@ namespace ClassList
 		public struct FontInfo
 		{
 			public int _fFontHeight;
+			public int _fFontWidth;
+			public int _fWeight;
+			public byte _fItalic;
+			public byte _fUnderline;
+			public byte _fStrikeOut;
 			public int _fPtSzForFont;
 			public int _fLenOfFaceName;
 		}
@@ -248,6 +253,13 @@ namespace ClassList
 			public System.Collections.ArrayList AssoTemplateList;
 			public List<string> AssoTemplateNames;
 			public uint BaseScreenNo;
+
+			public AssociatedScreenInfo(uint pBaseScreenNo)
+			{
+				BaseScreenNo = pBaseScreenNo;
+				AssoTemplateList = new System.Collections.ArrayList();
+				AssoTemplateNames = new List<string>();
+			}
 		}
 
 		public class BlockList

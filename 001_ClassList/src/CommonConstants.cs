@@ -137,6 +137,7 @@ namespace ClassList
 		public static string strGroupName_Global = "(Global)";
 		public static string strGroupName_Retain = "(Retain)";
 		public static string strIECTaskName = "";
+		public static string strIECAlarmDataLogger = "";
 		public static string strProjectType = "";
 		public static string IBMComm = "IBM";
 		public static string PrizmUnit = "Unit";
@@ -188,12 +189,14 @@ namespace ClassList
 		public const string AcknowledgeAllAlarms = "Acknowledge All Alarms";
 		public const string NextAlarm = "Next Alarm";
 		public const string PrevAlarm = "Previous Alarm";
-		public const string TASKGOTOSCREEN = "Goto Screen";
-		public const string TASKNEXTSCREEN = "Next Screen";
-		public const string TASKPREVIOUSSCREEN = "Previous Screen";
-		public const string SETTAG = "Set Tag";
-		public const string RESETTAG = "Reset Tag";
-		public const string TASKTOGGLETAG = "Toggle Tag";
+		// Task names as TaskManager.GetTaskCode(string) takes them; the key panels pass the
+		// same texts as literals ("GoTo Screen", "Set", ...).
+		public const string TASKGOTOSCREEN = "GoTo Screen";
+		public const string TASKNEXTSCREEN = "Goto Next Screen";
+		public const string TASKPREVIOUSSCREEN = "Goto Previous Screen";
+		public const string SETTAG = "Set";
+		public const string RESETTAG = "Reset";
+		public const string TASKTOGGLETAG = "Toggle";
 		public const string WriteValueToTag = "Write Value to Tag";
 		public const string AddAConstantValueToATag = "Add a constant value to a Tag";
 		public const string SubtractAConstantValueFromATag = "Subtract a constant value from a Tag";
@@ -308,6 +311,16 @@ namespace ClassList
 
 		public static DrawingObjects DRAWOBJECT;
 		public static DrawingOperations DRAWOPERATION;
+		public static LadderEditorMode ActiveLadderMode;
+
+		/// <summary>The screen form that was activated last.</summary>
+		public static Form ActiveFormObject;
+
+		/// <summary>
+		/// Logger groups of the project's data logger; the key task checks
+		/// (IsDataLoggerGroupKeyType, ...) read the logging mode of a group from it.
+		/// </summary>
+		public static List<LoggerGroupInfo> DataLoggerGroupInfoList = new List<LoggerGroupInfo>();
 
 		#endregion
 
@@ -407,5 +420,18 @@ namespace ClassList
 		public static bool _pictureShowHide;
 
 		#endregion
+
+		public static void SetActiveFormObject(Form pForm)
+		{
+			ActiveFormObject = pForm;
+		}
+	}
+
+	/// <summary>Mode of the ladder editor: editing offline, online, or monitoring.</summary>
+	public enum LadderEditorMode
+	{
+		ecOffline = 0,
+		ecOnline,
+		Monitor,
 	}
 }

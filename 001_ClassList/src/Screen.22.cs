@@ -78,7 +78,7 @@ namespace ClassList
             _screenShapes . Add ( _TempText1 ) ;
             // Count - 1 indexes the shape just added, which is the same object as _TempText1. The
             // _shapeID set here and the one set again further down land on one shape.
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _TempText1 . ShowHideAnimation = false ;
             _TempText1 . ShapeBorder = 0 ;
             // Layout is chosen in two steps. The outer test uses piProductId, but the inner
@@ -147,7 +147,7 @@ namespace ClassList
             _TempText1 . Draw ( _TempGraphics ) ;
             _TempText2 = new TextObject ( ) ;
             _screenShapes . Add ( _TempText2 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _TempText2 . ShowHideAnimation = false ;
             // Font 0 is the starting value. The 1242/1243, 1272/1273 and 1281 branches overwrite
             // it, and only the last branch leaves it at 0.
@@ -197,7 +197,7 @@ namespace ClassList
             _TempText2 . Draw ( _TempGraphics ) ;
             _TempText3 = new TextObject ( ) ;
             _screenShapes . Add ( _TempText3 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _TempText3 . ShowHideAnimation = false ;
             // As for the DHCP label, font 0 survives only in the last layout branch; the
             // model-specific branches raise it to 1 or 2.
@@ -250,7 +250,7 @@ namespace ClassList
             _TempText3 . Draw ( _TempGraphics ) ;
             _TempText4 = new TextObject ( ) ;
             _screenShapes . Add ( _TempText4 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _TempText4 . ShowHideAnimation = false ;
             // Font 0 stays only for models taking the last branch below.
             _TempText4 . ShapeFont = 0 ;
@@ -309,7 +309,7 @@ namespace ClassList
             _TempText4 . Draw ( _TempGraphics ) ;
             _TempText5 = new TextObject ( ) ;
             _screenShapes . Add ( _TempText5 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _TempText5 . ShowHideAnimation = false ;
             // Font 0 stays only for models taking the last branch below.
             _TempText5 . ShapeFont = 0 ;
@@ -364,7 +364,7 @@ namespace ClassList
             _TempText5 . Draw ( _TempGraphics ) ;
             _TempText6 = new TextObject ( ) ;
             _screenShapes . Add ( _TempText6 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _TempText6 . ShowHideAnimation = false ;
             // Font 0 stays only for models taking the last branch below.
             _TempText6 . ShapeFont = 0 ;
@@ -419,7 +419,7 @@ namespace ClassList
             _TempText6 . Draw ( _TempGraphics ) ;
             _TempLine1 = new Line ( ) ;
             _screenShapes . Add ( _TempLine1 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . LINE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . LINE ;
             _TempLine1 . ColorAnimation = false ;
             _TempLine1 . FlashAnimation = false ;
             _TempLine1 . ShowHideAnimation = false ;
@@ -453,7 +453,7 @@ namespace ClassList
             _TempLine1 . Draw ( _TempGraphics ) ;
             _TempLine2 = new Line ( ) ;
             _screenShapes . Add ( _TempLine2 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . LINE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . LINE ;
             _TempLine2 . ColorAnimation = false ;
             _TempLine2 . FlashAnimation = false ;
             _TempLine2 . ShowHideAnimation = false ;
@@ -488,7 +488,7 @@ namespace ClassList
             _TempLine2 . Draw ( _TempGraphics ) ;
             _TempLine3 = new Line ( ) ;
             _screenShapes . Add ( _TempLine3 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . LINE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . LINE ;
             _TempLine3 . ColorAnimation = false ;
             _TempLine3 . FlashAnimation = false ;
             _TempLine3 . ShowHideAnimation = false ;
@@ -522,7 +522,7 @@ namespace ClassList
             _TempLine3 . Draw ( _TempGraphics ) ;
             _TempLine4 = new Line ( ) ;
             _screenShapes . Add ( _TempLine4 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . LINE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . LINE ;
             _TempLine4 . ColorAnimation = false ;
             _TempLine4 . FlashAnimation = false ;
             _TempLine4 . ShowHideAnimation = false ;
@@ -556,7 +556,7 @@ namespace ClassList
             _TempLine4 . Draw ( _TempGraphics ) ;
             _TempLine5 = new Line ( ) ;
             _screenShapes . Add ( _TempLine5 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . LINE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . LINE ;
             _TempLine5 . ColorAnimation = false ;
             _TempLine5 . FlashAnimation = false ;
             _TempLine5 . ShowHideAnimation = false ;
@@ -590,7 +590,7 @@ namespace ClassList
             _TempLine5 . Draw ( _TempGraphics ) ;
             _TempLine6 = new Line ( ) ;
             _screenShapes . Add ( _TempLine6 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . LINE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . LINE ;
             _TempLine6 . ColorAnimation = false ;
             _TempLine6 . FlashAnimation = false ;
             _TempLine6 . ShowHideAnimation = false ;
@@ -624,7 +624,7 @@ namespace ClassList
             _TempLine6 . Draw ( _TempGraphics ) ;
             _TempScreenButton1 = new BitWizard ( ) ;
             _screenShapes . Add ( _TempScreenButton1 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . BITBUTTON ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . BITBUTTON ;
             _TempScreenButton1 . SetDefaultProperties ( ) ;
             _TempScreenButton1 . ShapeName = "Bit Button" ;
             _TempScreenButton1 . Simulation = "On" ;
@@ -670,7 +670,7 @@ namespace ClassList
             _TempScreenButton1 . Draw ( _TempGraphics ) ;
             _RectData1 = new Rectangle ( ) ;
             _screenShapes . Add ( _RectData1 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . RECTANGLE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . RECTANGLE ;
             if ( ( CommonConstants . IsProductCompatibleWith4035 ( piProductId ) ) || ( CommonConstants . IsProductCompatibleWith4057 ( piProductId ) ) )
             {
                 if ( CommonConstants . ProductIdentifier == 1242 || CommonConstants . ProductIdentifier == 1243 )
@@ -704,7 +704,7 @@ namespace ClassList
             _RectData1 . Draw ( _TempGraphics ) ;
             _RectData2 = new Rectangle ( ) ;
             _screenShapes . Add ( _RectData2 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . RECTANGLE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . RECTANGLE ;
             if ( ( CommonConstants . IsProductCompatibleWith4035 ( piProductId ) ) || ( CommonConstants . IsProductCompatibleWith4057 ( piProductId ) ) )
             {
                 if ( CommonConstants . ProductIdentifier == 1242 || CommonConstants . ProductIdentifier == 1243 )
@@ -738,7 +738,7 @@ namespace ClassList
             _RectData2 . Draw ( _TempGraphics ) ;
             _RectData3 = new Rectangle ( ) ;
             _screenShapes . Add ( _RectData3 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . RECTANGLE ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . RECTANGLE ;
             if ( ( CommonConstants . IsProductCompatibleWith4035 ( piProductId ) ) || ( CommonConstants . IsProductCompatibleWith4057 ( piProductId ) ) )
             {
                 if ( CommonConstants . ProductIdentifier == 1242 || CommonConstants . ProductIdentifier == 1243 )
@@ -773,7 +773,7 @@ namespace ClassList
             // The screen-level flag is set alongside each entry field, so it stays set even if any
             // single entry block is removed.
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData01 . ShapeBgColor = 26 ;
             else
@@ -836,7 +836,7 @@ namespace ClassList
             _TempData02 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData02 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData02 . ShapeBgColor = 26 ;
             else
@@ -886,7 +886,7 @@ namespace ClassList
             _TempData03 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData03 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData03 . ShapeBgColor = 26 ;
             else
@@ -936,7 +936,7 @@ namespace ClassList
             _TempData04 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData04 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData04 . ShapeBgColor = 26 ;
             else
@@ -987,7 +987,7 @@ namespace ClassList
             _TempData04 . Draw ( _TempGraphics ) ;
             _DecimalText1 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText1 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText1 . ShowHideAnimation = false ;
             _DecimalText1 . ShapeBorder = 0 ;
             // Font 0 stays for the 1242/1243 and fallback layouts; only the 1272/1273 and 1281
@@ -1038,7 +1038,7 @@ namespace ClassList
             _DecimalText1 . Draw ( _TempGraphics ) ;
             _DecimalText2 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText2 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText2 . ShowHideAnimation = false ;
             _DecimalText2 . ShapeBorder = 0 ;
             _DecimalText2 . ShapeFont = 0 ;
@@ -1084,7 +1084,7 @@ namespace ClassList
             _DecimalText2 . Draw ( _TempGraphics ) ;
             _DecimalText3 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText3 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText3 . ShowHideAnimation = false ;
             _DecimalText3 . ShapeBorder = 0 ;
             _DecimalText3 . ShapeFont = 0 ;
@@ -1131,7 +1131,7 @@ namespace ClassList
             _TempData1 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData1 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData1 . ShapeBgColor = 26 ;
             else
@@ -1181,7 +1181,7 @@ namespace ClassList
             _TempData2 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData2 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData2 . ShapeBgColor = 26 ;
             else
@@ -1234,7 +1234,7 @@ namespace ClassList
             _TempData3 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData3 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData3 . ShapeBgColor = 26 ;
             else
@@ -1285,7 +1285,7 @@ namespace ClassList
             _TempData4 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData4 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData4 . ShapeBgColor = 26 ;
             else
@@ -1335,7 +1335,7 @@ namespace ClassList
             _TempData4 . Draw ( _TempGraphics ) ;
             _DecimalText4 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText4 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText4 . ShowHideAnimation = false ;
             _DecimalText4 . ShapeBorder = 0 ;
             _DecimalText4 . ShapeFont = 0 ;
@@ -1381,7 +1381,7 @@ namespace ClassList
             _DecimalText4 . Draw ( _TempGraphics ) ;
             _DecimalText5 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText5 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText5 . ShowHideAnimation = false ;
             _DecimalText5 . ShapeBorder = 0 ;
             _DecimalText5 . ShapeFont = 0 ;
@@ -1427,7 +1427,7 @@ namespace ClassList
             _DecimalText5 . Draw ( _TempGraphics ) ;
             _DecimalText6 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText6 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText6 . ShowHideAnimation = false ;
             _DecimalText6 . ShapeBorder = 0 ;
             _DecimalText6 . ShapeFont = 0 ;
@@ -1474,7 +1474,7 @@ namespace ClassList
             _TempData5 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData5 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData5 . ShapeBgColor = 26 ;
             else
@@ -1525,7 +1525,7 @@ namespace ClassList
             _TempData6 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData6 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData6 . ShapeBgColor = 26 ;
             else
@@ -1578,7 +1578,7 @@ namespace ClassList
             _TempData7 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData7 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData7 . ShapeBgColor = 26 ;
             else
@@ -1628,7 +1628,7 @@ namespace ClassList
             _TempData8 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData8 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData8 . ShapeBgColor = 26 ;
             else
@@ -1678,7 +1678,7 @@ namespace ClassList
             _TempData8 . Draw ( _TempGraphics ) ;
             _DecimalText7 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText7 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText7 . ShowHideAnimation = false ;
             _DecimalText7 . ShapeBorder = 0 ;
             _DecimalText7 . ShapeFont = 0 ;
@@ -1723,7 +1723,7 @@ namespace ClassList
             _DecimalText7 . Draw ( _TempGraphics ) ;
             _DecimalText8 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText8 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText8 . ShowHideAnimation = false ;
             _DecimalText8 . ShapeBorder = 0 ;
             _DecimalText8 . ShapeFont = 0 ;
@@ -1768,7 +1768,7 @@ namespace ClassList
             _DecimalText8 . Draw ( _TempGraphics ) ;
             _DecimalText9 = new TextObject ( ) ;
             _screenShapes . Add ( _DecimalText9 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . TEXTOBJECT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . TEXTOBJECT ;
             _DecimalText9 . ShowHideAnimation = false ;
             _DecimalText9 . ShapeBorder = 0 ;
             _DecimalText9 . ShapeFont = 0 ;
@@ -1815,7 +1815,7 @@ namespace ClassList
             _TempData9 = new RegisterDataEntry ( ) ;
             _screenShapes . Add ( _TempData9 ) ;
             _screenIsDataEntryObjectPresent = true ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DATAENTRYREGISTER ;
             if ( CommonConstants . IsProductSupportsColor ( piProductId ) )
                 _TempData9 . ShapeBgColor = 26 ;
             else
@@ -1874,7 +1874,7 @@ namespace ClassList
             _TempData9 . Draw ( _TempGraphics ) ;
             _TempScreenButton8954 = new BitWizard ( ) ;
             _screenShapes . Add ( _TempScreenButton8954 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . BITBUTTON ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . BITBUTTON ;
             _TempScreenButton8954 . SetDefaultProperties ( ) ;
             _TempScreenButton8954 . ShapeName = "Bit Button" ;
             _TempScreenButton8954 . Simulation = "On" ;
@@ -1916,7 +1916,7 @@ namespace ClassList
             _TempScreenButton8954 . Draw ( _TempGraphics ) ;
             _TempScreenButton2 = new BitWizard ( ) ;
             _screenShapes . Add ( _TempScreenButton2 ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . BITBUTTON ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . BITBUTTON ;
             _TempScreenButton2 . SetDefaultProperties ( ) ;
             _TempScreenButton2 . ShapeName = "Bit Button" ;
             _TempScreenButton2 . Simulation = "On" ;
@@ -1957,7 +1957,7 @@ namespace ClassList
             _TempScreenButton2 . Draw ( _TempGraphics ) ;
             _TempText = new RegisterTextDisplayData ( ) ;
             _screenShapes . Add ( _TempText ) ;
-            _screenShapes [ _screenShapes . Count - 1 ] . _shapeID = DrawingObjects . DISPLAYDATAREGISTERTEXT ;
+            ((Shape)_screenShapes [ _screenShapes . Count - 1 ]) . _shapeID = DrawingObjects . DISPLAYDATAREGISTERTEXT ;
             _TempText . ShapeBorder = 0 ;
             _TempText . FlashAnimation = false ;
             // Flashing is turned off here, so the scroll speed value only stands as a stored

@@ -66,6 +66,16 @@ namespace ClassList
 
         #region Members
 
+        public delegate int ScreenReadBlocks(FileStream pFileStream);
+        public delegate bool IsScreenPresent(int piScreenNumber);
+        public delegate bool IsDataLoggerHasAllPLCTags();
+        public delegate int IsDataLoggerPresent();
+        public delegate List<int> IsLoggedTagPresent();
+        public delegate TagType GetTagTypefromTagId(int piTagId);
+        public delegate void GetTagAdderessandNameFromTagId(int piTagId, ref string pstrTagName, ref string pstrTagAdderess);
+        public delegate DrawingObjects GetTagTypeForObjects(int piTagId);
+        public delegate void ExportObjectsProgressBar(int piObjectCount, int piTotalObjects, string pstrScreenName);
+        public delegate bool IsTagIDPresent(int piTagId);
 
         public class myDescendingClass : IComparer
         {

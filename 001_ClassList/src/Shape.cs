@@ -471,6 +471,73 @@ namespace ClassList
         }
         #endregion
 
+        #region XML
+        /// <summary>Table sets of the object XML files, shared by the shapes written one after another.</summary>
+        protected static System.Data.DataSet xmlWDataSet = new System.Data.DataSet();
+        protected static System.Data.DataSet xmlWAnimDataSet = new System.Data.DataSet();
+
+        protected static byte GetColorIndex(Color pColor)
+        {
+            return CommonConstants.GetColorIndex(pColor);
+        }
+
+        private static void SetColumn(System.Data.DataRow pRow, string pColumn, object pValue)
+        {
+            if (!pRow.Table.Columns.Contains(pColumn))
+                pRow.Table.Columns.Add(pColumn, typeof(string));
+            pRow[pColumn] = Convert.ToString(pValue, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        private static string GetColumn(System.Data.DataRow pRow, string pColumn)
+        {
+            return pRow.Table.Columns.Contains(pColumn) && pRow[pColumn] != DBNull.Value ? Convert.ToString(pRow[pColumn]) : "";
+        }
+
+        /// <summary>Adds the object's animation settings as a row of pAnimationTable.</summary>
+        protected void WriteAnimationXML(FileStream pFileStream, System.Data.DataTable pAnimationTable)
+        {
+            System.Data.DataRow row = pAnimationTable.NewRow();
+            SetColumn(row, "ObjID", ObjectID);
+            SetColumn(row, "ShwHdTgID", ShowHideAnimationTagID);
+            SetColumn(row, "ShwHdBitTg", ShowHideBitTag);
+            SetColumn(row, "ShwHdOnOff", ShowHideOnOff);
+            SetColumn(row, "ShwHdWthn", ShowHideWithinOutSide);
+            SetColumn(row, "ShwHdLow", ShowHideLowLimit);
+            SetColumn(row, "ShwHdHigh", ShowHideHighLimit);
+            SetColumn(row, "FlshTgID", FlashAnimationTagID);
+            SetColumn(row, "FlshBitTg", FlashBitTag);
+            SetColumn(row, "FlshOnOff", FlashOnOff);
+            SetColumn(row, "FlshWthn", FlashWithinOutside);
+            SetColumn(row, "FlshLow", FlashLowLimit);
+            SetColumn(row, "FlshHigh", FlashHighLimit);
+            SetColumn(row, "FlshSpd", FlashSpeed);
+            SetColumn(row, "LnClrTgID", TagIdLineColorTag);
+            SetColumn(row, "FlClrTgID", TagIdFillColorTag);
+            pAnimationTable.Rows.Add(row);
+        }
+
+        /// <summary>Takes the animation settings from a row WriteAnimationXML wrote.</summary>
+        protected void ReadAnimationXML(FileStream pFileStream, System.Data.DataRow pRow)
+        {
+            string value;
+            if ((value = GetColumn(pRow, "ShwHdTgID")) != "") ShowHideAnimationTagID = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "ShwHdBitTg")) != "") ShowHideBitTag = Convert.ToBoolean(value);
+            if ((value = GetColumn(pRow, "ShwHdOnOff")) != "") ShowHideOnOff = Convert.ToByte(value);
+            if ((value = GetColumn(pRow, "ShwHdWthn")) != "") ShowHideWithinOutSide = Convert.ToByte(value);
+            if ((value = GetColumn(pRow, "ShwHdLow")) != "") ShowHideLowLimit = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "ShwHdHigh")) != "") ShowHideHighLimit = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "FlshTgID")) != "") FlashAnimationTagID = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "FlshBitTg")) != "") FlashBitTag = Convert.ToBoolean(value);
+            if ((value = GetColumn(pRow, "FlshOnOff")) != "") FlashOnOff = Convert.ToByte(value);
+            if ((value = GetColumn(pRow, "FlshWthn")) != "") FlashWithinOutside = Convert.ToByte(value);
+            if ((value = GetColumn(pRow, "FlshLow")) != "") FlashLowLimit = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "FlshHigh")) != "") FlashHighLimit = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "FlshSpd")) != "") FlashSpeed = Convert.ToByte(value);
+            if ((value = GetColumn(pRow, "LnClrTgID")) != "") TagIdLineColorTag = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "FlClrTgID")) != "") TagIdFillColorTag = Convert.ToInt32(value);
+        }
+        #endregion
+
         #region Own data of a class
         /// <summary>
         /// Writes the instance fields pType itself declares, in declaration order: numbers, flags,

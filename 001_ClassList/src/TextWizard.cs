@@ -27,7 +27,7 @@ namespace ClassList
         public bool PicturByteFlag;
         public byte TextAlignment;
         public bool _bwFlag;
-        public ushort[] CharOfFaceName = new ushort[0];
+        public short[] CharOfFaceName = new short[0];
         [NonSerialized]
         public Font MappedFont;
         public CommonConstants.FontInfo FontInformation;

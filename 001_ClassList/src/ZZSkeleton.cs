@@ -2,23 +2,6 @@ using System;using System.Collections;using System.Collections.Generic;using Sys
 namespace ClassList {
 public enum PLCCode : byte { FLEXILOGICS=1, MODBUS_UNIT_AS_MASTER=9 }
 public enum ProductID { PRODUCT_PRIZM12 }
-[Serializable] public partial class Trend : Rectangular { }
-[Serializable] public partial class HistoricalTrend : Rectangular { }
-[Serializable] public partial class SingleBargraph : Rectangular { }
-[Serializable] public partial class Keypad : Rectangular { }
-[Serializable] public partial class AsciiKeypad : Rectangular { }
-[Serializable] public partial class CustomKeypad : Rectangular { }
-[Serializable] public partial class KeypadWithTag : Rectangular { }
-[Serializable] public partial class KeypadPassword : Rectangular { }
-[Serializable] public partial class EditPassword : Rectangular { }
-[Serializable] public partial class Time : Rectangular { }
-[Serializable] public partial class Date : Rectangular { }
-[Serializable] public partial class Picture : Rectangular { }
-[Serializable] public partial class AdvancedPicture : Rectangular { }
-[Serializable] public partial class AnalogMeter : Rectangular { }
-[Serializable] public partial class SpeedoMeter : Rectangular { }
-[Serializable] public partial class NewAlarmWindow : Rectangular { }
-public partial class TagManager { }
 public partial class Block { }
 public partial class BlockList { }
 public partial class CommonProperties { }

@@ -154,12 +154,12 @@ namespace ComponentList
                                 }
                                 else
                                 {
-                                    MessageBox.Show("strFileErr" + strImportFileName, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    MessageBox.Show(_addAlarmResources.GetString("strFileErr") + strImportFileName, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
                             else
                             {
-                                MessageBox.Show("strErrText", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(_addAlarmResources.GetString("strErrText"), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                                                         
                         }

@@ -35,6 +35,7 @@ namespace Ixravik
         private int tabNumber = 0;
         private bool bTabVisited = false;
         private bool bOkPress = false;
+        private FolderBrowserDialog folderBrowserProjectConfigure = new FolderBrowserDialog();
 
         #endregion
 
@@ -3410,7 +3411,7 @@ namespace Ixravik
 
         private void btnSetAnalogConfig_Click(object sender, EventArgs e)
         {
-            SetAnalogConfiguration setanalogconfig = new SetAnalogConfiguration();
+            AnalogConfiguration setanalogconfig = new AnalogConfiguration();
             setanalogconfig.ShowDialog();
         }
 
@@ -3754,6 +3755,108 @@ namespace Ixravik
         private void btnHelp_Click(object sender, EventArgs e)
         {
             OnEventHelp();
+        }
+
+        /// <summary>OK: the settings of every page become the new project's.</summary>
+        private void OnEvent()
+        {
+            bOkPress = true;
+            SaveProjectData();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void OnEventHelp()
+        {
+            NewProjectConfigure_HelpRequested(this, null);
+        }
+
+        /// <summary>Closing without OK leaves the project as it was.</summary>
+        private void OnEventCancel()
+        {
+            if (!bOkPress)
+            {
+                DialogResult = DialogResult.Cancel;
+                ApplicationData.bProjectSave = false;
+            }
+        }
+
+        private void btnNewProjectConfigurationETH_AddNode_Click(object sender, EventArgs e)
+        {
+            ProtocolMaintenance newprotocol = new ProtocolMaintenance();
+            newprotocol.flagCopy = ApplicationData.ProtocolAdd;
+            newprotocol.IsProtocolAdd = true;
+            newprotocol.ShowDialog();
+            if (ProtocolMaintenance.flagOK == ApplicationData.ProtocolAdd)
+            {
+                ProtocolLoadDetailsInDatabase();
+            }
+        }
+
+        private void cmbxFont_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbxFont.SelectedItem != null)
+                strSelectedFont = cmbxFont.SelectedItem.ToString();
+        }
+
+        private void cmbEtherModel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void rbtnHorizontal_CheckedChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void gbxModelInfo_Enter(object sender, EventArgs e)
+        {
+
+        }
+
+        private void tbpgIOConfig_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblCOM1Protocol_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblCOM2Protocol_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblResolution_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblPorts_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblFuncKeys_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblColorSupp_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblDispSize_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lblNoOfPorts_Click(object sender, EventArgs e)
+        {
+
         }
 
 
@@ -4291,7 +4394,7 @@ namespace Ixravik
             {
                 // The protocol name is upper-cased with spaces turned into underscores to form the
                 // mode key.
-                VariableandValidation.SetEthernetMode(ApplicationData.ProtocolDetails.SelProPortEthernet.strProtocol.Replace(" ", "_").ToUpper());
+                VariablesAndValidations.SetEthernetMode(ApplicationData.ProtocolDetails.SelProPortEthernet.strProtocol.Replace(" ", "_").ToUpper());
             }
             catch { }
 

@@ -12,6 +12,30 @@ namespace Ixravik
 
     public partial class NewProjectConfigure : Form
     {
+        // Node records the ports of the new project start with, and what they are built from.
+        private CommonConstants.NodeInfo _addnodeCOM1NodeInfo;
+        private CommonConstants.NodeInfo _addnodeCOM2NodeInfo;
+        private CommonConstants.NodeInfo _addnodeETHNodeInfo;
+        private CommonConstants.NodeInfo _addnodeExpNodeInfo;
+        private string _addCOM2nodestrProtocolName = "", _addCOM2nodestrModelName = "";
+        private string _addETHnodestrProtocolName = "", _addETHnodestrModelName = "";
+        private string _addExpnodestrProtocolName = "", _addExpnodestrModelName = "";
+        private int iNodeCount = 1;
+        private byte _newProjectExptype = 0;
+        private int _newprojectProductID = 0;
+        private bool _newProjectbFinish = false;
+        private bool _newProjectShowProperties = false;
+        private uint _uinewProjectIPAddress = 0;
+        private DataSet dsProtocolModel = new DataSet();
+        private ResourceManager _newProjectResources = new ResourceManager(typeof(NewProjectConfigure));
+
+        /// <summary>Product id of the unit the project is configured for.</summary>
+        public int ProductID
+        {
+            get { return _newprojectProductID; }
+            set { _newprojectProductID = value; }
+        }
+
         /// <summary>
         /// Builds the expansion-port node record from the current protocol/model selection. Order
         /// matters: the lookup table fills timing and PLC code before those fields are repacked and
@@ -793,6 +817,56 @@ namespace Ixravik
                 }
             }
             SetCommunicationSettingsEnableDisable(_nSelPLCCode, 1);
+        }
+        /// <summary>
+        /// Reads the Ethernet PLC's IP address "a.b.c.d" into _uinewProjectIPAddress, last octet
+        /// first as the node records keep it. A text that is no address gives 255.255.255.255.
+        /// </summary>
+        private void GetEthernetIPAddr()
+        {
+            byte[] btIPValue = new byte[] { 255, 255, 255, 255 };
+            string[] strIP = txbEtherIPAddr.Text.Trim().Split('.');
+            if (strIP.Length == 4)
+            {
+                byte[] btRead = new byte[4];
+                bool blValid = true;
+                for (int i = 0; i < 4; i++)
+                    blValid &= byte.TryParse(strIP[i], out btRead[3 - i]);
+                if (blValid)
+                    btIPValue = btRead;
+            }
+            _uinewProjectIPAddress = BitConverter.ToUInt32(btIPValue, 0);
+        }
+        /// <summary>
+        /// NT Link fixes the serial framing of the port, so its data bits, parity and stop bits
+        /// are locked; every other PLC code lets the user set them.
+        /// </summary>
+        private void EnableDisableCommunicationParameters(byte pbtPlcCode, int pnPort)
+        {
+            bool blEnable = pbtPlcCode != Convert.ToByte(PLCCode.OMRON_NTLink);
+            if (pnPort == 1)
+            {
+                cmbDataBitsPort1.Enabled = blEnable;
+                cmbParityPort1.Enabled = blEnable;
+                cmbStopBitsPort1.Enabled = blEnable;
+            }
+            else
+            {
+                cmbDataBitsPort2.Enabled = blEnable;
+                cmbParityPort2.Enabled = blEnable;
+                cmbStopBitsPort2.Enabled = blEnable;
+            }
+        }
+        /// <summary>
+        /// The communication settings of a port are open only while a PLC protocol (code other
+        /// than 0) is chosen for it.
+        /// </summary>
+        private void SetCommunicationSettingsEnableDisable(int pnPLCCode, int pnPort)
+        {
+            if (pnPort == 1)
+                gbxCommSettings.Enabled = pnPLCCode != 0;
+            else
+                gbxCommSettingsPort2.Enabled = pnPLCCode != 0;
         }
     }
 }

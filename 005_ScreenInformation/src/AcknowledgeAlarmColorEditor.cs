@@ -4,6 +4,7 @@ using System.Drawing;
 using System;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

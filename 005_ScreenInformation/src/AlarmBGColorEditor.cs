@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

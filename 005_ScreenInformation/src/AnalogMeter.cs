@@ -13,6 +13,7 @@ namespace ScreenInformation
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
+using Rectangle = System.Drawing.Rectangle;
 
     public class AnalogMeterNeedleColorEditor : UITypeEditor
     {

@@ -103,7 +103,7 @@ namespace ScreenInformation
 
                             this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                                  (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                                  new System.ComponentModel.Attribute[] {
+                                                  new System.Attribute[] {
                                                                 new BrowsableAttribute(false),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
                         }
@@ -121,7 +121,7 @@ namespace ScreenInformation
                         nIndex1 = this.GetShowHideIndex("Name");
                         this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                                    (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                                    new System.ComponentModel.Attribute[] {
+                                                    new System.Attribute[] {
                                                                 new ReadOnlyAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
                     }
@@ -135,7 +135,7 @@ namespace ScreenInformation
                         {
                             this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                                        (this.GetType(), this._arcPropProps[nIndex1],
-                                                        new System.ComponentModel.Attribute[] {
+                                                        new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) }); 
                         }
@@ -143,7 +143,7 @@ namespace ScreenInformation
                         {
                             this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                                      (this.GetType(), this._arcPropProps[nIndex1],
-                                                      new System.ComponentModel.Attribute[] {
+                                                      new System.Attribute[] {
                                                                 new BrowsableAttribute(false),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) }); 
                         }
@@ -153,7 +153,7 @@ namespace ScreenInformation
                         nIndex1 = this.GetShowHideIndex("Id");
                                 this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                                            (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                                            new System.ComponentModel.Attribute[] {
+                                                            new System.Attribute[] {
                                                                 new ReadOnlyAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
                     }
@@ -176,7 +176,7 @@ namespace ScreenInformation
                             this.ShowHideAnimationProperties(nIndex2);
                             nIndex1 = this.GetShowHideIndex("FlashSelect");
                             this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty(this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                                       new System.ComponentModel.Attribute[] {
+                                                       new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden),
                                                                 new ReadOnlyAttribute(true)
@@ -187,7 +187,7 @@ namespace ScreenInformation
                            nIndex1 = this.GetShowHideIndex("FlashSelect");
                             this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty(
                                                        this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                                       new System.ComponentModel.Attribute[] {
+                                                       new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
                                                            }); 
@@ -200,7 +200,7 @@ namespace ScreenInformation
                             nIndex1 = this.GetShowHideIndex("FlashSpeed");
                             this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty(
                                                        this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                                       new System.ComponentModel.Attribute[] {
+                                                       new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden),
                                                                 new ReadOnlyAttribute(true)
@@ -211,7 +211,7 @@ namespace ScreenInformation
                             nIndex1 = this.GetShowHideIndex("FlashSpeed");
                             this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty(
                                                        this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                                       new System.ComponentModel.Attribute[] {
+                                                       new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Content),
                                                                 new ReadOnlyAttribute(false)
@@ -243,7 +243,7 @@ namespace ScreenInformation
                 nIndex1 = this.GetShowHideIndex("ShowHide");
                 this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                            (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                            new System.ComponentModel.Attribute[] {
+                                            new System.Attribute[] {
                                                                 new BrowsableAttribute(false),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
             }
@@ -252,7 +252,7 @@ namespace ScreenInformation
                 nIndex1 = this.GetShowHideIndex("ShowHide");
                 this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                            (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                            new System.ComponentModel.Attribute[] {
+                                            new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
             }
@@ -263,7 +263,7 @@ namespace ScreenInformation
                 nIndex1 = this.GetShowHideIndex("Flash");
                 this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                            (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                            new System.ComponentModel.Attribute[] {
+                                            new System.Attribute[] {
                                                                 new BrowsableAttribute(false),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
             }
@@ -272,7 +272,7 @@ namespace ScreenInformation
                 nIndex1 = this.GetShowHideIndex("Flash");
                 this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                            (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                            new System.ComponentModel.Attribute[] {
+                                            new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
             }
@@ -283,7 +283,7 @@ namespace ScreenInformation
                 nIndex1 = this.GetShowHideIndex("ColorAnimation");
                 this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                            (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                            new System.ComponentModel.Attribute[] {
+                                            new System.Attribute[] {
                                                                 new BrowsableAttribute(false),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
             }
@@ -292,7 +292,7 @@ namespace ScreenInformation
                 nIndex1 = this.GetShowHideIndex("ColorAnimation");
                 this._arcPropProps[nIndex1] = TypeDescriptor.CreateProperty
                                            (this.GetType(), this._arcPropGlobalizedProps[nIndex1],
-                                            new System.ComponentModel.Attribute[] {
+                                            new System.Attribute[] {
                                                                 new BrowsableAttribute(true),
                                                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
             }

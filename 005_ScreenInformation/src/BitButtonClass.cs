@@ -12,6 +12,7 @@ using System.Timers;
  
 using System.Security.Permissions;
 using System.Security.Cryptography;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

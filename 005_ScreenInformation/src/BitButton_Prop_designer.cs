@@ -14,6 +14,7 @@ using System.CodeDom;
 using System.IO;
 
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

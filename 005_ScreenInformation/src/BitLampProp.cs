@@ -16,6 +16,7 @@ using ScreenInformation;
 using System.Reflection;
 using System.Security.Permissions;
 using ComponentList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

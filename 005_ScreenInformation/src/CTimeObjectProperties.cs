@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Resources;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

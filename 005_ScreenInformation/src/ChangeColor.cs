@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Diagnostics;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

@@ -14,6 +14,7 @@ namespace ScreenInformation
     using System.Drawing.Design;
     using System.ComponentModel;
     using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
     /// <summary>
     /// Class for Text color editor of Disp Data Object.

@@ -6,6 +6,7 @@ using System.Resources;
 using Microsoft.VisualBasic;
 using ComponentList;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 
 namespace ScreenInformation

@@ -5,6 +5,7 @@ using System.Windows.Forms.Design;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation 
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 using ComponentList;
 
 namespace ScreenInformation

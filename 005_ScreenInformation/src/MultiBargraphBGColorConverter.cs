@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.ComponentModel;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using ClassList;
 using ComponentList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

@@ -7,6 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

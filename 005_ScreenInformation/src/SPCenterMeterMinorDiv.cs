@@ -9,6 +9,7 @@ using ClassList;
 using ScreenInformation;
 using ComponentList;
 using System.Windows.Forms.Design;
+using Rectangle = System.Drawing.Rectangle;
 using static ScreenInformation.SpeedoMeterProperties;
 
 namespace ScreenInformation

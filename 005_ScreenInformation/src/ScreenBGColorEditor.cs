@@ -7,6 +7,7 @@ using System.Drawing;
 using ScreenInformation;
 using ClassList;
 using System.Resources;
+using Rectangle = System.Drawing.Rectangle;
 namespace ScreenInformation
 {
     /// <summary>

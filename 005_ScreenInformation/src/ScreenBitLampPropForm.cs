@@ -7,6 +7,7 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

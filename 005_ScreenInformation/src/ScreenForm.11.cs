@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Diagnostics;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Runtime.InteropServices;
 
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

@@ -9,6 +9,7 @@ using System.IO;
 using System.Collections;
 using System.Data.SqlClient;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {
@@ -16,7 +17,7 @@ namespace ScreenInformation
     {
         public void ScreenForm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (Type != ScreenType.LADDER)
+            if (Type != ClassList.ScreenType.LADDER)
             {
                 // On non-ladder screens, the first press with one of these objects only moves the
                 // operation from NoOperation to MouseDown and returns. That press is neither
@@ -49,7 +50,7 @@ namespace ScreenInformation
                 }
             }
 
-            if (Type == ScreenType.LADDER)
+            if (Type == ClassList.ScreenType.LADDER)
             {
                 // ZoomFactor is shared by all forms, so it is set again from this form's type on
                 // every event before any coordinate is converted.
@@ -87,7 +88,7 @@ namespace ScreenInformation
 
             MouseEventArgs me = new MouseEventArgs(e.Button, e.Clicks, (int)pts[0].X, (int)pts[0].Y, e.Delta);
 
-            if (Type == ScreenType.LADDER)
+            if (Type == ClassList.ScreenType.LADDER)
             {
                 // Outside ladder editing the form carries no context menu, so a right click shows
                 // nothing.
@@ -353,7 +354,7 @@ namespace ScreenInformation
         /// </summary>
         private void ScreenForm_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (Type == ScreenType.LADDER)
+            if (Type == ClassList.ScreenType.LADDER)
             {
                 if (CommonConstants.ZoomFactor != CommonConstants.ZoomFactorLadder)
                     CommonConstants.ZoomFactor = CommonConstants.ZoomFactorLadder;
@@ -412,13 +413,13 @@ namespace ScreenInformation
 
             // KEY screens need more than one shape before Select All is offered; other listed
             // types need at least one. Any other screen type disables it.
-            if (iTotalShapes > 0 && _screenFormScreenType == ScreenType.DRAW)
+            if (iTotalShapes > 0 && _screenFormScreenType == ClassList.ScreenType.DRAW)
                 miScreenForm_SelectAllObject.Enabled = true;
-            else if (iTotalShapes > 0 && _screenFormScreenType == ScreenType.LIST)
+            else if (iTotalShapes > 0 && _screenFormScreenType == ClassList.ScreenType.LIST)
                 miScreenForm_SelectAllObject.Enabled = true;
-            else if (iTotalShapes > 1 && _screenFormScreenType == ScreenType.KEY)
+            else if (iTotalShapes > 1 && _screenFormScreenType == ClassList.ScreenType.KEY)
                 miScreenForm_SelectAllObject.Enabled = true;
-            else if (iTotalShapes > 0 && _screenFormScreenType == ScreenType.RECIPEMAIN)
+            else if (iTotalShapes > 0 && _screenFormScreenType == ClassList.ScreenType.RECIPEMAIN)
                 miScreenForm_SelectAllObject.Enabled = true;
             else
                 miScreenForm_SelectAllObject.Enabled = false;
@@ -480,7 +481,7 @@ namespace ScreenInformation
             {
                 this.ContextMenuStrip = null;
 
-                if (Type == ScreenType.LADDER)
+                if (Type == ClassList.ScreenType.LADDER)
                     this.ContextMenuStrip = cmLadderForm_ObjetRightClick;
                 else
                     this.ContextMenuStrip = cmScreenForm_ObjetRightClick;
@@ -538,7 +539,7 @@ namespace ScreenInformation
             else if (iTotalShapesSelected == 0)
             {
                 this.ContextMenuStrip = null;
-                if (Type == ScreenType.LADDER)
+                if (Type == ClassList.ScreenType.LADDER)
                     this.ContextMenuStrip = cmLadderScreen_RightClick;
                 else
                     this.ContextMenuStrip = cmScreenForm_RightClick;
@@ -577,7 +578,7 @@ namespace ScreenInformation
             if (!CommonConstants.bLadderEditing)
                 return;
 
-            if (Type == ScreenType.LADDER)
+            if (Type == ClassList.ScreenType.LADDER)
             {
                 //Reset the action
                 if (!e.Shift)
@@ -670,7 +671,7 @@ namespace ScreenInformation
                 CommonConstants.HorizontalScreenScrollBarValue = _screenformHScrollNewValue;
                 this.Refresh();
 
-                if (Type == ScreenType.LADDER)
+                if (Type == ClassList.ScreenType.LADDER)
                 {
                     if (CommonConstants.ActiveLadderMode == LadderEditorMode.ecOnline)
                     {
@@ -685,7 +686,7 @@ namespace ScreenInformation
                 CommonConstants.VerticalScreenScrollBarValue = _screenformVScrollNewValue;
                 this.Refresh();
 
-                if (Type == ScreenType.LADDER)
+                if (Type == ClassList.ScreenType.LADDER)
                 {
                     if (CommonConstants.ActiveLadderMode == LadderEditorMode.ecOnline)
                     {

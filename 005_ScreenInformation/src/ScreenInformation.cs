@@ -10,6 +10,7 @@ using System.Drawing.Imaging;
 using ComponentList;
 
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 
 namespace ScreenInformation

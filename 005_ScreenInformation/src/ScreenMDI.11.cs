@@ -197,7 +197,7 @@ namespace ScreenInformation
             objScreenInfo.sWidth = Convert.ToUInt16( CommonConstants.ProductDataInfo.iPopUpScreenWidth);
 			// The form and the screen record get the same number; the name is derived from that
 			// number, so the number must be set first.
-			objChildForm.ScreeenNumber = objScreenInfo.usScrNumber = Convert.ToUInt16(GetDefaultNewScreenNumber(ScreenType.PopUpScreen));
+			objChildForm.ScreeenNumber = objScreenInfo.usScrNumber = Convert.ToUInt16(GetDefaultNewScreenNumber(ClassList.ScreenType.PopUpScreen));
 			objChildForm.ScreenName = objScreenInfo.strScrName = GetDefaultNewScreenName(objChildForm.ScreeenNumber);
             // A new popup takes the background colour of the last screen in the list; with no
             // screens, it takes the model's default colour index.
@@ -215,7 +215,7 @@ namespace ScreenInformation
             objChildForm.BackColor = SystemColors.InactiveCaptionText;
             objChildForm.ScreenColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[objScreenInfo.btBGColor, 0], CommonConstants.ProductDataInfo.ColorArray[objScreenInfo.btBGColor, 1], CommonConstants.ProductDataInfo.ColorArray[objScreenInfo.btBGColor, 2]);
 			objScreenInfo.strDescription = "";
-            objScreenInfo.btScrType = Convert.ToByte(ScreenType.PopUpScreen);
+            objScreenInfo.btScrType = Convert.ToByte(ClassList.ScreenType.PopUpScreen);
 			objChildForm.MdiParent = this;
 			objChildForm.ShowProperties.Checked = this._screenMDIShowPropertiesCheck;
 			objChildForm.ShowObjectProperties.Checked = this._screenMDIShowPropertiesCheck;

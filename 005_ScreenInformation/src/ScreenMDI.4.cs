@@ -167,9 +167,9 @@ namespace ScreenInformation
             }
             // A library screen needs more than one object before Select All is offered, a standard
             // screen only one.
-            if (_screenMDIObjectList.Count > 0 && _screenMDIScrProp.ScreenType == (((ScreenType)(ScreenType.STANDARD_SCREEN)).ToString()))
+            if (_screenMDIObjectList.Count > 0 && _screenMDIScrProp.ScreenType == (((ClassList.ScreenType)(ClassList.ScreenType.STANDARD_SCREEN)).ToString()))
                 msmiSelectAll.Enabled = true;
-            else if (_screenMDIObjectList.Count > 1 && _screenMDIScrProp.ScreenType == (((ScreenType)(ScreenType.APP_LIBRARY)).ToString()))
+            else if (_screenMDIObjectList.Count > 1 && _screenMDIScrProp.ScreenType == (((ClassList.ScreenType)(ClassList.ScreenType.APP_LIBRARY)).ToString()))
                 msmiSelectAll.Enabled = true;
             else
                 msmiSelectAll.Enabled = false;
@@ -1070,10 +1070,10 @@ namespace ScreenInformation
         private byte GetScreenTypeID(string pScreenType)
         {
             // Any text other than the standard-screen entry is treated as an application library.
-            if (pScreenType == EditScreenPropertiesList._editScrPropListScrType[Convert.ToInt32(ScreenType.STANDARD_SCREEN)])
-                return Convert.ToByte(ScreenType.STANDARD_SCREEN);
+            if (pScreenType == EditScreenPropertiesList._editScrPropListScrType[Convert.ToInt32(ClassList.ScreenType.STANDARD_SCREEN)])
+                return Convert.ToByte(ClassList.ScreenType.STANDARD_SCREEN);
             else
-                return Convert.ToByte(ScreenType.APP_LIBRARY);
+                return Convert.ToByte(ClassList.ScreenType.APP_LIBRARY);
         }
         /// <summary>
         /// Gets the index of the screen.

@@ -423,7 +423,7 @@ namespace ScreenInformation
                 }
                 //Get the next available screen number to name the screen to be created
 
-                int screenMDIScreenNumber = GetDefaultNewScreenNumber((ScreenType)ScreenInformationList[screenMDIScreenIndex].btScrType);
+                int screenMDIScreenNumber = GetDefaultNewScreenNumber((ClassList.ScreenType)ScreenInformationList[screenMDIScreenIndex].btScrType);
 
                 string screenMDIScreenName = GetDefaultNewScreenName(screenMDIScreenNumber);
 
@@ -569,9 +569,9 @@ namespace ScreenInformation
                         // form opens inside this window with its handlers already in place.
                         screen.MdiParent = this;
 
-                        if (ScreenInformationList[iScreenInfoIndex].btScrType == Convert.ToByte(ScreenType.BaseScreen))
+                        if (ScreenInformationList[iScreenInfoIndex].btScrType == Convert.ToByte(ClassList.ScreenType.BaseScreen))
                         {
-                            screen.Type = ScreenType.BaseScreen;
+                            screen.Type = ClassList.ScreenType.BaseScreen;
                             screen.ScreenProductHeight = _screenMDIScreenHeight;
                             screen.ScreenProductWidth = _screenMDIScreenWidth;
                         }
@@ -580,7 +580,7 @@ namespace ScreenInformation
                             #region "No case"
 
 
-                            screen.Type = ScreenType.PopUpScreen;
+                            screen.Type = ClassList.ScreenType.PopUpScreen;
 
                             screen.PopUpScreenHeight = ScreenInformationList[iScreenInfoIndex].sHeight;
 

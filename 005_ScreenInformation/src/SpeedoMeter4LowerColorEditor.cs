@@ -9,6 +9,7 @@ using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Windows.Forms.Design;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

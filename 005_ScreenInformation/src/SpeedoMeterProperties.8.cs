@@ -12,6 +12,7 @@ using System.ComponentModel.Design;
 
 using ComponentList;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ScreenInformation
 {

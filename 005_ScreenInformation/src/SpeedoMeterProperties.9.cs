@@ -7,6 +7,7 @@ namespace ScreenInformation
 	using System.Drawing.Design;
 	using System.Windows.Forms;
 	using System.Windows.Forms.Design;
+using Rectangle = System.Drawing.Rectangle;
 
 	public partial class SpeedoMeterProperties : ICustomTypeDescriptor
 	{

@@ -6,6 +6,7 @@ using System.Windows.Forms.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 namespace ScreenInformation {
 /// <summary>
 /// Shows a swatch and opens a palette dialog; the property value it returns is the palette index as

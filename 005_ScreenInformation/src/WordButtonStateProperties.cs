@@ -124,26 +124,26 @@ namespace ScreenInformation
             _wbsPropWhiteSpaceTrimString = new WhiteSpaceTrimStringConverter();
             // Picks a palette row for the background colour from the palette size and a preferred
             // row. Each palette row holds red, green and blue in columns 0, 1 and 2.
-            Int32 colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
-            TextBackgroundColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            Int32 colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
+            TextBackgroundColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            TextColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
+            TextColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             // The top-left and top-right frame colours share one palette row, and the bottom pair
             // shares another, so both edges of each pair start equal.
-            colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _wbPropOnTextTopLeftColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
+            _wbPropOnTextTopLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextTopRightColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextTopRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
+            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextBottamRightColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextBottamRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _wbButtonsBorderColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
+            _wbButtonsBorderColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             LowLimit = pLowLimit;
             HighLimit = pHighLimit;
@@ -232,18 +232,18 @@ namespace ScreenInformation
             // After the copy, the frame colours and border colour are set back to palette
             // defaults. This overwrites the values copied just above, so a copied state starts
             // with default frame and border colours.
-            Int32 colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _wbPropOnTextTopLeftColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            Int32 colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
+            _wbPropOnTextTopLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextTopRightColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextTopRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
+            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextBottamRightColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextBottamRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            colorArrayIndex = ScreenInformation.ClassList.CommonConstants.GetInitializationColorIndex(ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _wbButtonsBorderColorValue = Color.FromArgb((int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ScreenInformation.ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
+            _wbButtonsBorderColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             // Copies element by element into this instance's own nine-slot array. A source array
             // longer than nine would throw here.
@@ -840,7 +840,7 @@ namespace ScreenInformation
                 WordButtonStatePropertiesTextColorEditor.ColorEditorColor = _wbsPropTextColorValue;
                 // The string is always rebuilt from the stored Color through GetColorIndex, so the
                 // Color field holds the real value and the string follows it.
-                _wbsPropTextColor = ScreenInformation.ClassList.CommonConstants.GetColorIndex(_wbsPropTextColorValue).ToString();
+                _wbsPropTextColor = ClassList.CommonConstants.GetColorIndex(_wbsPropTextColorValue).ToString();
                 return _wbsPropTextColor;
             }
         }
@@ -878,7 +878,7 @@ namespace ScreenInformation
             get
             {
                 WordButtonStatePropertiesBGColorEditor.ColorEditorColor = _wbsPropBgColorValue;
-                _wbsPropBgColor = ScreenInformation.ClassList.CommonConstants.GetColorIndex(_wbsPropBgColorValue).ToString();
+                _wbsPropBgColor = ClassList.CommonConstants.GetColorIndex(_wbsPropBgColorValue).ToString();
                 return _wbsPropBgColor;
             }
         }
@@ -953,7 +953,7 @@ namespace ScreenInformation
             get
             {
                 WordButtonStateOnTextBottamRightColorEditor.ColorEditorColor = _wbPropOnTextBottamRightColorValue;
-                _wbPropOnTextBottamRightColor = ScreenInformation.ClassList.CommonConstants.GetColorIndex(_wbPropOnTextBottamRightColorValue).ToString();
+                _wbPropOnTextBottamRightColor = ClassList.CommonConstants.GetColorIndex(_wbPropOnTextBottamRightColorValue).ToString();
                 return _wbPropOnTextBottamRightColor;
             }
         }
@@ -988,7 +988,7 @@ namespace ScreenInformation
             get
             {
                 SimpleButtonPropBorderColorEditor.ColorEditorColor = _wbButtonsBorderColorValue;
-                _wbButtonsBorderColor = ScreenInformation.ClassList.CommonConstants.GetColorIndex(_wbButtonsBorderColorValue).ToString();
+                _wbButtonsBorderColor = ClassList.CommonConstants.GetColorIndex(_wbButtonsBorderColorValue).ToString();
                 return _wbButtonsBorderColor;
             }
         }
@@ -1023,7 +1023,7 @@ namespace ScreenInformation
             get
             {
                 WordButtonStateOnTextTopLeftColorEditor.ColorEditorColor = _wbPropOnTextTopLeftColorValue;
-                _wbPropOnTextTopLeftColor = ScreenInformation.ClassList.CommonConstants.GetColorIndex(_wbPropOnTextTopLeftColorValue).ToString();
+                _wbPropOnTextTopLeftColor = ClassList.CommonConstants.GetColorIndex(_wbPropOnTextTopLeftColorValue).ToString();
                 return _wbPropOnTextTopLeftColor;
             }
         }
@@ -1058,7 +1058,7 @@ namespace ScreenInformation
             get
             {
                 WordButtonStateOnTextBottamLeftColorEditor.ColorEditorColor = _wbPropOnTextBottamLeftColorvalue;
-                _wbPropOnTextBottamLeftColor = ScreenInformation.ClassList.CommonConstants.GetColorIndex(_wbPropOnTextBottamLeftColorvalue).ToString();
+                _wbPropOnTextBottamLeftColor = ClassList.CommonConstants.GetColorIndex(_wbPropOnTextBottamLeftColorvalue).ToString();
                 return _wbPropOnTextBottamLeftColor;
             }
         }
@@ -1093,7 +1093,7 @@ namespace ScreenInformation
             get
             {
                 WordButtonStateOnTextBottamRightColorEditor.ColorEditorColor = _wbPropOnTextTopRightColorValue;
-                _wbPropOnTextTopRightColor = ScreenInformation.ClassList.CommonConstants.GetColorIndex(_wbPropOnTextTopRightColorValue).ToString();
+                _wbPropOnTextTopRightColor = ClassList.CommonConstants.GetColorIndex(_wbPropOnTextTopRightColorValue).ToString();
                 return _wbPropOnTextTopRightColor;
             }
         }

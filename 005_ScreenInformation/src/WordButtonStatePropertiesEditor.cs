@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 namespace ScreenInformation
 {
 	/// <summary>

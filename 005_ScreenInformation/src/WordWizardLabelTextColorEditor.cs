@@ -6,6 +6,7 @@ using ClassList;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Drawing;
+using Rectangle = System.Drawing.Rectangle;
 using ProductDataInfo = ClassList.CommonConstants.ProductDataInfo;
 
 #region "Word Wizard TextColor"

@@ -171,8 +171,8 @@ namespace ScreenInformation
                     // The handlers added through _addUndefinedTag run only when those added
                     // through _isUndefinedTagPresent report the pair as absent, so a repeated
                     // entry is not registered twice.
-                    if (!d(value, _xyPlotPropMaxTagAddress_Y))
-                        h(value, _xyPlotPropMaxTagAddress_Y);
+                    if (!_isTagAlreadyPresent(value, _xyPlotPropMaxTagAddress_Y))
+                        _addUndefinedTagAddress(value, _xyPlotPropMaxTagAddress_Y);
                 }
                 else _xyPlotPropMaxTagAddress_Y = SimpleList._simpleListTagAddress.GetValue(index).ToString();
 
@@ -214,8 +214,8 @@ namespace ScreenInformation
                     // becomes "Tag40010", before it is registered the same way as in MaxName_Y.
                     _xyPlotPropMaxTagName_Y = "Tag" + _xyPlotPropMaxTagAddress_Y;
 
-                    if (!d(_xyPlotPropMaxTagName_Y, _xyPlotPropMaxTagAddress_Y))
-                        h(_xyPlotPropMaxTagName_Y, _xyPlotPropMaxTagAddress_Y);
+                    if (!_isTagAlreadyPresent(_xyPlotPropMaxTagName_Y, _xyPlotPropMaxTagAddress_Y))
+                        _addUndefinedTagAddress(_xyPlotPropMaxTagName_Y, _xyPlotPropMaxTagAddress_Y);
                 }
                 else _xyPlotPropMaxTagName_Y = SimpleList._simpleListTagName.GetValue(index).ToString();
             }
@@ -820,8 +820,8 @@ namespace ScreenInformation
         /// </summary>
         public event IsTagAlreadyPresent _isUndefinedTagPresent
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { _isTagAlreadyPresent += value; }
+            remove { _isTagAlreadyPresent -= value; }
         }
 
         /// <summary>
@@ -830,8 +830,8 @@ namespace ScreenInformation
         /// </summary>
         public event AddUndefinedTagAddress _addUndefinedTag
         {
-            add { h += value; }
-            remove { h -= value; }
+            add { _addUndefinedTagAddress += value; }
+            remove { _addUndefinedTagAddress -= value; }
         }
         #endregion
 

@@ -219,5 +219,9 @@ namespace ScreenInformation
         /// Callback signature for reporting a tag name and address pair.
         /// </summary>
         public delegate void AddUndefinedTagAddress(string pstrTagName, string pstrTagAddress);
+        /// <summary>
+        /// Callback signature for asking whether a tag name and address pair is already present.
+        /// </summary>
+        public delegate bool IsTagAlreadyPresent(string pstrTagName, string pstrTagAddress);
     }
 }

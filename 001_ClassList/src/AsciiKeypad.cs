@@ -1,0 +1,56 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>An ASCII keypad (object type 46) of NoOfRow by NoOfCol keys.</summary>
+    [Serializable]
+    public partial class AsciiKeypad : Rectangular
+    {
+        public ushort[][] LabelTextChar = new ushort[1][] { new ushort[0] };
+        public byte[] LabelTextLength = new byte[1];
+        public bool PicturByteFlag;
+        public bool MouseUpFlag;
+
+        public int IndexOfSimulationLanguage;
+        [NonSerialized]
+        public KeypadKeys[] KeysInformation = new KeypadKeys[0];
+
+        public int NoOfCol = 10;
+        public int NoOfRow = 4;
+        public AsciiKeypad()
+        {
+            _shapeID = DrawingObjects.ASCIIKEYPAD;
+            _shapeEV3Shape._ObjectType = 46;
+            SetTotalSize();
+        }
+
+        public AsciiKeypad(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public AsciiKeypad(AsciiKeypad pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(AsciiKeypad));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(AsciiKeypad));
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>A custom keypad (object type 95).</summary>
+    [Serializable]
+    public partial class CustomKeypad : Rectangular
+    {
+        public ushort[][] LabelTextChar = new ushort[1][] { new ushort[0] };
+        public byte[] LabelTextLength = new byte[1];
+        public bool PicturByteFlag;
+        public bool MouseUpFlag;
+
+        public int IndexOfSimulationLanguage;
+        [NonSerialized]
+        public KeypadKeys[] KeysInformation = new KeypadKeys[0];
+
+        public CustomKeypad()
+        {
+            _shapeID = DrawingObjects.CUSTOMKEYPAD;
+            _shapeEV3Shape._ObjectType = 95;
+            SetTotalSize();
+        }
+
+        public CustomKeypad(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public CustomKeypad(CustomKeypad pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(CustomKeypad));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(CustomKeypad));
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>The date display (object type 8).</summary>
+    [Serializable]
+    public partial class Date : Rectangular
+    {
+        /// <summary>Factory screen defaults: font 1, no border, black text.</summary>
+        public void SetDateValues(int piProductId)
+        {
+            ShapeFont = 1;
+            ShapeBorder = 0;
+            SetLineColor(Color.Black);
+            SetTotalSize();
+        }
+        public Date()
+        {
+            _shapeID = DrawingObjects.DATE;
+            _shapeEV3Shape._ObjectType = 8;
+            SetTotalSize();
+        }
+
+        public Date(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public Date(Date pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(Date));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(Date));
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>The alarm window (object type 16).</summary>
+    [Serializable]
+    public partial class NewAlarmWindow : Rectangular
+    {
+        public bool PicturByteFlag;
+        public byte IndexSimLang;
+
+        /// <summary>Reads an alarm window of a Prizm project file: the same layout as Read.</summary>
+        public void Read_Prizm(FileStream pFileStream)
+        {
+            Read(pFileStream);
+        }
+
+        /// <summary>The window must lie inside the product's screen.</summary>
+        public bool IsAlarmObjectsFits_WithinScreen()
+        {
+            System.Drawing.Rectangle rect = Rectangle();
+            return rect.Left >= 0 && rect.Top >= 0 && rect.Right <= CommonConstants.ProductDataInfo.ScreenWidth && rect.Bottom <= CommonConstants.ProductDataInfo.ScreenHeight;
+        }
+        public NewAlarmWindow()
+        {
+            _shapeID = DrawingObjects.ALARM;
+            _shapeEV3Shape._ObjectType = 16;
+            SetTotalSize();
+        }
+
+        public NewAlarmWindow(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public NewAlarmWindow(NewAlarmWindow pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(NewAlarmWindow));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(NewAlarmWindow));
+        }
+    }
+}

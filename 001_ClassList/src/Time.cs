@@ -1,0 +1,53 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>The time display (object type 7).</summary>
+    [Serializable]
+    public partial class Time : Rectangular
+    {
+        /// <summary>Factory screen defaults: font 1, no border, black text.</summary>
+        public void SetTimeValues(int piProductId)
+        {
+            ShapeFont = 1;
+            ShapeBorder = 0;
+            SetLineColor(Color.Black);
+            SetTotalSize();
+        }
+        public Time()
+        {
+            _shapeID = DrawingObjects.TIME;
+            _shapeEV3Shape._ObjectType = 7;
+            SetTotalSize();
+        }
+
+        public Time(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public Time(Time pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(Time));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(Time));
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>A real-time trend (object type 68) of up to NoofTags tags.</summary>
+    [Serializable]
+    public partial class Trend : Rectangular
+    {
+        public ushort[][] LabelTextChar = new ushort[1][] { new ushort[0] };
+        public byte[] LabelTextLength = new byte[1];
+        public bool PicturByteFlag;
+        public bool MouseUpFlag;
+
+        public byte NoofTags;
+        public int[] Tagid = new int[0];
+        public int SpanTagid = -1;
+        public int LowLimitTagid = -1;
+        public int HighLimitTagid = -1;
+        public TagType LowLimitTagType;
+        public TagType HighLimitTagType;
+        public int SimulationIndex;
+        public byte FontIndex;
+
+        public byte[] GetIndirectAddBytes(int pTagNo) { return TagAddressBytes(pTagNo < Tagid.Length ? Tagid[pTagNo] : -1); }
+        public byte[] GetSpanIndirectAddBytes() { return TagAddressBytes(SpanTagid); }
+        public byte[] GetLowLimitIndirectAddBytes() { return TagAddressBytes(LowLimitTagid); }
+        public byte[] GetHighLimitIndirectAddBytes() { return TagAddressBytes(HighLimitTagid); }
+
+        /// <summary>6-byte address of tag pTagID, or zeros when the tag is unknown.</summary>
+        protected static byte[] TagAddressBytes(int pTagID)
+        {
+            return TagManager.GetTagAddressBytes(pTagID);
+        }
+        public Trend()
+        {
+            _shapeID = DrawingObjects.TREND;
+            _shapeEV3Shape._ObjectType = 68;
+            SetTotalSize();
+        }
+
+        public Trend(int startX, int startY, int endX, int endY) : this()
+        {
+            SetTopLeft(startX, startY);
+            SetBottomRight(endX, endY);
+        }
+
+        /// <summary>A copy of pSource with a new object ID.</summary>
+        public Trend(Trend pSource) : this()
+        {
+            CopyFieldsFrom(pSource);
+        }
+
+        /// <summary>Writes the common data, then this object's own fields.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(Trend));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(Trend));
+        }
+    }
+}
