@@ -448,12 +448,14 @@ namespace ClassList
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
+            pfilestream.WriteByte((byte)_shapeID);
             WriteFields(pfilestream, typeof(BitWizard));
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
+            _shapeID = (DrawingObjects)pfilestream.ReadByte();
             ReadFields(pfilestream, typeof(BitWizard));
         }
         #endregion

@@ -207,6 +207,92 @@ namespace ClassList
 			return -1;
 		}
 
+		/// <summary>
+		/// The button, lamp and action objects that are bit wizards (sized and drawn through
+		/// BitWizard).
+		/// </summary>
+		public static bool IsBitWizardObject(DrawingObjects pObjectType)
+		{
+			switch (pObjectType)
+			{
+				case DrawingObjects.GOTO:
+				case DrawingObjects.NEXT:
+				case DrawingObjects.PREV:
+				case DrawingObjects.GOTOPOPUPSCREEN:
+				case DrawingObjects.HIDEPOPUPSCREEN:
+				case DrawingObjects.SET:
+				case DrawingObjects.RESET:
+				case DrawingObjects.MOMENTARY:
+				case DrawingObjects.TOGGLE:
+				case DrawingObjects.HOLDON:
+				case DrawingObjects.HOLDOFF:
+				case DrawingObjects.BITBUTTON:
+				case DrawingObjects.BITLAMP:
+				case DrawingObjects.WRITEVALUETOTAG:
+				case DrawingObjects.ADDVALUETOTAG:
+				case DrawingObjects.SUBTRACTVALUEFROMTAG:
+				case DrawingObjects.ADDTAGS:
+				case DrawingObjects.SUBTRACTTAGS:
+				case DrawingObjects.PRINT:
+				case DrawingObjects.ACKNOWLEDGE_ALARM:
+				case DrawingObjects.ACKNOWLEDGE_ALL_ALARMS:
+				case DrawingObjects.NEXT_ALARM:
+				case DrawingObjects.PREV_ALARM:
+				case DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK:
+				case DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK:
+					return true;
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Key specific tasks allowed in a key's "while pressed" list: the ones that can repeat
+		/// while the key is held (the task panels enable only these for that list).
+		/// </summary>
+		public static bool IsValidPressedKeyTask(KeyTaskCode pKeyTaskCode)
+		{
+			switch (pKeyTaskCode)
+			{
+				case KeyTaskCode.IncreaseValueByOne:
+				case KeyTaskCode.DecreaseValueByOne:
+				case KeyTaskCode.IncreaseDigitByOne:
+				case KeyTaskCode.DecreaseDigitByOne:
+				case KeyTaskCode.PreviousAlarm:
+				case KeyTaskCode.NextAlarm:
+				case KeyTaskCode.PreviousHistoricalAlarm:
+				case KeyTaskCode.NextHistoricalAlarm:
+					return true;
+				default:
+					return false;
+			}
+		}
+
+		// Logging modes of a logger group (position in the mode list: power up, start/stop
+		// time, key task, frequency tag, bit task, event based).
+		private const int LoggerModeStartStopTime = 1;
+		private const int LoggerModeKeyTask = 2;
+
+		/// <summary>Whether logger group piGroupIndex (0-based) logs on key task.</summary>
+		public static bool IsDataLoggerGroupKeyType(int piGroupIndex)
+		{
+			if (piGroupIndex < 0 || piGroupIndex >= DataLoggerGroupInfoList.Count)
+				return false;
+			return DataLoggerGroupInfoList[piGroupIndex].LoggerMode == LoggerModeKeyTask;
+		}
+
+		/// <summary>
+		/// Whether logging of group piGroupIndex (0-based) can be started/stopped by a key: its
+		/// mode is key task or start/stop time.
+		/// </summary>
+		public static bool IsDataLoggerGroupKeyStartStopType(int piGroupIndex)
+		{
+			if (piGroupIndex < 0 || piGroupIndex >= DataLoggerGroupInfoList.Count)
+				return false;
+			int mode = DataLoggerGroupInfoList[piGroupIndex].LoggerMode;
+			return mode == LoggerModeKeyTask || mode == LoggerModeStartStopTime;
+		}
+
 		public static string Encrypt(string pstrText)
 		{
 			return Convert.ToBase64String(Encoding.Unicode.GetBytes(pstrText ?? ""));

@@ -17,18 +17,26 @@ namespace ClassList
 		#region Start-up data
 
 		/// <summary>
-		/// The list of recent projects and settings. Table "initdata" holds Name/Value rows,
-		/// of which Name='Softwarename' is read at start.
+		/// The unit configuration Configure.xml of the working folder (tables UnitInformation,
+		/// ModelData, initdata, ...), as the new project dialogs read it. Table "initdata" holds
+		/// Name/Value rows, of which Name='Softwarename' is read at start.
 		/// </summary>
 		private static DataSet CreateRecentProjectList()
 		{
 			DataSet ds = new DataSet("RecentProjectList");
-			DataTable init = ds.Tables.Add("initdata");
-			init.Columns.Add("Name", typeof(string));
-			init.Columns.Add("Value", typeof(string));
-			init.Rows.Add("Softwarename", "");
+			if (File.Exists(ConfigureXMLFile))
+				ds.ReadXml(ConfigureXMLFile);
+			if (ds.Tables["initdata"] == null)
+			{
+				DataTable init = ds.Tables.Add("initdata");
+				init.Columns.Add("Name", typeof(string));
+				init.Columns.Add("Value", typeof(string));
+				init.Rows.Add("Softwarename", "");
+			}
 			return ds;
 		}
+
+		public const string ConfigureXMLFile = "Configure.xml";
 
 		/// <summary>
 		/// Product data of a product: the 168-colour palette, screen size and grid sizes.
@@ -120,16 +128,35 @@ namespace ClassList
 		}
 
 		/// <summary>
-		/// Index, in a palette of piColorCount colours, of a colour of the 168-colour palette.
+		/// Entries of the initialization colour table that the code names: 0 black, 26 white,
+		/// 70 yellow, 141 magenta, 255 orange (the default colours of the object properties).
 		/// </summary>
-		public static int GetInitializationColorIndex(int piColorCount, int pi168ColorIndex)
+		private static readonly Dictionary<int, Color> InitializationColors = new Dictionary<int, Color>
 		{
-			int[,] palette168 = CreatePalette(168);
-			if (piColorCount == 168)
-				return pi168ColorIndex;
+			{ 0, Color.Black },
+			{ 26, Color.White },
+			{ 70, Color.Yellow },
+			{ 141, Color.Magenta },
+			{ 255, Color.Orange },
+		};
+
+		/// <summary>
+		/// Index, in a palette of piColorCount colours, of entry piInitColorIndex of the
+		/// initialization colour table (other entries: the colour of that index of the 168- or
+		/// 256-colour palette). The result is always a row of the product's colour table.
+		/// </summary>
+		public static int GetInitializationColorIndex(int piColorCount, int piInitColorIndex)
+		{
+			Color color;
+			if (!InitializationColors.TryGetValue(piInitColorIndex, out color))
+			{
+				int[,] seed = CreatePalette(piInitColorIndex < 168 ? 168 : 256);
+				int i = Math.Max(0, Math.Min(piInitColorIndex, seed.GetLength(0) - 1));
+				color = Color.FromArgb(seed[i, 0], seed[i, 1], seed[i, 2]);
+			}
 			int[,] target = (ProductDataInfo.ColorArray != null && ProductDataInfo.ColorArray.GetLength(0) == piColorCount)
-				? ProductDataInfo.ColorArray : CreatePalette(piColorCount);
-			return NearestColorIndex(target, palette168[pi168ColorIndex, 0], palette168[pi168ColorIndex, 1], palette168[pi168ColorIndex, 2]);
+				? ProductDataInfo.ColorArray : CreatePalette(Math.Max(1, piColorCount));
+			return NearestColorIndex(target, color.R, color.G, color.B);
 		}
 
 		/// <summary>Converts a colour index of a palette of piSource colours to one of piDest colours.</summary>
@@ -177,9 +204,9 @@ namespace ClassList
 			return (short)(pbtLow | (pbtHigh << 8));
 		}
 
-		public static short MAKEWORD(byte[] pbtArray)
+		public static ushort MAKEWORD(byte[] pbtArray)
 		{
-			return MAKEWORD(pbtArray[0], pbtArray[1]);
+			return MAKEUWORD(pbtArray[0], pbtArray[1]);
 		}
 
 		public static ushort MAKEUWORD(byte pbtLow, byte pbtHigh)

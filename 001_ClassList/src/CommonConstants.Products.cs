@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -48,9 +49,45 @@ namespace ClassList
 
 		/// <summary>
 		/// Product ids of each product group that the IsProduct... checks test. A product is in a
-		/// group when its id is listed; the main application fills the lists from its product data.
+		/// group when its id is listed. Only the groups whose members the code itself names are
+		/// filled here (see CreateProductGroups); the main application can add to the lists.
 		/// </summary>
-		public static Dictionary<string, List<int>> ProductGroups = new Dictionary<string, List<int>>();
+		public static Dictionary<string, List<int>> ProductGroups = CreateProductGroups();
+
+		private static Dictionary<string, List<int>> CreateProductGroups()
+		{
+			Dictionary<string, List<int>> groups = new Dictionary<string, List<int>>();
+			// "All four 4070 models" and "Both 4121 models" of the factory screens (Screen.25).
+			groups["IsProductCompatibleWith4070"] = new List<int> { 1270, 1271, 1272, 1273 };
+			groups["IsProductCompatibleWith4121"] = new List<int> { 1280, 1281 };
+			// The smart modules: the 4043 branches of the factory screens pick among 1240
+			// (Smart M40-3p-1d), 1241 (Smart M40-Net), 1242 and 1243 (Screen.23, Screen.25).
+			groups["IsProductCompatibleWith4043"] = new List<int> { 1240, 1241, 1242, 1243 };
+			// The models given the Ethernet settings page and button (Screen.14, Screen.22).
+			groups["IsProductSupportsEthernet"] = new List<int> { 1242, 1243, 1272, 1273, 1281 };
+			// The six Flexi panels that read LdrIOFlexi3XX.xml (ConfigurePLC.ReadBaseUnit).
+			groups["IsProductFlexiPanels"] = new List<int> { 1702, 1704, 1712, 1715, 1722, 1725 };
+			// Members named as exceptions of their group in the expansion module checks
+			// (ConfigurePLC) and the access level checks (Screen.5).
+			groups["IsProductMXSpecialCase_Based"] = new List<int> { 919 };
+			groups["IsProductFL005ExpandablePLCSeries"] = new List<int> { 920, 970 };
+			groups["IsProduct_Compatible_FL50"] = new List<int> { 920 };
+			groups["IsAccessLvlsupported"] = new List<int> { 1282 };
+			// 920 takes the PLC block-copy branch (UCPowerOnTasklistCntrl); 920 and 970 are the
+			// FL005 expandable PLC series and the two products described with "SD Card : Yes"
+			// (NewProjectSelectUnit.SetDescription).
+			groups["IsProductPLC"] = new List<int> { 920, 970 };
+			groups["IsSDCardLogUpload_TaskSupported"] = new List<int> { 920, 970 };
+			groups["IsSDCardUploadTaskSupported"] = new List<int> { 920, 970 };
+			return groups;
+		}
+
+		/// <summary>Whether column pstrColumn of the product's UnitInformation row is "True".</summary>
+		private static bool IsUnitInformationFlagSet(int piProductId, string pstrColumn)
+		{
+			DataRow row = GetUnitInformationRow(piProductId);
+			return row != null && row.Table.Columns.Contains(pstrColumn) && row[pstrColumn].ToString() == "True";
+		}
 
 		private static bool IsProductInGroup(string pstrGroup, int piProductId)
 		{
@@ -86,7 +123,7 @@ namespace ClassList
 
 		public static bool IsCom2Supported(int piProductId)
 		{
-			return IsProductInGroup("IsCom2Supported", piProductId);
+			return IsProductInGroup("IsCom2Supported", piProductId) || IsUnitInformationFlagSet(piProductId, "COM2");
 		}
 
 
@@ -377,7 +414,7 @@ namespace ClassList
 
 		public static bool IsProductSupports_ExpansionPort(int piProductId)
 		{
-			return IsProductInGroup("IsProductSupports_ExpansionPort", piProductId);
+			return IsProductInGroup("IsProductSupports_ExpansionPort", piProductId) || IsUnitInformationFlagSet(piProductId, "ExpansionPort");
 		}
 
 		public static bool IsProductWithoutRTC(int piProductId)
@@ -427,6 +464,132 @@ namespace ClassList
 		public static bool IsArraySupported(int piProductId)
 		{
 			return IsProductInGroup("IsArraySupported", piProductId);
+		}
+
+		#endregion
+
+		#region Unit information
+
+		/// <summary>
+		/// The row of table UnitInformation (Configure.xml, loaded into dsRecentProjectList) whose
+		/// ModelNo is the product id, or null.
+		/// </summary>
+		private static DataRow GetUnitInformationRow(int piProductId)
+		{
+			DataTable table = dsRecentProjectList.Tables["UnitInformation"];
+			if (table == null || !table.Columns.Contains("ModelNo"))
+				return null;
+			DataRow[] rows = table.Select("ModelNo='" + piProductId + "'");
+			return rows.Length > 0 ? rows[0] : null;
+		}
+
+		/// <summary>Name of a product: the sub-model name of its UnitInformation row.</summary>
+		public static string GetProductName(int piProductId)
+		{
+			DataRow row = GetUnitInformationRow(piProductId);
+			if (row == null || row.ItemArray.Length <= 3)
+				return "";
+			return row.ItemArray[3].ToString();
+		}
+
+		/// <summary>Product id of a model name (sub-model or product name of UnitInformation); 0 if none.</summary>
+		public static int GetProductID_FromModelName(string pstrModelName)
+		{
+			DataTable table = dsRecentProjectList.Tables["UnitInformation"];
+			if (table == null || !table.Columns.Contains("ModelNo"))
+				return 0;
+			foreach (DataRow row in table.Rows)
+			{
+				if ((row.ItemArray.Length > 3 && row.ItemArray[3].ToString() == pstrModelName)
+					|| (table.Columns.Contains("Product") && row["Product"].ToString() == pstrModelName))
+					return Convert.ToInt32(row["ModelNo"]);
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// Model series id of a product (column ModelSeries of its UnitInformation row); products
+		/// sharing a series share toolbars and defaults. A product without a row is its own series.
+		/// </summary>
+		public static int GetModelSeriesProductId(int piProductId)
+		{
+			DataRow row = GetUnitInformationRow(piProductId);
+			int series;
+			if (row != null && row.Table.Columns.Contains("ModelSeries") && int.TryParse(row["ModelSeries"].ToString(), out series))
+				return series;
+			return piProductId;
+		}
+
+		/// <summary>Picture of a product: Images\&lt;product name&gt;.bmp under the application folder.</summary>
+		public static string GetBMPFileName(int piProductId)
+		{
+			return Path.Combine(Path.Combine(ApplicationPath, "Images"), GetProductName(piProductId) + ".bmp");
+		}
+
+		/// <summary>
+		/// The register ranges file of the unit itself (the IBM computer node of products that
+		/// are not plain PLCs): DeviceRanges&lt;model series&gt;.xml in the working folder.
+		/// </summary>
+		public static string GetDeviceRangesXMLFileName(int piProductId)
+		{
+			return "DeviceRanges" + GetModelSeriesProductId(piProductId) + ".xml";
+		}
+
+		/// <summary>
+		/// Whether the PLC (protocol) piPLCCode can be used on port pstrPort of the product:
+		/// its row of table LH7A400PLC must allow the port (column 3 Com1, 4 Com2, 5 Ethernet,
+		/// 6 expansion port serial, 7 expansion port MPI), and the product must have the port
+		/// (COM1/COM2/ExpansionPort of its UnitInformation row, Ethernet support).
+		/// </summary>
+		public static bool IsPLCSupported(int piProductId, int piPLCCode, string pstrPort)
+		{
+			DataTable plcs = PLCInformation.Tables["LH7A400PLC"];
+			if (plcs == null)
+				return false;
+			string port = (pstrPort ?? "").ToUpper();
+			int column = -1;
+			string unitColumn = null;
+			if (port == "COM1")
+			{
+				column = 3;
+				unitColumn = "COM1";
+			}
+			else if (port == "COM2")
+			{
+				column = 4;
+				unitColumn = "COM2";
+			}
+			else if (port == "ETHERNET")
+				column = 5;
+			else if (port == "EXPANSIONPORT[SERIAL]")
+			{
+				column = 6;
+				unitColumn = "ExpansionPort";
+			}
+			else if (port == "EXPANSIONPORT[MPI]")
+			{
+				column = 7;
+				unitColumn = "ExpansionPort";
+			}
+
+			if (column == 5 && !IsProductSupportsEthernet(piProductId))
+				return false;
+			DataRow unit = GetUnitInformationRow(piProductId);
+			if (unit != null && unitColumn != null && unit.Table.Columns.Contains(unitColumn)
+				&& unit[unitColumn].ToString() != "True")
+				return false;
+
+			foreach (DataRow row in plcs.Rows)
+			{
+				int code;
+				if (!int.TryParse(row["PLCCode"].ToString().Trim(), out code) || code != piPLCCode)
+					continue;
+				if (column < 0)
+					return true;
+				bool allowed;
+				return column < row.ItemArray.Length && bool.TryParse(row.ItemArray[column].ToString(), out allowed) && allowed;
+			}
+			return false;
 		}
 
 		#endregion

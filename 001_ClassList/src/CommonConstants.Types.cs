@@ -116,7 +116,7 @@ namespace ClassList
 			public int _LengthPart1;
 			public int _LengthPart2;
 			public byte _LowHigh;
-			public int _NoOfBytes;
+			public byte _NoOfBytes;
 			public int _NodeID;
 			public string _NodeName;
 			public int _NoofParts;
@@ -127,7 +127,7 @@ namespace ClassList
 			public int _RegMinRange;
 			public int _RegMinRange2;
 			public int _RegNo;
-			public int _StratonBlockType;
+			public byte _StratonBlockType;
 			public string _StratonDataType;
 			public int _StratonDataTypeStringLength;
 			public string _StratonInitialValue;
@@ -139,7 +139,7 @@ namespace ClassList
 			public string _TagName;
 			public ushort _TagSize;
 			public int _TagTagID;
-			public int _TagType;
+			public byte _TagType;
 			public int _TagValue;
 			public int _TagValue2;
 			public string _nativeAddrVal;
@@ -201,9 +201,9 @@ namespace ClassList
 			public int CondConstantValue;
 			public int ConditionAlarmFlag;
 			public int ConditionalOpretor;
-			public int DirectAddressTag;
+			public byte[] DirectAddressTag = new byte[6];
 			public byte GroupNumber;
-			public int IndirectAddressTag;
+			public byte[] IndirectAddressTag = new byte[6];
 			public byte IsAlarmAssign;
 			public byte[] LanguageIndex;
 			public int NoOfLanguges;
@@ -287,7 +287,8 @@ namespace ClassList
 
 		public class ColorValues
 		{
-
+			public int _iNoOfSourceSupportedColor;
+			public int _iNoOfDestSupportedColor;
 		}
 
 		public struct CondTaskInfo
@@ -466,7 +467,8 @@ namespace ClassList
 
 		public class GwyRegCoilInfo
 		{
-
+			public string strType;
+			public string strRWType;
 		}
 
 		public class HWChannel_ConfigInfo
@@ -584,7 +586,9 @@ namespace ClassList
 
 		public class KeyValues
 		{
-
+			public int _iNoOfSourceKeys;
+			public int _iNoOfDestKeys;
+			public int _iSelectedKeyNo;
 		}
 
 		public class LadderAddressListInfo
@@ -746,7 +750,7 @@ namespace ClassList
 			public byte _btIntFourFormat;
 			public byte _btInterByteDelay;
 			public byte _btModbusBlkSz;
-			public int _btPLCCode;
+			public byte _btPLCCode;
 			public byte _btPLCModel;
 			public byte _btParity;
 			public byte _btPort;
@@ -757,7 +761,7 @@ namespace ClassList
 			public byte _btSpecialData2;
 			public byte _btSpecialData3;
 			public byte _btStopBits;
-			public int _btType;
+			public byte _btType;
 			public byte _dwnldSerialParams;
 			public int _iNodeId;
 			public byte _modbusSlaveID;
@@ -913,26 +917,31 @@ namespace ClassList
 
 		public class ResolutionValues
 		{
-
+			public bool _blWidthKeepSameSize;
+			public bool _blHeightKeepSameSize;
+			public bool _blWidthScaleTextSize;
+			public bool _blHeightScaleTextSize;
+			public bool _blWidthDelOutsideObject;
+			public bool _blHeightDelOutsideObject;
 		}
 
 		public struct ScreenInfo
 		{
 			public bool blDataEntryObjectPresent;
-			public int btBGColor;
+			public byte btBGColor;
 			public int btBookmarks;
 			public byte btNewlyCreatedScreen;
 			public byte btScrProperties;
 			public int btScrType;
 			public List<int> lstAssociatedScreenList;
-			public int sHeight;
+			public ushort sHeight;
 			public int sPassword;
 			public int sTopLeftX;
 			public int sTopLeftY;
 			public ushort sWidth;
 			public string strDescription;
 			public string strScrName;
-			public int usScrNumber;
+			public ushort usScrNumber;
 		}
 
 		public class ScreenMemoryStatus
@@ -1166,19 +1175,19 @@ namespace ClassList
 		{
 			public byte _DestinationMedia;
 			public byte _SourceMedia;
-			public int _btAPN;
-			public int _btDestMedia;
+			public byte _btAPN;
+			public byte _btDestMedia;
 			public byte _btFTPConfig;
 			public byte _btFileSendHour;
 			public byte _btFileSendMinute;
 			public byte _btFileSendSeconds;
-			public int _btGroupNumber;
-			public int _btPassword;
-			public int _btSendFileAtEvery;
-			public int _btServerAddr;
-			public int _btSourceMedia;
-			public int _btUsername;
-			public int _btdestPath;
+			public byte _btGroupNumber;
+			public byte _btPassword;
+			public byte _btSendFileAtEvery;
+			public byte _btServerAddr;
+			public byte _btSourceMedia;
+			public byte _btUsername;
+			public byte _btdestPath;
 			public string _strAPN;
 			public string _strGroupNumber;
 			public string _strPassword;

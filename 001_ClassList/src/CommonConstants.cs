@@ -42,8 +42,10 @@ namespace ClassList
 		public const int c_iPrizm35ProductID = 2;
 		public const int c_iPrizmVPProductID = 3;
 		public const int c_iNewFxCGProductID = 4;
-		public const int c_iNewFxCG10ProductID = 5;
-		public const int c_iNewFxCG20ProductID = 6;
+		// The two small panels: the factory screens give FxCG20/FxCG10 (Screen.20) the same
+		// small layout and colour/monochrome split as 5712/5710 (Screen.15, Screen.25).
+		public const int c_iNewFxCG10ProductID = 5710;
+		public const int c_iNewFxCG20ProductID = 5712;
 		public const int c_iNewFxCGPlusProductId = 7;
 
 		public const int c_iConfirmEraseAppln = 65531;
@@ -218,6 +220,9 @@ namespace ClassList
 
 		#region Project state
 
+		// Before ProductDataInfo: CreateProductData reads the grid size.
+		public static int FixedGridWidth = 8;
+		public static int FixedGridHeight = 8;
 		public static ProductData ProductDataInfo = CreateProductData(ProductIdentifier);
 		public static ProductData SourceProductDataInfo = new ProductData();
 		public static ProductData DestProductDataInfo = new ProductData();
@@ -263,8 +268,6 @@ namespace ClassList
 		public static int HorizontalScreenScrollBarValue;
 		public static int VerticalScreenScrollBarValue;
 		public static int SelectedObjectCount;
-		public static int FixedGridWidth = 8;
-		public static int FixedGridHeight = 8;
 		public static int GridStyle;
 		public static int PortIndex;
 		public static int communicationStatus;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 
@@ -12,7 +13,7 @@ namespace ClassList
     [Serializable]
     public partial class Group : Shape
     {
-        private ArrayList _groupShapesInGroup = new ArrayList();
+        private List<Shape> _groupShapesInGroup = new List<Shape>();
 
         public bool IsPolyGonGroup { get; set; }
         public bool IsPolyLineGroup { get; set; }
@@ -48,13 +49,17 @@ namespace ClassList
             return pShape;
         }
 
-        public ArrayList ShapesInGroup { get { return _groupShapesInGroup; } set { _groupShapesInGroup = value; } }
+        public List<Shape> ShapesInGroup { get { return _groupShapesInGroup; } set { _groupShapesInGroup = value; } }
 
         /// <summary>Adds the shapes of pShapes at the indices in pIndices and fits the bounds to them.</summary>
         public void AddShapeInGroup(ArrayList pShapes, ArrayList pIndices)
         {
             foreach (object index in pIndices)
-                _groupShapesInGroup.Add(pShapes[Convert.ToInt32(index)]);
+            {
+                // Negative entries of a selection are not shape indices.
+                if (Convert.ToInt32(index) >= 0)
+                    _groupShapesInGroup.Add((Shape)pShapes[Convert.ToInt32(index)]);
+            }
             AlignShapes();
         }
 

@@ -14,7 +14,8 @@ namespace ClassList
     {
         protected byte _rectangleFillPattern = 0;
         protected byte[] _rectanglePixelArray;
-        protected int _rectangleLangID;
+        /// <summary>IDs of the languages the object's texts are in, in the order of its text slots.</summary>
+        protected int[] _rectangleLangID = new int[0];
         public int x1, y1;
 
         public Rectangular()
@@ -48,7 +49,7 @@ namespace ClassList
         /// </summary>
         public virtual void GetDownloadable(FileStream pFileStream, int simLanguageNumber)
         {
-            _rectangleLangID = simLanguageNumber;
+            _shapeLanguageIndex = simLanguageNumber;
             byte[] buffer = CommonConstants.RawSerialize(_shapeEV3Shape);
             pFileStream.Write(buffer, 0, buffer.Length);
             Write(pFileStream);
@@ -57,15 +58,26 @@ namespace ClassList
         /// <summary>Picks the index of the current simulation language in the project list.</summary>
         public virtual void SetLanguageID(List<CommonConstants.LanguageInformation> pLanguageInfoList)
         {
+            _rectangleLangID = new int[pLanguageInfoList.Count];
             for (int i = 0; i < pLanguageInfoList.Count; i++)
-            {
-                if (i == _shapeLanguageIndex)
-                {
-                    _rectangleLangID = i;
-                    return;
-                }
-            }
-            _rectangleLangID = 0;
+                _rectangleLangID[i] = pLanguageInfoList[i].LanguageId;
+        }
+
+        /// <summary>
+        /// Whether the project's languages (CommonConstants.LanguageIdList) differ from
+        /// pLanguageIDs, the languages the texts are stored for, in number or order.
+        /// </summary>
+        protected bool IslanguageChanged(int[] pLanguageIDs)
+        {
+            List<CommonConstants.LanguageInformation> languages = CommonConstants.LanguageIdList;
+            if (languages == null || pLanguageIDs == null)
+                return false;
+            if (languages.Count != pLanguageIDs.Length)
+                return true;
+            for (int i = 0; i < pLanguageIDs.Length; i++)
+                if (languages[i].LanguageId != pLanguageIDs[i])
+                    return true;
+            return false;
         }
 
         public override void Draw(Graphics pG)

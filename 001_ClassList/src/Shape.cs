@@ -102,7 +102,7 @@ namespace ClassList
         }
         public Point ShapeTL { get { return _shapeTL; } set { _shapeTL = value; DirtyFlag = true; } }
         public Point ShapeBR { get { return _shapeBR; } set { _shapeBR = value; DirtyFlag = true; } }
-        public DrawingObjects ShapeID { get { return _shapeID; } set { _shapeID = value; } }
+        public byte ShapeID { get { return (byte)_shapeID; } set { _shapeID = (DrawingObjects)value; } }
         public virtual string ShapeName { get { return _shapeName; } set { _shapeName = value; } }
         public uint ObjectID { get { return _shapeObjectID; } set { _shapeObjectID = value; } }
         public int ShapeObjectSize { get { return _shapeObjectSize; } set { _shapeObjectSize = value; } }
@@ -134,10 +134,11 @@ namespace ClassList
         public bool ShapeDrawFlag { get; set; }
         public bool DirtyFlag { get; set; }
         public bool AlignShape { get; set; }
-        public virtual bool IsShapeTransparent { get { return false; } }
+        public bool IsShapeTransparent { get; set; }
         public string ConversionScreenName { get; set; }
         public int ConversionScreenNumber { get; set; }
-        public int ShapeObjectPictureBytes { get; set; }
+        protected int _shapeObjectPictureBytes;
+        public int ShapeObjectPictureBytes { get { return _shapeObjectPictureBytes; } set { _shapeObjectPictureBytes = value; } }
         public byte FlashSpeed { get; set; }
 
         #region Animation
@@ -750,6 +751,17 @@ namespace ClassList
             foreach (int id in _shapePressTaskIDList) TaskManager.WriteTask(pFileStream, id);
             foreach (int id in _shapePressedTaskIDList) TaskManager.WriteTask(pFileStream, id);
             foreach (int id in _shapeReleasedTaskIDList) TaskManager.WriteTask(pFileStream, id);
+        }
+
+        /// <summary>Reads what WriteTaskInfo wrote and takes the tasks as the touch task lists.</summary>
+        public virtual void ReadTaskInfo(FileStream pFileStream)
+        {
+            int press = pFileStream.ReadByte(), pressed = pFileStream.ReadByte(), released = pFileStream.ReadByte();
+            List<int> pressList = new List<int>(), pressedList = new List<int>(), releasedList = new List<int>();
+            for (int i = 0; i < press; i++) pressList.Add(TaskManager.ReadTask(pFileStream));
+            for (int i = 0; i < pressed; i++) pressedList.Add(TaskManager.ReadTask(pFileStream));
+            for (int i = 0; i < released; i++) releasedList.Add(TaskManager.ReadTask(pFileStream));
+            SetTouchScreenTasksListIDList(pressList, pressedList, releasedList);
         }
         #endregion
 

@@ -4,7 +4,6 @@ public enum PLCCode : byte { FLEXILOGICS=1, MODBUS_UNIT_AS_MASTER=9 }
 public enum ProductID { PRODUCT_PRIZM12 }
 public partial class Block { }
 public partial class BlockList { }
-public partial class CommonProperties { }
 public partial class ImportObjectErrorsAndWarnings { }
 public partial class ImportTagErrors { }
 public partial class ExportTagErrors { }

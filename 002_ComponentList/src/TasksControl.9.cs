@@ -632,7 +632,7 @@ namespace ComponentList
         {
             for (int cnt = 0; cnt < _stlRegTagInformationList.Count; cnt++)
             {
-                if (((CommonConstants.Prizm3TagStructure)_stlRegTagInformationList[cnt])._TagName == strWaitTag)
+                if (((CommonConstants.Prizm3TagStructure)_stlRegTagInformationList[cnt])._TagName == ptagname)
                     return ((CommonConstants.Prizm3TagStructure)_stlRegTagInformationList[cnt])._NoOfBytes;
             }
             return 0;

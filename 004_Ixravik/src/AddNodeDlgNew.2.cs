@@ -128,7 +128,7 @@ namespace Ixravik
 
             #region Fill Ethernet Settings
 
-            _addnodeEthernetSettings = _getEthernetSettings();
+            _addnodeEthernetSettings = _addnodeDlgGetEthernetSettingsInfo();
 
             #endregion
 

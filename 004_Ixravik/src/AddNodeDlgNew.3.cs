@@ -163,18 +163,18 @@ namespace Ixravik
 
             TreeNode node;
 
-            if (cg != null)
+            if (_getHWStructProtocolOnPortValue != null)
             {
                 if (EditNode)
                 {
                     // When editing, the serial printer entry is offered only if the node's port
                     // maps to 1. When adding, the port is not checked.
-                    if (cg.Invoke(_addNodebtPort) == Convert.ToByte(1))
+                    if (_getHWStructProtocolOnPortValue.Invoke(_addNodebtPort) == Convert.ToByte(1))
                     {
                         // The serial printer is hidden for the listed VOP and EOValve products.
                         // The same product list is repeated in the add branch below, so both
                         // copies must be kept in step.
-                        if (CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik030X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik030E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik130X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik130E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.EOValve4X30_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.EOValve4030_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.EOValve4130_Solutions)
+                        if (CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik030X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik030E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik130X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik130E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.EOValve4X30_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.EOValve4030_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.EOValve4130_Solutions)
                         {
                             node = new TreeNode(_addnodeResMgr.GetString("strSerialPrinter"));
                             node.Tag = 0;
@@ -185,7 +185,7 @@ namespace Ixravik
                 }
                 else
                 {
-                    if (CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik030X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik030E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik130X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.Ixravik130E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.EOValve4X30_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.EOValve4030_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ProductID.EOValve4130_Solutions)
+                    if (CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik030X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik030E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik130X_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.Ixravik130E_VOP_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.EOValve4X30_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.EOValve4030_Solutions && CommonConstants.ProductDataInfo.iProductID != (int)ClassList.ProductID.EOValve4130_Solutions)
                     {
                         node = new TreeNode(_addnodeResMgr.GetString("strSerialPrinter"));
                         node.Tag = 0;
@@ -264,10 +264,10 @@ namespace Ixravik
 
             // On the FlexiWeb1760 products, Com2 offers only the protocols that pass the table
             // check below, with no communication or printer entry.
-            if ((CommonConstants.ProductDataInfo.iProductID == (int)ProductID.PAQ_FlexiWeb1760_CSoft || CommonConstants.ProductDataInfo.iProductID == (int)ProductID.Paq_FlexiWeb1760_CEng || CommonConstants.ProductDataInfo.iProductID == (int)ProductID.PAQ_FlexiWeb1760_VSoft) && (cmbAddNode_Port.Text == "Com2"))
+            if ((CommonConstants.ProductDataInfo.iProductID == (int)ClassList.ProductID.PAQ_FlexiWeb1760_CSoft || CommonConstants.ProductDataInfo.iProductID == (int)ClassList.ProductID.Paq_FlexiWeb1760_CEng || CommonConstants.ProductDataInfo.iProductID == (int)ClassList.ProductID.PAQ_FlexiWeb1760_VSoft) && (cmbAddNode_Port.Text == "Com2"))
             {
             }
-            else if (CommonConstants.ProductDataInfo.iProductID == (int)ProductID.PAQ_FlexiWeb1760_CSoft && cmbAddNode_Port.Text == "Com1")
+            else if (CommonConstants.ProductDataInfo.iProductID == (int)ClassList.ProductID.PAQ_FlexiWeb1760_CSoft && cmbAddNode_Port.Text == "Com1")
             {
                 cmbAddNode_Protocol.Items.Add(_addnodeResMgr.GetString("strIBMCommunication"));
                 // The model combo box is never cleared here, so repeated calls add the
@@ -788,7 +788,7 @@ namespace Ixravik
             // the current product is the Prizm 710 S0.
             if (CommonConstants.Show_PRIZM_710_S0)
             {
-                if (CommonConstants.ProductDataInfo.iProductID == (int)ProductID.Prizm_710_S0 )
+                if (CommonConstants.ProductDataInfo.iProductID == (int)ClassList.ProductID.Prizm_710_S0 )
                 {
                     if (_addNodeNodeInfo._btPLCCode == (int)ClassList.PLCCode.CompactLogixFL_S0)
                     {

@@ -413,7 +413,7 @@ namespace Ixravik
                 // When the call returns true, the default address is its out value plus one (an
                 // offset of 4 gives address "5"). Otherwise the default is "0" for Delta_Hmi and
                 // "1" for other codes, and Prizm7 keeps the current text.
-                if (ch(Convert.ToByte(cmbAddNode_Port.SelectedIndex + 1), out iIPOffset))
+                if (_getProtocolLastAdderess(Convert.ToByte(cmbAddNode_Port.SelectedIndex + 1), out iIPOffset))
                 {
                     tbxAddNode_Address.Text = Convert.ToString(iIPOffset + 1);
                 }

@@ -186,7 +186,7 @@ namespace Ixravik
             {
                 FillG9SPNodeStructure();
 
-                retVal = bh.Invoke(_addNodeG9SPNodeInfo);
+                retVal = _addnodeDlgAddG9SPNodeInformation.Invoke(_addNodeG9SPNodeInfo);
 
                 if (retVal == AddNode.NODE_IPADDR_PRESENT)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -199,12 +199,12 @@ namespace Ixravik
                 else if (retVal == AddNode.LIMIT_EXCEED)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeLimitExceeded"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
-                    bo.Invoke(_addNodeG9SPNodeInfo._btPort, ((byte)1 == 1 ? (byte)2 : (byte)1));
+                    _addNodeSetHardwareInformation.Invoke(_addNodeG9SPNodeInfo._btPort, ((byte)1 == 1 ? (byte)2 : (byte)1));
             }
             else
             {
                 FillNodeStructure();
-                retVal = bg.Invoke(_addNodeNodeInfo);
+                retVal = _addnodeDlgAddNodeInformation.Invoke(_addNodeNodeInfo);
 
                 if (retVal == AddNode.NODE_IPADDR_PRESENT)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -226,16 +226,16 @@ namespace Ixravik
                 else
                 {
                     // The conditional always passes 2, because (byte)1 == 1 is constant.
-                    bo.Invoke(_addNodeNodeInfo._btPort, ((byte)1 == 1 ? (byte)2 : (byte)1));
+                    _addNodeSetHardwareInformation.Invoke(_addNodeNodeInfo._btPort, ((byte)1 == 1 ? (byte)2 : (byte)1));
                     // Only codes 116 and 191 carry a serial driver object. Which object is applied
                     // depends on the IEC ladder flag, so it has to match the object created in
                     // EditNodeInformation.
                     if (_addNodeNodeInfo._btPLCCode == 116 || _addNodeNodeInfo._btPLCCode == 191)
                     {
                         if (CommonConstants.g_Support_IEC_Ladder)
-                            bx.Invoke(objSerialDriverIEC, (_addNodeNodeInfo._btPort));
+                            _setSerialDriverSettingsIEC.Invoke(objSerialDriverIEC, (_addNodeNodeInfo._btPort));
                         else
-                            bu.Invoke(objSerialDriver, (_addNodeNodeInfo._btPort));
+                            _setSerialDriverSettings.Invoke(objSerialDriver, (_addNodeNodeInfo._btPort));
                     }
                 }
             }
@@ -250,7 +250,7 @@ namespace Ixravik
         {
             FillGsmNodeStructure();
 
-            AddNode retVal = bg.Invoke(_addNodeNodeInfo);
+            AddNode retVal = _addnodeDlgAddNodeInformation.Invoke(_addNodeNodeInfo);
 
             if (retVal == AddNode.NODE_IPADDR_PRESENT)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -269,13 +269,13 @@ namespace Ixravik
 
             else
             {
-                bo.Invoke(_addNodeNodeInfo._btPort, ((byte)1 == 1 ? (byte)2 : (byte)1));
+                _addNodeSetHardwareInformation.Invoke(_addNodeNodeInfo._btPort, ((byte)1 == 1 ? (byte)2 : (byte)1));
                 if (_addNodeNodeInfo._btPLCCode == 116)
                 {
                     if (CommonConstants.g_Support_IEC_Ladder)
-                        bx.Invoke(objSerialDriverIEC, (_addNodeNodeInfo._btPort));
+                        _setSerialDriverSettingsIEC.Invoke(objSerialDriverIEC, (_addNodeNodeInfo._btPort));
                     else
-                        bu.Invoke(objSerialDriver, (_addNodeNodeInfo._btPort));
+                        _setSerialDriverSettings.Invoke(objSerialDriver, (_addNodeNodeInfo._btPort));
                 }
             }
         }
@@ -539,12 +539,12 @@ namespace Ixravik
                 btnAddNode_DriverSettings.Visible = true;
                 // The driver object is created only when bv is set. The IEC or non-IEC object
                 // created here is the one later passed to bx or bu.
-                if (((object)bv) != null)
+                if (((object)_getDriverStructure) != null)
                 {
                     if (CommonConstants.g_Support_IEC_Ladder)
-                        objSerialDriverIEC = bz.Invoke(_addNodeNodeInfo);
+                        objSerialDriverIEC = _getDriverStructureIEC.Invoke(_addNodeNodeInfo);
                     else
-                        objSerialDriver = bv.Invoke(_addNodeNodeInfo);
+                        objSerialDriver = _getDriverStructure.Invoke(_addNodeNodeInfo);
                 }
 
             }
@@ -565,7 +565,7 @@ namespace Ixravik
 
             // When ci returns true for the name, the model stays editable only for Modbus (code 9)
             // models whose ModelNo is 1 or 2. When ci returns false, the model is always editable.
-            if (ci.Invoke(tbxAddNode_Name.Text))
+            if (_isTagDefinedForNode.Invoke(tbxAddNode_Name.Text))
             {
                 if (_addNodeNodeInfo._btPLCCode == System.Convert.ToByte(9))
                 {
@@ -602,7 +602,7 @@ namespace Ixravik
 
             List<byte> lstFitntTmpFrmt = new List<byte>();
 
-            lstFitntTmpFrmt = cf.Invoke();
+            lstFitntTmpFrmt = _getHWStructureSpecialPLCInfo.Invoke();
 
             // The format list is indexed by port. Port 1 reads entries 0, 2, 4 and 7, and port 2
             // reads entries 1, 3, 5 and 8. Any other port decodes flags from entry 6: bit 0 is

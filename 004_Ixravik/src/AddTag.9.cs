@@ -101,7 +101,7 @@ namespace Ixravik
                             }
                             // A true result from de blocks the type change. Per the message, that
                             // means the tag is in use.
-                            status = de.Invoke(this._addTagTagStructure._TagTagID);
+                            status = _isTagUsed.Invoke(this._addTagTagStructure._TagTagID);
                             if (status == true)
                             {
                                 System.Windows.Forms.MessageBox.Show("Change to this type cannot be done since tag is in use.", "Tag Type Error",
@@ -158,7 +158,7 @@ namespace Ixravik
                         {
                             if (_addTagTagStructure._Dimension != "0")
                             {
-                                if (df.Invoke(_addTagTagStructure))
+                                if (_isArrayElementTagUsed.Invoke(_addTagTagStructure))
                                 {
                                     System.Windows.Forms.MessageBox.Show(_addTagResources.GetString("strErrorName"),
                                    _addTagResources.GetString("strInformation"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -176,7 +176,7 @@ namespace Ixravik
                 {
                     if (text_Dim.Text != _addTagTagStructure._Dimension)
                     {
-                        if (df.Invoke(_addTagTagStructure))
+                        if (_isArrayElementTagUsed.Invoke(_addTagTagStructure))
                         {
                             System.Windows.Forms.MessageBox.Show(_addTagResources.GetString("strErrorDim"),
                            _addTagResources.GetString("strInformation"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -663,7 +663,7 @@ namespace Ixravik
                                         {
                                             if (_addTagTagStructure._Dimension != strPrevDimension)
                                             {
-                                                dg.Invoke(_addTagTagStructure);
+                                                _updateArrayElementTags.Invoke(_addTagTagStructure);
                                             }
                                         }
                                     }
@@ -756,7 +756,7 @@ namespace Ixravik
                         {
                             if (_addTagTagStructure._Dimension != strPrevDimension)
                             {
-                                dg.Invoke(_addTagTagStructure);
+                                _updateArrayElementTags.Invoke(_addTagTagStructure);
                             }
                         }
                     }

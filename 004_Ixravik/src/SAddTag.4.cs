@@ -7,6 +7,12 @@ namespace Ixravik
 {
 	public partial class SAddTag : System.Windows.Forms.Form
 	{
+		/// <summary>An automatically added tag goes to the project like any other (_addTagData).</summary>
+		private void AddTagInformation2GenericServerK2Structure_SubRoutine(ClassList.CommonConstants.Prizm3TagStructure pTagStructure, ClassList.CommonConstants.Prizm3BlockStructure pBlockStructure, bool pblUndefinedTag, int piUndefinedTagID)
+		{
+			_addTagData(pTagStructure, pBlockStructure, pblUndefinedTag, piUndefinedTagID);
+		}
+
 		private void AddTagInformation()
 		{
 			string strType = "";

@@ -58,7 +58,7 @@ namespace ScreenInformation
             // The tag is compared as a string against the text form of the true entry in
             // _listOfBoolValues, so the match depends on both sides being converted the same way.
             // Any other value, including null or empty, leaves the off-state entries as they were.
-            if (_bbPropFBTag == Convert.ToString(ClassList.List._listOfBoolValues.GetValue(Convert.ToByte(ClassList.BoolValues.true_))))
+            if (_bbPropFBTag == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(ClassList.BoolValues.true_))))
             {
                 // The off-state names mirror the on-state list above one for one; a new appearance
                 // setting added to one list needs its counterpart in the other for the two states

@@ -21,6 +21,15 @@ namespace ScreenInformation
         /// </summary>
         protected virtual bool ListOnly { get { return true; } }
 
+        /// <summary>
+        /// The list for the object being edited; a converter shared by several property classes
+        /// picks the list of the class of context.Instance.
+        /// </summary>
+        protected virtual ICollection GetItems(ITypeDescriptorContext context)
+        {
+            return Items;
+        }
+
         public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
         {
             return true;
@@ -33,7 +42,7 @@ namespace ScreenInformation
 
         public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
-            return new TypeConverter.StandardValuesCollection(Items);
+            return new TypeConverter.StandardValuesCollection(GetItems(context));
         }
     }
 
@@ -76,12 +85,12 @@ namespace ScreenInformation
 
     public class SimulationConverter : ListItemsConverter
     {
-        protected override ICollection Items { get { return List.ListOfSimulation; } }
+        protected override ICollection Items { get { return WizardList.ListOfSimulation; } }
     }
 
     public class LabelPositionConverter : ListItemsConverter
     {
-        protected override ICollection Items { get { return List.ListOfLabelPosition; } }
+        protected override ICollection Items { get { return WizardList.ListOfLabelPosition; } }
     }
 
     /// <summary>Frame alignment of the 3D frames: the texts of List.FrameAlignment.</summary>
@@ -183,9 +192,19 @@ namespace ScreenInformation
     #endregion
 
     #region Flash, border, format and font lists
+    /// <summary>Flash speeds of the text object, date, keypad and rectangle, each from its own list.</summary>
     public class FlashConverter : ListItemsConverter
     {
         protected override ICollection Items { get { return RectangularShapeList.Flashs; } }
+
+        protected override ICollection GetItems(ITypeDescriptorContext context)
+        {
+            if (context != null && context.Instance is TextObjectProperties)
+                return TextObjectvalue.Flash;
+            if (context != null && context.Instance is DateProperties)
+                return DateValue._flash;
+            return Items;
+        }
     }
 
     public class LineFlashConverter : ListItemsConverter
@@ -233,9 +252,17 @@ namespace ScreenInformation
         protected override ICollection Items { get { return DateValue._dateformat; } }
     }
 
+    /// <summary>Border styles of the date and the text object, each from its own list.</summary>
     public class BorderConverter : ListItemsConverter
     {
         protected override ICollection Items { get { return DateValue._borderstyle; } }
+
+        protected override ICollection GetItems(ITypeDescriptorContext context)
+        {
+            if (context != null && context.Instance is TextObjectProperties)
+                return TextObjectvalue.BorderStyle;
+            return Items;
+        }
     }
 
     public class DisplayDataBorders : ListItemsConverter
@@ -281,22 +308,13 @@ namespace ScreenInformation
     /// </summary>
     public class BargraphConverter : ListItemsConverter
     {
-        private ITypeDescriptorContext _context;
+        protected override ICollection Items { get { return BarList._DataType; } }
 
-        protected override ICollection Items
+        protected override ICollection GetItems(ITypeDescriptorContext context)
         {
-            get
-            {
-                if (_context != null && _context.Instance is HistoricalTrendProperties)
-                    return TagList._histtrendDatatype;
-                return BarList._DataType;
-            }
-        }
-
-        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            _context = context;
-            return base.GetStandardValues(context);
+            if (context != null && context.Instance is HistoricalTrendProperties)
+                return TagList._histtrendDatatype;
+            return Items;
         }
     }
 
@@ -770,12 +788,12 @@ namespace ScreenInformation
 
     public class TextObjectInterlockTagListNameConverter : TagItemsConverter
     {
-        protected override ICollection Items { get { return TextPropertiesList.InterlockTagName; } }
+        protected override ICollection Items { get { return TextObjectvalue.InterlockTagName; } }
     }
 
     public class TextObjectInterlockTagListAddressConverter : TagItemsConverter
     {
-        protected override ICollection Items { get { return TextPropertiesList.InterlockTagAddress; } }
+        protected override ICollection Items { get { return TextObjectvalue.InterlockTagAddress; } }
     }
 
     public class TextWizardInterlockTagListNameConverter : TagItemsConverter

@@ -72,6 +72,22 @@ namespace ScreenInformation
         }
 
         /// <summary>
+        /// Screen number and screen name lists share one index order; the inequality check stops
+        /// the two handlers from setting each other back and forth.
+        /// </summary>
+        private void cmbTasksList_ScreenNumber_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbTasksList_ScreenName.SelectedIndex != cmbTasksList_ScreenNumber.SelectedIndex)
+                cmbTasksList_ScreenName.SelectedIndex = cmbTasksList_ScreenNumber.SelectedIndex;
+        }
+
+        private void cmbTasksList_ScreenName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbTasksList_ScreenName.SelectedIndex != cmbTasksList_ScreenNumber.SelectedIndex)
+                cmbTasksList_ScreenNumber.SelectedIndex = cmbTasksList_ScreenName.SelectedIndex;
+        }
+
+        /// <summary>
         /// The task type text of a task code, as the task choice list shows it; a listed task
         /// selects its type in that list by this text.
         /// </summary>

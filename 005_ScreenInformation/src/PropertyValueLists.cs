@@ -53,6 +53,12 @@ namespace ScreenInformation
                 return KeyTask[piKeyTaskCode];
             return string.Empty;
         }
+
+        /// <summary>Task code of a key task name; a name not in the list gives -1.</summary>
+        public static int GetKeysSpecificTaskCode(string pstrKeyTaskName)
+        {
+            return Array.IndexOf(KeyTask, pstrKeyTaskName);
+        }
     }
 
     /// <summary>
@@ -70,26 +76,16 @@ namespace ScreenInformation
         public static string[] _flash = new string[] { "No Flash", "Flash-Slow", "Flash-Medium", "Flash-Fast" };
     }
 
-    /// <summary>
-    /// Lists of the single bar graph property class. _datatype follows SingleBarGraphNumberType
-    /// (unsigned, signed, hexadecimal, BCD, float); _Min/_Max index 0 is a constant limit and
-    /// index 1 a limit read from a tag; _direction is indexed by the Direction of the shape.
-    /// </summary>
-    public class ListValue
+    /// <summary>Positions in List._listofButtonStyles; BUTTON is the framed generic button.</summary>
+    public enum ButtonStyles : byte
     {
-        public static string[] InterlockTagName = new string[] { "Language" };
-        public static string[] InterlockTagAddress = new string[] { "S0000" };
-        public static string[] _datatype = new string[] { "Unsigned Integer", "Signed Integer", "Hexadecimal", "BCD", "Float" };
-        public static string[] _direction = new string[] { "Bottom to Top", "Top To Bottom", "Left To Right", "Right To Left" };
-        public static string[] _style = new string[] { "Style1", "Style2" };
-        public static string[] _Min = new string[] { "Min", "Tag" };
-        public static string[] _Max = new string[] { "Max", "Tag" };
+        BUTTON = 0
+    }
 
-        /// <summary>Last minimum and maximum entered, as numbers.</summary>
-        public static double MinPercentage = 0;
-        public static double MaxPercentage = 100;
-
-        public static ArrayList _sbgraphTagBrowserList = new ArrayList();
-        public static string[] _sbgraphListTagList = new string[] { "S0000" };
+    /// <summary>Positions of "No" and "Yes" in List._listOfBoolValues.</summary>
+    public enum ShowHide_EnableTaskBit : byte
+    {
+        FALSE = 0,
+        TRUE = 1
     }
 }

@@ -62,7 +62,7 @@ namespace ScreenInformation
             System.Windows.Forms.Design.IWindowsFormsEditorService windowsFormsEditorService1 = provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService)) as System.Windows.Forms.Design.IWindowsFormsEditorService;
             if (windowsFormsEditorService1 != null)
             {
-                ClassList.ProductDataInfo info1 = CommonConstants.ProductDataInfo;
+                CommonConstants.ProductData info1 = CommonConstants.ProductDataInfo;
                 // For product IDs 2001, 2002 and 2003 no dialog opens and the value is returned
                 // unchanged.
                 if ((info1.iProductID != 2001) && (info1.iProductID != 2002) && (info1.iProductID != 2003))

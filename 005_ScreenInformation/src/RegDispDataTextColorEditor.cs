@@ -59,7 +59,7 @@ namespace ScreenInformation
             System.Windows.Forms.Design.IWindowsFormsEditorService windowsFormsEditorService1 = provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService)) as System.Windows.Forms.Design.IWindowsFormsEditorService;
             if (windowsFormsEditorService1 != null)
             {
-                ClassList.ProductDataInfo info1 = CommonConstants.ProductDataInfo;
+                CommonConstants.ProductData info1 = CommonConstants.ProductDataInfo;
                 // These three product IDs skip the dialog and keep the existing value.
                 if ((info1.iProductID != 2001) && (info1.iProductID != 2002) && (info1.iProductID != 2003))
                 {

@@ -164,7 +164,7 @@ namespace ScreenInformation
                             // tag's address.
                             if (pszDbGrp == "(Global)" || pszDbGrp == "(Retain)")
                             {
-                                if (IsPLCTagExist(pszDbName, ref strPLCTagname))
+                                if (hj != null && hj(pszDbName, ref strPLCTagname))
                                 {
                                     string strError = "";
                                     K5.DBSrv.DeleteVar(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, hGroups[i], pnVar);
@@ -849,7 +849,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_DeleteBlock_Click(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreen_MenuStripPropertyUpdateInDatabase(sender, e);
+            fe?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -857,7 +857,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_CloseBlock_Click(object sender, EventArgs e)
         {
-            SetCloseFile(ScreeenNumber);
+            fb?.Invoke(ScreeenNumber);
         }
 
         /// <summary>
@@ -868,7 +868,7 @@ namespace ScreenInformation
             // The flag is raised before the shared paste handler runs and is not cleared in this
             // method.
             ClassList.CommonConstants.bLadderScreenRightClick = true;
-            ToolStripItemClick.LadderScreen_MenuStripPaste_Click(sender, e);
+            fd?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -876,7 +876,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_SelectAllObjects_Click(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreen_MenuStripSelectAll_Click(sender, e);
+            fi?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -884,7 +884,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_ShowComment_Click(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreenShowCommentClick(_screenNumber);
+            fs?.Invoke(_screenNumber);
         }
 
         /// <summary>
@@ -892,7 +892,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_DeleteRungLine_Click(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreen_MenuStripRungCtrlDelete(_screenNumber);
+            _screenFormDeleteRungLine?.Invoke(_screenNumber);
         }
 
         /// <summary>
@@ -900,7 +900,7 @@ namespace ScreenInformation
         /// </summary>
         private void csmiLadderForm_Cut_Click(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreen_MenuStripCut_Click(sender, e);
+            ff?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -908,7 +908,7 @@ namespace ScreenInformation
         /// </summary>
         private void csmiLadderForm_Copy_Click(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreen_MenuStripCopyClick(sender, e);
+            fc?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -916,7 +916,7 @@ namespace ScreenInformation
         /// </summary>
         private void csmiLadderForm_Delete_Click(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreen_MenuStripDelete_Click(sender, e);
+            fe?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -924,7 +924,7 @@ namespace ScreenInformation
         /// </summary>
         private void csmiLadderForm_ShowProp_CheckStateChanged(object sender, EventArgs e)
         {
-            ToolStripItemClick.LadderScreenShowProperties_Click(sender, e, csmiLadderForm_ShowProp.Checked);
+            _screenShowPropertiesCheckedChanged?.Invoke(sender, e, csmiLadderForm_ShowProp.Checked);
         }
 
         /// <summary>
@@ -933,7 +933,7 @@ namespace ScreenInformation
         private void csmiLadderForm_ShowRung_Click(object sender, EventArgs e)
         {
             // Calls the same handler as Show Comment.
-            ToolStripItemClick.LadderScreenShowCommentClick(_screenNumber);
+            fs?.Invoke(_screenNumber);
         }
 
         #endregion

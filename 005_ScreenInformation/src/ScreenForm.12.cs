@@ -59,7 +59,7 @@ namespace ScreenInformation
 					if (WParamLoWord == 1000) {
 						// KWCbtnTextchange
 						if (m_Ctrl.IsModified()) {
-							LibWPF_Enable_menus_sec();
+							LibWPF_Enable_menus_sec?.Invoke();
 						}
 						switch (WParamHiWord) {
 							//OpenK5vSelect
@@ -194,7 +194,7 @@ namespace ScreenInformation
 												// removed again, and the tag address is shown to the
 												// user.
 												if ((strName == "(Global)" | strName == "(Retain)")) {
-													if (fHasPlcAddr(VarName, ref AddressName)) {
+													if (hj != null && hj(VarName, ref AddressName)) {
 														string richMSG = "";
 														K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], NewGroup);
 														richMSG = "This variable name is used for PLC tag ( address: " + AddressName + " ) " +
@@ -222,7 +222,7 @@ namespace ScreenInformation
 														VarByte = 10;
 													}
 													int temp_int = 0;
-													temp_int = DEF_Create_Variable(VarName, VarType, AllocType, VarByte, "0");
+													temp_int = _addStTag(VarName, VarType, AllocType, VarByte, "0");
 													if (strName == "(Retain)") {
 														// A result of 3 is acted on only for retain
 														// variables. The variable is deleted and not
@@ -240,7 +240,7 @@ namespace ScreenInformation
 													// created under the screen name. Example: ScreenName
 													// "Main" and VarName "Count" give "Main/Count".
 													string Source_Name = ScreenName + "/" + VarName;
-													DEF_Create_Variable(Source_Name, VarType, AllocType, VarByte, "0");
+													_addStTag(Source_Name, VarType, AllocType, VarByte, "0");
 												}
 
 												m_Ctrl.InsertSymbol(VarName);
@@ -262,9 +262,9 @@ namespace ScreenInformation
 								if (_IECBlockType == IECBlockType.IPAR | _IECBlockType == IECBlockType.OPAR) {
 									string iec_selected_para = "";
 									iec_selected_para = m_Ctrl.GetSelText();
-									LibWPF_set_selected_paragraph_info(iec_selected_para);
+									LibWPF_set_selected_paragraph_info?.Invoke(iec_selected_para);
 								}
-								LibWPF_set_TreeView_node();
+								LibWPF_set_TreeView_node?.Invoke();
 								break;
 							//TSAction
 							case 1:
@@ -364,7 +364,7 @@ namespace ScreenInformation
 										string AddressName = "";
 
 										if ((strName == "(Global)" | strName == "(Retain)")) {
-											if (fHasPlcAddr(VarName, ref AddressName)) {
+											if (hj != null && hj(VarName, ref AddressName)) {
 												string richMSG = "";
 												K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], LPmembtn);
 												richMSG = "This variable name is used for PLC tag ( address: " + AddressName + " ) " +
@@ -387,7 +387,7 @@ namespace ScreenInformation
 												VarByte = 10;
 											}
 											int temp_int = 0;
-											temp_int = DEF_Create_Variable(VarName, VarType, AllocType, VarByte, "0");
+											temp_int = _addStTag(VarName, VarType, AllocType, VarByte, "0");
 											if (strName == "(Retain)") {
 												if (temp_int == 3) {
 													K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], LPmembtn);
@@ -399,7 +399,7 @@ namespace ScreenInformation
 												VarByte = 10;
 											}
 											string Source_Name = ScreenName + "/" + VarName;
-											DEF_Create_Variable(Source_Name, VarType, AllocType, VarByte, "0");
+											_addStTag(Source_Name, VarType, AllocType, VarByte, "0");
 										}
 										m_Ctrl.InsertSymbol(VarName);
 									}
@@ -420,7 +420,7 @@ namespace ScreenInformation
 									TempStr = m_Ctrl_Action.GetText();
 									if (TempStr != null) {
 										m_Ctrl.SetStepCode_Def(m_ItemInfo.StepNumber, TempStr);
-										LibWPF_Enable_menus_sec();
+										LibWPF_Enable_menus_sec?.Invoke();
 									}
 								}
 								break;
@@ -526,7 +526,7 @@ namespace ScreenInformation
 												}
 												if ((strName == "(Retain)" | strName == "(Global)")) {
 													int temp_int = 0;
-													temp_int = DEF_Create_Variable(VarName, VarType, AllocType, VarByte, "0");
+													temp_int = _addStTag(VarName, VarType, AllocType, VarByte, "0");
 													if (strName == "(Retain)") {
 														if (temp_int == 3) {
 															K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], NewGroup);
@@ -535,7 +535,7 @@ namespace ScreenInformation
 													}
 												} else {
 													string Source_Name = ScreenName + "/" + VarName;
-													DEF_Create_Variable(Source_Name, VarType, AllocType, VarByte, "0");
+													_addStTag(Source_Name, VarType, AllocType, VarByte, "0");
 												}
 
 												m_Ctrl_P1.InsertSymbol(VarName);
@@ -559,7 +559,7 @@ namespace ScreenInformation
 									TempStr = m_Ctrl_P1.GetText();
 									if (TempStr != null) {
 										m_Ctrl.SetStepCode_P1(m_ItemInfo.StepNumber, TempStr);
-										LibWPF_Enable_menus_sec();
+										LibWPF_Enable_menus_sec?.Invoke();
 									}
 								}
 								break;
@@ -662,7 +662,7 @@ namespace ScreenInformation
 												}
 												if ((strName == "(Retain)" | strName == "(Global)")) {
 													int temp_int = 0;
-													temp_int = DEF_Create_Variable(VarName, VarType, AllocType, VarByte, "0");
+													temp_int = _addStTag(VarName, VarType, AllocType, VarByte, "0");
 													if (strName == "(Retain)") {
 														if (temp_int == 3) {
 															K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], NewGroup);
@@ -671,7 +671,7 @@ namespace ScreenInformation
 													}
 												} else {
 													string Source_Name = ScreenName + "/" + VarName;
-													DEF_Create_Variable(Source_Name, VarType, AllocType, VarByte, "0");
+													_addStTag(Source_Name, VarType, AllocType, VarByte, "0");
 												}
 												m_Ctrl_P0.InsertSymbol(VarName);
 											}
@@ -694,7 +694,7 @@ namespace ScreenInformation
 									TempStr = m_Ctrl_P0.GetText();
 									if (TempStr != null) {
 										m_Ctrl.SetStepCode_P0(m_ItemInfo.StepNumber, TempStr);
-										LibWPF_Enable_menus_sec();
+										LibWPF_Enable_menus_sec?.Invoke();
 									}
 								}
 								break;
@@ -795,7 +795,7 @@ namespace ScreenInformation
 												}
 												if ((strName == "(Retain)" | strName == "(Global)")) {
 													int temp_int = 0;
-													temp_int = DEF_Create_Variable(VarName, VarType, AllocType, VarByte, "0");
+													temp_int = _addStTag(VarName, VarType, AllocType, VarByte, "0");
 													if (strName == "(Retain)") {
 														if (temp_int == 3) {
 															K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], NewGroup);
@@ -804,7 +804,7 @@ namespace ScreenInformation
 													}
 												} else {
 													string Source_Name = ScreenName + "/" + VarName;
-													DEF_Create_Variable(Source_Name, VarType, AllocType, VarByte, "0");
+													_addStTag(Source_Name, VarType, AllocType, VarByte, "0");
 												}
 												m_Ctrl_N.InsertSymbol(VarName);
 											}
@@ -827,7 +827,7 @@ namespace ScreenInformation
 									TempStr = m_Ctrl_N.GetText();
 									if (TempStr != null) {
 										m_Ctrl.SetStepCode_N(m_ItemInfo.StepNumber, TempStr);
-										LibWPF_Enable_menus_sec();
+										LibWPF_Enable_menus_sec?.Invoke();
 									}
 								}
 								break;
@@ -852,7 +852,7 @@ namespace ScreenInformation
 											m_Ctrl.SetTransNote(m_ItemInfo.TransNumber, TempStr);
 										else if (m_ItemInfo.ItemType == 2)
 											m_Ctrl.SetCommentNote(m_ItemInfo.CommentNumber, TempStr);
-										LibWPF_Enable_menus_sec();
+										LibWPF_Enable_menus_sec?.Invoke();
 									}
 								}
 								break;
@@ -952,7 +952,7 @@ namespace ScreenInformation
 												}
 												if ((strName == "(Retain)" | strName == "(Global)")) {
 													int temp_int = 0;
-													temp_int = DEF_Create_Variable(VarName, VarType, AllocType, VarByte, "0");
+													temp_int = _addStTag(VarName, VarType, AllocType, VarByte, "0");
 													if (strName == "(Retain)") {
 														if (temp_int == 3) {
 															K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], NewGroup);
@@ -961,7 +961,7 @@ namespace ScreenInformation
 													}
 												} else {
 													string Source_Name = ScreenName + "/" + VarName;
-													DEF_Create_Variable(Source_Name, VarType, AllocType, VarByte, "0");
+													_addStTag(Source_Name, VarType, AllocType, VarByte, "0");
 												}
 												m_Ctrl_Condition.InsertSymbol(VarName);
 											}
@@ -980,7 +980,7 @@ namespace ScreenInformation
 									TempStr = m_Ctrl_Condition.GetText();
 									if (TempStr != null) {
 										m_Ctrl.SetTransCode(m_ItemInfo.TransNumber, TempStr);
-										LibWPF_Enable_menus_sec();
+										LibWPF_Enable_menus_sec?.Invoke();
 									}
 								}
 								break;
@@ -1006,10 +1006,10 @@ namespace ScreenInformation
 									if (CommonConstants.g_MWStatus == "Unknown" || CommonConstants.g_MWStatus == "RUN" || CommonConstants.g_MWStatus == "STOP" ||
 									CommonConstants.g_MWStatus.Length == 0) {
 										CommonConstants.g_MWStatus = Name;
-										LibIEC_Default_Style();
+										LibIEC_Default_Style?.Invoke();
 									}
 								}
-							} else LibIEC_display_marker_MW_Control(Name);
+							} else LibIEC_display_marker_MW_Control?.Invoke(Name);
 
 							break;
 
@@ -1053,13 +1053,13 @@ namespace ScreenInformation
 													}
 
 													if (status_name.Length > 0) {
-														LibIEC_display_marker_MW_Control(status_name);
-														LibWPF_UpdateStatus_TreeView_item(status_name);
+														LibIEC_display_marker_MW_Control?.Invoke(status_name);
+														LibWPF_UpdateStatus_TreeView_item?.Invoke(status_name);
 													}
 												}
 											} else {
 												if (object_buffer[3] == 'R' | object_buffer[3] == 'r' | object_buffer[3] == 'W') {
-													LibIEC_update_variable_SN(object_buffer);
+													LibIEC_update_variable_SN?.Invoke(object_buffer);
 												}
 											}
 										}

@@ -19,7 +19,7 @@ namespace ScreenInformation
         {
             // DefaultTagList gets its own ArrayList, so adding or removing items there leaves
             // TagList unchanged.
-            TagList = g_Get_Project_Alarms.Invoke();
+            TagList = fk();
             _tagselectionGUI.DefaultTagList = new ArrayList(TagList);
 
             // DefaultTagNamesList is rebuilt from scratch and kept index-aligned with
@@ -204,7 +204,7 @@ namespace ScreenInformation
                                 // sLocActInfo receives the conflicting address for the message.
                                 if (grpname == "(Global)" || grpname == "(Retain)")
                                 {
-                                    if (IsTagExist.Invoke(sInfo, ref sLocActInfo))
+                                    if (hj != null && hj(sInfo, ref sLocActInfo))
                                     {
                                         string sErrorInfo = "";
                                         K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, lpGroupArray[I], usrvarid);
@@ -237,7 +237,7 @@ namespace ScreenInformation
 
                                     int retVal = 0;
                                     // retVal is examined only for retain variables.
-                                    retVal =  AddGlobalTag.Invoke(sInfo, szVarname, glbtype, bytInitValue, "0"); //(Symbolname, datatype, globaltype, length, initialvalue)
+                                    retVal =  _addStTag(sInfo, szVarname, glbtype, bytInitValue, "0"); //(Symbolname, datatype, globaltype, length, initialvalue)
 
                                     if (grpname == "(Retain)")
                                     {
@@ -261,7 +261,7 @@ namespace ScreenInformation
                                         // Variables of any other group are registered as
                                         // "ScreenName/name" with glbtype 2, and the return value
                                         // is not examined.
-                                        AddGlobalTag.Invoke(ScreenName + "/" + sInfo, szVarname, glbtype, bytInitValue, "0");
+                                        _addStTag(ScreenName + "/" + sInfo, szVarname, glbtype, bytInitValue, "0");
                                     
                                     
                                 }
@@ -285,7 +285,7 @@ namespace ScreenInformation
         public string GetFB()
         {
             string fbname = "";
-            Get_FBNAME.Invoke(ref fbname);
+            Get_FBNAME?.Invoke(ref fbname);
 
             int pnStartLine = 0, pnNumLines = 0;
 
@@ -438,14 +438,14 @@ namespace ScreenInformation
         /// </summary>
         private void miScreenForm_GenerateHTML_Click(object sender, System.EventArgs e)
         {
-            GenerateHTMLFile.Invoke(((ushort)ScreeenNumber));
+            hh?.Invoke(((ushort)ScreeenNumber));
         }
         /// <summary>
         /// Function to call New web Screen.
         /// </summary>
         private void miScreenForm_NewWebScreen_Click(object sender, System.EventArgs e)
         {
-            CreatenewWebScreen.Invoke(sender, e);
+            hi?.Invoke(sender, e);
         }
 
         private void xYPlotToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -112,10 +112,10 @@ namespace ScreenInformation
 
 
                 // The hit tests use the scrolled and zoomed point, not the raw mouse position.
-                if (LadderScreenFormComment.IsOpenCommentLine_Down(_screenNumber, pts[0], ref uiRowNumber, ref objRect, ref strComment))
+                if (ft != null && ft(_screenNumber, pts[0], ref uiRowNumber, ref objRect, ref strComment))
                 {
                     CommonConstants.LadderScreenInfo udtPreDefinedInformation = new CommonConstants.LadderScreenInfo();
-                    LadderScreenFormComment.GetLadderPropertyInformation(_screenNumber, ref udtPreDefinedInformation);
+                    _screenFormGetLadderScreenInfo?.Invoke(_screenNumber, ref udtPreDefinedInformation);
 
                     //if right click select right click menu
                     if (e.Button == MouseButtons.Right)
@@ -139,15 +139,15 @@ namespace ScreenInformation
 
                     // Records the row whose comment is being edited.
                     _LastEditedRung = uiRowNumber;
-                    LadderScreenFormMouse.MouseDown(sender, me, _screenNumber, this);
+                    _screenScreenMouseDown?.Invoke(sender, me, _screenNumber, this);
                 }
                 else
                 {
                     // On a hit, the operand details are filled into _objLadderOperandInfo by
                     // reference.
-                    if (LadderScreenFormMouse.OpenAndGetAddressEditWindow(_screenNumber, pts[0], ref _objLadderOperandInfo))
+                    if (_screenFormIsPointInOperandAddress != null && _screenFormIsPointInOperandAddress(_screenNumber, pts[0], ref _objLadderOperandInfo))
                     {
-                        LadderScreenFormMouse.LoadLadderOperandInfo();
+                        LoadLadderOperandInfo();
 
                         // The scroll values are published again before they position the address
                         // box.
@@ -187,7 +187,7 @@ namespace ScreenInformation
                         textBoxAddress.SetBounds(_objLadderOperandInfo.objOperandTextRect.X - CommonConstants.HorizontalScreenScrollBarValue, _objLadderOperandInfo.objOperandTextRect.Y - CommonConstants.VerticalScreenScrollBarValue, _objLadderOperandInfo.objOperandTextRect.Width, _objLadderOperandInfo.objOperandTextRect.Height);
                         textBoxAddress.Focus();
 
-                        LadderScreenFormMouse.MouseDown(sender, me, _screenNumber, this);
+                        _screenScreenMouseDown?.Invoke(sender, me, _screenNumber, this);
                     }
                     else
                     {
@@ -200,7 +200,7 @@ namespace ScreenInformation
                         // click is handled.
                         HideAddressEditWindow();
                         HideCommentEditWindow();
-                        LadderScreenFormMouse.MouseDown(sender, me, _screenNumber, this);
+                        _screenScreenMouseDown?.Invoke(sender, me, _screenNumber, this);
 
                         // Redraw first so the menu choice below sees the updated selection.
                         this.Refresh();
@@ -264,7 +264,7 @@ namespace ScreenInformation
             }
             else
             {
-                LadderScreenFormMouse.MouseDown(sender, me, _screenNumber, this);
+                _screenScreenMouseDown?.Invoke(sender, me, _screenNumber, this);
 
                 this.Refresh();
 
@@ -383,7 +383,7 @@ namespace ScreenInformation
             MouseEventArgs ldmouevt = new MouseEventArgs(e.Button, e.Clicks, (int)mousePTArr[0].X, (int)mousePTArr[0].Y, e.Delta);
 
             // The editor receives translated coordinates; the original args are not passed on.
-            LadderScreenFormMouse.MouseUp(sender, ldmouevt, _screenNumber);
+            _screenScreenMouseUpEvent?.Invoke(sender, ldmouevt, _screenNumber);
             objFormGraphics.Dispose();
 
             this.Refresh();
@@ -404,12 +404,12 @@ namespace ScreenInformation
 
             DrawingObjects SelectedObjID = new DrawingObjects();
 
-            iTotalShapesSelected = ShapeFormObject.UpdateTotalShapesSelected();
-            iTotalShapes = ShapeFormObject.GetShapesCount();
+            iTotalShapesSelected = _screenSelObjeCount != null ? _screenSelObjeCount() : 0;
+            iTotalShapes = fj != null ? fj() : 0;
 
-            bMakeEqual = ShapeFormObject.CheckBoundryConstraint();
-            ShapeArray = ShapeFormObject.ShapeArray;
-            SelectedShapeArray = ShapeFormObject.SelectedShapeArray;
+            bMakeEqual = CheckBoundryConstraint();
+            ShapeArray = fl != null ? fl() : ShapeArray;
+            SelectedShapeArray = fm != null ? fm() : SelectedShapeArray;
 
             // KEY screens need more than one shape before Select All is offered; other listed
             // types need at least one. Any other screen type disables it.
@@ -435,7 +435,7 @@ namespace ScreenInformation
             }
             else if (iTotalShapesSelected == 1)
             {
-                SelectedObjID = ShapeFormObject.GetSelectedShapeType();
+                SelectedObjID = fp != null ? fp() : DrawingObjects.NoObject;
                 if (SelectedObjID == DrawingObjects.DRAWGROUP)
                 {
                     // Only a single selected group can be ungrouped. Defaults apply only to a
@@ -604,7 +604,7 @@ namespace ScreenInformation
                     // Ctrl without Shift goes to Ctrl_Right_Click before the general key-up
                     // handling.
                     if (!e.Shift)
-                        LadderScreenFormKeyboard.Ctrl_Right_Click(sender, e);
+                        _screenFormProcessShortCut?.Invoke(sender, e);
                 }
 
                 //Do not process any event in the editbox is visible
@@ -613,7 +613,7 @@ namespace ScreenInformation
             }
 
             // On ladder screens this is skipped while the address box is open.
-            LadderScreenFormKeyboard.Key_Up(sender, e, _screenNumber);
+            _screenScreenKeyUp?.Invoke(sender, e, _screenNumber);
             this.Refresh();
         }
 
@@ -626,12 +626,12 @@ namespace ScreenInformation
             if (textBoxAddress.Visible)
                 return;
 
-            LadderScreenFormKeyboard.Key_Down(sender, e, _screenNumber);
+            _screenScreenKeyDown?.Invoke(sender, e, _screenNumber);
         }
 
         private void ScreenForm_DoubleClick(object sender, System.EventArgs e)
         {
-            LadderScreenFormMouse.MouseDBClick(sender, e, _screenNumber);
+            _screenScreenDoubleClick?.Invoke(sender, e, _screenNumber);
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace ScreenInformation
             Point mousePt = this.PointToClient(new Point(e.X, e.Y));
             DragEventArgs docmouevt = new DragEventArgs(e.Data, e.KeyState, mousePt.X, mousePt.Y, e.AllowedEffect, e.Effect);
 
-            LadderScreenFormDragDrop.DragDrop(sender, docmouevt, _screenNumber);
+            _screenScreenDragDrop?.Invoke(sender, docmouevt, _screenNumber);
             this.Refresh();
         }
 
@@ -676,7 +676,7 @@ namespace ScreenInformation
                     if (CommonConstants.ActiveLadderMode == LadderEditorMode.ecOnline)
                     {
                         // In online ladder mode the rung lines are updated after the redraw.
-                        LadderScreenFormMouse.UpdateRungLines();
+                        _screenFormRefreshCommunicationTagList?.Invoke();
                     }
                 }
             }
@@ -690,7 +690,7 @@ namespace ScreenInformation
                 {
                     if (CommonConstants.ActiveLadderMode == LadderEditorMode.ecOnline)
                     {
-                        LadderScreenFormMouse.UpdateRungLines();
+                        _screenFormRefreshCommunicationTagList?.Invoke();
                     }
                 }
             }
@@ -700,7 +700,7 @@ namespace ScreenInformation
         {
             // Records which screen the drag entered so the drop can be tied to it.
             CommonConstants.iActiveDragDropScreenNumber = ScreeenNumber;
-            LadderScreenFormDragDrop.DragEnter(sender, e, _screenNumber);
+            _screenScreenDragEnter?.Invoke(sender, e, _screenNumber);
         }
 
 
@@ -840,18 +840,18 @@ namespace ScreenInformation
             }
 
             // Keeps the Ctrl state from staying set after focus leaves.
-            LadderScreenFormKeyboard.Ctrl_Up(sender, e, _screenNumber);
+            _screenScreenKeyUp?.Invoke(sender, new KeyEventArgs(Keys.ControlKey), _screenNumber);
             
         }
 
         private void ScreenForm_Click(object sender, EventArgs e)
         {
-            LadderScreenFormMouse.MouseClick(sender, e, _screenNumber);
+            _screenScreenClick?.Invoke(sender, e, _screenNumber);
         }
 
         private void miScreenForm_ShowProperties_CheckStateChanged(object sender, EventArgs e)
         {
-            LadderScreenFormMouse.ShowProperties(sender, e, miScreenForm_ShowProperties.Checked);
+            _screenShowPropertiesCheckedChanged?.Invoke(sender, e, miScreenForm_ShowProperties.Checked);
         }
 
         private void lineToolStripMenuItem_Click(object sender, EventArgs e)

@@ -88,7 +88,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_DeleteScreen_Click(object sender, System.EventArgs e)
         {
-            DeleteScreenByNumberEvent(sender, e);
+            _screenScreenDelete(sender, e);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_DuplicateScreen_Click(object sender, System.EventArgs e)
         {
-            DuplicateScreenEventHandler(sender, e);
+            _screenScreenDuplicate(sender, e);
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_Cut_Click(object sender, System.EventArgs e)
         {
-            CutObjectsEventHandler(sender, e);
+            ff(sender, e);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_Copy_Click(object sender, System.EventArgs e)
         {
-            ScreenFormCopyObjectEvent(sender, e);
+            fc(sender, e);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_Paste_Click(object sender, System.EventArgs e)
         {
-            ScreenFormPasteObjectEvent(sender, e);
+            fd(sender, e);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_Delete_Click(object sender, System.EventArgs e)
         {
-            ScreenFormDeleteObjectEvent(sender, e);
+            fe(sender, e);
         }
         /// <summary>
         /// Raises the group event for the selected objects
@@ -147,7 +147,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_Group_Click(object sender, System.EventArgs e)
         {
-            ScreenFormGroupObjectEvent(sender, e);
+            eu(sender, e);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_AlignHorizontal_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormAlignHorizontal(sender, e);
+            _screenFormAlignHorizontal(sender, e);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_AlignVertical_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormAlignVertical(sender, e);
+            _screenFormAlignVertical(sender, e);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_AlignLeft_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormAlignLeft(sender, e);
+            _screenFormAlignLeft(sender, e);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_AlignRight_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormAlignRight(sender, e);
+            et(sender, e);
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_AlignTop_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormAlignTop(sender, e);
+            _screenFormAlignTop(sender, e);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_AlignBottom_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormAlignBottom(sender, e);
+            _screenFormAlignBottom(sender, e);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace ScreenInformation
             // Unlike the other edit commands, this leaves DRAWOPERATION changed until a drawing
             // tool resets it to Default.
             ClassList.CommonConstants.DRAWOPERATION = ClassList.DrawingOperations.Ungroup;
-            EventScreenFormUngroup(sender, e);
+            ev(sender, e);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace ScreenInformation
         /// <param name="e">Event Argument object</param>
         private void miScreenForm_MakeEqualWidth_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormMakeEqualWidth(sender, e);
+            ex(sender, e);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace ScreenInformation
         /// <param name="e"> Event Argument object</param>
         private void miScreenForm_MakeEqualHeight_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormMakeEqualHeight(sender, e);
+            ew(sender, e);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_BringFront_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormBringFront(sender, e);
+            ez(sender, e);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_SendBack_Click(object sender, System.EventArgs e)
         {
-            EventScreenFormSendBack(sender, e);
+            fa(sender, e);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace ScreenInformation
         {
             // Passes the state after the change, so true means the item has just been checked.
             // This handler also runs for changes made through ShowObjectProp, not only for clicks.
-            ScreenFormObjectPropertiesEvent(sender, e, miScreenForm_ObjectProperties.Checked);
+            _screenShowPropertiesCheckedChanged(sender, e, miScreenForm_ObjectProperties.Checked);
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace ScreenInformation
         {
             // Only reports this screen's number to subscribers; the form itself is not closed
             // here.
-            OnScreenClosedEvent(ScreeenNumber);
+            fb(ScreeenNumber);
         }
         #endregion
 
@@ -372,7 +372,7 @@ namespace ScreenInformation
         /// <param name="e">eventarg Object</param>
         private void miScreenForm_NewScreen_Click(object sender, System.EventArgs e)
         {
-            NewScreenEvent(sender, e);
+            _screenScreenNew(sender, e);
         }
         #endregion
 
@@ -384,7 +384,7 @@ namespace ScreenInformation
         /// <param name="e">eventarg Object</param>
         private void miScreenForm_PlaceEqualHorizontal_Click(object sender, System.EventArgs e)
         {
-            ScreenFormPlaceEqualHorizontalEvent(sender, e);
+            _screenFormPlaceHorizontal(sender, e);
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace ScreenInformation
         /// <param name="e">eventarg Object</param>
         private void miScreenForm_PlaceEqualVertical_Click(object sender, System.EventArgs e)
         {
-            ScreenFormPlaceEqualVerticalEvent(sender, e);
+            _screenFormPlaceVertical(sender, e);
         }
         #endregion
 
@@ -406,7 +406,7 @@ namespace ScreenInformation
         /// <param name="e">eventarg Object</param>
         private void miScreenForm_FlipHorizontal_Click(object sender, System.EventArgs e)
         {
-            ScreenFormFlipHorizontalEvent(sender, e);
+            _screenFormFlipHorizontal(sender, e);
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace ScreenInformation
         /// <param name="e">eventarg Object</param>
         private void miScreenForm_FlipVertical_Click(object sender, System.EventArgs e)
         {
-            ScreenFormFlipVerticalEvent(sender, e);
+            _screenFormFlipVertical(sender, e);
         }
         #endregion
 
@@ -430,7 +430,7 @@ namespace ScreenInformation
         {
             // Raised before the scroll fields are updated, so handlers of ScreenFormSizeChanged
             // still see the scroll positions saved on the previous resize.
-            ScreenFormSizeChanged(sender, e);
+            fg(sender, e);
             // HScroll is true only while the horizontal scrollbar is shown. Without the bar there
             // is no offset, so 0 is stored instead of reading HorizontalScroll.Value.
             if (this.HScroll == false)
@@ -798,7 +798,7 @@ namespace ScreenInformation
             // Passes this form's screen number so the handler knows which screen receives the
             // dropped items. screenFormSender and screenFormDragDropEvent must already be set from
             // the drop that opened this menu.
-            DragEventHndle(screenFormSender, mvingarg, _screenNumber);
+            _screenScreenDragDrop(screenFormSender, mvingarg, _screenNumber);
             System.Threading.Thread.Sleep(500);
             // Closes the temporary form only after the handler has returned. The collapse handler
             // disposes it only if this has not already happened.
@@ -821,7 +821,7 @@ namespace ScreenInformation
             // Same path as Move here, except the stored event is marked Copy before the handler
             // runs.
             screenFormDragDropEvent.Effect = DragDropEffects.Copy;
-            DragEventHndle(screenFormSender, mvingarg, _screenNumber);
+            _screenScreenDragDrop(screenFormSender, mvingarg, _screenNumber);
             // Closed after the handler returns, as in the move case.
             screenFormTempForm.Close();
             this.Refresh();
@@ -949,7 +949,7 @@ namespace ScreenInformation
         {
             // Raises an event instead of choosing a drawing object, so DRAWOBJECT and
             // DRAWOPERATION keep their previous values.
-            MultiLingualMenuClickHandle(sender, e);
+            fh(sender, e);
         }
 
         /// <summary>
@@ -1467,7 +1467,7 @@ namespace ScreenInformation
         private void miScreenForm_SelectAllObject_Click(object sender, System.EventArgs e)
         {
             // Forwards sender and args unchanged and leaves the drawing tool as it was.
-            ScreenformSelectAllObject(sender, e);
+            fi(sender, e);
         }
         #region ScreenForm Text Menu
 
@@ -1521,7 +1521,7 @@ namespace ScreenInformation
             ProductID = iProductID;
             // Asks the subscriber whether historical trends are allowed and caches the answer in
             // ShowHisTrend before any toolbar setup runs.
-            ShowHisTrend = ShowHistoricalTrendEvent();
+            ShowHisTrend = fq();
 
             // This test reads the product id held in CommonConstants.ProductDataInfo, not
             // pProductID or its mapped value, so that global must already describe the current

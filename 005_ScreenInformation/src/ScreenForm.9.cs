@@ -23,22 +23,22 @@ namespace ScreenInformation
 			if (splitContainer1.Visible)
 			{
 				intPtr = m_Ctrl_Action.GetHandle(); // Clean up actions
-				DestroyWindow(intPtr);
+				Control.FromHandle(intPtr)?.Dispose();
 				
 				intPtr = m_Ctrl_P1.GetHandle(); // Clean up pre-cycle
-				DestroyWindow(intPtr);
+				Control.FromHandle(intPtr)?.Dispose();
 				
 				intPtr = m_Ctrl_P0.GetHandle(); // Clean up post-cycle
-				DestroyWindow(intPtr);
+				Control.FromHandle(intPtr)?.Dispose();
 				
 				intPtr = m_Ctrl_N.GetHandle(); // Clean up supervise
-				DestroyWindow(intPtr);
+				Control.FromHandle(intPtr)?.Dispose();
 				
 				intPtr = m_Ctrl_Notes.GetHandle(); // Clean up notes
-				DestroyWindow(intPtr);
+				Control.FromHandle(intPtr)?.Dispose();
 				
 				intPtr = m_Ctrl_Condition.GetHandle(); // Clean up condition
-				DestroyWindow(intPtr);
+				Control.FromHandle(intPtr)?.Dispose();
 				
 				GetItemInfo();
 			}
@@ -76,7 +76,7 @@ namespace ScreenInformation
 			// nID is the program's database ID. It is handed to every LD, FBD or ST sub-editor
 			// together with the project path.
 			nID = K5.DBSrv.FindProgram(ClassList.CommonConstants.g_hDBClient,ClassList.CommonConstants.g_hDBProject,ScreenName);
-			GetProjectPath(ref projpath);
+			_getCurrentProjectPath?.Invoke(ref projpath);
 
 			for (int i = 0; i < m_listLevel2.Count; i++)
 			{
@@ -362,22 +362,22 @@ namespace ScreenInformation
 			// for instance each step's child item problem.
 			IntPtr intPtr;
 			intPtr = m_Ctrl_Action.GetHandle(); // Clean up actions
-			DestroyWindow(intPtr);
+			Control.FromHandle(intPtr)?.Dispose();
 
 			intPtr = m_Ctrl_P1.GetHandle(); // Clean up pre-cycle
-			DestroyWindow(intPtr);
+			Control.FromHandle(intPtr)?.Dispose();
 
 			intPtr = m_Ctrl_P0.GetHandle(); // Clean up post-cycle
-			DestroyWindow(intPtr);
+			Control.FromHandle(intPtr)?.Dispose();
 
 			intPtr = m_Ctrl_N.GetHandle(); // Clean up supervise
-			DestroyWindow(intPtr);
+			Control.FromHandle(intPtr)?.Dispose();
 
 			intPtr = m_Ctrl_Notes.GetHandle(); // Clean up notes
-			DestroyWindow(intPtr);
+			Control.FromHandle(intPtr)?.Dispose();
 
 			intPtr = m_Ctrl_Condition.GetHandle(); // Clean up condition
-			DestroyWindow(intPtr);
+			Control.FromHandle(intPtr)?.Dispose();
 
 			// The main diagram gets the whole client area back once the split view is hidden.
 			_m_Ctrl.MoveWindow(ClientRectangle.Left,ClientRectangle.Top,ClientRectangle.Width,ClientRectangle.Height);
@@ -1015,7 +1015,7 @@ namespace ScreenInformation
 							// variables, and a clash deletes the new variable.
 							if(TempStr == "(Global)" || TempStr == "(Retain)")
 							{
-								if (FindPLCTagName(SelectedVarName, ref matchingStr))
+								if (hj != null && hj(SelectedVarName, ref matchingStr))
 								{
 									string message = "";
 									K5.DBSrv.DeleteVar(ClassList.CommonConstants.g_hDBClient,ClassList.CommonConstants.g_hDBProject,flistG[i],testHandle);
@@ -1043,7 +1043,7 @@ namespace ScreenInformation
 									// from TempI.
 									ClassTmp = 10;
 								}
-								nRtn = CommandInsertDataToProduct(SelectedVarName,SelectedVarType,nClass,ClassTmp,"0");
+								nRtn = _addStTag(SelectedVarName,SelectedVarType,nClass,ClassTmp,"0");
 								if(TempStr == "(Retain)")
 								{
 									// A result of 3 rolls back only a retain variable. A global
@@ -1064,7 +1064,7 @@ namespace ScreenInformation
 								// Variables outside the global and retain groups are registered
 								// under the program name. For example, variable "Cnt" in program
 								// "Prog1" becomes "Prog1/Cnt".
-								CommandInsertDataToProduct(ScreenName+"/"+SelectedVarName,SelectedVarType,nClass,ClassTmp,"0");
+								_addStTag(ScreenName+"/"+SelectedVarName,SelectedVarType,nClass,ClassTmp,"0");
 							}
 
 							// The symbol goes into the editor only after the variable passed every

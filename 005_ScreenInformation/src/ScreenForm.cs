@@ -530,7 +530,7 @@ namespace ScreenInformation
         /// <summary>
         /// Starts null and is set only when assigned elsewhere, so test it before use.
         /// </summary>
-        private TagSelectionGUI_Ladder _tagselectionGUI = null;
+        private ComponentList.TagSelectionGUI _tagselectionGUI = null;
 
         /// <summary>
         /// Each delegate field from here on is null until something assigns it. Invoking a null

@@ -694,7 +694,7 @@ namespace ScreenInformation
 				// The number is appended each time, so an open list may hold duplicates after
 				// repeated selection.
 				_screenMDIOpenScreenList.Add(_screenObjects[scrScreenNumberIndex].ScreeenNumber);
-				drp__UpdateOpenScreenList(_screenMDIOpenScreenList);
+				_screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
 				_screenObjects[scrScreenNumberIndex].Focus();
 				_screenObjects[scrScreenNumberIndex].Show();
 				// A maximized form is left maximized; any other state is restored to Normal, which
@@ -729,7 +729,7 @@ namespace ScreenInformation
 			_screenMDIOpenScreenList.Clear();
 			for (int Index = 0; Index < _screenObjects.Count; Index++)
 				_screenMDIOpenScreenList.Add(_screenObjects[Index].ScreeenNumber);
-			drp__UpdateOpenScreenList(_screenMDIOpenScreenList);
+			_screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
 			// The toolbar is re-evaluated because the set of open screens has changed.
 			EnableDisableToolbar(_screenMDIProductID);
 		} //End of function
@@ -742,7 +742,7 @@ namespace ScreenInformation
 		private void screenForm__screenClose(int pScreenNumber)
 		{
 			// Despite its name this method only raises the refresh for the given screen.
-			EventHandlerRefreshScreenForm(pScreenNumber);
+			_screenMDIClose(pScreenNumber);
 		}
 		/// <summary>
 		/// return current screen number
@@ -825,7 +825,7 @@ namespace ScreenInformation
 					_screenObjects.Add(newScreenForm);
 					newScreenForm.Show();
 					_screenMDIOpenScreenList.Add(newScreenForm.ScreeenNumber);
-					drp__UpdateOpenScreenList(_screenMDIOpenScreenList);
+					_screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
 					// The new screen becomes the active one before the status bar colour is set
 					// from it.
 					ClassList.CommonConstants.iActiveScreenNumber = pScreenNumber;

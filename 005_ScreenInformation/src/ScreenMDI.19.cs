@@ -122,7 +122,7 @@ namespace ScreenInformation
 				ScreenSize.Height = Convert.ToInt16(_screenMDIScreenInfoList[Index].sHeight);
 				ScreenSize.Width = Convert.ToInt16(_screenMDIScreenInfoList[Index].sWidth);
                 this._screenMDIScrProp.Size = ScreenSize;
-				this.ScreenBGColorEditor.ColorEditorColor = this._screenMDIScrProp.ScreenColorValue;
+				ScreenBGColorEditor.ColorEditorColor = this._screenMDIScrProp.ScreenColorValue;
 			}
 
 			pGridScreenMDI_Properties.ExpandAllGridItems();
@@ -155,7 +155,7 @@ namespace ScreenInformation
 			ArrayList TagInformationList = new ArrayList();
 			int pTagID;
 
-			TagInformationList = GetTags(_screenMDIProjectID, IsBitTag, false);
+			TagInformationList = _screenMDIGetTagInformation(_screenMDIProjectID, IsBitTag, false);
 			pTagID = pTagNameAddress.IndexOf('(');
 
 			if (pTagID != -1)

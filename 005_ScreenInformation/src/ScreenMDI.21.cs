@@ -70,7 +70,7 @@ namespace ScreenInformation
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBgColor = GetColorIndex(cDispData.BackgroundColorValue);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFgColor = GetColorIndex(cDispData.TextColorValue);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBorder = GetBorderIndex(cDispData.Border);
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetGalrovikFontIndex(cDispData.Font);
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetPrizmFontIndex(cDispData.Font);
 
             // Assigning specific Properties for Coil Display Data.
             ((CoilDisplayData)_screenMDIObjectList[pSelectedObjIndex]).SizeOfOnText = Convert.ToByte(cDispData.OnText.Length);
@@ -226,7 +226,7 @@ namespace ScreenInformation
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBgColor = GetColorIndex(rDispData.BackgroundColorValue);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFgColor = GetColorIndex(rDispData.TextColorValue);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBorder = GetBorderIndex(rDispData.Border);
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetGalrovikFontIndex(rDispData.Font);
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetPrizmFontIndex(rDispData.Font);
             // some numberType does not have   format property
             if ((((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DataType) != Convert.ToByte((Int32)NumberType.DATETYPE))
             {
@@ -386,7 +386,7 @@ namespace ScreenInformation
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBgColor = GetColorIndex(rTextDispData.BackgroundColorValue);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFgColor = GetColorIndex(rTextDispData.TextColorValue);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBorder = GetBorderIndex(rTextDispData.Border);
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetGalrovikFontIndex(rTextDispData.Font);
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetPrizmFontIndex(rTextDispData.Font);
 
             // Assigning specific Properties for RegisterText Display Data.
             ((RegisterTextDisplayData)_screenMDIObjectList[pSelectedObjIndex]).TotalNoOfPairsOfRangeAndTexts = Convert.ToByte(DisplayDataList.RegRangeLimitsList.Count);

@@ -203,7 +203,7 @@ namespace ScreenInformation
                 InsertScreenObject(_screenMDIProjectID, p_ScrInfo);
 
                 _screenMDIOpenScreenList.Add(p_Screen.ScreeenNumber);
-                _createScreenMDIOpenScreenList(_screenMDIOpenScreenList);
+                _screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
                 int insertionindex = GetScreenIndex(p_ScrInfo.usScrNumber);
                 // The explorer node is inserted at the same index the screen holds in the
                 // information list, which keeps tree order and list order in step; the node text

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using ClassList;
-using List = ClassList.List;
 
 
 namespace ScreenInformation

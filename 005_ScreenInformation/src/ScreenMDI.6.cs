@@ -31,6 +31,9 @@ namespace ScreenInformation
     #endregion
     public partial class ScreenMDI : System.Windows.Forms.Form
     {
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern IntPtr LoadKeyboardLayout(string pwszKLID, uint Flags);
+
         #region "Private Methods"
 
 

@@ -676,9 +676,9 @@ namespace ScreenInformation
                 tsmi_paste.Enabled = true;
 
             if (((ListBox)cms_Tsks.SourceControl).Items.Count == 0)
-                tsmi_SelectAll.Enabled = false;
+                tsmi_selectAll.Enabled = false;
             else
-                tsmi_SelectAll.Enabled = true;
+                tsmi_selectAll.Enabled = true;
         }
 
         /// <summary>

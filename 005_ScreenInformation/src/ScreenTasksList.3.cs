@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using static ScreenInformation.ScreenGeneralTagList;
 using ClassList;
 using System.Resources;
 

@@ -852,14 +852,14 @@ namespace ScreenInformation
 
 				// The feedback setting is copied into the picture library editor's static field so
 				// that the editor can see whether on/off feedback images apply.
-				ClassList.FromPictureLibraryEditor.FeedBackTagValue = _sbPropFbTag;
+				FromPictureLibraryEditor.FeedBackTagValue = _sbPropFbTag;
 				return _sbPropFbTag;
 
 			}
 			set
 			{
 				_sbPropFbTag = value;
-				ClassList.FromPictureLibraryEditor.FeedBackTagValue = _sbPropFbTag;
+				FromPictureLibraryEditor.FeedBackTagValue = _sbPropFbTag;
 			}
 		}
 

@@ -213,7 +213,7 @@ namespace ScreenInformation
                         // branch and shows the top-right and bottom-left pair instead. In both
                         // branches one diagonal pair is shown and the other is hidden, so exactly
                         // two corner colours are visible at a time.
-                        if (FrameAlignment == ClassList.List.FrameAlignment[0])
+                        if (FrameAlignment == List.FrameAlignment[0])
                         {
                             x = GetShowHideIndex("TopLeftColor");
                             this._sButtonsProps[x] = TypeDescriptor.CreateProperty(this.GetType(), this._sButtonsGlobalizedProps[x],

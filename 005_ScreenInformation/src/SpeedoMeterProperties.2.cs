@@ -681,7 +681,7 @@ namespace ScreenInformation
                     value = "0";
                 }
 
-                if (Information.IsNumeric(Convert.ToUInt32(value, 16).ToString()))
+                if (Microsoft.VisualBasic.Information.IsNumeric(Convert.ToUInt32(value, 16).ToString()))
                 {
                     AnalogMeterValue.MeterDataType1 = MeterDataType;
                     AnalogMeterValue.MinDispRange = Convert.ToUInt32(value);

@@ -7,7 +7,7 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Drawing;
 using Rectangle = System.Drawing.Rectangle;
-using ProductDataInfo = ClassList.CommonConstants.ProductDataInfo;
+using static ClassList.CommonConstants;
 namespace ScreenInformation
 {
     /// <summary>

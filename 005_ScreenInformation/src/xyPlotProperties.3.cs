@@ -188,7 +188,7 @@ namespace ScreenInformation
 
                 // The index text is mapped to a Color. Both forms are stored, so later reads agree
                 // with this entry.
-                rColor = ClassList.List.GetLineColor(value);
+                rColor = List.GetLineColor(value);
                 xyPlotBGColorEditor.ColorEditorColor = rColor;
                 _xyPlotBgColorIndexValue = rColor;
                 _xyPlotBgColorIndex = value;
@@ -230,7 +230,7 @@ namespace ScreenInformation
             {
                 Color rColor;
 
-                rColor = ClassList.List.GetLineColor(value);
+                rColor = List.GetLineColor(value);
                 xyPlotErrorMessageColorEditor.ColorEditorColor = rColor;
                 _xyPlotErrMsgColorValue = rColor;
                 _xyPlotErrMsgColor = value;
@@ -299,7 +299,7 @@ namespace ScreenInformation
             {
                 Color rColor;
 
-                rColor = ClassList.List.GetLineColor(value);
+                rColor = List.GetLineColor(value);
                 TrendGridBGColorEditor.ColorEditorColor = rColor;
                 _xyPlotGridBgColorIndexValue = rColor;
                 _xyPlotGridBgColorIndex = value;
@@ -396,7 +396,7 @@ namespace ScreenInformation
             {
                 Color rColor;
 
-                rColor = ClassList.List.GetLineColor(value);
+                rColor = List.GetLineColor(value);
                 TrendLabelColorEditor.ColorEditorColor = rColor;
                 _xyPlotLabelColorValue = rColor;
                 _xyPlotLabelColor = value;

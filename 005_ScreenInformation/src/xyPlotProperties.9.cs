@@ -45,7 +45,7 @@ namespace ScreenInformation
 			});
 			// The typed maximum field is shown only when RefLineMaximum_X equals the first entry
 			// of TagList._Max. For any other value all five stay hidden.
-			if (RefLineMaximum_X != ClassList.TagList._Max[0])
+			if (RefLineMaximum_X != TagList._Max[0])
 			{
 				//interger max value false
 				i = GetShowHideIndex("RefLineiMaxValue");
@@ -82,7 +82,7 @@ namespace ScreenInformation
 				// pIndex must be the index of the data-type property. Its value is compared as a
 				// string with the display string held in TagList._DataType at the enum's byte
 				// value. If no type matches, no maximum field is shown.
-				if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Integer)))))
+				if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Integer)))))
 				{
 					//integer max value true
 					i = GetShowHideIndex("RefLineiMaxValue");
@@ -91,7 +91,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.DoubleWord)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.DoubleWord)))))
 				{
 					//DoubleWord max value true
 					i = GetShowHideIndex("RefLinehMaxValue_X");
@@ -100,7 +100,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.UInt32)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.UInt32)))))
 				{
 					//Unsigned Integer max value true
 					i = GetShowHideIndex("RefLineuiMaxValue_X");
@@ -109,7 +109,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Double)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Double)))))
 				{
 					//Double max value true
 					i = GetShowHideIndex("RefLinebMaxValue_X");
@@ -118,7 +118,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Float)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Float)))))
 				{
 					//Float max value true
 					i = GetShowHideIndex("RefLinefMaxValue_X");
@@ -131,7 +131,7 @@ namespace ScreenInformation
 			// Tag name and tag address are shown only when RefLineMaximum_X equals the second
 			// entry of TagList._Max. This decision is independent of the typed maximum fields
 			// above.
-			if (RefLineMaximum_X != ClassList.TagList._Max[1])
+			if (RefLineMaximum_X != TagList._Max[1])
 			{
 				//tag name invisible true
 				i = GetShowHideIndex("TagName_RefLineX_Axis");
@@ -208,7 +208,7 @@ namespace ScreenInformation
 				new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 			});
 			//interger max value false if not equal to tagmax value
-			if (RefLineMaximum_Y != ClassList.TagList._Max[0])
+			if (RefLineMaximum_Y != TagList._Max[0])
 			{
 				//interger max value false
 				i = GetShowHideIndex("RefLineiMaxValueY");
@@ -244,7 +244,7 @@ namespace ScreenInformation
 			else {
 				// pIndex must point at the Y data-type property. Its string value selects which
 				// single maximum field becomes visible.
-				if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Integer)))))
+				if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Integer)))))
 				{
 					//integer max value true
 					i = GetShowHideIndex("RefLineiMaxValueY");
@@ -253,7 +253,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.DoubleWord)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.DoubleWord)))))
 				{
 					//DoubleWord max value true
 					i = GetShowHideIndex("RefLinehMaxValue_Y");
@@ -262,7 +262,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.UInt32)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.UInt32)))))
 				{
 					//Unsigned Integer max value true
 					i = GetShowHideIndex("RefLineuiMaxValue_Y");
@@ -271,7 +271,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Double)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Double)))))
 				{
 					//Double max value true
 					i = GetShowHideIndex("RefLinebMaxValue_Y");
@@ -280,7 +280,7 @@ namespace ScreenInformation
 						new System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
 					});
 				}
-				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(ClassList.TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Float)))))
+				else if (System.Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == System.Convert.ToString(TagList._DataType.GetValue(System.Convert.ToByte((ClassList.DataType.Float)))))
 				{
 					//Float max value true
 					i = GetShowHideIndex("RefLinefMaxValue_Y");
@@ -292,7 +292,7 @@ namespace ScreenInformation
 			}
 			// Y tag name and address are visible only when RefLineMaximum_Y equals the second
 			// entry of TagList._Max.
-			if (RefLineMaximum_Y != ClassList.TagList._Max[1])
+			if (RefLineMaximum_Y != TagList._Max[1])
 			{
 				//tag name invisible true
 				i = GetShowHideIndex("TagName_RefLine_Y_Axis");

@@ -70,7 +70,7 @@ namespace ScreenInformation
 
 
 
-			if (this.xyPlotMinimum_X != ClassList.TagList._Min[(int)ClassList.Normal_Expression_Addresses.NORMAL])
+			if (this.xyPlotMinimum_X != TagList._Min[(int)ClassList.Normal_Expression_Addresses.NORMAL])
 			{
 				//Tables:: Tags
 				pHandlerIndex = this.GetShowHideIndex("iMinValue_X");
@@ -104,7 +104,7 @@ namespace ScreenInformation
 				string pDataType = Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this));
 
 				//case the widget type is DINT
-				if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.DINT))))
+				if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.DINT))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("iMinValue_X");
@@ -112,7 +112,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is WORD
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.WORD))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.WORD))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("hMinValue_X");
@@ -120,7 +120,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is UINT
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.UINT))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.UINT))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("uiMinValue_X");
@@ -128,7 +128,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is BIT
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.BIT))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.BIT))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("bMinValue_X");
@@ -136,7 +136,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is REAL
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.REAL))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.REAL))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("fMinValue_X");
@@ -147,7 +147,7 @@ namespace ScreenInformation
 
 
 			//Handle the min address and name
-			if (this.xyPlotMinimum_X != ClassList.TagList._Min[(int)ClassList.Normal_Expression_Addresses.EXPRESSION])
+			if (this.xyPlotMinimum_X != TagList._Min[(int)ClassList.Normal_Expression_Addresses.EXPRESSION])
 			{
 				//Tables:: Tags
 				pHandlerIndex = this.GetShowHideIndex("MinName_X");
@@ -173,7 +173,7 @@ namespace ScreenInformation
 			}
 
 
-			if (this.xyPlotMaximum_X != ClassList.TagList._Max[(int)ClassList.Normal_Expression_Addresses.NORMAL])
+			if (this.xyPlotMaximum_X != TagList._Max[(int)ClassList.Normal_Expression_Addresses.NORMAL])
 			{
 				//Tables:: Tags
 				pHandlerIndex = this.GetShowHideIndex("iMaxValue");
@@ -207,7 +207,7 @@ namespace ScreenInformation
 				string pDataType = Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this));
 
 				//case the widget type is DINT
-				if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.DINT))))
+				if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.DINT))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("iMaxValue");
@@ -215,7 +215,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is WORD
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.WORD))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.WORD))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("hMaxValue_X");
@@ -223,7 +223,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is UINT
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.UINT))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.UINT))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("uiMaxValue_X");
@@ -231,7 +231,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is BIT
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.BIT))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.BIT))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("bMaxValue_X");
@@ -239,7 +239,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
 				//case the widget type is REAL
-				else if (pDataType == Convert.ToString(ClassList.TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.REAL))))
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.REAL))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("fMaxValue_X");
@@ -248,7 +248,7 @@ namespace ScreenInformation
 				}
 			}
 			//Handle the max address and name
-			if (this.xyPlotMaximum_X != ClassList.TagList._Max[(int)ClassList.Normal_Expression_Addresses.EXPRESSION])
+			if (this.xyPlotMaximum_X != TagList._Max[(int)ClassList.Normal_Expression_Addresses.EXPRESSION])
 			{
 				//Tables:: Tags
 				pHandlerIndex = this.GetShowHideIndex("MaxName_X");

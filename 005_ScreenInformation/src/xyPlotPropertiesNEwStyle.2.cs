@@ -18,7 +18,7 @@ using ComponentList;
 		{
 			get
 			{
-				return Conversion.Hex(this._xyPlotdeHexMaxValue_X);
+				return Conversion.Hex(_xyPlotdeHexMaxValue_X);
 			}
 			set
             {
@@ -43,20 +43,20 @@ using ComponentList;
                         if (Convert.ToUInt32(value, 16) > UInt16.MaxValue)
 						{
 							value = "100";
-                            this._xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
+                            _xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
 						}
 						else
-                            this._xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
+                            _xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
 					}
 					else 
 					{
                         if (Convert.ToUInt32(value, 16) > UInt32.MaxValue)
 						{
 							value = "100";
-                            this._xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
+                            _xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
 						}
 						else
-                            this._xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
+                            _xyPlotdeHexMaxValue_X = Convert.ToUInt32(value, 16);
 					}
 					// Only a valid entry reaches this point, so it re-arms the error dialog for
 					// the next bad entry.
@@ -72,7 +72,7 @@ using ComponentList;
         {
             get
             {
-                return this._xyPlotdeBCDMaxValue_X.ToString();
+                return _xyPlotdeBCDMaxValue_X.ToString();
             }
             set
             {
@@ -96,7 +96,7 @@ using ComponentList;
                         if (Convert.ToUInt32(value) > 9999)
                         {
                             value = "100";
-                            this._xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value); ;
+                            _xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value); ;
                         }
                         else
                         {
@@ -104,7 +104,7 @@ using ComponentList;
                             // larger than the X grid count. Otherwise the entry is dropped without
                             // any message.
                             if (this._xyPlotNoofXGrids < Convert.ToUInt32(value) - Convert.ToUInt32(bMinValue_X))
-                                this._xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value);
+                                _xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value);
                         }
                     }
                     else
@@ -113,12 +113,12 @@ using ComponentList;
                         if (Convert.ToUInt32(value) > 99999999)
                         {
                             value = "100";
-                            this._xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value); ;
+                            _xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value); ;
                         }
                         else
                         {
                             if (this._xyPlotNoofXGrids < Convert.ToUInt32(value) - Convert.ToUInt32(bMinValue_X))
-                                this._xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value);
+                                _xyPlotdeBCDMaxValue_X = Convert.ToUInt32(value);
                         }
                     }
                     if (ClassList.CommonConstants.RepeatMsg)
@@ -160,8 +160,8 @@ using ComponentList;
                     this._xyPlotPropMaxTagAddress_X = value + " Tagaddress";
 
                     // Adding a tag in local variable list
-                    if (!IsTagInLocalList(value, this._xyPlotPropMaxTagAddress_X))
-                        AddTagToLocalList(value, this._xyPlotPropMaxTagAddress_X);
+                    if (!_isTagAlreadyPresent(value, this._xyPlotPropMaxTagAddress_X))
+                        _addUndefinedTagAddress(value, this._xyPlotPropMaxTagAddress_X);
                 }
                 else
                 {
@@ -207,8 +207,8 @@ using ComponentList;
                     this._xyPlotPropMaxTagName_X = "Tag" + this._xyPlotPropMaxTagAddress_X;
 
                     // Adding a tag in local variable list
-                    if (!IsTagInLocalList(this._xyPlotPropMaxTagName_X, this._xyPlotPropMaxTagAddress_X))
-                        AddTagToLocalList(this._xyPlotPropMaxTagName_X, this._xyPlotPropMaxTagAddress_X);
+                    if (!_isTagAlreadyPresent(this._xyPlotPropMaxTagName_X, this._xyPlotPropMaxTagAddress_X))
+                        _addUndefinedTagAddress(this._xyPlotPropMaxTagName_X, this._xyPlotPropMaxTagAddress_X);
                 }
                 else
                 {
@@ -234,7 +234,7 @@ using ComponentList;
             {
                 // The value is parsed as a signed Int32, so "FFFFFFFF" reads as -1. It must stay
                 // below the hex Y maximum.
-                if (Convert.ToInt32(value, 16) >= this._xyPlotdeHexMaxValue_Y)
+                if (Convert.ToInt32(value, 16) >= _xyPlotdeHexMaxValue_Y)
                 {
                     if (!ClassList.CommonConstants.RepeatMsg)
                     {
@@ -286,7 +286,7 @@ using ComponentList;
 				{
 					value = 0;
 				}
-                if (value >= this._xyPlotdeMaxValue_Y)
+                if (value >= _xyPlotdeMaxValue_Y)
 				{
 					if (!ClassList.CommonConstants.RepeatMsg)
 					{
@@ -333,7 +333,7 @@ using ComponentList;
 				}
 				// The minimum must stay strictly below the int maximum. When they are equal, the
 				// entry is rejected.
-				if (Convert.ToInt32(value) >= this._xyPlotdeIntMaxValue_Y)
+				if (Convert.ToInt32(value) >= _xyPlotdeIntMaxValue_Y)
 				{
 					if (!ClassList.CommonConstants.RepeatMsg)
 					{
@@ -363,7 +363,7 @@ using ComponentList;
 			}
 			set
 			{
-                if (Convert.ToUInt32(Math.Abs(value)) >= this._xyPlotdeUIMaxValue_Y)
+                if (Convert.ToUInt32(Math.Abs(value)) >= _xyPlotdeUIMaxValue_Y)
 				{
 					if (!ClassList.CommonConstants.RepeatMsg)
 					{
@@ -409,7 +409,7 @@ using ComponentList;
 		{
 			get
 			{
-				return Convert.ToUInt32(Math.Abs(this._xyPlotdeUIMaxValue_Y));
+				return Convert.ToUInt32(Math.Abs(_xyPlotdeUIMaxValue_Y));
 			}
 			set
 			{
@@ -431,20 +431,20 @@ using ComponentList;
 						if (value > 65535)
 						{
 							value = 100;
-							this._xyPlotdeUIMaxValue_Y = value;
+							_xyPlotdeUIMaxValue_Y = value;
 						}
 						else
-                            this._xyPlotdeUIMaxValue_Y = System.Convert.ToUInt32(value);
+                            _xyPlotdeUIMaxValue_Y = System.Convert.ToUInt32(value);
 					}
 					else
 					{
 						if (value > UInt32.MaxValue)
 						{
 							value = 100;
-							this._xyPlotdeUIMaxValue_Y = value;
+							_xyPlotdeUIMaxValue_Y = value;
 						}
 						else
-                            this._xyPlotdeUIMaxValue_Y = System.Convert.ToUInt32(value);
+                            _xyPlotdeUIMaxValue_Y = System.Convert.ToUInt32(value);
 					}
 					if (ClassList.CommonConstants.RepeatMsg)
 						ClassList.CommonConstants.RepeatMsg = false;
@@ -458,7 +458,7 @@ using ComponentList;
 		{
 			get
 			{
-                return System.Convert.ToInt32(this._xyPlotdeIntMaxValue_Y);
+                return System.Convert.ToInt32(_xyPlotdeIntMaxValue_Y);
 			}
 			set
 			{
@@ -476,7 +476,7 @@ using ComponentList;
 						if (System.Convert.ToInt32(value) < short.MinValue || System.Convert.ToInt32(value) > short.MaxValue)
 						{
 							value = 100;
-							this._xyPlotdeIntMaxValue_Y = value;
+							_xyPlotdeIntMaxValue_Y = value;
 						}
 					}
 					else if (_xyPlotNoOfBytesOfTag == 4)
@@ -484,7 +484,7 @@ using ComponentList;
 						if (System.Convert.ToInt32(value) < int.MinValue || System.Convert.ToInt32(value) > int.MaxValue)
 						{
 							value = 100;
-							this._xyPlotdeIntMaxValue_Y = value;
+							_xyPlotdeIntMaxValue_Y = value;
 						}
 					}
 				}
@@ -495,14 +495,14 @@ using ComponentList;
 						if (System.Convert.ToInt32(value) < short.MinValue || System.Convert.ToInt32(value) > short.MaxValue)
 						{
 							value = 100;
-                            this._xyPlotdeIntMaxValue_Y = value;
+                            _xyPlotdeIntMaxValue_Y = value;
 						}
 						else
 						{
 							// An in-range maximum is stored only when its span above iMinValue_Y
 							// is larger than the grid count. Otherwise the old maximum stays.
 							if (this._xyPlotNoofXGrids < System.Convert.ToInt32(value) - System.Convert.ToInt32(iMinValue_Y))
-                                this._xyPlotdeIntMaxValue_Y = System.Convert.ToInt32(value);
+                                _xyPlotdeIntMaxValue_Y = System.Convert.ToInt32(value);
 						}
 					}
 					else
@@ -510,12 +510,12 @@ using ComponentList;
 						if (System.Convert.ToInt32(value) < int.MinValue || System.Convert.ToInt32(value) > int.MaxValue)
 						{
 							value = 100;
-                            this._xyPlotdeIntMaxValue_Y = value;
+                            _xyPlotdeIntMaxValue_Y = value;
 						}
 						else
 						{
 							if (this._xyPlotNoofXGrids < System.Convert.ToInt32(value) - System.Convert.ToInt32(iMinValue_Y))
-                                this._xyPlotdeIntMaxValue_Y = System.Convert.ToInt32(value);
+                                _xyPlotdeIntMaxValue_Y = System.Convert.ToInt32(value);
 						}
 					}
 					if (ClassList.CommonConstants.RepeatMsg)
@@ -549,7 +549,7 @@ using ComponentList;
 		{
 			get
 			{
-                return this._xyPlotdeMaxValue_Y;
+                return _xyPlotdeMaxValue_Y;
 			}
 			set
 			{
@@ -570,20 +570,20 @@ using ComponentList;
 						if (value > 65535)
 						{
 							value = 100;
-                            this._xyPlotdeMaxValue_Y = value;
+                            _xyPlotdeMaxValue_Y = value;
 						}
 						else
-                            this._xyPlotdeMaxValue_Y = value;
+                            _xyPlotdeMaxValue_Y = value;
 					}
 					else
 					{
                         if (value < -999999936.0 || value > 999999936.0)
 						{
 							value = 100;
-                            this._xyPlotdeMaxValue_Y = value;
+                            _xyPlotdeMaxValue_Y = value;
 						}
 						else
-                            this._xyPlotdeMaxValue_Y = value;
+                            _xyPlotdeMaxValue_Y = value;
 					}
 					if (ClassList.CommonConstants.RepeatMsg)
 						ClassList.CommonConstants.RepeatMsg = false;
@@ -624,8 +624,8 @@ using ComponentList;
                     this._xyPlotPropMinTagName_Y = "Tag" + this._xyPlotPropMinTagAddress_Y;
 
                     // Adding a tag in local variable list
-                    if (!IsTagInLocalList(this._xyPlotPropMinTagName_Y, this._xyPlotPropMinTagAddress_Y))
-                        AddTagToLocalList(this._xyPlotPropMinTagName_Y, this._xyPlotPropMinTagAddress_Y);
+                    if (!_isTagAlreadyPresent(this._xyPlotPropMinTagName_Y, this._xyPlotPropMinTagAddress_Y))
+                        _addUndefinedTagAddress(this._xyPlotPropMinTagName_Y, this._xyPlotPropMinTagAddress_Y);
                 }
                 else
                 {
@@ -664,8 +664,8 @@ using ComponentList;
                     this._xyPlotPropMinTagAddress_Y = value + " Tagaddress";
 
                     // Adding a tag in local variable list
-                    if (!IsTagInLocalList(value, this._xyPlotPropMinTagAddress_Y))
-                        AddTagToLocalList(value, this._xyPlotPropMinTagAddress_Y);
+                    if (!_isTagAlreadyPresent(value, this._xyPlotPropMinTagAddress_Y))
+                        _addUndefinedTagAddress(value, this._xyPlotPropMinTagAddress_Y);
                 }
                 else
                 {

@@ -748,8 +748,8 @@ namespace ScreenInformation
                     // The new tag name is built from the address. For example, address "D100"
                     // gives "TagD100".
                     _xyPlotPropMinTagName_X = "Tag" + _xyPlotPropMinTagAddress_X;
-                    if (!this.d(_xyPlotPropMinTagName_X, _xyPlotPropMinTagAddress_X))
-						this.h(_xyPlotPropMinTagName_X, _xyPlotPropMinTagAddress_X);
+                    if (!this._isTagAlreadyPresent(_xyPlotPropMinTagName_X, _xyPlotPropMinTagAddress_X))
+						this._addUndefinedTagAddress(_xyPlotPropMinTagName_X, _xyPlotPropMinTagAddress_X);
 				}
 				else
                     _xyPlotPropMinTagName_X = SimpleList._simpleListTagName.GetValue(_index).ToString();
@@ -778,8 +778,8 @@ namespace ScreenInformation
 					// A name that is not in the list gets the placeholder address "<name>
 					// Tagaddress".
 					_xyPlotPropMinTagAddress_X = value + " Tagaddress";
-                    if (!this.d(value, _xyPlotPropMinTagAddress_X))
-						this.h(value, _xyPlotPropMinTagAddress_X);
+                    if (!this._isTagAlreadyPresent(value, _xyPlotPropMinTagAddress_X))
+						this._addUndefinedTagAddress(value, _xyPlotPropMinTagAddress_X);
 				}
 				else
                     _xyPlotPropMinTagAddress_X = SimpleList._simpleListTagAddress.GetValue(_index).ToString();

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+
+namespace ClassList
+{
+    /// <summary>
+    /// Properties, types and state handling of the word button / word lamp (object types 63/64):
+    /// up to 32 states, each with its text in up to 9 languages.
+    /// </summary>
+    public partial class WordWizard
+    {
+        /// <summary>Number of states and languages, border and label switch of the object.</summary>
+        [Serializable]
+        public struct CommonProperties
+        {
+            public byte btNoOfStates;
+            public short sNoOfLang;
+            public byte btBorder;
+            public byte btLabelCheck;
+        }
+
+        /// <summary>Record object type of the word lamp and word button.</summary>
+        public enum relayenclosure : byte
+        {
+            wordbutton = 63,
+            wordlamp = 64,
+        }
+
+        /// <summary>Most states a word button or lamp has.</summary>
+        public const int MaximumStates = 32;
+        /// <summary>Most languages a state text has.</summary>
+        public const int MaximumLanguages = 9;
+
+        private static uint _bitmapObjectID;
+        private static uint _wwWordButtonObjectID;
+        private byte _wwScreenBackGroundColor;
+
+        #region Properties
+        public CommonProperties ComProp { get { return _wwComProp; } set { _wwComProp = value; } }
+        public byte CurrState { get { return _wwCurrState; } set { _wwCurrState = value; } }
+        public byte IndexSimLang { get { return _wwIndexSimLang; } set { _wwIndexSimLang = value; } }
+        public byte ScreenBackGroundColor { get { return _wwScreenBackGroundColor; } set { _wwScreenBackGroundColor = value; } }
+        public bool PicturByteFlag { get { return _wwFlag; } set { _wwFlag = value; } }
+        public byte LabelPosition { get { return _wwLblPos; } set { _wwLblPos = value; } }
+        public ushort[][] LabelTextChar { get { return _wwLabelTextChar; } set { _wwLabelTextChar = value; } }
+        public byte[] LabelTextLength { get { return _wwLabelTextLength; } set { _wwLabelTextLength = value; } }
+        public short[] LabelCharOfFaceName { get { return _wwLabelCharOfFaceName; } set { _wwLabelCharOfFaceName = value; } }
+        public byte LabelBGColor { get { return _wwLabelBGColor; } set { _wwLabelBGColor = value; } }
+        public byte LabelTextColor { get { return _wwLabelTextColor; } set { _wwLabelTextColor = value; } }
+        public Font LabelTextMappedFont { get { return _wwLabelTextMappedFont; } set { _wwLabelTextMappedFont = value; } }
+        public RectBorderStyle LabelBorderStyle { get { return _wwLabelBorder3DStyle; } set { _wwLabelBorder3DStyle = value; } }
+        public ushort[][][] TextChar { get { return _wwTextChar; } set { _wwTextChar = value; } }
+        public byte[,] TextLength { get { return _wwTextLength; } set { _wwTextLength = value; } }
+        public bool[] TextCheck { get { return _wwTextCheck; } set { _wwTextCheck = value; } }
+        public byte[] TextColor { get { return _wwTextCol; } set { _wwTextCol = value; } }
+        public byte[] TextBGColor { get { return _wwTextBGColor; } set { _wwTextBGColor = value; } }
+        public ushort[] LowLimit { get { return _wwLowLimit; } set { _wwLowLimit = value; } }
+        public ushort[] HighLimit { get { return _wwHighLimit; } set { _wwHighLimit = value; } }
+        public Font[] TextMappedFont { get { return _wwTextMappedFont; } set { _wwTextMappedFont = value; } }
+        public short[][] TextCharOfFaceName { get { return _wwTextCharOfFaceName; } set { _wwTextCharOfFaceName = value; } }
+        public CommonConstants.FontInfo[] TextFont { get { return _wwTextFont; } set { _wwTextFont = value; } }
+        public RectBorderStyle[] BorderStyle { get { return _wwBorder3DStyle; } set { _wwBorder3DStyle = value; } }
+        public byte[] ButtonStyle { get { return _wwBtnStyle; } set { _wwBtnStyle = value; } }
+        public string[] TextFileName { get { return _wwFileName; } set { _wwFileName = value; } }
+        public string[] TextPicFileName { get { return _wwPicFileName; } set { _wwPicFileName = value; } }
+        public Picture FilePict { get { return _wwPict; } set { _wwPict = value; } }
+        public AdvancedPicture AddPict { get { return _wwAddPict; } set { _wwAddPict = value; } }
+        public int[,] PictAddrStateButton { get { return _wwPictStateButtonAddr; } set { _wwPictStateButtonAddr = value; } }
+        public int[][] PressTaskID { get { return _wwPressTaskID; } set { _wwPressTaskID = value; } }
+        public int[][] PressedTaskID { get { return _wwPressedTaskID; } set { _wwPressedTaskID = value; } }
+        public int[][] ReleasedTaskID { get { return _wwReleaseTaskID; } set { _wwReleaseTaskID = value; } }
+        public CommonConstants.TaskListInfo4ES[] TaskList4EachState { get { return _wwTL4ES; } set { _wwTL4ES = value; } }
+        public CommonConstants.TaskListInfo4AS TaskList4AllStates { get { return _wwTL4AS; } set { _wwTL4AS = value; } }
+        public CommonConstants.CondTaskInfo CondnTaskInfo { get { return _wwCondTL; } set { _wwCondTL = value; } }
+        #endregion
+
+        /// <summary>
+        /// Sizes every per-state array for the maximum number of states and languages, so that
+        /// states can be added without reallocating.
+        /// </summary>
+        private void AllocateMemory()
+        {
+            _wwTextChar = new ushort[MaximumStates][][];
+            for (int i = 0; i < MaximumStates; i++)
+                _wwTextChar[i] = new ushort[MaximumLanguages][];
+            _wwTextLength = new byte[MaximumStates, MaximumLanguages];
+            _wwLabelTextChar = new ushort[MaximumLanguages][];
+            _wwLabelTextLength = new byte[MaximumLanguages];
+            _wwLabelCharOfFaceName = new short[0];
+            _wwTextCheck = new bool[MaximumStates];
+            _wwTextCol = new byte[MaximumStates];
+            _wwTextBGColor = new byte[MaximumStates];
+            _wwLowLimit = new ushort[MaximumStates];
+            _wwHighLimit = new ushort[MaximumStates];
+            _wwTextMappedFont = new Font[MaximumStates];
+            _wwTextCharOfFaceName = new short[MaximumStates][];
+            _wwTextFont = new CommonConstants.FontInfo[MaximumStates];
+            _wwBorder3DStyle = new RectBorderStyle[MaximumStates];
+            _wwBtnStyle = new byte[MaximumStates];
+            _wwFileName = new string[MaximumStates];
+            _wwFileNameXML = new string[MaximumStates];
+            _wwPicFileName = new string[MaximumStates];
+            _wwPictStateButtonAddr = new int[MaximumStates, MaximumLanguages];
+            _wwPictAddr = new int[MaximumStates];
+            _wwPressTaskID = new int[MaximumStates][];
+            _wwPressedTaskID = new int[MaximumStates][];
+            _wwReleaseTaskID = new int[MaximumStates][];
+            _wwTL4ES = new CommonConstants.TaskListInfo4ES[MaximumStates];
+            _wwFrameAllignment = new FrameAlignment[MaximumStates];
+            _wwFrameAllignmentValue = new byte[MaximumStates];
+            _wwFrameWidth = new byte[MaximumStates];
+            _wwTopLeftColor = new byte[MaximumStates];
+            _wwTopRightColor = new byte[MaximumStates];
+            _wwBottamLeftColor = new byte[MaximumStates];
+            _wwBottamRightColor = new byte[MaximumStates];
+            _wwTextTopLeftColor = new byte[MaximumStates];
+            _wwTextTopRightColor = new byte[MaximumStates];
+            _wwTextBottamLeftColor = new byte[MaximumStates];
+            _wwTextBottamRightColor = new byte[MaximumStates];
+            _wwBorderColor = new byte[MaximumStates];
+        }
+
+        /// <summary>
+        /// Two states in the project's languages, each with the default caption of the object,
+        /// no tasks, and the label empty.
+        /// </summary>
+        private void SetDefaultProperties()
+        {
+            if (_wwTextChar == null)
+                AllocateMemory();
+            int languages = CommonConstants.LanguageIdList == null ? 1 : Math.Max(1, Math.Min(MaximumLanguages, CommonConstants.LanguageIdList.Count));
+            if (_wwComProp.btNoOfStates == 0)
+                _wwComProp.btNoOfStates = 2;
+            _wwComProp.sNoOfLang = Convert.ToInt16(languages);
+            string caption = GetWordWizardStrings(_shapeID);
+            for (int state = 0; state < MaximumStates; state++)
+            {
+                for (int lang = 0; lang < MaximumLanguages; lang++)
+                {
+                    if (_wwTextChar[state][lang] == null)
+                    {
+                        _wwTextLength[state, lang] = Convert.ToByte(caption.Length);
+                        _wwTextChar[state][lang] = new ushort[caption.Length];
+                        CommonConstants.StringToUShortArray(caption, _wwTextChar[state][lang]);
+                    }
+                }
+                if (_wwPressTaskID[state] == null) _wwPressTaskID[state] = new int[0];
+                if (_wwPressedTaskID[state] == null) _wwPressedTaskID[state] = new int[0];
+                if (_wwReleaseTaskID[state] == null) _wwReleaseTaskID[state] = new int[0];
+                if (_wwTL4ES[state] == null) _wwTL4ES[state] = new CommonConstants.TaskListInfo4ES();
+            }
+            for (int lang = 0; lang < MaximumLanguages; lang++)
+            {
+                if (_wwLabelTextChar[lang] == null)
+                {
+                    _wwLabelTextChar[lang] = new ushort[0];
+                    _wwLabelTextLength[lang] = 0;
+                }
+            }
+        }
+
+        /// <summary>Default caption of a state: "Button" for word buttons, "Lamp" for word lamps.</summary>
+        private static string GetWordWizardStrings(DrawingObjects pShapeID)
+        {
+            return pShapeID == DrawingObjects.WORDLAMP ? "Lamp" : "Button";
+        }
+
+        /// <summary>Counts one more object of this kind and names it after the count.</summary>
+        public void IncrementObjectCount(byte pShapeID)
+        {
+            _wwObjectCount = ++_wwWordButtonObjectID;
+            if (string.IsNullOrEmpty(ShapeName))
+                ShapeName = ((DrawingObjects)pShapeID).ToString() + _wwObjectCount;
+        }
+
+        public void IncrementObjectCount(DrawingObjects pShapeID)
+        {
+            IncrementObjectCount((byte)pShapeID);
+        }
+
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            pfilestream.WriteByte((byte)_shapeID);
+            WriteFields(pfilestream, typeof(WordWizard));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            _shapeID = (DrawingObjects)pfilestream.ReadByte();
+            ReadFields(pfilestream, typeof(WordWizard));
+        }
+    }
+}

@@ -1,0 +1,338 @@
+using ClassList;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ScreenInformation
+{
+    /// <summary>
+    /// Loading of the property grid objects of the simple, navigation and lamp buttons from
+    /// their BitWizard shapes: the reverse of SetSimpleButtonProperties,
+    /// SetNavigationButtonProperties and SetBitLampProperties, in the way GetBitButtonProperties
+    /// does it for the bit button.
+    /// </summary>
+    public partial class ScreenMDI : Form
+    {
+        /// <summary>Colour of a palette index of the product colour table.</summary>
+        private static Color GetPaletteColor(int pColorIndex)
+        {
+            return Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 0],
+                (int)CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 1],
+                (int)CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 2]);
+        }
+
+        /// <summary>
+        /// Text of one language of a wizard shape, from its characters and the stored length;
+        /// a language with no text gives "".
+        /// </summary>
+        private static string GetWizardText(ushort[][] pTextChars, byte[] pTextLength, int pLanguageIndex)
+        {
+            if (pTextChars == null || pTextLength == null || pLanguageIndex < 0 || pLanguageIndex >= pTextChars.Length || pLanguageIndex >= pTextLength.Length || pTextChars[pLanguageIndex] == null)
+                return string.Empty;
+            int iLength = Math.Min(pTextLength[pLanguageIndex], pTextChars[pLanguageIndex].Length);
+            char[] chText = new char[iLength];
+            for (int i = 0; i < iLength; i++)
+                chText[i] = (char)pTextChars[pLanguageIndex][i];
+            return new string(chText);
+        }
+
+        /// <summary>
+        /// Fills _screenMDITagInformation with the bit tags followed by the undefined tags, as
+        /// GetBitButtonProperties does; the feedback tag defaults to its first entry.
+        /// </summary>
+        private void LoadBitAndUndefinedTagInformation()
+        {
+            this._screenMDIBitTagInformation.Clear();
+            this._screenMDIRegTagInformation.Clear();
+            this._screenMDITagInformation.Clear();
+            this._screenMDIBitTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, true, true);
+            this._screenMDIRegTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, false, false);
+            this._screenMDIUndefinedTagInformation = this._screenMDIGetUndefinedTagList(this._screenMDIProjectID);
+            this._screenMDIRegTagInformation.TrimToSize();
+            this._screenMDIBitTagInformation.TrimToSize();
+            this._screenMDIUndefinedTagInformation.TrimToSize();
+            for (int i = 0; i < this._screenMDIBitTagInformation.Count; i++)
+                this._screenMDITagInformation.Add(this._screenMDIBitTagInformation[i]);
+            for (int i = 0; i < this._screenMDIUndefinedTagInformation.Count; i++)
+                this._screenMDITagInformation.Add(this._screenMDIUndefinedTagInformation[i]);
+        }
+
+        /// <summary>Language of the shape shown in the grid, as the other Get methods choose it.</summary>
+        private string GetShapeLanguage(int pIndex)
+        {
+            List.UpdateLanguageList(CommonConstants.LanguageIdList);
+            if ((this._screenMDIObjectList[pIndex] as Shape).LanguageIndex == -1)
+                (this._screenMDIObjectList[pIndex] as Shape).LanguageIndex = (int)(this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang;
+            if ((this._screenMDIObjectList[pIndex] as Shape).LanguageIndex != -1 && (this._screenMDIObjectList[pIndex] as Shape).LanguageIndex < List._listofLanguages.Length)
+                return List._listofLanguages[(this._screenMDIObjectList[pIndex] as Shape).LanguageIndex];
+            return List._listofLanguages[0];
+        }
+
+        /// <summary>
+        /// Simple buttons (set, reset, toggle, hold on/off bit, write value, add/subtract tags):
+        /// the reverse of SetSimpleButtonProperties.
+        /// </summary>
+        private void GetSimpleButtonProperties(int pIndex)
+        {
+            BitWizard objButton = (BitWizard)this._screenMDIObjectList[pIndex];
+            this.LoadBitAndUndefinedTagInformation();
+
+            SimpleButtonProperties objProp = new SimpleButtonProperties(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
+            objProp._isUndefinedTagPresent += new SimpleButtonProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);
+            objProp._addUndefinedTag += new SimpleButtonProperties.AddUndefinedTagAddress(this.tempObjBBProp__addUndefinedTag);
+            objProp._sbAddDefTag += new SimpleButtonProperties.AddDefaultTag(this._screenMDISimpleButtonProp__sbAddDefTag);
+            objProp._sbQuickTagData += new SimpleButtonProperties.QuickTagData(this._screenMDISimpleButtonProp__sbQuickTagData);
+            objProp.UpdateTagBrowserListForFBTag(this._screenMDITagInformation);
+            objProp.UpdateTagBrowserList(this._screenMDIRegTagInformation);
+            objProp.UpdateTagATagBBrowserList(this._screenMDIRegTagInformation);
+
+            objProp.Name = (this._screenMDIObjectList[pIndex] as Shape).ShapeName = this.GetShapeName(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
+            objProp.Id = objButton.ObjectCount.ToString();
+            objProp.TopLeft = (this._screenMDIObjectList[pIndex] as Shape).ShapeTL;
+            objProp.BottomRight = (this._screenMDIObjectList[pIndex] as Shape).ShapeBR;
+            objProp.Size = (this._screenMDIObjectList[pIndex] as Rectangular).ShapeSize;
+
+            objProp.BackgroundColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.PatternColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.TextColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoTxtColIndex);
+            objProp.ButtonStyle = this.GetButtonStyle(Convert.ToByte(objButton.ButtonStyle));
+            objProp.Font = objButton.OnTextMappedFont;
+            objProp.OnTextBorderStyle = objButton.OnTextBorderStyle;
+            objProp.TopLeftColorValue = objButton.OnTextTopLeftColor;
+            objProp.TopRightColorValue = objButton.OnTextTopRightColor;
+            objProp.BottomRightColorValue = objButton.OnTextBottomRightColor;
+            objProp.BottomLeftColorValue = objButton.OnTextBottomLeftColor;
+            objProp.FrameWidth = objButton.OnTextFrameWidth;
+            objProp.FrameAlignment = List.FrameAlignment[(int)Convert.ToByte(objButton.OnTextFrameAlignment)];
+            objProp.BorderColorValue = (this._screenMDIObjectList[pIndex] as Shape).ShapeLineColor;
+            objProp.Byte = (this._screenMDIObjectList[pIndex] as Shape).Byte;
+            objProp.Simulation = objButton.Simulation;
+            objProp.Task = objButton.Task;
+
+            // The off text and the feedback tag come with the feedback setting.
+            this.GetSimpleButtonOffTextProperties(objProp, pIndex);
+            if (objButton.FBTag && (this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID != -1)
+                objProp.FBTagAddress = this.GetTagAddress((this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
+
+            // The written tag (and value) are kept in the first press task.
+            List<int> lstPressTaskIDList = (this._screenMDIObjectList[pIndex] as Shape).GetPressTaskIDList();
+            if (lstPressTaskIDList.Count > 0)
+            {
+                int iTagID = TaskManager.GetTagID1(lstPressTaskIDList[0]);
+                if (iTagID != -1)
+                {
+                    objProp.TagName = this.GetTagName(iTagID);
+                    objProp.TagAddress = this.GetTagAddress(iTagID);
+                }
+                if (((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_AddTags) ||
+                    ((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_SubtractTags))
+                {
+                    objProp.TagA = this.GetTagName(TaskManager.GetTagID1(lstPressTaskIDList[0]));
+                    objProp.TagB = this.GetTagName(TaskManager.GetTagID2(lstPressTaskIDList[0]));
+                    objProp.TagAadderess = this.GetTagAddress(TaskManager.GetTagID1(lstPressTaskIDList[0]));
+                    objProp.TagBadderess = this.GetTagAddress(TaskManager.GetTagID2(lstPressTaskIDList[0]));
+                }
+            }
+
+            // Write value buttons: data type code 0 unsigned, 1 signed, 2 hex, 3 BCD, 4 binary,
+            // 5 float, as SetSimpleButtonProperties stores it.
+            if (((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_InputNumeric) ||
+                ((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_InputName) ||
+                ((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_InputLocale))
+            {
+                string strNumber = (objButton.Number == null || objButton.Number == "") ? "0" : objButton.Number;
+                switch (objButton.Datatype)
+                {
+                    case 0:
+                        objProp.DataType = this._screenMDIResource.GetString("StrUnsigned");
+                        objProp.uiNumber = Convert.ToUInt32(strNumber);
+                        break;
+                    case 1:
+                        objProp.DataType = this._screenMDIResource.GetString("StrSigned");
+                        objProp.iNumber = Convert.ToInt32(strNumber);
+                        break;
+                    case 2:
+                        objProp.DataType = this._screenMDIResource.GetString("StrHexadecimal");
+                        objProp.hNumber = strNumber;
+                        break;
+                    case 3:
+                        objProp.DataType = this._screenMDIResource.GetString("StrBCD");
+                        objProp.BCDNumber = Convert.ToUInt32(strNumber);
+                        break;
+                    case 4:
+                        objProp.DataType = this._screenMDIResource.GetString("StrBinary");
+                        objProp.bNumber = strNumber;
+                        break;
+                    case 5:
+                        objProp.DataType = this._screenMDIResource.GetString("strFloat");
+                        objProp.fNumber = Convert.ToSingle(strNumber);
+                        break;
+                }
+            }
+
+            objProp.NodeName = objButton.SelectedNodeName;
+            objProp.RegistrCoilType = objButton.SelectedRegCoilType;
+            objProp.NewTagAddress = objButton.NewTagAddress;
+            objProp.NewTagName = objButton.NewTagName;
+
+            objProp.FileName = objButton.FileName;
+            objProp.FileNameOff = objButton.FileNameOff;
+            if (objProp.ButtonStyle == "From Picture Library")
+            {
+                objProp.FromPictureLibrary = objButton.FileName;
+                objProp.FromPictureLibraryOFF = objButton.FileNameOff;
+            }
+
+            objProp.Language = this.GetShapeLanguage(pIndex);
+            objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            this.SetKeyboardLayout(objProp.Language);
+            this._screenMDIObjects.Add(objProp);
+            (this._screenMDIObjectList[pIndex] as Shape).IsShapeTransparent = (objProp.BackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
+        }
+
+        /// <summary>
+        /// Navigation buttons (goto screen, next/previous screen, popup): the reverse of
+        /// SetNavigationButtonProperties.
+        /// </summary>
+        private void GetNavigationButtonProperties(int pIndex)
+        {
+            BitWizard objButton = (BitWizard)this._screenMDIObjectList[pIndex];
+            this.LoadBitAndUndefinedTagInformation();
+
+            NavigationButtonProperties objProp = new NavigationButtonProperties(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
+            objProp.ShapeID = (DrawingObjects)objButton.ShapeID;
+            objProp.UpdateTagBrowserList(this._screenMDITagInformation);
+            // The screens of the project are the screens the button can go to.
+            for (int i = 0; i < this.ScreenInformationList.Count; i++)
+            {
+                objProp.ScreenNamesList.Add(this.ScreenInformationList[i].strScrName);
+                objProp.ScreenNumbersList.Add(this.ScreenInformationList[i].usScrNumber);
+            }
+            objProp.UpdateList();
+
+            objProp.Name = (this._screenMDIObjectList[pIndex] as Shape).ShapeName = this.GetShapeName(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
+            objProp.Id = objButton.ObjectCount.ToString();
+            objProp.TopLeft = (this._screenMDIObjectList[pIndex] as Shape).ShapeTL;
+            objProp.BottomRight = (this._screenMDIObjectList[pIndex] as Shape).ShapeBR;
+            objProp.Size = (this._screenMDIObjectList[pIndex] as Rectangular).ShapeSize;
+
+            objProp.BackgroundColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.PatternColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.TextColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoTxtColIndex);
+            objProp.ButtonStyle = this.GetButtonStyle(Convert.ToByte(objButton.ButtonStyle));
+            objProp.Font = objButton.OnTextMappedFont;
+            objProp.OnTextBorderStyle = objButton.OnTextBorderStyle;
+            objProp.TopLeftColorValue = objButton.OnTextTopLeftColor;
+            objProp.TopRightColorValue = objButton.OnTextTopRightColor;
+            objProp.BottomRightColorValue = objButton.OnTextBottomRightColor;
+            objProp.BottomLeftColorValue = objButton.OnTextBottomLeftColor;
+            objProp.FrameWidth = objButton.OnTextFrameWidth;
+            objProp.FrameAlignment = List.FrameAlignment[(int)Convert.ToByte(objButton.OnTextFrameAlignment)];
+            objProp.BorderColorValue = (this._screenMDIObjectList[pIndex] as Shape).ShapeLineColor;
+            objProp.Simulation = objButton.Simulation;
+            objProp.Task = objButton.Task;
+            objProp.ScreenNumber = objButton.ScreenNumber;
+            objProp.ScreenName = objButton.ScreenName;
+
+            this.GetNavigationButtonOffTextProperties(objProp, pIndex);
+            if (objButton.FBTag && (this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID != -1)
+                objProp.TagAddress = this.GetTagAddress((this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
+
+            objProp.FileName = objButton.FileName;
+            objProp.FileNameOff = objButton.FileNameOff;
+            if (objProp.ButtonStyle == "From Picture Library")
+            {
+                objProp.FromPictureLibrary = objButton.FileName;
+                objProp.FromPictureLibraryOFF = objButton.FileNameOff;
+            }
+
+            objProp.Language = this.GetShapeLanguage(pIndex);
+            objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            this.SetKeyboardLayout(objProp.Language);
+            this._screenMDIObjects.Add(objProp);
+            (this._screenMDIObjectList[pIndex] as Shape).IsShapeTransparent = (objProp.BackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
+        }
+
+        /// <summary>Bit lamps: the reverse of SetBitLampProperties and its on/off/label parts.</summary>
+        private void GetBitLampProperties(int pIndex)
+        {
+            BitWizard objLamp = (BitWizard)this._screenMDIObjectList[pIndex];
+            this.LoadBitAndUndefinedTagInformation();
+
+            BitLampProperties objProp = new BitLampProperties();
+            objProp.UpdateTagBrowserList(this._screenMDITagInformation);
+
+            objProp.Name = (this._screenMDIObjectList[pIndex] as Shape).ShapeName = this.GetShapeName(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
+            objProp.Id = objLamp.ObjectCount.ToString();
+            objProp.TopLeft = (this._screenMDIObjectList[pIndex] as Shape).ShapeTL;
+            objProp.BottomRight = (this._screenMDIObjectList[pIndex] as Shape).ShapeBR;
+            objProp.Size = (this._screenMDIObjectList[pIndex] as Rectangular).ShapeSize;
+            objProp.LampStyle = this.GetButtonStyle(Convert.ToByte(objLamp.ButtonStyle));
+            objProp.BorderColorValue = (this._screenMDIObjectList[pIndex] as Shape).ShapeLineColor;
+            objProp.Simulation = objLamp.Simulation;
+
+            // The lamp always has its tag: the first bit tag when none is chosen yet.
+            if ((this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID == -1 && this._screenMDITagInformation.Count > 0)
+                (this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID = ((CommonConstants.Prizm3TagStructure)this._screenMDITagInformation[0])._TagTagID;
+            if ((this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID != -1)
+            {
+                objProp.TagName = this.GetTagName((this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
+                objProp.TagAddress = this.GetTagAddress((this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
+            }
+
+            objProp.OnTextBackgroundColorValue = GetPaletteColor((int)objLamp.OnTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.OnTextColorValue = GetPaletteColor((int)objLamp.OnTextInfo._txtinfoTxtColIndex);
+            objProp.OnTextPatternColorValue = GetPaletteColor((int)objLamp.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.OnTextFont = objLamp.OnTextMappedFont;
+            objProp.OnTextBorderStyle = objLamp.OnTextBorderStyle;
+            objProp.OnTextTopLeftColorValue = objLamp.OnTextTopLeftColor;
+            objProp.OnTextTopRightColorValue = objLamp.OnTextTopRightColor;
+            objProp.OnTextBottomRightColorValue = objLamp.OnTextBottomRightColor;
+            objProp.OnTextBottomLeftColorValue = objLamp.OnTextBottomLeftColor;
+            objProp.OnTextFrameWidth = objLamp.OnTextFrameWidth;
+            objProp.OnTextFrameAlignment = List.FrameAlignment[(int)Convert.ToByte(objLamp.OnTextFrameAlignment)];
+
+            objProp.OffTextBackgroundColorValue = GetPaletteColor((int)objLamp.OffTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.OffTextColorValue = GetPaletteColor((int)objLamp.OffTextInfo._txtinfoTxtColIndex);
+            objProp.OffTextPatternColorValue = GetPaletteColor((int)objLamp.OffTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.OffTextFont = objLamp.OffTextMappedFont;
+            objProp.OffTextBorderStyle = objLamp.OffTextBorderStyle;
+            objProp.OffTextTopLeftColorValue = objLamp.OffTextTopLeftColor;
+            objProp.OffTextTopRightColorValue = objLamp.OffTextTopRightColor;
+            objProp.OffTextBottomRightColorValue = objLamp.OffTextBottomRightColor;
+            objProp.OffTextBottomLeftColorValue = objLamp.OffTextBottomLeftColor;
+            objProp.OffTextFrameWidth = objLamp.OffTextFrameWidth;
+            objProp.OffTextFrameAlignment = List.FrameAlignment[(int)Convert.ToByte(objLamp.OffTextFrameAlignment)];
+
+            if (Convert.ToBoolean(objLamp.ObjProp._opObjLabel))
+            {
+                objProp.Label = List._listOfBoolValues[(int)Convert.ToByte(BoolValues.Yes)];
+                objProp.LabelBackgroundColorValue = GetPaletteColor((int)objLamp.LblTextInfo._txtinfoLblTxtBgColIndex);
+                objProp.LabelTextColorValue = GetPaletteColor((int)objLamp.LblTextInfo._txtinfoTxtColIndex);
+                objProp.LabelPatternColorValue = GetPaletteColor((int)objLamp.LblTextInfo._txtinfoLblTxtPatternColIndex);
+                objProp.LabelTextFont = objLamp.LabelTextMappedFont;
+            }
+            else
+                objProp.Label = List._listOfBoolValues[(int)Convert.ToByte(BoolValues.No)];
+            objProp.Border = Convert.ToBoolean(objLamp.ObjProp._opObjBorder) ? List._listOfBoolValues[(int)Convert.ToByte(BoolValues.Yes)] : List._listOfBoolValues[(int)Convert.ToByte(BoolValues.No)];
+            objProp.LabelPosition = (objLamp.LblPosition == Convert.ToByte(LabelPosition.TOP)) ? "Top" : "Bottom";
+
+            objProp.FileName = objLamp.FileName;
+            objProp.FileNameOff = objLamp.FileNameOff;
+            if (objProp.LampStyle == "From Picture Library")
+            {
+                objProp.FromPictureLibraryON = objLamp.FileName;
+                objProp.FromPictureLibraryOFF = objLamp.FileNameOff;
+            }
+
+            objProp.Language = this.GetShapeLanguage(pIndex);
+            objProp.OnText = GetWizardText(objLamp.OnTextChar, objLamp.OnTextLength, objLamp.IndexSimLang);
+            objProp.OffText = GetWizardText(objLamp.OffTextChar, objLamp.OffTextLength, objLamp.IndexSimLang);
+            objProp.LabelText = GetWizardText(objLamp.LblTextChar, objLamp.LblTextLength, objLamp.IndexSimLang);
+            this.SetKeyboardLayout(objProp.Language);
+            this._screenMDIObjects.Add(objProp);
+            (this._screenMDIObjectList[pIndex] as Shape).IsShapeTransparent = (objProp.OnTextBackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()) || objProp.OffTextBackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
+        }
+    }
+}
