@@ -758,6 +758,10 @@ namespace W5
 		public string GetStepCode_N(int step) { SfcItem i = Item(0, step, false); return i == null ? "" : i.N; }
 		public string GetStepCode_P0(int step) { SfcItem i = Item(0, step, false); return i == null ? "" : i.P0; }
 		public string GetTransCode(int trans) { SfcItem i = Item(1, trans, false); return i == null ? "" : i.Code; }
+		public string GetStepCode_Def(int step) { SfcItem i = Item(0, step, false); return i == null ? "" : i.Def; }
+		public string GetStepNote(int step) { SfcItem i = Item(0, step, false); return i == null ? "" : i.Note; }
+		public string GetTransNote(int trans) { SfcItem i = Item(1, trans, false); return i == null ? "" : i.Note; }
+		public string GetCommentNote(int comment) { SfcItem i = Item(2, comment, false); return i == null ? "" : i.Note; }
 
 		public void SetStepCode_Def(int step, string code) { SetItemText(0, step, i => i.Def = code ?? ""); }
 		public void SetStepCode_P1(int step, string code) { SetItemText(0, step, i => i.P1 = code ?? ""); }

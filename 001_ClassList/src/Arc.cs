@@ -10,8 +10,46 @@ namespace ClassList
     [Serializable]
     public partial class Arc : Rectangular
     {
-        public float StartAngle;
-        public float SweepAngle = 90;
+        /// <summary>
+        /// Start (1) and end (2) handles of the arc, in screen coordinates; the arc runs
+        /// clockwise from the direction of the first to that of the second, seen from the centre.
+        /// </summary>
+        public float ControlX1;
+        public float ControlY1;
+        public float ControlX2;
+        public float ControlY2;
+
+        /// <summary>Angle in degrees of a handle seen from the centre of the bounds.</summary>
+        private float HandleAngle(float pX, float pY)
+        {
+            System.Drawing.Rectangle rect = Rectangle();
+            double cx = rect.X + rect.Width / 2.0, cy = rect.Y + rect.Height / 2.0;
+            if (pX == cx && pY == cy)
+                return 0;
+            double angle = Math.Atan2(pY - cy, pX - cx) * 180.0 / Math.PI;
+            return (float)(angle < 0 ? angle + 360 : angle);
+        }
+
+        /// <summary>Places the handles at the right (start) and bottom (end) of the bounds.</summary>
+        public void SetDefaultControlPoints()
+        {
+            System.Drawing.Rectangle rect = Rectangle();
+            ControlX1 = rect.Right;
+            ControlY1 = rect.Y + rect.Height / 2f;
+            ControlX2 = rect.X + rect.Width / 2f;
+            ControlY2 = rect.Bottom;
+        }
+
+        public float StartAngle { get { return HandleAngle(ControlX1, ControlY1); } }
+
+        public float SweepAngle
+        {
+            get
+            {
+                float sweep = HandleAngle(ControlX2, ControlY2) - StartAngle;
+                return sweep <= 0 ? sweep + 360 : sweep;
+            }
+        }
 
         public Arc()
         {
@@ -24,6 +62,7 @@ namespace ClassList
         {
             SetTopLeft(startX, startY);
             SetBottomRight(endX, endY);
+            SetDefaultControlPoints();
         }
 
         /// <summary>A copy of pSource with a new object ID.</summary>

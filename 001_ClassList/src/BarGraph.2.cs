@@ -90,12 +90,12 @@ namespace ClassList
                             //Calcuting value to be display left side of y Axis (graph step)
                             if (j == 0)
                             {
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
                                 else CalcPixelX = System.Math.Truncate((double)_bargraphMinValY);
                             }
                             else
                             {
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD))
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD))
                                 {
                                     try
                                     {
@@ -121,16 +121,16 @@ namespace ClassList
                             // Non-BCD steps are already truncated, so for FLOAT this nearly always
                             // appends ".0". Only the untruncated first value of style 3 can keep a
                             // fraction, and it is then shown as it is.
-                            if (_bargraphDataType == Convert.ToByte(DataType.FLOAT))
+                            if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
                                 if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.HEXADECIMAL))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
                             {
                                 Str = Conversion.Hex(CalcPixelX);
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.SIGNED))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
                                 Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();
@@ -261,7 +261,7 @@ namespace ClassList
                     // Left margin for scale values: two pixels per digit, plus 4 for FLOAT and 15
                     // more beyond 7 digits. "1000" gives 8, or 12 for FLOAT.
                     Length = RangeStr.Length * 2;
-                    if (_bargraphDataType == Convert.ToByte(DataType.FLOAT)) Length += 4;
+                    if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT)) Length += 4;
                     if (RangeStr.Length > 7) Length += 15;
                     if (Axis == 1)
                     {
@@ -292,12 +292,12 @@ namespace ClassList
                             //Calcuting value to be display left side of y Axis (graph step)
                             if (j == 0)
                             {
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
                                 else CalcPixelX = System.Math.Truncate((double)_bargraphMinValY);
                             }
                             else
                             {
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD))
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD))
                                 {
                                     try
                                     {
@@ -317,16 +317,16 @@ namespace ClassList
 
 
                             Str = CalcPixelX.ToString();
-                            if (_bargraphDataType == Convert.ToByte(DataType.FLOAT))
+                            if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
                                 if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.HEXADECIMAL))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
                             {
                                 Str = Conversion.Hex(CalcPixelX);
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.SIGNED))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
                                 Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();
@@ -440,7 +440,7 @@ namespace ClassList
                     }
 
                     Length = RangeStr.Length * 2;
-                    if (_bargraphDataType == Convert.ToByte(DataType.FLOAT)) Length += 4;
+                    if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT)) Length += 4;
                     if (RangeStr.Length > 7) Length += 15;
                     if (Axis == 1)
                     {
@@ -465,12 +465,12 @@ namespace ClassList
                             //Calcuting value to be display left side of y Axis (graph step)
                             if (j == 0)
                             {
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
                                 else CalcPixelX = System.Math.Truncate((double)_bargraphMinValY);
                             }
                             else
                             {
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD))
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD))
                                 {
                                     try
                                     {
@@ -487,16 +487,16 @@ namespace ClassList
                             }
                             //Display y-axis-left-side-value
                             Str = CalcPixelX.ToString();
-                            if (_bargraphDataType == Convert.ToByte(DataType.FLOAT))
+                            if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
                                 if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.HEXADECIMAL))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
                             {
                                 Str = Conversion.Hex(CalcPixelX);
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.SIGNED))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
                                 Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();
@@ -634,12 +634,12 @@ namespace ClassList
                             {
                                 // Unlike the other styles, the minimum is not truncated here, so a
                                 // fractional minimum stays fractional.
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD)) CalcPixelX = Convert.ToDouble(Conversion.Hex(_bargraphMinValY));
                                 else CalcPixelX = Convert.ToSingle(_bargraphMinValY);
                             }
                             else
                             {
-                                if (_bargraphDataType == Convert.ToByte(DataType.BCD))
+                                if (_bargraphDataType == Convert.ToByte(ClassList.DataType.BCD))
                                 {
                                     try
                                     {
@@ -657,16 +657,16 @@ namespace ClassList
 
                             Str = CalcPixelX.ToString();
 
-                            if (_bargraphDataType == Convert.ToByte(DataType.FLOAT))
+                            if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
                                 if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.HEXADECIMAL))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
                             {
                                 Str = Conversion.Hex(CalcPixelX);
                             }
-                            else if (_bargraphDataType == Convert.ToByte(DataType.SIGNED))
+                            else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
                                 Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();

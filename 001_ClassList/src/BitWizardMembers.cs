@@ -25,7 +25,7 @@ namespace ClassList
 
         /// <summary>Border, label and access levels of the button.</summary>
         [Serializable]
-        public struct ObjectProperties
+        public struct ObjProperty
         {
             public byte _opObjBorder;
             public byte _opObjLabel;
@@ -128,7 +128,7 @@ namespace ClassList
         private TextInfo _bwOnTextInfo;
         private TextInfo _bwOffTextInfo;
         private TextInfo _bwLblTextInfo;
-        private ObjectProperties _bwObjProp;
+        private ObjProperty _bwObjProp;
         private int _bwButtonStyle;
         private int _bwLblPosition;
         private string _bwTask = "";
@@ -181,7 +181,7 @@ namespace ClassList
         public TextInfo OnTextInfo { get { return _bwOnTextInfo; } set { _bwOnTextInfo = value; } }
         public TextInfo OffTextInfo { get { return _bwOffTextInfo; } set { _bwOffTextInfo = value; } }
         public TextInfo LblTextInfo { get { return _bwLblTextInfo; } set { _bwLblTextInfo = value; } }
-        public ObjectProperties ObjProp { get { return _bwObjProp; } set { _bwObjProp = value; } }
+        public ObjProperty ObjProp { get { return _bwObjProp; } set { _bwObjProp = value; } }
         public byte[] OnTextLength { get { return _bitwizardOnTxtLength; } set { _bitwizardOnTxtLength = value; } }
         public byte[] OffTextLength { get { return _bitwizardOffTxtLength; } set { _bitwizardOffTxtLength = value; } }
         public byte[] LblTextLength { get { return _bitwizardLblTxtLength; } set { _bitwizardLblTxtLength = value; } }

@@ -154,6 +154,20 @@ namespace ClassList
 
 		#region Products
 
+		/// <summary>
+		/// Product ids of controller products that the panels treat apart (the alarm panel gives
+		/// the two OPC_4418 codes 2 alarm words instead of 16). No code or data file in the
+		/// project gives their ids; these stand outside every id the code names.
+		/// </summary>
+		public class ControllerProductInfo
+		{
+			public enum ProductCode
+			{
+				OPC_4418_R1D = 4418,
+				OPC_4418_R2 = 4419,
+			}
+		}
+
 		/// <summary>Model and resolution of one side of a product conversion.</summary>
 		public class ConversionProductInfo
 		{
@@ -603,7 +617,7 @@ namespace ClassList
 			public string BlockName;
 			public int IECBlockType;
 			public int Lang;
-			public bool PrintHeight;
+			public int PrintHeight;
 			public int PrintWidth;
 			public int ScreenNumber;
 			public bool bQualifier;
@@ -1254,14 +1268,15 @@ namespace ClassList
 
 		public enum BLOCKTYPE
 		{
-			INPUTS,
-			OUTPUT
+			INPUTS = 49,
+			OUTPUT = 50
 		}
 
+		/// <summary>State of a coil wait task: the index in the operation combo (on, off).</summary>
 		public enum COIL_TAG_OPERATIONTYPE
 		{
-			FALSE = 0,
-			TRUE = 1
+			TRUE = 0,
+			FALSE = 1
 		}
 
 		public enum ColorIndex
@@ -1302,16 +1317,18 @@ namespace ClassList
 			FW_NORMAL
 		}
 
+		/// <summary>Stored logger modes (positions in ListofLogMod): 1 start/stop time, 5 event based.</summary>
 		public enum LoggerMode
 		{
-			Cyclic = 0,
-			EventBased = 1
+			Cyclic = 1,
+			EventBased = 5
 		}
 
+		/// <summary>Register sizes in bytes (_NoOfBytes) the task panels test: 1 status register (0..255), 4 float register.</summary>
 		public enum MemoryMappedRegisterType
 		{
-			FloatRegister,
-			StatusRegister
+			StatusRegister = 1,
+			FloatRegister = 4
 		}
 
 		public enum PLC_IDx
@@ -1320,11 +1337,12 @@ namespace ClassList
 			COMPACT_LOGIX_PLC_5
 		}
 
+		/// <summary>Tag types of the task panels: 49 coil, 50 register, 51 bit of a register.</summary>
 		public enum PRIZM3_TAGTYPE
 		{
-			TASK_BIT_TAG,
-			TASK_COIL_TAG_W,
-			TASK_REG_TAG_W
+			TASK_BIT_TAG = 51,
+			TASK_COIL_TAG_W = 49,
+			TASK_REG_TAG_W = 50
 		}
 
 		public enum PRODUCT_ID
@@ -1365,14 +1383,15 @@ namespace ClassList
 			PRIZM_SCADA_Suite
 		}
 
+		/// <summary>Comparison of a register wait task: the index in the operation combo (equal, not equal, less, less or equal, greater, greater or equal).</summary>
 		public enum REG_TAG_OPERATIONTYPE
 		{
 			EQ = 0,
 			NE = 1,
-			GT = 2,
-			GTE = 3,
-			LT = 4,
-			LTE = 5
+			LT = 2,
+			LTE = 3,
+			GT = 4,
+			GTE = 5
 		}
 
 		public enum ROUNGWINDID
@@ -1393,10 +1412,11 @@ namespace ClassList
 			PLCDollarWriteAllowed = 50
 		}
 
+		/// <summary>_ReadWrite codes: 48 write only (outputs), 50 read/write ("50 means you can write to it").</summary>
 		public enum ReadWriteCheckValue
 		{
-			WriteAccept,
-			OuputTag
+			OuputTag = 48,
+			WriteAccept = 50
 		}
 
 		public enum ReadWriteEnum
@@ -1420,10 +1440,12 @@ namespace ClassList
 			ReadWrite = 50
 		}
 
+		/// <summary>_ReadWrite codes of the tags the read/write-bit task lists offer (the twin
+		/// panels test 50 or 49).</summary>
 		public static class RegisterAccessType
 		{
-			public const int BitToWord = 0;
-			public const int WordToBit = 1;
+			public const int BitToWord = 50;
+			public const int WordToBit = 49;
 		}
 
 		public enum ScreenColorDefValueEnum
@@ -1432,9 +1454,10 @@ namespace ClassList
 			SCREEN_GRAY
 		}
 
+		/// <summary>IEC variable block (_StratonBlockType): 0 global, 1 retentive, 2 local to a program/function block.</summary>
 		public enum Straton_BlockType
 		{
-			FUNCTION_TYPE
+			FUNCTION_TYPE = 2
 		}
 
 		public enum SysTagID
@@ -1442,28 +1465,30 @@ namespace ClassList
 			BitTags
 		}
 
+		/// <summary>Coil tags (49) go into block type 49 (BLOCKTYPE.INPUTS), the others into 50, as the tag dialogs do.</summary>
 		public enum TAGTYPE
 		{
-			COIL,
-			REGISTER_BIT
+			COIL = 49,
+			REGISTER_BIT = 51
 		}
 
 		public enum TagToolAccessType
 		{
-			TAG_TOOL_ACCESSTYPE_READ_ONLY
+			TAG_TOOL_ACCESSTYPE_READ_ONLY = 49
 		}
 
+		/// <summary>Tag types (_TagType): 49 bit/coil tags, 51 bits of a register shown as "address_bit".</summary>
 		public enum TagType
 		{
-			BitArray,
-			AMCORACC,
-			ADDRESS_SYSTEM_DEFINED_TAGS_LATCH,
-			COIL
+			AMCORACC = 1,
+			ADDRESS_SYSTEM_DEFINED_TAGS_LATCH = 2,
+			BitArray = 51,
+			COIL = 49
 		}
 
 		public enum TagTypeValues
 		{
-			BOOLTAGS
+			BOOLTAGS = 51
 		}
 
 		public enum eTagReadWrite

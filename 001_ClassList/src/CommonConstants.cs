@@ -153,10 +153,13 @@ namespace ClassList
 		public static string ProjectHMILadderType = "";
 		public static string[] AlarmTimeFormats = new string[] { "HH:MM", "HH:MM:SS" };
 		public static string[] AlarmYNFormat = new string[] { "Y/N", "Yes/No" };
-		public static string[] ListofLogMod = new string[] { "Power Up", "Start Stop Time", "Event Based" };
-		public static string[] ListofLogModFL100 = new string[] { "Power Up", "Start Stop Time" };
-		public static string[] ListofLogModDataType = new string[] { "Unsigned", "Signed", "Hex", "Float" };
-		public static string[] ListofLogModDataType_New = new string[] { "Unsigned", "Signed", "Hex", "Float", "BCD" };
+		// Logger modes by stored LoggerMode, and the shorter list of PLC products (the data
+		// logger's mode combo leaves out key task and frequency tag there).
+		public static string[] ListofLogMod = new string[] { "Power Up", "Start Stop Time", "Key Task", "Frequency Tag", "Bit Task", "Event Based" };
+		public static string[] ListofLogModFL100 = new string[] { "Power Up", "Start Stop Time", "Bit Task", "Event Based" };
+		// Logger data types by stored code and in the data type combo (same order).
+		public static string[] ListofLogModDataType = new string[] { "Two Byte Int", "Four Byte Int", "Two Byte Signed Int", "Four Byte Signed Int", "Four Byte Float" };
+		public static string[] ListofLogModDataType_New = new string[] { "Two Byte Int", "Four Byte Int", "Two Byte Signed Int", "Four Byte Signed Int", "Four Byte Float" };
 
 		#endregion
 
@@ -257,7 +260,7 @@ namespace ClassList
 		public static ResolutionValues ResolutionValuesObject;
 		public static LadderOperandInfo objLadderOperandInfo;
 		public static RungLayout objRungManager = new RungLayout();
-		public static Rectangle LadderAreaRect;
+		public static System.Drawing.Rectangle LadderAreaRect;
 		public static PropertySort SortType = PropertySort.Categorized;
 
 		public static int DefaultRegTagId;

@@ -117,7 +117,7 @@ namespace ClassList
 			_shapeWidth		= endX-startX;
 			_shapeSize.Height = _shapeHeight;
 			_shapeSize.Width = _shapeWidth;
-			Rectangle rect = new Rectangle(startX,startY, _shapeWidth, _shapeHeight);
+			System.Drawing.Rectangle rect = new System.Drawing.Rectangle(startX,startY, _shapeWidth, _shapeHeight);
 			#region To Change Shape's Fill/Pattern Color
 			if(_shapeBrushType==BrushType.Solid)
 				pG.FillEllipse(fillBrush,rect);

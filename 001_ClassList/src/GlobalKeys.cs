@@ -23,12 +23,21 @@ namespace ClassList
         /// <summary>Bytes of the key's record after its 4-byte head (see SetGlobalKeyByteSize).</summary>
         public int Bytes4Keys { get; set; }
 
-        public List<int> PressTaskIDList { get { return _keysPressTaskIDList; } set { _keysPressTaskIDList = value; } }
-        public List<int> PressedTaskIDList { get { return _keysPressedTaskIDList; } set { _keysPressedTaskIDList = value; } }
-        public List<int> ReleasedTaskIDList { get { return _keysReleasedTaskIDList; } set { _keysReleasedTaskIDList = value; } }
-        public int NoOfPressTasks { get { return _keysPressTaskIDList.Count; } }
-        public int NoOfPressedTasks { get { return _keysPressedTaskIDList.Count; } }
-        public int NoOfReleasedTasks { get { return _keysReleasedTaskIDList.Count; } }
+        public List<int> PressTaskIDList { get { return _keysPressTaskIDList; } set { _keysPressTaskIDList = value; NoOfPressTasks = Convert.ToUInt16(value.Count); } }
+        public List<int> PressedTaskIDList { get { return _keysPressedTaskIDList; } set { _keysPressedTaskIDList = value; NoOfPressedTasks = Convert.ToUInt16(value.Count); } }
+        public List<int> ReleasedTaskIDList { get { return _keysReleasedTaskIDList; } set { _keysReleasedTaskIDList = value; NoOfReleasedTasks = Convert.ToUInt16(value.Count); } }
+        /// <summary>Task counts of the three lists, as the key record stores them.</summary>
+        public ushort NoOfPressTasks { get; set; }
+        public ushort NoOfPressedTasks { get; set; }
+        public ushort NoOfReleasedTasks { get; set; }
+
+        /// <summary>Sets the three task counts to the lengths of the task lists.</summary>
+        private void CountTasks()
+        {
+            NoOfPressTasks = Convert.ToUInt16(_keysPressTaskIDList.Count);
+            NoOfPressedTasks = Convert.ToUInt16(_keysPressedTaskIDList.Count);
+            NoOfReleasedTasks = Convert.ToUInt16(_keysReleasedTaskIDList.Count);
+        }
 
         public GlobalKeys()
         {
@@ -39,6 +48,7 @@ namespace ClassList
         {
             FirstKeyNumber = pKeyNumber;
             _keysPressTaskIDList.Add(TaskManager.AddTask(pTaskCode));
+            CountTasks();
         }
 
         /// <summary>A key that runs the key specific task pKeyTaskCode on press.</summary>
@@ -47,6 +57,7 @@ namespace ClassList
             FirstKeyNumber = pKeyNumber;
             KeyCode = pKeyTaskCode;
             _keysPressTaskIDList.Add(TaskManager.AddTask(pTaskCode, (byte)pKeyTaskCode));
+            CountTasks();
         }
 
         /// <summary>A key that runs two key specific tasks on press, in this order.</summary>
@@ -54,6 +65,7 @@ namespace ClassList
             : this(pTaskCode, pKeyTaskCode, pKeyNumber)
         {
             _keysPressTaskIDList.Add(TaskManager.AddTask(pTaskCode, (byte)pSecondKeyTaskCode));
+            CountTasks();
         }
 
         /// <summary>Key pKeyCode at pKeyNumber that switches to screen pScreenNumber.</summary>
@@ -62,6 +74,7 @@ namespace ClassList
             FirstKeyNumber = pKeyNumber;
             KeyCode = pKeyCode;
             _keysPressTaskIDList.Add(TaskManager.AddTask(pTaskCode, pScreenNumber, (ushort)0, (ushort)0));
+            CountTasks();
         }
 
         /// <summary>Key pKeyCode at pKeyNumber that writes pValue of type pNumberType to tag pTagID.</summary>
@@ -70,6 +83,7 @@ namespace ClassList
             FirstKeyNumber = pKeyNumber;
             KeyCode = pKeyCode;
             _keysPressTaskIDList.Add(TaskManager.AddTask(pTaskCode, pTagID, pNumberType, pValue));
+            CountTasks();
         }
 
         /// <summary>A copy of the key; its tasks are copied too.</summary>
@@ -82,6 +96,7 @@ namespace ClassList
             foreach (int id in pKey._keysPressTaskIDList) _keysPressTaskIDList.Add(TaskManager.CopyTask(id));
             foreach (int id in pKey._keysPressedTaskIDList) _keysPressedTaskIDList.Add(TaskManager.CopyTask(id));
             foreach (int id in pKey._keysReleasedTaskIDList) _keysReleasedTaskIDList.Add(TaskManager.CopyTask(id));
+            CountTasks();
         }
 
         /// <summary>Bytes4Keys: the three task counts and the records of all the key's tasks.</summary>
@@ -126,6 +141,7 @@ namespace ClassList
             for (int i = 0; i < press; i++) _keysPressTaskIDList.Add(TaskManager.ReadTask(pFileStream));
             for (int i = 0; i < pressed; i++) _keysPressedTaskIDList.Add(TaskManager.ReadTask(pFileStream));
             for (int i = 0; i < released; i++) _keysReleasedTaskIDList.Add(TaskManager.ReadTask(pFileStream));
+            CountTasks();
         }
 
         private static void EnsureColumns(DataTable pTable)
@@ -154,6 +170,7 @@ namespace ClassList
             _keysPressTaskIDList = TaskManager.TaskListFromString(Convert.ToString(pRow["Press"]));
             _keysPressedTaskIDList = TaskManager.TaskListFromString(Convert.ToString(pRow["Pressed"]));
             _keysReleasedTaskIDList = TaskManager.TaskListFromString(Convert.ToString(pRow["Released"]));
+            CountTasks();
         }
     }
 }

@@ -78,6 +78,17 @@ namespace ClassList
             SetTouchScreenTasksListIDList(press, new List<int>(), new List<int>());
         }
 
+        public override bool IsKeyPadPresent()
+        {
+            return Keypad;
+        }
+
+        /// <summary>The keypad popup screen the entry opens.</summary>
+        public override int GetScreenNumber(ref string pScreenName)
+        {
+            return PopUpScreenNumber;
+        }
+
         protected virtual string DisplayText()
         {
             return new string('#', Math.Max(1, (int)NumberOfDigits));

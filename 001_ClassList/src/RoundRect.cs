@@ -217,7 +217,7 @@ namespace ClassList
         dy = Convert.ToInt32(-pGraphics.ClipBounds.Y * pGraphics.PageScale);
       }
 
-      Rectangle lRect = new Rectangle(_x, _y, _shapeWidth, _shapeHeight);
+      System.Drawing.Rectangle lRect = new System.Drawing.Rectangle(_x, _y, _shapeWidth, _shapeHeight);
       float f = pGraphics.PageScale;
       // The pen width truncates the scale, so a PageScale of 1.5 gives a 1-pixel outline.
       int i = (int)pGraphics.PageScale;

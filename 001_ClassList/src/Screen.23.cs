@@ -356,7 +356,7 @@ namespace ClassList
                 ((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
                 objPreText1.ShowHideAnimation = false;// flag which specifies whether to Show/Hide the text
                 // Unlike the heading, the first instruction gets a thin single border.
-                objPreText1.ShapeBorder = (int)BorderStyle.ThinSingle;//Border Thinsingle
+                objPreText1.ShapeBorder = (int)TextBorderStyle.ThinSingle;//Border Thinsingle
                 objPreText1.ShapeFont = 3;//gets font index; 
                 //Set the text to be displayed depending upon the value of CommonConstants.ProductIdentifier
                 if (piProductId == 5712 || piProductId == 5710)
@@ -421,7 +421,7 @@ namespace ClassList
                     _screenShapes.Add(objPreText2);
                     ((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
                     objPreText2.ShowHideAnimation = false;// flag which specifies whether to Show/Hide the text
-                    objPreText2.ShapeBorder = (int)BorderStyle.ThinSingle;//Border ThinSingle
+                    objPreText2.ShapeBorder = (int)TextBorderStyle.ThinSingle;//Border ThinSingle
                     objPreText2.ShapeFont = 3;//gets font index; 
                     if (piProductId == 3503 || piProductId == 5708 || piProductId == 5706 || piProductId == 3801 || piProductId == 1230)
                     {

@@ -83,7 +83,7 @@ namespace ClassList
 
             //*******Add Rectangle
 
-            Shape.Rectangle RectObj = new Shape.Rectangle();
+            Rectangle RectObj = new Rectangle();
             this._screenShapes.Add((RectObj));
             ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.RECTANGLE;
 
@@ -124,7 +124,7 @@ namespace ClassList
             // This second frame encloses the four IP fields. With ProductIdentifier 1242 it spans
             // x 219–431 and y 158–186, while the fields cover x 223–424 and y 166–182. Moving the
             // fields means moving this frame too.
-            Shape.Rectangle HighLightRectObj = new Shape.Rectangle();
+            Rectangle HighLightRectObj = new Rectangle();
             this._screenShapes.Add((HighLightRectObj));
             ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.RECTANGLE;
 

@@ -18,8 +18,8 @@ namespace ClassList
             // with _TopLeftX = 100 and ShapeTL.X = 20, the shape is drawn at 120 and stored again
             // as 20. Both branches also OR each shape's DirtyFlag into the screen's flag. When no
             // object is being drawn, the rubber-band selection rectangle is drawn on top.
-            Rectangle winRect=new Rectangle();
-            Rectangle shapeRect=new Rectangle();
+            System.Drawing.Rectangle winRect=new System.Drawing.Rectangle();
+            System.Drawing.Rectangle shapeRect=new System.Drawing.Rectangle();
             Point TL = new Point();
             bool blPrintArea = false;
             try
@@ -217,7 +217,7 @@ namespace ClassList
                 }
 
                 ControlPaint.DrawFocusRectangle(pG,
-                                            new Rectangle(drawX1, drawY1, drawX2 - drawX1, drawY2 - drawY1)
+                                            new System.Drawing.Rectangle(drawX1, drawY1, drawX2 - drawX1, drawY2 - drawY1)
                                             );
                 }
         }

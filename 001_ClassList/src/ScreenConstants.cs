@@ -103,6 +103,15 @@ namespace ClassList
         SPEEDOMETER_ERROR_INVALID_METER_DRAW,
         TREND_ERROR_NOT_USE_MORE_THAN_FOUR,
         WEBSCREEN_TAG_COUNT_EXCEED,
+
+        // Names the screen designer's error list (ScreenMDI) reads the same codes by; a warning
+        // carries no error (NONE) and its kind in btWarningType.
+        ET_WARNING = NONE,
+        ET_INVALID_SCREEN = SCREEN_NOT_DEFINED,
+        ET_OVERLAP_OBJECT = OVERLAP_OBJECT,
+        ET_INVALID_OBJECT = INVALID_OBJECT_PRESENT,
+        ET_INVALID_TAG = UNDEFINEDTAG_PRESENT,
+        UndefinedTag = UNDEFINEDTAG_PRESENT,
     }
 
     /// <summary>Warning kind of a compile message (ErrorInfo.btWarningType); NONE is no warning.</summary>
@@ -111,5 +120,255 @@ namespace ClassList
         NONE = 0,
         MAX_OBJECT_ONSCREEN,
         OUTSIDE_SCREEN_BOUNDARY,
+        WT_LEAVE_A_GAP,
+        WT_IR_OVERLAPPED_WARNING,
+
+        // Name the screen designer's error list (ScreenMDI) reads the same code by.
+        WT_SHAPE_NOT_COMPLETELY_INSIDE_SCREEN = OUTSIDE_SCREEN_BOUNDARY,
+    }
+}
+
+namespace ClassList
+{
+    /// <summary>Border of text objects (TextObject.ShapeBorder).</summary>
+    public enum TextBorderStyle : byte
+    {
+        None = 0,
+        ThinSingle = 1,
+    }
+
+    /// <summary>Record object types (EV3Shape._ObjectType) named in code.</summary>
+    public enum EV3ScreenObjectType : byte
+    {
+        Bitmap = 0,
+        Text = 1,
+        Rectangle = 10,
+        Ellipse = 11,
+        RoundedRectangle = 12,
+        Line = 13,
+    }
+
+    /// <summary>Number of the XML template file of an object kind: its record object type.</summary>
+    public enum GraphicsList
+    {
+        BITBUTTON = 61,
+        WORDBUTTON = 63,
+        BARGRAPH = 66,
+        XYPLOT = 97,
+    }
+
+    /// <summary>Screen type byte; the popup screen is 1, as the header's _BasePopupType.</summary>
+    public enum ScreenTypes
+    {
+        BaseScreen = 0,
+        PopupScreen = 1,
+    }
+
+    public enum BarGraphStyle
+    {
+        VerticalBarWithYAxisScale = 0,
+        VerticalBarWithoutYAxisScale = 1,
+        HorizontalBarWithYAxisScale = 2,
+        HorizontalBarWithoutYAxisScale = 3,
+    }
+
+    /// <summary>Where a button draws its image from (BitWizard.ButtonStyle 4, 5 and 6).</summary>
+    public enum WizardDrawStyle : byte
+    {
+        BITMAP = 4,
+        FROMPICTURELIBRARY = 5,
+        USERDEFINEDIMAGES = 6,
+    }
+
+    public enum ButtonStyleEnum
+    {
+        Flat = 1,
+        Outline = 2,
+    }
+
+    /// <summary>Label position of a button (BitWizard.LblPosition).</summary>
+    public enum TextPosition
+    {
+        TPOS_CENTER = 0,
+        TPOS_TOP = 2,
+    }
+
+    /// <summary>Tag uses of a task: the list of a screen or object it sits in.</summary>
+    public enum TaskIdentification
+    {
+        BeforeShowingTask = 0,
+        WhileShowingTask = 1,
+        AfterHidingTask = 2,
+        PressTask = 3,
+        PressedTask = 4,
+        ReleasedTask = 5,
+    }
+
+    /// <summary>Register types of tags (ProjectTagInformation.GetRegisterType).</summary>
+    public enum NamedObjectPlcTypes
+    {
+        RetentiveMemory = 0,
+        NonRetentiveMemory = 1,
+    }
+
+    /// <summary>PLC protocols whose address ranges are special.</summary>
+    public enum SpecialRangePLC : byte
+    {
+        Allen_Bradley_DF1 = 20,
+        Allen_Bradley_DH485 = 21,
+        Allen_Bradley_DF1_Compactlogix = 22,
+    }
+
+    /// <summary>PLC models of a node (_btPLCModel).</summary>
+    public enum PLCModel : byte
+    {
+        Logix_5x = 1,
+        Logix_5x_1489_Users_NoOffset = 2,
+        GATEWAY_TCP_ADDA = 3,
+    }
+
+    /// <summary>PLC protocol codes of a node (_btPLCCode); modbus with the unit as master is 09.</summary>
+    public enum PLCCode : byte
+    {
+        FLEXILOGICS = 1,
+        IBMComputer = 2,
+        SIEMENSUSSAL = 3,
+        MODBUS_TCP_IP = 4,
+        GATEWAY_TCP = 5,
+        CGATEWAY_TCP = 6,
+        G9SP_SAFETY_CONTROLLER = 7,
+        GSMNode_DirectAddressing = 8,
+        MODBUS_UNIT_AS_MASTER = 9,
+        Rockwell_Automation_EtherIp = 10,
+        Rockwell_Automation_EtherNet_IP = 11,
+    }
+
+    /// <summary>Product families of the older models (CommonConstants.ProductIdentifier).</summary>
+    public enum ProductIdentifier : short
+    {
+        FP4020 = 1,
+        PRIZM32 = 2,
+        PRIZM32I = 3,
+        PRIZMDT = 4,
+    }
+
+    /// <summary>Older product IDs of the object support check (Screen.checkValidShapeInProduct).</summary>
+    public enum ProductID
+    {
+        PRODUCT_PRIZM12 = 12,
+        PRODUCT_PRIZM18 = 18,
+        PRODUCT_PRIZM22 = 22,
+        PRODUCT_PRIZM80_EV2 = 80,
+        PRODUCT_PRIZM120 = 120,
+        PRODUCT_PRIZM140_EV3 = 140,
+        PRODUCT_HIO_05 = 5,
+        PRODUCT_PRIZM210 = 210,
+        PRODUCT_PRIZM230 = 230,
+        PRODUCT_PRIZM285 = 285,
+        PRODUCT_PRIZM290N = 290,
+        PRODUCT_PRIZM290E = 291,
+        PRODUCT_PRIZM720 = 720,
+        PRODUCT_PRIZM545 = 545,
+        PRODUCT_PRIZM550N = 550,
+        PRODUCT_PRIZM550E = 551,
+        PRODUCT_PRIZM760 = 760,
+        PRODUCT_PRIZM760n = 761,
+        PRODUCT_PRIZM760E = 762,
+        PRODUCT_PRIZM760nk = 763,
+        PRODUCT_PRIZMCE545 = 1545,
+        PRODUCT_PRIZMCE760 = 1760,
+    }
+
+    /// <summary>Result of importing screen objects from CSV.</summary>
+    public enum ImportObjectErrorsAndWarnings
+    {
+        None = 0,
+        ObjectIdDontMatch = 1,
+    }
+
+    /// <summary>Result of exporting tags.</summary>
+    public enum ExportTagErrors
+    {
+        NOERROR = 0,
+        WRONG_FILE_HEADER = 1,
+    }
+
+    /// <summary>Result of importing a node.</summary>
+    public enum ImportNodeErrorWarning
+    {
+        NO_ERROR = 0,
+        WRONG_NODE_INFORMATION,
+        INVALID_MODEL,
+        INVALID_PROTOCOL,
+        INVALID_SOLVIMEX_PROTOCOL,
+        NODE_ADDRESS_AUTOGENERATED,
+        NODE_NAME_PRESENT,
+        NODE_NOT_SUPPORTED_FOR_PRODUCT,
+        PRIZM_UNIT_DEFAULT_NODE,
+        PROTOCOL_DEFINED_ON_PORT,
+    }
+
+    /// <summary>Result of importing a tag.</summary>
+    public enum ImportTagErrors
+    {
+        NO_ERROR = 0,
+        WRONG_TAG_HEADER,
+        WRONG_TAG_INFORMATION,
+        WRONG_TAG_NAME,
+        WRONG_TAG_ADDRESS,
+        WRONG_TAG_TYPE,
+        WRONG_NODE_NAME,
+        WRONG_NO_OF_BYTES,
+        WRONG_PORT_NAME,
+        WRONG_PREFIX,
+        DUPLICATE_TAG_NAME,
+        DUPLICATE_TAG_ADDRESS,
+        DUPLICATE_NATIVE_ADDRESS,
+        INVALID_TAG_COLUMN_COUNT,
+        INVALID_TAG_INFORMATION,
+        STRING_NOT_SUPPORT,
+        TAG_LIMIT,
+        TAG_MAPPING_ERROR,
+        TAG_REPLACED,
+        TAG_CANNOT_REPLACE,
+        TAG_ADDED_WITH_AUTOGENERATED_TAG_NAME,
+    }
+
+    /// <summary>Tag kinds and read/write kinds of default tags.</summary>
+    public enum TagsType : byte
+    {
+        Bit = 0,
+        Register = 1,
+    }
+
+    public enum DefaultTagsType : byte
+    {
+        R = 0,
+        RW = 1,
+    }
+}
+
+namespace ClassList
+{
+    /// <summary>Fonts of the factory screens' text objects (Shape.ShapeFont).</summary>
+    public enum FontStyles : byte
+    {
+        FORMD_SOFT_1 = 1,
+        FORMD_SOFT_2 = 2,
+    }
+
+    /// <summary>Text justification of a button label (BitWizard.LblPosition).</summary>
+    public enum ButtonBorder
+    {
+        TXT_L_JUST = 0,
+        TXT_M_JUST = 1,
+        TXT_R_JUST = 2,
+    }
+
+    /// <summary>Button styles of the test screens (BitWizard.ButtonStyle).</summary>
+    public static class BitButtonStyle
+    {
+        public const int Flat = 1;
+        public const int Raised = 3;
     }
 }

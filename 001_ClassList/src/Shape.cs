@@ -765,6 +765,166 @@ namespace ClassList
         }
         #endregion
 
+
+        #region Compile checks
+        /// <summary>An object whose kind is not known cannot be downloaded.</summary>
+        public virtual bool IsInvalidObjectPresent()
+        {
+            return _shapeID == DrawingObjects.NOOBJECT;
+        }
+
+        /// <summary>Target screen of the object's go-to or popup task (or keypad popup), or -1.</summary>
+        public virtual int GetScreenNumber(ref string pScreenName)
+        {
+            foreach (int id in GetAllTaskID())
+            {
+                int index = TaskManager.GetTaskIDIndex(id);
+                if (index == -1)
+                    continue;
+                TaskCode code = (TaskCode)TaskManager.TaskManagerTasks[index].TaskCode;
+                if (code == TaskCode.GoToScreen || code == TaskCode.GoToPopUpScreen)
+                    return TaskManager.TaskManagerTasks[index].ScreenNumber;
+            }
+            return -1;
+        }
+
+        /// <summary>True when the object has a go-to or popup task, whose screen must then exist.</summary>
+        public virtual bool IsScreenNumberNotPresent(ref string pScreenName)
+        {
+            return GetScreenNumber(ref pScreenName) != -1;
+        }
+
+        /// <summary>Data entries whose entry is made on a keypad popup.</summary>
+        public virtual bool IsKeyPadPresent()
+        {
+            return false;
+        }
+
+        /// <summary>Keypad defaults of data entries; objects without a keypad keep their settings.</summary>
+        public virtual void SetDataEntryKeypadSettings()
+        {
+            if (this is RegisterDataEntry)
+                ((RegisterDataEntry)this).Keypad = true;
+        }
+
+        private IEnumerable<int> AssignedTagIDs()
+        {
+            if (ShapeDirectAddressTagID > 0) yield return ShapeDirectAddressTagID;
+            if (ShapeIdirectAddressTagID > 0) yield return ShapeIdirectAddressTagID;
+            if (ShowHideAnimation && ShowHideAnimationTagID > 0) yield return ShowHideAnimationTagID;
+            if (FlashAnimation && FlashAnimationTagID > 0) yield return FlashAnimationTagID;
+            if (ColorAnimation && TagIdLineColorTag > 0) yield return TagIdLineColorTag;
+            if (ColorAnimation && TagIdFillColorTag > 0) yield return TagIdFillColorTag;
+        }
+
+        /// <summary>The object names a tag that the project does not hold.</summary>
+        public virtual bool IsShapeContainsUndefinedTag()
+        {
+            foreach (int id in AssignedTagIDs())
+                if (ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, id) == null)
+                    return true;
+            return false;
+        }
+
+        /// <summary>The object's own (direct or indirect) tag is one the project does not hold.</summary>
+        public virtual bool IsUndefinedTagAssigned()
+        {
+            return (ShapeDirectAddressTagID > 0 && ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, ShapeDirectAddressTagID) == null)
+                || (ShapeIdirectAddressTagID > 0 && ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, ShapeIdirectAddressTagID) == null);
+        }
+
+        /// <summary>The object's tags are all system tags although it needs a user-defined tag.</summary>
+        public virtual bool IsShapeContainNoUserDefineTag()
+        {
+            CommonConstants.Prizm3TagStructure tag = ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, ShapeDirectAddressTagID);
+            return tag != null && tag._IsTagSystem && (IsShapeTypeisNotAllowedOverlappedobjects() && IsShapeisNotONandOFFText());
+        }
+
+        /// <summary>Objects without texts in the project's languages.</summary>
+        public virtual bool IsShapeNotContainsLanguage()
+        {
+            return !(this is TextWizard || this is BitWizard || this is WordWizard || this is BarGraph || this is Trend
+                || this is HistoricalTrend || this is XYTrend || this is AnalogMeter || this is Keypad || this is AsciiKeypad);
+        }
+
+        private static bool ImageMissing(string pFileName)
+        {
+            return string.IsNullOrEmpty(pFileName) || !File.Exists(pFileName);
+        }
+
+        /// <summary>A button drawn from a bitmap whose file is missing.</summary>
+        public virtual bool IsShapeContainNoBmpImages()
+        {
+            BitWizard button = this as BitWizard;
+            if (button == null || (button.ButtonStyle != (int)WizardDrawStyle.BITMAP && button.ButtonStyle != (int)WizardDrawStyle.FROMPICTURELIBRARY && button.ButtonStyle != (int)WizardDrawStyle.USERDEFINEDIMAGES))
+                return false;
+            return ImageMissing(button.FileName) || (button.FBTag && ImageMissing(button.FileNameOff));
+        }
+
+        /// <summary>A word button drawn from bitmaps with a state whose file is missing.</summary>
+        public virtual bool IsWordWizardShapeContainNoBmpImages()
+        {
+            WordWizard wizard = this as WordWizard;
+            if (wizard == null || wizard.ButtonStyle == null || wizard.TextFileName == null)
+                return false;
+            for (int i = 0; i < wizard.ComProp.btNoOfStates && i < wizard.ButtonStyle.Length; i++)
+                if (wizard.ButtonStyle[i] >= (byte)WizardDrawStyle.BITMAP && wizard.ButtonStyle[i] <= (byte)WizardDrawStyle.USERDEFINEDIMAGES && ImageMissing(wizard.TextFileName[i]))
+                    return true;
+            return false;
+        }
+
+        /// <summary>A picture object whose image file is missing.</summary>
+        public virtual bool IsShapeContainNoBmpImagesForPictureObject()
+        {
+            if (this is Picture)
+                return ImageMissing(((Picture)this).ImageName);
+            if (this is AdvancedPicture)
+                return ImageMissing(((AdvancedPicture)this).ImageName);
+            return false;
+        }
+        #endregion
+
+        #region Task XML
+        private static System.Data.DataTable TaskTable(System.Data.DataSet pTaskSet)
+        {
+            if (!pTaskSet.Tables.Contains("Keys"))
+                pTaskSet.Tables.Add("Keys");
+            System.Data.DataTable table = pTaskSet.Tables["Keys"];
+            foreach (string column in new string[] { "ObjID", "Press", "Pressed", "Released" })
+                if (!table.Columns.Contains(column))
+                    table.Columns.Add(column, typeof(string));
+            return table;
+        }
+
+        /// <summary>Adds the object's touch tasks as a row (ObjID, Press, Pressed, Released) of table Keys.</summary>
+        public virtual void WriteTaskInfoXML(FileStream pFileStream, string pFileName, System.Data.DataSet pTaskSet)
+        {
+            System.Data.DataTable table = TaskTable(pTaskSet);
+            System.Data.DataRow row = table.NewRow();
+            row["ObjID"] = ObjectID.ToString();
+            row["Press"] = TaskManager.TaskListToString(GetPressTaskIDList());
+            row["Pressed"] = TaskManager.TaskListToString(GetPressedTaskIDList());
+            row["Released"] = TaskManager.TaskListToString(GetReleasedTaskIDList());
+            table.Rows.Add(row);
+        }
+
+        /// <summary>Takes the touch tasks of the row of object pObjID.</summary>
+        public virtual void ReadTaskInfoXML(FileStream pFileStream, System.Data.DataSet pTaskSet, string pFileName, uint pObjID)
+        {
+            System.Data.DataTable table = TaskTable(pTaskSet);
+            foreach (System.Data.DataRow row in table.Rows)
+            {
+                if (Convert.ToString(row["ObjID"]) == pObjID.ToString())
+                {
+                    SetTouchScreenTasksListIDList(TaskManager.TaskListFromString(Convert.ToString(row["Press"])),
+                        TaskManager.TaskListFromString(Convert.ToString(row["Pressed"])),
+                        TaskManager.TaskListFromString(Convert.ToString(row["Released"])));
+                    return;
+                }
+            }
+        }
+        #endregion
+
         #region Object kind queries
         /// <summary>Objects that may not overlap others (buttons, lamps, data objects...).</summary>
         public bool IsShapeTypeisNotAllowedOverlappedobjects()

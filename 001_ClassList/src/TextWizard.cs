@@ -16,7 +16,10 @@ namespace ClassList
         {
             public byte _yBgCol;
             public byte _yFgCol;
+            public byte _yTextCol;
+            public byte _yBorderCol;
             public byte _yBorder;
+            public byte _bBorder;
         }
 
         private ComProp _textWizardComProp;

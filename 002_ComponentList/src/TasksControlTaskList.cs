@@ -70,9 +70,9 @@ namespace ComponentList
         }
 
         /// <summary>
-        /// Rebuilds the filtered tag lists from RegisterTagInformationList (after the load or
-        /// after the tag selection dialog has changed the tags). Each info list keeps the ID of
-        /// its entry at the same index in the ID list beside it.
+        /// Rebuilds the filtered tag lists from RegisterTagInformationList and BitTagInformationList
+        /// (after the load or after the tag selection dialog has changed the tags). Each info list
+        /// keeps the ID of its entry at the same index in the ID list beside it.
         /// </summary>
         public void LoadTagInformation_TagSel()
         {
@@ -105,6 +105,13 @@ namespace ComponentList
                 }
                 _stlRegBitTaskInfoList.Add(RegisterTagInformationList[i]);
                 _stlRegBitTaskIDList.Add(RegisterTagIDList[i]);
+            }
+            // The bit tags join the register/bit lists: a wait task can wait on a coil, and the
+            // copy and swap tasks take bit tags too.
+            for (int i = 0; i < BitTagInformationList.Count; i++)
+            {
+                _stlRegBitTaskInfoList.Add(BitTagInformationList[i]);
+                _stlRegBitTaskIDList.Add(BitTagIDList[i]);
             }
         }
 
@@ -676,8 +683,8 @@ namespace ComponentList
             {
                 EnableDisableControlsForTaskList(false, false, true, false, false, false, false, false, false);
                 lblTasksList_TagOperation.Visible = false;
-                lblTasksList_TagA.Text = _stlResource.GetString("strCopyDestinationLable");
-                lblTasksList_TagB.Text = _stlResource.GetString("strCopySourceLable");
+                lblTasksList_TagA.Text = _stlResource.GetString("strCopySourceLable");
+                lblTasksList_TagB.Text = _stlResource.GetString("strCopyDestinationLable");
                 AddCopyTagTaskInformation(pSelectedIndex, pNewTask);
             }
             else if (pSelectedTask == _stlResource.GetString("strSwapTagAAndTagB"))
@@ -822,7 +829,7 @@ namespace ComponentList
                             pTaskName = _stlResource.GetString("strWaitTill") + _stlResource.GetString("strTag") + GetRegBitTagAddress(_task.Tag1) + _stlResource.GetString("strSpace") + GetWaitRegOperationType(pIndex) + _stlResource.GetString("strSpace") + GetExistingWaitConstantText(pIndex);
                         break;
                     case TaskCode.ExecutePLCLogicBlock:
-                        pTaskName = _stlResource.GetString("strExecutePLCLogicBlock");
+                        pTaskName = _stlResource.GetString("strExecute") + TaskManager.GetBlockName(pTaskID) + _stlResource.GetString("strPlc");
                         break;
                     default:
                         // Next/previous screen and the upload task show their task name.
@@ -879,6 +886,10 @@ namespace ComponentList
         /// </summary>
         private void rbtnTasksList_BeforeShowingTask_Click(object sender, EventArgs e)
         {
+            // This one runs on CheckedChanged, so also when another list takes the check; that
+            // list's own handler does the work then.
+            if (!rbtnTasksList_BeforeShowingTask.Checked)
+                return;
             lbxTasksList_WhileShowingTask.ClearSelected();
             lbxTasksList_AfterHidingTask.ClearSelected();
             btnTasksList_AddTask.Enabled = true;

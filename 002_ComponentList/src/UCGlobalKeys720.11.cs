@@ -799,5 +799,23 @@ namespace ComponentList
             }
             return wblnBool;
         }
+
+        /// <summary>
+        /// A print group task needs printing tags in its data logger group (0-based index); the
+        /// host answers through _isPrintingTagsPresentforGroup.
+        /// </summary>
+        private bool IsValidTouchScreenPrinterGroup(int piGroupNo)
+        {
+            return _isPrintingTagsPresentforGroup != null && _isPrintingTagsPresentforGroup(piGroupNo);
+        }
+
+        /// <summary>
+        /// An upload of group data needs an existing data logger group (0-based index below
+        /// NoOfDataLoggerGrps).
+        /// </summary>
+        private bool IsValidDataLoggerGroup(int piGroupNo)
+        {
+            return piGroupNo >= 0 && piGroupNo < iNoOfDataloggerGrp;
+        }
     }
 }

@@ -307,7 +307,7 @@ namespace ComponentList
             TaskCode intTskCode;
             bool blnTskFnd;
             byte iLayerNo;
-            int iGrpNo;
+            byte iGrpNo;
 
             if (pLbx == this.lbxTasksList_PressTask)
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows;
 using System.Windows.Forms;
 using System.Resources;
 using ClassList;

@@ -142,103 +142,6 @@ namespace ComponentList
         }
 
         /// <summary>
-        /// Fills the bit operation combo: bit tags for the bit tasks (pBitTask true), register tags
-        /// for Copy Tag to STR/LED; an existing task selects its stored tag and enable control.
-        /// </summary>
-        private void AddBitInformation(ArrayList pTagInfoList, ArrayList pTagIDList, int pSelectedIndex, bool pNewTask, bool pBitTask)
-        {
-            cmbTasksList_BitOperTag.Items.Clear();
-            if (CommonConstants.g_Support_IEC_Ladder)
-            {
-                pTagInfoList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, pTagInfoList);
-                pTagIDList.Clear();
-                for (int i = 0; i < pTagInfoList.Count; i++)
-                    pTagIDList.Add(((CommonConstants.Prizm3TagStructure)pTagInfoList[i])._TagTagID);
-            }
-
-            // _TempTagList and _TempTagNameList follow the combo items one for one.
-            _TempTagList.Clear();
-            _TempTagNameList.Clear();
-            for (int i = 0; i < pTagInfoList.Count; i++)
-            {
-                CommonConstants.Prizm3TagStructure _tag = (CommonConstants.Prizm3TagStructure)pTagInfoList[i];
-                bool _blList;
-                if (pBitTask)
-                {
-                    // Bit tags have no bytes; Toggle Bit needs a read/write tag ('2'), the other
-                    // bit tasks also take write-only tags ('1').
-                    if (cmbTasksList_SelectTask.Text != _tasksListResource.GetString("strToggleBit"))
-                        _blList = (_tag._ReadWrite == (char)'2' || _tag._ReadWrite == (char)'1') && _tag._NoOfBytes == 0;
-                    else
-                        _blList = _tag._ReadWrite == (char)'2' && _tag._NoOfBytes == 0;
-                }
-                else
-                    _blList = (_tag._ReadWrite == (char)'2' || _tag._ReadWrite == (char)'0') && _tag._NoOfBytes != 0;
-
-                if (_blList)
-                {
-                    if (CommonConstants.g_Support_IEC_Ladder)
-                        cmbTasksList_BitOperTag.Items.Add(_tag._TagName);
-                    else
-                        cmbTasksList_BitOperTag.Items.Add(_tag._TagAddress + " (" + _tag._TagName + ")");
-                    _TempTagList.Add(_tag);
-                    _TempTagNameList.Add(_tag._TagName);
-                }
-            }
-            _cmbWidth = 0;
-            GetLongestString(cmbTasksList_BitOperTag);
-            cmbTasksList_BitOperTag.DropDownWidth = _cmbWidth;
-
-            if (pNewTask)
-            {
-                if (cmbTasksList_BitOperTag.Items.Count > 0)
-                    cmbTasksList_BitOperTag.SelectedIndex = 0;
-            }
-            else
-            {
-                int iTaskId;
-                if (rbtnTasksList_PowerOnTask.Checked)
-                    iTaskId = PowerOnTaskIDList[pSelectedIndex];
-                else
-                    iTaskId = GlobalTaskIDList[pSelectedIndex];
-                int taskIndex = TaskManager.GetTaskIDIndex(iTaskId);
-
-                int i = 0;
-                while (i < pTagIDList.Count && Convert.ToInt32(pTagIDList[i]) != TaskManager.TaskManagerTasks[taskIndex].Tag1)
-                    i = i + 1;
-                if (i < pTagInfoList.Count)
-                {
-                    CommonConstants.Prizm3TagStructure _tag = (CommonConstants.Prizm3TagStructure)pTagInfoList[i];
-                    if (CommonConstants.g_Support_IEC_Ladder)
-                        cmbTasksList_BitOperTag.SelectedItem = _tag._TagName;
-                    else
-                        cmbTasksList_BitOperTag.SelectedItem = _tag._TagAddress + " (" + _tag._TagName + ")";
-                }
-
-                // The enable control of a global task: "Yes" and its enable, done and error tags
-                // (the first internal bit tag where an ID is not found).
-                if (TaskManager.TaskManagerTasks[taskIndex].EnableControl == "Yes")
-                    rbtnTasksList_Yes.Checked = true;
-                else
-                    rbtnTasksList_No.Checked = true;
-                if (InternalBitTagInformationList.Count > 0)
-                {
-                    int iEnableIndex = 0, iDoneIndex = 0, iErrorIndex = 0;
-                    for (int j = InternalBitTagIDList.Count - 1; j >= 0; j--)
-                    {
-                        int _id = Convert.ToInt32(InternalBitTagIDList[j]);
-                        if (_id == TaskManager.TaskManagerTasks[taskIndex].EnableTag) iEnableIndex = j;
-                        if (_id == TaskManager.TaskManagerTasks[taskIndex].DoneTag) iDoneIndex = j;
-                        if (_id == TaskManager.TaskManagerTasks[taskIndex].ErrorTag) iErrorIndex = j;
-                    }
-                    cmbxTaskList_EnableTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[iEnableIndex])._TagName;
-                    cmbxTaskList_DoneTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[iDoneIndex])._TagName;
-                    cmbxTaskList_ErrorTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[iErrorIndex])._TagName;
-                }
-            }
-        }
-
-        /// <summary>
         /// Shows the group box of the selected task and fills it: with defaults for a new task
         /// (pNewTask true), or with the stored values of row pSelectedIndex of the checked list.
         /// </summary>
@@ -248,7 +151,12 @@ namespace ComponentList
             CBDataType.Visible = false;
             CommonConstants.strIECTaskName = pSelectedTask;
 
-            if (pSelectedTask == _tasksListResource.GetString("strWriteValueToTag") || pSelectedTask == _tasksListResource.GetString("strAddAConstantValueToATag") || pSelectedTask == _tasksListResource.GetString("strSubtractAConstantValueFromATag"))
+            if (pSelectedTask == _tasksListResource.GetString("strGotoScreen"))
+            {
+                EnableDisableControlsForTaskList(true, false, false, false, false, false, false, false);
+                AddGotoScreenInformation(pSelectedIndex, pNewTask);
+            }
+            else if (pSelectedTask == _tasksListResource.GetString("strWriteValueToTag") || pSelectedTask == _tasksListResource.GetString("strAddAConstantValueToATag") || pSelectedTask == _tasksListResource.GetString("strSubtractAConstantValueFromATag"))
             {
                 EnableDisableControlsForTaskList(false, true, false, false, false, false, false, false);
                 if (pSelectedTask == _tasksListResource.GetString("strWriteValueToTag"))
@@ -292,8 +200,8 @@ namespace ComponentList
             {
                 EnableDisableControlsForTaskList(false, false, true, false, false, false, false, false);
                 lblTasksList_TagOperation.Visible = false;
-                lblTasksList_TagA.Text = _tasksListResource.GetString("strCopyDestinationLable");
-                lblTasksList_TagB.Text = _tasksListResource.GetString("strCopySourceLable");
+                lblTasksList_TagA.Text = _tasksListResource.GetString("strCopySourceLable");
+                lblTasksList_TagB.Text = _tasksListResource.GetString("strCopyDestinationLable");
                 AddCopyTagTaskInformation(pSelectedIndex, pNewTask);
             }
             else if (pSelectedTask == _tasksListResource.GetString("strSwapTagAAndTagB"))
@@ -741,7 +649,8 @@ namespace ComponentList
                 strRange = tagByteCount == 4 ? _tasksListResource.GetString("strHexadecimalValFor4ByteTag") : tagByteCount == 1 ? _tasksListResource.GetString("strOneByteHexadecimal") : _tasksListResource.GetString("strHexadecimalVal");
                 iMaxLength = tagByteCount == 4 ? 8 : tagByteCount == 1 ? 2 : 4;
                 tbxTasksList_Number.CharacterCasing = CharacterCasing.Upper;
-                blInRange = tbxTasksList_Number.Text.Length > 0 && tbxTasksList_Number.Text.Length <= iMaxLength && Uri.IsHexDigit(tbxTasksList_Number.Text[0]) && tbxTasksList_Number.Text.TrimStart('0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F', 'a', 'b', 'c', 'd', 'e', 'f').Length == 0;
+                uint uValue;
+                blInRange = tbxTasksList_Number.Text.Length <= iMaxLength && uint.TryParse(tbxTasksList_Number.Text, System.Globalization.NumberStyles.HexNumber, null, out uValue);
             }
             else if (strCurrNumberTypeSel == _tasksListResource.GetString("strBCD"))
             {

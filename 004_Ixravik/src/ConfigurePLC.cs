@@ -428,7 +428,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot1.SelectedIndex);
                         if (CB_Slot1.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(1, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(1, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 1:
@@ -439,7 +439,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot2.SelectedIndex);
                         if (CB_Slot2.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(2, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(2, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 2:
@@ -450,7 +450,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot3.SelectedIndex);
                         if (CB_Slot3.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(3, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(3, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 3:
@@ -461,7 +461,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot4.SelectedIndex);
                         if (CB_Slot4.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(4, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(4, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 4:
@@ -472,7 +472,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot5.SelectedIndex);
                         if (CB_Slot5.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(5, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(5, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 5:
@@ -483,7 +483,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot6.SelectedIndex);
                         if (CB_Slot6.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(6, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(6, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 6:
@@ -494,7 +494,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot7.SelectedIndex);
                         if (CB_Slot7.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(7, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(7, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 7:
@@ -505,7 +505,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot8.SelectedIndex);
                         if (CB_Slot8.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(8, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(8, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 8:
@@ -516,7 +516,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot9.SelectedIndex);
                         if (CB_Slot9.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(9, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(9, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 9:
@@ -527,7 +527,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot10.SelectedIndex);
                         if (CB_Slot10.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(10, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(10, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 10:
@@ -538,7 +538,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot11.SelectedIndex);
                         if (CB_Slot11.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(11, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(11, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 11:
@@ -549,7 +549,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot12.SelectedIndex);
                         if (CB_Slot12.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(12, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(12, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 12:
@@ -560,7 +560,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot13.SelectedIndex);
                         if (CB_Slot13.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(13, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(13, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 13:
@@ -571,7 +571,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot14.SelectedIndex);
                         if (CB_Slot14.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(14, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(14, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 14:
@@ -582,7 +582,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot15.SelectedIndex);
                         if (CB_Slot15.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(15, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(15, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                     case 15:
@@ -593,7 +593,7 @@ namespace Ixravik
                         _objPlc_ModuleInfo.intModuleType = GetProductIDFromIndex(CB_Slot16.SelectedIndex);
                         if (CB_Slot16.SelectedIndex > 0)
                         {
-                            ExpansionModuleSelected(16, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
+                            addExpantionTag(16, (short)_objPlc_ModuleInfo.intModuleType, _ModuleType);
                         }
                         break;
                 }
@@ -684,7 +684,7 @@ namespace Ixravik
             // Otherwise ArrayIOConfig is left untouched.
             if (dirtyFlag)
             {
-                UpdateIOConfiguration(ArrayIOConfig);
+                _setIOInfo(ArrayIOConfig);
             }
             Close();
         }
@@ -727,7 +727,7 @@ namespace Ixravik
                     if (ClassList.CommonConstants.g_Support_IEC_Ladder == true)
                     {
                         ClassList.ProjectTagInformation.DeleteTag(ClassList.CommonConstants.SelectedProjectID, ((ClassList.CommonConstants.Prizm3TagStructure)tagList[cnt])._TagTagID);
-                        RemoveExpansionTag(_strTag);
+                        _DeleteTagsVMDB(_strTag);
                     }
                     else
                     {
@@ -894,7 +894,7 @@ namespace Ixravik
             string _IEC_Tag = "";
             _Tagusagelist.Clear();
             TagUsedInApplication.Clear();
-            GetAllTag(ref TotalTag);
+            _GETtaginfo(ref TotalTag);
             int index = plcModuleInfo.intModuleType;
             // Converts the module product ID back to a combo index. This lets the combo be
             // restored if the change is rejected.
@@ -929,7 +929,7 @@ namespace Ixravik
                                 // The IEC path checks analog, then digital, then timer usage. Each
                                 // tag is added to the usage lists at most once, even when it is
                                 // used in several ways.
-                                if (IsAnalogTagUsed(_taggID))
+                                if (_isTaguseindatawindow(_taggID))
                                 {
                                     // A used tag is reported only when its address is not present
                                     // in the newly selected module for this slot. Tags that still
@@ -940,7 +940,7 @@ namespace Ixravik
                                         TagUsedInApplication.Add((ClassList.CommonConstants.Prizm3TagStructure)TotalTag[cnt]);
                                     }
                                 }
-                                else if (IsDigitalTagUsed(_taggID))
+                                else if (_TagUsageTag(_taggID))
                                 {
                                     if (!IsTagPresentInDestinationModel(ITag, _IEC_Tag, _newslotno, _NoOfBytes))
                                     {
@@ -948,7 +948,7 @@ namespace Ixravik
                                         TagUsedInApplication.Add((ClassList.CommonConstants.Prizm3TagStructure)TotalTag[cnt]);
                                     }
                                 }
-                                else if (IsTimerTagUsed(_taggID))
+                                else if (_isTaguseinstraton(_taggID))
                                 {
                                     if (!IsTagPresentInDestinationModel(ITag, _IEC_Tag, _newslotno, _NoOfBytes))
                                     {
@@ -962,7 +962,7 @@ namespace Ixravik
                             {
                                 // The non-IEC path checks digital usage only. An analog or timer
                                 // use is not reported here.
-                                if (IsDigitalTagUsed(_taggID))
+                                if (_TagUsageTag(_taggID))
                                 {
                                     if (!IsTagPresentInDestinationModel(ITag, _IEC_Tag, _newslotno, _NoOfBytes))
                                     {
@@ -975,7 +975,7 @@ namespace Ixravik
                             // Tags with no analog, digital or timer usage go into tagList.
                             // IsExpantionDefine later deletes every tagList entry in that slot, so
                             // these unused tags are removed without being listed to the user.
-                            if (!IsAnalogTagUsed(_taggID) && !IsDigitalTagUsed(_taggID) && !IsTimerTagUsed(_taggID))    // Tags not used in the application can be deleted without showing them
+                            if (!_isTaguseindatawindow(_taggID) && !_TagUsageTag(_taggID) && !_isTaguseinstraton(_taggID))    // Tags not used in the application can be deleted without showing them
                             {
                                 tagList.Add(TotalTag[cnt]);
                             }

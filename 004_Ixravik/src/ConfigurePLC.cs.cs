@@ -15,22 +15,6 @@ namespace Ixravik
 {
     public partial class ConfigurePLC : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Added for expansion module
-        /// </summary>
-        /// <param name="PresentStatus"></param>
-        public delegate void AddExpansionTag(String PresentStatus);
-        /// <summary>
-        /// Delegates for the events below, which the owner form handles to query, add or remove
-        /// tags and to pass IO header information.
-        /// </summary>
-        public delegate void Gettaginfo();
-        public delegate void DeleteTag();
-        public delegate void Conversion_DeleteTagsVMDB();
-        public delegate void TagUsageInfo();
-        public delegate void isTaguseinstraton();
-        public delegate void isTaguseindatawindow();
-        public delegate void SetIOInfo(CommonConstants.PlcModuleHeaderInfo PlcModuleHeaderInfo);
 
         public event AddExpansionTag addExpantionTag;
         /// <summary>

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 using static ClassList.CommonConstants;
 
 namespace Ixravik

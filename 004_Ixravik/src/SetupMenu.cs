@@ -443,5 +443,23 @@ namespace Ixravik
 			this.Close();
 		}
 
-  }
+  
+		/// <summary>
+		/// The menu as the user set it up: each checked menu with its checked entries (Preview).
+		/// </summary>
+		internal void FillPreviewMenu(System.Windows.Forms.MenuStrip pMenu)
+		{
+			System.Windows.Forms.CheckedListBox[] aOptions = { chklbxSetupMenu_FileOptions, chklbxSetupMenu_UsersOptions, chklbxSetupMenu_LoggerOptions,
+				chklbxSetupMenu_ToolsOptions, chklbxSetupMenu_WindowsOptions, chklbxSetupMenu_HelpOptions };
+			for (int i = 0; i < chklbxSetupMenu_MenuOptions.Items.Count && i < aOptions.Length; i++)
+			{
+				if (!chklbxSetupMenu_MenuOptions.GetItemChecked(i))
+					continue;
+				System.Windows.Forms.ToolStripMenuItem tsmi = new System.Windows.Forms.ToolStripMenuItem(chklbxSetupMenu_MenuOptions.Items[i].ToString());
+				foreach (object item in aOptions[i].CheckedItems)
+					tsmi.DropDownItems.Add(item.ToString());
+				pMenu.Items.Add(tsmi);
+			}
+		}
+}
 }

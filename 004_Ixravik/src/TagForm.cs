@@ -7,13 +7,14 @@ namespace Ixravik
     using System.ComponentModel;
     using System.Windows.Forms;
     using ClassList;
+    using Rectangle = System.Drawing.Rectangle;
 
 
     /// <summary>
     /// Tag manager window. It only shows and collects tag data; every read or write of the tag
     /// store goes through the public events, which the owner must subscribe before the form loads.
     /// </summary>
-    public class TagForm : System.Windows.Forms.Form
+    public partial class TagForm : System.Windows.Forms.Form
 	{
         #region Variable Declarations
 

@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ClassList;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace Ixravik
 {

@@ -265,7 +265,7 @@ namespace ScreenInformation
             this.btnEnableTag.Size = new System.Drawing.Size(28, 21);
             this.btnEnableTag.Location = new System.Drawing.Point(226, 18);
             this.btnEnableTag.Name = "btnEnableTag";
-            this.btnEnableTag.Text = "Enable Tag";
+            this.btnEnableTag.Text = "...";
             this.btnEnableTag.Click += new System.EventHandler(this.btnEnableTag_Click);
             // 
             // btnErrorTag
@@ -275,7 +275,7 @@ namespace ScreenInformation
             this.btnErrorTag.Size = new System.Drawing.Size(28, 21);
             this.btnErrorTag.Location = new System.Drawing.Point(226, 74);
             this.btnErrorTag.Name = "btnErrorTag";
-            this.btnErrorTag.Text = "Error Tag";
+            this.btnErrorTag.Text = "...";
             this.btnErrorTag.Click += new System.EventHandler(this.btnErrorTag_Click);
             // 
             // btnFileNameTag
@@ -369,13 +369,15 @@ namespace ScreenInformation
             this.btnTasksList_AddTask.TabIndex = 121;
             this.btnTasksList_AddTask.Text = "Add";
             this.btnTasksList_AddTask.UseVisualStyleBackColor = true;
+            this.btnTasksList_AddTask.Location = new System.Drawing.Point(74, 598);
             this.btnTasksList_AddTask.Name = "btnTasksList_AddTask";
             this.btnTasksList_AddTask.Click += new System.EventHandler(this.btnTasksList_AddTask_Click);
             // 
             // btnTasksList_AfterHidingDelete
             // 
             this.btnTasksList_AfterHidingDelete.UseVisualStyleBackColor = true;
-            this.btnTasksList_AfterHidingDelete.Location = new System.Drawing.Point(8, 18);
+            this.btnTasksList_AfterHidingDelete.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_AfterHidingDelete.Location = new System.Drawing.Point(228, 494);
             this.btnTasksList_AfterHidingDelete.Name = "btnTasksList_AfterHidingDelete";
             this.btnTasksList_AfterHidingDelete.Text = "X";
             this.btnTasksList_AfterHidingDelete.Click += new System.EventHandler(this.btnTasksList_AfterHidingDelete_Click);
@@ -383,7 +385,8 @@ namespace ScreenInformation
             // btnTasksList_AfterHidingDown
             // 
             this.btnTasksList_AfterHidingDown.UseVisualStyleBackColor = true;
-            this.btnTasksList_AfterHidingDown.Location = new System.Drawing.Point(8, 42);
+            this.btnTasksList_AfterHidingDown.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_AfterHidingDown.Location = new System.Drawing.Point(228, 468);
             this.btnTasksList_AfterHidingDown.Name = "btnTasksList_AfterHidingDown";
             this.btnTasksList_AfterHidingDown.Text = "\u2193";
             this.btnTasksList_AfterHidingDown.Click += new System.EventHandler(this.btnTasksList_AfterHidingDown_Click);
@@ -391,7 +394,8 @@ namespace ScreenInformation
             // btnTasksList_AfterHidingUp
             // 
             this.btnTasksList_AfterHidingUp.UseVisualStyleBackColor = true;
-            this.btnTasksList_AfterHidingUp.Location = new System.Drawing.Point(8, 66);
+            this.btnTasksList_AfterHidingUp.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_AfterHidingUp.Location = new System.Drawing.Point(228, 442);
             this.btnTasksList_AfterHidingUp.Name = "btnTasksList_AfterHidingUp";
             this.btnTasksList_AfterHidingUp.Text = "\u2191";
             this.btnTasksList_AfterHidingUp.Click += new System.EventHandler(this.btnTasksList_AfterHidingUp_Click);
@@ -399,7 +403,8 @@ namespace ScreenInformation
             // btnTasksList_BeforeShowingDelete
             // 
             this.btnTasksList_BeforeShowingDelete.UseVisualStyleBackColor = true;
-            this.btnTasksList_BeforeShowingDelete.Location = new System.Drawing.Point(8, 90);
+            this.btnTasksList_BeforeShowingDelete.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_BeforeShowingDelete.Location = new System.Drawing.Point(228, 94);
             this.btnTasksList_BeforeShowingDelete.Name = "btnTasksList_BeforeShowingDelete";
             this.btnTasksList_BeforeShowingDelete.Text = "X";
             this.btnTasksList_BeforeShowingDelete.Click += new System.EventHandler(this.btnTasksList_BeforeShowingDelete_Click);
@@ -407,7 +412,8 @@ namespace ScreenInformation
             // btnTasksList_BeforeShowingDown
             // 
             this.btnTasksList_BeforeShowingDown.UseVisualStyleBackColor = true;
-            this.btnTasksList_BeforeShowingDown.Location = new System.Drawing.Point(8, 114);
+            this.btnTasksList_BeforeShowingDown.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_BeforeShowingDown.Location = new System.Drawing.Point(228, 68);
             this.btnTasksList_BeforeShowingDown.Name = "btnTasksList_BeforeShowingDown";
             this.btnTasksList_BeforeShowingDown.Text = "\u2193";
             this.btnTasksList_BeforeShowingDown.Click += new System.EventHandler(this.btnTasksList_BeforeShowingDown_Click);
@@ -415,7 +421,8 @@ namespace ScreenInformation
             // btnTasksList_BeforeShowingUp
             // 
             this.btnTasksList_BeforeShowingUp.UseVisualStyleBackColor = true;
-            this.btnTasksList_BeforeShowingUp.Location = new System.Drawing.Point(8, 138);
+            this.btnTasksList_BeforeShowingUp.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_BeforeShowingUp.Location = new System.Drawing.Point(228, 42);
             this.btnTasksList_BeforeShowingUp.Name = "btnTasksList_BeforeShowingUp";
             this.btnTasksList_BeforeShowingUp.Text = "\u2191";
             this.btnTasksList_BeforeShowingUp.Click += new System.EventHandler(this.btnTasksList_BeforeShowingUp_Click);
@@ -428,7 +435,7 @@ namespace ScreenInformation
             this.btnTasksList_Cancel.Size = new System.Drawing.Size(75, 23);
             this.btnTasksList_Cancel.TabIndex = 166;
             this.btnTasksList_Cancel.Text = "Cancel";
-            this.btnTasksList_Cancel.Location = new System.Drawing.Point(517, 620);
+            this.btnTasksList_Cancel.Location = new System.Drawing.Point(517, 650);
             this.btnTasksList_Cancel.Name = "btnTasksList_Cancel";
             this.btnTasksList_Cancel.Click += new System.EventHandler(this.btnTasksList_Cancel_Click);
             // 
@@ -441,6 +448,7 @@ namespace ScreenInformation
             this.btnTasksList_EditTask.TabIndex = 122;
             this.btnTasksList_EditTask.Text = "Edit";
             this.btnTasksList_EditTask.UseVisualStyleBackColor = true;
+            this.btnTasksList_EditTask.Location = new System.Drawing.Point(155, 598);
             this.btnTasksList_EditTask.Name = "btnTasksList_EditTask";
             this.btnTasksList_EditTask.Click += new System.EventHandler(this.btnTasksList_EditTask_Click);
             // 
@@ -466,14 +474,15 @@ namespace ScreenInformation
             this.btnTasksList_OK.Size = new System.Drawing.Size(75, 23);
             this.btnTasksList_OK.TabIndex = 168;
             this.btnTasksList_OK.Text = "OK";
-            this.btnTasksList_OK.Location = new System.Drawing.Point(436, 620);
+            this.btnTasksList_OK.Location = new System.Drawing.Point(436, 650);
             this.btnTasksList_OK.Name = "btnTasksList_OK";
             this.btnTasksList_OK.Click += new System.EventHandler(this.btnTasksList_OK_Click);
             // 
             // btnTasksList_WhileShowingDelete
             // 
             this.btnTasksList_WhileShowingDelete.UseVisualStyleBackColor = true;
-            this.btnTasksList_WhileShowingDelete.Location = new System.Drawing.Point(8, 162);
+            this.btnTasksList_WhileShowingDelete.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_WhileShowingDelete.Location = new System.Drawing.Point(228, 294);
             this.btnTasksList_WhileShowingDelete.Name = "btnTasksList_WhileShowingDelete";
             this.btnTasksList_WhileShowingDelete.Text = "X";
             this.btnTasksList_WhileShowingDelete.Click += new System.EventHandler(this.btnTasksList_WhileShowingDelete_Click);
@@ -481,7 +490,8 @@ namespace ScreenInformation
             // btnTasksList_WhileShowingDown
             // 
             this.btnTasksList_WhileShowingDown.UseVisualStyleBackColor = true;
-            this.btnTasksList_WhileShowingDown.Location = new System.Drawing.Point(8, 186);
+            this.btnTasksList_WhileShowingDown.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_WhileShowingDown.Location = new System.Drawing.Point(228, 268);
             this.btnTasksList_WhileShowingDown.Name = "btnTasksList_WhileShowingDown";
             this.btnTasksList_WhileShowingDown.Text = "\u2193";
             this.btnTasksList_WhileShowingDown.Click += new System.EventHandler(this.btnTasksList_WhileShowingDown_Click);
@@ -489,7 +499,8 @@ namespace ScreenInformation
             // btnTasksList_WhileShowingUp
             // 
             this.btnTasksList_WhileShowingUp.UseVisualStyleBackColor = true;
-            this.btnTasksList_WhileShowingUp.Location = new System.Drawing.Point(8, 210);
+            this.btnTasksList_WhileShowingUp.Size = new System.Drawing.Size(24, 23);
+            this.btnTasksList_WhileShowingUp.Location = new System.Drawing.Point(228, 242);
             this.btnTasksList_WhileShowingUp.Name = "btnTasksList_WhileShowingUp";
             this.btnTasksList_WhileShowingUp.Text = "\u2191";
             this.btnTasksList_WhileShowingUp.Click += new System.EventHandler(this.btnTasksList_WhileShowingUp_Click);
@@ -1004,8 +1015,8 @@ namespace ScreenInformation
             this.lbxTasksList_AfterHidingTask.ContextMenuStrip = this.cms_Tsks;
             this.lbxTasksList_AfterHidingTask.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.lbxTasksList_AfterHidingTask.ContextMenuStrip = this.cms_Tsks;
-            this.lbxTasksList_AfterHidingTask.Location = new System.Drawing.Point(8, 234);
-            this.lbxTasksList_AfterHidingTask.Size = new System.Drawing.Size(300, 200);
+            this.lbxTasksList_AfterHidingTask.Location = new System.Drawing.Point(10, 442);
+            this.lbxTasksList_AfterHidingTask.Size = new System.Drawing.Size(212, 160);
             this.lbxTasksList_AfterHidingTask.Name = "lbxTasksList_AfterHidingTask";
             this.lbxTasksList_AfterHidingTask.SelectedIndexChanged += new System.EventHandler(this.lbxTasksList_AfterHidingTask_SelectedIndexChanged);
             this.lbxTasksList_AfterHidingTask.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbxTasksList_MouseDown);
@@ -1018,8 +1029,8 @@ namespace ScreenInformation
             this.lbxTasksList_BeforeShowingTask.ContextMenuStrip = this.cms_Tsks;
             this.lbxTasksList_BeforeShowingTask.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.lbxTasksList_BeforeShowingTask.ContextMenuStrip = this.cms_Tsks;
-            this.lbxTasksList_BeforeShowingTask.Location = new System.Drawing.Point(8, 258);
-            this.lbxTasksList_BeforeShowingTask.Size = new System.Drawing.Size(300, 200);
+            this.lbxTasksList_BeforeShowingTask.Location = new System.Drawing.Point(10, 42);
+            this.lbxTasksList_BeforeShowingTask.Size = new System.Drawing.Size(212, 160);
             this.lbxTasksList_BeforeShowingTask.Name = "lbxTasksList_BeforeShowingTask";
             this.lbxTasksList_BeforeShowingTask.SelectedIndexChanged += new System.EventHandler(this.lbxTasksList_BeforeShowingTask_SelectedIndexChanged);
             this.lbxTasksList_BeforeShowingTask.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbxTasksList_MouseDown);
@@ -1032,8 +1043,8 @@ namespace ScreenInformation
             this.lbxTasksList_WhileShowingTask.ContextMenuStrip = this.cms_Tsks;
             this.lbxTasksList_WhileShowingTask.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.lbxTasksList_WhileShowingTask.ContextMenuStrip = this.cms_Tsks;
-            this.lbxTasksList_WhileShowingTask.Location = new System.Drawing.Point(8, 282);
-            this.lbxTasksList_WhileShowingTask.Size = new System.Drawing.Size(300, 200);
+            this.lbxTasksList_WhileShowingTask.Location = new System.Drawing.Point(10, 242);
+            this.lbxTasksList_WhileShowingTask.Size = new System.Drawing.Size(212, 160);
             this.lbxTasksList_WhileShowingTask.Name = "lbxTasksList_WhileShowingTask";
             this.lbxTasksList_WhileShowingTask.SelectedIndexChanged += new System.EventHandler(this.lbxTasksList_WhileShowingTask_SelectedIndexChanged);
             this.lbxTasksList_WhileShowingTask.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbxTasksList_MouseDown);
@@ -1083,7 +1094,7 @@ namespace ScreenInformation
             // 
             // rbtnTasksList_AfterHidingTask
             // 
-            this.rbtnTasksList_AfterHidingTask.Location = new System.Drawing.Point(8, 306);
+            this.rbtnTasksList_AfterHidingTask.Location = new System.Drawing.Point(10, 418);
             this.rbtnTasksList_AfterHidingTask.AutoSize = true;
             this.rbtnTasksList_AfterHidingTask.Name = "rbtnTasksList_AfterHidingTask";
             this.rbtnTasksList_AfterHidingTask.Text = "After Hiding Task";
@@ -1093,7 +1104,7 @@ namespace ScreenInformation
             // 
             this.rbtnTasksList_BeforeShowingTask.Checked = true;
             this.rbtnTasksList_BeforeShowingTask.TabStop = true;
-            this.rbtnTasksList_BeforeShowingTask.Location = new System.Drawing.Point(158, 18);
+            this.rbtnTasksList_BeforeShowingTask.Location = new System.Drawing.Point(10, 18);
             this.rbtnTasksList_BeforeShowingTask.AutoSize = true;
             this.rbtnTasksList_BeforeShowingTask.Name = "rbtnTasksList_BeforeShowingTask";
             this.rbtnTasksList_BeforeShowingTask.Text = "Before Showing Task";
@@ -1129,7 +1140,7 @@ namespace ScreenInformation
             // 
             // rbtnTasksList_WhileShowingTask
             // 
-            this.rbtnTasksList_WhileShowingTask.Location = new System.Drawing.Point(158, 42);
+            this.rbtnTasksList_WhileShowingTask.Location = new System.Drawing.Point(10, 218);
             this.rbtnTasksList_WhileShowingTask.AutoSize = true;
             this.rbtnTasksList_WhileShowingTask.Name = "rbtnTasksList_WhileShowingTask";
             this.rbtnTasksList_WhileShowingTask.Text = "While Showing Task";
@@ -1204,7 +1215,7 @@ namespace ScreenInformation
             this.btndoneTag.Size = new System.Drawing.Size(28, 21);
             this.btndoneTag.Location = new System.Drawing.Point(226, 46);
             this.btndoneTag.Name = "btndoneTag";
-            this.btndoneTag.Text = "done Tag";
+            this.btndoneTag.Text = "...";
             this.btndoneTag.Click += new System.EventHandler(this.btndoneTag_Click);
             // 
             // gbxTasksList_SelectTasks
@@ -1228,7 +1239,7 @@ namespace ScreenInformation
             this.gbxTasksList_SelectTasks.TabStop = false;
             this.gbxTasksList_SelectTasks.Text = "Select Task";
             this.gbxTasksList_SelectTasks.Location = new System.Drawing.Point(12, 12);
-            this.gbxTasksList_SelectTasks.Size = new System.Drawing.Size(305, 600);
+            this.gbxTasksList_SelectTasks.Size = new System.Drawing.Size(305, 630);
             this.gbxTasksList_SelectTasks.Name = "gbxTasksList_SelectTasks";
             // 
             // gbxTasksList_TaskType
@@ -1254,7 +1265,7 @@ namespace ScreenInformation
             this.gbxTasksList_TaskType.TabStop = false;
             this.gbxTasksList_TaskType.Text = "Tasks";
             this.gbxTasksList_TaskType.Location = new System.Drawing.Point(331, 12);
-            this.gbxTasksList_TaskType.Size = new System.Drawing.Size(261, 600);
+            this.gbxTasksList_TaskType.Size = new System.Drawing.Size(261, 630);
             this.gbxTasksList_TaskType.Name = "gbxTasksList_TaskType";
             // 
             // ScreenTasksList
@@ -1265,7 +1276,7 @@ namespace ScreenInformation
             this.Controls.Add(this.gbxTasksList_TaskType);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(606, 655);
+            this.ClientSize = new System.Drawing.Size(606, 685);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.HelpButton = true;
             this.MaximizeBox = false;

@@ -523,6 +523,7 @@ namespace ScreenInformation
             this.btnTasksList_AddTask.TabIndex = 121;
             this.btnTasksList_AddTask.Text = "Add";
             this.btnTasksList_AddTask.UseVisualStyleBackColor = true;
+            this.btnTasksList_AddTask.Location = new System.Drawing.Point(74, 448);
             this.btnTasksList_AddTask.Name = "btnTasksList_AddTask";
             this.btnTasksList_AddTask.Click += new System.EventHandler(this.btnTasksList_AddTask_Click);
             // 
@@ -535,6 +536,7 @@ namespace ScreenInformation
             this.btnTasksList_EditTask.TabIndex = 122;
             this.btnTasksList_EditTask.Text = "Edit";
             this.btnTasksList_EditTask.UseVisualStyleBackColor = true;
+            this.btnTasksList_EditTask.Location = new System.Drawing.Point(155, 448);
             this.btnTasksList_EditTask.Name = "btnTasksList_EditTask";
             this.btnTasksList_EditTask.Click += new System.EventHandler(this.btnTasksList_EditTask_Click);
             // 
@@ -2114,7 +2116,7 @@ namespace ScreenInformation
             this.btnTasksList_Cancel.Size = new System.Drawing.Size(75, 23);
             this.btnTasksList_Cancel.TabIndex = 166;
             this.btnTasksList_Cancel.Text = "Cancel";
-            this.btnTasksList_Cancel.Location = new System.Drawing.Point(438, 485);
+            this.btnTasksList_Cancel.Location = new System.Drawing.Point(438, 500);
             this.btnTasksList_Cancel.Name = "btnTasksList_Cancel";
             this.btnTasksList_Cancel.Click += new System.EventHandler(this.btnTasksList_Cancel_Click);
             // 
@@ -2140,7 +2142,7 @@ namespace ScreenInformation
             this.btnTasksList_Help.Size = new System.Drawing.Size(75, 23);
             this.btnTasksList_Help.TabIndex = 167;
             this.btnTasksList_Help.Text = "Help";
-            this.btnTasksList_Help.Location = new System.Drawing.Point(519, 485);
+            this.btnTasksList_Help.Location = new System.Drawing.Point(519, 500);
             this.btnTasksList_Help.Name = "btnTasksList_Help";
             this.btnTasksList_Help.Click += new System.EventHandler(this.btnTasksList_Help_Click);
             // 
@@ -2152,7 +2154,7 @@ namespace ScreenInformation
             this.btnTasksList_OK.Size = new System.Drawing.Size(75, 23);
             this.btnTasksList_OK.TabIndex = 168;
             this.btnTasksList_OK.Text = "OK";
-            this.btnTasksList_OK.Location = new System.Drawing.Point(357, 485);
+            this.btnTasksList_OK.Location = new System.Drawing.Point(357, 500);
             this.btnTasksList_OK.Name = "btnTasksList_OK";
             this.btnTasksList_OK.Click += new System.EventHandler(this.btnTasksList_OK_Click);
             // 
@@ -2278,7 +2280,7 @@ namespace ScreenInformation
             this.gbxTasksList_SelectTasks.TabStop = false;
             this.gbxTasksList_SelectTasks.Text = "Select Task";
             this.gbxTasksList_SelectTasks.Location = new System.Drawing.Point(12, 12);
-            this.gbxTasksList_SelectTasks.Size = new System.Drawing.Size(305, 460);
+            this.gbxTasksList_SelectTasks.Size = new System.Drawing.Size(305, 480);
             this.gbxTasksList_SelectTasks.Name = "gbxTasksList_SelectTasks";
             // 
             // gbxTasksList_TaskType
@@ -2304,7 +2306,7 @@ namespace ScreenInformation
             this.gbxTasksList_TaskType.TabStop = false;
             this.gbxTasksList_TaskType.Text = "Tasks";
             this.gbxTasksList_TaskType.Location = new System.Drawing.Point(331, 12);
-            this.gbxTasksList_TaskType.Size = new System.Drawing.Size(261, 460);
+            this.gbxTasksList_TaskType.Size = new System.Drawing.Size(261, 480);
             this.gbxTasksList_TaskType.Name = "gbxTasksList_TaskType";
             // 
             // panelTasksList_SetRTC
@@ -2345,7 +2347,7 @@ namespace ScreenInformation
             this.Controls.Add(this.gbxTasksList_TaskType);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(606, 520);
+            this.ClientSize = new System.Drawing.Size(606, 535);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.HelpButton = true;
             this.MaximizeBox = false;
