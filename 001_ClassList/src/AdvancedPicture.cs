@@ -58,7 +58,7 @@ namespace ClassList
         public bool ReadFromBin;
         public bool PictureChanged;
 
-        public AdvancedPicture(int startX, int startY, int endX, int endY, string pPictureFilePath, int pIndex) : this(startX, startY, endX, endY)
+        public AdvancedPicture(int startX, int startY, int endX, int endY, string pPictureFilePath, int pIndex = 0) : this(startX, startY, endX, endY)
         {
             ImageName = pPictureFilePath;
             PictureIndex = pIndex;

@@ -387,6 +387,14 @@ namespace ClassList
                 }
         }
 
+        /// <summary>Names the factory-screen button pObjectName (label pObjectLabel) of screen pScreenName.</summary>
+        public void SetTaskId(string pObjectName, string pObjectLabel, string pScreenName)
+        {
+            ShapeName = pObjectName;
+            _bwScreenName = pScreenName;
+            _bwTask = pObjectName + (string.IsNullOrEmpty(pObjectLabel) ? "" : " " + pObjectLabel);
+        }
+
         public void SetTaskIdOfSerialPortObjects(int pTagId, string pTagName, int pShapeID, string pObjectName, string pScreenName)
         {
             SetTaskId(pTagId, pTagName, pShapeID, pObjectName, pScreenName, 0);
@@ -437,12 +445,6 @@ namespace ClassList
             pFileStream.WriteByte(Convert.ToByte(text.Length));
             foreach (ushort c in text)
                 pFileStream.Write(BitConverter.GetBytes(c), 0, 2);
-        }
-
-        /// <summary>Pixel image of the button: one byte per pixel of its bounds.</summary>
-        public void getPixelData()
-        {
-            getDrawData();
         }
 
         public override void Write(FileStream pfilestream)

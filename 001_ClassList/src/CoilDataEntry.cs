@@ -12,7 +12,7 @@ namespace ClassList
     {
         public ushort ScreenNumber;
         public ushort PopUpScreenNumber;
-        public byte ObjectNumber;
+        public ushort ObjectNumber;
         public string ScreenName = "";
 
         /// <summary>Sets the colour the value is shown in.</summary>

@@ -82,7 +82,10 @@ namespace ClassList
 			return groups;
 		}
 
-		/// <summary>Whether column pstrColumn of the product's UnitInformation row is "True".</summary>
+		/// <summary>
+		/// Whether column pstrColumn (COM1, COM2, Ethernet, ExpansionPort) of the product's
+		/// UnitInformation row is "True", as the add node dialogs read the ports of a unit.
+		/// </summary>
 		private static bool IsUnitInformationFlagSet(int piProductId, string pstrColumn)
 		{
 			DataRow row = GetUnitInformationRow(piProductId);
@@ -359,7 +362,7 @@ namespace ClassList
 
 		public static bool IsProductSupportsEthernet(int piProductId)
 		{
-			return IsProductInGroup("IsProductSupportsEthernet", piProductId);
+			return IsProductInGroup("IsProductSupportsEthernet", piProductId) || IsUnitInformationFlagSet(piProductId, "Ethernet");
 		}
 
 		public static bool IsProductSupportsEthernetSameNodeAddr(int piProductId)

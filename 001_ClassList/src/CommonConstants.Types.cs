@@ -278,7 +278,7 @@ namespace ClassList
 
 		public class BlockList
 		{
-			public ushort _usBlockNumber;
+			public List<ushort> _usBlockNumber = new List<ushort>();
 		}
 
 		public class BroadcastSettings
@@ -529,7 +529,7 @@ namespace ClassList
 			public string _StringLength;
 			public string _TagAddress;
 			public int _TagBytes;
-			public string _TagError;
+			public int _TagError;
 			public string _TagName;
 			public string _TagNodeName;
 			public string _TagPort;
@@ -863,7 +863,10 @@ namespace ClassList
 
 		public class PrinterPortSettings
 		{
-
+			public byte _btBaudRate;
+			public byte _btParity;
+			public byte _btDataBits;
+			public byte _btStopBits;
 		}
 
 		public class Prizm3BlockStructure
@@ -974,16 +977,6 @@ namespace ClassList
 			public int _WhileShowingTaskSize;
 			public int _noOfObject;
 			public byte _noofDataEntries;
-		}
-
-		public class SerialDriverSettingsIEC
-		{
-
-		}
-
-		public class SerialDriverSettingsMitsQ
-		{
-
 		}
 
 		public class SfcItemInfo

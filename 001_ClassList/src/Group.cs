@@ -80,6 +80,19 @@ namespace ClassList
             SetBottomRight(maxX, maxY);
         }
 
+        /// <summary>Moves every member by (pDX, pDY) and fits the bounds to them.</summary>
+        public void AlignShapes(int pDX, int pDY)
+        {
+            foreach (Shape shape in _groupShapesInGroup)
+                shape.MoveBy(pDX, pDY);
+            AlignShapes();
+        }
+
+        public override void MoveBy(int pDX, int pDY)
+        {
+            AlignShapes(pDX, pDY);
+        }
+
         public bool isNotAllowedOverlappingObjectsPresent()
         {
             foreach (Shape shape in _groupShapesInGroup)

@@ -2450,7 +2450,7 @@ namespace ClassList
         ///<summary>
         /// Function to convert a String to Byte [].
         ///</summary>
-        private byte[] StringToByte(string strtoConvert, bool pIsAscii)
+        internal static byte[] StringToByte(string strtoConvert, bool pIsAscii)
         {
             ASCIIEncoding objAscii = new ASCIIEncoding();
             UnicodeEncoding objUnicode = new UnicodeEncoding();

@@ -8,7 +8,7 @@ namespace ClassList
 {
     /// <summary>One key of a keypad: its text in each language.</summary>
     [Serializable]
-    public class KeypadKeys
+    public partial class KeypadKeys
     {
         public ushort[][] KeyTextChar = new ushort[1][] { new ushort[0] };
         public byte[] KeyTextLength = new byte[1];

@@ -14,6 +14,15 @@ namespace ClassList
         public int LineStartYIndirectAddressTagID { get; set; } = -1;
         public int LineEndXIndirectAddressTagID { get; set; } = -1;
         public int LineEndYIndirectAddressTagID { get; set; } = -1;
+        /// <summary>Tags that position the line's ends at run time, and their direct addresses.</summary>
+        public int LineStartXDirectAddressTagID { get; set; } = -1;
+        public int LineStartYDirectAddressTagID { get; set; } = -1;
+        public int LineEndXDirectAddressTagID { get; set; } = -1;
+        public int LineEndYDirectAddressTagID { get; set; } = -1;
+        public byte[] LineStartXDirectAddressTag { get; set; } = new byte[6];
+        public byte[] LineStartYDirectAddressTag { get; set; } = new byte[6];
+        public byte[] LineEndXDirectAddressTag { get; set; } = new byte[6];
+        public byte[] LineEndYDirectAddressTag { get; set; } = new byte[6];
 
         public Line()
         {

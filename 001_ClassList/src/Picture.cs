@@ -55,7 +55,7 @@ namespace ClassList
             SetReadKeyPadCoordinate();
         }
 
-        public Picture(int startX, int startY, int endX, int endY, string pPictureFilePath, int pIndex) : this(startX, startY, endX, endY)
+        public Picture(int startX, int startY, int endX, int endY, string pPictureFilePath, int pIndex = 0) : this(startX, startY, endX, endY)
         {
             ImageName = pPictureFilePath;
             PictureIndex = pIndex;

@@ -116,6 +116,13 @@ namespace ClassList
             SetPoints(points);
         }
 
+        public override void MoveBy(int pDX, int pDY)
+        {
+            foreach (Line line in _polyLineManyLines)
+                line.MoveBy(pDX, pDY);
+            SetBounds();
+        }
+
         public override void Draw(Graphics pG)
         {
             foreach (Line line in _polyLineManyLines)

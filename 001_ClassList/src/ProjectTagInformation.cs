@@ -71,7 +71,7 @@ namespace ClassList
             tag._BitNumber = Convert.ToByte(pBitNumber);
             tag._IsTagSystem = true;
             tag._TagBy = 0;
-            tag._NoOfBytes = IsBitAddress(pTagAddress) ? 0 : 2;
+            tag._NoOfBytes = (byte)(IsBitAddress(pTagAddress) ? 0 : 2);
             AddTag(pProjectID, tag);
             return tag;
         }

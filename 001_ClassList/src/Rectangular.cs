@@ -30,7 +30,16 @@ namespace ClassList
             _shapeHeight = endY - startY;
         }
 
-        public byte FillPattern { get { return _rectangleFillPattern; } set { _rectangleFillPattern = value; } }
+        [DllImport("gdi32.dll")]
+        public static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
+
+        /// <summary>Pixel image of the object: one byte per pixel of its bounds.</summary>
+        public virtual void getPixelData()
+        {
+            getDrawData();
+        }
+
+        public byte FillPatternIndex { get { return _rectangleFillPattern; } set { _rectangleFillPattern = value; } }
 
         /// <summary>
         /// Builds the drawing data of the object (its pixel image) from its size; objects with

@@ -12,7 +12,7 @@ namespace ClassList
     {
         public ushort ScreenNumber;
         public ushort PopUpScreenNumber;
-        public byte ObjectNumber;
+        public ushort ObjectNumber;
         public string ScreenName = "";
 
         /// <summary>Sets the colour the value is shown in.</summary>
@@ -68,7 +68,7 @@ namespace ClassList
         /// On factory screens a touch on the entry opens its keypad popup: the press task list
         /// becomes one go-to-popup task to pPopUpScreenNumber.
         /// </summary>
-        public void SetTasksForFactoryScreenObject(ushort pPopUpScreenNumber, ushort pScreenNumber, byte pObjectNumber)
+        public void SetTasksForFactoryScreenObject(ushort pPopUpScreenNumber, ushort pScreenNumber, ushort pObjectNumber)
         {
             PopUpScreenNumber = pPopUpScreenNumber;
             ScreenNumber = pScreenNumber;

@@ -12,7 +12,7 @@ namespace ClassList
     {
         public ushort ScreenNumber;
         public ushort PopUpScreenNumber;
-        public byte ObjectNumber;
+        public ushort ObjectNumber;
         public string ScreenName = "";
 
         /// <summary>Sets the colour the value is shown in.</summary>
@@ -35,6 +35,16 @@ namespace ClassList
         public byte[] ValueOfBytesForEachPair = new byte[0];
         public uint[] LowLimit = new uint[0];
         public uint[] HighLimit = new uint[0];
+
+        /// <summary>A display that always shows pText (one range, 0 to the highest value).</summary>
+        public RegisterTextDisplayData(string pText) : this()
+        {
+            TotalNoOfPairsOfRangeAndTexts = 1;
+            Text = new byte[][] { System.Text.Encoding.ASCII.GetBytes(pText) };
+            LowLimit = new uint[] { 0 };
+            HighLimit = new uint[] { uint.MaxValue };
+            SetTextDisplayDataProperties();
+        }
 
         /// <summary>Sizes the per-pair arrays to TotalNoOfPairsOfRangeAndTexts, keeping what fits.</summary>
         public void SetTextDisplayDataProperties()

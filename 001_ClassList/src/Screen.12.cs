@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Management;
 using System.Collections;
+using static ClassList.ImportFileHandler;
 
 
 namespace ClassList
@@ -577,7 +578,7 @@ namespace ClassList
                     else
                         iProgressMaxValue = _screenShapes.Count;
 
-                    cf.Invoke(iLblProgressIndicator, iProgressMaxValue, _screenName);
+                    _exportObjectsProgressBar.Invoke(iLblProgressIndicator, iProgressMaxValue, _screenName);
                 }
             }   
         }

@@ -28,7 +28,7 @@ namespace ClassList
                 // set. In the hand-built path it gets 19, above everything else.
                 SetPropertiesOfBitButtonObject(240, 1, 2, 475, 267, 312, 225, "System Setup Menu", _objZLevel, 0, 0, piProductId);
                 _objZLevel++;
-                SetPropertiesOfDateObject((short)2, (short)373, (short)40, (short)91, (short)5, (short)_objZLevel, piProductId);
+                SetPropertiesOfDateObject((byte)2, (short)373, (short)40, (short)91, (short)5, (short)_objZLevel, piProductId);
                 _objZLevel++;
                 SetPropertiesOfTimeObject((short)274, (short)783, (short)81, (short)148, (short)_objZLevel, piProductId);
                 _objZLevel++;
@@ -75,7 +75,7 @@ namespace ClassList
                 // order alike.
                 SetPropertiesOfBitButtonObject(240, 1, 2, 792, 472, 600, 413, "System Setup Menu", _objZLevel, 0, 0, piProductId);
                 _objZLevel++;
-                SetPropertiesOfDateObject((short)2, (short)541, (short)55, (short)259, (short)20, (short)_objZLevel, piProductId);
+                SetPropertiesOfDateObject((byte)2, (short)541, (short)55, (short)259, (short)20, (short)_objZLevel, piProductId);
                 _objZLevel++;
                 SetPropertiesOfTimeObject((short)497, (short)284, (short)304, (short)249, (short)_objZLevel, piProductId);
                 _objZLevel++;

@@ -848,7 +848,7 @@ namespace ClassList
                 }
 
             }
-            BitWizardObj.OnTextBorderStyle = Shape.RectBorderStyle.Raised;
+            BitWizardObj.OnTextBorderStyle = RectBorderStyle.Raised;
             BitWizardObj.ButtonStyle = 2;
             BitWizardObj.SetFillColor(Color.Black);
             // Prev is configured through SetBitButtonValues, while OK goes through

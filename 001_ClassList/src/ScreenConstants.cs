@@ -277,6 +277,17 @@ namespace ClassList
         PRODUCT_PRIZM760nk = 763,
         PRODUCT_PRIZMCE545 = 1545,
         PRODUCT_PRIZMCE760 = 1760,
+        PRODUCT_NQ3_MQ000_B = 3000,
+        PRODUCT_NQ3_TQ000_B = 3001,
+        PRODUCT_NQ3_TQ010_B = 3002,
+        PRODUCT_NQ5_MQ000_B = 5000,
+        PRODUCT_NQ5_MQ001_B = 5001,
+        PRODUCT_NQ5_MQ010_B = 5002,
+        PRODUCT_NQ5_MQ011_B = 5003,
+        PRODUCT_NQ5_SQ000_B = 5004,
+        PRODUCT_NQ5_SQ001_B = 5005,
+        PRODUCT_NQ5_SQ010_B = 5006,
+        PRODUCT_NQ5_SQ011_B = 5007,
     }
 
     /// <summary>Result of importing screen objects from CSV.</summary>
@@ -370,5 +381,47 @@ namespace ClassList
     {
         public const int Flat = 1;
         public const int Raised = 3;
+    }
+}
+
+namespace ClassList
+{
+    /// <summary>Node types of a node record (_btNodeType).</summary>
+    public enum NodeTypes : byte
+    {
+        R_PLC = 0,
+        R_GATEWAY = 1,
+    }
+
+    /// <summary>Product ids of the models named in the factory screens.</summary>
+    public enum Products
+    {
+        CT400 = 400,
+    }
+
+    /// <summary>Menu button modes of the factory screens.</summary>
+    public enum C_MenuButtonOptions
+    {
+        MOMENTARY_ON = 0,
+        MOMENTARY_OFF = 1,
+    }
+
+    public enum C_BitButtonLabelPosition
+    {
+        Center = 1,
+    }
+
+    /// <summary>Input data type of a data entry on the factory screens (the ASCII types are 6 and 7).</summary>
+    public enum C_InputDataType
+    {
+        KEYPAD_ASCII = 6,
+    }
+
+    /// <summary>Keypad popup screens of data entries by input kind.</summary>
+    public enum InputDAEKeypadType
+    {
+        KEYPAD_NUMERIC = 64913,
+        KEYPAD_HEX = 64914,
+        KEYPAD_ASCII = 64915,
     }
 }

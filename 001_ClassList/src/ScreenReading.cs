@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -187,6 +188,25 @@ namespace ClassList
             if (pOperation == DrawingOperations.MOVING && e.Button == MouseButtons.Left && _screenSelectedShapes.Count > 1)
             {
                 CreateTempGroup();
+            }
+            if (e.Button == MouseButtons.Left && (pOperation == DrawingOperations.MOVING || pOperation == DrawingOperations.RESIZING || pOperation == DrawingOperations.DRAWING))
+            {
+                MouseEventArgs relative = new MouseEventArgs(e.Button, e.Clicks, e.X - Prizm3ScreenStructure._TopLeftX, e.Y - Prizm3ScreenStructure._TopLeftY, e.Delta);
+                foreach (object index in _screenSelectedShapes)
+                {
+                    Shape shape = (Shape)_screenShapes[Convert.ToInt32(index)];
+                    if (pOperation == DrawingOperations.DRAWING && shape is PolyLine)
+                    {
+                        Point[] points = ((PolyLine)shape).GetPoints();
+                        if (points.Length > 0)
+                        {
+                            points[points.Length - 1] = new Point(relative.X, relative.Y);
+                            ((PolyLine)shape).SetPoints(points);
+                        }
+                    }
+                    else
+                        shape.OnMouseMove(ref CommonConstants.DRAWOPERATION, relative, shape._shapeID);
+                }
             }
             else if (e.Button == MouseButtons.None && _screenSelectedShapes.Count == 1)
             {

@@ -67,7 +67,11 @@ namespace ClassList
         protected int _shapeLanguageIndex;
         protected string _shapeName = "";
         protected uint _shapeObjectID;
-        private static uint _shapeLastObjectID = 0;
+        /// <summary>Highest object ID given so far; each new shape takes the next.</summary>
+        public static uint shapeObjectCount = 0;
+        /// <summary>Drawing area size of the screen being edited, in pixels.</summary>
+        public static int MAX_WINDOW_SIZE_X;
+        public static int MAX_WINDOW_SIZE_Y;
         private byte[] _shapeIndirectAddressTag = new byte[6];
         private byte[] _shapeDirectAddressTag = new byte[6];
         private int _shapeDirectAddressTagID = -1;
@@ -85,7 +89,7 @@ namespace ClassList
 
         protected Shape()
         {
-            _shapeObjectID = ++_shapeLastObjectID;
+            _shapeObjectID = ++shapeObjectCount;
             _shapeEV3Shape = new EV3Shape();
         }
 
@@ -131,7 +135,10 @@ namespace ClassList
         public int PopUpScreenTop { get; set; }
         /// <summary>Border width that text and display objects add around their text.</summary>
         public int TempBorderDiff { get; set; }
-        public bool ShapeDrawFlag { get; set; }
+        protected bool _shapeDrawFlag;
+        public bool ShapeDrawFlag { get { return _shapeDrawFlag; } set { _shapeDrawFlag = value; } }
+        public int MinimumWidth { get { return _shapeMinimumWidth; } set { _shapeMinimumWidth = value; } }
+        public int Minimumheight { get { return _shapeMinimumHeight; } set { _shapeMinimumHeight = value; } }
         public bool DirtyFlag { get; set; }
         public bool AlignShape { get; set; }
         public bool IsShapeTransparent { get; set; }
@@ -323,9 +330,69 @@ namespace ClassList
         {
         }
 
-        /// <summary>Moves the shape by the mouse offset while the operation is MOVING.</summary>
+        [NonSerialized]
+        private Point _shapeMouseStart;
+        [NonSerialized]
+        private int _shapeMouseHandle;
+        [NonSerialized]
+        private Point _shapeStartTL, _shapeStartBR;
+
+        /// <summary>Remembers where a move (pHandle 0) or a resize by tracker pHandle starts.</summary>
+        public void StartMouseOperation(int pHandle, int pX, int pY)
+        {
+            _shapeMouseHandle = pHandle;
+            _shapeMouseStart = new Point(pX, pY);
+            _shapeStartTL = _shapeTL;
+            _shapeStartBR = _shapeBR;
+        }
+
+        public void EndMouseOperation()
+        {
+            _shapeMouseHandle = 0;
+            SetTotalSize();
+        }
+
+        /// <summary>
+        /// Follows the mouse (screen-relative coordinates): while DRAWING the bottom-right corner
+        /// goes to the mouse, while MOVING the shape moves by the distance dragged, and while
+        /// RESIZING the grabbed tracker (1-8 clockwise from top-left) moves.
+        /// </summary>
         public virtual void OnMouseMove(ref DrawingOperations pOperation, MouseEventArgs e, DrawingObjects pObject)
         {
+            int dx = e.X - _shapeMouseStart.X, dy = e.Y - _shapeMouseStart.Y;
+            switch (pOperation)
+            {
+                case DrawingOperations.DRAWING:
+                    SetBottomRight(e.X, e.Y);
+                    break;
+                case DrawingOperations.MOVING:
+                    MoveBy(_shapeStartTL.X + dx - _shapeTL.X, _shapeStartTL.Y + dy - _shapeTL.Y);
+                    break;
+                case DrawingOperations.RESIZING:
+                    int left = _shapeStartTL.X, top = _shapeStartTL.Y, right = _shapeStartBR.X, bottom = _shapeStartBR.Y;
+                    if (this is Line)
+                    {
+                        if (_shapeMouseHandle == 1) { left += dx; top += dy; } else { right += dx; bottom += dy; }
+                    }
+                    else
+                    {
+                        if (_shapeMouseHandle == 1 || _shapeMouseHandle == 7 || _shapeMouseHandle == 8) left += dx;
+                        if (_shapeMouseHandle == 3 || _shapeMouseHandle == 4 || _shapeMouseHandle == 5) right += dx;
+                        if (_shapeMouseHandle == 1 || _shapeMouseHandle == 2 || _shapeMouseHandle == 3) top += dy;
+                        if (_shapeMouseHandle == 5 || _shapeMouseHandle == 6 || _shapeMouseHandle == 7) bottom += dy;
+                    }
+                    SetTopLeft(left, top);
+                    SetBottomRight(right, bottom);
+                    break;
+            }
+            DirtyFlag = true;
+        }
+
+        /// <summary>Moves the shape by (pDX, pDY).</summary>
+        public virtual void MoveBy(int pDX, int pDY)
+        {
+            SetTopLeft(_shapeTL.X + pDX, _shapeTL.Y + pDY);
+            SetBottomRight(_shapeBR.X + pDX, _shapeBR.Y + pDY);
         }
         #endregion
 
@@ -340,10 +407,16 @@ namespace ClassList
             return bytes;
         }
 
+        /// <summary>
+        /// Brings the record up to date for writing: its corners from ShapeTL/ShapeBR and its
+        /// sizes from the record, the indirect tag and the animation blocks.
+        /// </summary>
         public virtual void SetTotalSize()
         {
-            _shapeEV3Shape._ScreenObjectSize = Marshal.SizeOf(_shapeEV3Shape) + ShapeIndirectAddressTag.Length - 4 + GetShapeAnimationBytes();
-            _shapeObjectSize = Marshal.SizeOf(_shapeEV3Shape) + ShapeIndirectAddressTag.Length + GetShapeAnimationBytes();
+            SetReadKeyPadCoordinate();
+            int dataBytes = GetWrittenDataLength();
+            _shapeEV3Shape._ScreenObjectSize = Marshal.SizeOf(_shapeEV3Shape) - 4 + dataBytes;
+            _shapeObjectSize = Marshal.SizeOf(_shapeEV3Shape) + dataBytes;
         }
 
         private static void WriteAnimationBlock(FileStream pFileStream, byte[] pTag, bool pBitTag, byte pOnOff, byte pWithin, int pLow, int pHigh)
@@ -458,12 +531,110 @@ namespace ClassList
             pfilestream.Read(ShapeIndirectAddressTag, 0, ShapeIndirectAddressTag.Length);
         }
 
-        public virtual void WriteXML(FileStream pfilestream, string SavePath)
+        /// <summary>File of the objects of this record type in the screen folder pFolder.</summary>
+        private string ObjectXMLFile(string pFolder)
         {
+            return pFolder + "\\" + Convert.ToString(_shapeEV3Shape._ObjectType) + CommonConstants.objectXMLFileExtension;
         }
 
+        /// <summary>Number of bytes Write writes after the record.</summary>
+        protected int GetWrittenDataLength()
+        {
+            string temp = Path.GetTempFileName();
+            try
+            {
+                using (FileStream stream = new FileStream(temp, FileMode.Create, FileAccess.ReadWrite))
+                {
+                    Write(stream);
+                    return (int)stream.Length;
+                }
+            }
+            finally
+            {
+                File.Delete(temp);
+            }
+        }
+
+        /// <summary>This object's own data (what Write writes), as base64 text.</summary>
+        private string GetDataText()
+        {
+            string temp = Path.GetTempFileName();
+            try
+            {
+                using (FileStream stream = new FileStream(temp, FileMode.Create, FileAccess.ReadWrite))
+                    Write(stream);
+                return Convert.ToBase64String(File.ReadAllBytes(temp));
+            }
+            finally
+            {
+                File.Delete(temp);
+            }
+        }
+
+        private void SetDataText(string pData)
+        {
+            string temp = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllBytes(temp, Convert.FromBase64String(pData));
+                using (FileStream stream = new FileStream(temp, FileMode.Open, FileAccess.Read))
+                    Read(stream);
+            }
+            finally
+            {
+                File.Delete(temp);
+            }
+        }
+
+        /// <summary>
+        /// Saves the object's own data as a row (ObjID, Data) of table ObjInfo in the XML file of
+        /// its record type in folder SavePath; a row of the same object is replaced.
+        /// </summary>
+        public virtual void WriteXML(FileStream pfilestream, string SavePath)
+        {
+            string file = ObjectXMLFile(SavePath);
+            System.Data.DataSet set = new System.Data.DataSet();
+            if (File.Exists(file))
+                set.ReadXml(file);
+            if (!set.Tables.Contains("ObjInfo"))
+                set.Tables.Add("ObjInfo");
+            System.Data.DataTable table = set.Tables["ObjInfo"];
+            foreach (string column in new string[] { "ObjID", "Data" })
+                if (!table.Columns.Contains(column))
+                    table.Columns.Add(column, typeof(string));
+            foreach (System.Data.DataRow old in table.Select("ObjID = '" + ObjectID + "'"))
+                table.Rows.Remove(old);
+            System.Data.DataRow row = table.NewRow();
+            row["ObjID"] = ObjectID.ToString();
+            row["Data"] = GetDataText();
+            table.Rows.Add(row);
+            set.WriteXml(file);
+        }
+
+        /// <summary>Takes the object's data from the row of object pObjID in pObjectSet.</summary>
+        public virtual void ReadXML(FileStream pfilestream, System.Data.DataSet pObjectSet, string pFilePath, long pObjID)
+        {
+            if (pObjectSet == null || !pObjectSet.Tables.Contains("ObjInfo") || !pObjectSet.Tables["ObjInfo"].Columns.Contains("Data"))
+                return;
+            foreach (System.Data.DataRow row in pObjectSet.Tables["ObjInfo"].Rows)
+            {
+                if (Convert.ToString(row["ObjID"]) == pObjID.ToString())
+                {
+                    SetDataText(Convert.ToString(row["Data"]));
+                    return;
+                }
+            }
+        }
+
+        /// <summary>Reads the object's row from the XML file of its record type in folder pFilePath.</summary>
         public virtual void ReadXML(FileStream pfilestream, string pFilePath, int pObjID)
         {
+            string file = ObjectXMLFile(pFilePath);
+            if (!File.Exists(file))
+                return;
+            System.Data.DataSet set = new System.Data.DataSet();
+            set.ReadXml(file);
+            ReadXML(pfilestream, set, pFilePath, pObjID);
         }
 
         public virtual bool SetlangaugeText()
@@ -668,21 +839,40 @@ namespace ClassList
         #region Tags and tasks
         public virtual bool IsShapeContainsTagID(int piTagID)
         {
-            return ShapeDirectAddressTagID == piTagID || ShapeIdirectAddressTagID == piTagID
-                || (ShowHideAnimation && ShowHideAnimationTagID == piTagID)
-                || (FlashAnimation && FlashAnimationTagID == piTagID)
-                || (ColorAnimation && (TagIdLineColorTag == piTagID || TagIdFillColorTag == piTagID));
+            return IsDirIndAddressContainsTagID(piTagID) || IsAnimationContainsTagID(piTagID);
         }
 
         public virtual void ReplaceTagID(int OldTagID, int newTagID)
         {
+            ReplaceDirectIndirect_AddressTagID(OldTagID, newTagID);
+            ReplaceAnimationTagID(OldTagID, newTagID);
+            if (ShapeTouchActionTagID == OldTagID) ShapeTouchActionTagID = newTagID;
+        }
+
+        protected void ReplaceDirectIndirect_AddressTagID(int OldTagID, int newTagID)
+        {
             if (ShapeDirectAddressTagID == OldTagID) ShapeDirectAddressTagID = newTagID;
             if (ShapeIdirectAddressTagID == OldTagID) ShapeIdirectAddressTagID = newTagID;
+        }
+
+        protected void ReplaceAnimationTagID(int OldTagID, int newTagID)
+        {
             if (ShowHideAnimationTagID == OldTagID) ShowHideAnimationTagID = newTagID;
             if (FlashAnimationTagID == OldTagID) FlashAnimationTagID = newTagID;
             if (TagIdLineColorTag == OldTagID) TagIdLineColorTag = newTagID;
             if (TagIdFillColorTag == OldTagID) TagIdFillColorTag = newTagID;
-            if (ShapeTouchActionTagID == OldTagID) ShapeTouchActionTagID = newTagID;
+        }
+
+        protected bool IsDirIndAddressContainsTagID(int piTagID)
+        {
+            return ShapeDirectAddressTagID == piTagID || ShapeIdirectAddressTagID == piTagID;
+        }
+
+        protected bool IsAnimationContainsTagID(int piTagID)
+        {
+            return (ShowHideAnimation && ShowHideAnimationTagID == piTagID)
+                || (FlashAnimation && FlashAnimationTagID == piTagID)
+                || (ColorAnimation && (TagIdLineColorTag == piTagID || TagIdFillColorTag == piTagID));
         }
 
         public virtual void ClearTagId()
@@ -726,17 +916,19 @@ namespace ClassList
             _shapeReleasedTaskIDList = pReleasedTaskIDList;
         }
 
-        public virtual List<int> GetAllTaskID()
+        /// <summary>IDs of the press, pressed and released tasks, in that order.</summary>
+        public virtual ArrayList GetAllTaskID()
         {
-            List<int> all = new List<int>(_shapePressTaskIDList);
-            all.AddRange(_shapePressedTaskIDList);
-            all.AddRange(_shapeReleasedTaskIDList);
+            ArrayList all = new ArrayList(GetPressTaskIDList());
+            all.AddRange(GetPressedTaskIDList());
+            all.AddRange(GetReleasedTaskIDList());
             return all;
         }
 
         public virtual List<int> GetTaskIDList(List<int> parrTaskIDList)
         {
-            parrTaskIDList.AddRange(GetAllTaskID());
+            foreach (int id in GetAllTaskID())
+                parrTaskIDList.Add(id);
             return parrTaskIDList;
         }
 

@@ -46,6 +46,15 @@ namespace ClassList
             return bytes;
         }
 
+        /// <summary>ID of the tag of node pNodeID at register pRegNo, bit pBitNumber; -1 when there is none.</summary>
+        public int GetDirectAddressTagID(int pNodeID, int pRegNo, int pBitNumber)
+        {
+            foreach (CommonConstants.Prizm3TagStructure tag in ProjectTagInformation.GetTagInformationByNode(CommonConstants.SelectedProjectID, pNodeID))
+                if (tag._RegNo == pRegNo && tag._BitNumber == pBitNumber)
+                    return tag._TagTagID;
+            return -1;
+        }
+
         /// <summary>The indirect address of a tag on its own node.</summary>
         public static byte[] GetTagAddressBytes(int pTagID)
         {

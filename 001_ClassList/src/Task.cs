@@ -38,6 +38,11 @@ namespace ClassList
         public ushort NumberOfBlocks;
         public string FilenameOrTag = "No";
         public string Filename = "";
+        /// <summary>PLC logic block an execute task runs.</summary>
+        public string BlockName = "";
+        /// <summary>Screen and object number of the data entry a keypad popup task serves.</summary>
+        public ushort DataEntryScreenNumber;
+        public ushort DataEntryObjectNumber;
         public int StartEndDateTimeTag = -1;
         public int DataLoggerGroupTag = -1;
         public int StatusRegisterTag = -1;

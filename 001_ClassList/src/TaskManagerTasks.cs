@@ -51,6 +51,116 @@ namespace ClassList
             return (TaskCode)_taskManagerTasks[index].TaskCode;
         }
 
+        /// <summary>
+        /// Code of the task named pTaskName: a task name as the task lists show it (the
+        /// CommonConstants task-name constants, "Set", "Reset", "Key's Specific Task", ...);
+        /// 0 for a name that is no task.
+        /// </summary>
+        public static TaskCode GetTaskCode(string pTaskName)
+        {
+            switch (pTaskName)
+            {
+                case CommonConstants.TASKGOTOSCREEN: return TaskCode.GoToScreen;
+                case CommonConstants.TASKNEXTSCREEN: return TaskCode.GoToNextScreen;
+                case CommonConstants.TASKPREVIOUSSCREEN: return TaskCode.GoToPreviousScreen;
+                case CommonConstants.SETTAG: return TaskCode.TurnBitOn;
+                case CommonConstants.RESETTAG: return TaskCode.TurnBitOff;
+                case CommonConstants.TASKTOGGLETAG: return TaskCode.ToggleBit;
+                case CommonConstants.WriteValueToTag: return TaskCode.WriteValueToTag;
+                case CommonConstants.AddAConstantValueToATag: return TaskCode.AddaConstValueToTag;
+                case CommonConstants.SubtractAConstantValueFromATag: return TaskCode.SubaConstValueFromTag;
+                case CommonConstants.AddTagBToTagA: return TaskCode.AddTagBToTagA;
+                case CommonConstants.SubtractTagBFromTagA: return TaskCode.SubTagBFromTagA;
+                case CommonConstants.CopyTagBToTagA: return TaskCode.CopyTagBToTagA;
+                case CommonConstants.SwapTagAAndTagB: return TaskCode.SwapTagAandTagBBoth;
+                case CommonConstants.CopyTagToLED: return TaskCode.CopyTagToLED;
+                case CommonConstants.CopyTagToSTR: return TaskCode.CopyTagToSTR;
+                case CommonConstants.CopyPLCToPrizm: return TaskCode.CopyPLCToPrizm;
+                case CommonConstants.CopyPrizmToPLC: return TaskCode.CopyPrizmToPLC;
+                case CommonConstants.CopyRTCToPLC: return TaskCode.CopyRTCToPLCBlock;
+                case CommonConstants.ExecutePLCLogicBlock: return TaskCode.ExecutePLCLogicBlock;
+                case CommonConstants.SDCardUpload: return TaskCode.SDCardUpload;
+                case CommonConstants.USBHostUpload: return TaskCode.USBHostUpload;
+                case CommonConstants.USBDataLogUpload: return TaskCode.USBDataLogUpload;
+                case "Set RTC": return TaskCode.SetRTC;
+                case "Print Data": return TaskCode.PrintData;
+                case "Key's Specific Task": return TaskCode.KeySpecificTask;
+                case "Wait": return TaskCode.Wait;
+                case "Delay": return TaskCode.Delay;
+                case "Goto Popup Screen": return TaskCode.GoToPopUpScreen;
+                default: return 0;
+            }
+        }
+
+        private static Task FindTask(int pTaskID)
+        {
+            int index = GetTaskIDIndex(pTaskID);
+            return index == -1 ? null : _taskManagerTasks[index];
+        }
+
+        /// <summary>Name of the PLC logic block the task runs.</summary>
+        public static string GetBlockName(int pTaskID)
+        {
+            Task task = FindTask(pTaskID);
+            return task == null ? "" : task.BlockName;
+        }
+
+        public static void SetTagID1(int pTaskID, int pTagID)
+        {
+            Task task = FindTask(pTaskID);
+            if (task != null)
+                task.Tag1 = pTagID;
+        }
+
+        public static void SetAddTagsSubTagsData(int pTaskID, int pTagA, int pTagB)
+        {
+            Task task = FindTask(pTaskID);
+            if (task != null)
+            {
+                task.Tag1 = pTagA;
+                task.Tag2 = pTagB;
+            }
+        }
+
+        /// <summary>
+        /// A button's write task: it writes pValue (a number or its text) as number type
+        /// pNumberType to tag pTagID.
+        /// </summary>
+        public static void SetWriteValueToTag(int pTagID, string pNumberType, object pValue, int pTaskID)
+        {
+            Task task = FindTask(pTaskID);
+            if (task == null)
+                return;
+            task.Tag1 = pTagID;
+            task.NumberType = Convert.ToByte(pNumberType);
+            string text = Convert.ToString(pValue, System.Globalization.CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(text))
+                text = "0";
+            if (task.NumberType == (byte)NumberType.FLOAT)
+                task.FloatNumber = Convert.ToSingle(text, System.Globalization.CultureInfo.InvariantCulture);
+            else if (task.NumberType == (byte)NumberType.Long_FLOAT)
+                task.FloatNumber_double = Convert.ToDouble(text, System.Globalization.CultureInfo.InvariantCulture);
+            else if (task.NumberType == (byte)NumberType.HEXADECIMAL)
+                task.UnsignedNumber = Convert.ToUInt32(text, 16);
+            else if (task.NumberType == (byte)NumberType.BINARY)
+                task.UnsignedNumber = Convert.ToUInt32(text, 2);
+            else if (task.NumberType == (byte)NumberType.UNSIGNED || task.NumberType == (byte)NumberType.BCD)
+                task.UnsignedNumber = Convert.ToUInt32(text, System.Globalization.CultureInfo.InvariantCulture);
+            else
+                task.SignedNumber = Convert.ToInt32(text, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The screen and object number of the data entry whose keypad popup task pTaskID is.</summary>
+        public static void SetDataEntryInofrmation(int pTaskID, ushort pScreenNumber, ushort pObjectNumber)
+        {
+            Task task = FindTask(pTaskID);
+            if (task != null)
+            {
+                task.DataEntryScreenNumber = pScreenNumber;
+                task.DataEntryObjectNumber = pObjectNumber;
+            }
+        }
+
         /// <summary>A task that still exists in the list.</summary>
         public static bool IsValidTaskForGlobalBlockList(int pTaskID)
         {
@@ -230,6 +340,9 @@ namespace ClassList
                         if (pArgs.Length > 3) SetNumber(task, pArgs[3]);
                     }
                     break;
+                case TaskCode.ExecutePLCLogicBlock:
+                    if (pArgs.Length > 0) task.BlockName = Convert.ToString(pArgs[0]);
+                    break;
                 case TaskCode.USBDataLogUpload:
                     if (pArgs.Length > 0) task.FilenameOrTag = Convert.ToString(pArgs[0]);
                     if (pArgs.Length > 1) task.StartEndDateTimeTag = Convert.ToInt32(pArgs[1]);
@@ -394,6 +507,13 @@ namespace ClassList
                     break;
                 case TaskCode.GoToPopUpScreen:
                     body.Write(BitConverter.GetBytes(pTask.ScreenNumber), 0, 2);
+                    body.Write(BitConverter.GetBytes(pTask.DataEntryScreenNumber), 0, 2);
+                    body.Write(BitConverter.GetBytes(pTask.DataEntryObjectNumber), 0, 2);
+                    break;
+                case TaskCode.ExecutePLCLogicBlock:
+                    byte[] block = System.Text.Encoding.ASCII.GetBytes(pTask.BlockName ?? "");
+                    body.WriteByte(Convert.ToByte(block.Length));
+                    body.Write(block, 0, block.Length);
                     break;
                 case TaskCode.KeySpecificTask:
                     subCode = pTask.NumericKeyCode;
@@ -553,6 +673,8 @@ namespace ClassList
         private static void ReadGoToPopUpScreen(FileStream pFileStream, Task pTask)
         {
             pTask.ScreenNumber = BitConverter.ToUInt16(ReadBytes(pFileStream, 2), 0);
+            pTask.DataEntryScreenNumber = BitConverter.ToUInt16(ReadBytes(pFileStream, 2), 0);
+            pTask.DataEntryObjectNumber = BitConverter.ToUInt16(ReadBytes(pFileStream, 2), 0);
         }
 
         private static void ReadKeySpecificTask(FileStream pFileStream, Task pTask)
@@ -563,6 +685,8 @@ namespace ClassList
 
         private static void ReadExecutePlcBlock(FileStream pFileStream, Task pTask)
         {
+            int length = pFileStream.ReadByte();
+            pTask.BlockName = System.Text.Encoding.ASCII.GetString(ReadBytes(pFileStream, length));
         }
 
         private static void ReadUSBDataLogUpload(FileStream pFileStream, Task pTask)

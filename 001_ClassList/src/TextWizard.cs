@@ -58,8 +58,8 @@ namespace ClassList
             TextAlignment = (byte)ClassList.TextAlignment.Left;
         }
 
-        /// <summary>The same text in every language, with its font, border type and colours.</summary>
-        public void SetTextProperties(string pText, Font pFont, byte pType, int pFillColor, int pLineColor)
+        /// <summary>The same text in every language, with its product font index, border type and colours.</summary>
+        public void SetTextProperties(string pText, int pFontIndex, int pType, int pFillColor, int pLineColor)
         {
             SetDefaultProperties();
             for (int i = 0; i < NoOfLanguage; i++)
@@ -69,8 +69,8 @@ namespace ClassList
                     TextChar[i][j] = pText[j];
                 LenOfText[i] = Convert.ToByte(pText.Length);
             }
-            MappedFont = pFont;
-            _textWizardComProp._yBorder = pType;
+            ShapeFont = Convert.ToByte(pFontIndex);
+            _textWizardComProp._yBorder = Convert.ToByte(pType);
             _textWizardComProp._yBgCol = Convert.ToByte(pFillColor);
             _textWizardComProp._yFgCol = Convert.ToByte(pLineColor);
         }

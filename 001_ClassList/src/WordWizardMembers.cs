@@ -180,6 +180,13 @@ namespace ClassList
             IncrementObjectCount((byte)pShapeID);
         }
 
+        /// <summary>The record's object type follows the shape: word lamp 64, word button 63.</summary>
+        public override void SetTotalSize()
+        {
+            _shapeEV3Shape._ObjectType = Convert.ToByte(_shapeID == DrawingObjects.WORDLAMP ? relayenclosure.wordlamp : relayenclosure.wordbutton);
+            base.SetTotalSize();
+        }
+
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
@@ -192,6 +199,11 @@ namespace ClassList
             base.Read(pfilestream);
             _shapeID = (DrawingObjects)pfilestream.ReadByte();
             ReadFields(pfilestream, typeof(WordWizard));
+            // The text lengths (a two-dimensional array) follow from the texts read.
+            _wwTextLength = new byte[MaximumStates, MaximumLanguages];
+            for (int state = 0; _wwTextChar != null && state < _wwTextChar.Length && state < MaximumStates; state++)
+                for (int lang = 0; _wwTextChar[state] != null && lang < _wwTextChar[state].Length && lang < MaximumLanguages; lang++)
+                    _wwTextLength[state, lang] = Convert.ToByte(_wwTextChar[state][lang] == null ? 0 : _wwTextChar[state][lang].Length);
         }
     }
 }

@@ -53,9 +53,6 @@ namespace ClassList
             public byte _trendNoofGrids;
         }
 
-        [DllImport("gdi32.dll")]
-        private static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
-
         #region Fields
         public int tx1, ty1, tx2, ty2;
         public XYPlotProperties _xyPlotstProperties;
@@ -278,6 +275,19 @@ namespace ClassList
                     pG.DrawString(label, font, brush, tx1, ty1);
             }
             ty1 += font.Height;
+        }
+
+        /// <summary>Writes the common data, then the plot's own settings.</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            WriteFields(pfilestream, typeof(XYTrend));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            ReadFields(pfilestream, typeof(XYTrend));
         }
 
         public byte LineWidth { get { return _xyLineWidth; } set { _xyLineWidth = value; } }

@@ -702,16 +702,16 @@ namespace Ixravik
             // The node structure is filled first so the add handler sees the current control
             // values.
             FillNodeStructure();
-            AddNode status = _addnodeDlgAddNodeInformation(_addNodeNodeInfo);
-            if (status == AddNode.NodeAdderessPresent)
+            ClassList.AddNode status = _addnodeDlgAddNodeInformation(_addNodeNodeInfo);
+            if (status == ClassList.AddNode.NodeAdderessPresent)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (status == AddNode.NodeNamePresent)
+            else if (status == ClassList.AddNode.NodeNamePresent)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeNamePresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (status == AddNode.MultiProtocol)// differrnt protocol on a same port not allowed
+            else if (status == ClassList.AddNode.MultiProtocol)// differrnt protocol on a same port not allowed
                 MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (status == AddNode.MultiNodesNotValid)
+            else if (status == ClassList.AddNode.MultiNodesNotValid)
                 MessageBox.Show(_addnodeResMgr.GetString("strMultiNodeNotValid"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-            else if (status == AddNode.NodesLimitExceed)
+            else if (status == ClassList.AddNode.NodesLimitExceed)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeLimitExceeded"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
             {
@@ -843,12 +843,12 @@ namespace Ixravik
                 _UpdateSerialDriverSettings(objSerialDriver, _addNodeNodeInfo._btPort, EditNode);
             }
             //UI for Existing Project
-            AddNode status = _addNodeUpdateNodeInformation(_addNodeStrPrevNodeName, _addNodeNodeInfo);
-            if (status == AddNode.NodeAdderessPresent)
+            ClassList.AddNode status = _addNodeUpdateNodeInformation(_addNodeStrPrevNodeName, _addNodeNodeInfo);
+            if (status == ClassList.AddNode.NodeAdderessPresent)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (status == AddNode.NodeNamePresent)
+            else if (status == ClassList.AddNode.NodeNamePresent)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeNamePresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (status == AddNode.MultiProtocol)// differrnt protocol on a same port not allowed
+            else if (status == ClassList.AddNode.MultiProtocol)// differrnt protocol on a same port not allowed
                 MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
                 _addNodeStrPrevNodeName = _addNodeNodeInfo._strName;
@@ -1122,12 +1122,12 @@ namespace Ixravik
         public event GetProtocolLastAdderess _getProtocolLastAdderess;
         #region DELEGATES
         
-        public delegate AddNode AddNodeInformation(NodeInfo pNodeInfo);        
+        public delegate ClassList.AddNode AddNodeInformation(NodeInfo pNodeInfo);        
         public delegate bool AddNodeIsNodePresent(string pstrNodeName);
         public delegate bool AddTagIsTagAddPresent(string pstrTagAddress, Prizm3TagStructure pTagStructure);
         public delegate void TagAddTag(Prizm3TagStructure pTagStructure, Prizm3BlockStructure pBlockStructure,bool pblUndefinedTag,int piUndefinedTagID);
         public delegate void SetHardwareInformation(byte pbtPort, byte pbtProtocol);
-        public delegate AddNode UpdateNodeInformation(string pstrPrevNodeName, NodeInfo objNodeInfo);
+        public delegate ClassList.AddNode UpdateNodeInformation(string pstrPrevNodeName, NodeInfo objNodeInfo);
         public delegate int TotalNoOfNodes();
         public delegate int LastNodeAddress();
         public delegate void SetPrinterPortSettings(PrinterPortSettings pPrinterPortSettings, Port pPort);

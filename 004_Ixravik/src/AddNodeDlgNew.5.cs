@@ -180,7 +180,7 @@ namespace Ixravik
         /// </summary>
         private void AddNodeData()
         {
-            AddNode retVal;
+            ClassList.AddNode retVal;
 
             if (cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strG9SPEthernet"))
             {
@@ -188,15 +188,15 @@ namespace Ixravik
 
                 retVal = _addnodeDlgAddG9SPNodeInformation.Invoke(_addNodeG9SPNodeInfo);
 
-                if (retVal == AddNode.NODE_IPADDR_PRESENT)
+                if (retVal == ClassList.AddNode.NODE_IPADDR_PRESENT)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (retVal == AddNode.NODE_NAME_PRESENT)
+                else if (retVal == ClassList.AddNode.NODE_NAME_PRESENT)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeNamePresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (retVal == AddNode.DIFFERENT_PROTOCOL_ON_PORT)
+                else if (retVal == ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT)
                     MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (retVal == AddNode.MULTINODE_NOT_VALID)
+                else if (retVal == ClassList.AddNode.MULTINODE_NOT_VALID)
                     MessageBox.Show(_addnodeResMgr.GetString("strMultiNodeNotValid"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                else if (retVal == AddNode.LIMIT_EXCEED)
+                else if (retVal == ClassList.AddNode.LIMIT_EXCEED)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeLimitExceeded"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
                     _addNodeSetHardwareInformation.Invoke(_addNodeG9SPNodeInfo._btPort, ((byte)1 == 1 ? (byte)2 : (byte)1));
@@ -206,22 +206,22 @@ namespace Ixravik
                 FillNodeStructure();
                 retVal = _addnodeDlgAddNodeInformation.Invoke(_addNodeNodeInfo);
 
-                if (retVal == AddNode.NODE_IPADDR_PRESENT)
+                if (retVal == ClassList.AddNode.NODE_IPADDR_PRESENT)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                else if (retVal == AddNode.NODE_NAME_PRESENT)
+                else if (retVal == ClassList.AddNode.NODE_NAME_PRESENT)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeNamePresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                else if (retVal == AddNode.DIFFERENT_PROTOCOL_ON_PORT)
+                else if (retVal == ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT)
                     MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                else if (retVal == AddNode.MULTINODE_NOT_VALID)
+                else if (retVal == ClassList.AddNode.MULTINODE_NOT_VALID)
                     MessageBox.Show(_addnodeResMgr.GetString("strMultiNodeNotValid"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                else if (retVal == AddNode.LIMIT_EXCEED)
+                else if (retVal == ClassList.AddNode.LIMIT_EXCEED)
                     MessageBox.Show(_addnodeResMgr.GetString("strNodeLimitExceeded"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                else if (retVal == AddNode.MULTINODE_NOT_VALID_FOR_PRODUCT)
+                else if (retVal == ClassList.AddNode.MULTINODE_NOT_VALID_FOR_PRODUCT)
                     MessageBox.Show(_addnodeResMgr.GetString("MultiNodeNotValidForPrduct"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
                 {
@@ -250,21 +250,21 @@ namespace Ixravik
         {
             FillGsmNodeStructure();
 
-            AddNode retVal = _addnodeDlgAddNodeInformation.Invoke(_addNodeNodeInfo);
+            ClassList.AddNode retVal = _addnodeDlgAddNodeInformation.Invoke(_addNodeNodeInfo);
 
-            if (retVal == AddNode.NODE_IPADDR_PRESENT)
+            if (retVal == ClassList.AddNode.NODE_IPADDR_PRESENT)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            else if (retVal == AddNode.NODE_NAME_PRESENT)
+            else if (retVal == ClassList.AddNode.NODE_NAME_PRESENT)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeNamePresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            else if (retVal == AddNode.DIFFERENT_PROTOCOL_ON_PORT)
+            else if (retVal == ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT)
                 MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            else if (retVal == AddNode.MULTINODE_NOT_VALID)
+            else if (retVal == ClassList.AddNode.MULTINODE_NOT_VALID)
                 MessageBox.Show(_addnodeResMgr.GetString("strMultiNodeNotValid"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-            else if (retVal == AddNode.LIMIT_EXCEED)
+            else if (retVal == ClassList.AddNode.LIMIT_EXCEED)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeLimitExceeded"), _addnodeResMgr.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             else

@@ -888,12 +888,12 @@ namespace Ixravik
                 _UpdateSerialDriverSettings(objSerialDriver, _addNodeNodeInfo._btPort, EditNode);
             }
             //UI for Existing Project
-            AddNode status = _addNodeUpdateNodeInformation(_addNodeStrPrevNodeName, _addNodeNodeInfo);
-            if (status == AddNode.NodeAdderessPresent)
+            ClassList.AddNode status = _addNodeUpdateNodeInformation(_addNodeStrPrevNodeName, _addNodeNodeInfo);
+            if (status == ClassList.AddNode.NodeAdderessPresent)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeAddPresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (status == AddNode.NodeNamePresent)
+            else if (status == ClassList.AddNode.NodeNamePresent)
                 MessageBox.Show(_addnodeResMgr.GetString("strNodeNamePresent"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (status == AddNode.MultiProtocol)// differrnt protocol on a same port not allowed
+            else if (status == ClassList.AddNode.MultiProtocol)// differrnt protocol on a same port not allowed
                 MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
                 _addNodeStrPrevNodeName = _addNodeNodeInfo._strName;

@@ -11,7 +11,7 @@ namespace Ixravik
 	public partial class AddTag : Form
 	{
 		// Methods
-		private bool EditTaginStratonVMDB(CommonConstants.Prizm3TagStructure objTagStruct, string _stratonPrevName, string strPrevDim, byte btStratonPrevBlockType, ref byte errorCode)
+		private bool EditTaginStratonVMDB(CommonConstants.Prizm3TagStructure objTagStruct, string _stratonPrevName, string strPrevDim, byte btStratonPrevBlockType, ref sbyte errorCode)
 		{
 			uint groupId;
 			string groupName = "";
@@ -195,7 +195,7 @@ namespace Ixravik
 		/// Changes only the data type of an existing variable. Dimension and flags are read back
 		/// and kept, and the string length is passed only for STRING.
 		/// </summary>
-		private bool EditTagTypeinStratonVMDB(CommonConstants.Prizm3TagStructure objTagStruct, string _stratonPrevType, ref byte errorCode)
+		private bool EditTagTypeinStratonVMDB(CommonConstants.Prizm3TagStructure objTagStruct, string _stratonPrevType, ref sbyte errorCode)
 		{
 			uint groupId;
 			string groupName = "";

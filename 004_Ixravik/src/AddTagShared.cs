@@ -327,5 +327,171 @@ namespace Ixravik
             }
         }
 
+    
+        private void cmbAddTag_NodeName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string pstrTagAddress = "";
+            try
+            {
+                this.cmbAddTag_RegisterCoilType.Items.Clear();
+                // Tables are cleared before loading, so data from the previously selected node
+                // never mixes with the new node's data.
+                this._addTagDataSet.Tables.Clear();
+                this._isSpecialNodePresent = false;
+                // Index 0 is the local controller. Its register file depends on the product and on
+                // IEC ladder support, the same rule GetRegCoilName uses for code 0.
+                if(this.cmbAddTag_NodeName.SelectedIndex == 0)
+                {
+                    this._addTagPlcCode = 0;
+                    if(CommonConstants.IsProductPLC(CommonConstants.ProductDataInfo.iProductID) && (!CommonConstants.g_Support_IEC_Ladder))
+                    {
+                        this.ReadData("MicropLC.xml");
+                    }
+                    else
+                    {
+                        this.ReadData(CommonConstants.GetDeviceRangesXMLFileName(CommonConstants.ProductDataInfo.iProductID));
+                    }
+                    this.ShowRegister("RegisterInformation", "Name1");
+                    if(this.cmbAddTag_RegisterCoilType.Items.Count > 0)
+                    {
+                        this.cmbAddTag_RegisterCoilType.SelectedIndex = 0;
+                    }
+                }
+                else if(this._addTagProtocol[this.cmbAddTag_NodeName.SelectedIndex].ToString().Trim().Length != 0)
+                {
+                    // GetXMLFileName also writes the PLC code through the ref argument. Later
+                    // checks on _addTagPlcCode depend on this call having run.
+                    pstrTagAddress = this.GetXMLFileName("PLCTypes", "FileName", "PLCName", this._addTagProtocol[this.cmbAddTag_NodeName.SelectedIndex].ToString(), ref this._addTagPlcCode);
+                    this.cmbAddTag_RegisterCoilType.Items.Clear();
+                    if(pstrTagAddress.Trim().Length != 0)
+                    {
+                        this.ReadData(pstrTagAddress);
+                        if(this.IsSpecialRangeTagPresent())
+                        {
+                            this._isSpecialNodePresent = true;
+                        }
+                        else
+                        {
+                            this._isSpecialNodePresent = false;
+                        }
+                        this.ShowRegister("RegisterInformation", "Name1", this._addTagModelName[this.cmbAddTag_NodeName.SelectedIndex].ToString());
+                        if(this.cmbAddTag_RegisterCoilType.Items.Count > 0)
+                        {
+                            this.cmbAddTag_RegisterCoilType.SelectedIndex = 0;
+                        }
+                    }
+                }
+                // Range 2 visibility is updated after _isSpecialNodePresent is set for the new
+                // node, because ShowHideRange2 reads it.
+                this.ShowHideRange2();
+                if(!this._addTagEditTag)
+                {
+                    // PLC code 0x27 locks the input controls, shows the slave mapping button and a
+                    // message, and returns before the layout steps below.
+                    if(this._addTagPlcCode == 0x27)
+                    {
+                        this.btSlaveMapping.Visible = true;
+                        this.cmbAddTag_RegisterCoilType.Enabled = false;
+                        this.cmbAddTag_RegisterCoilType.Items.Clear();
+                        this.btnAddTag_Ok.Enabled = false;
+                        this.tbxAddTag_TagName.Enabled = false;
+                        this.cmbAddTag_Bytes.Enabled = false;
+                        this.cbxAddTag_AutoAdd.Enabled = false;
+                        this.rbtnAddTag_Register.Enabled = false;
+                        this.rbtnAddTag_CoilOrBitAddRegister.Enabled = false;
+                        this.lblAddTag_RegisterValue.Enabled = false;
+                        this.nudAddTag_RegisterRange.Enabled = false;
+                        MessageBox.Show(this._addTagResources.GetString("strSlaveMsg"), this._addTagResources.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+                    // Codes 0x74, 0xb8 and 0x83 lock the same controls without a message and also
+                    // return early.
+                    if((this._addTagPlcCode == 0x74) || (this._addTagPlcCode == 0xb8) || (this._addTagPlcCode == 0x83))
+                    {
+                        this.cmbAddTag_RegisterCoilType.Enabled = false;
+                        this.cmbAddTag_RegisterCoilType.Items.Clear();
+                        this.btnAddTag_Ok.Enabled = false;
+                        this.tbxAddTag_TagName.Enabled = false;
+                        this.cmbAddTag_Bytes.Enabled = false;
+                        this.cbxAddTag_AutoAdd.Enabled = false;
+                        this.rbtnAddTag_Register.Enabled = false;
+                        this.rbtnAddTag_CoilOrBitAddRegister.Enabled = false;
+                        this.lblAddTag_RegisterValue.Enabled = false;
+                        this.nudAddTag_RegisterRange.Enabled = false;
+                        return;
+                    }
+                    this.btSlaveMapping.Visible = false;
+                    this.cmbAddTag_RegisterCoilType.Enabled = true;
+                    this.btnAddTag_Ok.Enabled = true;
+                    this.tbxAddTag_TagName.Enabled = true;
+                    this.cbxAddTag_AutoAdd.Enabled = true;
+                    this.lblAddTag_RegisterValue.Enabled = true;
+                    this.nudAddTag_RegisterRange.Enabled = true;
+                }
+                if(CommonConstants.ProductDataInfo.iProductID == 0x7d1)
+                {
+                    this.cmbAddTag_RegisterCoilType.Items.Remove("Retentive Registers");
+                }
+                // For product 0x7d1 together with PLC code 0xba, almost every control and label is
+                // disabled.
+                if((CommonConstants.ProductDataInfo.iProductID == 0x7d1) && (this.GetPLCCode_FromPlcName(this._addTagProtocol[this.cmbAddTag_NodeName.SelectedIndex].ToString()) == 0xba))
+                {
+                    this.tbxAddTag_TagName.Enabled = false;
+                    this.cmbAddTag_RegisterCoilType.Enabled = false;
+                    this.gbxAddTag_TagType.Enabled = false;
+                    this.rbtnAddTag_Register.Enabled = false;
+                    this.rbtnAddTag_CoilOrBitAddRegister.Enabled = false;
+                    this.nudAddTag_RegisterRange.Enabled = false;
+                    this.nudAddTag_RegisterRange2.Enabled = false;
+                    this.nudAddTag_BitNumber.Enabled = false;
+                    this.cbxAddTag_AutoAdd.Enabled = false;
+                    this.nuAddTag_NoOfTag.Enabled = false;
+                    this.cbxAddTag_ShowErrorReport.Enabled = false;
+                    this.cmbAddTag_Bytes.Enabled = false;
+                    this.btnAddTag_Ok.Enabled = false;
+                    this.nudAddTag_RegisterRange.Enabled = false;
+                    this.lblAddTag_NodeName.Enabled = false;
+                    this.lblAddTag_TagName.Enabled = false;
+                    this.lblAddTag_RegisterCoilType.Enabled = false;
+                    this.lblAddTag_ReadWriteTag.Enabled = false;
+                    this.lblAddTag_TagType.Enabled = false;
+                    this.lblAddTag_Size.Enabled = false;
+                    this.lbAddTag_Range2.Enabled = false;
+                    this.lblAddTag_Register.Enabled = false;
+                    this.lblAddTag_NoOfTags.Enabled = false;
+                    this.lblAddTag_Bytes.Enabled = false;
+                    this.lblAddTag_ReadWriteTag.Enabled = false;
+                    this.lblAddTag_RegisterValue.Enabled = false;
+                    this.lblAddTag_MaxTagNameChar.Enabled = false;
+                    this.lblAddTag_Range.Enabled = false;
+                    this.lblAddTag_ReadWriteTag.Enabled = false;
+                    this.lblAddTag_RegisterValue.Enabled = false;
+                }
+                else
+                {
+                    this.lblAddTag_NodeName.Enabled = true;
+                    this.lblAddTag_TagName.Enabled = true;
+                    this.lblAddTag_RegisterCoilType.Enabled = true;
+                    this.lblAddTag_ReadWriteTag.Enabled = true;
+                    this.lblAddTag_TagType.Enabled = true;
+                    this.lblAddTag_Size.Enabled = true;
+                    this.lbAddTag_Range2.Enabled = true;
+                    this.lblAddTag_Register.Enabled = true;
+                    this.lblAddTag_NoOfTags.Enabled = true;
+                    this.lblAddTag_Bytes.Enabled = true;
+                    this.lblAddTag_RegisterValue.Enabled = true;
+                    this.lblAddTag_MaxTagNameChar.Enabled = true;
+                    this.lblAddTag_Range.Enabled = true;
+                    this.lblAddTag_ReadWriteTag.Enabled = true;
+                    this.lblAddTag_RegisterValue.Enabled = true;
+                    this.gbxAddTag_TagType.Enabled = true;
+                    this.rbtnAddTag_CoilOrBitAddRegister.Enabled = true;
+                }
+            }
+            catch(Exception exception)
+            {
+                MessageBox.Show(exception.Message);
+            }
+        }
     }
 }

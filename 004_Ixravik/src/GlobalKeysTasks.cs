@@ -54,10 +54,6 @@ namespace Ixravik
         public GlobalKeys()
         {
             InitializeComponent();
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
             _gkPressTaskIDList = new List<int>();
             _gkPressedTaskIDList = new List<int>();
             _gkReleasedTaskIDList = new List<int>();

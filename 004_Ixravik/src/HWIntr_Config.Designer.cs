@@ -402,5 +402,16 @@ namespace Ixravik
 
         #endregion
 
+        /// <summary>Names of the interrupt blocks listed (InterruptPriority orders them).</summary>
+        internal System.Collections.Generic.List<string> GetInterruptBlockNames()
+        {
+            System.Collections.Generic.List<string> lstBlocks = new System.Collections.Generic.List<string>();
+            foreach (DataGridViewRow row in gridViewControl.Rows)
+            {
+                if (row.Cells[0].Value != null && row.Cells[0].Value.ToString() != "")
+                    lstBlocks.Add(row.Cells[0].Value.ToString());
+            }
+            return lstBlocks;
+        }
     }
 }

@@ -3762,6 +3762,13 @@ namespace Ixravik
         {
             bOkPress = true;
             SaveProjectData();
+            // The download options go to the project as bytes (1 set, 0 clear).
+            if (_setAccelerateScanTime != null)
+                _setAccelerateScanTime(Convert.ToByte(ApplicationData.NewProjectConfigureData.bAccelerateScantime));
+            if (_setDataLoggerEraseMemory != null)
+                _setDataLoggerEraseMemory(Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscEraseDLMemCheck));
+            if (_setTagNameDownload != null)
+                _setTagNameDownload(Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscDwnldTagCheck));
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -31,5 +31,18 @@ namespace Ixravik {
         public delegate void SetAccelerateScanTime(byte pbtAccelerateScanTime);
         public delegate void SetDataLoggerEraseMemory(byte pbtEraseMemory);
         public delegate void SetTagNameDownload(byte pbtTagNameDownload);
+
+        public event AddCom1Node _addCom1Node;
+        public event AddCom2Node _addCom2Node;
+        public event AddEthernetNode _addEthernetNode;
+        public event AddExpansionNode _addExpansionNode;
+        public event NewProjConfigureUpdateEthernetSettings _updateEthernetSettings;
+        public event RefreshPixelInfo _refreshPixelInfo;
+        public event IsAccelerateScanTime _isAccelerateScanTime;
+        public event IsDataLoggerEraseMemory _isDataLoggerEraseMemory;
+        public event IsTagNameDownload _isTagNameDownload;
+        public event SetAccelerateScanTime _setAccelerateScanTime;
+        public event SetDataLoggerEraseMemory _setDataLoggerEraseMemory;
+        public event SetTagNameDownload _setTagNameDownload;
     }
 }

@@ -19,7 +19,7 @@ namespace Ixravik
     public class PrizmMDI : Form
     {
         /// <summary>Folder of the program and of its data files.</summary>
-        public string strPrizmPath = Application.StartupPath;
+        public string strPrizmPath = System.Windows.Forms.Application.StartupPath;
 
         /// <summary>Forms that follow the size of the main window.</summary>
         public List<Form> ListResizeForm = new List<Form>();
@@ -38,7 +38,7 @@ namespace Ixravik
         public PrizmMDI()
         {
             IsMdiContainer = true;
-            Text = Application.ProductName;
+            Text = System.Windows.Forms.Application.ProductName;
             WindowState = FormWindowState.Maximized;
             Resize += new EventHandler(PrizmMDI_Resize);
         }

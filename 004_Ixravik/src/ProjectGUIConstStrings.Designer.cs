@@ -327,5 +327,41 @@ namespace Ixravik {
                 return ResourceManager.GetString("WriteOnly", resourceCulture);
             }
         }
+
+        internal static string ModelInformation {
+            get {
+                return ResourceManager.GetString("ModelInformation", resourceCulture);
+            }
+        }
+
+        internal static string ModelNo {
+            get {
+                return ResourceManager.GetString("ModelNo", resourceCulture);
+            }
+        }
+
+        internal static string Name1 {
+            get {
+                return ResourceManager.GetString("Name1", resourceCulture);
+            }
+        }
+
+        internal static string Name2 {
+            get {
+                return ResourceManager.GetString("Name2", resourceCulture);
+            }
+        }
+
+        internal static string RegisterInformation {
+            get {
+                return ResourceManager.GetString("RegisterInformation", resourceCulture);
+            }
+        }
+
+        internal static string Type {
+            get {
+                return ResourceManager.GetString("Type", resourceCulture);
+            }
+        }
     }
 }

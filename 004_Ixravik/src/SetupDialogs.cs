@@ -16,7 +16,7 @@ namespace Ixravik
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(400, 240);
             MenuStrip menu = new MenuStrip();
-            foreach (Form frm in Application.OpenForms)
+            foreach (Form frm in System.Windows.Forms.Application.OpenForms)
             {
                 if (frm is SetupMenu)
                 {
@@ -157,7 +157,7 @@ namespace Ixravik
     /// <summary>The tags of an expansion slot that the application uses (name, address, type).</summary>
     public class ExpansionTagUsage : Form
     {
-        public ExpansionTagUsage(ArrayList pTagsUsed)
+        public ExpansionTagUsage(IEnumerable pTagsUsed)
         {
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
@@ -208,8 +208,23 @@ namespace Ixravik
             ClientSize = new Size(300, 240);
             lbxBlocks.Location = new Point(12, 12);
             lbxBlocks.Size = new Size(190, 216);
+            // The blocks of the open configuration, in the order set before; new blocks come last.
+            List<string> lstBlocks = new List<string>();
+            foreach (Form frm in System.Windows.Forms.Application.OpenForms)
+            {
+                if (frm is HWIntr_Config)
+                    lstBlocks = ((HWIntr_Config)frm).GetInterruptBlockNames();
+            }
             foreach (string strBlock in PriorityOrder)
-                lbxBlocks.Items.Add(strBlock);
+            {
+                if (lstBlocks.Contains(strBlock))
+                    lbxBlocks.Items.Add(strBlock);
+            }
+            foreach (string strBlock in lstBlocks)
+            {
+                if (!lbxBlocks.Items.Contains(strBlock))
+                    lbxBlocks.Items.Add(strBlock);
+            }
             Button btnUp = new Button();
             btnUp.Text = "Up";
             btnUp.Location = new Point(212, 12);

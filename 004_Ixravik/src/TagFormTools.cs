@@ -17,7 +17,7 @@ namespace Ixravik
         {
             get
             {
-                foreach (Form frm in Application.OpenForms)
+                foreach (Form frm in System.Windows.Forms.Application.OpenForms)
                 {
                     if (frm is TagForm)
                         return (TagForm)frm;

@@ -1,29 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace ClassList
 {
-    /// <summary>
-    /// One tag group of the project: its id and name.
-    /// </summary>
-    public class stTagGroup
-    {
-        public int GroupID { get; set; }
-        public string GroupName { get; set; }
-
-        public stTagGroup()
-        {
-            GroupName = string.Empty;
-        }
-
-        public stTagGroup(int pGroupID, string pGroupName)
-        {
-            GroupID = pGroupID;
-            GroupName = pGroupName;
-        }
-    }
-
     /// <summary>
     /// A binding list that a grid bound to it can sort by any public property of T.
     /// </summary>

@@ -1,0 +1,8 @@
+namespace ClassList
+{
+    /// <summary>What a download sends to the unit (ProductInfo's expansion module download).</summary>
+    public enum DownloadType
+    {
+        EXPANSION,
+    }
+}

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace ClassList
+{
+    public abstract partial class Shape
+    {
+        private static readonly Dictionary<Type, uint> _shapeCountsByKind = new Dictionary<Type, uint>();
+        [NonSerialized]
+        private uint _shapeKindCount;
+
+        /// <summary>Number of this object among the objects of its kind made so far (1, 2, ...).</summary>
+        public uint ObjectCount
+        {
+            get
+            {
+                if (_shapeKindCount == 0)
+                {
+                    uint count;
+                    _shapeCountsByKind.TryGetValue(GetType(), out count);
+                    _shapeKindCount = ++count;
+                    _shapeCountsByKind[GetType()] = count;
+                }
+                return _shapeKindCount;
+            }
+        }
+
+        /// <summary>The adjusting byte of the object's record.</summary>
+        public byte Byte { get { return _shapeEV3Shape._AdjustingByte; } set { _shapeEV3Shape._AdjustingByte = value; } }
+    }
+
+    public partial class Rectangular
+    {
+        /// <summary>Width and height; setting it moves the bottom-right corner.</summary>
+        public Size ShapeSize
+        {
+            get { return new Size(Math.Abs(_shapeBR.X - _shapeTL.X), Math.Abs(_shapeBR.Y - _shapeTL.Y)); }
+            set { SetBottomRight(_shapeTL.X + value.Width, _shapeTL.Y + value.Height); }
+        }
+    }
+
+    public partial class Rectangle
+    {
+        public Color BottomLeftColor = Color.Gray;
+        public int Width { get { return ShapeSize.Width; } }
+        public int Height { get { return ShapeSize.Height; } }
+    }
+
+    public partial class Arc
+    {
+        /// <summary>Start and end angle of the arc in degrees; setting one moves its handle.</summary>
+        public float Angle_1 { get { return StartAngle; } set { SetHandleAngle(1, value); } }
+        public float Angle_2 { get { return (StartAngle + SweepAngle) % 360; } set { SetHandleAngle(2, value); } }
+
+        private void SetHandleAngle(int pHandle, float pAngle)
+        {
+            System.Drawing.Rectangle rect = Rectangle();
+            double radians = pAngle * Math.PI / 180.0;
+            float x = (float)(rect.X + rect.Width / 2.0 + rect.Width / 2.0 * Math.Cos(radians));
+            float y = (float)(rect.Y + rect.Height / 2.0 + rect.Height / 2.0 * Math.Sin(radians));
+            if (pHandle == 1) { ControlX1 = x; ControlY1 = y; } else { ControlX2 = x; ControlY2 = y; }
+        }
+    }
+
+    public partial class Pie
+    {
+        public float Angle_1 { get { return StartAngle; } set { SetHandleAngle(1, value); } }
+        public float Angle_2 { get { return (StartAngle + SweepAngle) % 360; } set { SetHandleAngle(2, value); } }
+
+        private void SetHandleAngle(int pHandle, float pAngle)
+        {
+            System.Drawing.Rectangle rect = Rectangle();
+            double radians = pAngle * Math.PI / 180.0;
+            float x = (float)(rect.X + rect.Width / 2.0 + rect.Width / 2.0 * Math.Cos(radians));
+            float y = (float)(rect.Y + rect.Height / 2.0 + rect.Height / 2.0 * Math.Sin(radians));
+            if (pHandle == 1) { ControlX1 = x; ControlY1 = y; } else { ControlX2 = x; ControlY2 = y; }
+        }
+    }
+
+    public partial class AnalogMeter
+    {
+        /// <summary>Palette index of each colour patch (range band) of the meter.</summary>
+        public int[] IndexOfColorPatch = new int[4];
+    }
+
+    public partial class AsciiKeypad
+    {
+        public int DisplayAreaBGColor = 1;
+        public int DisplayAreaTextColor;
+        public bool DisplayAreaCheck = true;
+        public int DisplayAreaFontSize;
+        public int KeyGapHeight = 2;
+        public int KeyGapWidth = 2;
+        public int KeypadBGColor = 1;
+        public int LabelBGColor = 1;
+        public int LabelTextColor;
+        public bool LabelCheck;
+        public int SelectedKey;
+    }
+
+    public partial class Keypad
+    {
+        public bool Border = true;
+        public int KeyGapHeight = 2;
+        public int LabelBGColor = 1;
+        public int LabelTextColor;
+        public bool LabelCheck;
+        public int SelectedKey;
+        public int TitleBarColor;
+        [NonSerialized]
+        public Font LabelMappedFont;
+    }
+
+    public partial class KeypadKeys
+    {
+        public int KeyBGColor = 1;
+        public int KeyTextColor;
+        public string KeyLabel = "";
+        public int KeyStyleForEachKey;
+        public string KeyTextCheck = "";
+        /// <summary>Key specific task code the key runs.</summary>
+        public byte KeysTaskCode;
+    }
+
+    public partial class BitWizard
+    {
+        public short NoOfPressTasks { get { return _bitwizardTotalPressTasks; } set { _bitwizardTotalPressTasks = value; } }
+        public short NoOfPressedTasks { get { return _bitwizardTotalPressedTasks; } set { _bitwizardTotalPressedTasks = value; } }
+    }
+
+    public partial class CoilDataEntry
+    {
+        /// <summary>The entry is made on a keypad popup.</summary>
+        public bool Keypad;
+
+        public override bool IsKeyPadPresent()
+        {
+            return Keypad;
+        }
+    }
+
+    public partial class RegisterDataEntry
+    {
+        /// <summary>Operations applied to the entered value (index into the operation list) and their operands.</summary>
+        public int FirstOperation;
+        public int SecondOperation;
+        public double FirstOperand;
+        public double SecondOperand;
+    }
+
+    public partial class RegisterDisplayData
+    {
+        public int FirstOperation;
+        public int SecondOperation;
+        public double FirstOperand;
+        public double SecondOperand;
+    }
+
+    public partial class SingleBargraph
+    {
+        public int MinPercentage;
+        public int MaxPercentage = 100;
+    }
+
+    public partial class Date
+    {
+        /// <summary>Index of the date format; Day shows the day of the week too.</summary>
+        public int DateFormat;
+        public bool Day;
+    }
+
+    public partial class Time
+    {
+        public int TimeFormat;
+    }
+
+    public partial class Trend
+    {
+        public byte DataType;
+        public byte Format;
+        public byte Span;
+        public byte Maximum;
+        public byte Minimum;
+        public int ErrorMessageColor;
+        public int GridColor;
+        public int LabelColor;
+        public int XLabelColor;
+        public int YLabelColor;
+        public int NoofXGrids = 4;
+        public int NoofYGrids = 4;
+        public byte ObjectLabelCheck;
+        public byte ShowGrid = 1;
+        public byte ShowScale = 1;
+        public byte ShowValueScale = 1;
+        public string Tag = "";
+        public int SpanTime;
+        public byte[] TagColorIndex = new byte[8];
+        public double _trendHighLimitValue = 100;
+        public double _trendLowLimitValue;
+        [NonSerialized]
+        public Font TrendLblMappedFont;
+
+        public int NoOfLanguage { get { return LabelTextChar.Length; } }
+    }
+}
