@@ -61,9 +61,13 @@ namespace ClassList
         #endregion
 
         #region Fields
+        [NotInScreenFile]
         private short _bitwizardNoOfReleaseTasks;
+        [NotInScreenFile]
         private short _bitwizardTotalPressTasks;
+        [NotInScreenFile]
         private short _bitwizardTotalPressedTasks;
+        [NotInScreenFile]
         private short _bitwizardTotalReleaseTasks;
         private ushort[][] _bitwizardLblTxtChar = new ushort[1][] { new ushort[0] };
         private ushort[][] _bitwizardOffTxtChar = new ushort[1][] { new ushort[0] };
@@ -122,8 +126,11 @@ namespace ClassList
         private byte _bwOnTextFrameAlignmentValue;
         private byte _bwOffTextFrameAlignmentValue;
         private string _strTagName = "";
+        [NotInScreenFile]
         private int[] _bitwizardPressTaskID = new int[0];
+        [NotInScreenFile]
         private int[] _bitwizardPressedTaskID = new int[0];
+        [NotInScreenFile]
         private int[] _bitwizardReleaseTaskID = new int[0];
         private TextInfo _bwOnTextInfo;
         private TextInfo _bwOffTextInfo;
@@ -148,6 +155,7 @@ namespace ClassList
         #region Constructors
         public BitWizard()
         {
+            _bwOnTextMappedFont = _bwOffTextMappedFont = _bwLabelTextMappedFont = SystemFonts.DefaultFont;
             _shapeID = DrawingObjects.BITBUTTON;
             _shapeEV3Shape._ObjectType = 61;
             SetTotalSize();
@@ -446,6 +454,157 @@ namespace ClassList
             foreach (ushort c in text)
                 pFileStream.Write(BitConverter.GetBytes(c), 0, 2);
         }
+
+        #region Project XML
+        private static System.Data.DataRow FindRow(System.Data.DataSet pSet, string pTable, long pObjID)
+        {
+            if (pSet == null || !pSet.Tables.Contains(pTable))
+                return null;
+            foreach (System.Data.DataRow row in pSet.Tables[pTable].Rows)
+                if (Convert.ToString(row["ObjID"]) == pObjID.ToString())
+                    return row;
+            return null;
+        }
+
+        private static string Text(System.Data.DataRow pRow, string pColumn)
+        {
+            return pRow.Table.Columns.Contains(pColumn) && pRow[pColumn] != DBNull.Value ? Convert.ToString(pRow[pColumn]) : "";
+        }
+
+        private static byte Byte(System.Data.DataRow pRow, string pColumn)
+        {
+            string text = Text(pRow, pColumn);
+            return text == "" ? (byte)0 : Convert.ToByte(text);
+        }
+
+        private static short[] ShortText(string pText)
+        {
+            short[] chars = new short[pText.Length];
+            CommonConstants.StringToShortArray(pText, chars);
+            return chars;
+        }
+
+        private static Font FontOf(System.Data.DataRow pRow, short[] pFaceName, string pSize, string pStyle)
+        {
+            string face = new string(Array.ConvertAll(pFaceName, c => (char)c)).TrimEnd('\0');
+            float size = Text(pRow, pSize) == "" ? SystemFonts.DefaultFont.Size : Convert.ToSingle(Text(pRow, pSize), System.Globalization.CultureInfo.InvariantCulture);
+            FontStyle style = Text(pRow, pStyle) == "" ? FontStyle.Regular : (FontStyle)Convert.ToInt32(Text(pRow, pStyle));
+            return new Font(face == "" ? SystemFonts.DefaultFont.FontFamily.Name : face, size, style);
+        }
+
+        private static TextInfo TextInfoOf(System.Data.DataRow pRow, string pColor, string pBgColor, string pPattern, string pPatternColor)
+        {
+            TextInfo info = new TextInfo();
+            info._txtinfoTxtColIndex = Byte(pRow, pColor);
+            info._txtinfoLblTxtBgColIndex = Byte(pRow, pBgColor);
+            info._txtinfoLblTxtPatternIndex = Byte(pRow, pPattern);
+            info._txtinfoLblTxtPatternColIndex = Byte(pRow, pPatternColor);
+            return info;
+        }
+
+        private static Color PaletteColor(byte pIndex)
+        {
+            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
+            if (colors == null || pIndex >= colors.GetLength(0))
+                return Color.Black;
+            return Color.FromArgb(colors[pIndex, 0], colors[pIndex, 1], colors[pIndex, 2]);
+        }
+
+        /// <summary>Takes the button's settings from the tables WriteXML writes (ObjInfo, LabelInfo, OnTextInfo, OffTextInfo, TextCharInfo, FrameInfo).</summary>
+        public override void ReadXML(FileStream pfilestream, System.Data.DataSet pObjectSet, string pFilePath, long pObjID)
+        {
+            System.Data.DataRow row = FindRow(pObjectSet, "ObjInfo", pObjID);
+            if (row == null)
+                return;
+            ShapeDirectAddressTagID = Convert.ToInt32(Text(row, "DTgID") == "" ? "-1" : Text(row, "DTgID"));
+            ShapeIdirectAddressTagID = Convert.ToInt32(Text(row, "IDTgID") == "" ? "-1" : Text(row, "IDTgID"));
+            IndexSimLang = Byte(row, "SimLang");
+            ShowHideEnableTaskBit = Text(row, "ShwHdEnblTsk") == "True";
+            ShapeTouchActionTagID = Convert.ToInt32(Text(row, "EnblBitTgID") == "" ? "-1" : Text(row, "EnblBitTgID"));
+            _bitwizardFBTag = Byte(row, "FBTag") != 0;
+            _bwButtonStyle = Byte(row, "BtnStyle");
+            if (Text(row, "ShpID") != "")
+                _shapeID = (DrawingObjects)Convert.ToByte(Text(row, "ShpID"));
+            _bwOnTextBorder3DStyle = (RectBorderStyle)Byte(row, "OnTxtBtnStyle");
+            _bwOffTextBorder3DStyle = (RectBorderStyle)Byte(row, "OffTxtBtnStyle");
+            _bwObjProp._opObjBorder = Byte(row, "Border");
+            _bwObjProp._opObjLabel = Byte(row, "Lbl");
+            int languages = Math.Max(1, (int)Byte(row, "NoOfLang"));
+            _bitwizardNoOfLanguage = Convert.ToByte(languages);
+            _bitwizardOnTxtChar = new ushort[languages][];
+            _bitwizardOffTxtChar = new ushort[languages][];
+            _bitwizardLblTxtChar = new ushort[languages][];
+            _bitwizardOnTxtLength = new byte[languages];
+            _bitwizardOffTxtLength = new byte[languages];
+            _bitwizardLblTxtLength = new byte[languages];
+            for (int i = 0; i < languages; i++)
+            {
+                _bitwizardOnTxtChar[i] = new ushort[0];
+                _bitwizardOffTxtChar[i] = new ushort[0];
+                _bitwizardLblTxtChar[i] = new ushort[0];
+            }
+            if (pObjectSet.Tables.Contains("TextCharInfo"))
+            {
+                foreach (System.Data.DataRow text in pObjectSet.Tables["TextCharInfo"].Rows)
+                {
+                    if (Convert.ToString(text["ObjID"]) != pObjID.ToString())
+                        continue;
+                    int lang = Convert.ToInt32(text["LangID"]);
+                    if (lang < 0 || lang >= languages)
+                        continue;
+                    _bitwizardLblTxtChar[lang] = ToUShorts(Text(text, "LblTxtChr"));
+                    _bitwizardOnTxtChar[lang] = ToUShorts(Text(text, "OnTxtChr"));
+                    _bitwizardOffTxtChar[lang] = ToUShorts(Text(text, "OffTxtChr"));
+                    _bitwizardLblTxtLength[lang] = Convert.ToByte(_bitwizardLblTxtChar[lang].Length);
+                    _bitwizardOnTxtLength[lang] = Convert.ToByte(_bitwizardOnTxtChar[lang].Length);
+                    _bitwizardOffTxtLength[lang] = Convert.ToByte(_bitwizardOffTxtChar[lang].Length);
+                }
+            }
+            System.Data.DataRow label = FindRow(pObjectSet, "LabelInfo", pObjID);
+            if (label != null)
+            {
+                _bwLblPosition = Byte(label, "LblPos");
+                _bwLblTextInfo = TextInfoOf(label, "LblColr", "LblBGColr", "LblPtrn", "LblPtrnCol");
+                _bwLblCharOfFaceName = ShortText(Text(label, "LblChrOfFaceNm"));
+                _bwLabelTextMappedFont = FontOf(label, _bwLblCharOfFaceName, "LblFntSz", "LblFntStyle");
+            }
+            System.Data.DataRow on = FindRow(pObjectSet, "OnTextInfo", pObjID);
+            if (on != null)
+            {
+                _bwOnTextInfo = TextInfoOf(on, "TxtColIndx", "LblTxtBgCol", "LblTxtPtrn", "LblTxtPtrnCol");
+                _bwOnTextCharOfFaceName = ShortText(Text(on, "OnTxtChrFaceNm"));
+                _bwOnTextMappedFont = FontOf(on, _bwOnTextCharOfFaceName, "OnTxtFntSz", "OnTxtFntStyle");
+                if (Text(on, "ImgNm") != "")
+                    _bwFileName = Path.Combine(pFilePath ?? "", Text(on, "ImgNm"));
+            }
+            System.Data.DataRow off = FindRow(pObjectSet, "OffTextInfo", pObjID);
+            if (off != null)
+            {
+                _bwOffTextInfo = TextInfoOf(off, "TxtColIndx", "LblTxtBgCol", "LblTxtPtrn", "LblTxtPtrnCol");
+                _bwOffTextCharOfFaceName = ShortText(Text(off, "OffTxtChrFaceNm"));
+                _bwOffTextMappedFont = FontOf(off, _bwOffTextCharOfFaceName, "OffTxtFntSz", "OffTxtFntStyle");
+                if (Text(off, "ImgNm") != "")
+                    _bwOffFileName = Path.Combine(pFilePath ?? "", Text(off, "ImgNm"));
+            }
+            System.Data.DataRow frame = FindRow(pObjectSet, "FrameInfo", pObjID);
+            if (frame != null)
+            {
+                _bwOnTextFrameAlignmentValue = Byte(frame, "FrmAlignVal");
+                _bwOnTextFrameWidth = Byte(frame, "FrmWidth");
+                _bwOnTextBottomRightColor = PaletteColor(Byte(frame, "BRColr"));
+                _bwOnTextTopLeftColor = PaletteColor(Byte(frame, "TLColr"));
+                _bwOnTextBottomLeftColor = PaletteColor(Byte(frame, "BLColr"));
+                _bwOnTextTopRightColor = PaletteColor(Byte(frame, "TRColr"));
+                _shapeLineColor = PaletteColor(Byte(frame, "ShpLineColr"));
+                _bwOffTextFrameAlignmentValue = Byte(frame, "OffFrmAlignVal");
+                _bwOffTextFrameWidth = Byte(frame, "OffFrmWidth");
+                _bwOffTextBottomRightColor = PaletteColor(Byte(frame, "OffBRColr"));
+                _bwOffTextTopLeftColor = PaletteColor(Byte(frame, "OffTLColr"));
+                _bwOffTextBottomLeftColor = PaletteColor(Byte(frame, "OffBLColr"));
+                _bwOffTextTopRightColor = PaletteColor(Byte(frame, "OffTRColr"));
+            }
+        }
+        #endregion
 
         public override void Write(FileStream pfilestream)
         {

@@ -11,7 +11,7 @@ namespace ClassList
     /// builds from a polyline's lines; they are broken apart again before writing.
     /// </summary>
     [Serializable]
-    public partial class Group : Shape
+    public partial class Group : Rectangular
     {
         private List<Shape> _groupShapesInGroup = new List<Shape>();
 

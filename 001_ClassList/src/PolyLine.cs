@@ -10,7 +10,7 @@ namespace ClassList
     /// followed by the point count and the points.
     /// </summary>
     [Serializable]
-    public partial class PolyLine : Shape
+    public partial class PolyLine : Rectangular
     {
         private ArrayList _polyLineManyLines = new ArrayList();
 

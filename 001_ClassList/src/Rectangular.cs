@@ -30,8 +30,18 @@ namespace ClassList
             _shapeHeight = endY - startY;
         }
 
-        [DllImport("gdi32.dll")]
-        public static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
+        /// <summary>Device capability of a device context: 88 and 90 give its horizontal and vertical dots per inch.</summary>
+        public static int GetDeviceCaps(IntPtr hdc, int nIndex)
+        {
+            using (Graphics graphics = Graphics.FromHdc(hdc))
+            {
+                if (nIndex == 88)
+                    return (int)graphics.DpiX;
+                if (nIndex == 90)
+                    return (int)graphics.DpiY;
+                return 0;
+            }
+        }
 
         /// <summary>Pixel image of the object: one byte per pixel of its bounds.</summary>
         public virtual void getPixelData()
@@ -42,26 +52,54 @@ namespace ClassList
         public byte FillPatternIndex { get { return _rectangleFillPattern; } set { _rectangleFillPattern = value; } }
 
         /// <summary>
-        /// Builds the drawing data of the object (its pixel image) from its size; objects with
-        /// their own image data override it.
+        /// Builds the drawing data of the object: its image, drawn at its size, as one palette
+        /// index per pixel (row by row, both corners inclusive).
         /// </summary>
         public virtual void getDrawData()
         {
+            int left = Math.Min(_shapeTL.X, _shapeBR.X), top = Math.Min(_shapeTL.Y, _shapeBR.Y);
             int width = Math.Abs(_shapeBR.X - _shapeTL.X) + 1;
             int height = Math.Abs(_shapeBR.Y - _shapeTL.Y) + 1;
             _rectanglePixelArray = new byte[width * height];
+            using (Bitmap image = new Bitmap(width, height))
+            {
+                using (Graphics graphics = Graphics.FromImage(image))
+                {
+                    graphics.Clear(Color.Black);
+                    graphics.TranslateTransform(-left, -top);
+                    bool drawFlag = ShapeDrawFlag;
+                    ShapeDrawFlag = true;
+                    Draw(graphics);
+                    ShapeDrawFlag = drawFlag;
+                }
+                Dictionary<int, byte> indices = new Dictionary<int, byte>();
+                for (int y = 0; y < height; y++)
+                {
+                    for (int x = 0; x < width; x++)
+                    {
+                        Color pixel = image.GetPixel(x, y);
+                        byte index;
+                        if (!indices.TryGetValue(pixel.ToArgb(), out index))
+                        {
+                            index = CommonConstants.GetColorIndex(pixel);
+                            indices[pixel.ToArgb()] = index;
+                        }
+                        _rectanglePixelArray[y * width + x] = index;
+                    }
+                }
+            }
+            ShapeObjectPictureBytes = _rectanglePixelArray.Length;
         }
 
         /// <summary>
-        /// Writes the downloadable form of the object: its record and its own data for the
-        /// language simLanguageNumber.
+        /// Writes the downloadable picture of the object in language simLanguageNumber: its drawing
+        /// data, one palette index per pixel.
         /// </summary>
         public virtual void GetDownloadable(FileStream pFileStream, int simLanguageNumber)
         {
-            _shapeLanguageIndex = simLanguageNumber;
-            byte[] buffer = CommonConstants.RawSerialize(_shapeEV3Shape);
-            pFileStream.Write(buffer, 0, buffer.Length);
-            Write(pFileStream);
+            LanguageIndex = simLanguageNumber;
+            getDrawData();
+            pFileStream.Write(_rectanglePixelArray, 0, _rectanglePixelArray.Length);
         }
 
         /// <summary>Picks the index of the current simulation language in the project list.</summary>

@@ -48,6 +48,7 @@ namespace ClassList
             // rebuilds polygon groups, replaces _screenSelectedShapes, sets shared CommonConstants
             // flags and IsXYExist, and may leave adjusted coordinates on shapes.
             Byte[] cBuffer = new Byte[Marshal.SizeOf(typeof(ClassList.Shape.EV3Shape))];
+            AssignChainNumbers();
 
             int i = 0;
             Shape.EV3Shape cTempObj;

@@ -506,6 +506,7 @@ namespace ClassList
         {
             // Sized from Marshal.SizeOf of EV3Shape. Each RawSerialize below replaces the array.
             byte[] ScreenArray = new byte[Marshal.SizeOf(new Shape.EV3Shape())];
+            AssignChainNumbers();
 
             for (int i = 0; i < this._screenShapes.Count; i++)
             {

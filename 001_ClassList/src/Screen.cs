@@ -5,16 +5,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using System.Windows.Forms;
-using static ClassList.ActualOutput;
-using static ClassList.GlobalArrays;
 using static ClassList.Shape;
 using static ClassList.CommonConstants;
-using static ClassList.ExpansionConfigurationDLL.ExpansionConfigurationDLL;
 using static ClassList.CommonFunctions;
-using static ClassList.ClipBoard;
-using static ClassList.PanelDesigner;
-using static ClassList.PointCloudLinearization;
-using static ClassList.PLCMemory;
 namespace ClassList
 {
     public partial class Screen

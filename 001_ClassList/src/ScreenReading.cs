@@ -133,6 +133,27 @@ namespace ClassList
             }
         }
 
+        /// <summary>
+        /// Gives the members of each (non-polyline) group the group's number (1, 2, ...) as chain
+        /// number in their records, and every other object 0, as ReadGroupObjectInfo expects.
+        /// </summary>
+        private void AssignChainNumbers()
+        {
+            int chain = 0;
+            foreach (Shape shape in _screenShapes)
+            {
+                Group group = shape as Group;
+                if (group != null && !group.IsPolyGonGroup && !group.IsPolyLineGroup)
+                {
+                    chain = chain % 255 + 1;
+                    foreach (Shape member in group.ShapesInGroup)
+                        member.ChainedObjectNumber = chain;
+                }
+                else
+                    shape.ChainedObjectNumber = 0;
+            }
+        }
+
         /// <summary>Indexes of the objects (or groups holding objects) that take touch tasks.</summary>
         private int[] GetButtonIndices()
         {

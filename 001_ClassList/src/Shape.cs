@@ -10,6 +10,15 @@ using System.Windows.Forms;
 namespace ClassList
 {
     /// <summary>
+    /// Marks a field that the object's own data in the screen file leaves out, such as the task
+    /// IDs the task records written after the objects stand for.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class NotInScreenFileAttribute : Attribute
+    {
+    }
+
+    /// <summary>
     /// Base of every object drawn on a screen. Its fixed screen-file record is EV3Shape; the
     /// object's own data follows it (written by Write, read back by Read).
     /// </summary>
@@ -316,18 +325,23 @@ namespace ClassList
             _shapeBrushValue = pBrushValue;
         }
 
+        /// <summary>Palette colour colorSource of the record (background or foreground) becomes colorDest.</summary>
         public virtual void ReplaceColor(int colorSource, int colorDest)
         {
+            if (_shapeEV3Shape._BGColor == colorSource)
+                _shapeEV3Shape._BGColor = Convert.ToByte(colorDest);
+            if (_shapeEV3Shape._FGColor == colorSource)
+                _shapeEV3Shape._FGColor = Convert.ToByte(colorDest);
         }
         #endregion
 
         #region Drawing and mouse
-        public virtual void Draw(Graphics pG)
-        {
-        }
+        public abstract void Draw(Graphics pG);
 
+        /// <summary>Objects that react to the release of the mouse button (bar graphs) override this.</summary>
         public virtual void OnMouseUp(object sender, MouseEventArgs e)
         {
+            ShapeDrawFlag = true;
         }
 
         [NonSerialized]
@@ -736,7 +750,7 @@ namespace ClassList
             List<System.Reflection.FieldInfo> fields = new List<System.Reflection.FieldInfo>();
             foreach (System.Reflection.FieldInfo field in pType.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
             {
-                if (IsStorable(field.FieldType))
+                if (IsStorable(field.FieldType) && !field.IsDefined(typeof(NotInScreenFileAttribute), false))
                     fields.Add(field);
             }
             fields.Sort((a, b) => a.MetadataToken.CompareTo(b.MetadataToken));
@@ -937,12 +951,13 @@ namespace ClassList
         /// </summary>
         public virtual void WriteTaskInfo(FileStream pFileStream)
         {
-            pFileStream.WriteByte(Convert.ToByte(_shapePressTaskIDList.Count));
-            pFileStream.WriteByte(Convert.ToByte(_shapePressedTaskIDList.Count));
-            pFileStream.WriteByte(Convert.ToByte(_shapeReleasedTaskIDList.Count));
-            foreach (int id in _shapePressTaskIDList) TaskManager.WriteTask(pFileStream, id);
-            foreach (int id in _shapePressedTaskIDList) TaskManager.WriteTask(pFileStream, id);
-            foreach (int id in _shapeReleasedTaskIDList) TaskManager.WriteTask(pFileStream, id);
+            List<int> press = GetPressTaskIDList(), pressed = GetPressedTaskIDList(), released = GetReleasedTaskIDList();
+            pFileStream.WriteByte(Convert.ToByte(press.Count));
+            pFileStream.WriteByte(Convert.ToByte(pressed.Count));
+            pFileStream.WriteByte(Convert.ToByte(released.Count));
+            foreach (int id in press) TaskManager.WriteTask(pFileStream, id);
+            foreach (int id in pressed) TaskManager.WriteTask(pFileStream, id);
+            foreach (int id in released) TaskManager.WriteTask(pFileStream, id);
         }
 
         /// <summary>Reads what WriteTaskInfo wrote and takes the tasks as the touch task lists.</summary>

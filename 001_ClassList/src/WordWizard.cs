@@ -38,9 +38,9 @@ namespace ClassList
         byte _wwShapeID;
         uint _wwObjectCount = 0;
         bool _wwFlag = true;
-        int[][] _wwPressTaskID;
-        int[][] _wwPressedTaskID;
-        int[][] _wwReleaseTaskID;
+        [NotInScreenFile] int[][] _wwPressTaskID;
+        [NotInScreenFile] int[][] _wwPressedTaskID;
+        [NotInScreenFile] int[][] _wwReleaseTaskID;
         ushort[] _wwLowLimit;
 
         ushort[] _wwHighLimit;

@@ -16,7 +16,7 @@ namespace Ixravik
     /// screens and answers the dialogs' questions about the project (product, expansion modules,
     /// SFC programs, ladder screens to print).
     /// </summary>
-    public class PrizmMDI : Form
+    public partial class PrizmMDI : Form
     {
         /// <summary>Folder of the program and of its data files.</summary>
         public string strPrizmPath = System.Windows.Forms.Application.StartupPath;
@@ -41,6 +41,9 @@ namespace Ixravik
             Text = System.Windows.Forms.Application.ProductName;
             WindowState = FormWindowState.Maximized;
             Resize += new EventHandler(PrizmMDI_Resize);
+            ApplicationData.MdiParentMain = this;
+            BuildMainMenu();
+            Shown += new EventHandler(PrizmMDI_Shown);
         }
 
         private void PrizmMDI_Resize(object sender, EventArgs e)
