@@ -16,7 +16,6 @@ namespace ClassList
         public bool MouseUpFlag;
 
         public int IndexOfSimulationLanguage;
-        [NonSerialized]
         public KeypadKeys[] KeysInformation = new KeypadKeys[0];
 
         public int NoOfCol = 10;
@@ -38,6 +37,7 @@ namespace ClassList
         public AsciiKeypad(AsciiKeypad pSource) : this()
         {
             CopyFieldsFrom(pSource);
+            KeysInformation = KeypadKeys.CopyKeys(pSource.KeysInformation);
         }
 
         /// <summary>Writes the common data, then this object's own fields.</summary>
@@ -45,12 +45,14 @@ namespace ClassList
         {
             base.Write(pfilestream);
             WriteFields(pfilestream, typeof(AsciiKeypad));
+            KeypadKeys.WriteKeys(pfilestream, KeysInformation);
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(AsciiKeypad));
+            KeysInformation = KeypadKeys.ReadKeys(pfilestream);
         }
     }
 }

@@ -136,7 +136,7 @@ namespace ClassList
         private TextInfo _bwOffTextInfo;
         private TextInfo _bwLblTextInfo;
         private ObjProperty _bwObjProp;
-        private int _bwButtonStyle;
+        private byte _bwButtonStyle;
         private int _bwLblPosition;
         private string _bwTask = "";
         private string _bwSimulation = "Off";
@@ -195,7 +195,7 @@ namespace ClassList
         public byte[] LblTextLength { get { return _bitwizardLblTxtLength; } set { _bitwizardLblTxtLength = value; } }
         public byte NoOfLanguage { get { return _bitwizardNoOfLanguage; } set { _bitwizardNoOfLanguage = value; } }
         public bool FBTag { get { return _bitwizardFBTag; } set { _bitwizardFBTag = value; } }
-        public int ButtonStyle { get { return _bwButtonStyle; } set { _bwButtonStyle = value; } }
+        public byte ButtonStyle { get { return _bwButtonStyle; } set { _bwButtonStyle = value; } }
         public int LblPosition { get { return _bwLblPosition; } set { _bwLblPosition = value; } }
         /// <summary>Description of the task the button runs.</summary>
         public string Task { get { return _bwTask; } set { _bwTask = value; } }
@@ -267,7 +267,7 @@ namespace ClassList
         {
             SetDefaultProperties();
             _shapeID = DrawingObjects.BITBUTTON;
-            _bwButtonStyle = (int)GBtnStyle.PUSH_BUTTON;
+            _bwButtonStyle = (byte)GBtnStyle.PUSH_BUTTON;
             SetOnOffText(pText, pText);
             SetTotalSize();
         }
@@ -295,7 +295,7 @@ namespace ClassList
         public void SetBitButtonValuesForBeeper(string pText, int piProductId)
         {
             SetBitButtonValues(pText, piProductId);
-            _bwButtonStyle = (int)GBtnStyle.TOGGLE_BUTTON;
+            _bwButtonStyle = (byte)GBtnStyle.TOGGLE_BUTTON;
             SetOnOffText(pText, pText.Replace(" On", " Off"));
         }
 
@@ -522,7 +522,7 @@ namespace ClassList
             ShowHideEnableTaskBit = Text(row, "ShwHdEnblTsk") == "True";
             ShapeTouchActionTagID = Convert.ToInt32(Text(row, "EnblBitTgID") == "" ? "-1" : Text(row, "EnblBitTgID"));
             _bitwizardFBTag = Byte(row, "FBTag") != 0;
-            _bwButtonStyle = Byte(row, "BtnStyle");
+            _bwButtonStyle = (byte)Byte(row, "BtnStyle");
             if (Text(row, "ShpID") != "")
                 _shapeID = (DrawingObjects)Convert.ToByte(Text(row, "ShpID"));
             _bwOnTextBorder3DStyle = (RectBorderStyle)Byte(row, "OnTxtBtnStyle");

@@ -2,7 +2,12 @@ using System;
 
 namespace ClassList
 {
-    /// <summary>Kind of a drawn object (Shape._shapeID), kept in memory only (the files store EV3Shape._ObjectType). RECTANGLE is 14 and the word button 25 as Screen.46 compares; 45, 46 and 47 are the three input buttons whose tag address and name SimpleButtonProperties takes from the resources.</summary>
+    /// <summary>
+    /// Kind of a drawn object (Shape._shapeID); the record type of a screen file is the coarser
+    /// EV3Shape._ObjectType. RECTANGLE is 14 and the word button 25 as Screen.46 compares; 45, 46 and
+    /// 47 are the three input buttons whose tag address and name SimpleButtonProperties takes from the
+    /// resources.
+    /// </summary>
     public enum DrawingObjects : byte
     {
         NOOBJECT = 0,
@@ -333,14 +338,22 @@ namespace ClassList
         NAVIGATION_PREVIOUS = 128,
     }
 
-    /// <summary>What the mouse is doing on a screen.</summary>
+    /// <summary>What the mouse is doing on a screen (CommonConstants.DRAWOPERATION).</summary>
     public enum DrawingOperations
     {
         NONE = 0,
+        None = NONE,
+        NoOperation = NONE,
+        DRAW_NONE = NONE,
+        Default = NONE,
         DRAWING = 1,
+        Draw = DRAWING,
+        addObject = DRAWING,
         SELECTING = 2,
         MOVING = 3,
         RESIZING = 4,
+        MouseDown = 5,
+        Ungroup = 6,
     }
 
     /// <summary>
@@ -375,6 +388,7 @@ namespace ClassList
     public enum TaskCode : short
     {
         GoToScreen = 0x0100,
+        DEF_SWITCH_SCREEN = GoToScreen,
         GOTOSCR = GoToScreen,
         GOTO_SCREEN = GoToScreen,
         GO_TO_SCREEN = GoToScreen,
@@ -584,6 +598,7 @@ namespace ClassList
         tcBitOn = TurnBitOn,
         DEF_SET_BIT = TurnBitOn,
         TurnBitOff = 0x0501,
+        Clear = TurnBitOff,
         BIT_OFF = TurnBitOff,
         BIT_OFF_TASK = TurnBitOff,
         BOFTAG = TurnBitOff,
@@ -720,6 +735,15 @@ namespace ClassList
         PlcBlock2 = CopyPLCToPrizm,
         CopyPLCBlockToRecipe = 0x0901,
         CopyTagToSTR = 0x0A00,
+        SwitchScreenFromTag = CopyTagToSTR,
+        SWITCHTOSCREEN_TAG = CopyTagToSTR,
+        SelectScreenFromTag = CopyTagToSTR,
+        SwitchScreen = CopyTagToSTR,
+        SwitchTo_Screen_From_Tag = CopyTagToSTR,
+        TASK_SWITCH_SCREEN = CopyTagToSTR,
+        chSwitchScreensFromTagValue = CopyTagToSTR,
+        tcSwitchScreen = CopyTagToSTR,
+        ScrreenSwitching = CopyTagToSTR,
         COPY_REG_STR = CopyTagToSTR,
         Copy_Tag_to_STR = CopyTagToSTR,
         TASK_COPY_A_TAG_TO_A_STRING = CopyTagToSTR,
@@ -813,6 +837,7 @@ namespace ClassList
         tcUSBLogUpload = USBDataLogUpload,
         DEF_USB_DATALOG_TASK = USBDataLogUpload,
         USBHostUpload = 0x1300,
+        HostSoftwareUpgrade = USBHostUpload,
         USB_HOST_UPLOAD = USBHostUpload,
         SDCardUpload = 0x1400,
         SDCARD_UPLOAD_RTC = SDCardUpload,
@@ -829,16 +854,6 @@ namespace ClassList
         tcPrint = PrintData,
         DEF_PRINT_DATA = PrintData,
         // Tasks of other products that no Prizm task code stands for: values of their own, outside the Prizm codes
-        SwitchScreenFromTag = 0x2000,
-        SWITCHTOSCREEN_TAG = SwitchScreenFromTag,
-        SelectScreenFromTag = SwitchScreenFromTag,
-        SwitchScreen = SwitchScreenFromTag,
-        SwitchTo_Screen_From_Tag = SwitchScreenFromTag,
-        TASK_SWITCH_SCREEN = SwitchScreenFromTag,
-        chSwitchScreensFromTagValue = SwitchScreenFromTag,
-        tcSwitchScreen = SwitchScreenFromTag,
-        DEF_SWITCH_SCREEN = SwitchScreenFromTag,
-        ScrreenSwitching = SwitchScreenFromTag,
         SwitchScreenFromBitTag = 0x2001,
         BitTag_SwitchScreenBit = SwitchScreenFromBitTag,
         SWITCH_SCREEN_FR_BIT_STATUS = SwitchScreenFromBitTag,
@@ -871,7 +886,6 @@ namespace ClassList
         chUploadSDCardDataLogWithStatus = SDCardUploadWithStatus,
         MonthlyDataLogUpload_to_USB = 0x200C,
         MonthlyReport_to_USB_SDCARD = 0x200D,
-        HostSoftwareUpgrade = 0x200E,
         UpdateFirmware = 0x200F,
         TASK_CLIENTSERVER_RTC = 0x2010,
         SetRTCDatatHexToBuffer = 0x2011,
@@ -901,7 +915,6 @@ namespace ClassList
         WriteLog = 0x2029,
         AnalogBAndRate = 0x202A,
         ClearTagData = 0x202B,
-        Clear = 0x202C,
         CM_REGISTER_COPY_COMMAND = 0x202D,
         USB_HOST_UPLOAD_RTC = 0x202E,
         SetTagTask = 0x202F,
@@ -1156,6 +1169,7 @@ namespace ClassList
         ClearLoggedAlarmHistory = 46,
         ClearLoggedSystemHistory = 47,
         RefreshAllTrends = 48,
+        ReqAllTrendsSamples = RefreshAllTrends,
         RefreshTrendWindow = RefreshAllTrends,
         KTC_REFRESH_ALL_TRENDS = RefreshAllTrends,
         TASK_REFRESHALLTRENDS = RefreshAllTrends,
@@ -1252,11 +1266,13 @@ namespace ClassList
         StopExternalLogger = StopExternalLoggerForAllGroups,
         TASK_EXTERNALLOGGINGCONTROLOFF = StopExternalLoggerForAllGroups,
         StartExternalLoggerOfGroup = 223,
+        StartUSBLoggerOfGrpManually = StartExternalLoggerOfGroup,
         StartExternalLoggerOfGroupNo = StartExternalLoggerOfGroup,
         StartExternalLoggerofGroup = StartExternalLoggerOfGroup,
         TASK_EXTERNALDATAGROUPSLOGGINGON = StartExternalLoggerOfGroup,
         NUMERIC_TASK_EXTERNAL_LOGGING_START_ON_DATA_LOGGING_GROUPS = StartExternalLoggerOfGroup,
         StopExternalLoggerOfGroup = 224,
+        StopUSBLoggerOfGrpManually = StopExternalLoggerOfGroup,
         StopExternalLoggerOfGroupNo = StopExternalLoggerOfGroup,
         StopExternalLoggerofGroup = StopExternalLoggerOfGroup,
         TASK_EXTERNALDATAGROUPSLOGGINGOFF = StopExternalLoggerOfGroup,
@@ -1310,18 +1326,87 @@ namespace ClassList
         STOP_REPORT_OF_GROUP = 141,
         Start_ORStop_Printing_ON_A_Group = 142,
         Start_ORstop_Logging_Group = 143,
-        StartUSBLoggerOfGrpManually = 144,
-        StopUSBLoggerOfGrpManually = 145,
-        ReqAllTrendsSamples = 146,
     }
 
-    /// <summary>Border style of a rectangle/button frame.</summary>
-    public enum RectBorderStyle : byte
+    /// <summary>
+    /// Border style of a rectangle, button or lamp frame. The property grids offer several families of
+    /// styles (the switches of BitButtonProperties, BitLampProperties, NavigationButtonProperties and
+    /// SimpleButtonProperties); each has its own value, and 8192 is the word lamp state default
+    /// (WordLampStateProperties).
+    /// </summary>
+    public enum RectBorderStyle : int
     {
         None = 0,
+        NoBorder = None,
+        DT_NOBORDER = None,
         Raised = 1,
         Unsunk = 2,
         Frame = 3,
+        BoxFrame = Frame,
+        ANIMATED = 4,
+        AcknowledgeAllAlarm = 5,
+        BDR_RAISEDINNER = 6,
+        BitInc_By_One = 7,
+        BoxFrameNone = 8,
+        BoxFrameNoneOscillating = 9,
+        BoxFrameNoneTrafiic = 10,
+        BoxFrameNoneTrafiicCenter = 11,
+        BoxFrameNoneTrafiicVariableColor = 12,
+        BoxFrameVariableColor = 13,
+        CurveFrame_dent = 14,
+        DASHED = 15,
+        DASH_DOT_DOT = 16,
+        DT_CREATE3DBORDER = 17,
+        DiagonalNarrow = 18,
+        DiagonalWide = 19,
+        DropShadow = 20,
+        Elliptical = 21,
+        Enterprice_defined = 22,
+        Etched = 23,
+        FlatFrameRounded = 24,
+        Footstep = 25,
+        FootstepStrip = 26,
+        Frame3D = 27,
+        Inset = 28,
+        InvalidRfDevice = 29,
+        InvalidVarForRecipeUpload = 30,
+        LeftRightEdge = 31,
+        Lowered = 32,
+        MagType = 33,
+        MagTypeStrip = 34,
+        NoFrame = 35,
+        OneColor = 36,
+        Outset = 37,
+        Plastic = 38,
+        Pyramid = 39,
+        Quad = 40,
+        RFDeviceBatteryLow = 41,
+        ResetBit = 42,
+        SOLID = 43,
+        SOLID_FROM_CENTER_ON_HOR = 44,
+        SOLID_FROM_CENTER_ON_VERT = 45,
+        Save_recipe = 46,
+        Site_defined = 47,
+        Sunken = 48,
+        TEXTURE = 49,
+        TextBoxRaisedBorder = 50,
+        TextBoxStyle = 51,
+        TextBoxSunkenBorder = 52,
+        ThickLowered = 53,
+        ThickRaised = 54,
+        ThreeDimentionRaised_Dent = 55,
+        UpDownEdge = 56,
+        Window2005 = 57,
+        etching = 58,
+        make3DBorder = 59,
+        make3DFlat = 60,
+        make3DFrame = 61,
+        make3DFrameOne = 62,
+        make3DText = 63,
+        make3DVarColor = 64,
+        makeNoneFrame = 65,
+        makePlainFrame = 66,
+        make3DAdjust = 8192,
     }
 
     /// <summary>Frame alignment of a rectangle's 3D frame.</summary>
@@ -1372,6 +1457,8 @@ namespace ClassList
         Pid_4070_8INCH = 4070,
         Pid_5706_INCH = 5706,
         Pid_5708_INCH = 5708,
+        // no product chosen yet (the node dialogs start with it)
+        eMax = int.MaxValue,
     }
 
     public enum ProductType
@@ -1452,51 +1539,187 @@ namespace ClassList
         RungLayout,
     }
 
-    /// <summary>Number type byte of a value in a task or display object.</summary>
+    /// <summary>
+    /// Number type byte of a task value or register object, as stored: the position in the number-type
+    /// combo (Unsigned 0, Signed 1, Hexadecimal 2, BCD 3, Binary 4, Float 5); Long Float is stored as
+    /// its combo index + 4, which is 9 (TasksControl, UCPowerOnTasklistCntrl); 6 is the ASCII entry
+    /// type (Screen.5, Screen.41).
+    /// </summary>
     public enum NumberType : byte
     {
         UNSIGNED = 0,
+        Unsigned = UNSIGNED,
+        NtUnSigned = UNSIGNED,
+        nmtUnsigned = UNSIGNED,
+        UnSIgnedInteger = UNSIGNED,
         SIGNED = 1,
+        Signed = SIGNED,
+        SignedInteger = SIGNED,
+        nmtSigned = SIGNED,
+        NT_INT = SIGNED,
         HEXADECIMAL = 2,
-        BINARY = 3,
-        BCD = 4,
+        Hexadecimal = HEXADECIMAL,
+        HexaDecimal = HEXADECIMAL,
+        Hex = HEXADECIMAL,
+        NtHexadecimal = HEXADECIMAL,
+        nmtHexadecimal = HEXADECIMAL,
+        BCD = 3,
+        BCDNumber = BCD,
+        NtBCD = BCD,
+        nmtBCD = BCD,
+        NT_BCD = BCD,
+        BINARY = 4,
+        Binary = BINARY,
+        NtBinary = BINARY,
+        nmtBin = BINARY,
+        NT_BIN = BINARY,
         FLOAT = 5,
         ASCII = 6,
-        Long_FLOAT = 7,
+        DATETYPE = 8,
+        Long_FLOAT = 9,
+        LongFloat = Long_FLOAT,
+        FloatDouble = Long_FLOAT,
+        nmtDouble = Long_FLOAT,
     }
 
+    /// <summary>
+    /// Data type of a bargraph, meter, trend or XY plot: the index into the type lists {"Unsigned
+    /// Integer", "Signed Integer", "Hexadecimal", "BCD", "Float"} (TagList._DataType,
+    /// BarList._DataType, ListValue._datatype, AnalogMeterValue._DataTypes). The property code maps the
+    /// ui, i, h, b and f fields to these five positions.
+    /// </summary>
     public enum DataType : byte
     {
-        SIGNED = 0,
-        UNSIGNED = 1,
+        UNSIGNED = 0,
+        UN_SIGNED = UNSIGNED,
+        Unsigned = UNSIGNED,
+        Unsigned_Integer = UNSIGNED,
+        U_INTEGER = UNSIGNED,
+        UINT = UNSIGNED,
+        Uint = UNSIGNED,
+        UInt32 = UNSIGNED,
+        UINT32 = UNSIGNED,
+        UIntegratnType = UNSIGNED,
+        DTUint16 = UNSIGNED,
+        WORD = UNSIGNED,
+        iBool = UNSIGNED,
+        DINT_ASCII = UNSIGNED,
+        PACKET = UNSIGNED,
+        SIGNED = 1,
+        TYPE_SIGNED = SIGNED,
+        Signed_Integer = SIGNED,
+        INT = SIGNED,
+        Int = SIGNED,
+        INTEGER = SIGNED,
+        Integer = SIGNED,
+        INT32 = SIGNED,
+        DTInt16 = SIGNED,
+        SWORD = SIGNED,
+        DINT = SIGNED,
+        DInt = SIGNED,
+        vDWord = SIGNED,
+        IntegrationType = SIGNED,
+        DWORD = SIGNED,
+        NETFLOATR = SIGNED,
         HEXADECIMAL = 2,
+        HEX = HEXADECIMAL,
+        Hex = HEXADECIMAL,
+        HEXA = HEXADECIMAL,
+        Hexadecimal = HEXADECIMAL,
+        HexaDecimal = HEXADECIMAL,
+        DTHex16 = HEXADECIMAL,
+        vWord = HEXADECIMAL,
+        DoubleIntegrationType = HEXADECIMAL,
+        DoubleWord = HEXADECIMAL,
         BCD = 3,
+        BCDRightJustify = BCD,
+        BIT = BCD,
+        Binary = BCD,
+        BINARY = BCD,
+        Bool = BCD,
+        BOOL = BCD,
+        vBool = BCD,
+        DTBits16 = BCD,
+        Double = BCD,
+        LongIntegrationType = BCD,
         FLOAT = 4,
-        TYPE_SIGNED = 5,
-        TYPE_FLOAT = 6,
+        TYPE_FLOAT = FLOAT,
+        Float = FLOAT,
+        Floating = FLOAT,
+        FloatType = FLOAT,
+        REAL = FLOAT,
+        Real = FLOAT,
+        REAL32 = FLOAT,
+        DTFloat = FLOAT,
+        vFLOAT = FLOAT,
+        // index of the float/long float entry in the task data type combo after the five integer types
+        WLDWrd = 5,
         LMSC = 7,
     }
 
-    /// <summary>Identifies which class a logged exception came from.</summary>
+    /// <summary>
+    /// Which part of the project a tag usage record (TagUsageInformation.iClassIdentification) comes
+    /// from; Screen.47 and FTPConfig write it, TagHistory reads it.
+    /// </summary>
     public enum ClassIdentification
     {
         SCREEN_CLASS = 1,
-        SHAPE_CLASS,
-        TASK_CLASS,
-        KEYTASK_CLASS,
-        FTP_CLASS,
+        SCREEN = SCREEN_CLASS,
+        SHAPE_CLASS = 2,
+        SCREENSHAPE = SHAPE_CLASS,
+        TASK_CLASS = 3,
+        TASKS = TASK_CLASS,
+        KEYTASK_CLASS = 4,
+        SCREEN_KEY = KEYTASK_CLASS,
+        FTP_CLASS = 5,
+        FTPCLIENT = FTP_CLASS,
+        ALARM = 6,
+        DATALOGGER = 7,
+        NODE = 8,
+        LADDERBLOCK = 9,
+        LADDERBLOCKUSAGE = 10,
+        APPLIC_KEY = 11,
     }
 
-    /// <summary>Screen type; Base 0 and Popup 1 as the header's _BasePopupType.</summary>
+    /// <summary>
+    /// Screen type byte of a screen (ScreenInfo.btScrType, the header's _BasePopupType): the index into
+    /// EditScreenPropertiesList._editScrPropListScrType {"Base", "Popup", "Ladder", "Template",
+    /// "Factory", "GSM", "Webscreen"} (ScreenMDI.19). The values from 20 on are the kinds of screen
+    /// window (ScreenForm.Type).
+    /// </summary>
     public enum ScreenType : byte
     {
         Base = 0,
+        BASE = Base,
+        BaseScreen = Base,
+        STANDARD_SCREEN = Base,
+        Maximum = Base,
         Popup = 1,
-        Template = 2,
-        Factory = 3,
-        Ladder = 4,
-        WebScreen = 5,
-        PopUpScreenWithoutBars = 6,
+        PopUp = Popup,
+        PopUpScreen = Popup,
+        POPUP_SCREEN = Popup,
+        ePop_Up_Screen = Popup,
+        Ladder = 2,
+        LADDER = Ladder,
+        SVC_FBD = Ladder,
+        Template = 3,
+        Factory = 4,
+        GSM = 5,
+        WebScreen = 6,
+        PopUpScreenWithoutBars = 7,
+        CLIPPED_BASE = 8,
+        APP_LIBRARY = 9,
+        SCREENINFO = 10,
+        eScrSingleDataEntry = 11,
+        DRAW = 20,
+        KEY = 21,
+        LIST = 22,
+        RECIPEMAIN = 23,
+        LogicSheet = 24,
+        eLadderEditor = 25,
+        ePop_Screen_Information = 26,
+        eProduct = 27,
+        eWholeLadder = 28,
     }
 
     public enum TagType
@@ -1563,14 +1786,169 @@ namespace ClassList
         public const string strNodeCom2 = "COM2";
         public const string strNodeEthernet = "Ethernet";
     }
+
+    /// <summary>PLC protocol code of a node (_btPLCCode, the PLCCode column of the PLCTypes table): FlexiLogics 1 as ModelInformation.xml gives it; 0x5A the Prizm PLC and 0x64 the Modbus slave (AddNodeDlg), 179 the Mitsubishi Q series (AddTag.2), 132 Modbus TCP/IP (PlcSettings).</summary>
+    public enum PLCCode : byte
+    {
+        FLEXILOGICS = 1,
+        IBMComputer = 2,
+        SIEMENSUSSAL = 3,
+        MODBUS_TCP_IP = 62,
+        ModbusTCP_IP = MODBUS_TCP_IP,
+        GATEWAY_TCP = 5,
+        CGATEWAY_TCP = 6,
+        G9SP_SAFETY_CONTROLLER = 7,
+        GSMNode_DirectAddressing = 8,
+        MODBUS_UNIT_AS_MASTER = 9,
+        Rockwell_Automation_EtherIp = 10,
+        Rockwell_Automation_EtherNet_IP = 11,
+        ALLENBRADLEY_ETHERNET = 12,
+        AUTOMATIONDIRECT = 13,
+        BacNetPLC = 14,
+        Baldor_A32 = 15,
+        BALDOR_MAN = 16,
+        CompactLogixFL_S0 = 17,
+        ControlLogixMixed = 18,
+        Cssold = 19,
+        Danfoss_115U4X = 63,
+        Danfoss_314B0A = 64,
+        Delta_Hmi = 65,
+        DVModbusMaster = 23,
+        EM_ASCII_STRING = 24,
+        FlexiModBusMaster = 25,
+        FlexiSerial9SP = 26,
+        FRSMITSUBISHI = 27,
+        MitsubishiFRS = FRSMITSUBISHI,
+        FX485ADP = 28,
+        GE_G9SPPblock = 30,
+        Logix5000 = 31,
+        MITSUBISHI_CHN_MEL = 32,
+        MitsubishiFRGx = 33,
+        ModiconCompact = 34,
+        Murata = 35,
+        Nordeno_Generator = 36,
+        OMRON_CP1_SERIES = 37,
+        OMRON_HostLink = 38,
+        OMRON_NTLink = 40,
+        Opto22_CPSerial = 41,
+        PANELMATE_IOD = 42,
+        PANELMATE_STD_MMAX = 43,
+        Prizm7 = 44,
+        PRIZM_PLC_QUICK_DRIVER = 45,
+        PrizmCpPlus3 = 46,
+        Protonode = 48,
+        RockwellENet = 49,
+        SIEMENS_S7_200 = 50,
+        SeimensS7200Series = SIEMENS_S7_200,
+        SIEMENS_S7_300_SERIES = 51,
+        SIEMENSMicro = 52,
+        SiemensS7 = 53,
+        SinamicsDCGenricPLC = 54,
+        SLC500 = 55,
+        STEPS7_7300_7400 = 56,
+        TCPIPV2_4Tag = 57,
+        ToshibaInverter = 58,
+        ToshibaVFAS1 = 59,
+        TripLogic = 60,
+        TWIDO = 61,
+        Twido = TWIDO,
+        Prizm = 90,
+        UnitAsSlaveMaodbus = 100,
+        MITSUBISHI_Q = 179,
+        Melsec_Q_series = MITSUBISHI_Q,
+    }
+
+    /// <summary>
+    /// Product ids (ProductDataInfo.iProductID) of the older models that the object support check
+    /// (Screen.checkValidShapeInProduct) and the node dialogs name.
+    /// </summary>
+    public enum ProductID
+    {
+        PRODUCT_HIO_05 = 5,
+        PRODUCT_PRIZM12 = 12,
+        PRODUCT_PRIZM18 = 18,
+        PRODUCT_PRIZM22 = 22,
+        PRODUCT_PRIZM80_EV2 = 80,
+        PRODUCT_PRIZM120 = 120,
+        PRODUCT_PRIZM140_EV3 = 140,
+        PRODUCT_PRIZM210 = 210,
+        PRODUCT_PRIZM230 = 230,
+        PRODUCT_PRIZM285 = 285,
+        PRODUCT_PRIZM290N = 290,
+        PRODUCT_PRIZM290E = 291,
+        PRODUCT_PRIZM545 = 545,
+        PRODUCT_PRIZM550N = 550,
+        PRODUCT_PRIZM550E = 551,
+        Prizm_710_S0 = 710,
+        PRODUCT_PRIZM720 = 720,
+        PRODUCT_PRIZM760 = 760,
+        PRODUCT_PRIZM760n = 761,
+        PRODUCT_PRIZM760E = 762,
+        PRODUCT_PRIZM760nk = 763,
+        PRODUCT_PRIZMCE545 = 1545,
+        PRODUCT_PRIZMCE760 = 1760,
+        PRODUCT_NQ3_MQ000_B = 3000,
+        PRODUCT_NQ3_TQ000_B = 3001,
+        PRODUCT_NQ3_TQ010_B = 3002,
+        PRODUCT_NQ5_MQ000_B = 5000,
+        PRODUCT_NQ5_MQ001_B = 5001,
+        PRODUCT_NQ5_MQ010_B = 5002,
+        PRODUCT_NQ5_MQ011_B = 5003,
+        PRODUCT_NQ5_SQ000_B = 5004,
+        PRODUCT_NQ5_SQ001_B = 5005,
+        PRODUCT_NQ5_SQ010_B = 5006,
+        PRODUCT_NQ5_SQ011_B = 5007,
+        // no id for these in the code or data: ids of their own
+        PAQ_FlexiWeb1760_CSoft = 9001,
+        PAQ_FlexiWeb1760_VSoft = 9002,
+        Paq_FlexiWeb1760_CEng = 9003,
+        Ixravik030X_VOP_Solutions = 9011,
+        Ixravik030E_VOP_Solutions = 9012,
+        Ixravik130X_VOP_Solutions = 9013,
+        Ixravik130E_VOP_Solutions = 9014,
+        EOValve4X30_Solutions = 9021,
+        EOValve4030_Solutions = 9022,
+        EOValve4130_Solutions = 9023,
+    }
 }
 
 namespace ClassList
 {
-    /// <summary>Operand of a wait task: a constant number or another tag.</summary>
+    /// <summary>
+    /// Operand of a wait task: a constant number or another tag. A wait on a bit tag has no operand and
+    /// stores the constant kind.
+    /// </summary>
     public enum OperandType : byte
     {
         NUMBER = 0,
+        Number = NUMBER,
+        Constant = NUMBER,
+        CONSTANT = NUMBER,
+        ConstantNumber = NUMBER,
+        OPERAND_FIX = NUMBER,
+        SCREENNUMERIC = NUMBER,
+        None = NUMBER,
+        Coil = NUMBER,
+        TAG_Constant = NUMBER,
         TAG = 1,
+        Tag = TAG,
+        Location = TAG,
+        Register = TAG,
+        OPERAND_VARIABLE = TAG,
+    }
+
+    /// <summary>
+    /// Tag type code (Prizm3TagStructure._TagType) of a register word tag: next to the coil (49) and
+    /// register bit (51) codes.
+    /// </summary>
+    public enum RegisterType : byte
+    {
+        Word = 50,
+    }
+
+    /// <summary>Number types a task's NumberType byte is compared with directly.</summary>
+    public static class ReferenceType
+    {
+        public const byte Binary = (byte)NumberType.BINARY;
     }
 }

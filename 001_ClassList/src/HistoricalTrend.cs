@@ -8,18 +8,14 @@ namespace ClassList
 {
     /// <summary>A historical trend (object type 69) of logged tags.</summary>
     [Serializable]
-    public partial class HistoricalTrend : Rectangular
+    public partial class HistoricalTrend : Trend
     {
-        public ushort[][] LabelTextChar = new ushort[1][] { new ushort[0] };
-        public byte[] LabelTextLength = new byte[1];
-        public bool PicturByteFlag;
-        public bool MouseUpFlag;
-
-        public int[] Tagid = new int[0];
-        public int[] StarEndTagid = new int[0];
+        /// <summary>Tag IDs of the start and end time (DD, MM, YY, hh, mm, ss of the start, then of the end).</summary>
+        public int[] StarEndTagid = new int[] { -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1 };
+        /// <summary>StarEndTagid under the name the property view uses.</summary>
+        public int[] _historicalTrendTagID { get { return StarEndTagid; } set { StarEndTagid = value; } }
         public byte[] _historicalTrendGroupNumber = new byte[0];
         public byte[] _historicalTrendTagIndex = new byte[0];
-        public int SimulationIndex;
 
         public byte[] GetStartEndIndirectAddBytes(int pTagNo) { return TagAddressBytes(pTagNo < StarEndTagid.Length ? StarEndTagid[pTagNo] : -1); }
         public byte[] GetStartEndDirectAddBytes(int pTagNo) { return TagAddressBytes(pTagNo < StarEndTagid.Length ? StarEndTagid[pTagNo] : -1); }
@@ -46,11 +42,6 @@ namespace ClassList
                     Tagid[i] = pLoggedTagIds.Count > 0 ? pLoggedTagIds[0] : -1;
         }
 
-        /// <summary>6-byte address of tag pTagID, or zeros when the tag is unknown.</summary>
-        protected static byte[] TagAddressBytes(int pTagID)
-        {
-            return TagManager.GetTagAddressBytes(pTagID);
-        }
         public HistoricalTrend()
         {
             _shapeID = DrawingObjects.HISTORICALTRENDS;

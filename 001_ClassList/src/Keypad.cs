@@ -16,12 +16,22 @@ namespace ClassList
         public bool MouseUpFlag;
 
         public int IndexOfSimulationLanguage;
-        [NonSerialized]
         public KeypadKeys[] KeysInformation = new KeypadKeys[0];
 
         public byte KeyPadBGColor;
         public byte KeyGapWidth = 2;
-        public byte KeypadStyle;
+        private byte _keypadStyle;
+        /// <summary>Style of the keypad; KeysInformation holds one entry per key of the style.</summary>
+        public byte KeypadStyle
+        {
+            get { return _keypadStyle; }
+            set
+            {
+                _keypadStyle = value;
+                if (KeysInformation.Length != TotalKeysForAKeypadStyle)
+                    Array.Resize(ref KeysInformation, TotalKeysForAKeypadStyle);
+            }
+        }
         public bool DisplayAreaCheck;
 
         /// <summary>Keys of the keypad style: 16 for the numeric style 0, 20 for the others.</summary>
@@ -46,6 +56,7 @@ namespace ClassList
         public Keypad(Keypad pSource) : this()
         {
             CopyFieldsFrom(pSource);
+            KeysInformation = KeypadKeys.CopyKeys(pSource.KeysInformation);
         }
 
         /// <summary>Writes the common data, then this object's own fields.</summary>
@@ -53,12 +64,14 @@ namespace ClassList
         {
             base.Write(pfilestream);
             WriteFields(pfilestream, typeof(Keypad));
+            KeypadKeys.WriteKeys(pfilestream, KeysInformation);
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(Keypad));
+            KeysInformation = KeypadKeys.ReadKeys(pfilestream);
         }
     }
 }

@@ -16,7 +16,6 @@ namespace ClassList
         public bool MouseUpFlag;
 
         public int IndexOfSimulationLanguage;
-        [NonSerialized]
         public KeypadKeys[] KeysInformation = new KeypadKeys[0];
 
         public KeypadWithTag()
@@ -36,6 +35,7 @@ namespace ClassList
         public KeypadWithTag(KeypadWithTag pSource) : this()
         {
             CopyFieldsFrom(pSource);
+            KeysInformation = KeypadKeys.CopyKeys(pSource.KeysInformation);
         }
 
         /// <summary>Writes the common data, then this object's own fields.</summary>
@@ -43,12 +43,14 @@ namespace ClassList
         {
             base.Write(pfilestream);
             WriteFields(pfilestream, typeof(KeypadWithTag));
+            KeypadKeys.WriteKeys(pfilestream, KeysInformation);
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(KeypadWithTag));
+            KeysInformation = KeypadKeys.ReadKeys(pfilestream);
         }
     }
 }

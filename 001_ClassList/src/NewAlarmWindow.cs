@@ -12,6 +12,11 @@ namespace ClassList
     {
         public bool PicturByteFlag;
         public byte IndexSimLang;
+        /// <summary>Index into the alarm types of the property page (0 real time, 1 historical).</summary>
+        public byte AlarmType;
+        /// <summary>Ids of the columns shown, in order, and the length of each column.</summary>
+        public byte[] SequenceID = new byte[0];
+        public byte[] LengthOfColumn = new byte[0];
 
         /// <summary>Reads an alarm window of a Prizm project file: the same layout as Read.</summary>
         public void Read_Prizm(FileStream pFileStream)

@@ -35,7 +35,7 @@ namespace ClassList
         public byte Length;
         public byte ByteOrder;
         public bool Hidedataflag;
-        public bool LeadingZerosBlank;
+        public byte LeadingZerosBlank;
 
         protected virtual string DisplayText()
         {

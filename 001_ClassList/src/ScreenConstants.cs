@@ -175,9 +175,16 @@ namespace ClassList
     /// <summary>Where a button draws its image from (BitWizard.ButtonStyle 4, 5 and 6).</summary>
     public enum WizardDrawStyle : byte
     {
+        DSRECTANGLENORMAL = 0,
+        DSROUNDED = 1,
+        DSRECTANGLEROUNDED = 2,
+        DSNONE = 3,
         BITMAP = 4,
         FROMPICTURELIBRARY = 5,
         USERDEFINEDIMAGES = 6,
+        DSBITMAP = BITMAP,
+        DSPICTURELIBRARY = FROMPICTURELIBRARY,
+        DSUSERIMAGE = USERDEFINEDIMAGES,
     }
 
     public enum ButtonStyleEnum
@@ -202,6 +209,15 @@ namespace ClassList
         PressTask = 3,
         PressedTask = 4,
         ReleasedTask = 5,
+        GLOBAL_TASK = 6,
+        POWERON_TASK = 7,
+        // the same entities under the names the tag usage view compares against
+        SCREEN_BEFORESAVE_TASK = BeforeShowingTask,
+        SCREEN_ACTIVE_TASK = WhileShowingTask,
+        SCREEN_WHILESAVE_TASK = AfterHidingTask,
+        KEY_PRESS_TASKS = PressTask,
+        KEY_PRESSED_TASKS = PressedTask,
+        KEY_RELEASED_TASKS = ReleasedTask,
     }
 
     /// <summary>Register types of tags (ProjectTagInformation.GetRegisterType).</summary>
@@ -227,22 +243,6 @@ namespace ClassList
         GATEWAY_TCP_ADDA = 3,
     }
 
-    /// <summary>PLC protocol codes of a node (_btPLCCode); modbus with the unit as master is 09.</summary>
-    public enum PLCCode : byte
-    {
-        FLEXILOGICS = 1,
-        IBMComputer = 2,
-        SIEMENSUSSAL = 3,
-        MODBUS_TCP_IP = 4,
-        GATEWAY_TCP = 5,
-        CGATEWAY_TCP = 6,
-        G9SP_SAFETY_CONTROLLER = 7,
-        GSMNode_DirectAddressing = 8,
-        MODBUS_UNIT_AS_MASTER = 9,
-        Rockwell_Automation_EtherIp = 10,
-        Rockwell_Automation_EtherNet_IP = 11,
-    }
-
     /// <summary>Product families of the older models (CommonConstants.ProductIdentifier).</summary>
     public enum ProductIdentifier : short
     {
@@ -250,44 +250,6 @@ namespace ClassList
         PRIZM32 = 2,
         PRIZM32I = 3,
         PRIZMDT = 4,
-    }
-
-    /// <summary>Older product IDs of the object support check (Screen.checkValidShapeInProduct).</summary>
-    public enum ProductID
-    {
-        PRODUCT_PRIZM12 = 12,
-        PRODUCT_PRIZM18 = 18,
-        PRODUCT_PRIZM22 = 22,
-        PRODUCT_PRIZM80_EV2 = 80,
-        PRODUCT_PRIZM120 = 120,
-        PRODUCT_PRIZM140_EV3 = 140,
-        PRODUCT_HIO_05 = 5,
-        PRODUCT_PRIZM210 = 210,
-        PRODUCT_PRIZM230 = 230,
-        PRODUCT_PRIZM285 = 285,
-        PRODUCT_PRIZM290N = 290,
-        PRODUCT_PRIZM290E = 291,
-        PRODUCT_PRIZM720 = 720,
-        PRODUCT_PRIZM545 = 545,
-        PRODUCT_PRIZM550N = 550,
-        PRODUCT_PRIZM550E = 551,
-        PRODUCT_PRIZM760 = 760,
-        PRODUCT_PRIZM760n = 761,
-        PRODUCT_PRIZM760E = 762,
-        PRODUCT_PRIZM760nk = 763,
-        PRODUCT_PRIZMCE545 = 1545,
-        PRODUCT_PRIZMCE760 = 1760,
-        PRODUCT_NQ3_MQ000_B = 3000,
-        PRODUCT_NQ3_TQ000_B = 3001,
-        PRODUCT_NQ3_TQ010_B = 3002,
-        PRODUCT_NQ5_MQ000_B = 5000,
-        PRODUCT_NQ5_MQ001_B = 5001,
-        PRODUCT_NQ5_MQ010_B = 5002,
-        PRODUCT_NQ5_MQ011_B = 5003,
-        PRODUCT_NQ5_SQ000_B = 5004,
-        PRODUCT_NQ5_SQ001_B = 5005,
-        PRODUCT_NQ5_SQ010_B = 5006,
-        PRODUCT_NQ5_SQ011_B = 5007,
     }
 
     /// <summary>Result of importing screen objects from CSV.</summary>

@@ -92,8 +92,8 @@ namespace ClassList
         #endregion
 
         /// <summary>Size in bytes of the show/hide and flash animation blocks.</summary>
-        protected const int AnimationBlockSize = 17;
-        /// <summary>Size in bytes of the colour animation block: pen and fill tag addresses.</summary>
+        protected const int AnimationBlockSize = 13;
+        /// <summary>Size in bytes of the colour animation block: pen and fill colours, then their tag IDs.</summary>
         protected const int ColorAnimationBlockSize = 12;
 
         protected Shape()
@@ -168,8 +168,8 @@ namespace ClassList
         public bool ShowHideBitTag { get; set; }
         public byte ShowHideOnOff { get; set; }
         public byte ShowHideWithinOutSide { get; set; }
-        public int ShowHideLowLimit { get; set; }
-        public int ShowHideHighLimit { get; set; }
+        public ushort ShowHideLowLimit { get; set; }
+        public ushort ShowHideHighLimit { get; set; }
         public bool ShowHideEnableTaskBit { get; set; }
         public bool FlashAnimation
         {
@@ -181,8 +181,8 @@ namespace ClassList
         public bool FlashBitTag { get; set; }
         public byte FlashOnOff { get; set; }
         public byte FlashWithinOutside { get; set; }
-        public int FlashLowLimit { get; set; }
-        public int FlashHighLimit { get; set; }
+        public ushort FlashLowLimit { get; set; }
+        public ushort FlashHighLimit { get; set; }
         public bool ColorAnimation
         {
             get { return _shapeEV3Shape._ColorAnimation != 0; }
@@ -190,8 +190,9 @@ namespace ClassList
         }
         public int TagIdLineColorTag { get; set; } = -1;
         public int TagIdFillColorTag { get; set; } = -1;
-        public byte[] TagAddressPenColor { get; set; } = new byte[6];
-        public byte[] TagAddressFillColor { get; set; } = new byte[6];
+        /// <summary>Colour animation: line and fill colour values (ColorAnimation.CLineColor/CFillColor).</summary>
+        public ushort TagAddressPenColor { get; set; }
+        public ushort TagAddressFillColor { get; set; }
         #endregion
         #endregion
 
@@ -433,7 +434,7 @@ namespace ClassList
             _shapeObjectSize = Marshal.SizeOf(_shapeEV3Shape) + dataBytes;
         }
 
-        private static void WriteAnimationBlock(FileStream pFileStream, byte[] pTag, bool pBitTag, byte pOnOff, byte pWithin, int pLow, int pHigh)
+        private static void WriteAnimationBlock(FileStream pFileStream, byte[] pTag, bool pBitTag, byte pOnOff, byte pWithin, ushort pLow, ushort pHigh)
         {
             byte[] tag = new byte[6];
             if (pTag != null) Array.Copy(pTag, tag, Math.Min(6, pTag.Length));
@@ -441,11 +442,11 @@ namespace ClassList
             pFileStream.WriteByte((byte)(pBitTag ? 1 : 0));
             pFileStream.WriteByte(pOnOff);
             pFileStream.WriteByte(pWithin);
-            pFileStream.Write(BitConverter.GetBytes(pLow), 0, 4);
-            pFileStream.Write(BitConverter.GetBytes(pHigh), 0, 4);
+            pFileStream.Write(BitConverter.GetBytes(pLow), 0, 2);
+            pFileStream.Write(BitConverter.GetBytes(pHigh), 0, 2);
         }
 
-        private static void ReadAnimationBlock(FileStream pFileStream, out byte[] pTag, out bool pBitTag, out byte pOnOff, out byte pWithin, out int pLow, out int pHigh)
+        private static void ReadAnimationBlock(FileStream pFileStream, out byte[] pTag, out bool pBitTag, out byte pOnOff, out byte pWithin, out ushort pLow, out ushort pHigh)
         {
             byte[] buffer = new byte[AnimationBlockSize];
             pFileStream.Read(buffer, 0, buffer.Length);
@@ -454,8 +455,8 @@ namespace ClassList
             pBitTag = buffer[6] == 1;
             pOnOff = buffer[7];
             pWithin = buffer[8];
-            pLow = BitConverter.ToInt32(buffer, 9);
-            pHigh = BitConverter.ToInt32(buffer, 13);
+            pLow = BitConverter.ToUInt16(buffer, 9);
+            pHigh = BitConverter.ToUInt16(buffer, 11);
         }
 
         /// <summary>
@@ -470,18 +471,16 @@ namespace ClassList
                 WriteAnimationBlock(pFileStream, FlashAnimationTagBytes, FlashBitTag, FlashOnOff, FlashWithinOutside, FlashLowLimit, FlashHighLimit);
             if (ColorAnimation)
             {
-                byte[] tag = new byte[6];
-                Array.Copy(TagAddressPenColor ?? tag, tag, 6);
-                pFileStream.Write(tag, 0, 6);
-                tag = new byte[6];
-                Array.Copy(TagAddressFillColor ?? tag, tag, 6);
-                pFileStream.Write(tag, 0, 6);
+                pFileStream.Write(BitConverter.GetBytes(TagAddressPenColor), 0, 2);
+                pFileStream.Write(BitConverter.GetBytes(TagAddressFillColor), 0, 2);
+                pFileStream.Write(BitConverter.GetBytes(TagIdLineColorTag), 0, 4);
+                pFileStream.Write(BitConverter.GetBytes(TagIdFillColorTag), 0, 4);
             }
         }
 
         public void ReadAnimation(FileStream pFileStream)
         {
-            byte[] tag; bool bitTag; byte onOff, within; int low, high;
+            byte[] tag; bool bitTag; byte onOff, within; ushort low, high;
             if (ShowHideAnimation)
             {
                 ReadAnimationBlock(pFileStream, out tag, out bitTag, out onOff, out within, out low, out high);
@@ -496,10 +495,12 @@ namespace ClassList
             }
             if (ColorAnimation)
             {
-                TagAddressPenColor = new byte[6];
-                pFileStream.Read(TagAddressPenColor, 0, 6);
-                TagAddressFillColor = new byte[6];
-                pFileStream.Read(TagAddressFillColor, 0, 6);
+                byte[] colors = new byte[ColorAnimationBlockSize];
+                pFileStream.Read(colors, 0, colors.Length);
+                TagAddressPenColor = BitConverter.ToUInt16(colors, 0);
+                TagAddressFillColor = BitConverter.ToUInt16(colors, 2);
+                TagIdLineColorTag = BitConverter.ToInt32(colors, 4);
+                TagIdFillColorTag = BitConverter.ToInt32(colors, 8);
             }
         }
 
@@ -527,8 +528,8 @@ namespace ClassList
             ColorAnimation = pShape.ColorAnimation;
             TagIdLineColorTag = pShape.TagIdLineColorTag;
             TagIdFillColorTag = pShape.TagIdFillColorTag;
-            TagAddressPenColor = (byte[])pShape.TagAddressPenColor.Clone();
-            TagAddressFillColor = (byte[])pShape.TagAddressFillColor.Clone();
+            TagAddressPenColor = pShape.TagAddressPenColor;
+            TagAddressFillColor = pShape.TagAddressFillColor;
         }
 
         /// <summary>Writes the object's data that follows its EV3Shape record.</summary>
@@ -699,6 +700,8 @@ namespace ClassList
             SetColumn(row, "FlshSpd", FlashSpeed);
             SetColumn(row, "LnClrTgID", TagIdLineColorTag);
             SetColumn(row, "FlClrTgID", TagIdFillColorTag);
+            SetColumn(row, "LnClr", TagAddressPenColor);
+            SetColumn(row, "FlClr", TagAddressFillColor);
             pAnimationTable.Rows.Add(row);
         }
 
@@ -710,17 +713,19 @@ namespace ClassList
             if ((value = GetColumn(pRow, "ShwHdBitTg")) != "") ShowHideBitTag = Convert.ToBoolean(value);
             if ((value = GetColumn(pRow, "ShwHdOnOff")) != "") ShowHideOnOff = Convert.ToByte(value);
             if ((value = GetColumn(pRow, "ShwHdWthn")) != "") ShowHideWithinOutSide = Convert.ToByte(value);
-            if ((value = GetColumn(pRow, "ShwHdLow")) != "") ShowHideLowLimit = Convert.ToInt32(value);
-            if ((value = GetColumn(pRow, "ShwHdHigh")) != "") ShowHideHighLimit = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "ShwHdLow")) != "") ShowHideLowLimit = Convert.ToUInt16(value);
+            if ((value = GetColumn(pRow, "ShwHdHigh")) != "") ShowHideHighLimit = Convert.ToUInt16(value);
             if ((value = GetColumn(pRow, "FlshTgID")) != "") FlashAnimationTagID = Convert.ToInt32(value);
             if ((value = GetColumn(pRow, "FlshBitTg")) != "") FlashBitTag = Convert.ToBoolean(value);
             if ((value = GetColumn(pRow, "FlshOnOff")) != "") FlashOnOff = Convert.ToByte(value);
             if ((value = GetColumn(pRow, "FlshWthn")) != "") FlashWithinOutside = Convert.ToByte(value);
-            if ((value = GetColumn(pRow, "FlshLow")) != "") FlashLowLimit = Convert.ToInt32(value);
-            if ((value = GetColumn(pRow, "FlshHigh")) != "") FlashHighLimit = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "FlshLow")) != "") FlashLowLimit = Convert.ToUInt16(value);
+            if ((value = GetColumn(pRow, "FlshHigh")) != "") FlashHighLimit = Convert.ToUInt16(value);
             if ((value = GetColumn(pRow, "FlshSpd")) != "") FlashSpeed = Convert.ToByte(value);
             if ((value = GetColumn(pRow, "LnClrTgID")) != "") TagIdLineColorTag = Convert.ToInt32(value);
             if ((value = GetColumn(pRow, "FlClrTgID")) != "") TagIdFillColorTag = Convert.ToInt32(value);
+            if ((value = GetColumn(pRow, "LnClr")) != "") TagAddressPenColor = Convert.ToUInt16(value);
+            if ((value = GetColumn(pRow, "FlClr")) != "") TagAddressFillColor = Convert.ToUInt16(value);
         }
         #endregion
 

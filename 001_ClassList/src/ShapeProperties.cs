@@ -26,8 +26,12 @@ namespace ClassList
             }
         }
 
-        /// <summary>The adjusting byte of the object's record.</summary>
-        public byte Byte { get { return _shapeEV3Shape._AdjustingByte; } set { _shapeEV3Shape._AdjustingByte = value; } }
+        /// <summary>The adjusting byte of the object's record, as the button property grids carry it (text).</summary>
+        public string Byte
+        {
+            get { return _shapeEV3Shape._AdjustingByte.ToString(); }
+            set { byte adjusting; _shapeEV3Shape._AdjustingByte = byte.TryParse(value, out adjusting) ? adjusting : (byte)0; }
+        }
     }
 
     public partial class Rectangular
@@ -90,8 +94,8 @@ namespace ClassList
         public int DisplayAreaTextColor;
         public bool DisplayAreaCheck = true;
         public int DisplayAreaFontSize;
-        public int KeyGapHeight = 2;
-        public int KeyGapWidth = 2;
+        public byte KeyGapHeight = 2;
+        public byte KeyGapWidth = 2;
         public int KeypadBGColor = 1;
         public int LabelBGColor = 1;
         public int LabelTextColor;
@@ -102,7 +106,7 @@ namespace ClassList
     public partial class Keypad
     {
         public bool Border = true;
-        public int KeyGapHeight = 2;
+        public byte KeyGapHeight = 2;
         public int LabelBGColor = 1;
         public int LabelTextColor;
         public bool LabelCheck;
@@ -117,8 +121,8 @@ namespace ClassList
         public int KeyBGColor = 1;
         public int KeyTextColor;
         public string KeyLabel = "";
-        public int KeyStyleForEachKey;
-        public string KeyTextCheck = "";
+        public byte KeyStyleForEachKey;
+        public bool KeyTextCheck;
         /// <summary>Key specific task code the key runs.</summary>
         public byte KeysTaskCode;
     }
@@ -159,15 +163,15 @@ namespace ClassList
 
     public partial class SingleBargraph
     {
-        public int MinPercentage;
-        public int MaxPercentage = 100;
+        public double MinPercentage;
+        public double MaxPercentage = 100;
     }
 
     public partial class Date
     {
         /// <summary>Index of the date format; Day shows the day of the week too.</summary>
         public int DateFormat;
-        public bool Day;
+        public byte Day;
     }
 
     public partial class Time
@@ -187,14 +191,14 @@ namespace ClassList
         public int LabelColor;
         public int XLabelColor;
         public int YLabelColor;
-        public int NoofXGrids = 4;
-        public int NoofYGrids = 4;
+        public byte NoofXGrids = 4;
+        public byte NoofYGrids = 4;
         public byte ObjectLabelCheck;
         public byte ShowGrid = 1;
         public byte ShowScale = 1;
         public byte ShowValueScale = 1;
         public string Tag = "";
-        public int SpanTime;
+        public uint SpanTime;
         public byte[] TagColorIndex = new byte[8];
         public double _trendHighLimitValue = 100;
         public double _trendLowLimitValue;

@@ -29,7 +29,7 @@ namespace ClassList
         public byte NumericKeyCode;
         public byte OperationType;
         public byte OperandType;
-        public ushort GroupNumber;
+        public short GroupNumber;
         public byte PortNumber;
         public byte RTCNumber;
         public byte TypeOfDelayValue;

@@ -314,13 +314,13 @@ namespace ClassList
                 case TaskCode.KeySpecificTask:
                     if (pArgs.Length == 3)
                     {
-                        task.GroupNumber = Convert.ToUInt16(pArgs[0]);
+                        task.GroupNumber = Convert.ToInt16(pArgs[0]);
                         task.PortNumber = Convert.ToByte(pArgs[1]);
                         task.NumericKeyCode = Convert.ToByte(pArgs[2]);
                     }
                     else if (pArgs.Length == 2)
                     {
-                        task.GroupNumber = Convert.ToUInt16(pArgs[0]);
+                        task.GroupNumber = Convert.ToInt16(pArgs[0]);
                         task.NumericKeyCode = Convert.ToByte(pArgs[1]);
                     }
                     else if (pArgs.Length == 1)
@@ -679,7 +679,7 @@ namespace ClassList
 
         private static void ReadKeySpecificTask(FileStream pFileStream, Task pTask)
         {
-            pTask.GroupNumber = BitConverter.ToUInt16(ReadBytes(pFileStream, 2), 0);
+            pTask.GroupNumber = BitConverter.ToInt16(ReadBytes(pFileStream, 2), 0);
             pTask.PortNumber = Convert.ToByte(pFileStream.ReadByte());
         }
 

@@ -143,7 +143,7 @@ namespace ComponentList
             // is a task ID, not a row index. A row must be selected: an index of -1 throws
             // ArgumentOutOfRangeException.
             int SelectedIndex = pTaskTypeIDList[pTaskType.SelectedIndex];
-            CommonConstants.SelectedTaskCode = ClassList.TaskManager.GetTaskCode(SelectedIndex);
+            CommonConstants.SelectedTaskCode = (int)ClassList.TaskManager.GetTaskCode(SelectedIndex);
 
             // The task is dispatched on the name of its stored code, mapped back through
             // GetNewTaskCode. The code itself is only kept in CommonConstants.SelectedTaskCode.

@@ -60,7 +60,7 @@ namespace ComponentList
                     for (num3 = 0; num3 < 0x100; num3++)
                     {
                         info.IsAlarmAssign = Convert.ToByte(0);
-                        info.AlarmNumber = num3;
+                        info.AlarmNumber = Convert.ToByte(num3);
                         info.GroupNumber = num;
                         info.TagId = this._AlarmTagId;
                         info.BitAlarmNumber = Convert.ToByte(num3);

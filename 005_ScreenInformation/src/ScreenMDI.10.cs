@@ -341,8 +341,8 @@ namespace ScreenInformation
 			int scrScreenNumber = ClassList.CommonConstants.iActiveScreenNumber;
 			// This resource manager is created on every click but not used in this method.
 			ResourceManager resEditToolSelection = new ResourceManager(typeof(ScreenMDI));
-			ClassList.ActionID GetUndoActionId = ClassList.ActionID.NATIVE;
-			ClassList.ActionID GetRedoActionId = ClassList.ActionID.NATIVE;
+			ClassList.ActionID GetUndoActionId = ClassList.ActionID.NULL;
+			ClassList.ActionID GetRedoActionId = ClassList.ActionID.NULL;
 			if (scrScreenNumber != -1)
 			{
 				// NATIVE from either query means there is nothing to undo or redo for this screen.
@@ -351,13 +351,13 @@ namespace ScreenInformation
 				// The MDI window is repainted only when a screen is active.
 				this.Refresh();
 			}//End of if
-			if (GetUndoActionId == ClassList.ActionID.NATIVE)
+			if (GetUndoActionId == ClassList.ActionID.NULL)
 			{
 				tsbUndo.Enabled = false;
 			}
 			else
 				tsbUndo.Enabled = true;
-			if (GetRedoActionId == ClassList.ActionID.NATIVE)
+			if (GetRedoActionId == ClassList.ActionID.NULL)
 			{
 				tsbRedo.Enabled = false;
 			}

@@ -57,7 +57,7 @@ namespace ScreenInformation
                                                                       CommonConstants.ProductDataInfo.ColorArray[((Shape)_screenMDIObjectList[pIndex]).ShapeBgColor, 2]);
             // The stored border value is converted to int and used directly as the index into
             // _borderstyle.
-            _screenMDIAlarmProperties.Border = TimeValue._borderstyle[Convert.ToInt32(((AlarmWindow)_screenMDIObjectList[pIndex]).ev3ScreenObject._Border)];
+            _screenMDIAlarmProperties.Border = TimeValue._borderstyle[Convert.ToInt32(((NewAlarmWindow)_screenMDIObjectList[pIndex]).ev3ScreenObject._Border)];
             _screenMDIAlarmProperties.TopLeft = ((Rectangular)_screenMDIObjectList[pIndex]).ShapeTL;
             _screenMDIAlarmProperties.BottomRight = ((Rectangular)_screenMDIObjectList[pIndex]).ShapeBR;
             // The generated name is written back to the shape as well as shown in the panel.
@@ -91,19 +91,19 @@ namespace ScreenInformation
             AlarmValue.AlarmWindowPropertiesList.Add(new AlarmWindowProperties());
             // Both arrays are sized from the shape's own arrays, so the panel copies are separate
             // from the shape's.
-            AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs = new byte[((AlarmWindow)_screenMDIObjectList[pIndex]).SequenceID.Length];
-            AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn = new byte[((AlarmWindow)_screenMDIObjectList[pIndex]).LengthOfColumn.Length];
+            AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs = new byte[((NewAlarmWindow)_screenMDIObjectList[pIndex]).SequenceID.Length];
+            AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn = new byte[((NewAlarmWindow)_screenMDIObjectList[pIndex]).LengthOfColumn.Length];
 
             // The loop is bounded by SequenceID, so LengthOfColumn must be at least as long as
             // SequenceID.
-            for (int i = 0; i < ((AlarmWindow)_screenMDIObjectList[pIndex]).SequenceID.Length; i++)
+            for (int i = 0; i < ((NewAlarmWindow)_screenMDIObjectList[pIndex]).SequenceID.Length; i++)
             {
-                AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs[i] = ((AlarmWindow)_screenMDIObjectList[pIndex]).SequenceID[i];
-                AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn[i] = ((AlarmWindow)_screenMDIObjectList[pIndex]).LengthOfColumn[i];
+                AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs[i] = ((NewAlarmWindow)_screenMDIObjectList[pIndex]).SequenceID[i];
+                AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn[i] = ((NewAlarmWindow)_screenMDIObjectList[pIndex]).LengthOfColumn[i];
             }
 
             // The stored AlarmType is used directly as the index into _AlarmType.
-            _screenMDIAlarmProperties.AlarmType = AlarmValue._AlarmType[((AlarmWindow)_screenMDIObjectList[pIndex]).AlarmType];
+            _screenMDIAlarmProperties.AlarmType = AlarmValue._AlarmType[((NewAlarmWindow)_screenMDIObjectList[pIndex]).AlarmType];
             tsCmbx_FontName.Tag = false;
             tsCmbx_FontName.Tag = true;
 

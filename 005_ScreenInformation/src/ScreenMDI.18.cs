@@ -286,8 +286,8 @@ namespace ScreenInformation
             {
                 // Both default to eNONE so that Undo and Redo stay disabled unless the delegates
                 // report a pending action.
-                ClassList.ActionID currentValue = (ClassList.ActionID)ActionID.eNONE;
-                ClassList.ActionID redovalue = (ClassList.ActionID)ActionID.eNONE;
+                ClassList.ActionID currentValue = (ClassList.ActionID)ActionID.NULL;
+                ClassList.ActionID redovalue = (ClassList.ActionID)ActionID.NULL;
                 // Always true inside this else branch; the guard only keeps the delegate calls
                 // from ever running with screen number -1.
                 if (CommonConstants.iActiveScreenNumber != -1)
@@ -299,12 +299,12 @@ namespace ScreenInformation
                     // Repaints the form after the undo/redo state has been read.
                     Refresh();
                 }
-                if (currentValue == ActionID.eNONE)
+                if (currentValue == ActionID.NULL)
                     tsbUndo.Enabled = false;
                 else
                     tsbUndo.Enabled = true;
 
-                if (redovalue == ActionID.eNONE)
+                if (redovalue == ActionID.NULL)
                     tsbRedo.Enabled = false;
                 else
                     tsbRedo.Enabled = true;

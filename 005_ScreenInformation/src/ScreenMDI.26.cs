@@ -28,7 +28,7 @@ namespace ScreenInformation
                 if (((AlarmWindowProperties)_screenMDIObjects[pPropertyGridObjectIndex]).AlarmType == AlarmValue._AlarmType[_indxalrm])
                 {
                     _selAlarmIndex = _indxalrm;
-                    ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).AlarmType = System.Convert.ToByte(_selAlarmIndex);
+                    ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).AlarmType = System.Convert.ToByte(_selAlarmIndex);
                 }
             }
             // As with alarm types, the last matching border index wins, and an unmatched value
@@ -47,9 +47,9 @@ namespace ScreenInformation
             // non-null on the shape.
             if (_alarmProperties.SequenceIDs != null)
             {
-                ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID =
+                ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID =
                                                                                     new byte[_alarmProperties.SequenceIDs.Length / 2];
-                ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn =
+                ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn =
                                                                                      new byte[_alarmProperties.SequenceIDs.Length / 2];
 
                 // SequenceIDs holds two halves of equal length: the first half is the column
@@ -59,9 +59,9 @@ namespace ScreenInformation
                 // read.
                 for (int _selectedalarmcolumnvalue = 0; _selectedalarmcolumnvalue < _alarmProperties.SequenceIDs.Length / 2; _selectedalarmcolumnvalue++)
                 {
-                    ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID[_selectedalarmcolumnvalue] =
+                    ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID[_selectedalarmcolumnvalue] =
                                                                                 _alarmProperties.SequenceIDs[_selectedalarmcolumnvalue];
-                    ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn[_selectedalarmcolumnvalue] =
+                    ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn[_selectedalarmcolumnvalue] =
                                                                     System.Convert.ToByte(_alarmProperties.SequenceIDs[_selectedalarmcolumnvalue + _alarmProperties.SequenceIDs.Length / 2]);
                 }
             }
@@ -110,17 +110,17 @@ namespace ScreenInformation
             // discarded. This runs whether or not SequenceIDs was supplied.
             AlarmValue.AlarmWindowPropertiesList.Clear();
             AlarmValue.AlarmWindowPropertiesList.Add(new AlarmWindowProperties());
-            AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs = new byte[((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID.Length];
-            AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn = new byte[((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn.Length];
+            AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs = new byte[((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID.Length];
+            AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn = new byte[((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn.Length];
 
             // SequenceIDs and LengthOfColumn are copied element by element into fresh arrays, so
             // the shared list does not hold the shape's own array instances.
-            for (int _selectedalarmsequenceID = 0; _selectedalarmsequenceID < ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID.Length; _selectedalarmsequenceID++)
+            for (int _selectedalarmsequenceID = 0; _selectedalarmsequenceID < ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID.Length; _selectedalarmsequenceID++)
             {
                 AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs[_selectedalarmsequenceID] =
-                                                        ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID[_selectedalarmsequenceID];
+                                                        ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID[_selectedalarmsequenceID];
                 AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn[_selectedalarmsequenceID] =
-                                                        ((ClassList.AlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn[_selectedalarmsequenceID];
+                                                        ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn[_selectedalarmsequenceID];
             }
         }
         /// <summary>

@@ -8,6 +8,7 @@ using System.Resources;
 using System.Configuration;
 using System.Data;
 using System.Windows.Forms;
+using ClassList;
 
 namespace ScreenInformation
 {

@@ -1,0 +1,25 @@
+using System;
+using ClassList;
+
+namespace Ixravik
+{
+    /// <summary>The add node dialog by port and protocol (AddNodeDlg); builds together with AddNodeDlg and PrizmMDINodeList.cs.</summary>
+    public partial class PrizmMDI
+    {
+        partial void OpenAddNodeDlg(ref bool pblOpened)
+        {
+            pblOpened = true;
+            using (AddNodeDlg frmNode = new AddNodeDlg())
+            {
+                frmNode._addnodeDlgAddNodeInformation += AddProjectNode;
+                frmNode._addNodeUpdateNodeInformation += UpdateProjectNode;
+                frmNode._addnodeDlgIsNodePresent += delegate(string pstrName) { return FindNode(pstrName) >= 0; };
+                frmNode._addNodeIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
+                frmNode._addNodeAddTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
+                frmNode._addNodeTotalNoOfNodes += delegate { return ProjectNodes.Count; };
+                frmNode._addNodeLastNodeAddress += LastNodeAddress;
+                frmNode.ShowDialog(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using ClassList;
+
+namespace Ixravik
+{
+    /// <summary>The add tag dialog (AddTag); builds together with AddTag and PrizmMDINodeList.cs.</summary>
+    public partial class PrizmMDI
+    {
+        /// <summary>Node names, protocols and models of the project's nodes, as the tag dialogs list them.</summary>
+        private void GetNodeLists(out ArrayList palNames, out ArrayList palProtocols, out ArrayList palModels)
+        {
+            palNames = new ArrayList();
+            palProtocols = new ArrayList();
+            palModels = new ArrayList();
+            foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
+            {
+                palNames.Add(objNode._strName);
+                palProtocols.Add(objNode._strProtocol);
+                palModels.Add(objNode._strModel);
+            }
+        }
+
+        /// <summary>Replaces the tag at pstrPrevAddress by pTag (keeping its id).</summary>
+        private void UpdateProjectTag(CommonConstants.Prizm3TagStructure pTag, string pstrPrevAddress)
+        {
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            {
+                if (objTag._TagAddress != pstrPrevAddress)
+                    continue;
+                ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
+                pTag._TagTagID = objTag._TagTagID;
+                break;
+            }
+            AddProjectTag(pTag);
+        }
+
+        partial void OpenAddTag(ref bool pblOpened)
+        {
+            pblOpened = true;
+            using (AddTag frmTag = new AddTag())
+            {
+                ArrayList alNames, alProtocols, alModels;
+                GetNodeLists(out alNames, out alProtocols, out alModels);
+                frmTag.NodeName = alNames;
+                frmTag.Protocol = alProtocols;
+                frmTag.ModelName = alModels;
+                frmTag.AddTagProjectType = ProjectKind;
+                frmTag.lstTagGroup = ProjectTagGroups;
+                frmTag._addTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
+                frmTag._addTagIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
+                frmTag._addTagIsTagNamePresent += delegate(string pstrName)
+                {
+                    return ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true).Exists(t => t._TagName == pstrName);
+                };
+                frmTag._addTagUpdateInformation += (pTag, pstrPrevAddress, pstrPrevName) => UpdateProjectTag(pTag, pstrPrevAddress);
+                frmTag._addTagAddGroup += AddProjectTagGroup;
+                frmTag._addTagGetTagGroups += delegate { return ProjectTagGroups; };
+                frmTag.ShowDialog(this);
+            }
+        }
+    }
+}

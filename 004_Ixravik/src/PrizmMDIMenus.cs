@@ -1,0 +1,771 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+
+namespace Ixravik
+{
+    /// <summary>
+    /// The menus of the main window: one item for each dialog of the application, each control of
+    /// ComponentList (hosted in a form) and the screen designer. Dialogs and controls are kept
+    /// with the open project, so what the user entered is shown again when one is opened next.
+    /// </summary>
+    public partial class PrizmMDI
+    {
+        private MenuStrip _menuMain;
+        /// <summary>Items that need an open project.</summary>
+        private readonly List<ToolStripMenuItem> _projectMenuItems = new List<ToolStripMenuItem>();
+        /// <summary>Dialogs and controls of the open project, by menu item.</summary>
+        private readonly Dictionary<string, object> _keptDialogs = new Dictionary<string, object>();
+        private ScreenInformation.ScreenMDI _screenDesigner;
+
+        #region Menus
+
+        private void BuildMainMenu()
+        {
+            _menuMain = new MenuStrip();
+            _menuMain.Name = "menuMain";
+
+            ToolStripMenuItem mnuFile = AddMenu("&File");
+            AddItem(mnuFile, "&New project...", false, delegate { NewProject(); });
+            AddItem(mnuFile, "&Open project...", false, delegate { OpenProjectFromFile(); });
+            AddItem(mnuFile, "&Start page...", false, delegate { ShowStartup(); });
+            AddItem(mnuFile, "&Save", true, delegate { SaveProject(false); });
+            AddItem(mnuFile, "Save &as...", true, delegate { SaveProject(true); });
+            AddItem(mnuFile, "&Close project", true, delegate { CloseProject(); });
+            AddItem(mnuFile, "E&xit", false, delegate { Close(); });
+
+            ToolStripMenuItem mnuProject = AddMenu("&Project");
+            AddItem(mnuProject, "Project &configuration...", true, delegate { ShowProjectConfiguration(); });
+            AddItem(mnuProject, "&Analog configuration...", true, delegate { ShowAnalogConfiguration(); });
+            AddItem(mnuProject, "&Product list...", true, delegate { ShowControl("ProductList", "Product", delegate { return NewProductList(); }); });
+            AddItem(mnuProject, "Project &information...", true, delegate { ShowControl("Information", "Project information", delegate { return NewInformation(); }); });
+            AddItem(mnuProject, "Unit &settings...", true, delegate { ShowControl("PrizmSettings", "Unit settings", delegate { return new PrizmSettings(); }); });
+            AddItem(mnuProject, "Con&vert application...", true, delegate { ShowKept("ConvertApplication", delegate { return new ConvertApplication(ProjectNodes); }); });
+            AddItem(mnuProject, "Setup &menu...", true, delegate { bool blOpened = false; OpenSetupMenu(ref blOpened); ReportOpened("SetupMenu", blOpened); });
+            AddItem(mnuProject, "&FTP settings...", true, delegate { ShowFTPSettings(); });
+
+            ToolStripMenuItem mnuNodes = AddMenu("&Nodes");
+            AddItem(mnuNodes, "&Add node...", true, delegate { bool blOpened = false; OpenAddNodeDlgNew(ref blOpened); ReportOpened("AddNodeDlgNew", blOpened); });
+            AddItem(mnuNodes, "Add node (&port and protocol)...", true, delegate { bool blOpened = false; OpenAddNodeDlg(ref blOpened); ReportOpened("AddNodeDlg", blOpened); });
+            AddItem(mnuNodes, "Add node (protocol &file)...", true, delegate { bool blOpened = false; OpenAddNode(ref blOpened); ReportOpened("AddNode", blOpened); });
+            AddItem(mnuNodes, "&PLC settings...", true, delegate { ShowKept("PlcSettings", delegate { return new PlcSettings(); }); });
+            AddItem(mnuNodes, "&Universal serial driver...", true, delegate { ShowKept("UniversalSerialDriverSettings", delegate { return new UniversalSerialDriverSettings(); }); });
+            AddItem(mnuNodes, "Node &information...", true, delegate { ShowControl("NodeInformation", "Node information", delegate { return new NodeInformation(); }); });
+
+            ToolStripMenuItem mnuTags = AddMenu("&Tags");
+            AddItem(mnuTags, "&Tag database...", true, delegate { bool blOpened = false; OpenTagForm(ref blOpened); ReportOpened("TagForm", blOpened); });
+            AddItem(mnuTags, "&Add tag...", true, delegate { bool blOpened = false; OpenAddTag(ref blOpened); ReportOpened("AddTag", blOpened); });
+            AddItem(mnuTags, "Add &system tag...", true, delegate { bool blOpened = false; OpenSAddTag(ref blOpened); ReportOpened("SAddTag", blOpened); });
+            AddItem(mnuTags, "Add tag &group...", true, delegate { ShowTagGroups(); });
+            AddItem(mnuTags, "Tag &history...", true, delegate { bool blOpened = false; OpenTagHistory(ref blOpened); ReportOpened("TagHistory", blOpened); });
+            AddItem(mnuTags, "&Export tags...", true, delegate { ShowKept("ExportTag", delegate { return new ExportTag(); }); });
+            AddItem(mnuTags, "&Import tags...", true, delegate { ShowKept("ImportTagData", delegate { return new ImportTagData(); }); });
+            AddItem(mnuTags, "Expansion tag address &errors...", true, delegate { ShowKept("IOExpTagAddressErrorList", delegate { return new IOExpTagAddressErrorList(); }); });
+
+            ToolStripMenuItem mnuExpansion = AddMenu("E&xpansion");
+            AddItem(mnuExpansion, "&Configure PLC and expansion modules...", true, delegate { bool blOpened = false; OpenConfigurePLC(ref blOpened); ReportOpened("ConfigurePLC", blOpened); });
+            AddItem(mnuExpansion, "&Product info and firmware download...", true, delegate { bool blOpened = false; OpenProductInfo(ref blOpened); ReportOpened("ProductInfo", blOpened); });
+
+            ToolStripMenuItem mnuImport = AddMenu("&Import");
+            AddItem(mnuImport, "Import &screens...", true, delegate { bool blOpened = false; OpenImportScreen(ref blOpened); ReportOpened("ImportScreen", blOpened); });
+            AddItem(mnuImport, "Import &progress...", true, delegate { ShowKept("ImportScreenProgressStatus", delegate { return new ImportScreenProgressStatus(); }); });
+            AddItem(mnuImport, "Import &nodes...", true, delegate { ShowKept("ImportNodeSelection", delegate { return new ImportNodeSelection(); }); });
+            AddItem(mnuImport, "Import &tasks...", true, delegate { ShowKept("ImportTasks", delegate { return new ImportTasks(GetScreenNames(), this); }); });
+            AddItem(mnuImport, "Apply te&mplate screen...", true, delegate { bool blOpened = false; OpenApplyTemplateScreen(ref blOpened); ReportOpened("ApplyTemplateScreen", blOpened); });
+            AddItem(mnuImport, "&Import...", true, delegate { ShowKept("import", delegate { return new import(); }); });
+
+            ToolStripMenuItem mnuKeys = AddMenu("&Keys");
+            AddItem(mnuKeys, "&Global keys...", true, delegate { bool blOpened = false; OpenGlobalKeys(ref blOpened); ReportOpened("GlobalKeys", blOpened); });
+            AddItem(mnuKeys, "Global keys of the &unit...", true, delegate { ShowControl("UCGlobalKeys720", "Global keys", delegate { return new UCGlobalKeys720(GetSelectedProductID()); }); });
+            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowControl("UCLocalKeys", "Local keys", delegate { return new UCLocalKeys(GetSelectedProductID()); }); });
+
+            ToolStripMenuItem mnuTasks = AddMenu("T&asks");
+            AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowControl("TasksControl", "Tasks", delegate { return NewTasksControl(); }); });
+            AddItem(mnuTasks, "&Power-on tasks...", true, delegate { ShowControl("UCPowerOnTasklistCntrl", "Power-on tasks", delegate { return NewPowerOnTasks(); }); });
+            AddItem(mnuTasks, "&Application tasks...", true, delegate { ShowControl("ApplicationTask", "Application tasks", delegate { return new ApplicationTask(); }); });
+
+            ToolStripMenuItem mnuLogger = AddMenu("&Data logger");
+            AddItem(mnuLogger, "&Data logger...", true, delegate { ShowControl("DataLogger", "Data logger", delegate { return new DataLogger(); }); });
+            AddItem(mnuLogger, "&External data logger...", true, delegate { ShowControl("DataLoggerExternal", "External data logger", delegate { return new DataLoggerExternal(); }); });
+            AddItem(mnuLogger, "&Setup data logger...", true, delegate { ShowKept("SetupDataLogger", delegate { return new SetupDataLogger(); }); });
+
+            ToolStripMenuItem mnuAlarms = AddMenu("A&larms");
+            AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowControl("UCNewAlarm", "Alarms", delegate { return new UCNewAlarm(); }); });
+            AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { ShowKept("AlarmParameters", delegate { return new AlarmParameters(); }); });
+            AddItem(mnuAlarms, "&Setup alarms printer...", true, delegate { ShowKept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); }); });
+            AddItem(mnuAlarms, "Printer p&ort...", true, delegate { ShowControl("PrinterPortSetup", "Printer port", delegate { return new PrinterPortSetup(); }); });
+
+            ToolStripMenuItem mnuEmail = AddMenu("&E-mail");
+            AddItem(mnuEmail, "&E-mail...", true, delegate { ShowControl("UCEmail", "E-mail", delegate { return NewEmail(); }); });
+            AddItem(mnuEmail, "E-mail &tags...", true, delegate { ShowKept("EmailTagSelect", delegate { return new EmailTagSelect(); }); });
+            AddItem(mnuEmail, "&Contact groups...", true, delegate { bool blOpened = false; OpenEmailContactGroup(ref blOpened); ReportOpened("EmailContactGroup", blOpened); });
+
+            ToolStripMenuItem mnuLanguage = AddMenu("La&nguages");
+            AddItem(mnuLanguage, "&Language configuration...", true, delegate { ShowControl("UCLanguageConfig", "Languages", delegate { return new UCLanguageConfig(); }); });
+            AddItem(mnuLanguage, "Language &texts...", true, delegate { ShowControl("LanguageConfiguration", "Language configuration", delegate { return new LanguageConfiguration(); }); });
+
+            ToolStripMenuItem mnuMemory = AddMenu("&Memory");
+            AddItem(mnuMemory, "&Memory status...", true, delegate { ShowMemoryStatus(); });
+            AddItem(mnuMemory, "&Variable memory usage...", true, delegate { ShowVariableMemory(); });
+            AddItem(mnuMemory, "&Gateway memory usage...", true, delegate { ShowGatewayMemory(); });
+
+            ToolStripMenuItem mnuUsers = AddMenu("&Users");
+            AddItem(mnuUsers, "&User management...", true, delegate { ShowUserManagement(); });
+            AddItem(mnuUsers, "&Add user...", true, delegate { ShowAddUser(); });
+            AddItem(mnuUsers, "&View events...", true, delegate { ShowKept("ViewEvents", delegate { return new ViewEvents(); }); });
+
+            ToolStripMenuItem mnuPrograms = AddMenu("P&rograms");
+            AddItem(mnuPrograms, "&New program...", true, delegate { ShowNewProgram(); });
+            AddItem(mnuPrograms, "Select &breakpoint...", true, delegate { ShowKept("SelectBreakPoint", delegate { return new SelectBreakPoint(GetBlockNames(), 0); }); });
+            AddItem(mnuPrograms, "&Hardware interrupts...", true, delegate { bool blOpened = false; OpenHWIntrConfig(ref blOpened); ReportOpened("HWIntr_Config", blOpened); });
+            AddItem(mnuPrograms, "Interrupt &channels...", true, delegate { ShowChannelConfig(); });
+            AddItem(mnuPrograms, "&Debug colours...", true, delegate { ShowKept("DMColorSetting", delegate { return new DMColorSetting(); }); });
+            AddItem(mnuPrograms, "&Print ladder...", true, delegate { bool blOpened = false; OpenPrintLadderData(ref blOpened); ReportOpened("PrintLadderData", blOpened); });
+
+            ToolStripMenuItem mnuGateway = AddMenu("&Gateway");
+            AddItem(mnuGateway, "&Control word...", true, delegate { ShowKept("Gwy_ControlWord", delegate { return new Gwy_ControlWord(GatewayPLC, GatewayControlWords); }); });
+            AddItem(mnuGateway, "&Error bit...", true, delegate { ShowKept("Gwy_ErrorBit", delegate { return new Gwy_ErrorBit(GatewayErrorBit, GatewayPLC); }); });
+
+            ToolStripMenuItem mnuScreens = AddMenu("&Screens");
+            AddItem(mnuScreens, "&Screen designer...", true, delegate { ShowScreenDesigner(); });
+
+            MainMenuStrip = _menuMain;
+            Controls.Add(_menuMain);
+            UpdateMenuState();
+        }
+
+        private ToolStripMenuItem AddMenu(string pstrText)
+        {
+            ToolStripMenuItem mnu = new ToolStripMenuItem(pstrText);
+            _menuMain.Items.Add(mnu);
+            return mnu;
+        }
+
+        private ToolStripMenuItem AddItem(ToolStripMenuItem pParent, string pstrText, bool pblNeedsProject, EventHandler pClick)
+        {
+            ToolStripMenuItem mnuItem = new ToolStripMenuItem(pstrText);
+            mnuItem.Click += delegate(object sender, EventArgs e)
+            {
+                try
+                {
+                    pClick(sender, e);
+                }
+                catch (Exception ex)
+                {
+                    ExceptionLogger.Operationslog(ex);
+                    MessageBox.Show(this, ex.Message, ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            };
+            pParent.DropDownItems.Add(mnuItem);
+            if (pblNeedsProject)
+                _projectMenuItems.Add(mnuItem);
+            return mnuItem;
+        }
+
+        private void UpdateMenuState()
+        {
+            foreach (ToolStripMenuItem mnuItem in _projectMenuItems)
+                mnuItem.Enabled = _projectOpen;
+        }
+
+        private void OpenProjectFromFile()
+        {
+            OpenFileDialog dlgOpen = new OpenFileDialog();
+            dlgOpen.Filter = CommonConstants.ProjectExtensionFilter;
+            if (dlgOpen.ShowDialog(this) == DialogResult.OK)
+                OpenProject(dlgOpen.FileName);
+        }
+
+        #endregion
+
+        #region Kept dialogs
+
+        /// <summary>
+        /// Dialogs whose classes build with their own file (PrizmMDI.&lt;Dialog&gt;.cs): the item
+        /// tells when that file is not part of this build.
+        /// </summary>
+        private void ReportOpened(string pstrDialog, bool blOpened)
+        {
+            if (!blOpened)
+                MessageBox.Show(this, pstrDialog + " is not part of this build.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>The kept dialog of a menu item, made when there is none yet.</summary>
+        private T Kept<T>(string pstrKey, Func<T> pCreate) where T : class
+        {
+            object obj;
+            if (_keptDialogs.TryGetValue(pstrKey, out obj))
+            {
+                Control ctl = obj as Control;
+                if (ctl == null || !ctl.IsDisposed)
+                    return (T)obj;
+            }
+            T objNew = pCreate();
+            _keptDialogs[pstrKey] = objNew;
+            return objNew;
+        }
+
+        /// <summary>Shows the kept dialog of a menu item modally; closing it only hides it.</summary>
+        private T ShowKept<T>(string pstrKey, Func<T> pCreate) where T : Form
+        {
+            T frm = Kept(pstrKey, pCreate);
+            frm.StartPosition = FormStartPosition.CenterParent;
+            frm.ShowDialog(this);
+            return frm;
+        }
+
+        /// <summary>Shows the kept control of a menu item in a host window.</summary>
+        private Control ShowControl(string pstrKey, string pstrTitle, Func<Control> pCreate)
+        {
+            Control ctl = Kept(pstrKey, pCreate);
+            using (Form frmHost = new Form())
+            {
+                frmHost.Text = pstrTitle + " - " + ProjectName;
+                frmHost.StartPosition = FormStartPosition.CenterParent;
+                frmHost.ShowInTaskbar = false;
+                frmHost.MinimizeBox = false;
+                Size szControl = ctl.Size;
+                ctl.Dock = DockStyle.Fill;
+                frmHost.ClientSize = new Size(Math.Max(szControl.Width, 320), Math.Max(szControl.Height, 200));
+                frmHost.Controls.Add(ctl);
+                frmHost.ShowDialog(this);
+                // The control stays with the project for the next opening.
+                frmHost.Controls.Remove(ctl);
+                ctl.Dock = DockStyle.None;
+                ctl.Size = szControl;
+            }
+            return ctl;
+        }
+
+        private void DisposeKeptDialogs()
+        {
+            foreach (object obj in _keptDialogs.Values)
+            {
+                IDisposable objDisposable = obj as IDisposable;
+                if (objDisposable != null)
+                    objDisposable.Dispose();
+            }
+            _keptDialogs.Clear();
+            if (_screenDesigner != null && !_screenDesigner.IsDisposed)
+                _screenDesigner.Close();
+            _screenDesigner = null;
+        }
+
+        #endregion
+
+        #region Project pages
+
+        partial void OpenProjectConfigure(ref bool pblOpened);
+
+        /// <summary>The project settings (NewProjectConfigure), filled from and into ApplicationData.</summary>
+        private void ShowProjectConfiguration()
+        {
+            bool blOpened = false;
+            OpenProjectConfigure(ref blOpened);
+            ReportOpened("NewProjectConfigure", blOpened);
+        }
+
+        /// <summary>The analog channels of the unit (AnalogConfiguration) for the unit of the project.</summary>
+        private void ShowAnalogConfiguration()
+        {
+            int iSeries = 0, iHIO = 0;
+            System.Data.DataRow drUnit = GetUnitRow(GetSelectedProductID());
+            if (drUnit != null)
+            {
+                iSeries = Convert.ToInt32(drUnit[0].ToString());
+                iHIO = Convert.ToInt32(drUnit[1].ToString());
+            }
+            AnalogConfiguration frmAnalog = new AnalogConfiguration();
+            frmAnalog.SelectedModelId = iSeries;
+            frmAnalog.SelectedHIOlId = iHIO;
+            frmAnalog.Flag = true;
+            frmAnalog.AnalogInputEnable = AnalogInputEnable;
+            frmAnalog.AnalogOutputEnable = AnalogOutputEnable;
+            frmAnalog.AnalogInputList = AnalogInputList;
+            frmAnalog.AnalogOutputList = AnalogOutputList;
+            frmAnalog.Text = "Analog configuration [" + SubModelName + "]";
+            frmAnalog.ShowDialog(this);
+            if (frmAnalog.Finish)
+            {
+                AnalogInputEnable = frmAnalog.AnalogInputEnable;
+                AnalogOutputEnable = frmAnalog.AnalogOutputEnable;
+                AnalogInputList = frmAnalog.AnalogInputList;
+                AnalogOutputList = frmAnalog.AnalogOutputList;
+            }
+            frmAnalog.Dispose();
+        }
+
+        private Control NewProductList()
+        {
+            ProductList ctlProduct = new ProductList();
+            ctlProduct.ProjectName = ProjectName;
+            ctlProduct.ProjectPath = ProjectFolder;
+            ctlProduct.PrizmProject = true;
+            return ctlProduct;
+        }
+
+        private Control NewInformation()
+        {
+            Information ctlInfo = new Information();
+            ctlInfo.ProjectTitle = ProjectTitle;
+            ctlInfo.ProjectAuthor = ProjectAuthor;
+            ctlInfo.ProjectPassword = ProjectPassword;
+            ctlInfo.Description = ProjectDescription;
+            return ctlInfo;
+        }
+
+        /// <summary>The FTP settings of the project: one box per text or number of its settings.</summary>
+        private void ShowFTPSettings()
+        {
+            CommonConstants.structFTPInfo objFTP = ProjectFTP.GetFTPInformation();
+            using (Form frmFTP = new Form())
+            {
+                frmFTP.Text = "FTP settings - " + ProjectName;
+                frmFTP.StartPosition = FormStartPosition.CenterParent;
+                frmFTP.FormBorderStyle = FormBorderStyle.FixedDialog;
+                frmFTP.MinimizeBox = frmFTP.MaximizeBox = false;
+                TableLayoutPanel tlp = new TableLayoutPanel();
+                tlp.Dock = DockStyle.Fill;
+                tlp.ColumnCount = 2;
+                tlp.AutoScroll = true;
+                Dictionary<FieldInfo, TextBox> dctBoxes = new Dictionary<FieldInfo, TextBox>();
+                foreach (FieldInfo fi in typeof(CommonConstants.structFTPInfo).GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    if (fi.FieldType != typeof(string) || fi.Name.StartsWith("_tagID"))
+                        continue;
+                    Label lbl = new Label();
+                    lbl.Text = fi.Name.TrimStart('_').Substring(3);
+                    lbl.AutoSize = true;
+                    TextBox txt = new TextBox();
+                    txt.Width = 220;
+                    txt.Text = (string)fi.GetValue(objFTP) ?? "";
+                    if (fi.Name == "_strPassword")
+                        txt.UseSystemPasswordChar = true;
+                    tlp.Controls.Add(lbl);
+                    tlp.Controls.Add(txt);
+                    dctBoxes[fi] = txt;
+                }
+                Button btnOK = new Button();
+                btnOK.Text = "OK";
+                btnOK.DialogResult = DialogResult.OK;
+                Button btnCancel = new Button();
+                btnCancel.Text = "Cancel";
+                btnCancel.DialogResult = DialogResult.Cancel;
+                tlp.Controls.Add(btnOK);
+                tlp.Controls.Add(btnCancel);
+                frmFTP.AcceptButton = btnOK;
+                frmFTP.CancelButton = btnCancel;
+                frmFTP.Controls.Add(tlp);
+                frmFTP.ClientSize = new Size(380, 40 + 30 * (dctBoxes.Count + 1));
+                if (frmFTP.ShowDialog(this) == DialogResult.OK)
+                {
+                    object objBoxed = objFTP;
+                    foreach (KeyValuePair<FieldInfo, TextBox> kv in dctBoxes)
+                        kv.Key.SetValue(objBoxed, kv.Value.Text);
+                    ProjectFTP.SetFTPInformation((CommonConstants.structFTPInfo)objBoxed);
+                }
+            }
+        }
+
+        #endregion
+
+        #region E-mail
+
+        /// <summary>E-mail contact groups of the open project (group number and name, contact name and address).</summary>
+        public System.Data.DataTable ProjectEmailGroups = NewEmailGroupTable();
+
+        private static System.Data.DataTable NewEmailGroupTable()
+        {
+            System.Data.DataTable dt = new System.Data.DataTable("EmailGroups");
+            dt.Columns.Add("emGpNo");
+            dt.Columns.Add("emGpNm");
+            dt.Columns.Add("emNm");
+            dt.Columns.Add("emAd");
+            return dt;
+        }
+
+        private Control NewEmail()
+        {
+            UCEmail ctlEmail = new UCEmail();
+            ctlEmail._getEmailContactGroup += delegate { return ProjectEmailGroups; };
+            ctlEmail._ucEmGetTagNameFromID += delegate(int piTagID) { return ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, piTagID); };
+            ctlEmail._ucEmSetEmailData += delegate(string pstrName, List<emailIDEntry> pTo, List<emailIDEntry> pCc, List<emailIDEntry> pBcc, string pstrSubject, string pstrBody, bool pblDataLog, bool pblAlarm)
+            {
+                ctlEmail.Name = pstrName;
+                ctlEmail.ToItems = pTo;
+                ctlEmail.CcItems = pCc;
+                ctlEmail.BccItems = pBcc;
+            };
+            return ctlEmail;
+        }
+
+        #endregion
+
+        #region Tag groups
+
+        /// <summary>Tag groups of the open project.</summary>
+        public SortableBindingList<stTagGroup> ProjectTagGroups = new SortableBindingList<stTagGroup>();
+
+        private void AddProjectTagGroup(string pstrName)
+        {
+            int iNextID = 1;
+            foreach (stTagGroup objGroup in ProjectTagGroups)
+                iNextID = Math.Max(iNextID, objGroup.GroupID + 1);
+            stTagGroup objNew = new stTagGroup();
+            objNew.GroupID = iNextID;
+            objNew.GroupName = pstrName;
+            ProjectTagGroups.Add(objNew);
+        }
+
+        private void ShowTagGroups()
+        {
+            using (AddTagGroup frmGroups = new AddTagGroup())
+            {
+                frmGroups._gettagGroups += delegate { return ProjectTagGroups; };
+                frmGroups._addtagGroup += AddProjectTagGroup;
+                frmGroups._updatetagGroup += delegate(int piKey, string pstrName)
+                {
+                    foreach (stTagGroup objGroup in ProjectTagGroups)
+                    {
+                        if (objGroup.GroupID == piKey)
+                            objGroup.GroupName = pstrName;
+                    }
+                };
+                frmGroups._deletetagGroup += delegate(int piKey)
+                {
+                    foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+                    {
+                        // A group that tags still use stays.
+                        if (objTag._TagGroup == piKey)
+                            return false;
+                    }
+                    for (int i = ProjectTagGroups.Count - 1; i >= 0; i--)
+                    {
+                        if (ProjectTagGroups[i].GroupID == piKey)
+                            ProjectTagGroups.RemoveAt(i);
+                    }
+                    return true;
+                };
+                frmGroups.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
+        #region Tasks
+
+        private List<string> GetScreenNames()
+        {
+            List<string> lstNames = new List<string>();
+            foreach (ClassList.Screen objScreen in ProjectScreens)
+                lstNames.Add(objScreen.ScreenName);
+            return lstNames;
+        }
+
+        private List<int> GetScreenNumbers()
+        {
+            List<int> lstNumbers = new List<int>();
+            foreach (ClassList.Screen objScreen in ProjectScreens)
+                lstNumbers.Add(objScreen.ScreenNumber);
+            return lstNumbers;
+        }
+
+        private Control NewTasksControl()
+        {
+            TasksControl ctlTasks = new TasksControl();
+            ctlTasks.ScreenNamesList = GetScreenNames();
+            ctlTasks.ScreenNumbersList = GetScreenNumbers();
+            return ctlTasks;
+        }
+
+        private Control NewPowerOnTasks()
+        {
+            UCPowerOnTasklistCntrl ctlTasks = new UCPowerOnTasklistCntrl();
+            ctlTasks.PowerOnTask = true;
+            ctlTasks.ScreenNamesList = GetScreenNames();
+            ctlTasks.ScreenNumbersList = GetScreenNumbers();
+            return ctlTasks;
+        }
+
+        #endregion
+
+        #region Memory
+
+        /// <summary>Bytes a tag takes in the unit: its length, at least the two bytes of a register.</summary>
+        private static int TagBytes(CommonConstants.Prizm3TagStructure pTag)
+        {
+            return Math.Max(2, pTag._LengthPart1 + pTag._LengthPart2);
+        }
+
+        /// <summary>Tag memory of the unit (column TagMemory of its UnitInformation row).</summary>
+        private int UnitTagMemory()
+        {
+            System.Data.DataRow drUnit = GetUnitRow(GetSelectedProductID());
+            int iMemory = 0;
+            if (drUnit != null && drUnit.Table.Columns.Contains("TagMemory"))
+                int.TryParse(drUnit["TagMemory"].ToString(), out iMemory);
+            return iMemory;
+        }
+
+        private void ShowMemoryStatus()
+        {
+            uint uiUsed = 0, uiRetainUsed = 0;
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            {
+                uiUsed += (uint)TagBytes(objTag);
+                if (objTag._IsRetentiveRegister != 0)
+                    uiRetainUsed += (uint)TagBytes(objTag);
+            }
+            uint uiTotal = (uint)UnitTagMemory();
+            using (formMemoryStatus frmMemory = new formMemoryStatus(uiTotal, uiUsed, uiTotal, uiRetainUsed))
+                frmMemory.ShowDialog(this);
+        }
+
+        private void ShowVariableMemory()
+        {
+            // One line per data type: number of tags and bytes they take.
+            Dictionary<string, CommonConstants.memStatusVarInfo> dctTypes = new Dictionary<string, CommonConstants.memStatusVarInfo>();
+            int iUsed = 0;
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            {
+                string strType = string.IsNullOrEmpty(objTag._DataTypePart1) ? "Register" : objTag._DataTypePart1;
+                CommonConstants.memStatusVarInfo objInfo;
+                if (!dctTypes.TryGetValue(strType, out objInfo))
+                {
+                    objInfo = new CommonConstants.memStatusVarInfo();
+                    objInfo.DataType = strType;
+                    dctTypes[strType] = objInfo;
+                }
+                objInfo.Count++;
+                objInfo.memUsed += TagBytes(objTag);
+                iUsed += TagBytes(objTag);
+            }
+            using (VarMemUsage frmVar = new VarMemUsage(UnitTagMemory(), iUsed, new ArrayList(new List<CommonConstants.memStatusVarInfo>(dctTypes.Values))))
+                frmVar.ShowDialog(this);
+        }
+
+        private void ShowGatewayMemory()
+        {
+            float fUsed = 0;
+            foreach (GwyContolWordInfo objWord in GatewayControlWords)
+                fUsed += 2;
+            using (Gwy_MemUsage frmGwy = new Gwy_MemUsage(UnitTagMemory() - fUsed, fUsed))
+                frmGwy.ShowDialog(this);
+        }
+
+        #endregion
+
+        #region Gateway
+
+        /// <summary>Gateway mapping of the open project: the PLC it maps, its control words and error bit.</summary>
+        public GwyMapping_PLCInfo GatewayPLC = new GwyMapping_PLCInfo();
+        public List<GwyContolWordInfo> GatewayControlWords = new List<GwyContolWordInfo>();
+        public CommonConstants.GwyErrorBitInfo GatewayErrorBit = new CommonConstants.GwyErrorBitInfo();
+
+        #endregion
+
+        #region Users
+
+        /// <summary>The users of the project; a new project gets its administrator from the project settings.</summary>
+        private void EnsureAdminUser()
+        {
+            if (ProjectUsers.Count > 0)
+                return;
+            CommonConstants.UserData objAdmin = new CommonConstants.UserData();
+            string strName = ApplicationData.AccessLevelData.UserNamePassword[0].UserName;
+            objAdmin._userName = string.IsNullOrEmpty(strName) ? Environment.UserName : strName;
+            objAdmin._userPassword = ApplicationData.AccessLevelData.UserNamePassword[0].Password;
+            objAdmin._userID = 1;
+            objAdmin._userType = (byte)ClassList.UserType.Admin;
+            objAdmin._userAccessLevel = byte.MaxValue;
+            objAdmin._userConfigure = objAdmin._userExecute = objAdmin._userPermToUpload = objAdmin._userPermToDownload = true;
+            objAdmin._userPermToConfLadderLogic = objAdmin._userPermToCreateNewProject = true;
+            ProjectUsers.Add(objAdmin);
+        }
+
+        private int FindUser(string pstrName)
+        {
+            return ProjectUsers.FindIndex(u => u._userName == pstrName);
+        }
+
+        private static byte[] UserRights(CommonConstants.UserData pUser)
+        {
+            List<byte> lstRights = new List<byte>();
+            if (pUser._userConfigure) lstRights.Add((byte)AdditionalRights.CanConfigure);
+            if (pUser._userExecute) lstRights.Add((byte)AdditionalRights.CanExecute);
+            if (pUser._userPermToUpload) lstRights.Add((byte)AdditionalRights.CanUpload);
+            if (pUser._userPermToDownload) lstRights.Add((byte)AdditionalRights.CanDownload);
+            if (pUser._userPermToConfLadderLogic) lstRights.Add((byte)AdditionalRights.CanConfigureLadderLogic);
+            if (pUser._userPermToCreateNewProject) lstRights.Add((byte)AdditionalRights.CanCreateNewProject);
+            return lstRights.ToArray();
+        }
+
+        /// <summary>Gives the user management dialog the users of the project.</summary>
+        private void FillUserLists(UserManagementForm pForm)
+        {
+            ArrayList alNames = new ArrayList(), alTypes = new ArrayList(), alLevels = new ArrayList(), alRights = new ArrayList(), alIDs = new ArrayList();
+            ProjectUsers.Sort((a, b) => a._userID.CompareTo(b._userID));
+            foreach (CommonConstants.UserData objUser in ProjectUsers)
+            {
+                alNames.Add(objUser._userName);
+                alTypes.Add(objUser._userType);
+                alLevels.Add(objUser._userAccessLevel);
+                alRights.Add(UserRights(objUser));
+                alIDs.Add(objUser._userID);
+            }
+            pForm.UserName = alNames;
+            pForm.UserType = alTypes;
+            pForm.UserAccessLevel = alLevels;
+            pForm.UserAdditionalRights = alRights;
+            pForm.UserIDList = alIDs;
+        }
+
+        private void ShowUserManagement()
+        {
+            EnsureAdminUser();
+            UserManagementForm frmUsers = new UserManagementForm();
+            frmUsers.ValidUser = ProjectUsers[0]._userName;
+            frmUsers._addUser += delegate(CommonConstants.UserData pUser, UserManagementForm pForm)
+            {
+                ProjectUsers.Add(pUser);
+                FillUserLists(pForm);
+            };
+            frmUsers._editgetUser += delegate(UserManagementForm pForm, string pstrName)
+            {
+                int i = FindUser(pstrName);
+                if (i >= 0)
+                    pForm.UserData = ProjectUsers[i];
+            };
+            frmUsers._editsetUser += delegate(string pstrName, CommonConstants.UserData pUser, UserManagementForm pForm)
+            {
+                int i = FindUser(pstrName);
+                if (i >= 0)
+                    ProjectUsers[i] = pUser;
+                FillUserLists(pForm);
+            };
+            frmUsers._deleteUser += delegate(string pstrName, UserManagementForm pForm)
+            {
+                int i = FindUser(pstrName);
+                if (i > 0)
+                    ProjectUsers.RemoveAt(i);
+                FillUserLists(pForm);
+            };
+            FillUserLists(frmUsers);
+            frmUsers.ShowDialog(this);
+            frmUsers.Dispose();
+        }
+
+        private void ShowAddUser()
+        {
+            EnsureAdminUser();
+            UserDataForm frmUser = new UserDataForm();
+            frmUser.ValidUser = ProjectUsers[0]._userName;
+            frmUser.AddEditSelectionFlag = true;
+            ArrayList alNames = new ArrayList();
+            int iLastID = 0;
+            foreach (CommonConstants.UserData objUser in ProjectUsers)
+            {
+                alNames.Add(objUser._userName);
+                iLastID = Math.Max(iLastID, objUser._userID);
+            }
+            frmUser.UserNameList = alNames;
+            frmUser.UserID = iLastID + 1;
+            frmUser.ShowDialog(this);
+            if (frmUser.OnOkCancel)
+                ProjectUsers.Add(frmUser.userformdataproperty);
+            frmUser.Dispose();
+        }
+
+        #endregion
+
+        #region Programs
+
+        private ArrayList GetBlockNames()
+        {
+            ArrayList alNames = new ArrayList();
+            foreach (CommonConstants.LadderScreenInfo objBlock in LadderBlocks)
+                alNames.Add(objBlock.LadderBlockName);
+            return alNames;
+        }
+
+        /// <summary>A new program (ladder block) of the project.</summary>
+        private void ShowNewProgram()
+        {
+            string strName = "Block" + (LadderBlocks.Count + 1);
+            NewProgram frmProgram = new NewProgram(strName, this);
+            frmProgram.ShowDialog(this);
+            if (NewProgram._dlgResult == DialogResult.OK && !frmProgram._Error)
+            {
+                CommonConstants.LadderScreenInfo objBlock = new CommonConstants.LadderScreenInfo();
+                objBlock.LadderBlockName = frmProgram.blockName;
+                objBlock.ListChannelInfo = new ArrayList();
+                LadderBlocks.Add(objBlock);
+            }
+            frmProgram.Dispose();
+        }
+
+        /// <summary>Channels of the hardware interrupt of the last program (HWIntr_ChannelConfig).</summary>
+        private void ShowChannelConfig()
+        {
+            if (LadderBlocks.Count == 0)
+            {
+                MessageBox.Show(this, "The project has no program yet: add one with Programs, New program.", ApplicationData.StrProductName);
+                return;
+            }
+            CommonConstants.LadderScreenInfo objBlock = LadderBlocks[LadderBlocks.Count - 1];
+            ArrayList alUsed = new ArrayList();
+            foreach (CommonConstants.LadderScreenInfo objOther in LadderBlocks)
+            {
+                if (objOther != objBlock && objOther.ListChannelInfo != null)
+                    alUsed.AddRange(objOther.ListChannelInfo);
+            }
+            using (HWIntr_ChannelConfig frmChannels = new HWIntr_ChannelConfig(objBlock, alUsed))
+                frmChannels.ShowDialog(this);
+        }
+
+        #endregion
+
+        #region Screens
+
+        /// <summary>The screen designer for the screens of the open project.</summary>
+        private void ShowScreenDesigner()
+        {
+            if (_screenDesigner == null || _screenDesigner.IsDisposed)
+            {
+                _screenDesigner = new ScreenInformation.ScreenMDI(ProjectKind);
+                _screenDesigner.Text = "Screens - " + ProjectName;
+            }
+            _screenDesigner.Show();
+            _screenDesigner.Activate();
+        }
+
+        #endregion
+
+        #region Dialogs in files of their own
+
+        partial void OpenSetupMenu(ref bool pblOpened);
+        partial void OpenAddNodeDlgNew(ref bool pblOpened);
+        partial void OpenAddNodeDlg(ref bool pblOpened);
+        partial void OpenAddNode(ref bool pblOpened);
+        partial void OpenTagForm(ref bool pblOpened);
+        partial void OpenAddTag(ref bool pblOpened);
+        partial void OpenSAddTag(ref bool pblOpened);
+        partial void OpenTagHistory(ref bool pblOpened);
+        partial void OpenConfigurePLC(ref bool pblOpened);
+        partial void OpenProductInfo(ref bool pblOpened);
+        partial void OpenImportScreen(ref bool pblOpened);
+        partial void OpenApplyTemplateScreen(ref bool pblOpened);
+        partial void OpenGlobalKeys(ref bool pblOpened);
+        partial void OpenEmailContactGroup(ref bool pblOpened);
+        partial void OpenHWIntrConfig(ref bool pblOpened);
+        partial void OpenPrintLadderData(ref bool pblOpened);
+
+        #endregion
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+using ClassList;
+
+namespace Ixravik
+{
+    /// <summary>
+    /// The project settings page of the main window (NewProjectConfigure); builds together with
+    /// NewProjectConfigure.
+    /// </summary>
+    public partial class PrizmMDI
+    {
+        /// <summary>Download options of the project (1 set, 0 clear), as the settings page gives them.</summary>
+        public byte AccelerateScanTime;
+        public byte DataLoggerEraseMemory;
+        public byte TagNameDownload = 1;
+
+        partial void OpenProjectConfigure(ref bool pblOpened)
+        {
+            pblOpened = true;
+            NewProjectConfigure frmConfigure = new NewProjectConfigure();
+            frmConfigure._setAccelerateScanTime += delegate(byte pbtValue) { AccelerateScanTime = pbtValue; };
+            frmConfigure._setDataLoggerEraseMemory += delegate(byte pbtValue) { DataLoggerEraseMemory = pbtValue; };
+            frmConfigure._setTagNameDownload += delegate(byte pbtValue) { TagNameDownload = pbtValue; };
+            frmConfigure._isAccelerateScanTime += delegate { return AccelerateScanTime != 0; };
+            frmConfigure._isDataLoggerEraseMemory += delegate { return DataLoggerEraseMemory != 0; };
+            frmConfigure._isTagNameDownload += delegate { return TagNameDownload != 0; };
+            if (frmConfigure.ShowDialog(this) == DialogResult.OK)
+            {
+                // The page keeps its values in ApplicationData.NewProjectConfigureData.
+                NewProjectData objData = ApplicationData.NewProjectConfigureData;
+                ProjectAuthor = objData.strProjAuthor;
+                ProjectPassword = objData.strProjPassword;
+                ProjectDescription = objData.strProjectDescription;
+            }
+            frmConfigure.Dispose();
+        }
+    }
+}

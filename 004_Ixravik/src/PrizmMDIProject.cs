@@ -1,0 +1,513 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+
+namespace Ixravik
+{
+    /// <summary>
+    /// The open project of the main window: start-up (recent projects, open, new), the new project
+    /// wizard, and reading and writing the project file.
+    /// </summary>
+    public partial class PrizmMDI
+    {
+        #region Open project
+
+        /// <summary>Project file (full path) of the open project; empty while it was never saved.</summary>
+        public string ProjectFileName = string.Empty;
+        public string ProjectName = string.Empty;
+        public string ProjectFolder = string.Empty;
+        public ProjectType ProjectKind = ProjectType.Standard;
+        public string ModelName = string.Empty;
+        public string SubModelName = string.Empty;
+        public string ProductSeries = string.Empty;
+        /// <summary>True: horizontal display.</summary>
+        public bool Horizontal = true;
+        public string ProjectTitle = string.Empty;
+        public string ProjectAuthor = string.Empty;
+        public string ProjectPassword = string.Empty;
+        public string ProjectDescription = string.Empty;
+        public bool AnalogInputEnable;
+        public bool AnalogOutputEnable;
+        public List<CommonConstants.AnalogInputConfiguration> AnalogInputList = new List<CommonConstants.AnalogInputConfiguration>();
+        public List<CommonConstants.AnalogOutputConfiguration> AnalogOutputList = new List<CommonConstants.AnalogOutputConfiguration>();
+
+        /// <summary>Nodes (controllers on the ports) of the open project.</summary>
+        public List<CommonConstants.NodeInfo> ProjectNodes = new List<CommonConstants.NodeInfo>();
+
+        /// <summary>Ladder blocks (programs) of the open project.</summary>
+        public List<CommonConstants.LadderScreenInfo> LadderBlocks = new List<CommonConstants.LadderScreenInfo>();
+
+        /// <summary>Users of the open project.</summary>
+        public List<CommonConstants.UserData> ProjectUsers = new List<CommonConstants.UserData>();
+
+        /// <summary>FTP settings of the open project.</summary>
+        public FTPConfig ProjectFTP = new FTPConfig();
+
+        private bool _projectOpen;
+
+        /// <summary>True while a project is open.</summary>
+        public bool IsProjectOpen
+        {
+            get { return _projectOpen; }
+        }
+
+        #endregion
+
+        #region Start-up
+
+        private const string RECENT_FILE = "RecentProjects.xml";
+        private const int RECENT_COUNT = 4;
+
+        private void PrizmMDI_Shown(object sender, EventArgs e)
+        {
+            LoadProtocolInformation();
+            ShowStartup();
+        }
+
+        /// <summary>
+        /// The protocols and models the dialogs offer (CommonConstants.PLCInformation):
+        /// ModelInformation.xml of the program's folder, read once.
+        /// </summary>
+        private void LoadProtocolInformation()
+        {
+            if (CommonConstants.PLCInformation.Tables.Count == 0 && File.Exists(Path.Combine(strPrizmPath, "ModelInformation.xml")))
+                CommonConstants.PLCInformation.ReadXml(Path.Combine(strPrizmPath, "ModelInformation.xml"));
+
+            // The software the unit list is made for (Configure.xml, initdata): the MAP builder
+            // lists units by product series.
+            DataTable dtInit = CommonConstants.dsRecentProjectList.Tables["initdata"];
+            if (dtInit != null)
+            {
+                foreach (DataRow dr in dtInit.Select("Name='Softwarename'"))
+                {
+                    string strSoftware = dr["Value"].ToString();
+                    if (strSoftware == "MAPware-7000 Software" || strSoftware == "GTXLSoft")
+                        CommonConstants.ProjectHMILadderType = HMILadderType.HMIMAPBuilder.ToString();
+                }
+            }
+        }
+
+        /// <summary>Shows the start-up dialog and does what the user chose there.</summary>
+        public void ShowStartup()
+        {
+            ArrayList alNames = new ArrayList(), alPaths = new ArrayList(), alTimes = new ArrayList();
+            ReadRecentProjects(alNames, alPaths, alTimes);
+            StartupApplication frmStart = new StartupApplication(alNames, alPaths, alTimes);
+            frmStart.ShowDialog(this);
+            if (frmStart.FlagNewClick)
+                NewProject();
+            else if (frmStart.OpenFileName != "")
+                OpenProject(frmStart.OpenFileName);
+            frmStart.Dispose();
+            UpdateMenuState();
+        }
+
+        private DataTable RecentTable()
+        {
+            DataSet ds = new DataSet("RecentProjects");
+            string strFile = Path.Combine(strPrizmPath, RECENT_FILE);
+            if (File.Exists(strFile))
+                ds.ReadXml(strFile);
+            if (ds.Tables["Recent"] == null)
+            {
+                DataTable dt = ds.Tables.Add("Recent");
+                dt.Columns.Add("Name");
+                dt.Columns.Add("Path");
+                dt.Columns.Add("Accessed");
+            }
+            return ds.Tables["Recent"];
+        }
+
+        private void ReadRecentProjects(ArrayList pNames, ArrayList pPaths, ArrayList pTimes)
+        {
+            foreach (DataRow dr in RecentTable().Rows)
+            {
+                pNames.Add(dr["Name"].ToString());
+                pPaths.Add(dr["Path"].ToString());
+                pTimes.Add(dr["Accessed"].ToString());
+            }
+        }
+
+        /// <summary>Puts the project file first in the recent list (at most four entries).</summary>
+        private void AddRecentProject(string pstrFile)
+        {
+            DataTable dt = RecentTable();
+            foreach (DataRow dr in dt.Select())
+            {
+                if (string.Compare(dr["Path"].ToString(), pstrFile, StringComparison.OrdinalIgnoreCase) == 0)
+                    dt.Rows.Remove(dr);
+            }
+            DataRow drNew = dt.NewRow();
+            drNew["Name"] = Path.GetFileNameWithoutExtension(pstrFile);
+            drNew["Path"] = pstrFile;
+            drNew["Accessed"] = DateTime.Now.ToString();
+            dt.Rows.InsertAt(drNew, 0);
+            while (dt.Rows.Count > RECENT_COUNT)
+                dt.Rows.RemoveAt(dt.Rows.Count - 1);
+            try
+            {
+                dt.DataSet.WriteXml(Path.Combine(strPrizmPath, RECENT_FILE));
+            }
+            catch (Exception ex)
+            {
+                ExceptionLogger.Operationslog(ex);
+            }
+        }
+
+        #endregion
+
+        #region New project wizard
+
+        /// <summary>
+        /// The new project wizard: folder, name, unit and protocol (NewPrizmProject, which opens
+        /// AnalogConfiguration), the model of the unit and the ladder language (NewProjectSelectUnit)
+        /// and the project settings (NewProjectConfigure). What it sets up becomes the open project.
+        /// </summary>
+        public bool NewProject()
+        {
+            if (!CloseProject())
+                return false;
+            ApplicationData.ClickNewFlag = true;
+            ApplicationData.ClickNewMenu = true;
+            try
+            {
+                NewPrizmProject frmNew = new NewPrizmProject();
+                frmNew.ShowDialog(this);
+                if (!frmNew.Finish)
+                    return false;
+
+                // The unit chosen in the first page selects the units of its product type in the
+                // second.
+                int iProductTypeID = 0;
+                DataRow drUnit = GetUnitRow(frmNew.ProductID);
+                if (drUnit != null && drUnit.Table.Columns.Contains("ProductTypeID"))
+                    int.TryParse(drUnit["ProductTypeID"].ToString(), out iProductTypeID);
+
+                NewProjectSelectUnit frmUnit = new NewProjectSelectUnit(iProductTypeID);
+                if (frmUnit.ShowDialog(this) != DialogResult.OK)
+                    return false;
+
+                int iProductID = CommonConstants.GetProductID_FromModelName(frmUnit.SubModelName);
+                if (iProductID == 0)
+                    iProductID = frmNew.ProductID;
+
+                // The open project
+                ProjectName = Path.GetFileNameWithoutExtension(frmNew.ProjectName);
+                ProjectFolder = frmNew.ProjectSavePath;
+                ProjectFileName = Path.Combine(ProjectFolder, ProjectName + CommonConstants.ProjectExtension);
+                ProjectKind = frmNew.ProjectType;
+                ModelName = frmUnit.ModelName;
+                SubModelName = frmUnit.SubModelName;
+                ProductSeries = frmUnit.ProductSeries;
+                Horizontal = !CommonConstants._isProductVertical && frmNew.Orientation;
+                ProjectTitle = frmNew.ProjectTitle;
+                ProjectAuthor = frmNew.ProjectAuthor;
+                ProjectPassword = frmNew.ProjectPassword;
+                ProjectDescription = frmNew.ProjectDescription;
+                AnalogInputEnable = frmNew.AnalogInputEnable;
+                AnalogOutputEnable = frmNew.AnalogOutputEnable;
+                AnalogInputList = frmNew.AnalogInputList;
+                AnalogOutputList = frmNew.AnalogOutputList;
+                ProjectNodes.Clear();
+                CommonConstants.NodeInfo objNode = frmNew.Nodeinformation;
+                if (!string.IsNullOrEmpty(objNode._strModel))
+                {
+                    objNode._iNodeId = 1;
+                    ProjectNodes.Add(objNode);
+                }
+                SetProduct(iProductID);
+
+                // Project settings: the dialog reads and fills ApplicationData.NewProjectConfigureData.
+                NewProjectData objData = ApplicationData.NewProjectConfigureData;
+                objData.strNewProjectName = ProjectName;
+                objData.strProjectPath = ProjectFolder;
+                objData.strProjAuthor = ProjectAuthor;
+                objData.strProjPassword = ProjectPassword;
+                objData.strProjectDescription = ProjectDescription;
+                objData.strModelSelectedItems[0] = ProductSeries;
+                objData.strModelSelectedItems[1] = ModelName;
+                objData.strModelSelectedItems[2] = SubModelName;
+                objData.nModelSelected = iProductID;
+                objData.bFlagNewProject = true;
+                ShowProjectConfiguration();
+
+                _projectOpen = true;
+                UpdateTitle();
+                return true;
+            }
+            finally
+            {
+                ApplicationData.ClickNewFlag = false;
+                ApplicationData.ClickNewMenu = false;
+                UpdateMenuState();
+            }
+        }
+
+        /// <summary>The row of Configure.xml's UnitInformation for a product id, or null.</summary>
+        private DataRow GetUnitRow(int piProductID)
+        {
+            DataTable dt = CommonConstants.dsRecentProjectList.Tables["UnitInformation"];
+            if (dt == null || !dt.Columns.Contains("ModelNo"))
+                return null;
+            DataRow[] rows = dt.Select("ModelNo='" + piProductID + "'");
+            return rows.Length > 0 ? rows[0] : null;
+        }
+
+        /// <summary>
+        /// Makes piProductID the product of the open project: its product data (screen size from
+        /// the unit's model series) and the project ids the dialogs read.
+        /// </summary>
+        private void SetProduct(int piProductID)
+        {
+            CommonConstants.ProductIdentifier = piProductID;
+            CommonConstants.ProductDataInfo = CommonConstants.CreateProductData(piProductID);
+            DataRow drUnit = GetUnitRow(piProductID);
+            DataTable dtModel = CommonConstants.dsRecentProjectList.Tables["ModelData"];
+            if (drUnit != null && dtModel != null)
+            {
+                foreach (DataRow drModel in dtModel.Rows)
+                {
+                    if (drModel[0].ToString() != drUnit[0].ToString())
+                        continue;
+                    int iWidth, iHeight;
+                    if (dtModel.Columns.Contains("ScreenWidth") && int.TryParse(drModel["ScreenWidth"].ToString(), out iWidth)
+                        && int.TryParse(drModel["ScreenHeight"].ToString(), out iHeight))
+                    {
+                        if (Horizontal)
+                        {
+                            CommonConstants.ProductDataInfo.ScreenWidth = iWidth;
+                            CommonConstants.ProductDataInfo.ScreenHeight = iHeight;
+                        }
+                        else
+                        {
+                            CommonConstants.ProductDataInfo.ScreenWidth = iHeight;
+                            CommonConstants.ProductDataInfo.ScreenHeight = iWidth;
+                        }
+                        CommonConstants.ProductDataInfo.ScreenColumns = (ushort)(CommonConstants.ProductDataInfo.ScreenWidth / CommonConstants.FixedGridWidth);
+                    }
+                    break;
+                }
+            }
+            CommonConstants.SelectedProjectID = piProductID;
+        }
+
+        #endregion
+
+        #region Close, open, save
+
+        /// <summary>Closes the open project; false when the user keeps it open.</summary>
+        public bool CloseProject()
+        {
+            if (!_projectOpen)
+                return true;
+            DialogResult dr = MessageBox.Show(this, "Save the changes of project " + ProjectName + "?", ApplicationData.StrProductName,
+                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (dr == DialogResult.Cancel)
+                return false;
+            if (dr == DialogResult.Yes && !SaveProject(false))
+                return false;
+
+            foreach (Form frm in MdiChildren)
+                frm.Close();
+            DisposeKeptDialogs();
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+                ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
+            ProjectNodes.Clear();
+            LadderBlocks.Clear();
+            ProjectUsers.Clear();
+            ProjectScreens.Clear();
+            ImportedTasks.Clear();
+            ProjectFTP = new FTPConfig();
+            ProjectFileName = ProjectName = ProjectFolder = string.Empty;
+            _projectOpen = false;
+            UpdateTitle();
+            UpdateMenuState();
+            return true;
+        }
+
+        /// <summary>Writes the open project (pblSaveAs: to a file the user chooses).</summary>
+        public bool SaveProject(bool pblSaveAs)
+        {
+            if (!_projectOpen)
+                return false;
+            string strFile = ProjectFileName;
+            if (pblSaveAs || strFile == string.Empty)
+            {
+                SaveFileDialog dlgSave = new SaveFileDialog();
+                dlgSave.Filter = CommonConstants.ProjectExtensionFilter;
+                dlgSave.FileName = ProjectName + CommonConstants.ProjectExtension;
+                if (Directory.Exists(ProjectFolder))
+                    dlgSave.InitialDirectory = ProjectFolder;
+                if (dlgSave.ShowDialog(this) != DialogResult.OK)
+                    return false;
+                strFile = dlgSave.FileName;
+            }
+            try
+            {
+                DataSet ds = new DataSet("Project");
+                DataTable dtProject = ds.Tables.Add("ProjectInfo");
+                string[] strKeys = { "Name", "ProductID", "ProjectType", "ModelName", "SubModelName", "ProductSeries", "Horizontal",
+                                     "Title", "Author", "Password", "Description", "AnalogInputEnable", "AnalogOutputEnable" };
+                foreach (string strKey in strKeys)
+                    dtProject.Columns.Add(strKey);
+                dtProject.Rows.Add(Path.GetFileNameWithoutExtension(strFile), CommonConstants.ProductDataInfo.iProductID.ToString(), ProjectKind.ToString(),
+                    ModelName, SubModelName, ProductSeries, Horizontal.ToString(), ProjectTitle, ProjectAuthor, ProjectPassword, ProjectDescription,
+                    AnalogInputEnable.ToString(), AnalogOutputEnable.ToString());
+                WriteRecords(ds, "Node", ProjectNodes);
+                WriteRecords(ds, "Tag", ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                WriteRecords(ds, "AnalogInput", AnalogInputList);
+                WriteRecords(ds, "AnalogOutput", AnalogOutputList);
+                WriteRecords(ds, "User", ProjectUsers);
+                WriteRecords(ds, "FTP", new CommonConstants.structFTPInfo[] { ProjectFTP.GetFTPInformation() });
+                ds.WriteXml(strFile);
+
+                ProjectFileName = strFile;
+                ProjectName = Path.GetFileNameWithoutExtension(strFile);
+                ProjectFolder = Path.GetDirectoryName(strFile);
+                AddRecentProject(strFile);
+                UpdateTitle();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionLogger.Operationslog(ex);
+                MessageBox.Show(this, ex.Message, ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        /// <summary>Opens a project file written by SaveProject.</summary>
+        public bool OpenProject(string pstrFile)
+        {
+            if (!CloseProject())
+                return false;
+            if (!File.Exists(pstrFile))
+            {
+                MessageBox.Show(this, "The project file " + pstrFile + " does not exist.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            try
+            {
+                DataSet ds = new DataSet();
+                ds.ReadXml(pstrFile);
+                DataTable dtProject = ds.Tables["ProjectInfo"];
+                if (dtProject == null || dtProject.Rows.Count == 0)
+                    throw new InvalidDataException("No project information in " + pstrFile);
+                DataRow dr = dtProject.Rows[0];
+                ProjectFileName = pstrFile;
+                ProjectName = Path.GetFileNameWithoutExtension(pstrFile);
+                ProjectFolder = Path.GetDirectoryName(pstrFile);
+                ProjectKind = (ProjectType)Enum.Parse(typeof(ProjectType), dr["ProjectType"].ToString());
+                ModelName = dr["ModelName"].ToString();
+                SubModelName = dr["SubModelName"].ToString();
+                ProductSeries = dr["ProductSeries"].ToString();
+                Horizontal = Convert.ToBoolean(dr["Horizontal"].ToString());
+                ProjectTitle = dr["Title"].ToString();
+                ProjectAuthor = dr["Author"].ToString();
+                ProjectPassword = dr["Password"].ToString();
+                ProjectDescription = dr["Description"].ToString();
+                AnalogInputEnable = Convert.ToBoolean(dr["AnalogInputEnable"].ToString());
+                AnalogOutputEnable = Convert.ToBoolean(dr["AnalogOutputEnable"].ToString());
+                SetProduct(Convert.ToInt32(dr["ProductID"].ToString()));
+
+                ProjectNodes = ReadRecords<CommonConstants.NodeInfo>(ds, "Node");
+                foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(ds, "Tag"))
+                    ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
+                ProjectTagInformation._DirtyFlag = false;
+                AnalogInputList = ReadRecords<CommonConstants.AnalogInputConfiguration>(ds, "AnalogInput");
+                AnalogOutputList = ReadRecords<CommonConstants.AnalogOutputConfiguration>(ds, "AnalogOutput");
+                ProjectUsers = ReadRecords<CommonConstants.UserData>(ds, "User");
+                List<CommonConstants.structFTPInfo> lstFTP = ReadRecords<CommonConstants.structFTPInfo>(ds, "FTP");
+                if (lstFTP.Count > 0)
+                    ProjectFTP.SetFTPInformation(lstFTP[0]);
+
+                ApplicationData.NewProjectConfigureData.strNewProjectName = ProjectName;
+                ApplicationData.NewProjectConfigureData.strProjectPath = ProjectFolder;
+                ApplicationData.NewProjectConfigureData.strProjAuthor = ProjectAuthor;
+                ApplicationData.NewProjectConfigureData.strProjPassword = ProjectPassword;
+                ApplicationData.NewProjectConfigureData.strModelSelectedItems[0] = ProductSeries;
+                ApplicationData.NewProjectConfigureData.strModelSelectedItems[1] = ModelName;
+                ApplicationData.NewProjectConfigureData.strModelSelectedItems[2] = SubModelName;
+                ApplicationData.NewProjectConfigureData.nModelSelected = CommonConstants.ProductDataInfo.iProductID;
+
+                _projectOpen = true;
+                AddRecentProject(pstrFile);
+                UpdateTitle();
+                UpdateMenuState();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ExceptionLogger.Operationslog(ex);
+                MessageBox.Show(this, "The project " + pstrFile + " could not be opened: " + ex.Message, ApplicationData.StrProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        private static bool IsPlainType(Type pType)
+        {
+            return pType.IsPrimitive || pType.IsEnum || pType == typeof(string) || pType == typeof(decimal);
+        }
+
+        /// <summary>One row per record, one column per public field of a plain type.</summary>
+        private static void WriteRecords<T>(DataSet pDataSet, string pstrTable, IEnumerable<T> pRecords)
+        {
+            DataTable dt = pDataSet.Tables.Add(pstrTable);
+            List<FieldInfo> lstFields = new List<FieldInfo>();
+            foreach (FieldInfo fi in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (IsPlainType(fi.FieldType))
+                {
+                    lstFields.Add(fi);
+                    dt.Columns.Add(fi.Name);
+                }
+            }
+            foreach (T objRecord in pRecords)
+            {
+                DataRow dr = dt.NewRow();
+                foreach (FieldInfo fi in lstFields)
+                {
+                    object objValue = fi.GetValue(objRecord);
+                    dr[fi.Name] = objValue == null ? (object)DBNull.Value : Convert.ToString(objValue, System.Globalization.CultureInfo.InvariantCulture);
+                }
+                dt.Rows.Add(dr);
+            }
+        }
+
+        private static List<T> ReadRecords<T>(DataSet pDataSet, string pstrTable)
+        {
+            List<T> lstRecords = new List<T>();
+            DataTable dt = pDataSet.Tables[pstrTable];
+            if (dt == null)
+                return lstRecords;
+            foreach (DataRow dr in dt.Rows)
+            {
+                object objRecord = Activator.CreateInstance(typeof(T));
+                foreach (FieldInfo fi in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    if (!IsPlainType(fi.FieldType) || !dt.Columns.Contains(fi.Name) || dr[fi.Name] == DBNull.Value)
+                        continue;
+                    string strValue = dr[fi.Name].ToString();
+                    object objValue = fi.FieldType.IsEnum ? Enum.Parse(fi.FieldType, strValue)
+                        : Convert.ChangeType(strValue, fi.FieldType, System.Globalization.CultureInfo.InvariantCulture);
+                    fi.SetValue(objRecord, objValue);
+                }
+                lstRecords.Add((T)objRecord);
+            }
+            return lstRecords;
+        }
+
+        private void UpdateTitle()
+        {
+            Text = System.Windows.Forms.Application.ProductName + (_projectOpen ? " - " + ProjectName + " [" + SubModelName + "]" : "");
+        }
+
+        #endregion
+    }
+}
