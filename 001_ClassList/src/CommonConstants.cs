@@ -286,7 +286,7 @@ namespace ClassList
 		public static float ZoomFactor = 1f;
 		public static float ZoomFactorScreen = 1f;
 		public static int ZoomFactorLadder = 100;
-		public static float MaximumFormSize = 2000f;
+		public static int MaximumFormSize = 2000;
 		public static int YELLOW = (int)ENM_Colors_168Palette.YELLOW;
 		public static uint COMMENTHDRLANUAGE;
 

@@ -1409,19 +1409,39 @@ namespace ClassList
         make3DAdjust = 8192,
     }
 
-    /// <summary>Frame alignment of a rectangle's 3D frame.</summary>
+    /// <summary>
+    /// Frame alignment of a 3D frame: the position in List.FrameAlignment {"Top Left - Bottom
+    /// Right", "Top Right - Bottom Left"} (ScreenMDI indexes the list with it). Outside keeps the
+    /// top-left and bottom-right colours, inside the top-right and bottom-left ones.
+    /// </summary>
     public enum FrameAlignment : byte
     {
         TopLeft_BottomRight = 0,
-        OUTSIDE = 1,
+        OUTSIDE = TopLeft_BottomRight,
+        Outside = TopLeft_BottomRight,
+        Outer = TopLeft_BottomRight,
+        FrameAlignmentOutside = TopLeft_BottomRight,
+        Inside = 1,
+        Inner = Inside,
+        FrameAlignmentInside = Inside,
     }
 
-    /// <summary>How a shape's inside is filled.</summary>
+    /// <summary>
+    /// How a shape's inside is filled: with the fill colour, a hatch pattern (PatternDialog
+    /// patterns other than 0), a texture, or not at all (pattern 0: only the outline is drawn).
+    /// </summary>
     public enum BrushType
     {
         Solid = 0,
+        BrushTypeSolidColor = Solid,
         Hatch = 1,
+        Shade = Hatch,
+        FixedPattern = Hatch,
+        BrushTypePatternedColor = Hatch,
         Texture = 2,
+        Outline = 3,
+        Blank = Outline,
+        None = Outline,
     }
 
     public enum LineWidth

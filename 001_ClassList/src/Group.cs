@@ -37,7 +37,7 @@ namespace ClassList
             _shapeEV3Shape = pGroup._shapeEV3Shape;
             ShapeName = pGroup.ShapeName;
             SetAnimation(pGroup);
-            AlignShapes();
+            FitToMembers();
         }
 
         /// <summary>A copy through the shape's own copy constructor, or the shape itself if it has none.</summary>
@@ -60,11 +60,11 @@ namespace ClassList
                 if (Convert.ToInt32(index) >= 0)
                     _groupShapesInGroup.Add((Shape)pShapes[Convert.ToInt32(index)]);
             }
-            AlignShapes();
+            FitToMembers();
         }
 
         /// <summary>Sets the group's bounds to the union of its members' bounds.</summary>
-        public void AlignShapes()
+        private void FitToMembers()
         {
             if (_groupShapesInGroup.Count == 0)
                 return;
@@ -80,16 +80,41 @@ namespace ClassList
             SetBottomRight(maxX, maxY);
         }
 
-        /// <summary>Moves every member by (pDX, pDY) and fits the bounds to them.</summary>
+        /// <summary>
+        /// Fits the members into the group's bounds, after the group was moved, resized or
+        /// aligned: each member keeps its place and size relative to the group.
+        /// </summary>
+        public void AlignShapes()
+        {
+            if (_groupShapesInGroup.Count == 0)
+                return;
+            System.Drawing.Rectangle members = _groupShapesInGroup[0].Rectangle();
+            foreach (Shape shape in _groupShapesInGroup)
+                members = System.Drawing.Rectangle.Union(members, shape.Rectangle());
+            foreach (Shape shape in _groupShapesInGroup)
+            {
+                shape.SetTopLeft(Fit(shape.ShapeTL.X, members.Left, members.Width, ShapeTL.X, ShapeBR.X), Fit(shape.ShapeTL.Y, members.Top, members.Height, ShapeTL.Y, ShapeBR.Y));
+                shape.SetBottomRight(Fit(shape.ShapeBR.X, members.Left, members.Width, ShapeTL.X, ShapeBR.X), Fit(shape.ShapeBR.Y, members.Top, members.Height, ShapeTL.Y, ShapeBR.Y));
+                if (shape is Group)
+                    ((Group)shape).AlignShapes();
+            }
+        }
+
+        private static int Fit(int pValue, int pFrom, int pFromSize, int pTo, int pToEnd)
+        {
+            return pFromSize == 0 ? pTo + pValue - pFrom : pTo + (pValue - pFrom) * (pToEnd - pTo) / pFromSize;
+        }
+
+        /// <summary>Moves every member by (pDX, pDY); the group's own bounds are left as they are.</summary>
         public void AlignShapes(int pDX, int pDY)
         {
             foreach (Shape shape in _groupShapesInGroup)
                 shape.MoveBy(pDX, pDY);
-            AlignShapes();
         }
 
         public override void MoveBy(int pDX, int pDY)
         {
+            base.MoveBy(pDX, pDY);
             AlignShapes(pDX, pDY);
         }
 

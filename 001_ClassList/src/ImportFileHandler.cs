@@ -13,7 +13,7 @@ namespace ClassList
     /// unset, so calling an import method on an export instance, or the reverse, dereferences null
     /// members.
     /// </summary>
-    class ImportFileHandler
+    public class ImportFileHandler
     {
         #region Public Delegates
         /// <summary>

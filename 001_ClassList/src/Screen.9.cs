@@ -480,13 +480,12 @@ namespace ClassList
                          < ((Group)_screenShapes[lGroupID]).ShapesInGroup.Count;
                          lCount++)
                     {
-                        // Members go in just ahead of the last shape, so the last shape stays
-                        // last. A group lying before that point keeps its index for the RemoveAt
-                        // below.
-                        _screenShapes.Insert(_screenShapes.Count - 1,
+                        // Members go in just after the group, so the group keeps its index for
+                        // the RemoveAt below and a shape after it (a popup's hide shape) stays last.
+                        _screenShapes.Insert(lGroupID + lCount + 1,
                             (Shape)((Group)_screenShapes[lGroupID]).ShapesInGroup[lCount]);
 
-                        _screenSelectedShapes.Add(_screenShapes.Count - 3);
+                        _screenSelectedShapes.Add(lGroupID + lCount);
 
 
                         lGroupID = pShapeID;

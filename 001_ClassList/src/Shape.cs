@@ -30,6 +30,7 @@ namespace ClassList
         /// background and foreground colours sit at bytes 17 and 18, as the writer's colour
         /// reversal expects.
         /// </summary>
+        [Serializable]
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct EV3Shape
         {

@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using ClassList;
-using ClassList.Positions;
 namespace Ixravik
 {
     public partial class AddTag : Form

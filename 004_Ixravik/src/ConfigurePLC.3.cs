@@ -5,8 +5,6 @@
 using System.Windows.Forms;
 
 using ClassList;
-using ClassList.Operations;
-using ClassList.Settings;
 
 
 

@@ -166,4 +166,28 @@ namespace Ixravik
         HMI_InPLC = 1,
         PLC_InHMI = 2
     }
+
+    /// <summary>Read/write byte (_ReadWrite) of a tag in the add tag dialog: Read is the read-only code 48 (AddTag.GetReadWriteByte).</summary>
+    public enum AccessType : byte
+    {
+        Read = 48
+    }
+
+    /// <summary>PLC protocols the tag dialogs (_addTagPlcCode) treat apart: the Siemens S7-300 Ethernet driver with its VI/VH areas.</summary>
+    public enum TagProtocolType
+    {
+        SIMENS_300_ETH_NATIVE = ClassList.PLCCode.SIEMENS_S7_300_SERIES
+    }
+
+    /// <summary>Tag types (_TagType) of PLC registers: 51 is the bit of a register, labelled "address_bit" (SAddTag.GetTagType).</summary>
+    public enum PLCRegisterTypes
+    {
+        PLCREGISTER_TYPE_SIEMENSS7400_BIT_COIL = 51
+    }
+
+    /// <summary>Prizm 5 V series panels (ProductInfo): the one with a base unit only. No id stands in the code or data: an id of its own.</summary>
+    public enum Prizm5VSeries
+    {
+        PZ6_2R_FHC = 9041
+    }
 }

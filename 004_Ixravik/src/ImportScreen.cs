@@ -185,7 +185,7 @@ namespace Ixravik
                 {
                     // The bitmap takes its size from ProductDataInfo, while the grid lines below
                     // run to the width and height given to the constructor.
-                    Bitmap bmpCurScreen = new Bitmap(ClassList.CommonConstants.ProductDataInfo.ScreenWidth, ClassList.CommonConstants.ProductDataInfo.ScreenHeight);
+                    Bitmap bmpCurScreen = new Bitmap((int)ClassList.CommonConstants.ProductDataInfo.ScreenWidth, (int)ClassList.CommonConstants.ProductDataInfo.ScreenHeight);
                     Graphics gCurScreen = Graphics.FromImage(bmpCurScreen);
 
                     // Leaves the whole handler, not just this row, so the preview keeps whatever

@@ -17,6 +17,16 @@ namespace Ixravik
         public ArrayList PlcIOConfig = new ArrayList();
         public CommonConstants.ExpansionSlotsCheckBox PlcExpansionSlots = new CommonConstants.ExpansionSlotsCheckBox();
 
+        partial void ResetPlcConfiguration()
+        {
+            PlcHeaderInfo = new CommonConstants.PlcModuleHeaderInfo();
+            PlcModuleList = new ArrayList();
+            PlcExpansionData = new IOConfigurationSetting();
+            PlcExpansionDataInfo = new ArrayList();
+            PlcIOConfig = new ArrayList();
+            PlcExpansionSlots = new CommonConstants.ExpansionSlotsCheckBox();
+        }
+
         partial void OpenConfigurePLC(ref bool pblOpened)
         {
             pblOpened = true;

@@ -64,8 +64,8 @@ namespace Ixravik
             AddItem(mnuTags, "Add &system tag...", true, delegate { bool blOpened = false; OpenSAddTag(ref blOpened); ReportOpened("SAddTag", blOpened); });
             AddItem(mnuTags, "Add tag &group...", true, delegate { ShowTagGroups(); });
             AddItem(mnuTags, "Tag &history...", true, delegate { bool blOpened = false; OpenTagHistory(ref blOpened); ReportOpened("TagHistory", blOpened); });
-            AddItem(mnuTags, "&Export tags...", true, delegate { ShowKept("ExportTag", delegate { return new ExportTag(); }); });
-            AddItem(mnuTags, "&Import tags...", true, delegate { ShowKept("ImportTagData", delegate { return new ImportTagData(); }); });
+            AddItem(mnuTags, "&Export tags...", true, delegate { ShowKept("ExportTag", NewExportTag); });
+            AddItem(mnuTags, "&Import tags...", true, delegate { ShowKept("ImportTagData", NewImportTagData); });
             AddItem(mnuTags, "Expansion tag address &errors...", true, delegate { ShowKept("IOExpTagAddressErrorList", delegate { return new IOExpTagAddressErrorList(); }); });
 
             ToolStripMenuItem mnuExpansion = AddMenu("E&xpansion");
@@ -82,8 +82,8 @@ namespace Ixravik
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
             AddItem(mnuKeys, "&Global keys...", true, delegate { bool blOpened = false; OpenGlobalKeys(ref blOpened); ReportOpened("GlobalKeys", blOpened); });
-            AddItem(mnuKeys, "Global keys of the &unit...", true, delegate { ShowControl("UCGlobalKeys720", "Global keys", delegate { return new UCGlobalKeys720(GetSelectedProductID()); }); });
-            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowControl("UCLocalKeys", "Local keys", delegate { return new UCLocalKeys(GetSelectedProductID()); }); });
+            AddItem(mnuKeys, "Global keys of the &unit...", true, delegate { ShowControl("UCGlobalKeys720", "Global keys", delegate { return NewGlobalKeys720(); }); });
+            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowControl("UCLocalKeys", "Local keys", delegate { return NewLocalKeys(); }); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
             AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowControl("TasksControl", "Tasks", delegate { return NewTasksControl(); }); });
@@ -91,13 +91,13 @@ namespace Ixravik
             AddItem(mnuTasks, "&Application tasks...", true, delegate { ShowControl("ApplicationTask", "Application tasks", delegate { return new ApplicationTask(); }); });
 
             ToolStripMenuItem mnuLogger = AddMenu("&Data logger");
-            AddItem(mnuLogger, "&Data logger...", true, delegate { ShowControl("DataLogger", "Data logger", delegate { return new DataLogger(); }); });
-            AddItem(mnuLogger, "&External data logger...", true, delegate { ShowControl("DataLoggerExternal", "External data logger", delegate { return new DataLoggerExternal(); }); });
+            AddItem(mnuLogger, "&Data logger...", true, delegate { ShowControl("DataLogger", "Data logger", delegate { return NewDataLogger(); }); });
+            AddItem(mnuLogger, "&External data logger...", true, delegate { ShowControl("DataLoggerExternal", "External data logger", delegate { return NewDataLoggerExternal(); }); });
             AddItem(mnuLogger, "&Setup data logger...", true, delegate { ShowKept("SetupDataLogger", delegate { return new SetupDataLogger(); }); });
 
             ToolStripMenuItem mnuAlarms = AddMenu("A&larms");
-            AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowControl("UCNewAlarm", "Alarms", delegate { return new UCNewAlarm(); }); });
-            AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { ShowKept("AlarmParameters", delegate { return new AlarmParameters(); }); });
+            AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowControl("UCNewAlarm", "Alarms", delegate { return NewAlarms(); }); });
+            AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { ShowKept("AlarmParameters", NewAlarmParameters); });
             AddItem(mnuAlarms, "&Setup alarms printer...", true, delegate { ShowKept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); }); });
             AddItem(mnuAlarms, "Printer p&ort...", true, delegate { ShowControl("PrinterPortSetup", "Printer port", delegate { return new PrinterPortSetup(); }); });
 
@@ -107,7 +107,7 @@ namespace Ixravik
             AddItem(mnuEmail, "&Contact groups...", true, delegate { bool blOpened = false; OpenEmailContactGroup(ref blOpened); ReportOpened("EmailContactGroup", blOpened); });
 
             ToolStripMenuItem mnuLanguage = AddMenu("La&nguages");
-            AddItem(mnuLanguage, "&Language configuration...", true, delegate { ShowControl("UCLanguageConfig", "Languages", delegate { return new UCLanguageConfig(); }); });
+            AddItem(mnuLanguage, "&Language configuration...", true, delegate { ShowControl("UCLanguageConfig", "Languages", delegate { return NewLanguageConfig(); }); });
             AddItem(mnuLanguage, "Language &texts...", true, delegate { ShowControl("LanguageConfiguration", "Language configuration", delegate { return new LanguageConfiguration(); }); });
 
             ToolStripMenuItem mnuMemory = AddMenu("&Memory");
@@ -234,7 +234,9 @@ namespace Ixravik
                 ctl.Dock = DockStyle.Fill;
                 frmHost.ClientSize = new Size(Math.Max(szControl.Width, 320), Math.Max(szControl.Height, 200));
                 frmHost.Controls.Add(ctl);
+                _hostForm = frmHost;
                 frmHost.ShowDialog(this);
+                _hostForm = null;
                 // The control stays with the project for the next opening.
                 frmHost.Controls.Remove(ctl);
                 ctl.Dock = DockStyle.None;
@@ -407,6 +409,28 @@ namespace Ixravik
 
         #endregion
 
+        #region Alarm parameters
+
+        /// <summary>Texts of the alarm answers (Y/N, Yes/No) per language.</summary>
+        public string[] AlarmTextY = new string[0], AlarmTextN = new string[0], AlarmTextYes = new string[0], AlarmTextNo = new string[0];
+        public string AlarmKeyboardLayout = string.Empty;
+
+        private Form NewAlarmParameters()
+        {
+            AlarmParameters frmParameters = new AlarmParameters();
+            frmParameters._setAlarmParameters += delegate(string[] arrY, string[] arrN, string[] arrYes, string[] arrNo)
+            {
+                AlarmTextY = arrY;
+                AlarmTextN = arrN;
+                AlarmTextYes = arrYes;
+                AlarmTextNo = arrNo;
+            };
+            frmParameters._setAlarmParamKeyboardLayout += delegate(string pstrLanguage) { AlarmKeyboardLayout = pstrLanguage; };
+            return frmParameters;
+        }
+
+        #endregion
+
         #region Tag groups
 
         /// <summary>Tag groups of the open project.</summary>
@@ -474,23 +498,6 @@ namespace Ixravik
             foreach (ClassList.Screen objScreen in ProjectScreens)
                 lstNumbers.Add(objScreen.ScreenNumber);
             return lstNumbers;
-        }
-
-        private Control NewTasksControl()
-        {
-            TasksControl ctlTasks = new TasksControl();
-            ctlTasks.ScreenNamesList = GetScreenNames();
-            ctlTasks.ScreenNumbersList = GetScreenNumbers();
-            return ctlTasks;
-        }
-
-        private Control NewPowerOnTasks()
-        {
-            UCPowerOnTasklistCntrl ctlTasks = new UCPowerOnTasklistCntrl();
-            ctlTasks.PowerOnTask = true;
-            ctlTasks.ScreenNamesList = GetScreenNames();
-            ctlTasks.ScreenNumbersList = GetScreenNumbers();
-            return ctlTasks;
         }
 
         #endregion

@@ -15,6 +15,13 @@ namespace Ixravik
         public byte DataLoggerEraseMemory;
         public byte TagNameDownload = 1;
 
+        partial void ResetProjectConfiguration()
+        {
+            AccelerateScanTime = 0;
+            DataLoggerEraseMemory = 0;
+            TagNameDownload = 1;
+        }
+
         partial void OpenProjectConfigure(ref bool pblOpened)
         {
             pblOpened = true;

@@ -300,6 +300,10 @@ namespace Ixravik
 
         #region Close, open, save
 
+        /// <summary>Settings of the project configuration and of the expansion modules (files of their own).</summary>
+        partial void ResetProjectConfiguration();
+        partial void ResetPlcConfiguration();
+
         /// <summary>Closes the open project; false when the user keeps it open.</summary>
         public bool CloseProject()
         {
@@ -323,6 +327,21 @@ namespace Ixravik
             ProjectScreens.Clear();
             ImportedTasks.Clear();
             ProjectFTP = new FTPConfig();
+            ProjectTagGroups.Clear();
+            ProjectEmailGroups.Clear();
+            ProjectAlarms.Clear();
+            ProjectGlobalKeys.Clear();
+            ProjectLocalKeys.Clear();
+            PowerOnTaskIDs.Clear();
+            GlobalTaskIDs.Clear();
+            ScreenTaskIDs.Clear();
+            LoggedTags.Clear();
+            PrintTags.Clear();
+            GatewayPLC = new GwyMapping_PLCInfo();
+            GatewayControlWords.Clear();
+            GatewayErrorBit = new CommonConstants.GwyErrorBitInfo();
+            ResetProjectConfiguration();
+            ResetPlcConfiguration();
             ProjectFileName = ProjectName = ProjectFolder = string.Empty;
             _projectOpen = false;
             UpdateTitle();
@@ -364,6 +383,16 @@ namespace Ixravik
                 WriteRecords(ds, "AnalogOutput", AnalogOutputList);
                 WriteRecords(ds, "User", ProjectUsers);
                 WriteRecords(ds, "FTP", new CommonConstants.structFTPInfo[] { ProjectFTP.GetFTPInformation() });
+                WriteRecords(ds, "Alarm", ProjectAlarms);
+                WriteRecords(ds, "LadderBlock", LadderBlocks);
+                System.Data.DataTable dtGroups = ds.Tables.Add("TagGroup");
+                dtGroups.Columns.Add("GroupID");
+                dtGroups.Columns.Add("GroupName");
+                foreach (stTagGroup objGroup in ProjectTagGroups)
+                    dtGroups.Rows.Add(objGroup.GroupID.ToString(), objGroup.GroupName);
+                DataTable dtEmail = ProjectEmailGroups.Copy();
+                dtEmail.TableName = "EmailGroup";
+                ds.Tables.Add(dtEmail);
                 ds.WriteXml(strFile);
 
                 ProjectFileName = strFile;
@@ -425,6 +454,33 @@ namespace Ixravik
                 List<CommonConstants.structFTPInfo> lstFTP = ReadRecords<CommonConstants.structFTPInfo>(ds, "FTP");
                 if (lstFTP.Count > 0)
                     ProjectFTP.SetFTPInformation(lstFTP[0]);
+                ProjectAlarms = ReadRecords<CommonConstants.AlarmInfo>(ds, "Alarm");
+                LadderBlocks = ReadRecords<CommonConstants.LadderScreenInfo>(ds, "LadderBlock");
+                foreach (CommonConstants.LadderScreenInfo objBlock in LadderBlocks)
+                    objBlock.ListChannelInfo = new ArrayList();
+                if (ds.Tables["TagGroup"] != null)
+                {
+                    foreach (DataRow drGroup in ds.Tables["TagGroup"].Rows)
+                    {
+                        stTagGroup objGroup = new stTagGroup();
+                        objGroup.GroupID = Convert.ToInt32(drGroup["GroupID"].ToString());
+                        objGroup.GroupName = drGroup["GroupName"].ToString();
+                        ProjectTagGroups.Add(objGroup);
+                    }
+                }
+                if (ds.Tables["EmailGroup"] != null)
+                {
+                    foreach (DataRow drEmail in ds.Tables["EmailGroup"].Rows)
+                    {
+                        DataRow drNew = ProjectEmailGroups.NewRow();
+                        foreach (DataColumn dc in ProjectEmailGroups.Columns)
+                        {
+                            if (drEmail.Table.Columns.Contains(dc.ColumnName))
+                                drNew[dc.ColumnName] = drEmail[dc.ColumnName];
+                        }
+                        ProjectEmailGroups.Rows.Add(drNew);
+                    }
+                }
 
                 ApplicationData.NewProjectConfigureData.strNewProjectName = ProjectName;
                 ApplicationData.NewProjectConfigureData.strProjectPath = ProjectFolder;

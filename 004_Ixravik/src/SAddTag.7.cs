@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Resources;
 using Microsoft.VisualBasic;
 using ClassList;
-using ClassList.Tags;
 
 namespace Ixravik
 {

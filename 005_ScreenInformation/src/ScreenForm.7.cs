@@ -170,7 +170,7 @@ namespace ScreenInformation
                                 textBoxAddress.MaxLength = 6;
                             else
                             {
-                                if (_objLadderOperandInfo.InstType == InstructionType.ecAFT_INST)
+                                if (_objLadderOperandInfo.InstType == (int)InstructionType.ecAFT_INST)
                                     textBoxAddress.MaxLength = 16;
                                 else
                                     textBoxAddress.MaxLength = 11;
@@ -225,7 +225,7 @@ namespace ScreenInformation
                             {
                                 // The address box opens straight away only for instructions that
                                 // isnotblockfunction accepts.
-                                if (CommonConstants.LadderForm.isnotblockfunction((int)CommonConstants.DRAWOBJECT, CommonConstants.INST_TYPE))
+                                if (LadderForm.isnotblockfunction((int)CommonConstants.DRAWOBJECT, CommonConstants.INST_TYPE))
                                 {
                                     _objLadderOperandInfo = CommonConstants.objLadderOperandInfo;
 

@@ -187,7 +187,7 @@ namespace ScreenInformation
                         // Only one colour pair is copied, depending on alignment. OUTSIDE loads
                         // top-left/bottom-right, and every other alignment loads
                         // top-right/bottom-left.
-                        if (((Rectangle)this._screenMDIObjectList[pIndex]).FrameAlignment == FrameAlignment.OUTSIDE)
+                        if (((Rectangle)this._screenMDIObjectList[pIndex]).FrameAlignment == ClassList.FrameAlignment.OUTSIDE)
                         {
                             this._screenMDIRectShapeProp.TopLeftColorValue = ((Rectangle)this._screenMDIObjectList[pIndex]).TopLeftColor;
                             this._screenMDIRectShapeProp.BottomRightColorValue = ((Rectangle)this._screenMDIObjectList[pIndex]).BottomRightColor;

@@ -473,7 +473,7 @@ namespace ScreenInformation
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextBottomLeftColor = hScreenMDIObjects.BottomLeftColorValue;
 
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameWidth = hScreenMDIObjects.FrameWidth;
-            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = hScreenMDIObjects.FrameAlignment == List.FrameAlignment[0] ? FrameAlignment.FrameAlignmentInside : FrameAlignment.FrameAlignmentOutside;
+            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = hScreenMDIObjects.FrameAlignment == List.FrameAlignment[0] ? ClassList.FrameAlignment.FrameAlignmentInside : ClassList.FrameAlignment.FrameAlignmentOutside;
 
             ((Shape)((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex])).Byte = hScreenMDIObjects.Byte;
 

@@ -228,7 +228,7 @@ namespace ScreenInformation
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextBottomRightColor = navigationButtonProperties.BottomRightColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextBottomLeftColor = navigationButtonProperties.BottomLeftColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextFrameWidth = navigationButtonProperties.FrameWidth;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = ((navigationButtonProperties.FrameAlignment == List.FrameAlignment[0]) ? FrameAlignment.Outer : FrameAlignment.Inner);
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = ((navigationButtonProperties.FrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
 			((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = navigationButtonProperties.BorderColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).ScreenNumber = Convert.ToUInt16(navigationButtonProperties.ScreenNumber);
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).ScreenName = navigationButtonProperties.ScreenName;
@@ -277,7 +277,7 @@ namespace ScreenInformation
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = _tempObj.OffTextBottomRightColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = _tempObj.OffTextBottomLeftColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = _tempObj.OffTextFrameWidth;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((_tempObj.OffTextFrameAlignment == List.FrameAlignment[0]) ? FrameAlignment.Outer : FrameAlignment.Inner);
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((_tempObj.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
 		}
 		/// <summary>
 		/// Same as the navigation-button version, except OffTextInfo is always replaced and only
@@ -310,7 +310,7 @@ namespace ScreenInformation
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = _tempObj.OffTextBottomRightColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = _tempObj.OffTextBottomLeftColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = _tempObj.OffTextFrameWidth;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((_tempObj.OffTextFrameAlignment == List.FrameAlignment[0]) ? FrameAlignment.Outer : FrameAlignment.Inner);
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((_tempObj.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
 		}
 		/// <summary>
 		/// Copies the bit-button panel values onto the selected shape. If the panel object is not a
@@ -462,7 +462,7 @@ namespace ScreenInformation
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextBottomRightColor = pBitButtonProp.OnTextBottomRightColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextBottomLeftColor = pBitButtonProp.OnTextBottomLeftColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextFrameWidth = pBitButtonProp.OnTextFrameWidth;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = ((pBitButtonProp.OnTextFrameAlignment == List.FrameAlignment[0]) ? FrameAlignment.Outer : FrameAlignment.Inner);
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = ((pBitButtonProp.OnTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
 		}
 		/// <summary>
 		/// Called only when feedback is on. It sets ShapeBrushType from the off pattern, and that
@@ -497,7 +497,7 @@ namespace ScreenInformation
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = pBitButtonProp.OffTextBottomRightColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = pBitButtonProp.OffTextBottomLeftColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = pBitButtonProp.OffTextFrameWidth;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((pBitButtonProp.OffTextFrameAlignment == List.FrameAlignment[0]) ? FrameAlignment.Outer : FrameAlignment.Inner);
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((pBitButtonProp.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
 		}
 	}
 }

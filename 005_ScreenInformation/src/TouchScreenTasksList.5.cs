@@ -202,9 +202,9 @@ namespace ScreenInformation
 
                 // An 8-byte register stored with the BCD number type is shown as floating, so the
                 // combo never offers BCD for that width.
-                if (((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[_TagIndex])._NoOfBytes == 8 && TaskManager.TaskManagerTasks[_TaskIDIndex].NumberType == (byte)CommonConstants.TaskManager.NumberType.BCD)
+                if (((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[_TagIndex])._NoOfBytes == 8 && TaskManager.TaskManagerTasks[_TaskIDIndex].NumberType == (byte)ClassList.NumberType.BCD)
                 {
-                    cmbTasksList_NumberType.SelectedIndex = (int)(CommonConstants.TaskManager.NumberType.FLOATING);
+                    cmbTasksList_NumberType.SelectedIndex = (int)(ClassList.NumberType.FLOAT);
                 }
                 else if (TaskManager.TaskManagerTasks[_TaskIDIndex].NumberType < cmbTasksList_NumberType.Items.Count)
                     cmbTasksList_NumberType.SelectedIndex = TaskManager.TaskManagerTasks[_TaskIDIndex].NumberType;

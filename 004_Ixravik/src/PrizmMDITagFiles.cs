@@ -1,0 +1,116 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ClassList;
+
+namespace Ixravik
+{
+    /// <summary>
+    /// Tag and node files (CSV) of the open project: export (ExportTag) and import (ImportTagData),
+    /// written and read by ClassList.ImportFileHandler.
+    /// </summary>
+    public partial class PrizmMDI
+    {
+        private Form NewExportTag()
+        {
+            ExportTag frmExport = new ExportTag();
+            ArrayList alNodes = new ArrayList();
+            foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
+                alNodes.Add(objNode._strName);
+            frmExport.NodeList = alNodes;
+            frmExport._exportFilePath += delegate(string pstrFile) { CommonConstants.g_ProjectPath = System.IO.Path.GetDirectoryName(pstrFile); };
+            frmExport._exportTagGetTagInformation += delegate
+            {
+                return new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            };
+            frmExport._exportTagGetTagInformation_IEC += delegate(string pstrName)
+            {
+                return new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._TagName == pstrName));
+            };
+            frmExport._exportTagToFile += ExportTagsToFile;
+            return frmExport;
+        }
+
+        /// <summary>Writes the nodes and the chosen tags of the project to pInfo._FileName.</summary>
+        private void ExportTagsToFile(CommonConstants.ExportTagInfo pInfo)
+        {
+            pInfo._OverWrite = true;
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true)
+                .FindAll(t => pInfo._TagId == null || pInfo._TagId.Contains(t._TagTagID));
+            ImportFileHandler objFile = new ImportFileHandler(pInfo);
+            try
+            {
+                objFile.TotalTagsTobeExported = lstTags.Count;
+                objFile.WriteExportFileHeader();
+                objFile.CreateNodeHeader();
+                for (int i = 0; i < ProjectNodes.Count; i++)
+                    objFile.WriteNodeInformation(ProjectNodes[i], i + 1, GetSelectedProductID());
+                objFile.CreateTagHeader();
+                for (int i = 0; i < lstTags.Count; i++)
+                    objFile.WriteTagInformation(lstTags[i], new CommonConstants.Prizm3BlockStructure(), i + 1, GetSelectedProductID());
+            }
+            finally
+            {
+                objFile.CloseTheFiles();
+            }
+        }
+
+        private Form NewImportTagData()
+        {
+            ImportTagData frmImport = new ImportTagData();
+            frmImport._setImportTagDataInfo += ImportTagsFromFile;
+            return frmImport;
+        }
+
+        /// <summary>Reads the nodes and tags of an exported file into the project.</summary>
+        private void ImportTagsFromFile(CommonConstants.ImportTagInfo pInfo)
+        {
+            ImportFileHandler objFile = new ImportFileHandler(pInfo);
+            int iNodes = 0, iTags = 0;
+            try
+            {
+                for (int i = 0; i < objFile.TotalNodes; i++)
+                {
+                    CommonConstants.ImportNodeData objData = objFile.GetNodeInformation();
+                    if (objData._NodeError != (int)ImportNodeErrorWarning.NO_ERROR || FindNode(objData._NodeName) >= 0)
+                        continue;
+                    CommonConstants.NodeInfo objNode = new CommonConstants.NodeInfo();
+                    objNode._strName = objData._NodeName;
+                    objNode._strProtocol = objData._Protocol;
+                    objNode._strModel = objData._Model;
+                    objNode._strPortName = objData._Port;
+                    objNode._modbusSlaveID = (byte)objData._slaveID;
+                    objNode._btModbusBlkSz = (byte)objData._ModbusBlkSz;
+                    if (AddProjectNode(objNode) == ClassList.AddNode.ADD_SUCCESSFULL)
+                        iNodes++;
+                }
+                for (int i = 0; i < objFile.TotalTags; i++)
+                {
+                    CommonConstants.ImportTagData objData = objFile.GetTagInformation();
+                    if (objData._TagError != (int)ImportTagErrors.NO_ERROR || IsTagAddressPresent(objData._TagAddress))
+                        continue;
+                    CommonConstants.Prizm3TagStructure objTag = new CommonConstants.Prizm3TagStructure();
+                    objTag._TagName = objData._TagName;
+                    objTag._TagAddress = objData._TagAddress;
+                    objTag._NodeName = objData._TagNodeName;
+                    int iNode = FindNode(objData._TagNodeName);
+                    if (iNode >= 0)
+                        objTag._NodeID = ProjectNodes[iNode]._iNodeId;
+                    objTag._NoOfBytes = (byte)objData._TagBytes;
+                    objTag._IsRetentiveRegister = objData._IsRetentive;
+                    objTag._Dimension = objData._Dimension;
+                    objTag._StratonInitialValue = objData._StratonInitialValue;
+                    objTag._StratonDataType = objData._stratonDataType;
+                    AddProjectTag(objTag);
+                    iTags++;
+                }
+            }
+            finally
+            {
+                objFile.CloseTheFiles();
+            }
+            MessageBox.Show(this, iNodes + " nodes and " + iTags + " tags imported.", ApplicationData.StrProductName);
+        }
+    }
+}

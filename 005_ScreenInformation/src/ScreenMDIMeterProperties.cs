@@ -1,0 +1,127 @@
+using ClassList;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ScreenInformation
+{
+    /// <summary>
+    /// Meters between their shapes (ClassList.AnalogMeter, ClassList.SpeedoMeter) and the meter
+    /// property grid object (SpeedoMeterProperties): what the shapes hold, in the way the other
+    /// Get/Set methods move it. The colour bands go through MeterValue, which the band editor of
+    /// the grid works on.
+    /// </summary>
+    public partial class ScreenMDI : Form
+    {
+        /// <summary>Meters: loads the grid object from the shape at pIndex.</summary>
+        private void GetMeterPoperties(int pIndex)
+        {
+            Shape objShape = (Shape)this._screenMDIObjectList[pIndex];
+            AnalogMeter objAnalogMeter = objShape as AnalogMeter;
+            SpeedoMeter objSpeedoMeter = objShape as SpeedoMeter;
+            this.LoadRegisterAndUndefinedTagInformation();
+
+            SpeedoMeterProperties objProp = new SpeedoMeterProperties();
+            objProp.Name = objShape.ShapeName = this.GetShapeName(Convert.ToByte(objShape._shapeID));
+            objProp.Id = objShape.ObjectID.ToString();
+            objProp.TopLeft = objShape.ShapeTL;
+            objProp.BottomRight = objShape.ShapeBR;
+            objProp.Size = ((Rectangular)objShape).ShapeSize;
+
+            int iLanguage = 0;
+            if (objAnalogMeter != null)
+            {
+                objProp.MeterBGColorValue = GetPaletteColor(objAnalogMeter.CommonInfo._btIndexOfBgColor);
+                objProp.MeterColorValue = GetPaletteColor(objAnalogMeter.CommonInfo._btIndexOfFgColor);
+                iLanguage = objAnalogMeter.IndexOfSimulation;
+                objProp.LabelText = GetWizardText(objAnalogMeter.LabelTextChar, objAnalogMeter.LabelTextLength, iLanguage);
+
+                // The bands keep their colours; their ranges split the display range evenly.
+                MeterValue.ColorPatchPropertiesList.Clear();
+                for (int i = 0; i < objAnalogMeter.IndexOfColorPatch.Length; i++)
+                    MeterValue.ColorPatchPropertiesList.Add(new ColorPatchProperties(0, 0, GetPaletteColor(objAnalogMeter.IndexOfColorPatch[i])));
+                MeterValue.ColorPatches = Convert.ToByte(objAnalogMeter.IndexOfColorPatch.Length);
+                MeterValue.UpdateColorPatchRangeInformation();
+                objProp.ColorPatchPropertiesBrowser = "( Collection )";
+            }
+            else if (objSpeedoMeter != null)
+            {
+                objProp.NoofMeters = objSpeedoMeter.ListOfMeters.Length;
+                iLanguage = objSpeedoMeter.IndexOfSimulation;
+                objProp.LabelText = GetWizardText(objSpeedoMeter.LabelTextChar, objSpeedoMeter.LabelTextLength, iLanguage);
+            }
+
+            objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objShape.ShowHideAnimation)];
+            this.GetShapeAnimations(objShape, new FlashAnimation(), objProp.ShowHide);
+
+            List.UpdateLanguageList(CommonConstants.LanguageIdList);
+            objProp.Language = (iLanguage >= 0 && iLanguage < List._listofLanguages.Length) ? List._listofLanguages[iLanguage] : List._listofLanguages[0];
+            this.SetKeyboardLayout(objProp.Language);
+            this._screenMDIObjects.Add(objProp);
+        }
+
+        /// <summary>Meters: stores the grid object, the reverse of GetMeterPoperties.</summary>
+        private void SetMeterProperties(int pSelectedObjIndex, int pPropertyGridObjectIndex)
+        {
+            SpeedoMeterProperties objProp = (SpeedoMeterProperties)this._screenMDIObjects[pPropertyGridObjectIndex];
+            Shape objShape = (Shape)this._screenMDIObjectList[pSelectedObjIndex];
+            AnalogMeter objAnalogMeter = objShape as AnalogMeter;
+            SpeedoMeter objSpeedoMeter = objShape as SpeedoMeter;
+            objShape.ShapeName = objProp.Name;
+            Point ptBottomRight = objProp.BottomRight;
+            Size objSize = objProp.Size;
+            this.SetRectangularBounds(pSelectedObjIndex, objProp.TopLeft, ref ptBottomRight, ref objSize);
+            objProp.BottomRight = ptBottomRight;
+            objProp.Size = objSize;
+
+            this.SetKeyboardLayout(objProp.Language);
+            int iLanguage = Math.Max(0, Array.IndexOf(List._listofLanguages, objProp.Language));
+            objShape.LanguageIndex = iLanguage;
+
+            ushort[][] labelChars = null;
+            byte[] labelLength = null;
+            if (objAnalogMeter != null)
+            {
+                AnalogMeter.CommonInformation commonInfo = objAnalogMeter.CommonInfo;
+                commonInfo._btIndexOfBgColor = this.GetColorIndex(objProp.MeterBGColorValue);
+                commonInfo._btIndexOfFgColor = this.GetColorIndex(objProp.MeterColorValue);
+                objAnalogMeter.CommonInfo = commonInfo;
+                objAnalogMeter.IndexOfSimulation = iLanguage;
+
+                if (objAnalogMeter.IndexOfColorPatch.Length != objProp.ColorPatchPropertiesList.Count)
+                    objAnalogMeter.IndexOfColorPatch = new int[objProp.ColorPatchPropertiesList.Count];
+                for (int i = 0; i < objProp.ColorPatchPropertiesList.Count; i++)
+                    this.SetColorPatchInformation(objProp.ColorPatchPropertiesList[i], pSelectedObjIndex, i);
+
+                if (objAnalogMeter.LabelTextChar.Length <= iLanguage)
+                {
+                    Array.Resize(ref objAnalogMeter.LabelTextChar, iLanguage + 1);
+                    Array.Resize(ref objAnalogMeter.LabelTextLength, iLanguage + 1);
+                }
+                labelChars = objAnalogMeter.LabelTextChar;
+                labelLength = objAnalogMeter.LabelTextLength;
+            }
+            else if (objSpeedoMeter != null)
+            {
+                objSpeedoMeter.IndexOfSimulation = iLanguage;
+                if (objSpeedoMeter.LabelTextChar.Length <= iLanguage)
+                {
+                    Array.Resize(ref objSpeedoMeter.LabelTextChar, iLanguage + 1);
+                    Array.Resize(ref objSpeedoMeter.LabelTextLength, iLanguage + 1);
+                }
+                labelChars = objSpeedoMeter.LabelTextChar;
+                labelLength = objSpeedoMeter.LabelTextLength;
+            }
+            if (labelChars != null)
+            {
+                string strLabel = objProp.LabelText ?? "";
+                labelChars[iLanguage] = new ushort[strLabel.Length];
+                labelLength[iLanguage] = Convert.ToByte(strLabel.Length);
+                CommonConstants.StringToUShortArray(strLabel, labelChars[iLanguage]);
+            }
+
+            this.SetShapeShowHide(objShape, objProp.ShowHideSelect, objProp.ShowHide);
+            objShape.IsShapeTransparent = (objProp.MeterBGColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
+        }
+    }
+}

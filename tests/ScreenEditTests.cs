@@ -1,0 +1,102 @@
+using System.Windows.Forms;
+using ClassList;
+using Screen = ClassList.Screen;
+using Xunit;
+
+namespace Tests
+{
+    // D4: cut, copy, paste and delete with the keys the designer sends, undo and redo.
+    public class ScreenEditTests
+    {
+        static Screen ScreenWith(params Shape[] shapes)
+        {
+            var screen = new Screen();
+            screen._getHistoricaltagId += () => 0;
+            for (int i = 0; i < shapes.Length; i++)
+            {
+                shapes[i]._shapeZLevel = i + 1;
+                screen.ScreenShapes.Add(shapes[i]);
+            }
+            return screen;
+        }
+
+        static void Key(Screen screen, Keys key) { screen.Screen_KeyUp(new KeyEventArgs(key)); }
+
+        [Fact]
+        public void CopyAndPasteAddsACopyThatUndoTakesAwayAndRedoPutsBack()
+        {
+            var a = new ClassList.Rectangle(10, 10, 50, 40);
+            var screen = ScreenWith(a);
+            screen.SelectedShapes.Add(0);
+
+            Key(screen, Keys.Control | Keys.C);
+            Key(screen, Keys.Control | Keys.V);
+
+            Assert.Equal(2, screen.ScreenShapes.Count);
+            var pasted = Assert.IsType<ClassList.Rectangle>(screen.ScreenShapes[1]);
+            Assert.NotSame(a, pasted);
+            Assert.Equal(a.ShapeBR.X - a.ShapeTL.X, pasted.ShapeBR.X - pasted.ShapeTL.X);
+            Assert.Equal(1, (int)screen.SelectedShapes[0]);
+
+            screen.UndoAction();
+            Assert.Equal(new object[] { a }, screen.ScreenShapes.ToArray());
+
+            screen.RedoAction();
+            Assert.Equal(2, screen.ScreenShapes.Count);
+        }
+
+        [Fact]
+        public void CutRemovesTheSelectionAndUndoBringsItBack()
+        {
+            var a = new ClassList.Rectangle(10, 10, 50, 40);
+            var b = new Line(0, 0, 30, 30);
+            var screen = ScreenWith(a, b);
+            screen.SelectedShapes.Add(0);
+
+            Key(screen, Keys.Control | Keys.X);
+
+            Assert.Equal(new object[] { b }, screen.ScreenShapes.ToArray());
+            Assert.Empty(screen.SelectedShapes);
+
+            screen.UndoAction();
+            Assert.Equal(new object[] { a, b }, screen.ScreenShapes.ToArray());
+        }
+
+        [Fact]
+        public void DeleteOfSeveralShapesIsUndoneAndRedone()
+        {
+            var a = new ClassList.Rectangle(10, 10, 50, 40);
+            var b = new Line(0, 0, 30, 30);
+            var c = new ClassList.Ellipse(60, 60, 90, 90);
+            var screen = ScreenWith(a, b, c);
+            screen.SelectedShapes.Add(0);
+            screen.SelectedShapes.Add(2);
+
+            Key(screen, Keys.Delete);
+            Assert.Equal(new object[] { b }, screen.ScreenShapes.ToArray());
+
+            screen.UndoAction();
+            Assert.Equal(new object[] { a, b, c }, screen.ScreenShapes.ToArray());
+
+            screen.RedoAction();
+            Assert.Equal(new object[] { b }, screen.ScreenShapes.ToArray());
+        }
+
+        [Fact]
+        public void ArrowKeyMovesTheSelectionByOnePixelAndUndoMovesItBack()
+        {
+            var a = new ClassList.Rectangle(10, 10, 50, 40);
+            var screen = ScreenWith(a);
+            screen.SelectedShapes.Add(0);
+            CommonConstants.ProductDataInfo.BlSnapToGrid = false;
+
+            screen.Screen_KeyDown(new KeyEventArgs(Keys.Right));
+            Key(screen, Keys.Right);
+            Assert.Equal(new System.Drawing.Point(11, 10), a.ShapeTL);
+            Assert.Equal(new System.Drawing.Point(51, 40), a.ShapeBR);
+
+            screen.UndoAction();
+            Assert.Equal(new System.Drawing.Point(10, 10), a.ShapeTL);
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System.Drawing;
+using ClassList;
+using Xunit;
+
+namespace Tests
+{
+    // D3: align, flip, z-order, equal size, group and ungroup on a screen's selected shapes.
+    public class ScreenLayoutTests
+    {
+        static Screen ScreenWith(params Shape[] shapes)
+        {
+            var screen = new Screen();
+            for (int i = 0; i < shapes.Length; i++)
+            {
+                shapes[i]._shapeZLevel = i + 1;
+                screen.ScreenShapes.Add(shapes[i]);
+            }
+            return screen;
+        }
+
+        static void Select(Screen screen, params int[] indices)
+        {
+            screen.SelectedShapes.Clear();
+            foreach (int i in indices)
+                screen.SelectedShapes.Add(i);
+        }
+
+        [Fact]
+        public void AlignLeftMovesEachShapeToTheLeftmostEdgeKeepingItsWidthAndUndoPutsThemBack()
+        {
+            var a = new ClassList.Rectangle(40, 10, 90, 30);
+            var b = new ClassList.Rectangle(20, 50, 50, 70);
+            var screen = ScreenWith(a, b);
+            Select(screen, 0, 1);
+
+            screen.AlignShapes(AlignTo.Left);
+
+            Assert.Equal(new Point(20, 10), a.ShapeTL);
+            Assert.Equal(new Point(70, 30), a.ShapeBR);
+            Assert.Equal(new Point(20, 50), b.ShapeTL);
+
+            screen.UndoAction();
+            Assert.Equal(new Point(40, 10), a.ShapeTL);
+            Assert.Equal(new Point(90, 30), a.ShapeBR);
+        }
+
+        [Fact]
+        public void AlignBottomOfAGroupMovesItsMembers()
+        {
+            var a = new ClassList.Rectangle(10, 10, 30, 30);
+            var b = new ClassList.Rectangle(40, 20, 60, 40);
+            var screen = ScreenWith(a, b, new ClassList.Rectangle(100, 10, 120, 90));
+            Select(screen, 0, 1);
+            screen.CreateTempGroup();
+            var group = (Group)screen.ScreenShapes[1];
+            group.IsTempGroup = false;
+            Select(screen, 0, 1);
+
+            screen.AlignShapes(AlignTo.Bottom);
+
+            Assert.Equal(90, group.ShapeBR.Y);
+            Assert.Equal(new Point(10, 60), a.ShapeTL);
+            Assert.Equal(new Point(60, 90), b.ShapeBR);
+        }
+
+        [Fact]
+        public void MakeEqualSizeTakesTheSizeOfTheLastSelectedShape()
+        {
+            var a = new ClassList.Rectangle(10, 10, 30, 20);
+            var b = new ClassList.Rectangle(50, 50, 110, 90);
+            var screen = ScreenWith(a, b);
+            Select(screen, 0, 1);
+
+            screen.MakeEqualSize();
+
+            Assert.Equal(new Point(10, 10), a.ShapeTL);
+            Assert.Equal(new Point(70, 50), a.ShapeBR);
+        }
+
+        [Fact]
+        public void FlipsMirrorALineWithinItsBox()
+        {
+            var line = new Line(10, 5, 30, 25);
+            var screen = ScreenWith(line);
+            Select(screen, 0);
+
+            screen.HorizontalFlip();
+            Assert.Equal(new Point(10, 25), line.ShapeTL);
+            Assert.Equal(new Point(30, 5), line.ShapeBR);
+
+            screen.VerticalFlip();
+            Assert.Equal(new Point(30, 25), line.ShapeTL);
+            Assert.Equal(new Point(10, 5), line.ShapeBR);
+        }
+
+        [Fact]
+        public void SendToBackAndBringToFrontReorderTheShapesAndUndoRestoresTheOrder()
+        {
+            var a = new ClassList.Rectangle(0, 0, 10, 10);
+            var b = new ClassList.Rectangle(0, 0, 20, 20);
+            var c = new ClassList.Rectangle(0, 0, 30, 30);
+            var screen = ScreenWith(a, b, c);
+
+            Select(screen, 2);
+            screen.SendToBack();
+            Assert.Equal(new object[] { c, a, b }, screen.ScreenShapes.ToArray());
+            Assert.Equal(0, (int)screen.SelectedShapes[0]);
+
+            screen.MoveToFront();
+            Assert.Equal(new object[] { a, b, c }, screen.ScreenShapes.ToArray());
+
+            screen.UndoAction();
+            Assert.Equal(new object[] { c, a, b }, screen.ScreenShapes.ToArray());
+        }
+
+        [Fact]
+        public void GroupingMakesOneShapeOfTheSelectionAndBreakingGivesTheShapesBack()
+        {
+            var a = new ClassList.Rectangle(10, 10, 30, 30);
+            var b = new ClassList.Rectangle(40, 50, 60, 70);
+            var c = new ClassList.Rectangle(0, 0, 5, 5);
+            var screen = ScreenWith(a, b, c);
+            Select(screen, 0, 1);
+
+            screen.MakeGroup();
+
+            Assert.Equal(2, screen.ScreenShapes.Count);
+            var group = Assert.IsType<Group>(screen.ScreenShapes[1]);
+            Assert.Equal(new object[] { a, b }, group.ShapesInGroup.ToArray());
+            Assert.Equal(new System.Drawing.Rectangle(10, 10, 50, 60), group.Rectangle());
+
+            screen.BreakGroup();
+
+            Assert.Equal(3, screen.ScreenShapes.Count);
+            Assert.DoesNotContain(group, screen.ScreenShapes.ToArray());
+            Assert.Contains(a, screen.ScreenShapes.ToArray());
+            Assert.Contains(b, screen.ScreenShapes.ToArray());
+            Assert.Contains(c, screen.ScreenShapes.ToArray());
+        }
+    }
+}
