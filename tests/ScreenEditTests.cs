@@ -23,26 +23,30 @@ namespace Tests
         static void Key(Screen screen, Keys key) { screen.Screen_KeyUp(new KeyEventArgs(key)); }
 
         [Fact]
-        public void CopyAndPasteAddsACopyThatUndoTakesAwayAndRedoPutsBack()
+        public void CopyAndPasteAddsCopiesThatUndoTakesAwayAndRedoPutsBack()
         {
             var a = new ClassList.Rectangle(10, 10, 50, 40);
-            var screen = ScreenWith(a);
+            var button = new BitWizard(60, 10, 120, 40) { _shapeID = DrawingObjects.SET };
+            button.SetDefaultProperties();
+            var screen = ScreenWith(a, button);
             screen.SelectedShapes.Add(0);
+            screen.SelectedShapes.Add(1);
 
             Key(screen, Keys.Control | Keys.C);
             Key(screen, Keys.Control | Keys.V);
 
-            Assert.Equal(2, screen.ScreenShapes.Count);
-            var pasted = Assert.IsType<ClassList.Rectangle>(screen.ScreenShapes[1]);
+            Assert.Equal(4, screen.ScreenShapes.Count);
+            var pasted = Assert.IsType<ClassList.Rectangle>(screen.ScreenShapes[3]);
             Assert.NotSame(a, pasted);
             Assert.Equal(a.ShapeBR.X - a.ShapeTL.X, pasted.ShapeBR.X - pasted.ShapeTL.X);
-            Assert.Equal(1, (int)screen.SelectedShapes[0]);
+            Assert.Equal(DrawingObjects.SET, ((Shape)screen.ScreenShapes[2])._shapeID);
+            Assert.Equal(2, screen.SelectedShapes.Count);
 
             screen.UndoAction();
-            Assert.Equal(new object[] { a }, screen.ScreenShapes.ToArray());
+            Assert.Equal(new object[] { a, button }, screen.ScreenShapes.ToArray());
 
             screen.RedoAction();
-            Assert.Equal(2, screen.ScreenShapes.Count);
+            Assert.Equal(4, screen.ScreenShapes.Count);
         }
 
         [Fact]

@@ -129,13 +129,37 @@ namespace Tests
             Assert.Equal(new object[] { a, b }, group.ShapesInGroup.ToArray());
             Assert.Equal(new System.Drawing.Rectangle(10, 10, 50, 60), group.Rectangle());
 
-            screen.BreakGroup();
+            screen.BreakGroup(1, true, true);
 
             Assert.Equal(3, screen.ScreenShapes.Count);
             Assert.DoesNotContain(group, screen.ScreenShapes.ToArray());
             Assert.Contains(a, screen.ScreenShapes.ToArray());
             Assert.Contains(b, screen.ScreenShapes.ToArray());
             Assert.Contains(c, screen.ScreenShapes.ToArray());
+
+            screen.UndoAction();
+            Assert.Equal(2, screen.ScreenShapes.Count);
+            var regrouped = Assert.Single(screen.ScreenShapes.ToArray(), s => s is Group) as Group;
+            Assert.Equal(new object[] { a, b }, regrouped.ShapesInGroup.ToArray());
+        }
+            [Fact]
+        public void ArrowKeysMoveSeveralSelectedShapesTogetherAndLeaveThemUngrouped()
+        {
+            var a = new ClassList.Rectangle(10, 10, 30, 30);
+            var b = new ClassList.Rectangle(40, 50, 60, 70);
+            var c = new ClassList.Rectangle(100, 100, 120, 120);
+            var screen = ScreenWith(a, b, c);
+            Select(screen, 0, 1);
+            CommonConstants.ProductDataInfo.BlSnapToGrid = false;
+
+            screen.Screen_KeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Down));
+            screen.Screen_KeyUp(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Down));
+
+            Assert.Equal(3, screen.ScreenShapes.Count);
+            Assert.All(screen.ScreenShapes.ToArray(), s => Assert.IsNotType<Group>(s));
+            Assert.Equal(new Point(10, 11), a.ShapeTL);
+            Assert.Equal(new Point(60, 71), b.ShapeBR);
+            Assert.Equal(new Point(100, 100), c.ShapeTL);
         }
     }
 }

@@ -347,6 +347,25 @@ namespace ClassList
             else { _bitwizardReleaseTaskID = ids; _bitwizardTotalReleaseTasks = (short)ids.Length; _bitwizardNoOfReleaseTasks = (short)ids.Length; }
         }
 
+        /// <summary>Buttons and lamps whose texts the object text import (Screen.37) takes back.</summary>
+        private static readonly DrawingObjects[] _bwTextExportKinds = {
+            DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.NEXT, DrawingObjects.PREV, DrawingObjects.SET, DrawingObjects.RESET,
+            DrawingObjects.MOMENTARY, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,
+            DrawingObjects.ADDVALUETOTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.PRINT,
+            DrawingObjects.ACKNOWLEDGE_ALARM, DrawingObjects.ACKNOWLEDGE_ALL_ALARMS, DrawingObjects.PREV_ALARM, DrawingObjects.NEXT_ALARM,
+            DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK, DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK, DrawingObjects.BITBUTTON, DrawingObjects.BITLAMP };
+
+        public override bool IsShapeTobeExport() { return Array.IndexOf(_bwTextExportKinds, _shapeID) >= 0; }
+
+        /// <summary>One export line each, in the row order of the import: on, off and (bit buttons and lamps) label text.</summary>
+        public override List<string> GetPropertiesNamesContainingText()
+        {
+            List<string> names = new List<string> { "OnTextChar", "OffTextChar" };
+            if (_shapeID == DrawingObjects.BITBUTTON || _shapeID == DrawingObjects.BITLAMP)
+                names.Add("LblTextChar");
+            return names;
+        }
+
         public override List<int> GetPressTaskIDList() { return new List<int>(_bitwizardPressTaskID); }
         public override List<int> GetPressedTaskIDList() { return new List<int>(_bitwizardPressedTaskID); }
         public override List<int> GetReleasedTaskIDList() { return new List<int>(_bitwizardReleaseTaskID); }

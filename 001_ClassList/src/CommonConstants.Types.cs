@@ -15,6 +15,7 @@ namespace ClassList
 		#region Fonts
 
 		/// <summary>Windows LOGFONT, as the font records of the screen files store it.</summary>
+		[Serializable]
 		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 		public class LOGFONT
 		{
@@ -36,6 +37,7 @@ namespace ClassList
 		}
 
 		/// <summary>Windows TEXTMETRIC.</summary>
+		[Serializable]
 		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
 		public class TEXTMETRIC
 		{
@@ -66,6 +68,7 @@ namespace ClassList
 		/// write exactly Marshal.SizeOf bytes of it); the face name follows as
 		/// _fLenOfFaceName 16-bit characters.
 		/// </summary>
+		[Serializable]
 		[StructLayout(LayoutKind.Sequential, Pack = 1)]
 		public struct FontInfo
 		{
@@ -305,6 +308,7 @@ namespace ClassList
 			public int _iNoOfDestSupportedColor;
 		}
 
+		[Serializable]
 		public struct CondTaskInfo
 		{
 			public byte[] btIndirectAddrOfTask;
@@ -352,7 +356,8 @@ namespace ClassList
 			public bool _IsAscii;
 		}
 
-		public class ExportTagInfo
+		// A value type: the import side of ImportFileHandler reads its (default) fields too.
+		public struct ExportTagInfo
 		{
 			public bool _AllTags;
 			public bool _Ascii;
@@ -1010,6 +1015,7 @@ namespace ClassList
 			public string strInstructionName;
 		}
 
+		[Serializable]
 		public struct TaskListInfo4AS
 		{
 

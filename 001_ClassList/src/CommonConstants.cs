@@ -107,8 +107,8 @@ namespace ClassList
 		public static string strNewLineCharacter = "\r\n";
 		public static string strImportTagsCSV = ",";
 		public static string strImportTagsFileStartCharacter = "#";
-		public static string strImportTagStartCharacter = "#Tag";
-		public static string strImportNodeStartCharacter = "#Node";
+		public static string strImportTagStartCharacter = "$";
+		public static string strImportNodeStartCharacter = "@";
 		public static string strImportTagsVersion = "Version";
 		public static string strImportTagsDate = "Date";
 		public static string strImportTagsTotalTags = "Total Tags";
@@ -236,11 +236,13 @@ namespace ClassList
 		public static bool ModelConversion;
 		public static DataSet dsRecentProjectList = CreateRecentProjectList();
 		public static DataSet PLCInformation = new DataSet();
-		public static List<LanguageInformation> LanguageIdList = new List<LanguageInformation>();
+		// A project starts with one language, the default one (English).
+		public static List<LanguageInformation> LanguageIdList = new List<LanguageInformation> { new LanguageInformation { LanguageId = 1033, LanguageName = System.Globalization.CultureInfo.GetCultureInfo(1033).DisplayName } };
 		public static List<int> lstCopyTaskIDs = new List<int>();
-		public static ArrayList lstTagColInformation = new ArrayList();
-		public static ArrayList lstTagColInformation_Native = new ArrayList();
-		public static ArrayList lstNodeColInformation = new ArrayList();
+		// Column names of the "@" (node) and "$" (tag) header rows of the tag files, in the export's column order.
+		public static ArrayList lstTagColInformation = new ArrayList { "Tag Name", "Tag Type", "Prefix", "Tag Address", "Bytes", "Port", "Node Name", "Native Prefix", "Native Address", "Native Address Value", "Slot Number", "Block Type", "Block Name", "Initial Value", "Retentive", "Com1 Mapping Address", "Com2 Mapping Address", "Com3 Mapping Address", "String Length", "Dimension", "Array Tag Info" };
+		public static ArrayList lstTagColInformation_Native = new ArrayList { "Tag Name", "Tag Type", "Prefix", "Tag Address", "Bytes", "Port", "Node Name" };
+		public static ArrayList lstNodeColInformation = new ArrayList { "Node Name", "Protocol", "Model", "Port", "Slave ID", "Modbus Block Size" };
 		public static Hashtable _sequencialScreenMap = new Hashtable();
 		public static Hashtable _noOfTagsPerScreen = new Hashtable();
 		public static Hashtable _noOfTagsPerXML = new Hashtable();
@@ -266,7 +268,7 @@ namespace ClassList
 		public static int DefaultRegTagId;
 		public static int DefaultBitTagId;
 		public static int SelectedTaskCode;
-		public static int iActiveScreenNumber;
+		public static int iActiveScreenNumber = -1;
 		public static int iActiveDragDropScreenNumber;
 		public static int HorizontalScreenScrollBarValue;
 		public static int VerticalScreenScrollBarValue;

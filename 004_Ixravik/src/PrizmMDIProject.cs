@@ -71,12 +71,16 @@ namespace Ixravik
 
         /// <summary>
         /// The protocols and models the dialogs offer (CommonConstants.PLCInformation):
-        /// ModelInformation.xml of the program's folder, read once.
+        /// ModelInformation.xml of the program's folder, read once; the program's folders.
         /// </summary>
         private void LoadProtocolInformation()
         {
+            // The folders of the program the dialogs copy fonts and projects into.
+            Directory.CreateDirectory(Path.Combine(strPrizmPath, ConstantPath.FONTPATH.TrimEnd('\\')));
+            Directory.CreateDirectory(Path.Combine(strPrizmPath, ConstantPath.ProjectLocation.TrimEnd('\\')));
             if (CommonConstants.PLCInformation.Tables.Count == 0 && File.Exists(Path.Combine(strPrizmPath, "ModelInformation.xml")))
                 CommonConstants.PLCInformation.ReadXml(Path.Combine(strPrizmPath, "ModelInformation.xml"));
+            LoadPortProtocols();
 
             // The software the unit list is made for (Configure.xml, initdata): the MAP builder
             // lists units by product series.
@@ -90,6 +94,134 @@ namespace Ixravik
                         CommonConstants.ProjectHMILadderType = HMILadderType.HMIMAPBuilder.ToString();
                 }
             }
+        }
+
+        /// <summary>Models of a protocol: column 1 of the first table of its model file.</summary>
+        private List<string> ReadProtocolModels(string pstrFile)
+        {
+            List<string> lstModels = new List<string>();
+            if (!File.Exists(pstrFile))
+                return lstModels;
+            DataSet ds = new DataSet();
+            ds.ReadXml(pstrFile);
+            if (ds.Tables.Count > 0 && ds.Tables[0].Columns.Count > 1)
+            {
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                    lstModels.Add(dr[1].ToString());
+            }
+            return lstModels;
+        }
+
+        /// <summary>Serial settings of a protocol on a port (table PortPLCData), as the settings pages show them.</summary>
+        private static SerialPortProtocol NewPortProtocol(string pstrProtocol, string pstrModel, int piPortID, string pstrPLCCode)
+        {
+            SerialPortProtocol objProtocol = new SerialPortProtocol();
+            objProtocol.AssignValue();
+            objProtocol.strProtocol = objProtocol.strProtocolPort = pstrProtocol;
+            objProtocol.strModel = pstrModel;
+            DataTable dtPort = CommonConstants.PLCInformation.Tables["PortPLCData"];
+            if (dtPort != null)
+            {
+                foreach (DataRow dr in dtPort.Select("PortID='" + piPortID + "' and PLCCode='" + pstrPLCCode + "'"))
+                {
+                    objProtocol.strBaudRate = ConstantPath.BAUDRATE[Convert.ToInt32(dr["BaudRate"].ToString())].ToString();
+                    objProtocol.strParity = ConstantPath.PARITYARRAY[Convert.ToInt32(dr["Parity"].ToString())];
+                    objProtocol.strDataBits = ConstantPath.DATASIZE[Convert.ToInt32(dr["DataBits"].ToString())];
+                    objProtocol.strStopBit = ConstantPath.STOPBITSARRAY[Convert.ToInt32(dr["StopBits"].ToString())];
+                }
+            }
+            return objProtocol;
+        }
+
+        /// <summary>
+        /// The protocols each port of the unit offers (ApplicationData.LstCommonProtocols for the
+        /// serial ports, EthernetPortList, LstCommonExpPortProtocols for the modules of the
+        /// expansion port), from table LH7A400PLC of the protocols: column 3/4 COM1/COM2,
+        /// 5 Ethernet, 6 expansion port serial, 7 expansion port MPI.
+        /// </summary>
+        private void LoadPortProtocols()
+        {
+            ApplicationData.LstCommonProtocols.Clear();
+            ApplicationData.EthernetPortList.Clear();
+            ApplicationData.LstCommonExpPortProtocols.Clear();
+            string strNone = ApplicationData.Language.GetString("NoProtocolText");
+            CommonProtocol objNone = new CommonProtocol();
+            objNone.strProtocolPort = strNone;
+            ApplicationData.LstCommonProtocols.Add(objNone);
+            EthernetParams objEtherNone = new EthernetParams();
+            objEtherNone.EtherParamsProtocol = strNone;
+            ApplicationData.EthernetPortList.Add(objEtherNone);
+
+            DataTable dtPLC = CommonConstants.PLCInformation.Tables["LH7A400PLC"];
+            DataTable dtModules = CommonConstants.PLCInformation.Tables["ExpansionPortModules"];
+            if (dtPLC == null)
+                return;
+            List<ExpParams> lstSerialExp = new List<ExpParams>(), lstMPIExp = new List<ExpParams>();
+            foreach (DataRow dr in dtPLC.Rows)
+            {
+                string strName = dr[0].ToString();
+                string strCode = dr[2].ToString();
+                List<string> lstModels = ReadProtocolModels(Path.Combine(strPrizmPath, dr[1].ToString()));
+                if (dr[3].ToString() == "True" || dr[4].ToString() == "True")
+                {
+                    CommonProtocol objProtocol = new CommonProtocol();
+                    objProtocol.strProtocolPort = strName;
+                    foreach (string strModel in lstModels)
+                        objProtocol.lstProtocol.Add(NewPortProtocol(strName, strModel, 1, strCode));
+                    ApplicationData.LstCommonProtocols.Add(objProtocol);
+                }
+                if (dr[5].ToString() == "True")
+                {
+                    EthernetParams objEther = new EthernetParams();
+                    objEther.EtherParamsProtocol = strName;
+                    ApplicationData.EthernetPortList.Add(objEther);
+                }
+                if (dr[6].ToString() == "True" || dr[7].ToString() == "True")
+                {
+                    ExpParams objParams = new ExpParams();
+                    objParams.ProtocolName = strName;
+                    foreach (string strModel in lstModels)
+                    {
+                        StationParams objStation = new StationParams();
+                        objStation.Model = strModel;
+                        StationSetting objSetting = new StationSetting();
+                        StopBitSetting objStop = new StopBitSetting();
+                        objStop.StopBit = NewPortProtocol(strName, strModel, 4, strCode).strStopBit;
+                        objSetting.StopBits.Add(objStop);
+                        objStation.LstSetting.Add(objSetting);
+                        objParams.LstStationParams.Add(objStation);
+                    }
+                    if (dr[6].ToString() == "True")
+                        lstSerialExp.Add(objParams);
+                    if (dr[7].ToString() == "True")
+                        lstMPIExp.Add(objParams);
+                }
+            }
+            if (dtModules != null)
+            {
+                foreach (DataRow dr in dtModules.Rows)
+                {
+                    CommonExpModule objModule = new CommonExpModule();
+                    objModule.ModuleName = dr["ModuleName"].ToString();
+                    List<ExpParams> lstParams = new List<ExpParams>();
+                    if (dr["Serial"].ToString() == "True")
+                        lstParams.AddRange(lstSerialExp);
+                    if (dr["MPI"].ToString() == "True")
+                        lstParams.AddRange(lstMPIExp.FindAll(p => !lstParams.Contains(p)));
+                    foreach (ExpParams objParams in lstParams)
+                    {
+                        ExpParams objCopy = new ExpParams();
+                        objCopy.ModuleName = objModule.ModuleName;
+                        objCopy.ProtocolName = objParams.ProtocolName;
+                        objCopy.LstStationParams = objParams.LstStationParams;
+                        objModule.LstExpProtocolParams.Add(objCopy);
+                    }
+                    if (objModule.LstExpProtocolParams.Count > 0)
+                        ApplicationData.LstCommonExpPortProtocols.Add(objModule);
+                }
+            }
+            if (ApplicationData.LstCommonExpPortProtocols.Count > 0)
+                ApplicationData.ProtocolDetails.SelProPortEx.cptrCommonExpModule = (CommonExpModule)ApplicationData.LstCommonExpPortProtocols[0];
         }
 
         /// <summary>Shows the start-up dialog and does what the user chose there.</summary>

@@ -441,7 +441,7 @@ namespace ScreenInformation
             // SelectedIndex is -1 when nothing is selected, and no language change is sent then.
             if (tsbCmbx_Language.SelectedIndex > -1)
             {
-                _screenMDISelectedLanguageChange.Invoke(_screenMDIProjectID, tsbCmbx_Language.SelectedIndex);
+                _screenMDISelectedLanguageChange?.Invoke(_screenMDIProjectID, tsbCmbx_Language.SelectedIndex);
 
                 RefreshProperties();
             }
@@ -483,7 +483,7 @@ namespace ScreenInformation
             {
                 tsCmbx_State.SelectedIndex = tsCmbx_State.SelectedIndex - 1;
             }
-            _screenMDISetState.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex,false);
+            _screenMDISetState?.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex,false);
             RefreshProperties();
 
         }
@@ -494,13 +494,13 @@ namespace ScreenInformation
             {
                 tsCmbx_State.SelectedIndex = tsCmbx_State.SelectedIndex + 1;
             }
-            _screenMDISetState.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
+            _screenMDISetState?.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
             RefreshProperties();
         }
 
         private void tsCmbx_State_SelectedIndexChanged(object sender, EventArgs e)
         {
-            _screenMDISetState.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
+            _screenMDISetState?.Invoke(this._screenMDIProjectID, this.tsCmbx_State.SelectedIndex, false);
             RefreshProperties();
         }
         private void lvScreenMDI_ErrorList_ColumnClick(System.Object sender, System.Windows.Forms.ColumnClickEventArgs e)
