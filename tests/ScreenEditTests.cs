@@ -102,5 +102,28 @@ namespace Tests
             screen.UndoAction();
             Assert.Equal(new System.Drawing.Point(10, 10), a.ShapeTL);
         }
+            [Fact]
+        public void APastedGroupLandsOneGapDownAndRightWithItsMembers()
+        {
+            var a = new ClassList.Rectangle(10, 10, 50, 40);
+            var b = new ClassList.Ellipse(60, 20, 90, 50);
+            var screen = ScreenWith(a, b);
+            screen.SelectedShapes.Add(0);
+            screen.SelectedShapes.Add(1);
+            screen.MakeGroup();
+            Shape.MAX_WINDOW_SIZE_X = 800;
+            Shape.MAX_WINDOW_SIZE_Y = 600;
+
+            Key(screen, Keys.Control | Keys.C);
+            Key(screen, Keys.Control | Keys.V);
+
+            Assert.Equal(2, screen.ScreenShapes.Count);
+            var pasted = Assert.IsType<Group>(screen.ScreenShapes[1]);
+            int gap = pasted.ShapeTL.X - 10;
+            Assert.True(gap > 0);
+            Assert.Equal(new System.Drawing.Point(10 + gap, 10 + gap), pasted.ShapesInGroup[0].ShapeTL);
+            Assert.Equal(new System.Drawing.Point(90 + gap, 50 + gap), pasted.ShapesInGroup[1].ShapeBR);
+            Assert.Equal(new System.Drawing.Point(10, 10), a.ShapeTL);
+        }
     }
 }

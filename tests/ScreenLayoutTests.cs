@@ -61,6 +61,10 @@ namespace Tests
             Assert.Equal(90, group.ShapeBR.Y);
             Assert.Equal(new Point(10, 60), a.ShapeTL);
             Assert.Equal(new Point(60, 90), b.ShapeBR);
+
+            screen.UndoAction();
+            Assert.Equal(new Point(10, 10), a.ShapeTL);
+            Assert.Equal(new Point(60, 40), b.ShapeBR);
         }
 
         [Fact]
@@ -160,6 +164,21 @@ namespace Tests
             Assert.Equal(new Point(10, 11), a.ShapeTL);
             Assert.Equal(new Point(60, 71), b.ShapeBR);
             Assert.Equal(new Point(100, 100), c.ShapeTL);
+        }
+            [Fact]
+        public void PlacingEquallySpacesTheShapesEvenlyBetweenTheOuterOnes()
+        {
+            var left = new ClassList.Rectangle(0, 0, 10, 10);
+            var right = new ClassList.Rectangle(60, 0, 70, 10);
+            var middle = new ClassList.Rectangle(20, 0, 30, 10);
+            var screen = ScreenWith(left, right, middle);
+            Select(screen, 0, 1, 2);
+
+            screen.SpaceEvenHorizontally();
+
+            Assert.Equal(new Point(30, 0), middle.ShapeTL);
+            Assert.Equal(new Point(40, 10), middle.ShapeBR);
+            Assert.Equal(new Point(60, 0), right.ShapeTL);
         }
     }
 }

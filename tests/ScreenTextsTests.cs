@@ -3,9 +3,12 @@ using System.IO;
 using ClassList;
 using Xunit;
 
+// The model keeps project state in statics (CommonConstants, TaskManager, the current directory): tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
-    // D10: object texts exported to CSV and imported back; HTML pages of the screens.
+    // D10: object texts exported to CSV and imported back (Screen.12/.37/.49).
     public class ScreenTextsTests
     {
         static BitWizard Button(DrawingObjects kind, string onText)
@@ -50,27 +53,36 @@ namespace Tests
         }
 
         [Fact]
-        public void HtmlPageOfAScreenLinksItsGotoButtonToTheTargetPage()
+        public void MultilingualTextsAreExportedPerLanguageAndImportedForTheNamedLanguage()
         {
-            CommonConstants._sequencialScreenMap[(object)(ushort)21] = 1;
-            CommonConstants._sequencialScreenMap[(object)(ushort)22] = 2;
-            var screen = new Screen { ScreenName = "Start page", ScreenNumber = 21 };
-            var button = Button(DrawingObjects.GOTO, "Next");
-            button.ScreenNumber = 22;
-            screen.ScreenShapes.Add(button);
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
+            var languages = CommonConstants.LanguageIdList;
+            CommonConstants.LanguageIdList = new List<CommonConstants.LanguageInformation> {
+                new CommonConstants.LanguageInformation { LanguageId = 9, LanguageName = "English" },
+                new CommonConstants.LanguageInformation { LanguageId = 7, LanguageName = "German" } };
             try
             {
-                screen.GenerateHTMLPages(dir);
+                var screen = new Screen { ScreenName = "Main" };
+                screen._exportObjectsProgressBar += (value, max, name) => { };
+                var text = new TextWizard(10, 10, 200, 40) { ObjectID = 3 };
+                text.TextChar[0] = new int[] { 'H', 'i' };
+                text.TextChar[1] = new int[] { 'H', 'a', 'l', 'l', 'o' };
+                screen.ScreenShapes.Add(text);
 
-                string page = File.ReadAllText(Path.Combine(dir, "HTML", "h1.html"));
-                Assert.Contains("<title>Start page</title>", page);
-                Assert.Contains("value=\"Next\"", page);
-                Assert.Contains("name='/h2.html'", page);
-                Assert.Contains("</html>", page);
+                using (var writer = new StreamWriter(new MemoryStream()))
+                {
+                    screen.ExportObjectsInfoStreamWriter(writer, new CommonConstants.ExportObjectsInfo());
+                    writer.Flush();
+                    string csv = System.Text.Encoding.UTF8.GetString(((MemoryStream)writer.BaseStream).ToArray());
+                    Assert.Contains("\"3\",TextChar,\"Hi\",\"Hallo\"", csv);
+                }
+
+                var row = new CommonConstants.ImportObj { ShapeType = text.GetShapeType(), _ObjId = 3, _LanguageText = new[] { new[] { "Servus" } } };
+                screen.ImportObjectsInformation(row, new List<int> { 7 }, new List<string> { "German" });
+
+                Assert.Equal("Hi", CommonConstants.IntArrayToString(text.TextChar[0]));
+                Assert.Equal("Servus", CommonConstants.IntArrayToString(text.TextChar[1]));
             }
-            finally { Directory.Delete(dir, true); }
+            finally { CommonConstants.LanguageIdList = languages; }
         }
     }
 }

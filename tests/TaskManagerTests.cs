@@ -85,5 +85,38 @@ namespace Tests
             }
             finally { File.Delete(path); }
         }
+            [Fact]
+        public void TasksOfEachLayoutReadBackInTheOrderWritten()
+        {
+            int[] ids =
+            {
+                TaskManager.AddTask(TaskCode.GoToScreen, (ushort)12),
+                TaskManager.AddTask(TaskCode.WriteValueToTag, 5, (byte)NumberType.SIGNED, -40),
+                TaskManager.AddTask(TaskCode.KeySpecificTask, (byte)KeyTaskCode.AcceptPassword),
+                TaskManager.AddTask(TaskCode.Delay, (byte)1, 250u),
+                TaskManager.AddTask(TaskCode.ToggleBit, 6),
+                TaskManager.AddTask(TaskCode.GoToNextScreen),
+            };
+            string path = Path.GetTempFileName();
+            try
+            {
+                using (var fs = new FileStream(path, FileMode.Create))
+                    foreach (int id in ids)
+                        TaskManager.WriteTask(fs, id);
+
+                using (var fs = new FileStream(path, FileMode.Open))
+                    foreach (int id in ids)
+                    {
+                        var before = TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(id)];
+                        var after = TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(TaskManager.ReadTask(fs))];
+                        Assert.Equal(TaskManager.GetTaskCode(id), (TaskCode)after.TaskCode);
+                        Assert.Equal(before.ScreenNumber, after.ScreenNumber);
+                        Assert.Equal(before.SignedNumber, after.SignedNumber);
+                        Assert.Equal(before.NumericKeyCode, after.NumericKeyCode);
+                        Assert.Equal(before.DelayValue, after.DelayValue);
+                    }
+            }
+            finally { File.Delete(path); }
+        }
     }
 }

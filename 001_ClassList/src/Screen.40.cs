@@ -286,6 +286,8 @@ namespace ClassList
            ((Rectangular)lShape).ShapeTL.Y + (_screenPastingGap*_screenPastingTime));
       ((Rectangular)lShape).SetBottomRight(((Rectangular)lShape).ShapeBR.X + (_screenPastingGap*_screenPastingTime),
            ((Rectangular)lShape).ShapeBR.Y + (_screenPastingGap*_screenPastingTime));
+      // The members follow the moved bounds.
+      ((Group)lShape).AlignShapes();
 					}
 				}
     else if (pShape._shapeID == DrawingObjects.WORDBUTTON)

@@ -38,10 +38,11 @@ namespace ClassList
                 if (((Shape)_screenShapes[iLoop]).IsObjectOutsideScreenArea(screenTopLeft, drawingSize))
                     arrErrors.Add(FillErrorStructure(((Shape)_screenShapes[iLoop]).ObjectID, ((Shape)_screenShapes[iLoop]).ShapeName, scrnName, Convert.ToByte((int)ErrorType.NONE), Convert.ToByte((int)WarningType.OUTSIDE_SCREEN_BOUNDARY)));
 
-                // A bit button is reported on IsScreenNumberNotPresent alone. The GOTO and popup
-                // checks below also need ch to return false for the number from GetScreenNumber.
+                // IsScreenNumberNotPresent only says the object has a go-to task, so a bit button,
+                // like GOTO and popup below, is reported only when its target screen is missing.
                 if ((((ClassList.Shape)(this._screenShapes[iLoop]))._shapeID == ClassList.DrawingObjects.BITBUTTON))
                     if (((Shape)_screenShapes[iLoop]).IsScreenNumberNotPresent(ref scrnName))
+                        if (!_isScreenPresent(((Shape)_screenShapes[iLoop]).GetScreenNumber(ref scrnName)))
                         arrErrors.Add(FillErrorStructure(((Shape)_screenShapes[iLoop]).ObjectID, ((Shape)_screenShapes[iLoop]).ShapeName, scrnName, Convert.ToByte((int)ErrorType.SCREEN_NOT_DEFINED), Convert.ToByte((int)WarningType.NONE)));
                 
                 if ((((ClassList.Shape)(this._screenShapes[iLoop]))._shapeID == ClassList.DrawingObjects.GOTO))

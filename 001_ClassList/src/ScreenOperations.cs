@@ -537,11 +537,17 @@ namespace ClassList
             List<string> texts = new List<string>();
             Shape shape = (Shape)_screenShapes[pIndex];
             System.Reflection.PropertyInfo property = shape.GetType().GetProperty(pPropertyName);
-            object value = property == null ? null : property.GetValue(shape, null);
+            System.Reflection.FieldInfo field = shape.GetType().GetField(pPropertyName);
+            object value = property != null ? property.GetValue(shape, null) : field != null ? field.GetValue(shape) : null;
             if (value is ushort[][])
             {
                 foreach (ushort[] text in (ushort[][])value)
                     texts.Add(text == null ? "" : CommonConstants.UShortArrayToString(text));
+            }
+            else if (value is int[][])
+            {
+                foreach (int[] text in (int[][])value)
+                    texts.Add(text == null ? "" : CommonConstants.IntArrayToString(text));
             }
             else if (value != null)
                 texts.Add(Convert.ToString(value));

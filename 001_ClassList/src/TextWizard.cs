@@ -100,6 +100,8 @@ namespace ClassList
 
         public TextWizard(int startX, int startY, int endX, int endY) : this()
         {
+            // A drawn text gets one text per project language (the designer edits TextChar[IndexSimLang]).
+            SetDefaultProperties();
             SetTopLeft(startX, startY);
             SetBottomRight(endX, endY);
         }
@@ -109,6 +111,11 @@ namespace ClassList
         {
             CopyFieldsFrom(pSource);
         }
+
+        /// <summary>The text of each language is one line of the object text export (Screen.12/.49).</summary>
+        public override bool IsShapeTobeExport() { return true; }
+
+        public override List<string> GetPropertiesNamesContainingText() { return new List<string> { "TextChar" }; }
 
         /// <summary>Writes the common data, then this object's own fields.</summary>
         public override void Write(FileStream pfilestream)

@@ -187,7 +187,8 @@ namespace Ixravik
         public void AssignValue()
         {
             Port = ConstantPath.RS232FIXED;
-            strProtocol = strProtocolPort = strModel = "";
+            strProtocol = strProtocolPort = ApplicationData.Language.GetString("NoProtocolText");
+            strModel = "";
             strBaudRate = ConstantPath.BAUDRATE[3].ToString();
             strDataBits = ConstantPath.DATASIZE[1];
             strParity = ConstantPath.PARITYARRAY[0];
@@ -228,7 +229,8 @@ namespace Ixravik
             DHCP = false;
             MPortNum = Convert.ToInt32(ConstantPath.DEFAULTMPORT);
             DLDPortNum = Convert.ToInt32(ConstantPath.DEFAULTDLPORT);
-            strProtocol = strModel = "";
+            strProtocol = ApplicationData.Language.GetString("NoProtocolText");
+            strModel = "";
         }
     }
 

@@ -325,7 +325,7 @@ namespace ScreenInformation
             {
                 // fr runs before the stored size is reapplied, so it sees the size the resize
                 // produced.
-                fr(WindowState);
+                fr?.Invoke(WindowState);
                 // Outside a user drag or MDI layout the form is always put back to the last size
                 // saved by ResizeEnd. Setting Height and Width here raises Resize again with the
                 // same stored values.

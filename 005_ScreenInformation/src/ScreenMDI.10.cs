@@ -301,7 +301,7 @@ namespace ScreenInformation
 		private void ScrKeyDownEvent(object sender, KeyEventArgs e, int pScreenNumber)
 		{
 			// Only forwarded; the properties are not refreshed until the matching key-up.
-			drp__ScrKeyDown(_screenMDIProjectID, sender, e, pScreenNumber);
+			drp__ScrKeyDown?.Invoke(_screenMDIProjectID, sender, e, pScreenNumber);
 		}//End of function
 
 		/// <summary>
@@ -314,7 +314,7 @@ namespace ScreenInformation
 		{
 			// A double-click always forces the properties panel open, whatever the menu check
 			// state was.
-			drp__ScrDoubleClick(_screenMDIProjectID, sender, e, pScreenNumber);
+			drp__ScrDoubleClick?.Invoke(_screenMDIProjectID, sender, e, pScreenNumber);
 			for (int Index = 0; Index < _screenObjects.Count; Index++)
 			{
 				_screenObjects[Index].ShowProperties.Checked = true;
@@ -347,7 +347,7 @@ namespace ScreenInformation
 			{
 				// NATIVE from either query means there is nothing to undo or redo for this screen.
 				GetUndoActionId = _screenMDIGetActionID(_screenMDIProjectID, scrScreenNumber);
-				GetRedoActionId = drp__ScrGetRedoState(_screenMDIProjectID, scrScreenNumber);
+				GetRedoActionId = _screenMDIGetRedoActionID(_screenMDIProjectID, scrScreenNumber);
 				// The MDI window is repainted only when a screen is active.
 				this.Refresh();
 			}//End of if
@@ -694,7 +694,7 @@ namespace ScreenInformation
 				// The number is appended each time, so an open list may hold duplicates after
 				// repeated selection.
 				_screenMDIOpenScreenList.Add(_screenObjects[scrScreenNumberIndex].ScreeenNumber);
-				_screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
+				_screenMDIOpenScreenListEvent?.Invoke(_screenMDIOpenScreenList);
 				_screenObjects[scrScreenNumberIndex].Focus();
 				_screenObjects[scrScreenNumberIndex].Show();
 				// A maximized form is left maximized; any other state is restored to Normal, which
@@ -729,7 +729,7 @@ namespace ScreenInformation
 			_screenMDIOpenScreenList.Clear();
 			for (int Index = 0; Index < _screenObjects.Count; Index++)
 				_screenMDIOpenScreenList.Add(_screenObjects[Index].ScreeenNumber);
-			_screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
+			_screenMDIOpenScreenListEvent?.Invoke(_screenMDIOpenScreenList);
 			// The toolbar is re-evaluated because the set of open screens has changed.
 			EnableDisableToolbar(_screenMDIProductID);
 		} //End of function
@@ -825,7 +825,7 @@ namespace ScreenInformation
 					_screenObjects.Add(newScreenForm);
 					newScreenForm.Show();
 					_screenMDIOpenScreenList.Add(newScreenForm.ScreeenNumber);
-					_screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
+					_screenMDIOpenScreenListEvent?.Invoke(_screenMDIOpenScreenList);
 					// The new screen becomes the active one before the status bar colour is set
 					// from it.
 					ClassList.CommonConstants.iActiveScreenNumber = pScreenNumber;

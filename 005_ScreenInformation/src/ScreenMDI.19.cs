@@ -55,7 +55,7 @@ namespace ScreenInformation
 				strMsg = new StringBuilder();
 				// The bitwise | is used instead of || so that all three checks always run.
 				// isPassThroughModeChanged also fills strMsg, and a short-circuit would skip it.
-				isChanged = isOverwriteModeChanged(_screenMDIProjectID, ClassList.CommonConstants.iActiveScreenNumber) | isTouchGlideModeChanged(_screenMDIProjectID, ClassList.CommonConstants.iActiveScreenNumber) | isPassThroughModeChanged(_screenMDIProjectID, ClassList.CommonConstants.iActiveScreenNumber, ref strMsg);
+				isChanged = (isOverwriteModeChanged?.Invoke(_screenMDIProjectID, ClassList.CommonConstants.iActiveScreenNumber) == true) | (isTouchGlideModeChanged?.Invoke(_screenMDIProjectID, ClassList.CommonConstants.iActiveScreenNumber) == true) | (isPassThroughModeChanged?.Invoke(_screenMDIProjectID, ClassList.CommonConstants.iActiveScreenNumber, ref strMsg) == true);
                 this._screenMDIScrProp = new EDIT_SCREEN_PROPERTIES(EDIT_SCREEN_PROPERTIES_LIST._editScrPropListScrType[_screenMDIScreenInfoList[Index].btScrType], this.ScreenHeight, this.ScreenWidth, isChanged, this._screenMDIProductID);
                 this._screenMDIScrProp.ScreenNumbersList.Clear();
                 this._screenMDIScrProp.ScreenNamesList.Clear();

@@ -156,6 +156,7 @@ namespace ScreenInformation
             // 675.
             Location = _screenMDIToolbarLocation;
             Height = Height - tsFile.Height;
+            AttachScreenData();
             ShowScreenMDI();
         }
 

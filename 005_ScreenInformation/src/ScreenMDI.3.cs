@@ -203,7 +203,7 @@ namespace ScreenInformation
                 InsertScreenObject(_screenMDIProjectID, p_ScrInfo);
 
                 _screenMDIOpenScreenList.Add(p_Screen.ScreeenNumber);
-                _screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
+                _screenMDIOpenScreenListEvent?.Invoke(_screenMDIOpenScreenList);
                 int insertionindex = GetScreenIndex(p_ScrInfo.usScrNumber);
                 // The explorer node is inserted at the same index the screen holds in the
                 // information list, which keeps tree order and list order in step; the node text
@@ -580,7 +580,7 @@ namespace ScreenInformation
                 {
                     // The object list is reloaded from the active screen before selecting, so the
                     // stored indices refer to that screen's current objects.
-                    _screenMDIObjectList = _function(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
+                    _screenMDIObjectList = _screenMDIGetObjectList(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
                     _screenMDISelectedObjList.Clear();
                     for (int i = 0; i < _screenMDIObjectList.Count; i++)
                     {

@@ -240,7 +240,7 @@ namespace ScreenInformation
             int[] arrScreenNumber = new int[_screenObjects.Count];
             for (int i = 0; i < _screenObjects.Count; i++)
                 arrScreenNumber.SetValue(_screenObjects[i].ScreeenNumber, i);
-            _screenMDICloseScreens(_screenMDIProjectID, arrScreenNumber);
+            _screenMDICloseScreens?.Invoke(_screenMDIProjectID, arrScreenNumber);
             // The close is cancelled and the form is only hidden, so the form and its floating
             // tool windows stay alive for reuse.
             e.Cancel = true;

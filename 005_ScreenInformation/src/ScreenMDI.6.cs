@@ -617,7 +617,7 @@ namespace ScreenInformation
             }
             // The full open-screen list is passed on once, after all the requested screens have
             // been shown.
-            _screenMDIOpenScreenListEvent(_screenMDIOpenScreenList);
+            _screenMDIOpenScreenListEvent?.Invoke(_screenMDIOpenScreenList);
         }
 
         /*Name			            :   AssociatedImageToNode

@@ -15,7 +15,6 @@ namespace ScreenInformation
         public event ScreenMDIDragDrop drp__ScrDragDrop;
         public event ScreenMDIDragEnter drp__ScrDragEnter;
         public event ScreenMDIDrawShape drp__ScrDrawObjects;
-        public event ScreenMDIGetRedoActionID drp__ScrGetRedoState;
         public event ScreenMDIAddClearBookmark drp__ScrAddOrClearBookmarker;
         public event ScreenMDIGetActionID _screenMDIGetActionID;
 
@@ -25,7 +24,6 @@ namespace ScreenInformation
         public event ScreenMDIMakeGroup _OnGroupMenuClick;
         public event ScreenMDIBreakGroup _OnUnGroupMenuClick;
         public event ScreenMDIKeyDown _ShapesKeyDown;
-        public event ScreenMDIGetObjectList _function;
         public event ScreenMDIGetSelectedObjectList _screenMDIGetSelectedObjList;
 
         public event ScreenMDIOpenScreenNumberList _screenMDICloseScreens;

@@ -42,8 +42,8 @@ namespace ScreenInformation
         public static string IsWordButton(bool blwdbutton)
         {
             // Forwards the call to the subscribed handler. With several handlers, only the last
-            // one's return value comes back.
-            return _adddelegateforwordbutton(blwdbutton);
+            // one's return value comes back; no host subscribes, so without one it returns null.
+            return _adddelegateforwordbutton?.Invoke(blwdbutton);
         }
 
         public static int SelectedIndex = 0;

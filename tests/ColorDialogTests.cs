@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D5: the colour editors of the property grid open ColorDialog and store the chosen palette index.
+    public class ColorDialogTests
+    {
+        // The property grid's editor service: shows the dialog modally and lets the test act in it.
+        class EditorService : IWindowsFormsEditorService, IServiceProvider
+        {
+            public Action<Form> User;
+            public object GetService(Type t) { return t == typeof(IWindowsFormsEditorService) ? this : null; }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                dialog.Shown += (s, e) => User(dialog);
+                return dialog.ShowDialog();
+            }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        static Color Palette(int i)
+        {
+            int[,] c = CommonConstants.ProductDataInfo.ColorArray;
+            return Color.FromArgb(c[i, 0], c[i, 1], c[i, 2]);
+        }
+
+        [Fact]
+        public void ClickingAColourCellStoresItsIndexAndColour()
+        {
+            ScreenBGColorEditor.ColorEditorColor = Color.White;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    var cells = (Panel[])dlg.GetType().GetField("panelColorDlg_Colors", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+                    Call(dlg, "OnMouseUpPanel", cells[5], new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                }
+            };
+
+            object value = new ScreenBGColorEditor().EditValue(null, service, "0");
+
+            Assert.Equal("5", value);
+            Assert.Equal(Palette(5).ToArgb(), ScreenBGColorEditor.ColorEditorColor.ToArgb());
+        }
+
+        [Fact]
+        public void EscapeKeepsThePreviousColour()
+        {
+            int last = CommonConstants.ProductDataInfo.ColorArray.GetLength(0) - 1;
+            ScreenBGColorEditor.ColorEditorColor = Palette(last);
+            var service = new EditorService { User = dlg => ((Button)dlg.CancelButton).PerformClick() };
+
+            object value = new ScreenBGColorEditor().EditValue(null, service, "0");
+
+            Assert.Equal(last.ToString(), value);
+            Assert.Equal(Palette(last).ToArgb(), ScreenBGColorEditor.ColorEditorColor.ToArgb());
+        }
+    }
+}

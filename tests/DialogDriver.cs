@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    // Drives the main application's dialogs as the user does: shows them, fills controls, runs the
+    // handlers their buttons run, and answers the message boxes they raise (recording the texts).
+    static class DialogDriver
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        // As the main application starts: the program's folder is the working folder (Program.Main), the
+        // PLC table is read (PrizmMDI.LoadProtocolInformation); the project is made for a unit.
+        public static void InProgramFolder(int piProductID = 760)
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            if (!ClassList.CommonConstants.PLCInformation.Tables.Contains("PLCTypes"))
+                ClassList.CommonConstants.PLCInformation.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModelInformation.xml"));
+            ClassList.CommonConstants.ProductDataInfo.iProductID = piProductID;
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, ALL);
+                if (f != null) return (T)f.GetValue(o);
+                PropertyInfo p = t.GetProperty(name, ALL);
+                if (p != null) return (T)p.GetValue(o, null);
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, ALL);
+                if (f != null) { f.SetValue(o, value); return; }
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        // Runs a handler (a button's Click, a Load) by name; its message boxes are answered with pAnswer.
+        public static List<string> Run(object o, string handler, DialogResult pAnswer = DialogResult.OK)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(OpenForms()))
+                {
+                    if (f.GetType().Name != "MessageBoxForm") continue;
+                    shown.Add(Text(f));
+                    f.DialogResult = pAnswer;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                MethodInfo m = null;
+                for (Type t = o.GetType(); m == null && t != null; t = t.BaseType)
+                    m = t.GetMethod(handler, ALL, null, new[] { typeof(object), typeof(EventArgs) }, null);
+                try { m.Invoke(o, new object[] { o, EventArgs.Empty }); }
+                catch (TargetInvocationException ex) { throw ex.InnerException; }
+            }
+            finally { timer.Stop(); timer.Dispose(); }
+            return shown;
+        }
+
+        static string Text(Form pBox)
+        {
+            try { return pBox.Text + ": " + Get<string>(pBox, "msgbox_text"); }
+            catch (MissingMemberException) { return pBox.Text; }
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        public static void Show(Form pForm)
+        {
+            pForm.Show();
+            Application.DoEvents();
+        }
+
+        public static void Show(Control pControl)
+        {
+            var host = new Form();
+            host.Controls.Add(pControl);
+            host.Show();
+            Application.DoEvents();
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D6: local keys of a screen, set up in LocalKeys as the designer's Local Keys menu opens it.
+    public class LocalKeysTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Click(object o, string handler, object sender = null)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { sender, EventArgs.Empty });
+        }
+
+        static void PressKey(LocalKeys dlg, string key)
+        {
+            Click(dlg, "btnGK_" + key + "_Click", Field<Button>(dlg, "btnGK_" + key));
+        }
+
+        static void AddGotoScreen(LocalKeys dlg, int screenIndex)
+        {
+            var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+            task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(LocalKeys)).GetString("strGotoScreen"));
+            Field<ComboBox>(dlg, "cmbTasksList_ScreenNumber").SelectedIndex = screenIndex;
+            Click(dlg, "btnTasksList_AddTask_Click");
+        }
+
+        // Opens the dialog the way tsmiScreenMDI_LocalKeys_Click does and lets the user act in it.
+        static LocalKeys Open(List<GlobalKeys> keys, Action<LocalKeys> user)
+        {
+            var dlg = new LocalKeys
+            {
+                ScreenNamesList = new List<string> { "Main", "Alarms" },
+                ScreenNumbersList = new List<int> { 1, 3 },
+                ScreenKeysList = keys,
+                RegisterTagInformationList = new ArrayList(),
+                BitTagInformationList = new ArrayList(),
+                InternalTwoByteTagInformationList = new ArrayList(),
+                RegisterTagIDList = new ArrayList(),
+                BitTagIDList = new ArrayList(),
+                InternalTwoByteTagIDList = new ArrayList()
+            };
+            bool done = false;
+            EventHandler act = (s, e) => { if (dlg.Visible && !done) { done = true; user(dlg); } };
+            System.Windows.Forms.Application.Idle += act;
+            try { dlg.ShowDialog(); }
+            finally { System.Windows.Forms.Application.Idle -= act; }
+            return dlg;
+        }
+
+        [Fact]
+        public void TasksAddedToTwoKeysAreKeptPerKeyAndReturnedOnOk()
+        {
+            var dlg = Open(new List<GlobalKeys>(), d =>
+            {
+                PressKey(d, "F1Key");
+                AddGotoScreen(d, 1);
+                PressKey(d, "F2Key");
+                Assert.Empty(Field<ListBox>(d, "lbxTasksList_PressTask").Items);
+                AddGotoScreen(d, 0);
+                PressKey(d, "F1Key");
+                Assert.Single(Field<ListBox>(d, "lbxTasksList_PressTask").Items);
+                Click(d, "btnTasksList_OK_Click");
+            });
+
+            Assert.True(dlg.OK);
+            Assert.Equal(2, dlg.ScreenKeysList.Count);
+            GlobalKeys f1 = dlg.ScreenKeysList.Find(k => k.FirstKeyNumber == (byte)KeysPress.GlobalKeys.F1);
+            int id = Assert.Single(f1.PressTaskIDList);
+            Assert.Equal(TaskCode.GoToScreen, TaskManager.GetTaskCode(id));
+            Assert.Equal(3, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(id)].ScreenNumber);
+            Assert.Equal(0, f1.SecondKeyNumber);
+        }
+    }
+}

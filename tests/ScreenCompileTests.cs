@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Linq;
+using ClassList;
+using Xunit;
+
+namespace Tests
+{
+    // D8: compiling a screen (Screen.Compile) gives the error and warning list the designer shows.
+    public class ScreenCompileTests
+    {
+        static CommonConstants.ScreenInfo Info()
+        {
+            return new CommonConstants.ScreenInfo { sTopLeftX = 0, sTopLeftY = 0, sWidth = 320, sHeight = 240 };
+        }
+
+        static Screen ScreenWith(params Shape[] shapes)
+        {
+            var screen = new Screen { ScreenNumber = 1, ScreenName = "Main" };
+            screen._getHistoricaltagId += () => 0;
+            screen._isScreenPresent += n => n == 1 || n == 3;
+            for (int i = 0; i < shapes.Length; i++)
+            {
+                shapes[i]._shapeZLevel = i + 1;
+                shapes[i].ObjectID = (uint)(i + 1);
+                screen.ScreenShapes.Add(shapes[i]);
+            }
+            return screen;
+        }
+
+        static BitWizard Button(DrawingObjects type, int x, int targetScreen)
+        {
+            var button = new BitWizard(x, 10, x + 40, 40) { _shapeID = type };
+            button.SetDefaultProperties();
+            button.SetTouchScreenTasksListIDList(new List<int> { TaskManager.AddTask(TaskCode.GoToScreen, (ushort)targetScreen) }, new List<int>(), new List<int>());
+            return button;
+        }
+
+        static List<CommonConstants.ErrorInfo> Compile(Screen screen)
+        {
+            return screen.Compile(Info()).Cast<CommonConstants.ErrorInfo>().ToList();
+        }
+
+        [Fact]
+        public void AnObjectOutsideTheScreenIsAWarningAndAGotoToAMissingScreenAnError()
+        {
+            var outside = new ClassList.Rectangle(300, 200, 360, 230);
+            var toMissing = Button(DrawingObjects.GOTO, 10, 9);
+            var toExisting = Button(DrawingObjects.GOTO, 100, 3);
+
+            var errors = Compile(ScreenWith(outside, toMissing, toExisting));
+
+            Assert.Equal(2, errors.Count);
+            Assert.Equal(1u, errors[0].uiErrorSourceID);
+            Assert.Equal((byte)WarningType.OUTSIDE_SCREEN_BOUNDARY, errors[0].btWarningType);
+            Assert.Equal((byte)ErrorType.NONE, errors[0].btErrorType);
+            Assert.Equal(2u, errors[1].uiErrorSourceID);
+            Assert.Equal((byte)ErrorType.SCREEN_NOT_DEFINED, errors[1].btErrorType);
+            Assert.Equal("Main", errors[1].strScreenName);
+        }
+
+        [Fact]
+        public void ABitButtonIsAnErrorOnlyWhenItsGotoScreenIsMissing()
+        {
+            var toExisting = Button(DrawingObjects.BITBUTTON, 10, 3);
+            var toMissing = Button(DrawingObjects.BITBUTTON, 100, 9);
+
+            var errors = Compile(ScreenWith(toExisting, toMissing));
+
+            var error = Assert.Single(errors);
+            Assert.Equal(2u, error.uiErrorSourceID);
+            Assert.Equal((byte)ErrorType.SCREEN_NOT_DEFINED, error.btErrorType);
+        }
+    }
+}

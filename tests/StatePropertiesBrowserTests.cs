@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D5: the states of a word button edited in StatePropertiesBrowser from the grid's state list property.
+    public class StatePropertiesBrowserTests
+    {
+        class EditorService : IWindowsFormsEditorService, IServiceProvider
+        {
+            public Action<Form> User;
+            public object GetService(Type t) { return t == typeof(IWindowsFormsEditorService) ? this : null; }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                bool done = false;
+                EventHandler act = (s, e) => { if (dialog.Visible && !done) { done = true; User(dialog); } };
+                System.Windows.Forms.Application.Idle += act;
+                try { return dialog.ShowDialog(); }
+                finally { System.Windows.Forms.Application.Idle -= act; }
+            }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+        }
+
+        static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        static object Edit(params string[] buttons)
+        {
+            var service = new EditorService
+            {
+                User = dlg => { foreach (var b in buttons) Click(dlg, b); }
+            };
+            return new WordButtonStatePropertiesEditor().EditValue(null, service, "1");
+        }
+
+        [Fact]
+        public void AnAddedStateFollowsTheLastRangeAndIsKeptOnOk()
+        {
+            WordWizardList.WordButtonStatePropertiesList = new List<WordButtonStateProperties> { new WordButtonStateProperties(0, 10, true) };
+
+            object value = Edit("btnCustCollEdForm_AddState_Click", "btnCustCollEdForm_OK_Click");
+
+            Assert.Equal("2", value);
+            Assert.Equal(2, WordWizardList.WordButtonStatePropertiesList.Count);
+            Assert.Equal(11, WordWizardList.WordButtonStatePropertiesList[1].LowLimit);
+            Assert.Equal(11, WordWizardList.WordButtonStatePropertiesList[1].HighLimit);
+        }
+
+        [Fact]
+        public void CancelKeepsTheStates()
+        {
+            WordWizardList.WordButtonStatePropertiesList = new List<WordButtonStateProperties> { new WordButtonStateProperties(0, 10, true) };
+
+            object value = Edit("btnCustCollEdForm_AddState_Click", "btnCustCollEdForm_Cancel_Click");
+
+            Assert.Equal("1", value);
+            Assert.Single(WordWizardList.WordButtonStatePropertiesList);
+        }
+    }
+}

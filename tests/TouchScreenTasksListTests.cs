@@ -1,0 +1,78 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D6: press tasks of a button added in TouchScreenTasksList, opened from the button's "Tasks" property (BitButtonTaskListEditor).
+    public class TouchScreenTasksListTests
+    {
+        class EditorService : IWindowsFormsEditorService, IServiceProvider
+        {
+            public Action<Form> User;
+            public object GetService(Type t) { return t == typeof(IWindowsFormsEditorService) ? this : null; }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                bool done = false;
+                EventHandler act = (s, e) => { if (dialog.Visible && !done) { done = true; User(dialog); } };
+                System.Windows.Forms.Application.Idle += act;
+                try { return dialog.ShowDialog(); }
+                finally { System.Windows.Forms.Application.Idle -= act; }
+            }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ATurnBitOnTaskOnTheChosenBitTagBecomesAPressTaskOfTheButton()
+        {
+            CommonConstants.g_Support_IEC_Ladder = false;
+            WizardList.ScreenNumbersList.Clear();
+            WizardList.ScreenNamesList.Clear();
+            WizardList.ScreenNumbersList.Add(1);
+            WizardList.ScreenNamesList.Add("Main");
+            WizardList.BitTagInformationList.Clear();
+            WizardList.BitTagIDList.Clear();
+            WizardList.BitTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagName = "Motor", _TagAddress = "M0001", _ReadWrite = 50 });
+            WizardList.BitTagIDList.Add(42);
+            BitButtonList.PressTaskIDList.Clear();
+            BitButtonList.PressedTaskIDList.Clear();
+            BitButtonList.ReleasedTaskIDList.Clear();
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+                    task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(TouchScreenTasksList)).GetString("strTurnBitON"));
+                    var tag = Field<ComboBox>(dlg, "cmbTasksList_BitOperTag");
+                    Assert.Equal(new object[] { "M0001 (Motor)" }, new System.Collections.ArrayList(tag.Items).ToArray());
+                    tag.SelectedIndex = 0;
+                    Click(dlg, "btnTasksList_AddTask_Click");
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            object value = new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Equal("1 Tasks", value);
+            int id = Assert.Single(BitButtonList.PressTaskIDList);
+            Assert.Equal(TaskCode.TurnBitOn, TaskManager.GetTaskCode(id));
+            Assert.Equal(42, TaskManager.GetTagID1(id));
+            Assert.Empty(BitButtonList.PressedTaskIDList);
+        }
+    }
+}
