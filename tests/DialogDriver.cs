@@ -34,18 +34,21 @@ namespace Tests
             throw new MissingMemberException(o.GetType().Name, name);
         }
 
-        public static void Set(object o, string name, object value)
+        // Runs a handler (a button's Click, a Load) by name, from pSender (default: o); its message boxes (and any
+        // other modal dialog it opens) are answered with pAnswer, and their captions and texts are returned.
+        public static List<string> Run(object o, string handler, DialogResult pAnswer = DialogResult.OK, object pSender = null)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            MethodInfo m = null;
+            for (Type t = o.GetType(); m == null && t != null; t = t.BaseType)
+                m = t.GetMethod(handler, ALL, null, new[] { typeof(object), typeof(EventArgs) }, null);
+            return Answering(pAnswer, delegate
             {
-                FieldInfo f = t.GetField(name, ALL);
-                if (f != null) { f.SetValue(o, value); return; }
-            }
-            throw new MissingMemberException(o.GetType().Name, name);
+                try { m.Invoke(o, new object[] { pSender ?? o, EventArgs.Empty }); }
+                catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+            });
         }
 
-        // Runs a handler (a button's Click, a Load) by name; its message boxes are answered with pAnswer.
-        public static List<string> Run(object o, string handler, DialogResult pAnswer = DialogResult.OK)
+        static List<string> Answering(DialogResult pAnswer, Action pAction)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -53,21 +56,15 @@ namespace Tests
             {
                 foreach (Form f in new List<Form>(OpenForms()))
                 {
-                    if (f.GetType().Name != "MessageBoxForm") continue;
-                    shown.Add(Text(f));
+                    if (f.GetType().Name == "MessageBoxForm") shown.Add(Text(f));
+                    else if (f.Modal) shown.Add(f.GetType().Name + ": " + f.Text);
+                    else continue;
                     f.DialogResult = pAnswer;
                     f.Close();
                 }
             };
             timer.Start();
-            try
-            {
-                MethodInfo m = null;
-                for (Type t = o.GetType(); m == null && t != null; t = t.BaseType)
-                    m = t.GetMethod(handler, ALL, null, new[] { typeof(object), typeof(EventArgs) }, null);
-                try { m.Invoke(o, new object[] { o, EventArgs.Empty }); }
-                catch (TargetInvocationException ex) { throw ex.InnerException; }
-            }
+            try { pAction(); }
             finally { timer.Stop(); timer.Dispose(); }
             return shown;
         }
@@ -83,18 +80,16 @@ namespace Tests
             foreach (Form f in Application.OpenForms) yield return f;
         }
 
-        public static void Show(Form pForm)
+        public static List<string> Show(Form pForm)
         {
-            pForm.Show();
-            Application.DoEvents();
+            return Answering(DialogResult.OK, delegate { pForm.Show(); Application.DoEvents(); });
         }
 
-        public static void Show(Control pControl)
+        public static List<string> Show(Control pControl)
         {
             var host = new Form();
             host.Controls.Add(pControl);
-            host.Show();
-            Application.DoEvents();
+            return Show(host);
         }
     }
 }

@@ -74,5 +74,37 @@ namespace Tests
             Assert.Equal(42, TaskManager.GetTagID1(id));
             Assert.Empty(BitButtonList.PressedTaskIDList);
         }
+
+        [Fact]
+        public void ToggleOffersOnlyInternalContactsWhileTurnOnAlsoOffersOutputs()
+        {
+            CommonConstants.g_Support_IEC_Ladder = false;
+            WizardList.BitTagInformationList.Clear();
+            WizardList.BitTagIDList.Clear();
+            WizardList.BitTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagName = "Motor", _TagAddress = "M0001", _ReadWrite = 50 });
+            WizardList.BitTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagName = "Lamp", _TagAddress = "Y0001", _ReadWrite = 49 });
+            WizardList.BitTagIDList.Add(42);
+            WizardList.BitTagIDList.Add(43);
+            var res = new System.Resources.ResourceManager(typeof(TouchScreenTasksList));
+            object[] toggle = null, turnOn = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+                    var tag = Field<ComboBox>(dlg, "cmbTasksList_BitOperTag");
+                    task.SelectedIndex = task.FindStringExact(res.GetString("strToggleBit"));
+                    toggle = new System.Collections.ArrayList(tag.Items).ToArray();
+                    task.SelectedIndex = task.FindStringExact(res.GetString("strTurnBitON"));
+                    turnOn = new System.Collections.ArrayList(tag.Items).ToArray();
+                    Click(dlg, "btnTasksList_Cancel_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Equal(new object[] { "M0001 (Motor)" }, toggle);
+            Assert.Equal(new object[] { "M0001 (Motor)", "Y0001 (Lamp)" }, turnOn);
+        }
     }
 }

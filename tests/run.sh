@@ -5,7 +5,12 @@ cd "$(dirname "$0")/.."
 dotnet build PanelConfigurator.slnx -v q -nologo
 export MONO_IOMAP=all
 out=$(mktemp)
-timeout 900 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow | tee "$out"
+# The runner runs beside Tests.dll and in its app domain, so the program's folder (Application.StartupPath,
+# where the data files are copied) is tests/bin/Debug, as it is for the program.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit* tests/bin/Debug/
+rc=0
+timeout 900 xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -appdomains denied | tee "$out" || rc=$?
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out" |
   awk '{print "tests: " $1-$2-$3-$4 " passed, " $2+$3 " failed, " $4 " skipped"}'
 rm -f "$out"
+exit $rc

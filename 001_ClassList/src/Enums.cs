@@ -342,18 +342,20 @@ namespace ClassList
     public enum DrawingOperations
     {
         NONE = 0,
-        None = NONE,
         NoOperation = NONE,
-        DRAW_NONE = NONE,
-        Default = NONE,
         DRAWING = 1,
         Draw = DRAWING,
         addObject = DRAWING,
+        // The draw tool pickers set None or Default with the object to draw: the next click draws it.
+        None = DRAWING,
+        Default = DRAWING,
         SELECTING = 2,
         MOVING = 3,
         RESIZING = 4,
         MouseDown = 5,
         Ungroup = 6,
+        // Set by nothing: the designer loads the selected object's properties under any other operation.
+        DRAW_NONE = 7,
     }
 
     /// <summary>
@@ -1718,7 +1720,6 @@ namespace ClassList
         PopUp = Popup,
         PopUpScreen = Popup,
         POPUP_SCREEN = Popup,
-        ePop_Up_Screen = Popup,
         Ladder = 2,
         LADDER = Ladder,
         SVC_FBD = Ladder,
@@ -1738,8 +1739,10 @@ namespace ClassList
         LogicSheet = 24,
         eLadderEditor = 25,
         ePop_Screen_Information = 26,
-        eProduct = 27,
+        // A screen window paints as the product's whole screen unless it is a popup (ScreenForm.6).
+        eProduct = Base,
         eWholeLadder = 28,
+        ePop_Up_Screen = 29,
     }
 
     public enum TagType

@@ -937,7 +937,7 @@ namespace ComponentList
 			string strNumberType = (cmbTasksList_NumberType.Text).ToString();
 			// The culture is built from the installed keyboard layout. It is used only for the hex
 			// parse.
-			System.Globalization.CultureInfo myCIinfo = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.InstalledUICulture.KeyboardLayoutId);
+			System.Globalization.CultureInfo myCIinfo = System.Globalization.CultureInfo.InstalledUICulture;
 
 			if (strNumberType == _stlResource.GetString("strUnsigned"))
 			{

@@ -25,7 +25,7 @@ namespace ComponentList
             String strText = cmbTasksList_WaitDataType.Text;
             // The culture comes from the installed UI keyboard layout id. Only its NumberFormat is
             // used, and only by the hexadecimal parse.
-            CultureInfo inv = new CultureInfo(CultureInfo.InstalledUICulture.KeyboardLayoutId);
+            CultureInfo inv = CultureInfo.InstalledUICulture;
 
             if (strText == (_stlResource.GetString("strUnsigned")))
             {
@@ -88,7 +88,7 @@ namespace ComponentList
         {
             uint result = 0;
             String strText = cmbTasksList_NumberType.Text;
-            CultureInfo inv = new CultureInfo(CultureInfo.InstalledUICulture.KeyboardLayoutId);
+            CultureInfo inv = CultureInfo.InstalledUICulture;
             if (strText == (_stlResource.GetString("strUnsigned")))
             {
                 if (!uint.TryParse(((TextBox)sender).Text, out result))

@@ -1057,7 +1057,7 @@ namespace ComponentList
 
             // The culture comes from the installed keyboard layout, so the hexadecimal parse uses
             // that layout's number format.
-            CultureInfo ci = new CultureInfo(System.Globalization.CultureInfo.InstalledUICulture.KeyboardLayoutId);
+            CultureInfo ci = System.Globalization.CultureInfo.InstalledUICulture;
 
             //IF REGIS OPERATOR  FOR UNSIGNED
             if (strnumber == _lkResource.GetString("strUnsigned"))

@@ -468,7 +468,7 @@ namespace ComponentList
             UInt32 iTempUInt32 = 0;
             float iTempFloat = 0;
             string numtype = cmbTasksList_NumberType.Text;
-            CultureInfo cInfo = new CultureInfo(CultureInfo.InstalledUICulture.KeyboardLayoutId);
+            CultureInfo cInfo = CultureInfo.InstalledUICulture;
             if (numtype == _tasksListResource.GetString("strUnsigned"))
             {
                 if (!UInt32.TryParse(((TextBox)sender).Text, out iTempUInt32))

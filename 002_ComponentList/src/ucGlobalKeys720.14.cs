@@ -591,7 +591,7 @@ namespace ComponentList
 			// hexadecimal parse. HexNumber accepts digits and A–F without a prefix, so "1A" stays
 			// while "0x1A" or anything above FFFFFFFF is cleared. The other formats parse with the
 			// current culture.
-			CultureInfo ci = new CultureInfo(CultureInfo.InstalledUICulture.KeyboardLayoutId);
+			CultureInfo ci = CultureInfo.InstalledUICulture;
 			if (str == _gkResource.GetString("strUnsigned"))
 			{
 				// Anything that is not a whole number from 0 to 4294967295 is cleared, so "-5" and

@@ -1188,6 +1188,13 @@ namespace Ixravik
 
         private void cmbAddNode_Protocol_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // A protocol of the PLC table makes a PLC node (type 1, as in the protocol tree) and lists its models.
+            foreach (DataRow drPLC in CommonConstants.PLCInformation.Tables["LH7A400PLC"].Select("PLCName='" + cmbAddNode_Protocol.Text.Replace("'", "''") + "'"))
+            {
+                _addNodeNodeInfo._btType = 1;
+                _addNodestrProtocol = cmbAddNode_Protocol.Text;
+                AddPlcSubModels(cmbAddNode_Protocol.Text, drPLC.Table, drPLC);
+            }
             SetCommParameters(cmbAddNode_Protocol.Text);
         }
 
@@ -1196,6 +1203,7 @@ namespace Ixravik
             if (cmbAddNode_Model.SelectedIndex >= 0)
             {
                 _addNodeNodeInfo._btPLCModel = Convert.ToByte(cmbAddNode_Model.SelectedIndex + 1);
+                _addNodeStrModel = cmbAddNode_Model.Text;
                 CalculateRegisterLength(_addNodeNodeInfo._btPLCModel);
             }
         }

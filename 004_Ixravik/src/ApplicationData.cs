@@ -306,9 +306,10 @@ namespace Ixravik
         public int iCurrentIndex;
         public bool bBlnPrjMngrFlag;
         public string strBootFont = "";
-        public List<string> LoadProjectName = new List<string>();
-        public List<string> LoadPath = new List<string>();
-        public List<string> LoadLocation = new List<string>();
+        // Four boot slots, addressed by iCurrentIndex (slot 3 is the one the settings page falls back to).
+        public List<string> LoadProjectName = new List<string> { "", "", "", "" };
+        public List<string> LoadPath = new List<string> { "", "", "", "" };
+        public List<string> LoadLocation = new List<string> { "", "", "", "" };
         public List<transferMedium> lstMedium = new List<transferMedium>();
     }
 

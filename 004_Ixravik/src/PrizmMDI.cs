@@ -42,6 +42,7 @@ namespace Ixravik
             WindowState = FormWindowState.Maximized;
             Resize += new EventHandler(PrizmMDI_Resize);
             ApplicationData.MdiParentMain = this;
+            ApplicationData.MDIProjectManagerInstance = new ProjectManager();
             BuildMainMenu();
             Shown += new EventHandler(PrizmMDI_Shown);
         }

@@ -751,8 +751,7 @@ namespace Ixravik
 					//User id is assigned by application. Last user id from the list is incremented 
 					//by 1 to get a new user's id.
 					ArrayList getids = new ArrayList();
-					getids = _getUserIdList.Invoke();//fires an event in usermanagementform to get list of users.
-					userfrmdata._userID = (int)getids[getids.Count-1] + 1;
+					userfrmdata._userID = UserID;//the callers give the new user the last user id + 1
 
 					userfrmdata._userName = tbxUserInfo_Name.Text;
 					userfrmdata._userDescription = tbxUserInfo_Description.Text;
@@ -770,7 +769,7 @@ namespace Ixravik
 					userfrmdata._userPermToConfLadderLogic = cbxUserInfo_PermToConfLadderLogic.Checked;
 					userfrmdata._userPermToCreateNewProject = cbxUserInfo_PermToCreateNewProject.Checked;
 					_userDataOnOkCancel = true;
-					_addUser.Invoke(userfrmdata);//Fires an event in Usermanagmentform to add users info to application data.
+					if (_addUser != null) _addUser.Invoke(userfrmdata);//Fires an event in Usermanagmentform to add users info to application data.
                     if (!ShowCloseDialogueMessage(false))
                     {
                         Close();
@@ -1132,7 +1131,7 @@ namespace Ixravik
 		private void IsUserNamePresent()
 		{
 			ArrayList tempNamelst = new ArrayList();
-			tempNamelst = _getUserNameList.Invoke();
+			tempNamelst = _usernameList;//the names the callers hand in (UserNameList)
 			for(int i =0;i<tempNamelst.Count;i++)//get the users list and check the name not exists in the list
 			{
 				if((string)tempNamelst[i] == tbxUserInfo_Name.Text)  
@@ -1167,7 +1166,7 @@ namespace Ixravik
 		private void IsUserNamePresentForEdit()
 		{//checks the user name exists while editing user name is allowed.
 			ArrayList tempNamelst = new ArrayList();
-			tempNamelst = _getUserNameList.Invoke();
+			tempNamelst = _usernameList;//the names the callers hand in (UserNameList)
 			for(int i =0;i<tempNamelst.Count;i++)
 			{
 				if(((string)tempNamelst[i] == tbxUserInfo_Name.Text) && ((string)tempNamelst[i] != _userDataFormSelectedUserName))

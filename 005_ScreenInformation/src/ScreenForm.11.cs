@@ -329,7 +329,9 @@ namespace ScreenInformation
                 // Outside a user drag or MDI layout the form is always put back to the last size
                 // saved by ResizeEnd. Setting Height and Width here raises Resize again with the
                 // same stored values.
-                if (!_screenFormblUserResizing && !FromLayoutMDI)
+                // A maximized child keeps the MDI area's size (Windows ignores the sizes set on it;
+                // Mono would raise Resize again and again).
+                if (!_screenFormblUserResizing && !FromLayoutMDI && WindowState != FormWindowState.Maximized)
                 {
                     //fixed an issue where the window is being resized to wrong size when it is being maximized to normal in ladder
                     this.Height = _screenFormiFormHeight;

@@ -318,7 +318,7 @@ namespace ScreenInformation
 		private void SetObjectProperties()
 		{
 			if (_screenMDIObjects.Count > 0)
-				ResetLastSelection(_screenMDIProjectID);
+				ResetLastSelection?.Invoke(_screenMDIProjectID);
 
 			for (int i = 0; i < _screenMDIObjects.Count; i++)
 			{

@@ -200,7 +200,7 @@ namespace ScreenInformation
 
                 // The screen record is inserted before GetScreenIndex runs below, because that
                 // lookup finds the new screen's position by its number in the stored list.
-                InsertScreenObject(_screenMDIProjectID, p_ScrInfo);
+                _screenMDIAddNewScreen(_screenMDIProjectID, p_ScrInfo);
 
                 _screenMDIOpenScreenList.Add(p_Screen.ScreeenNumber);
                 _screenMDIOpenScreenListEvent?.Invoke(_screenMDIOpenScreenList);

@@ -677,7 +677,7 @@ namespace ScreenInformation
             objScreenInfo.strScrName = "Library " + pLibName;
             // The screen info is registered with the project before the explorer node is added and
             // the form is shown.
-            _screenMDIAddScreenInfo(_screenMDIProjectID, objScreenInfo);
+            _screenMDIAddNewScreen(_screenMDIProjectID, objScreenInfo);
             tvScreenMDi_ScrExplorer.Nodes.Add("Library " + pLibName);
             screenMDIScreen.Text = "Library " + pLibName;
             _screenObjects.Add(screenMDIScreen);

@@ -7,8 +7,8 @@ namespace ScreenInformation
     {
         private int _screenMDIProjectID;
         private int _screenMDIProductID;
-        private int _screenMDIScreenWidth;
-        private int _screenMDIScreenHeight;
+        private int _screenMDIScreenWidth = (int)ClassList.CommonConstants.ProductDataInfo.ScreenWidth;
+        private int _screenMDIScreenHeight = (int)ClassList.CommonConstants.ProductDataInfo.ScreenHeight;
         private System.Resources.ResourceManager _screenMDIResource;
         private System.Collections.ArrayList _screenMDISelectedObjList;
         private System.Collections.ArrayList _screenMDIOpenScreenList;

@@ -29,11 +29,9 @@ namespace ScreenInformation
         public event ScreenMDIOpenScreenNumberList _screenMDICloseScreens;
         public event ScreenMDISelectErrorObject _screenMDIShowErrorSource;
         public event ScreenMDIGetScreenTasksListInfo _screenMDIGetScreenTaskList;
-        public event ScreenMDIAddNewScreenEvent _screenMDIAddScreenInfo;
         public event AddTagData _screenMDIAddDefaultTag;
         public event AllTagInformation _screenMDIGetQuickTagData;
         public event ScreenMDIConfigureGrid _screenMDISetGridConfiguration;
-        public event ScreenMDIAddNewScreenEvent InsertScreenObject;
         public event ScreenMDIUpdateScreenEvent ModifyScreenData;
         public event ScreenMDISetScreenTasksListInfo ModifyScreenTasksData;
         public event ScreenMDIGetScreenTasksListInfo GetScreenDataFromDB;

@@ -27,7 +27,7 @@ namespace ScreenInformation
 
         private void AttachScreenData()
         {
-            InsertScreenObject += ScreenData_InsertScreen;
+            _screenMDIAddNewScreen += ScreenData_InsertScreen;
             drp__ScrDrawObjects += (p, g, n, f) => GetScreenData(n).DrawShapes(g, f, true);
             drp__ScrMouseDown += (p, s, e, n, f) => GetScreenData(n).OnMouseDown(s, e, f);
             drp__ScrMouseMove += (p, s, e, n, f) => GetScreenData(n).OnMouseMove(s, e, f);
@@ -36,6 +36,9 @@ namespace ScreenInformation
             _screenMDIGetObjectList += (p, n) => GetScreenData(n).ScreenShapes;
             _screenMDIGetSelectedObjList += (p, n) => GetScreenData(n).SelectedShapes;
             GetScreenDataFromDB += ScreenData_GetScreenData;
+            // The project's user tags for the tag browsers of the object properties: bit tags or registers.
+            _screenMDIGetTagInformation += (p, blBits, blRegCoilBits) => new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(p, !blBits, blBits));
+            _OnCompileClick += ScreenData_Compile;
             _screenMDIGetActionID += (p, n) => GetScreenData(n).GetUndoActionID();
             _screenMDIGetRedoActionID += (p, n) => GetScreenData(n).GetRedoActionID();
         }
@@ -52,6 +55,14 @@ namespace ScreenInformation
             ScreenInformationList.Insert(index, pScreenInfo);
             ClassList.Screen objScreen = GetScreenData(pScreenInfo.usScrNumber);
             objScreen.ScreenName = pScreenInfo.strScrName;
+        }
+
+        /// <summary>Compiles every screen; their errors and warnings make the error list.</summary>
+        private void ScreenData_Compile(int pProjectID, object sender, System.EventArgs e)
+        {
+            ErrorsList.Clear();
+            foreach (CommonConstants.ScreenInfo objInfo in ScreenInformationList)
+                ErrorsList.AddRange(GetScreenData(objInfo.usScrNumber).Compile(objInfo));
         }
 
         /// <summary>

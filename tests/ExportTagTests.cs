@@ -1,0 +1,67 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A4: tag export as the main window opens it (PrizmMDI.NewExportTag): the tags of the chosen nodes go to a CSV file.
+    public class ExportTagTests
+    {
+        static ExportTag Open(List<CommonConstants.ExportTagInfo> pExports)
+        {
+            InProgramFolder();
+            var frm = new ExportTag();
+            frm.NodeList = new ArrayList { "Local", "Press" };
+            frm._exportFilePath += pstrFile => { };
+            frm._exportTagGetTagInformation += delegate
+            {
+                return new ArrayList
+                {
+                    new CommonConstants.Prizm3TagStructure { _TagTagID = 71, _TagName = "Count", _NodeName = "Local" },
+                    new CommonConstants.Prizm3TagStructure { _TagTagID = 72, _TagName = "Speed", _NodeName = "Press" },
+                    new CommonConstants.Prizm3TagStructure { _TagTagID = 73, _TagName = "Load", _NodeName = "Press" },
+                };
+            };
+            frm._exportTagToFile += pInfo => pExports.Add(pInfo);
+            Show(frm);
+            return frm;
+        }
+
+        [Fact]
+        public void TheTagsOfTheCheckedNodesGoToTheNamedFile()
+        {
+            var exports = new List<CommonConstants.ExportTagInfo>();
+            using (var frm = Open(exports))
+            {
+                Get<CheckedListBox>(frm, "clbNode").SetItemChecked(0, false);
+                // A bare name (a file of the working folder) gets the extension.
+                Get<TextBox>(frm, "txtFile").Text = "Press tags";
+                Assert.Empty(Run(frm, "btnExport_Click"));
+
+                var info = Assert.Single(exports);
+                Assert.Equal("Press tags.csv", info._FileName);
+                Assert.Equal(new object[] { 72, 73 }, new ArrayList(info._TagId).ToArray());
+            }
+        }
+
+        [Fact]
+        public void NoCheckedNodeExportsNothing()
+        {
+            var exports = new List<CommonConstants.ExportTagInfo>();
+            using (var frm = Open(exports))
+            {
+                var nodes = Get<CheckedListBox>(frm, "clbNode");
+                nodes.SetItemChecked(0, false);
+                nodes.SetItemChecked(1, false);
+                Get<TextBox>(frm, "txtFile").Text = "Press tags";
+
+                Assert.Single(Run(frm, "btnExport_Click"));
+                Assert.Empty(exports);
+            }
+        }
+    }
+}

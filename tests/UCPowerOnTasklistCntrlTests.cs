@@ -1,0 +1,91 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+using Xunit;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A9: power-on and global tasks as the main window hosts the control (PrizmMDI.NewPowerOnTasks).
+    public class UCPowerOnTasklistCntrlTests
+    {
+        static CommonConstants.Prizm3TagStructure BitTag(int piID, string pstrName, string pstrAddress)
+        {
+            return new CommonConstants.Prizm3TagStructure { _TagTagID = piID, _TagName = pstrName, _TagAddress = pstrAddress, _NodeName = "Press", _NoOfBytes = 0, _ReadWrite = 50 };
+        }
+
+        static UCPowerOnTasklistCntrl NewControl(List<int> pPowerOn, List<int> pGlobal, List<List<int>> pHanded)
+        {
+            InProgramFolder();
+            var tags = new ArrayList { BitTag(51, "Start", "X0001"), BitTag(52, "Stop", "X0002") };
+            var ctl = new UCPowerOnTasklistCntrl();
+            ctl.PowerOnTask = true;
+            ctl.ScreenNamesList = new List<string> { "Main" };
+            ctl.ScreenNumbersList = new List<int> { 1 };
+            ctl.PowerOnTaskIDList = pPowerOn;
+            ctl.GlobalTaskIDList = pGlobal;
+            // The project's bit tags, as the tag selection lists of the task pages offer them.
+            ctl.BitTagInformationList = tags;
+            ctl.BitTagIDList = new ArrayList { 51, 52 };
+            ctl.InternalBitTagInformationList = tags;
+            ctl.InternalBitTagIDList = new ArrayList { 51, 52 };
+            ctl._addGlobalPowerOnTask += (lstPowerOn, lstGlobal) => { pHanded.Add(lstPowerOn); pHanded.Add(lstGlobal); };
+            return ctl;
+        }
+
+        static void Choose(UCPowerOnTasklistCntrl ctl, string pstrTask, string pstrTagAddress)
+        {
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, "_tasksListResource").GetString(pstrTask));
+            var tag = Get<ComboBox>(ctl, "cmbTasksList_BitOperTag");
+            tag.SelectedIndex = tag.FindString(pstrTagAddress);
+        }
+
+        [Fact]
+        public void ATurnBitOnTaskAddedAtPowerOnIsHandedToTheProjectWithItsTag()
+        {
+            var handed = new List<List<int>>();
+            var ctl = NewControl(new List<int>(), new List<int>(), handed);
+            Show(ctl);
+            Choose(ctl, "strTurnBitON", "X0002");
+
+            Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+            Run(ctl, "btnTasksList_OK_Click");
+
+            Assert.Equal(2, handed.Count);
+            int id = Assert.Single(handed[0]);
+            Assert.Empty(handed[1]);
+            Assert.Equal(TaskCode.Set, TaskManager.GetTaskCode(id));
+            Assert.Equal(52, TaskManager.GetTagID1(id));
+            ctl.FindForm().Close();
+        }
+
+        [Fact]
+        public void AGlobalTaskUnderEnableControlKeepsItsEnableTagAndJoinsTheHostsGlobalList()
+        {
+            var handed = new List<List<int>>();
+            var global = new List<int>();
+            var ctl = NewControl(new List<int>(), global, handed);
+            Show(ctl);
+            Get<RadioButton>(ctl, "rbtnTasksList_GlobalTask").Checked = true;
+            Run(ctl, "rbtnTasksList_GlobalTask_Click");
+            Choose(ctl, "strTurnBitOFF", "X0001");
+            Get<RadioButton>(ctl, "rbtnTasksList_Yes").Checked = true;
+            Get<ComboBox>(ctl, "cmbxTaskList_EnableTag").SelectedIndex = 1;
+
+            Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+            Run(ctl, "btnTasksList_OK_Click");
+
+            Assert.Empty(handed[0]);
+            Assert.Same(global, handed[1]);
+            var task = TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(Assert.Single(global))];
+            Assert.Equal(TaskCode.Clear, TaskManager.GetTaskCode(global[0]));
+            Assert.Equal(51, TaskManager.GetTagID1(global[0]));
+            Assert.Equal("Yes", task.EnableControl);
+            Assert.Equal(52, task.EnableTag);
+            ctl.FindForm().Close();
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System.Collections;
+using System.Windows.Forms;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A15: a new user of the project as the main window adds one (PrizmMDI.ShowAddUser).
+    public class UserDataFormTests
+    {
+        static UserDataForm NewUserDialog()
+        {
+            var frm = new UserDataForm();
+            frm.ValidUser = "admin";
+            frm.AddEditSelectionFlag = true;
+            frm.UserNameList = new ArrayList { "admin" };
+            frm.UserID = 1;
+            Show(frm);
+            return frm;
+        }
+
+        [Fact]
+        public void ANewUserIsHandedBackWithItsNameAndRights()
+        {
+            using (var frm = NewUserDialog())
+            {
+                Get<TextBox>(frm, "tbxUserInfo_Name").Text = "Operator";
+                Get<TextBox>(frm, "tbxUserInfo_Password").Text = "1234";
+                Get<TextBox>(frm, "tbxUserInfo_ReenterPass").Text = "1234";
+                Get<CheckBox>(frm, "cbxUserInfo_PermToDownload").Checked = true;
+
+                // Asked whether to add more users, the user answers No.
+                Run(frm, "btnUserInfo_OK_Click", DialogResult.No);
+
+                Assert.True(frm.OnOkCancel);
+                Assert.Equal("Operator", frm.userformdataproperty._userName);
+                Assert.Equal("1234", frm.userformdataproperty._userPassword);
+                Assert.True(frm.userformdataproperty._userPermToDownload);
+                Assert.Equal(1, frm.userformdataproperty._userID);
+            }
+        }
+
+        [Fact]
+        public void ANameTheProjectHasIsRefused()
+        {
+            using (var frm = NewUserDialog())
+            {
+                Get<TextBox>(frm, "tbxUserInfo_Name").Text = "admin";
+                Get<TextBox>(frm, "tbxUserInfo_Password").Text = "1234";
+                Get<TextBox>(frm, "tbxUserInfo_ReenterPass").Text = "1234";
+
+                Assert.NotEmpty(Run(frm, "btnUserInfo_OK_Click", DialogResult.No));
+
+                Assert.False(frm.OnOkCancel);
+                Assert.True(frm.Visible);
+            }
+        }
+    }
+}
