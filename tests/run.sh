@@ -10,7 +10,10 @@ out=$(mktemp)
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit* tests/bin/Debug/
 rc=0
 timeout 900 xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -appdomains denied | tee "$out" || rc=$?
-sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out" |
-  awk '{print "tests: " $1-$2-$3-$4 " passed, " $2+$3 " failed, " $4 " skipped"}'
+summary=$(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out")
 rm -f "$out"
-exit $rc
+[ -n "$summary" ] || exit $((rc == 0 ? 1 : rc))
+set -- $summary
+echo "tests: $(($1 - $2 - $3 - $4)) passed, $(($2 + $3)) failed, $4 skipped"
+# Mono's finalizers of Windows Forms controls can fail at exit after the summary; the summary decides.
+[ $(($2 + $3)) -eq 0 ]
