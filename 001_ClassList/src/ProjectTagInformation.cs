@@ -21,8 +21,25 @@ namespace ClassList
             {
                 tags = new List<CommonConstants.Prizm3TagStructure>();
                 _projectTags[pProjectID] = tags;
+                // A new project starts with the panel's system tags the tag lists show first:
+                // the language register "S0001( Language )" and the bit "S0001( Carry bit )".
+                tags.Add(SystemTag(1, "S0001", "Language", (byte)CommonConstants.Prizm3TagStructure.PLCTagTypes.enmRegister, 2));
+                tags.Add(SystemTag(2, "S0001", "Carry bit", (byte)CommonConstants.TagType.COIL, 0));
             }
             return tags;
+        }
+
+        private static CommonConstants.Prizm3TagStructure SystemTag(int pTagID, string pTagAddress, string pTagName, byte pTagType, byte pNoOfBytes)
+        {
+            CommonConstants.Prizm3TagStructure tag = new CommonConstants.Prizm3TagStructure();
+            tag._TagTagID = pTagID;
+            tag._TagAddress = pTagAddress;
+            tag._TagName = pTagName;
+            tag._TagType = pTagType;
+            tag._ReadWrite = (int)CommonConstants.Prizm3TagStructure.enmReadWriteType.rwtReadWrite;
+            tag._IsTagSystem = true;
+            tag._NoOfBytes = pNoOfBytes;
+            return tag;
         }
 
         private static CommonConstants.Prizm3TagStructure Find(int pProjectID, int pTagID)
@@ -118,6 +135,12 @@ namespace ClassList
         public static List<CommonConstants.Prizm3TagStructure> GetUserDefinedTagInformation(int pProjectID, bool pRegisters, bool pBits)
         {
             return Tags(pProjectID).FindAll(t => !t._IsTagSystem && ((pRegisters && t._NoOfBytes != 0) || (pBits && t._NoOfBytes == 0)));
+        }
+
+        /// <summary>All the project's tags, system tags first, registers and/or bits as asked.</summary>
+        public static List<CommonConstants.Prizm3TagStructure> GetTagInformation(int pProjectID, bool pRegisters, bool pBits)
+        {
+            return Tags(pProjectID).FindAll(t => (pRegisters && t._NoOfBytes != 0) || (pBits && t._NoOfBytes == 0));
         }
 
         public static CommonConstants.Prizm3TagStructure GetTag(int pProjectID, int pTagID)

@@ -297,10 +297,16 @@ namespace ClassList
             DirtyFlag = true;
         }
 
-        /// <summary>Groups the selected shapes again when a grouping is redone.</summary>
+        /// <summary>
+        /// Groups the selected shapes (the Group menu, and a grouping redone); the step goes on
+        /// the undo stack with the group's index, which the undo breaks again.
+        /// </summary>
         public void MakeGroupFunction()
         {
+            if (_screenSelectedShapes.Count < 2)
+                return;
             MakeGroup();
+            _screenUndoActionStack.PushAction(ActionID.MakeGroup, (ArrayList)_screenSelectedShapes.Clone());
         }
 
         /// <summary>Sets the font of the selected shapes: a product font index, or a Windows font.</summary>

@@ -37,10 +37,116 @@ namespace ScreenInformation
             _screenMDIGetSelectedObjList += (p, n) => GetScreenData(n).SelectedShapes;
             GetScreenDataFromDB += ScreenData_GetScreenData;
             // The project's user tags for the tag browsers of the object properties: bit tags or registers.
-            _screenMDIGetTagInformation += (p, blBits, blRegCoilBits) => new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(p, !blBits, blBits));
+            _screenMDIGetTagInformation += (p, blBits, blRegCoilBits) => new ArrayList(ProjectTagInformation.GetTagInformation(p, !blBits, blBits));
             _OnCompileClick += ScreenData_Compile;
             _screenMDIGetActionID += (p, n) => GetScreenData(n).GetUndoActionID();
             _screenMDIGetRedoActionID += (p, n) => GetScreenData(n).GetRedoActionID();
+            drp__ScrKeyDown += (p, s, e, n) => GetScreenData(n).Screen_KeyDown(e);
+            // Layout of the selected objects (Layout menu and toolbar).
+            _screenMDIAlign += (p, n, a) => ScreenData_Edit(n, objScreen => objScreen.AlignShapes(a));
+            _screenMDIAlignMiddle += (p, n, a) => ScreenData_Edit(n, objScreen => ScreenData_AlignMiddle(objScreen, a));
+            _screenMDIMakeEqual += (p, n, m) => ScreenData_Edit(n, objScreen => ScreenData_MakeEqual(objScreen, m));
+            _screenMDIPlaceEqual += (p, n, m) => ScreenData_Edit(n, objScreen =>
+            {
+                if (m == PlaceEqual.Horizontal)
+                    objScreen.SpaceEvenHorizontally();
+                else
+                    objScreen.SpaceEvenVertically();
+            });
+            _screenMDIFlipHorizontal += (p, n) => ScreenData_Edit(n, objScreen => objScreen.HorizontalFlip());
+            _screenMDIFlipVertical += (p, n) => ScreenData_Edit(n, objScreen => objScreen.VerticalFlip());
+            _screenMDIMoveToFront += (p, n) => ScreenData_Edit(n, objScreen => objScreen.MoveToFront());
+            _screenMDISendToBack += (p, n) => ScreenData_Edit(n, objScreen => objScreen.SendToBack());
+            _screenMDIMoveForword += (p, n) => ScreenData_Edit(n, objScreen => objScreen.MoveForword());
+            _screenMDIMoveBackword += (p, n) => ScreenData_Edit(n, objScreen => objScreen.MoveBackword());
+            // Edit menu: group and ungroup (both undoable), undo and redo; cut, copy, paste and
+            // delete come as the key presses the screen handles.
+            _OnGroupMenuClick += (p, n) => ScreenData_Edit(n, objScreen => objScreen.MakeGroupFunction());
+            _OnUnGroupMenuClick += (p, n) => ScreenData_Edit(n, ScreenData_BreakGroup);
+            _OnUndoClick += (p, n) => ScreenData_Edit(n, objScreen => objScreen.UndoAction());
+            _OnRedoClick += (p, n) => ScreenData_Edit(n, objScreen => objScreen.RedoAction());
+            _ShapesKeyDown += (p, s, e, n) => ScreenData_Edit(n, objScreen =>
+            {
+                objScreen.Screen_KeyDown(e);
+                objScreen.Screen_KeyUp(e);
+            });
+            _screenMDIGetScreenKeysInfo += ScreenData_GetScreenKeys;
+            _screenMDISetScreenKeysInfo += (p, n, pKeys) => GetScreenData(n).SetScreenKeysList(pKeys);
+        }
+
+        /// <summary>Runs an edit on a screen's drawing data and repaints its screen form.</summary>
+        private void ScreenData_Edit(int pScreenNumber, System.Action<ClassList.Screen> pEdit)
+        {
+            pEdit(GetScreenData(pScreenNumber));
+            int index = GetScreenFormIndex(pScreenNumber);
+            if (index != -1)
+                _screenObjects[index].Refresh();
+        }
+
+        private static void ScreenData_AlignMiddle(ClassList.Screen pScreen, AlignMiddle pAlignMiddle)
+        {
+            if (pAlignMiddle == AlignMiddle.Horizontal)
+                pScreen.AlignMiddleHorizontally();
+            else if (pAlignMiddle == AlignMiddle.Vertical)
+                pScreen.AlignMiddleVertically();
+            else if (pAlignMiddle == AlignMiddle.HorizontalwrtShape)
+                pScreen.AlignMiddleHorizontalwrtShape();
+            else
+                pScreen.AlignMiddleVerticalwrtShape();
+        }
+
+        private static void ScreenData_MakeEqual(ClassList.Screen pScreen, MakeEqual pMakeEqual)
+        {
+            if (pMakeEqual == MakeEqual.Height)
+                pScreen.MakeEqualHeight();
+            else if (pMakeEqual == MakeEqual.Width)
+                pScreen.MakeEqualWidth();
+            else
+                pScreen.MakeEqualSize();
+        }
+
+        /// <summary>
+        /// Breaks the selected group; the break goes on the undo stack and its members stay
+        /// selected, as the undo (which groups the selection again) expects.
+        /// </summary>
+        private static void ScreenData_BreakGroup(ClassList.Screen pScreen)
+        {
+            if (pScreen.SelectedShapes.Count == 0)
+                return;
+            int index = System.Convert.ToInt32(pScreen.SelectedShapes[0]);
+            if (((Shape)pScreen.ScreenShapes[index])._shapeID == DrawingObjects.GROUP)
+                pScreen.BreakGroup(index, true, true);
+        }
+
+        /// <summary>
+        /// The local keys of a screen with the screens and tags their tasks can name: registers,
+        /// bits and the panel's own (node 0) registers.
+        /// </summary>
+        private void ScreenData_GetScreenKeys(int pProjectID, int pScreenNumber, ref List<string> pScreenNamesList, ref List<int> pScreenNumbersList,
+            ref List<GlobalKeys> pGlobalKeysList, ref ArrayList pRegisterTagInformationList, ref ArrayList pBitTagInformationList,
+            ref ArrayList pInternalTwoByteTagInformationList, ref ArrayList pRegisterTagIDList, ref ArrayList pBitTagIDList, ref ArrayList pInternalTwoByteTagIDList)
+        {
+            foreach (CommonConstants.ScreenInfo objInfo in ScreenInformationList)
+            {
+                pScreenNamesList.Add(objInfo.strScrName);
+                pScreenNumbersList.Add(objInfo.usScrNumber);
+            }
+            pGlobalKeysList = GetScreenData(pScreenNumber).GetScreenKeysList();
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(pProjectID, true, false))
+            {
+                pRegisterTagInformationList.Add(objTag);
+                pRegisterTagIDList.Add(objTag._TagTagID);
+                if (objTag._NodeID == 0)
+                {
+                    pInternalTwoByteTagInformationList.Add(objTag);
+                    pInternalTwoByteTagIDList.Add(objTag._TagTagID);
+                }
+            }
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(pProjectID, false, true))
+            {
+                pBitTagInformationList.Add(objTag);
+                pBitTagIDList.Add(objTag._TagTagID);
+            }
         }
 
         /// <summary>
@@ -86,6 +192,9 @@ namespace ScreenInformation
             pBeforeShowingTaskIDList = objScreen.BeforeShowingTaskIDList;
             pWhileShowingTaskIDList = objScreen.WhileShowingTaskIDList;
             pAfterHidingTaskIDList = objScreen.AfterHidingTaskIDList;
+            // The memory the screen takes, for its properties' memory status.
+            EditScreenPropertiesList._editScrMemoryStatus = objScreen.GetScreenMemoryStatus((short)_screenMDIProductID);
+            EditScreenPropertiesList._editScrName = objScreen.ScreenName;
         }
     }
 }
