@@ -237,7 +237,7 @@ namespace ClassList
 			public string _strYes;
 		}
 
-		public class AnalogInputConfiguration
+		public struct AnalogInputConfiguration
 		{
 			public byte InputCalibration;
 			public byte InputChannelDependentTypeIndex;
@@ -251,7 +251,7 @@ namespace ClassList
 			public byte InputDataRegister4Value;
 		}
 
-		public class AnalogOutputConfiguration
+		public struct AnalogOutputConfiguration
 		{
 			public byte OutputCalibration;
 			public byte OutputChannelDependentTypeIndex;

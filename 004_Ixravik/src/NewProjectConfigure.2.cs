@@ -2566,6 +2566,10 @@ namespace Ixravik
             // Execute while form load~
 
                 ProtocolLoadDetailsInDatabase();
+                LoadDefaultCOM1Settings();
+                LoadDefaultCOM2Settings();
+                LoadDefaultExpansionSettings();
+                LoadDefaultEthernetSettings();
            try
            {
                     // Model code 4205 clears the three serial port selections and keeps only
