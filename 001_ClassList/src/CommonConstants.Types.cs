@@ -151,6 +151,12 @@ namespace ClassList
 			public int _slotNo;
 			public string _strPrefix;
 			public string _strSuffix;
+
+			/// <summary>A copy of the tag, as a tag read from the project is: the edit dialogs change the tag they are given.</summary>
+			public Prizm3TagStructure Copy()
+			{
+				return (Prizm3TagStructure)MemberwiseClone();
+			}
 		}
 
 		#endregion

@@ -1736,7 +1736,8 @@ namespace ClassList
         KEY = 21,
         LIST = 22,
         RECIPEMAIN = 23,
-        LogicSheet = 24,
+        // A logic sheet is the window of a Ladder record (ScreenForm lays it out as Ladder).
+        LogicSheet = Ladder,
         eLadderEditor = 25,
         ePop_Screen_Information = 26,
         // A screen window paints as the product's whole screen unless it is a popup (ScreenForm.6).

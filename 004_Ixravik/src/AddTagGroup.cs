@@ -659,12 +659,12 @@ namespace Ixravik
             // dgridview_Group
             // 
             this.dgridview_Group.AllowUserToResizeRows = false;
-            this.dgridview_Group.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgridview_Group.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgridview_Group.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Col_No,
             this.col_ID,
             this.Col_GrpName});
+            this.dgridview_Group.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgridview_Group.ContextMenuStrip = this.cms_deleteGroup;
             this.dgridview_Group.Location = new System.Drawing.Point(14, 47);
             this.dgridview_Group.MultiSelect = false;

@@ -98,12 +98,21 @@ namespace ClassList
             pInfo.ListChannelInfo = block.Info.ListChannelInfo == null ? new ArrayList() : new ArrayList(block.Info.ListChannelInfo);
         }
 
-        /// <summary>Stores pInfo as the settings of the program on screen pScreenNumber.</summary>
+        /// <summary>
+        /// Stores pInfo as the settings of the program on screen pScreenNumber, into the settings
+        /// object the program was added with (which the project's list of programs holds too).
+        /// </summary>
         public void SetLadderInfo(int pProjectID, int pScreenNumber, CommonConstants.LadderScreenInfo pInfo)
         {
             Block block = FindBlock(pProjectID, pScreenNumber);
-            if (block != null)
-                block.Info = pInfo;
+            if (block == null)
+                return;
+            block.Info.GrpNumber = pInfo.GrpNumber;
+            block.Info.LadderBlockName = pInfo.LadderBlockName;
+            block.Info.LadderCommentBackColor = pInfo.LadderCommentBackColor;
+            block.Info.LadderCommentFont = pInfo.LadderCommentFont;
+            block.Info.LadderCommentTextColor = pInfo.LadderCommentTextColor;
+            block.Info.ListChannelInfo = pInfo.ListChannelInfo == null ? new ArrayList() : new ArrayList(pInfo.ListChannelInfo);
         }
 
         /// <summary>

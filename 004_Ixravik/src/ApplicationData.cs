@@ -135,7 +135,8 @@ namespace Ixravik
         public string[] strModelSelectedItems = new string[32];
         public int nModelSelected;
         public int nSelExpModelIndex;
-        public int nAutoLogOff;
+        /// <summary>Auto log-off time; 5 is what the settings page stores while auto log-off is off.</summary>
+        public int nAutoLogOff = 5;
         public int nDefaultPasswordLevel;
         public int nRTCSyncSource;
         public int nRTCSecNoVariable;

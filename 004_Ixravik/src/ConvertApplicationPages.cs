@@ -193,6 +193,7 @@ namespace Ixravik
                 cmbxSelectModel_Product.SelectedIndex = 0;
 
             gbxConvertApp_SelectModel.Visible = true;
+            gbxConvertApp_SelectModel.Dock = DockStyle.Fill;
             gbxConvertApp_Resolution.Visible = false;
             gbxConvertApp_Color.Visible = false;
             gbxConvertApp_Ports.Visible = false;

@@ -374,7 +374,8 @@ namespace Ixravik
             DataRow[] rsProductSpecification = ClassList.CommonConstants.dsRecentProjectList.Tables["UnitInformation"].Select("ModelNo='" + ClassList.CommonConstants.ProductDataInfo.iProductID + "'");
             foreach (DataRow dr in rsProductSpecification)
             {
-                digitalInputCount = Convert.ToInt32(dr["DigitalInputs"].ToString());
+                // A unit without digital inputs lists them as "No".
+                int.TryParse(dr["DigitalInputs"].ToString(), out digitalInputCount);
             }
             return digitalInputCount;
         }

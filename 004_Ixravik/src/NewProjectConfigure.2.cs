@@ -2792,13 +2792,15 @@ namespace Ixravik
                 #endregion
 
                 #region Screensaver
-                chbxMiscScreenSaver.Checked = ApplicationData.NewProjectConfigureData.bScreenSaverCheck;
-                txbNewProjectConfig_ScreenSaverTime.Text = ApplicationData.NewProjectConfigureData.nScreenSaverValue.ToString();
+                chbxMiscScreenSaver.Checked = ApplicationData.NewProjectConfigureData.bFlagScreenSaver;
+                // No time set yet (0): the box stays empty, as OK reads it back.
+                txbNewProjectConfig_ScreenSaverTime.Text = ApplicationData.NewProjectConfigureData.nScreenSaverValue > 0 ? ApplicationData.NewProjectConfigureData.nScreenSaverValue.ToString() : "";
                 #endregion
 
                 #region Auto Log Off
                 chkAutoLoggOff.Checked = ApplicationData.NewProjectConfigureData.AutoLogOff;
-                txtAutoLoggOff.Text = ApplicationData.NewProjectConfigureData.nAutoLogOff.ToString();
+                // OK stores minutes as seconds (0 and 5 unchanged): shown again in minutes.
+                txtAutoLoggOff.Text = (ApplicationData.NewProjectConfigureData.nAutoLogOff == 0 || ApplicationData.NewProjectConfigureData.nAutoLogOff == 5 ? ApplicationData.NewProjectConfigureData.nAutoLogOff : ApplicationData.NewProjectConfigureData.nAutoLogOff / 60).ToString();
                 #endregion
 
                 #region Alarm
@@ -5056,6 +5058,7 @@ namespace Ixravik
             #region Screensaver Setup
 
             ApplicationData.NewProjectConfigureData.bFlagScreenSaver = chbxMiscScreenSaver.Checked;
+            int.TryParse(txbNewProjectConfig_ScreenSaverTime.Text, out ApplicationData.NewProjectConfigureData.nScreenSaverValue);
             ApplicationData.NewProjectConfigureData.strScreenSaver = chbxMiscScreenSaver.Text;
             ApplicationData.NewProjectConfigureData.strScreenSaverTime = ApplicationData.Language.GetString("MinutesTextSmall");
 

@@ -30,10 +30,33 @@ namespace Ixravik
         /// <summary>Tasks imported from other projects, last import last.</summary>
         public List<CommonConstants.ImportTaskInfo> ImportedTasks = new List<CommonConstants.ImportTaskInfo>();
 
-        // K5 program language and sections (as the screen editor creates them).
+        // K5 program languages and sections: the programs of the tasks are PRG (as AddTag lists
+        // them), user-defined function blocks (NewProgram block type 6) have a section of their own.
         private const uint SFC_LANGUAGE = 1;
-        private const uint SECTION_TASK = 4;
-        private const uint SECTION_DEBUG = 16;
+        private const uint ST_LANGUAGE = 2;
+        private const uint FBD_LANGUAGE = 4;
+        private const uint LD_LANGUAGE = 8;
+        private const uint SECTION_TASK = (uint)K5.DB_OBJ_TYPE.PRG;
+        private const uint SECTION_UDFB = 16;
+
+        /// <summary>K5 language of a program of the given IEC block type (NewProgram.IECBlockType).</summary>
+        private static uint ProgramLanguage(int piIECBlockType)
+        {
+            switch ((IECBlockType)piIECBlockType)
+            {
+                case IECBlockType.LADDER: return LD_LANGUAGE;
+                case IECBlockType.FBD: return FBD_LANGUAGE;
+                case IECBlockType.SFC_MAIN:
+                case IECBlockType.SFC_SUB: return SFC_LANGUAGE;
+                default: return ST_LANGUAGE;
+            }
+        }
+
+        /// <summary>K5 section of a program of the given block type (NewProgram.BlockType).</summary>
+        private static uint ProgramSection(int piBlockType)
+        {
+            return piBlockType == 6 ? SECTION_UDFB : SECTION_TASK;
+        }
 
         public PrizmMDI()
         {
@@ -139,6 +162,7 @@ namespace Ixravik
                 pobjImportTaskInfo.CountScreenTasksBSH = 0;
             if (!pobjImportTaskInfo.bImportScrWhileSHTasks)
                 pobjImportTaskInfo.CountScreenTasksWSH = 0;
+            ImportTasksFromProject(pobjImportTaskInfo);
             ImportedTasks.Add(pobjImportTaskInfo);
         }
 
@@ -149,7 +173,7 @@ namespace Ixravik
             uint hParent = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrParentName);
             if (hParent == 0)
                 return 0;
-            foreach (uint section in new uint[] { SECTION_TASK, SECTION_DEBUG })
+            foreach (uint section in new uint[] { SECTION_TASK, SECTION_UDFB })
             {
                 foreach (uint hProgram in GetPrograms(section))
                 {
@@ -164,12 +188,12 @@ namespace Ixravik
 
         /// <summary>
         /// Names of the SFC programs that can take a child of the given block type (block type 6
-        /// is the debug task, the others the program tasks).
+        /// is a user-defined function block, the others the programs of the tasks).
         /// </summary>
         public ArrayList GetSFCBlockList(int piBlockType)
         {
             ArrayList alNames = new ArrayList();
-            uint section = (piBlockType == 6) ? SECTION_DEBUG : SECTION_TASK;
+            uint section = ProgramSection(piBlockType);
             foreach (uint hProgram in GetPrograms(section))
             {
                 uint dwSection = 0, dwLanguage = 0, hParent = 0;
@@ -205,7 +229,8 @@ namespace Ixravik
             ClassList.Screen objScreen = FindScreen(piScreenNumber);
             if (objScreen == null)
                 return;
-            objScreen.DrawShapes(pGraphics, pFormObject ?? this, false);
+            // Without a form (printing) every object of the screen is drawn.
+            objScreen.DrawShapes(pGraphics, pFormObject, false);
         }
 
         /// <summary>

@@ -11,10 +11,30 @@ namespace Ixravik
             pblOpened = true;
             using (AddNodeDlgNew frmNode = new AddNodeDlgNew())
             {
+                frmNode.ProductID = CommonConstants.ProductDataInfo.iProductID;
                 frmNode._addnodeDlgAddNodeInformation += AddProjectNode;
+                frmNode._addNodeUpdateNodeInformation += UpdateProjectNode;
                 frmNode._addnodeDlgIsNodePresent += delegate(string pstrName) { return FindNode(pstrName) >= 0; };
                 frmNode._addNodeIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
                 frmNode._addNodeAddTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
+                frmNode._addnodeDlgGetEthernetSettingsInfo += delegate { return ProjectEthernetSettings; };
+                frmNode._isOldToshibaInverterNodePresent += IsOldToshibaInverterPresent;
+                frmNode._isTagDefinedForNode += IsTagDefinedForNode;
+                frmNode._addNodeSetHardwareInformation += SetPortProtocol;
+                frmNode._getHWStructProtocolOnPortValue += GetPortProtocol;
+                frmNode._addNodeTotalNoOfNodes += delegate { return ProjectNodes.Count; };
+                frmNode._addNodeLastNodeAddress += LastNodeAddress;
+                frmNode._getProtocolLastAdderess += GetPortLastAddress;
+                frmNode._getHWStructureSpecialPLCInfo += GetSpecialPLCFormats;
+                frmNode._setHWStructureSpecialPLCInfo += SetSpecialPLCFormats;
+                frmNode._getBroadcastSettings += GetBroadcastSettings;
+                frmNode._getBroadcastForceCommandFlags += GetBroadcastFlags;
+                frmNode._addNodeSetBroadcastSettings += SetBroadcastSettings;
+                frmNode._getPrinterPortSettings += GetPrinterPort;
+                frmNode._setPrinterPortSettings += SetPrinterPort;
+                frmNode._getDriverStructure += GetSerialDriver;
+                frmNode._setSerialDriverSettings += SetSerialDriver;
+                frmNode._UpdateSerialDriverSettings += (pobjDriver, pbtPort, pblUpdate) => SetSerialDriver(pobjDriver, pbtPort);
                 frmNode.ShowDialog(this);
             }
         }

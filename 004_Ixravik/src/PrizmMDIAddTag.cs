@@ -8,12 +8,21 @@ namespace Ixravik
     /// <summary>The add tag dialog (AddTag); builds together with AddTag and PrizmMDINodeList.cs.</summary>
     public partial class PrizmMDI
     {
-        /// <summary>Node names, protocols and models of the project's nodes, as the tag dialogs list them.</summary>
+        /// <summary>Name of the unit itself, the first node of the tag dialogs (its own registers).</summary>
+        private string UnitNodeName()
+        {
+            return CommonConstants.GetProductName(GetSelectedProductID());
+        }
+
+        /// <summary>
+        /// Node names, protocols and models as the tag dialogs list them: first the unit itself (index 0,
+        /// the IBM node whose registers come from its device ranges file), then the project's nodes.
+        /// </summary>
         private void GetNodeLists(out ArrayList palNames, out ArrayList palProtocols, out ArrayList palModels)
         {
-            palNames = new ArrayList();
-            palProtocols = new ArrayList();
-            palModels = new ArrayList();
+            palNames = new ArrayList { UnitNodeName() };
+            palProtocols = new ArrayList { CommonConstants.IBMComm };
+            palModels = new ArrayList { "" };
             foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
             {
                 palNames.Add(objNode._strName);
@@ -57,6 +66,13 @@ namespace Ixravik
                 frmTag._addTagUpdateInformation += (pTag, pstrPrevAddress, pstrPrevName) => UpdateProjectTag(pTag, pstrPrevAddress);
                 frmTag._addTagAddGroup += AddProjectTagGroup;
                 frmTag._addTagGetTagGroups += delegate { return ProjectTagGroups; };
+                frmTag._isTagUsedInDataLogger += IsTagLogged;
+                frmTag._GETtaginfo += delegate(ref ArrayList palTags)
+                {
+                    palTags = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                    return palTags;
+                };
+                frmTag._getLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };
                 frmTag.ShowDialog(this);
             }
         }

@@ -99,6 +99,24 @@ namespace Ixravik
             TasksControl ctlTasks = new TasksControl();
             ctlTasks.ScreenNamesList = GetScreenNames();
             ctlTasks.ScreenNumbersList = GetScreenNumbers();
+            ctlTasks.SelScreenNo = CommonConstants.iActiveScreenNumber;
+            ctlTasks.SelProductID = GetSelectedProductID();
+            List<int>[] arrTasks;
+            if (ScreenTaskIDs.TryGetValue(ctlTasks.SelScreenNo, out arrTasks))
+            {
+                ctlTasks.BeforeShowingTaskIDList = new List<int>(arrTasks[0]);
+                ctlTasks.WhileShowingTaskIDList = new List<int>(arrTasks[1]);
+                ctlTasks.AfterHidingTaskIDList = new List<int>(arrTasks[2]);
+            }
+            ProjectTaskTags objTags = new ProjectTaskTags();
+            ctlTasks.RegisterTagInformationList = objTags.Registers;
+            ctlTasks.RegisterTagIDList = objTags.RegisterIDs;
+            ctlTasks.BitTagInformationList = objTags.Bits;
+            ctlTasks.BitTagIDList = objTags.BitIDs;
+            ctlTasks.InternalBitTagInformationList = objTags.InternalBits;
+            ctlTasks.InternalBitTagIDList = objTags.InternalBitIDs;
+            ctlTasks.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
+            ctlTasks.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
             ctlTasks._addTasks += delegate(int piScreenNo, List<int> lstBefore, List<int> lstAfter, List<int> lstWhile)
             {
                 ScreenTaskIDs[piScreenNo] = new List<int>[] { lstBefore, lstWhile, lstAfter };
@@ -114,8 +132,18 @@ namespace Ixravik
             ctlTasks.PowerOnTask = true;
             ctlTasks.ScreenNamesList = GetScreenNames();
             ctlTasks.ScreenNumbersList = GetScreenNumbers();
-            ctlTasks.PowerOnTaskIDList = PowerOnTaskIDs;
-            ctlTasks.GlobalTaskIDList = GlobalTaskIDs;
+            ctlTasks.PowerOnTaskIDList = new List<int>(PowerOnTaskIDs);
+            ctlTasks.GlobalTaskIDList = new List<int>(GlobalTaskIDs);
+            ctlTasks.SelProductID = GetSelectedProductID();
+            ProjectTaskTags objTags = new ProjectTaskTags();
+            ctlTasks.RegisterTagInformationList = objTags.Registers;
+            ctlTasks.RegisterTagIDList = objTags.RegisterIDs;
+            ctlTasks.BitTagInformationList = objTags.Bits;
+            ctlTasks.BitTagIDList = objTags.BitIDs;
+            ctlTasks.InternalBitTagInformationList = objTags.InternalBits;
+            ctlTasks.InternalBitTagIDList = objTags.InternalBitIDs;
+            ctlTasks.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
+            ctlTasks.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
             ctlTasks._addGlobalPowerOnTask += delegate(List<int> lstPowerOn, List<int> lstGlobal)
             {
                 PowerOnTaskIDs = lstPowerOn;
@@ -129,6 +157,16 @@ namespace Ixravik
         private Control NewGlobalKeys720()
         {
             UCGlobalKeys720 ctlKeys = new UCGlobalKeys720(GetSelectedProductID());
+            ctlKeys.ScreenNamesList = GetScreenNames();
+            ctlKeys.ScreenNumbersList = GetScreenNumbers();
+            ProjectTaskTags objTags = new ProjectTaskTags();
+            ctlKeys.RegisterTagInformationList = objTags.Registers;
+            ctlKeys.RegisterTagIDList = objTags.RegisterIDs;
+            ctlKeys.BitTagInformationList = objTags.Bits;
+            ctlKeys.BitTagIDList = objTags.BitIDs;
+            ctlKeys.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
+            ctlKeys.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
+            ctlKeys.GlobalKeysList = CopyKeys(ProjectGlobalKeys);
             ctlKeys._GlobalKeysList += delegate(List<ClassList.GlobalKeys> lstKeys)
             {
                 ProjectGlobalKeys = lstKeys;
@@ -137,12 +175,24 @@ namespace Ixravik
             ctlKeys._cancelGlobalKeysList += delegate(bool pblCancel) { CloseHost(); };
             ctlKeys._isLoggingModeKeyTask += IsLoggingTaskPresent;
             ctlKeys._isPrintingTagsPresentforGroup += IsPrintTagsPresent;
+            ctlKeys.SetDefaultValues();
             return ctlKeys;
         }
 
         private Control NewLocalKeys()
         {
             UCLocalKeys ctlKeys = new UCLocalKeys(GetSelectedProductID());
+            ctlKeys.ScreenNamesList = GetScreenNames();
+            ctlKeys.ScreenNumbersList = GetScreenNumbers();
+            ProjectTaskTags objTags = new ProjectTaskTags();
+            ctlKeys.RegisterTagInformationList = objTags.Registers;
+            ctlKeys.RegisterTagIDList = objTags.RegisterIDs;
+            ctlKeys.BitTagInformationList = objTags.Bits;
+            ctlKeys.BitTagIDList = objTags.BitIDs;
+            ctlKeys.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
+            ctlKeys.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
+            ctlKeys.GlobalKeysList = CopyKeys(ProjectLocalKeys);
+            ctlKeys.DisableGlobalKeysList = CopyKeys(ProjectGlobalKeys);
             ctlKeys._LocalKeysList += delegate(List<ClassList.GlobalKeys> lstKeys)
             {
                 ProjectLocalKeys = lstKeys;
@@ -151,6 +201,7 @@ namespace Ixravik
             ctlKeys._cancelLocalKeysList += delegate(bool pblCancel) { CloseHost(); };
             ctlKeys._isLoggingModeKeyTask += IsLoggingTaskPresent;
             ctlKeys._isPrintingTagsPresentforGroup += IsPrintTagsPresent;
+            ctlKeys.SetDefaultValues();
             return ctlKeys;
         }
 
@@ -158,10 +209,65 @@ namespace Ixravik
 
         #region Data logger
 
+        /// <summary>Settings of the data logger and of the external data logger, by the control property that holds them.</summary>
+        public Dictionary<string, object> DataLoggerSettings = new Dictionary<string, object>();
+        public Dictionary<string, object> ExternalLoggerSettings = new Dictionary<string, object>();
+        /// <summary>Tags logged by each group of the external data logger.</summary>
+        public Dictionary<int, List<int>> ExternalLoggedTags = new Dictionary<int, List<int>>();
+
+        private static readonly string[] DataLoggerProperties = { "GetLoggerGrpInfo", "MemoryFull", "MemorySize", "LoggingType", "TimeTags", "PrintDuration", "FrequencyTag", "PrintPropInfo", "LoggingBitTagId" };
+        private static readonly string[] ExternalLoggerProperties = { "GetLoggerGrpInfo", "MemoryFull", "MemorySize", "LoggingType", "TimeTags", "PrintDuration", "FrequencyTag", "LoggingBitTagId", "GroupControlBitTag", "MemoryUesdRegTag", "DataLogClearBitTag", "DeviceSafeRemovelBitTag" };
+
+        /// <summary>A copy of a setting, so the project and the control hold lists and arrays of their own.</summary>
+        private static object CopySetting(object pValue)
+        {
+            Array arrValue = pValue as Array;
+            if (arrValue != null)
+                return arrValue.Clone();
+            if (pValue is ICollection && pValue.GetType().IsGenericType)
+                return Activator.CreateInstance(pValue.GetType(), pValue);
+            return pValue;
+        }
+
+        /// <summary>Puts the kept settings into a logger control, or takes them from it.</summary>
+        private static void CopyLoggerSettings(Control pctlLogger, Dictionary<string, object> pSettings, string[] parrProperties, bool pblToControl)
+        {
+            foreach (string strProperty in parrProperties)
+            {
+                System.Reflection.PropertyInfo pi = pctlLogger.GetType().GetProperty(strProperty);
+                if (!pblToControl)
+                    pSettings[strProperty] = CopySetting(pi.GetValue(pctlLogger, null));
+                else if (pSettings.ContainsKey(strProperty))
+                    pi.SetValue(pctlLogger, CopySetting(pSettings[strProperty]), null);
+            }
+        }
+
+        /// <summary>The tag ids of each group: the first LoggedTags entries of its row of the control's tag table.</summary>
+        private static void StoreLoggedTags(Dictionary<int, List<int>> pLoggedTags, int[,] parrTagList, IList pGroups)
+        {
+            pLoggedTags.Clear();
+            for (int iGroup = 0; iGroup < pGroups.Count; iGroup++)
+            {
+                int iCount = (int)pGroups[iGroup].GetType().GetField("LoggedTags").GetValue(pGroups[iGroup]);
+                List<int> lstTags = new List<int>();
+                for (int i = 0; i < iCount && i < parrTagList.GetLength(1); i++)
+                    lstTags.Add(parrTagList[iGroup, i]);
+                pLoggedTags[iGroup] = lstTags;
+            }
+        }
+
+        private ArrayList ProjectBitTags()
+        {
+            return new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, false, true));
+        }
+
         private Control NewDataLogger()
         {
             DataLogger ctlLogger = new DataLogger();
+            ctlLogger.ProductID = GetSelectedProductID();
             ctlLogger.GetTagAdderess = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            ctlLogger.LoggingBitTags = ProjectBitTags();
+            CopyLoggerSettings(ctlLogger, DataLoggerSettings, DataLoggerProperties, true);
             ctlLogger._addLoggedTags += delegate(int piGroup)
             {
                 List<int> lst;
@@ -184,24 +290,50 @@ namespace Ixravik
             };
             ctlLogger._isTagPresentInHistoricalTrend += IsTagInHistoricalTrend;
             ctlLogger._isLoggingTaskPresentForGroup += IsLoggingTaskPresent;
-            ctlLogger._setDataloggerInformation += delegate { CloseHost(); };
-            ctlLogger._discardDataloggerChanges += delegate { CloseHost(); };
+            ctlLogger._setDataloggerInformation += delegate
+            {
+                CopyLoggerSettings(ctlLogger, DataLoggerSettings, DataLoggerProperties, false);
+                StoreLoggedTags(LoggedTags, ctlLogger.Taglist, ctlLogger.GetLoggerGrpInfo);
+                CloseHost();
+            };
+            // Cancel: the next opening shows the project's settings again.
+            ctlLogger._discardDataloggerChanges += delegate
+            {
+                _keptDialogs.Remove("DataLogger");
+                CloseHost();
+            };
             return ctlLogger;
         }
 
         private Control NewDataLoggerExternal()
         {
             DataLoggerExternal ctlLogger = new DataLoggerExternal();
+            ctlLogger.ProductID = GetSelectedProductID();
             ctlLogger.GetTagAdderess = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            ctlLogger.LoggingBitTags = ProjectBitTags();
+            ctlLogger.GroupControlBitTags = ProjectBitTags();
+            ctlLogger.DataLogClearBitTags = ProjectBitTags();
+            ctlLogger.DeviceSafeRemovelBitTags = ProjectBitTags();
+            ctlLogger.MemoryUesdRegTags = new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, false));
+            CopyLoggerSettings(ctlLogger, ExternalLoggerSettings, ExternalLoggerProperties, true);
             ctlLogger._addLoggedTags += delegate(int piGroup)
             {
                 List<int> lst;
-                return LoggedTags.TryGetValue(piGroup, out lst) ? lst : null;
+                return ExternalLoggedTags.TryGetValue(piGroup, out lst) ? lst : null;
             };
             ctlLogger._isTagPresentInHistoricalTrend += IsTagInHistoricalTrend;
             ctlLogger._isLoggingTaskPresentForGroupExternal += IsExternalLoggingTaskPresent;
-            ctlLogger._setDataloggerInformation += delegate { CloseHost(); };
-            ctlLogger._discardDataloggerChanges += delegate { CloseHost(); };
+            ctlLogger._setDataloggerInformation += delegate
+            {
+                CopyLoggerSettings(ctlLogger, ExternalLoggerSettings, ExternalLoggerProperties, false);
+                StoreLoggedTags(ExternalLoggedTags, ctlLogger.Taglist, ctlLogger.GetLoggerGrpInfo);
+                CloseHost();
+            };
+            ctlLogger._discardDataloggerChanges += delegate
+            {
+                _keptDialogs.Remove("DataLoggerExternal");
+                CloseHost();
+            };
             return ctlLogger;
         }
 
@@ -214,6 +346,186 @@ namespace Ixravik
             return ProjectAlarms.FindIndex(a => a.AlarmNumber == puiAlarmNumber);
         }
 
+        /// <summary>
+        /// Alarm kind of the project (AlarmConfigInfo.almType): the project configuration offers
+        /// 16 consecutive words (0), 16 words (1, its first choice) and 256 alarms (2).
+        /// </summary>
+        public int ProjectAlarmType = (int)AlarmType.RANDOM_ALARM;
+
+        /// <summary>The alarm settings of the project configuration, as the alarm panel reads them.</summary>
+        private CommonConstants.AlarmConfigInfo ProjectAlarmConfig()
+        {
+            CommonConstants.AlarmConfigInfo objConfig = new CommonConstants.AlarmConfigInfo();
+            objConfig.almType = ProjectAlarmType;
+            int.TryParse(ApplicationData.NewProjectConfigureData.Scantime, out objConfig.almScanTime);
+            objConfig.almAutoAck = (int)(ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll ? AckType.OUTSIDE : AckType.SELECTABLE);
+            objConfig.almActIfBufferFull = ApplicationData.NewProjectConfigureData.AlarmStopLog ? 1 : 0;
+            return objConfig;
+        }
+
+        /// <summary>A copy of an alarm: the panel fills one AlarmInfo again for each alarm it raises.</summary>
+        private static CommonConstants.AlarmInfo CopyAlarm(CommonConstants.AlarmInfo pAlarm)
+        {
+            CommonConstants.AlarmInfo objCopy = new CommonConstants.AlarmInfo();
+            foreach (System.Reflection.FieldInfo fi in typeof(CommonConstants.AlarmInfo).GetFields())
+            {
+                object objValue = fi.GetValue(pAlarm);
+                Array arrValue = objValue as Array;
+                fi.SetValue(objCopy, arrValue != null ? arrValue.Clone() : objValue);
+            }
+            return objCopy;
+        }
+
+        /// <summary>Puts the alarm at its number in the project, or adds it.</summary>
+        private void StoreAlarm(CommonConstants.AlarmInfo pAlarm, uint puiAlarmNumber)
+        {
+            int iIndex = FindAlarm(puiAlarmNumber);
+            if (iIndex >= 0)
+                ProjectAlarms[iIndex] = CopyAlarm(pAlarm);
+            else
+                ProjectAlarms.Add(CopyAlarm(pAlarm));
+        }
+
+        /// <summary>Alarm tags are the project's registers, acknowledge tags its bits.</summary>
+        private void SetAlarmTagLists(UCNewAlarm pctlAlarms)
+        {
+            pctlAlarms.GetTagAdressesAndNames = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, false);
+            pctlAlarms.GetReadOnlyTagAdressesAndNames = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, false, true);
+        }
+
+        /// <summary>Answer texts of the alarms (Y/N, Yes/No), one entry per language that has them.</summary>
+        private List<CommonConstants.AlarmParameters> GetAlarmParameters()
+        {
+            List<CommonConstants.AlarmParameters> lstParameters = new List<CommonConstants.AlarmParameters>();
+            for (int i = 0; i < CommonConstants.LanguageIdList.Count && i < AlarmTextY.Length && AlarmTextY[i] != null; i++)
+            {
+                CommonConstants.AlarmParameters objParameters = new CommonConstants.AlarmParameters();
+                objParameters._strY = AlarmTextY[i];
+                objParameters._strN = AlarmTextN[i];
+                objParameters._strYes = AlarmTextYes[i];
+                objParameters._strNo = AlarmTextNo[i];
+                lstParameters.Add(objParameters);
+            }
+            return lstParameters;
+        }
+
+        private void SetAlarmParameters(string[] arrY, string[] arrN, string[] arrYes, string[] arrNo)
+        {
+            AlarmTextY = (string[])arrY.Clone();
+            AlarmTextN = (string[])arrN.Clone();
+            AlarmTextYes = (string[])arrYes.Clone();
+            AlarmTextNo = (string[])arrNo.Clone();
+        }
+
+        /// <summary>Switches the keyboard to the installed input language of that name.</summary>
+        private void SetAlarmKeyboardLayout(string pstrLanguage)
+        {
+            AlarmKeyboardLayout = pstrLanguage;
+            foreach (InputLanguage objLanguage in InputLanguage.InstalledInputLanguages)
+            {
+                if (objLanguage.Culture.DisplayName == pstrLanguage)
+                {
+                    InputLanguage.CurrentInputLanguage = objLanguage;
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the project's alarms to a CSV file: a header naming the AlarmInfo fields, then
+        /// one line per alarm, each value quoted, the entries of a list joined by '|'.
+        /// </summary>
+        private void ExportAlarms(string pstrFile)
+        {
+            System.Reflection.FieldInfo[] arrFields = typeof(CommonConstants.AlarmInfo).GetFields();
+            using (System.IO.StreamWriter sw = new System.IO.StreamWriter(pstrFile))
+            {
+                sw.WriteLine(string.Join(",", Array.ConvertAll(arrFields, fi => fi.Name)));
+                foreach (CommonConstants.AlarmInfo objAlarm in ProjectAlarms)
+                {
+                    sw.WriteLine(string.Join(",", Array.ConvertAll(arrFields, delegate(System.Reflection.FieldInfo fi)
+                    {
+                        object objValue = fi.GetValue(objAlarm);
+                        Array arrValue = objValue as Array;
+                        string strValue = arrValue == null ? Convert.ToString(objValue) : string.Join("|", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(arrValue), o => Convert.ToString(o)));
+                        return "\"" + strValue.Replace("\"", "\"\"") + "\"";
+                    })));
+                }
+            }
+        }
+
+        /// <summary>The values of one CSV line; quoted values may hold commas and doubled quotes.</summary>
+        private static List<string> SplitCsvLine(string pstrLine)
+        {
+            List<string> lstValues = new List<string>();
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            bool blQuoted = false;
+            for (int i = 0; i < pstrLine.Length; i++)
+            {
+                char c = pstrLine[i];
+                if (c == '"' && blQuoted && i + 1 < pstrLine.Length && pstrLine[i + 1] == '"')
+                    sb.Append(pstrLine[++i]);
+                else if (c == '"')
+                    blQuoted = !blQuoted;
+                else if (c == ',' && !blQuoted)
+                {
+                    lstValues.Add(sb.ToString());
+                    sb.Length = 0;
+                }
+                else
+                    sb.Append(c);
+            }
+            lstValues.Add(sb.ToString());
+            return lstValues;
+        }
+
+        /// <summary>
+        /// Reads alarms written by ExportAlarms into the project (an alarm of the same number is
+        /// replaced). Lines that cannot be read are listed in the import log the panel shows.
+        /// </summary>
+        private void ImportAlarms(string pstrFile)
+        {
+            using (System.IO.StreamWriter swLog = new System.IO.StreamWriter(CommonConstants.strImportAlarmLogErrFile))
+            {
+                string[] arrLines = System.IO.File.ReadAllLines(pstrFile);
+                if (arrLines.Length == 0)
+                    return;
+                List<string> lstHeader = SplitCsvLine(arrLines[0]);
+                for (int iLine = 1; iLine < arrLines.Length; iLine++)
+                {
+                    if (arrLines[iLine].Trim() == "")
+                        continue;
+                    try
+                    {
+                        List<string> lstValues = SplitCsvLine(arrLines[iLine]);
+                        CommonConstants.AlarmInfo objAlarm = new CommonConstants.AlarmInfo();
+                        for (int i = 0; i < lstHeader.Count && i < lstValues.Count; i++)
+                        {
+                            System.Reflection.FieldInfo fi = typeof(CommonConstants.AlarmInfo).GetField(lstHeader[i]);
+                            if (fi == null)
+                                continue;
+                            if (fi.FieldType.IsArray)
+                            {
+                                string[] arrParts = lstValues[i] == "" ? new string[0] : lstValues[i].Split('|');
+                                Type typElement = fi.FieldType.GetElementType();
+                                Array arrValue = Array.CreateInstance(typElement, arrParts.Length);
+                                for (int j = 0; j < arrParts.Length; j++)
+                                    arrValue.SetValue(Convert.ChangeType(arrParts[j], typElement), j);
+                                fi.SetValue(objAlarm, arrValue);
+                            }
+                            else
+                                fi.SetValue(objAlarm, Convert.ChangeType(lstValues[i], fi.FieldType));
+                        }
+                        StoreAlarm(objAlarm, objAlarm.AlarmNumber);
+                    }
+                    catch (Exception ex)
+                    {
+                        swLog.WriteLine("Line " + (iLine + 1) + ": " + ex.Message);
+                    }
+                }
+            }
+        }
+
         private Control NewAlarms()
         {
             UCNewAlarm ctlAlarms = new UCNewAlarm();
@@ -224,20 +536,17 @@ namespace Ixravik
             {
                 if (FindAlarm(pAlarm.AlarmNumber) >= 0)
                     return AddAlarmTag.AlarmExists;
-                ProjectAlarms.Add(pAlarm);
+                ProjectAlarms.Add(CopyAlarm(pAlarm));
                 return AddAlarmTag.ADDALARM_SUCCESS;
             };
             ctlAlarms._editAlarmData += delegate(CommonConstants.AlarmInfo pAlarm, uint puiSelAlarm, int piPrevBit, int piButton)
             {
-                int iIndex = FindAlarm(puiSelAlarm);
                 if (pAlarm.AlarmNumber != puiSelAlarm && FindAlarm(pAlarm.AlarmNumber) >= 0)
                     return AddAlarmTag.AlarmExists;
-                if (iIndex >= 0)
-                    ProjectAlarms[iIndex] = pAlarm;
-                else
-                    ProjectAlarms.Add(pAlarm);
+                StoreAlarm(pAlarm, puiSelAlarm);
                 return AddAlarmTag.ADDALARM_SUCCESS;
             };
+            ctlAlarms._replacePreviousAlarmsWithCurrentTag += delegate(CommonConstants.AlarmInfo pAlarm, string pstrReplace, uint puiSelAlarm) { StoreAlarm(pAlarm, puiSelAlarm); };
             ctlAlarms._deleteAlarmData += delegate(uint puiAlarm)
             {
                 int iIndex = FindAlarm(puiAlarm);
@@ -245,18 +554,43 @@ namespace Ixravik
                     ProjectAlarms.RemoveAt(iIndex);
             };
             ctlAlarms._languageList += delegate(List<CommonConstants.LanguageInformation> lstLanguages) { CommonConstants.LanguageIdList = lstLanguages; };
+            ctlAlarms._setKeyboardLayout += SetAlarmKeyboardLayout;
+            ctlAlarms._setAlarmParamKeyboardLayout += SetAlarmKeyboardLayout;
+            ctlAlarms._getAlarmParameters += GetAlarmParameters;
+            ctlAlarms._setAlarmParameters += SetAlarmParameters;
+            ctlAlarms._export += ExportAlarms;
+            ctlAlarms._import += ImportAlarms;
+            // Change property: the alarm settings are edited in the project configuration.
+            ctlAlarms._changeAlarmConfigInformation += delegate
+            {
+                ShowProjectConfiguration();
+                ctlAlarms.LoadAlmProjectProperties(ProjectAlarmConfig(), CommonConstants.LanguageIdList);
+                ctlAlarms.SetAlarmDefaultValues();
+                ctlAlarms.LoadAlarmInformation();
+            };
+            // Tags added from the panel's tag selection reach its lists.
+            TagSelectionDelegateClass.UpdateTagInfoAlarmHandler += delegate
+            {
+                if (!ctlAlarms.IsDisposed)
+                    SetAlarmTagLists(ctlAlarms);
+            };
+            SetAlarmTagLists(ctlAlarms);
+            ctlAlarms.LoadAlmProjectProperties(ProjectAlarmConfig(), CommonConstants.LanguageIdList);
+            ctlAlarms.SetAlarmDefaultValues();
             return ctlAlarms;
         }
 
         private Control NewLanguageConfig()
         {
             UCLanguageConfig ctlLanguages = new UCLanguageConfig();
-            ctlLanguages.SelectedLangaugeList = CommonConstants.LanguageIdList;
+            ctlLanguages.SelectedLangaugeList = new List<CommonConstants.LanguageInformation>(CommonConstants.LanguageIdList);
+            ctlLanguages.GetLanguageList = new List<CommonConstants.LanguageInformation>(CommonConstants.LanguageIdList);
             ctlLanguages._langaugeConfigLanguageInfolist += delegate(List<CommonConstants.LanguageInformation> lstLanguages, bool pblFlag)
             {
                 CommonConstants.LanguageIdList = lstLanguages;
                 CloseHost();
             };
+            ctlLanguages.SetDefaultValues();
             return ctlLanguages;
         }
 

@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using ClassList;
 
 namespace Ixravik
@@ -9,13 +12,99 @@ namespace Ixravik
         partial void OpenGlobalKeys(ref bool pblOpened)
         {
             pblOpened = true;
+            ForgetKept("GlobalKeys");
             GlobalKeys frmKeys = Kept("GlobalKeys", delegate
             {
                 GlobalKeys frmNew = new GlobalKeys();
                 frmNew.iSelProductID = GetSelectedProductID();
+                ProjectTaskTags objTags = new ProjectTaskTags();
+                frmNew.RegisterTagInformationList = objTags.Registers;
+                frmNew.RegisterTagIDList = objTags.RegisterIDs;
+                frmNew.BitTagInformationList = objTags.Bits;
+                frmNew.BitTagIDList = objTags.BitIDs;
+                frmNew.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
+                frmNew.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
+                frmNew.ScreenNamesList = GetScreenNames();
+                frmNew.ScreenNumbersList = GetScreenNumbers();
+                frmNew.GlobalKeysList = CopyKeys(ProjectGlobalKeys);
                 return frmNew;
             });
             frmKeys.ShowDialog(this);
+            if (frmKeys.OK)
+                ProjectGlobalKeys = frmKeys.GlobalKeysList;
+        }
+
+        /// <summary>
+        /// Shows the control of a menu item made afresh from the project's data, so it shows what
+        /// the project holds now (its tags, what OK last handed over), not what was cancelled.
+        /// </summary>
+        private void ShowFresh(string pstrKey, string pstrTitle, Func<Control> pCreate)
+        {
+            ForgetKept(pstrKey);
+            ShowControl(pstrKey, pstrTitle, pCreate);
+        }
+
+        private void ForgetKept(string pstrKey)
+        {
+            object obj;
+            if (_keptDialogs.TryGetValue(pstrKey, out obj))
+            {
+                _keptDialogs.Remove(pstrKey);
+                IDisposable objDisposable = obj as IDisposable;
+                if (objDisposable != null)
+                    objDisposable.Dispose();
+            }
+        }
+
+        /// <summary>Copies of the keys with their own task lists, for a dialog that may be cancelled.</summary>
+        private static List<ClassList.GlobalKeys> CopyKeys(List<ClassList.GlobalKeys> plstKeys)
+        {
+            List<ClassList.GlobalKeys> lstCopy = new List<ClassList.GlobalKeys>();
+            foreach (ClassList.GlobalKeys objKey in plstKeys)
+            {
+                ClassList.GlobalKeys objCopy = new ClassList.GlobalKeys();
+                objCopy.FirstKeyNumber = objKey.FirstKeyNumber;
+                objCopy.SecondKeyNumber = objKey.SecondKeyNumber;
+                objCopy.KeyCode = objKey.KeyCode;
+                objCopy.Bytes4Keys = objKey.Bytes4Keys;
+                objCopy.PressTaskIDList = new List<int>(objKey.PressTaskIDList);
+                objCopy.PressedTaskIDList = new List<int>(objKey.PressedTaskIDList);
+                objCopy.ReleasedTaskIDList = new List<int>(objKey.ReleasedTaskIDList);
+                lstCopy.Add(objCopy);
+            }
+            return lstCopy;
+        }
+
+        /// <summary>
+        /// The project's tags as the task pages of the keys and tasks controls take them: registers,
+        /// bits, and the unit's own (node 0) bits and two-byte registers, each with a list of the
+        /// tag IDs at the same index.
+        /// </summary>
+        private sealed class ProjectTaskTags
+        {
+            public readonly ArrayList Registers = new ArrayList(), RegisterIDs = new ArrayList();
+            public readonly ArrayList Bits = new ArrayList(), BitIDs = new ArrayList();
+            public readonly ArrayList InternalBits = new ArrayList(), InternalBitIDs = new ArrayList();
+            public readonly ArrayList InternalTwoByte = new ArrayList(), InternalTwoByteIDs = new ArrayList();
+
+            public ProjectTaskTags()
+            {
+                foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true))
+                {
+                    bool blBit = objTag._NoOfBytes == 0;
+                    Add(blBit ? Bits : Registers, blBit ? BitIDs : RegisterIDs, objTag);
+                    if (objTag._NodeID == 0 && blBit)
+                        Add(InternalBits, InternalBitIDs, objTag);
+                    else if (objTag._NodeID == 0 && objTag._NoOfBytes == 2)
+                        Add(InternalTwoByte, InternalTwoByteIDs, objTag);
+                }
+            }
+
+            private static void Add(ArrayList plstTags, ArrayList plstIDs, CommonConstants.Prizm3TagStructure pTag)
+            {
+                plstTags.Add(pTag);
+                plstIDs.Add(pTag._TagTagID);
+            }
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ClassList;
 
@@ -10,37 +12,383 @@ namespace Ixravik
     /// <summary>Importing screens (ImportScreen) and applying a template screen (ApplyTemplateScreen); builds together with both.</summary>
     public partial class PrizmMDI
     {
-        /// <summary>Screens of the open project as the import dialogs list them.</summary>
-        private List<CommonConstants.ScreenInfo> GetScreenInfoList()
+        /// <summary>Folder of a project file's XML data: &lt;folder&gt;\&lt;name&gt;\XProjectData.</summary>
+        private static string ProjectDataFolder(string pstrProjectFile)
         {
-            List<CommonConstants.ScreenInfo> lstInfo = new List<CommonConstants.ScreenInfo>();
-            foreach (ClassList.Screen objScreen in ProjectScreens)
-            {
-                CommonConstants.ScreenInfo objInfo = new CommonConstants.ScreenInfo();
-                objInfo.strScrName = objScreen.ScreenName;
-                objInfo.usScrNumber = objScreen.ScreenNumber;
-                objInfo.sWidth = (ushort)CommonConstants.ProductDataInfo.ScreenWidth;
-                objInfo.sHeight = (ushort)CommonConstants.ProductDataInfo.ScreenHeight;
-                lstInfo.Add(objInfo);
-            }
-            return lstInfo;
+            return Path.Combine(Path.Combine(Path.GetDirectoryName(pstrProjectFile), Path.GetFileNameWithoutExtension(pstrProjectFile)), CommonConstants.XProjectData);
         }
 
-        private void DrawProjectScreen(Graphics pGraphics, int piScreenNumber, Form pForm)
+        /// <summary>The screens of the open project (those of the screen designer).</summary>
+        private List<CommonConstants.ScreenInfo> DesignerScreens()
         {
-            ClassList.Screen objScreen = FindScreen(piScreenNumber);
-            if (objScreen != null)
-                objScreen.DrawShapes(pGraphics, pForm, false);
+            if (_screenDesigner == null || _screenDesigner.IsDisposed || _screenDesigner.ScreenInformationList == null)
+                return new List<CommonConstants.ScreenInfo>();
+            return _screenDesigner.ScreenInformationList;
+        }
+
+        private List<string> GetDesignerScreenNames()
+        {
+            return DesignerScreens().ConvertAll(s => s.strScrName);
+        }
+
+        // Columns of the screen header rows (Screen.WriteScreenInfoXML) and of the object header rows
+        // (Screen.WriteScreenObjectsXML).
+        private static readonly string[] SCREEN_INFO_COLUMNS = { "ScrnBytes", "ScrnNo", "Pwd", "LBNoOfObj", "HBNoOfObjAndScrnType", "TlKeys", "TlBSTsks",
+            "ScrnBgColorIndex", "TlWSTsks", "TlAHTsks", "AllObjSz", "ScrnKeysSz", "BSTsksSz", "WSTsksSz", "AHTsksSz", "DEntries", "FillerByte1",
+            "ScrnBlksSz", "TlAssocScrns", "FillerByte2", "BasePopupType", "TLX", "TLY", "BRX", "BRY", "ScrnPrntCols", "ChrsToPrnt", "NoOfLclFuncKeys",
+            "BytesLclFuncKeys", "RsrvdOne", "BytesWaitFrPLCData", "Rsrvd", "Bookmrk", "ScrnNm", "ScrnDescp", "AccessLevel" };
+        private static readonly string[] OBJECT_HEADER_COLUMNS = { "ScrnObjSz", "ObjType", "AdjByte", "TLX", "TLY", "BRX", "BRY", "ObjNo", "NoOfChainedObj",
+            "Thickness", "BGClr", "FGClr", "FlshScrollSpd", "ZLvl", "Brdr", "Animation", "ColrAnimation", "ObjID" };
+
+        private static DataTable AddTable(DataSet pDataSet, string pstrTable, params string[] pastrColumns)
+        {
+            DataTable dt = pDataSet.Tables.Add(pstrTable);
+            foreach (string strColumn in pastrColumns)
+                dt.Columns.Add(strColumn);
+            return dt;
+        }
+
+        /// <summary>
+        /// Writes the project's XML data beside its file, as the import dialogs read it: the
+        /// header (Header.xml: numbers of power-on and global tasks), those tasks (Tasks.xml,
+        /// tables PowerOn and Global) and the designer's screens (ScreenHeader.xml and a folder
+        /// each, written by the screens themselves with their objects and tasks).
+        /// </summary>
+        public void WriteProjectXmlData(string pstrProjectFile)
+        {
+            string strData = ProjectDataFolder(pstrProjectFile);
+            Directory.CreateDirectory(Path.Combine(strData, "Screens"));
+            DataSet dsHeader = new DataSet("Header");
+            AddTable(dsHeader, "Headers", "TlPwrOnTsk", "TlGblTsk").Rows.Add(PowerOnTaskIDs.Count.ToString(), GlobalTaskIDs.Count.ToString());
+            dsHeader.WriteXml(Path.Combine(strData, CommonConstants.HeaderXMLFile));
+            DataSet dsTasks = new DataSet("Tasks");
+            TaskManager.WriteTaskXML(null, dsTasks, PowerOnTaskIDs, "PowerOn", null);
+            TaskManager.WriteTaskXML(null, dsTasks, GlobalTaskIDs, "Global", null);
+            dsTasks.WriteXml(Path.Combine(strData, CommonConstants.TaskXMLFile));
+
+            DataSet dsScreens = new DataSet("ScreenHeader");
+            AddTable(dsScreens, "ScreenInfo", SCREEN_INFO_COLUMNS);
+            AddTable(dsScreens, "AssociatedScrnInfo", "BaseScrnNo", "TemplateScrnNo");
+            short sProduct = (short)GetSelectedProductID();
+            using (FileStream fs = new FileStream(pstrProjectFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                foreach (CommonConstants.ScreenInfo objInfo in DesignerScreens())
+                {
+                    ClassList.Screen objScreen = _screenDesigner.GetScreenData(objInfo.usScrNumber);
+                    objScreen.ScreenName = objInfo.strScrName;
+                    objScreen.AsscoiatedScreenNumberList = new ArrayList(objInfo.lstAssociatedScreenList ?? new List<int>());
+                    ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
+                    int iObjects = objScreen.ScreenShapes.Count;
+                    objHeader.usScreenNumber = objInfo.usScrNumber;
+                    objHeader._LBNoOfObjects = (byte)(iObjects & 0xFF);
+                    objHeader._HBNoOfObectAndScreenType = (byte)((objHeader._HBNoOfObectAndScreenType & 0xC0) | ((iObjects >> 8) & 63));
+                    objHeader._ToalBSTasks = (byte)objScreen.BeforeShowingTaskIDList.Count;
+                    objHeader._TotalWSTasks = (short)objScreen.WhileShowingTaskIDList.Count;
+                    objHeader._TotalAHTasks = (short)objScreen.AfterHidingTaskIDList.Count;
+                    objHeader._TotalAssociatedScreens = (byte)objScreen.AsscoiatedScreenNumberList.Count;
+                    objHeader._BasePopupType = (byte)objInfo.btScrType;
+                    objHeader._ScreenBgColorIndex = objInfo.btBGColor;
+                    objHeader._TopLeftX = (short)objInfo.sTopLeftX;
+                    objHeader._TopLeftY = (short)objInfo.sTopLeftY;
+                    objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
+                    objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
+                    objScreen.Prizm3ScreenStructure = objHeader;
+                    foreach (Shape objShape in objScreen.ScreenShapes)
+                        objShape.SetTotalSize();
+                    DataSet dsObjects = new DataSet("ObjectHeader");
+                    AddTable(dsObjects, "ObjectHeader", OBJECT_HEADER_COLUMNS);
+                    objScreen.WriteScreenObjectsXML(fs, sProduct, dsObjects, new DataSet());
+                    DataSet dsScreenTasks = new DataSet("Tasks");
+                    foreach (string strCategory in new string[] { "BS", "WS", "AH" })
+                        dsScreenTasks.Tables.Add(strCategory);
+                    objScreen.WriteScreenTasksXML(fs, dsScreenTasks);
+                    objScreen.WriteScreenInfoXML(fs, sProduct, dsScreens);
+                }
+            }
+            dsScreens.WriteXml(Path.Combine(strData, CommonConstants.screenHeader));
+        }
+
+        /// <summary>
+        /// The screens of another project's XML data, read by the screens themselves (with
+        /// their objects, tasks and template screens), by screen number.
+        /// </summary>
+        private SortedDictionary<int, ClassList.Screen> ReadProjectScreens(string pstrProjectFile, List<CommonConstants.ScreenInfo> plstInfo)
+        {
+            SortedDictionary<int, ClassList.Screen> dicScreens = new SortedDictionary<int, ClassList.Screen>();
+            string strData = ProjectDataFolder(pstrProjectFile);
+            string strHeader = Path.Combine(strData, CommonConstants.screenHeader);
+            if (!File.Exists(strHeader))
+                return dicScreens;
+            DataSet dsScreens = new DataSet();
+            dsScreens.ReadXml(strHeader);
+            if (dsScreens.Tables["ScreenInfo"] == null)
+                return dicScreens;
+            short sProduct = (short)GetSelectedProductID();
+            using (FileStream fs = new FileStream(pstrProjectFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                int iCount = 0;
+                foreach (DataRow dr in dsScreens.Tables["ScreenInfo"].Rows)
+                {
+                    int iNumber = Convert.ToInt32(dr["ScrnNo"].ToString());
+                    DataSet dsObjects = new DataSet();
+                    string strObjects = Path.Combine(Path.Combine(Path.Combine(strData, "Screens"), iNumber.ToString()), CommonConstants.objectHeader);
+                    if (File.Exists(strObjects))
+                        dsObjects.ReadXml(strObjects);
+                    DataTable dtObjects = dsObjects.Tables["ObjectHeader"] ?? AddTable(dsObjects, "ObjectHeader", OBJECT_HEADER_COLUMNS);
+                    ClassList.Screen objScreen = new ClassList.Screen();
+                    ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
+                    objHeader.usScreenNumber = (ushort)iNumber;
+                    objScreen.Prizm3ScreenStructure = objHeader;
+                    if (!objScreen.ReadScreenInfoXML(fs, iCount++, sProduct, true, dr, dsScreens.Tables["AssociatedScrnInfo"], dtObjects, new DataSet(), new DataSet()))
+                        continue;
+                    dicScreens[iNumber] = objScreen;
+                    objHeader = objScreen.Prizm3ScreenStructure;
+                    CommonConstants.ScreenInfo objInfo = new CommonConstants.ScreenInfo();
+                    objInfo.usScrNumber = (ushort)iNumber;
+                    objInfo.strScrName = objScreen.ScreenName;
+                    objInfo.btScrType = objHeader._BasePopupType;
+                    objInfo.btBGColor = objHeader._ScreenBgColorIndex;
+                    objInfo.sTopLeftX = objHeader._TopLeftX;
+                    objInfo.sTopLeftY = objHeader._TopLeftY;
+                    objInfo.sWidth = (ushort)Math.Max(0, objHeader._BottomRightX - objHeader._TopLeftX);
+                    objInfo.sHeight = (ushort)Math.Max(0, objHeader._BottomRightY - objHeader._TopLeftY);
+                    objInfo.lstAssociatedScreenList = new List<int>();
+                    foreach (object objTemplate in objScreen.AsscoiatedScreenNumberList)
+                        objInfo.lstAssociatedScreenList.Add(Convert.ToInt32(objTemplate));
+                    plstInfo.Add(objInfo);
+                }
+            }
+            return dicScreens;
+        }
+
+        /// <summary>
+        /// Puts the chosen screens of the other project (and the template screens they use) into
+        /// the screen designer of the open project. A screen whose number is taken gets the next
+        /// free number of its range; its tags come along as chosen (internal tags, PLC tags,
+        /// expansion tags), where the open project has none at their address.
+        /// </summary>
+        private void ImportScreens(string pstrProjectFile, SortedDictionary<int, ClassList.Screen> pdicScreens, List<CommonConstants.ScreenInfo> plstInfo,
+            ArrayList palScreens, ArrayList palTemplates, bool pblInternalTags, bool pblPLCTags, bool pblExpansionTags)
+        {
+            if (_screenDesigner == null || _screenDesigner.IsDisposed)
+                ShowScreenDesigner();
+            List<int> lstNumbers = new List<int>();
+            foreach (object objNumber in palScreens)
+                lstNumbers.Add(Convert.ToInt32(objNumber));
+            foreach (object objNumber in palTemplates)
+            {
+                if (!lstNumbers.Contains(Convert.ToInt32(objNumber)))
+                    lstNumbers.Add(Convert.ToInt32(objNumber));
+            }
+            using (ImportScreenProgressStatus frmProgress = new ImportScreenProgressStatus())
+            {
+                frmProgress.SetStep = Math.Max(1, lstNumbers.Count);
+                frmProgress.Show(this);
+                foreach (int iNumber in lstNumbers)
+                {
+                    CommonConstants.ScreenInfo objInfo = plstInfo.Find(s => s.usScrNumber == iNumber);
+                    int iNew = iNumber;
+                    while (_screenDesigner.ScreenInformationList.Exists(s => s.usScrNumber == iNew))
+                        iNew++;
+                    objInfo.usScrNumber = (ushort)iNew;
+                    ClassList.Screen objScreen = pdicScreens[iNumber];
+                    objScreen.ScreenNumber = (ushort)iNew;
+                    _screenDesigner.SetScreenData(objScreen);
+                    int iIndex = 0;
+                    while (iIndex < _screenDesigner.ScreenInformationList.Count && _screenDesigner.ScreenInformationList[iIndex].usScrNumber < iNew)
+                        iIndex++;
+                    _screenDesigner.ScreenInformationList.Insert(iIndex, objInfo);
+                    frmProgress.increment();
+                }
+                frmProgress.fill();
+            }
+            if (pblInternalTags || pblPLCTags || pblExpansionTags)
+            {
+                DataSet dsProject = new DataSet();
+                dsProject.ReadXml(pstrProjectFile);
+                List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);
+                foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(dsProject, "Tag"))
+                {
+                    bool blExpansion = objTag._IsExpansionTag == 1;
+                    bool blPLC = !blExpansion && objTag._NodeID != 0;
+                    if ((blExpansion && !pblExpansionTags) || (blPLC && !pblPLCTags) || (!blExpansion && !blPLC && !pblInternalTags)
+                        || lstTags.Exists(t => t._TagAddress == objTag._TagAddress))
+                        continue;
+                    ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
+                    lstTags.Add(objTag);
+                }
+            }
+            _screenDesigner.ShowScreenMDI();
         }
 
         partial void OpenImportScreen(ref bool pblOpened)
         {
             pblOpened = true;
-            using (ImportScreen frmImport = new ImportScreen(GetScreenInfoList(), (int)CommonConstants.ProductDataInfo.ScreenWidth,
-                (int)CommonConstants.ProductDataInfo.ScreenHeight, CommonConstants.SelectedProjectID, true))
+            OpenFileDialog dlgOpen = new OpenFileDialog();
+            dlgOpen.Filter = CommonConstants.ProjectExtensionFilter;
+            if (dlgOpen.ShowDialog(this) == DialogResult.OK)
+                ImportScreensFrom(dlgOpen.FileName);
+        }
+
+        /// <summary>Lists the screens of the project file (ImportScreen) and imports those the user chooses.</summary>
+        private void ImportScreensFrom(string strProjectFile)
+        {
+            List<CommonConstants.ScreenInfo> lstInfo = new List<CommonConstants.ScreenInfo>();
+            SortedDictionary<int, ClassList.Screen> dicScreens = ReadProjectScreens(strProjectFile, lstInfo);
+            if (dicScreens.Count == 0)
             {
-                frmImport._importScreenlistDrawShape += (pG, piScreenNumber, piProjectID, pForm) => DrawProjectScreen(pG, piScreenNumber, pForm);
-                frmImport._getAssociatedTemplateScreen += (alScreens, piProjectID) => new ArrayList();
+                MessageBox.Show(this, "The project " + Path.GetFileNameWithoutExtension(strProjectFile) + " has no screens to import.", ApplicationData.StrProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            using (ImportScreen frmImport = new ImportScreen(lstInfo, (int)CommonConstants.ProductDataInfo.ScreenWidth,
+                (int)CommonConstants.ProductDataInfo.ScreenHeight, CommonConstants.SelectedProjectID + 1, true))
+            {
+                frmImport._importScreenlistDrawShape += delegate(Graphics pG, int piScreenNumber, int piProjectID, Form pForm)
+                {
+                    ClassList.Screen objScreen;
+                    if (dicScreens.TryGetValue(piScreenNumber, out objScreen))
+                        objScreen.DrawShapes(pG, pForm, false);
+                };
+                // The template screens the chosen screens use come along.
+                frmImport._getAssociatedTemplateScreen += delegate(ArrayList alScreens, int piProjectID)
+                {
+                    ArrayList alTemplates = new ArrayList();
+                    foreach (object objNumber in alScreens)
+                    {
+                        foreach (object objTemplate in dicScreens[Convert.ToInt32(objNumber)].AsscoiatedScreenNumberList)
+                        {
+                            if (!alTemplates.Contains(objTemplate) && dicScreens.ContainsKey(Convert.ToInt32(objTemplate)))
+                                alTemplates.Add(objTemplate);
+                        }
+                    }
+                    return alTemplates;
+                };
+                frmImport._importScreenlist += delegate(ArrayList alScreens, ArrayList alTemplates, int piProjectID, bool pblInternal, bool pblPLC, bool pblExpansion)
+                {
+                    ImportScreens(strProjectFile, dicScreens, lstInfo, alScreens, alTemplates, pblInternal, pblPLC, pblExpansion);
+                    frmImport.Close();
+                };
+                frmImport.ShowDialog(this);
+            }
+        }
+
+        /// <summary>Tasks of one category (table) of a task file of a project's XML data, added to this project; their ids.</summary>
+        private static List<int> ReadProjectTasks(string pstrTaskFile, string pstrCategory)
+        {
+            if (!System.IO.File.Exists(pstrTaskFile))
+                return new List<int>();
+            System.Data.DataSet dsTasks = new System.Data.DataSet();
+            dsTasks.ReadXml(pstrTaskFile);
+            return TaskManager.ReadTaskXML(null, dsTasks, pstrCategory);
+        }
+
+        /// <summary>
+        /// Brings the tasks chosen in ImportTasks from the other project's XML data (the folder
+        /// &lt;project&gt;\XProjectData beside its file) into the open project: power-on and global
+        /// tasks of its task file (tables PowerOn and Global), and the before showing, while
+        /// showing and after hiding tasks of the source screen (Screens\&lt;number&gt;\Tasks.xml,
+        /// tables BS, WS and AH, as the screens write them) to the destination screen.
+        /// </summary>
+        private void ImportTasksFromProject(CommonConstants.ImportTaskInfo pobjInfo)
+        {
+            string strProject = pobjInfo.strProjectFilePath;
+            if (string.IsNullOrEmpty(strProject) || !System.IO.File.Exists(strProject))
+                return;
+            string strData = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(strProject),
+                System.IO.Path.GetFileNameWithoutExtension(strProject)), CommonConstants.XProjectData);
+            string strProjectTasks = System.IO.Path.Combine(strData, CommonConstants.TaskXMLFile);
+            if (pobjInfo.bImportPWOnTasks)
+                PowerOnTaskIDs.AddRange(ReadProjectTasks(strProjectTasks, "PowerOn"));
+            if (pobjInfo.bImportGTasks)
+                GlobalTaskIDs.AddRange(ReadProjectTasks(strProjectTasks, "Global"));
+            if (!pobjInfo.bImportScrBeforeSHTasks && !pobjInfo.bImportScrWhileSHTasks && !pobjInfo.bImportScrAfterHTasks)
+                return;
+            int iDest = DesignerScreens().FindIndex(o => o.strScrName == pobjInfo.strDestScreen);
+            if (iDest < 0)
+                return;
+            ClassList.Screen objDest = _screenDesigner.GetScreenData(DesignerScreens()[iDest].usScrNumber);
+            string strScreenTasks = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.Combine(strData, "Screens"),
+                pobjInfo.numberSourceScreen.ToString()), CommonConstants.TaskXMLFile);
+            if (pobjInfo.bImportScrBeforeSHTasks)
+                objDest.BeforeShowingTaskIDList.AddRange(ReadProjectTasks(strScreenTasks, "BS"));
+            if (pobjInfo.bImportScrWhileSHTasks)
+                objDest.WhileShowingTaskIDList.AddRange(ReadProjectTasks(strScreenTasks, "WS"));
+            if (pobjInfo.bImportScrAfterHTasks)
+                objDest.AfterHidingTaskIDList.AddRange(ReadProjectTasks(strScreenTasks, "AH"));
+        }
+
+        /// <summary>
+        /// The screens of the open project as ApplyTemplateScreen lists them: the base screens a
+        /// template can be applied to (type CLIPPED_BASE, first, one grid row each), then the
+        /// template screens (numbers 64991 to 65000, type BASE, one grid column each).
+        /// </summary>
+        private List<CommonConstants.ScreenInfo> GetTemplateScreenInfoList()
+        {
+            List<CommonConstants.ScreenInfo> lstBase = new List<CommonConstants.ScreenInfo>(), lstTemplates = new List<CommonConstants.ScreenInfo>();
+            if (_screenDesigner == null || _screenDesigner.IsDisposed || _screenDesigner.ScreenInformationList == null)
+                return lstBase;
+            foreach (CommonConstants.ScreenInfo objScreen in _screenDesigner.ScreenInformationList)
+            {
+                CommonConstants.ScreenInfo objInfo = objScreen;
+                if (objInfo.lstAssociatedScreenList == null)
+                    objInfo.lstAssociatedScreenList = new List<int>();
+                if (objInfo.sWidth == 0)
+                {
+                    objInfo.sWidth = (ushort)CommonConstants.ProductDataInfo.ScreenWidth;
+                    objInfo.sHeight = (ushort)CommonConstants.ProductDataInfo.ScreenHeight;
+                }
+                if (CommonConstants.IsTemplateScreen(objInfo.usScrNumber))
+                {
+                    objInfo.btScrType = (int)ScreenType.BASE;
+                    lstTemplates.Add(objInfo);
+                }
+                else if (objInfo.btScrType == (int)ScreenType.BASE && !CommonConstants.IsPopUpScreen(objInfo.usScrNumber))
+                {
+                    objInfo.btScrType = (int)ScreenType.CLIPPED_BASE;
+                    lstBase.Add(objInfo);
+                }
+            }
+            lstBase.AddRange(lstTemplates);
+            return lstBase;
+        }
+
+        /// <summary>Draws a screen of the designer with the template screens associated with it.</summary>
+        private void DrawDesignerScreen(Graphics pGraphics, int piScreenNumber, List<uint> plstAssociated, Form pForm)
+        {
+            if (_screenDesigner == null || _screenDesigner.IsDisposed)
+                return;
+            if (plstAssociated != null)
+            {
+                foreach (uint uiTemplate in plstAssociated)
+                    _screenDesigner.GetScreenData((int)uiTemplate).DrawShapes(pGraphics, pForm ?? this, false);
+            }
+            _screenDesigner.GetScreenData(piScreenNumber).DrawShapes(pGraphics, pForm ?? this, false);
+        }
+
+        /// <summary>Keeps the templates chosen for each base screen with the designer's screens.</summary>
+        private void SetAssociatedTemplates(List<CommonConstants.AssociatedScreenInfo> plstAssociated)
+        {
+            List<CommonConstants.ScreenInfo> lstScreens = _screenDesigner.ScreenInformationList;
+            foreach (CommonConstants.AssociatedScreenInfo objAssociated in plstAssociated)
+            {
+                int iIndex = lstScreens.FindIndex(s => s.usScrNumber == objAssociated.BaseScreenNo);
+                if (iIndex < 0)
+                    continue;
+                CommonConstants.ScreenInfo objScreen = lstScreens[iIndex];
+                objScreen.lstAssociatedScreenList = new List<int>();
+                foreach (object objTemplate in objAssociated.AssoTemplateList)
+                    objScreen.lstAssociatedScreenList.Add(Convert.ToInt32(objTemplate));
+                lstScreens[iIndex] = objScreen;
+            }
+        }
+
+        /// <summary>Tasks of another project's XML data into the open project (ImportTasks), to a screen of the designer.</summary>
+        private void OpenImportTasks()
+        {
+            using (ImportTasks frmImport = new ImportTasks(GetDesignerScreenNames(), this))
+            {
+                frmImport.StartPosition = FormStartPosition.CenterParent;
                 frmImport.ShowDialog(this);
             }
         }
@@ -48,9 +396,18 @@ namespace Ixravik
         partial void OpenApplyTemplateScreen(ref bool pblOpened)
         {
             pblOpened = true;
+            List<CommonConstants.ScreenInfo> lstScreens = GetTemplateScreenInfoList();
+            if (lstScreens.Count == 0 || lstScreens[0].btScrType != (int)ScreenType.CLIPPED_BASE)
+            {
+                MessageBox.Show(this, "The project has no base screen yet: add screens and template screens in the screen designer (Screens).", ApplicationData.StrProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             using (ApplyTemplateScreen frmTemplate = new ApplyTemplateScreen((int)CommonConstants.ProductDataInfo.ScreenWidth, (int)CommonConstants.ProductDataInfo.ScreenHeight))
             {
-                frmTemplate._templateDrawShape += (pG, piScreenNumber, lstAssociated, pForm) => DrawProjectScreen(pG, piScreenNumber, pForm);
+                frmTemplate.ScreenInformation = lstScreens;
+                frmTemplate._templateDrawShape += DrawDesignerScreen;
+                frmTemplate._associatedTemplateScreenList += SetAssociatedTemplates;
                 frmTemplate.ShowDialog(this);
             }
         }

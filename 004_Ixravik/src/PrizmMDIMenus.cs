@@ -44,9 +44,9 @@ namespace Ixravik
             AddItem(mnuProject, "Project &configuration...", true, delegate { ShowProjectConfiguration(); });
             AddItem(mnuProject, "&Analog configuration...", true, delegate { ShowAnalogConfiguration(); });
             AddItem(mnuProject, "&Product list...", true, delegate { ShowControl("ProductList", "Product", delegate { return NewProductList(); }); });
-            AddItem(mnuProject, "Project &information...", true, delegate { ShowControl("Information", "Project information", delegate { return NewInformation(); }); });
+            AddItem(mnuProject, "Project &information...", true, delegate { ShowInformation(); });
             AddItem(mnuProject, "Unit &settings...", true, delegate { ShowControl("PrizmSettings", "Unit settings", delegate { return new PrizmSettings(); }); });
-            AddItem(mnuProject, "Con&vert application...", true, delegate { ShowKept("ConvertApplication", delegate { return new ConvertApplication(ProjectNodes); }); });
+            AddItem(mnuProject, "Con&vert application...", true, delegate { OpenConvertApplication(); });
             AddItem(mnuProject, "Setup &menu...", true, delegate { bool blOpened = false; OpenSetupMenu(ref blOpened); ReportOpened("SetupMenu", blOpened); });
             AddItem(mnuProject, "&FTP settings...", true, delegate { ShowFTPSettings(); });
 
@@ -54,9 +54,9 @@ namespace Ixravik
             AddItem(mnuNodes, "&Add node...", true, delegate { bool blOpened = false; OpenAddNodeDlgNew(ref blOpened); ReportOpened("AddNodeDlgNew", blOpened); });
             AddItem(mnuNodes, "Add node (&port and protocol)...", true, delegate { bool blOpened = false; OpenAddNodeDlg(ref blOpened); ReportOpened("AddNodeDlg", blOpened); });
             AddItem(mnuNodes, "Add node (protocol &file)...", true, delegate { bool blOpened = false; OpenAddNode(ref blOpened); ReportOpened("AddNode", blOpened); });
-            AddItem(mnuNodes, "&PLC settings...", true, delegate { ShowKept("PlcSettings", delegate { return new PlcSettings(); }); });
-            AddItem(mnuNodes, "&Universal serial driver...", true, delegate { ShowKept("UniversalSerialDriverSettings", delegate { return new UniversalSerialDriverSettings(); }); });
-            AddItem(mnuNodes, "Node &information...", true, delegate { ShowControl("NodeInformation", "Node information", delegate { return new NodeInformation(); }); });
+            AddItem(mnuNodes, "&PLC settings...", true, delegate { OpenPlcSettings(); });
+            AddItem(mnuNodes, "&Universal serial driver...", true, delegate { OpenUniversalSerialDriver(); });
+            AddItem(mnuNodes, "Node &information...", true, delegate { ShowNodeInformation(); });
 
             ToolStripMenuItem mnuTags = AddMenu("&Tags");
             AddItem(mnuTags, "&Tag database...", true, delegate { bool blOpened = false; OpenTagForm(ref blOpened); ReportOpened("TagForm", blOpened); });
@@ -66,7 +66,7 @@ namespace Ixravik
             AddItem(mnuTags, "Tag &history...", true, delegate { bool blOpened = false; OpenTagHistory(ref blOpened); ReportOpened("TagHistory", blOpened); });
             AddItem(mnuTags, "&Export tags...", true, delegate { ShowKept("ExportTag", NewExportTag); });
             AddItem(mnuTags, "&Import tags...", true, delegate { ShowKept("ImportTagData", NewImportTagData); });
-            AddItem(mnuTags, "Expansion tag address &errors...", true, delegate { ShowKept("IOExpTagAddressErrorList", delegate { return new IOExpTagAddressErrorList(); }); });
+            AddItem(mnuTags, "Expansion tag address &errors...", true, delegate { ShowKept("IOExpTagAddressErrorList", NewIOExpTagAddressErrorList); });
 
             ToolStripMenuItem mnuExpansion = AddMenu("E&xpansion");
             AddItem(mnuExpansion, "&Configure PLC and expansion modules...", true, delegate { bool blOpened = false; OpenConfigurePLC(ref blOpened); ReportOpened("ConfigurePLC", blOpened); });
@@ -76,18 +76,18 @@ namespace Ixravik
             AddItem(mnuImport, "Import &screens...", true, delegate { bool blOpened = false; OpenImportScreen(ref blOpened); ReportOpened("ImportScreen", blOpened); });
             AddItem(mnuImport, "Import &progress...", true, delegate { ShowKept("ImportScreenProgressStatus", delegate { return new ImportScreenProgressStatus(); }); });
             AddItem(mnuImport, "Import &nodes...", true, delegate { ShowKept("ImportNodeSelection", delegate { return new ImportNodeSelection(); }); });
-            AddItem(mnuImport, "Import &tasks...", true, delegate { ShowKept("ImportTasks", delegate { return new ImportTasks(GetScreenNames(), this); }); });
+            AddItem(mnuImport, "Import &tasks...", true, delegate { OpenImportTasks(); });
             AddItem(mnuImport, "Apply te&mplate screen...", true, delegate { bool blOpened = false; OpenApplyTemplateScreen(ref blOpened); ReportOpened("ApplyTemplateScreen", blOpened); });
             AddItem(mnuImport, "&Import...", true, delegate { ShowKept("import", delegate { return new import(); }); });
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
             AddItem(mnuKeys, "&Global keys...", true, delegate { bool blOpened = false; OpenGlobalKeys(ref blOpened); ReportOpened("GlobalKeys", blOpened); });
-            AddItem(mnuKeys, "Global keys of the &unit...", true, delegate { ShowControl("UCGlobalKeys720", "Global keys", delegate { return NewGlobalKeys720(); }); });
-            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowControl("UCLocalKeys", "Local keys", delegate { return NewLocalKeys(); }); });
+            AddItem(mnuKeys, "Global keys of the &unit...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
+            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowFresh("UCLocalKeys", "Local keys", NewLocalKeys); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
-            AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowControl("TasksControl", "Tasks", delegate { return NewTasksControl(); }); });
-            AddItem(mnuTasks, "&Power-on tasks...", true, delegate { ShowControl("UCPowerOnTasklistCntrl", "Power-on tasks", delegate { return NewPowerOnTasks(); }); });
+            AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowFresh("TasksControl", "Tasks", NewTasksControl); });
+            AddItem(mnuTasks, "&Power-on tasks...", true, delegate { ShowFresh("UCPowerOnTasklistCntrl", "Power-on tasks", NewPowerOnTasks); });
             AddItem(mnuTasks, "&Application tasks...", true, delegate { ShowControl("ApplicationTask", "Application tasks", delegate { return new ApplicationTask(); }); });
 
             ToolStripMenuItem mnuLogger = AddMenu("&Data logger");
@@ -97,7 +97,7 @@ namespace Ixravik
 
             ToolStripMenuItem mnuAlarms = AddMenu("A&larms");
             AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowControl("UCNewAlarm", "Alarms", delegate { return NewAlarms(); }); });
-            AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { ShowKept("AlarmParameters", NewAlarmParameters); });
+            AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { using (Form frmParameters = NewAlarmParameters()) frmParameters.ShowDialog(this); });
             AddItem(mnuAlarms, "&Setup alarms printer...", true, delegate { ShowKept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); }); });
             AddItem(mnuAlarms, "Printer p&ort...", true, delegate { ShowControl("PrinterPortSetup", "Printer port", delegate { return new PrinterPortSetup(); }); });
 
@@ -107,8 +107,8 @@ namespace Ixravik
             AddItem(mnuEmail, "&Contact groups...", true, delegate { bool blOpened = false; OpenEmailContactGroup(ref blOpened); ReportOpened("EmailContactGroup", blOpened); });
 
             ToolStripMenuItem mnuLanguage = AddMenu("La&nguages");
-            AddItem(mnuLanguage, "&Language configuration...", true, delegate { ShowControl("UCLanguageConfig", "Languages", delegate { return NewLanguageConfig(); }); });
-            AddItem(mnuLanguage, "Language &texts...", true, delegate { ShowControl("LanguageConfiguration", "Language configuration", delegate { return new LanguageConfiguration(); }); });
+            AddItem(mnuLanguage, "&Language configuration...", true, delegate { ShowFresh("UCLanguageConfig", "Languages", NewLanguageConfig); });
+            AddItem(mnuLanguage, "Language &texts...", true, delegate { ShowControl("LanguageConfiguration", "Language configuration", delegate { LanguageConfiguration ctlLanguages = new LanguageConfiguration(); ctlLanguages.LoadInstalledLanguages(); return ctlLanguages; }); });
 
             ToolStripMenuItem mnuMemory = AddMenu("&Memory");
             AddItem(mnuMemory, "&Memory status...", true, delegate { ShowMemoryStatus(); });
@@ -118,19 +118,19 @@ namespace Ixravik
             ToolStripMenuItem mnuUsers = AddMenu("&Users");
             AddItem(mnuUsers, "&User management...", true, delegate { ShowUserManagement(); });
             AddItem(mnuUsers, "&Add user...", true, delegate { ShowAddUser(); });
-            AddItem(mnuUsers, "&View events...", true, delegate { ShowKept("ViewEvents", delegate { return new ViewEvents(); }); });
+            AddItem(mnuUsers, "&View events...", true, delegate { using (ViewEvents frmEvents = new ViewEvents()) frmEvents.ShowDialog(this); });
 
             ToolStripMenuItem mnuPrograms = AddMenu("P&rograms");
             AddItem(mnuPrograms, "&New program...", true, delegate { ShowNewProgram(); });
-            AddItem(mnuPrograms, "Select &breakpoint...", true, delegate { ShowKept("SelectBreakPoint", delegate { return new SelectBreakPoint(GetBlockNames(), 0); }); });
+            AddItem(mnuPrograms, "Select &breakpoint...", true, delegate { ShowSelectBreakPoint(); });
             AddItem(mnuPrograms, "&Hardware interrupts...", true, delegate { bool blOpened = false; OpenHWIntrConfig(ref blOpened); ReportOpened("HWIntr_Config", blOpened); });
             AddItem(mnuPrograms, "Interrupt &channels...", true, delegate { ShowChannelConfig(); });
-            AddItem(mnuPrograms, "&Debug colours...", true, delegate { ShowKept("DMColorSetting", delegate { return new DMColorSetting(); }); });
+            AddItem(mnuPrograms, "&Debug colours...", true, delegate { using (DMColorSetting frmColours = new DMColorSetting()) frmColours.ShowDialog(this); });
             AddItem(mnuPrograms, "&Print ladder...", true, delegate { bool blOpened = false; OpenPrintLadderData(ref blOpened); ReportOpened("PrintLadderData", blOpened); });
 
             ToolStripMenuItem mnuGateway = AddMenu("&Gateway");
-            AddItem(mnuGateway, "&Control word...", true, delegate { ShowKept("Gwy_ControlWord", delegate { return new Gwy_ControlWord(GatewayPLC, GatewayControlWords); }); });
-            AddItem(mnuGateway, "&Error bit...", true, delegate { ShowKept("Gwy_ErrorBit", delegate { return new Gwy_ErrorBit(GatewayErrorBit, GatewayPLC); }); });
+            AddItem(mnuGateway, "&Control word...", true, delegate { ShowGatewayControlWord(); });
+            AddItem(mnuGateway, "&Error bit...", true, delegate { ShowGatewayErrorBit(); });
 
             ToolStripMenuItem mnuScreens = AddMenu("&Screens");
             AddItem(mnuScreens, "&Screen designer...", true, delegate { ShowScreenDesigner(); });
@@ -283,14 +283,20 @@ namespace Ixravik
                 iSeries = Convert.ToInt32(drUnit[0].ToString());
                 iHIO = Convert.ToInt32(drUnit[1].ToString());
             }
+            // As in the wizard: only a unit whose AnalogConfig column is True has analog channels.
+            if (drUnit == null || !drUnit.Table.Columns.Contains("AnalogConfig") || drUnit["AnalogConfig"].ToString() != "True")
+            {
+                MessageBox.Show(this, "The unit " + SubModelName + " has no analog inputs or outputs to configure.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             AnalogConfiguration frmAnalog = new AnalogConfiguration();
             frmAnalog.SelectedModelId = iSeries;
             frmAnalog.SelectedHIOlId = iHIO;
-            frmAnalog.Flag = true;
-            frmAnalog.AnalogInputEnable = AnalogInputEnable;
-            frmAnalog.AnalogOutputEnable = AnalogOutputEnable;
-            frmAnalog.AnalogInputList = AnalogInputList;
-            frmAnalog.AnalogOutputList = AnalogOutputList;
+            // A first opening starts on "not configured"; later ones show the channels kept with the
+            // project (copies, so that Cancel leaves them as they were).
+            frmAnalog.Flag = AnalogInputList.Count == 0 && AnalogOutputList.Count == 0;
+            frmAnalog.ShowConfiguration(new List<CommonConstants.AnalogInputConfiguration>(AnalogInputList),
+                new List<CommonConstants.AnalogOutputConfiguration>(AnalogOutputList), AnalogInputEnable, AnalogOutputEnable);
             frmAnalog.Text = "Analog configuration [" + SubModelName + "]";
             frmAnalog.ShowDialog(this);
             if (frmAnalog.Finish)
@@ -306,20 +312,52 @@ namespace Ixravik
         private Control NewProductList()
         {
             ProductList ctlProduct = new ProductList();
-            ctlProduct.ProjectName = ProjectName;
-            ctlProduct.ProjectPath = ProjectFolder;
             ctlProduct.PrizmProject = true;
+            // The units of Configure.xml with their pictures; the project's unit is the one selected.
+            ArrayList alNames = new ArrayList(), alBitmaps = new ArrayList();
+            System.Data.DataTable dtModel = CommonConstants.dsRecentProjectList.Tables["ModelData"];
+            if (dtModel != null)
+            {
+                foreach (System.Data.DataRow dr in dtModel.Rows)
+                {
+                    alNames.Add(dr["ModelName"].ToString());
+                    alBitmaps.Add(Path.Combine(strPrizmPath, dr["Bitmap"].ToString()));
+                }
+            }
+            ctlProduct.Ev3ProductList = alNames;
+            ctlProduct.Ev3ProductBMP = alBitmaps;
+            ctlProduct.Load += delegate
+            {
+                ListBox lbxProducts = (ListBox)ctlProduct.Controls.Find("lbxProductList_ProductList", true)[0];
+                lbxProducts.SelectedIndex = lbxProducts.Items.IndexOf(ModelName);
+            };
+            // The open project's name and folder are shown locked: a project always keeps its name.
+            ctlProduct._productListEnableNextFinish += delegate(bool pblNameGiven)
+            {
+                if (!pblNameGiven)
+                    ctlProduct.SetProductInformation(ProjectFolder, ProjectName);
+            };
+            ctlProduct.SetProductInformation(ProjectFolder, ProjectName);
             return ctlProduct;
         }
 
         private Control NewInformation()
         {
             Information ctlInfo = new Information();
-            ctlInfo.ProjectTitle = ProjectTitle;
-            ctlInfo.ProjectAuthor = ProjectAuthor;
-            ctlInfo.ProjectPassword = ProjectPassword;
-            ctlInfo.Description = ProjectDescription;
+            ctlInfo.SetProjectInformation(ProjectTitle, ProjectAuthor, ProjectPassword, "", "", ProjectDescription);
+            ctlInfo.SetFocus();
             return ctlInfo;
+        }
+
+        /// <summary>The project's title, author, password and description, as the user edits them.</summary>
+        private void ShowInformation()
+        {
+            Information ctlInfo = (Information)ShowControl("Information", "Project information", delegate { return NewInformation(); });
+            ctlInfo.GetProjectInformation();
+            ProjectTitle = ctlInfo.ProjectTitle;
+            ApplicationData.NewProjectConfigureData.strProjAuthor = ProjectAuthor = ctlInfo.ProjectAuthor;
+            ApplicationData.NewProjectConfigureData.strProjPassword = ProjectPassword = ctlInfo.ProjectPassword;
+            ApplicationData.NewProjectConfigureData.strProjectDescription = ProjectDescription = ctlInfo.Description;
         }
 
         /// <summary>The FTP settings of the project: one box per text or number of its settings.</summary>
@@ -336,17 +374,27 @@ namespace Ixravik
                 tlp.Dock = DockStyle.Fill;
                 tlp.ColumnCount = 2;
                 tlp.AutoScroll = true;
+                CheckBox chkEnable = new CheckBox();
+                chkEnable.Text = "Send files by FTP";
+                chkEnable.AutoSize = true;
+                chkEnable.Checked = objFTP._btFTPConfig == CommonConstants.YES;
+                tlp.Controls.Add(chkEnable);
+                tlp.SetColumnSpan(chkEnable, 2);
+                // The settings the user gives as values (the tag-given ones come from the tags).
+                string[,] aFields = { { "_strGroupNumber", "Group number" }, { "_SourceMedia", "Source media" }, { "_DestinationMedia", "Destination media" },
+                                      { "_strAPN", "APN" }, { "_strUsername", "User name" }, { "_strPassword", "Password" }, { "_strServerAddr", "Server address" },
+                                      { "_strdestPath", "Destination path" }, { "_btFileSendHour", "Send every: hours" }, { "_btFileSendMinute", "minutes" },
+                                      { "_btFileSendSeconds", "seconds" } };
                 Dictionary<FieldInfo, TextBox> dctBoxes = new Dictionary<FieldInfo, TextBox>();
-                foreach (FieldInfo fi in typeof(CommonConstants.structFTPInfo).GetFields(BindingFlags.Public | BindingFlags.Instance))
+                for (int i = 0; i < aFields.GetLength(0); i++)
                 {
-                    if (fi.FieldType != typeof(string) || fi.Name.StartsWith("_tagID"))
-                        continue;
+                    FieldInfo fi = typeof(CommonConstants.structFTPInfo).GetField(aFields[i, 0]);
                     Label lbl = new Label();
-                    lbl.Text = fi.Name.TrimStart('_').Substring(3);
+                    lbl.Text = aFields[i, 1];
                     lbl.AutoSize = true;
                     TextBox txt = new TextBox();
                     txt.Width = 220;
-                    txt.Text = (string)fi.GetValue(objFTP) ?? "";
+                    txt.Text = Convert.ToString(fi.GetValue(objFTP)) ?? "";
                     if (fi.Name == "_strPassword")
                         txt.UseSystemPasswordChar = true;
                     tlp.Controls.Add(lbl);
@@ -364,13 +412,28 @@ namespace Ixravik
                 frmFTP.AcceptButton = btnOK;
                 frmFTP.CancelButton = btnCancel;
                 frmFTP.Controls.Add(tlp);
-                frmFTP.ClientSize = new Size(380, 40 + 30 * (dctBoxes.Count + 1));
+                frmFTP.ClientSize = new Size(380, 40 + 30 * (dctBoxes.Count + 2));
+                // Numbers (media, send times) are bytes: OK keeps the dialog open on another entry.
+                frmFTP.FormClosing += delegate(object sender, FormClosingEventArgs e)
+                {
+                    byte btValue;
+                    foreach (KeyValuePair<FieldInfo, TextBox> kv in dctBoxes)
+                    {
+                        if (frmFTP.DialogResult == DialogResult.OK && kv.Key.FieldType == typeof(byte) && !byte.TryParse(kv.Value.Text, out btValue))
+                        {
+                            MessageBox.Show(frmFTP, "Enter a number from 0 to 255.", frmFTP.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            kv.Value.Focus();
+                            e.Cancel = true;
+                            return;
+                        }
+                    }
+                };
                 if (frmFTP.ShowDialog(this) == DialogResult.OK)
                 {
-                    object objBoxed = objFTP;
+                    objFTP._btFTPConfig = (byte)(chkEnable.Checked ? CommonConstants.YES : 0);
                     foreach (KeyValuePair<FieldInfo, TextBox> kv in dctBoxes)
-                        kv.Key.SetValue(objBoxed, kv.Value.Text);
-                    ProjectFTP.SetFTPInformation((CommonConstants.structFTPInfo)objBoxed);
+                        kv.Key.SetValue(objFTP, kv.Key.FieldType == typeof(byte) ? (object)byte.Parse(kv.Value.Text) : kv.Value.Text);
+                    ProjectFTP.SetFTPInformation(objFTP);
                 }
             }
         }
@@ -418,14 +481,9 @@ namespace Ixravik
         private Form NewAlarmParameters()
         {
             AlarmParameters frmParameters = new AlarmParameters();
-            frmParameters._setAlarmParameters += delegate(string[] arrY, string[] arrN, string[] arrYes, string[] arrNo)
-            {
-                AlarmTextY = arrY;
-                AlarmTextN = arrN;
-                AlarmTextYes = arrYes;
-                AlarmTextNo = arrNo;
-            };
-            frmParameters._setAlarmParamKeyboardLayout += delegate(string pstrLanguage) { AlarmKeyboardLayout = pstrLanguage; };
+            frmParameters.lstAlarmParams = GetAlarmParameters();
+            frmParameters._setAlarmParameters += SetAlarmParameters;
+            frmParameters._setAlarmParamKeyboardLayout += SetAlarmKeyboardLayout;
             return frmParameters;
         }
 
@@ -531,7 +589,74 @@ namespace Ixravik
             }
             uint uiTotal = (uint)UnitTagMemory();
             using (formMemoryStatus frmMemory = new formMemoryStatus(uiTotal, uiUsed, uiTotal, uiRetainUsed))
+            {
+                frmMemory.MemoryStatus = ApplicationMemoryStatus();
                 frmMemory.ShowDialog(this);
+            }
+        }
+
+        /// <summary>Application memory of the unit in bytes (column Memory of its ModelData row, e.g. "512 KB" or "1 MB").</summary>
+        private int UnitApplicationMemory()
+        {
+            System.Data.DataRow drUnit = GetUnitRow(GetSelectedProductID());
+            System.Data.DataTable dtModel = CommonConstants.dsRecentProjectList.Tables["ModelData"];
+            if (drUnit == null || dtModel == null || !dtModel.Columns.Contains("Memory"))
+                return 0;
+            foreach (System.Data.DataRow drModel in dtModel.Rows)
+            {
+                if (drModel[0].ToString() != drUnit[0].ToString())
+                    continue;
+                string[] strParts = drModel["Memory"].ToString().Split(' ');
+                int iMemory;
+                if (!int.TryParse(strParts[0], out iMemory))
+                    return 0;
+                string strUnit = strParts.Length > 1 ? strParts[1].ToUpperInvariant() : "";
+                return strUnit == "MB" ? iMemory * 1024 * 1024 : strUnit == "KB" ? iMemory * 1024 : iMemory;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// What the open project takes of the unit's memory: nodes, screens (header, objects and
+        /// tasks; their keys and blocks to be read apart), global keys, alarms, tasks, logged tags
+        /// and tag names; the ladder screens count as ladder memory.
+        /// </summary>
+        private CommonConstants.MemoryStatus ApplicationMemoryStatus()
+        {
+            CommonConstants.MemoryStatus objStatus = new CommonConstants.MemoryStatus();
+            objStatus._totalNodes = ProjectNodes.Count;
+            objStatus._nodeBytes = ProjectNodes.Count * System.Runtime.InteropServices.Marshal.SizeOf(typeof(CommonConstants.NodeInfo));
+            foreach (ClassList.Screen objScreen in ProjectScreens)
+            {
+                CommonConstants.ScreenMemoryStatus objScreenStatus = objScreen.GetScreenMemoryStatus((short)GetSelectedProductID());
+                int iBytes = objScreenStatus._ScreenBytes + objScreenStatus._ObjectsSize + objScreenStatus._BeforeShowingTaskSize
+                    + objScreenStatus._WhileShowingTaskSize + objScreenStatus._AfterHidingTaskSize;
+                if (CommonConstants.IsLadderScreen(objScreen.ScreenNumber))
+                {
+                    objStatus._usedLadderMemory += iBytes;
+                    continue;
+                }
+                objStatus._totalScreens++;
+                objStatus._screenBytes += iBytes;
+                objStatus._totalKeys += objScreenStatus._ScreenKeysCount;
+                objStatus._keyBytes += objScreenStatus._ScreenKeysSize;
+                objStatus._totalBlockToBeRead += objScreenStatus._Blocks_to_be_Read;
+                objStatus._blockToBeReadBytes += objScreenStatus._BlockSize;
+            }
+            objStatus._totalKeys += ProjectGlobalKeys.Count;
+            objStatus._totalAlarms = ProjectAlarms.Count;
+            objStatus._totalPowerOntasks = PowerOnTaskIDs.Count;
+            objStatus._totalGlobaltasks = GlobalTaskIDs.Count;
+            foreach (List<int> lstLogged in LoggedTags.Values)
+                objStatus._totalLogger += lstLogged.Count;
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            {
+                objStatus._totalTagName++;
+                objStatus._tagNameBytes += (objTag._TagName ?? "").Length + 1;
+            }
+            objStatus._usedMemory = objStatus._nodeBytes + objStatus._screenBytes + objStatus._keyBytes + objStatus._blockToBeReadBytes + objStatus._tagNameBytes;
+            objStatus._availableMemory = UnitApplicationMemory();
+            return objStatus;
         }
 
         private void ShowVariableMemory()
@@ -588,12 +713,26 @@ namespace Ixravik
             string strName = ApplicationData.AccessLevelData.UserNamePassword[0].UserName;
             objAdmin._userName = string.IsNullOrEmpty(strName) ? Environment.UserName : strName;
             objAdmin._userPassword = ApplicationData.AccessLevelData.UserNamePassword[0].Password;
-            objAdmin._userID = 1;
+            // The administrator is user 0 (UserManagementForm, UserDataForm); level 0 lets the
+            // list show every user, whose levels are 0 and up.
+            objAdmin._userID = 0;
             objAdmin._userType = (byte)ClassList.UserType.Admin;
-            objAdmin._userAccessLevel = byte.MaxValue;
+            objAdmin._userAccessLevel = 0;
+            // The telephone number as UserDataForm writes it: country (3), state (4) and number (8) digits.
+            objAdmin._userTelephone = new string('0', 15);
             objAdmin._userConfigure = objAdmin._userExecute = objAdmin._userPermToUpload = objAdmin._userPermToDownload = true;
             objAdmin._userPermToConfLadderLogic = objAdmin._userPermToCreateNewProject = true;
             ProjectUsers.Add(objAdmin);
+        }
+
+        /// <summary>
+        /// Records what the user of the project did (ViewEvents lists the records): the project's
+        /// administrator, or the user of the computer while the project has no users.
+        /// </summary>
+        private void LogEvent(LogActionID pAction, bool pblDone)
+        {
+            string strUser = ProjectUsers.Count > 0 ? ProjectUsers[0]._userName : Environment.UserName;
+            AuditTrails.AddEvent(strUser, pAction, (byte)(pblDone ? 0 : 1));
         }
 
         private int FindUser(string pstrName)
@@ -683,9 +822,14 @@ namespace Ixravik
             }
             frmUser.UserNameList = alNames;
             frmUser.UserID = iLastID + 1;
+            // Each user the dialog adds (it may add several before it closes) joins the project at once.
+            frmUser._addUser += delegate(CommonConstants.UserData pUser)
+            {
+                ProjectUsers.Add(pUser);
+                alNames.Add(pUser._userName);
+                frmUser.UserID = pUser._userID + 1;
+            };
             frmUser.ShowDialog(this);
-            if (frmUser.OnOkCancel)
-                ProjectUsers.Add(frmUser.userformdataproperty);
             frmUser.Dispose();
         }
 
@@ -701,39 +845,109 @@ namespace Ixravik
             return alNames;
         }
 
-        /// <summary>A new program (ladder block) of the project.</summary>
+        /// <summary>
+        /// A new program (ladder block) of the project: its program in the IEC database (K5), its
+        /// block in the ladder application (type and ladder screen number) and its ladder screen.
+        /// </summary>
         private void ShowNewProgram()
         {
             string strName = "Block" + (LadderBlocks.Count + 1);
             NewProgram frmProgram = new NewProgram(strName, this);
             frmProgram.ShowDialog(this);
             if (NewProgram._dlgResult == DialogResult.OK && !frmProgram._Error)
-            {
-                CommonConstants.LadderScreenInfo objBlock = new CommonConstants.LadderScreenInfo();
-                objBlock.LadderBlockName = frmProgram.blockName;
-                objBlock.ListChannelInfo = new ArrayList();
-                LadderBlocks.Add(objBlock);
-            }
+                AddProgram(frmProgram.blockName, frmProgram.BlockType, frmProgram.IECBlockType, frmProgram.SfcParentName);
             frmProgram.Dispose();
         }
 
-        /// <summary>Channels of the hardware interrupt of the last program (HWIntr_ChannelConfig).</summary>
+        /// <summary>Adds a program; false (and the user is told) when its name is taken or not a valid name.</summary>
+        public bool AddProgram(string pstrName, int piBlockType, int piIECBlockType, string pstrSfcParent)
+        {
+            uint hParent = 0;
+            if (piIECBlockType == (int)IECBlockType.SFC_SUB)
+                hParent = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrSfcParent);
+            uint hProgram = 0;
+            if (GetBlockNames().IndexOf(pstrName) < 0)
+                hProgram = K5.DBSrv.CreateProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, ProgramLanguage(piIECBlockType),
+                    ProgramSection(piBlockType), hParent, pstrName);
+            if (hProgram == 0)
+            {
+                MessageBox.Show(this, "A program cannot be named " + pstrName + ": the name is taken or not a valid name.", ApplicationData.StrProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            CommonConstants.LadderScreenInfo objBlock = new CommonConstants.LadderScreenInfo();
+            objBlock.LadderBlockName = pstrName;
+            objBlock.ListChannelInfo = new ArrayList();
+            LadderScreen objScreen = new LadderScreen();
+            objScreen.ScreenNumber = (ushort)ProjectApplication.AddBlock(CommonConstants.SelectedProjectID, objBlock, piBlockType);
+            objScreen.ScreenName = pstrName;
+            ProjectScreens.Add(objScreen);
+            LadderBlocks.Add(objBlock);
+            return true;
+        }
+
+        /// <summary>
+        /// The programs of a closed project go with it: its ladder application, its breakpoints and
+        /// its IEC database (the K5 database keeps one per project handle: the next project gets a new one).
+        /// </summary>
+        private void ResetPrograms()
+        {
+            ProjectApplication = new ClassList.Application();
+            BreakPoints.Clear();
+            CommonConstants.g_hDBProject++;
+        }
+
+        /// <summary>Breakpoints set in the project's programs while debugging, in the order they were set.</summary>
+        public ArrayList BreakPoints = new ArrayList();
+
+        /// <summary>Removes the breakpoint the user selects (SelectBreakPoint numbers them from 1), or all of them.</summary>
+        private void ShowSelectBreakPoint()
+        {
+            using (SelectBreakPoint frmBreakPoint = new SelectBreakPoint(BreakPoints, 1))
+            {
+                if (frmBreakPoint.ShowDialog(this) != DialogResult.OK)
+                    return;
+                int iSelected = frmBreakPoint.GetSelectedItem();
+                if (frmBreakPoint.m_RemoveAll)
+                    BreakPoints.Clear();
+                else if (iSelected >= 1 && iSelected <= BreakPoints.Count)
+                    BreakPoints.RemoveAt(iSelected - 1);
+            }
+        }
+
+        /// <summary>
+        /// Channels of the hardware interrupt programs (block type 7) of the project
+        /// (HWIntr_ChannelConfig), for the last one added; channels other interrupt programs use
+        /// are not offered.
+        /// </summary>
         private void ShowChannelConfig()
         {
-            if (LadderBlocks.Count == 0)
+            ArrayList alInterrupts = ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, 7);
+            if (alInterrupts.Count == 0)
             {
-                MessageBox.Show(this, "The project has no program yet: add one with Programs, New program.", ApplicationData.StrProductName);
+                MessageBox.Show(this, "The project has no hardware interrupt program yet: add one with Programs, New program.", ApplicationData.StrProductName);
                 return;
             }
-            CommonConstants.LadderScreenInfo objBlock = LadderBlocks[LadderBlocks.Count - 1];
+            int iScreen = ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, (string)alInterrupts[alInterrupts.Count - 1]);
             ArrayList alUsed = new ArrayList();
-            foreach (CommonConstants.LadderScreenInfo objOther in LadderBlocks)
+            ProjectApplication.GetHWIntr_UsedChannelList(CommonConstants.SelectedProjectID, iScreen, ref alUsed);
+            CommonConstants.LadderScreenInfo objBlock = new CommonConstants.LadderScreenInfo();
+            ProjectApplication.GetLadderInfo(CommonConstants.SelectedProjectID, iScreen, ref objBlock);
+            // As HWIntr_Config does: no channel left when the other programs use all digital inputs.
+            using (HWIntr_Config frmInterrupts = new HWIntr_Config(ProjectApplication, CommonConstants.SelectedProjectID))
             {
-                if (objOther != objBlock && objOther.ListChannelInfo != null)
-                    alUsed.AddRange(objOther.ListChannelInfo);
+                if (alUsed.Count == frmInterrupts.GetDigitalInputCount() && objBlock.ListChannelInfo.Count == 0)
+                {
+                    MessageBox.Show(this, "No interrupt channel is available for " + objBlock.LadderBlockName + ": the unit's digital inputs are all used or there are none.",
+                        ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
             }
             using (HWIntr_ChannelConfig frmChannels = new HWIntr_ChannelConfig(objBlock, alUsed))
-                frmChannels.ShowDialog(this);
+            {
+                if (frmChannels.ShowDialog(this) == DialogResult.OK)
+                    ProjectApplication.SetLadderInfo(CommonConstants.SelectedProjectID, iScreen, frmChannels.m_objBlockInfo);
+            }
         }
 
         #endregion
@@ -747,7 +961,42 @@ namespace Ixravik
             {
                 _screenDesigner = new ScreenInformation.ScreenMDI(ProjectKind);
                 _screenDesigner.Text = "Screens - " + ProjectName;
+                _screenDesigner.ProjectID = CommonConstants.SelectedProjectID;
+                _screenDesigner.ProductID = GetSelectedProductID();
+                _screenDesigner.ProjectName = ProjectName;
+                // A screen made in the designer becomes a screen of the project.
+                _screenDesigner._screenMDIAddNewScreen += (piProjectID, pInfo) => ProjectScreens.Add(_screenDesigner.GetScreenData(pInfo.usScrNumber));
+                _screenDesigner._screenMDIRenameScreen += (piProjectID, pstrOldName, pstrNewName) => ProjectScreens.ForEach(objScreen =>
+                {
+                    if (objScreen.ScreenName == pstrOldName)
+                        objScreen.ScreenName = pstrNewName;
+                });
+                _screenDesigner._screenMDIDeleteScreen += delegate(int piProjectID, int piScreenNumber, ref System.Text.StringBuilder psbAssociatedScreens)
+                {
+                    ProjectScreens.RemoveAll(objScreen => objScreen.ScreenNumber == piScreenNumber);
+                    _screenDesigner.ScreenInformationList.RemoveAll(objInfo => objInfo.usScrNumber == piScreenNumber);
+                    return DeleteScreenMessage.strSuccessfullyDeleted;
+                };
             }
+            // The project's screens the designer does not list yet (its programs are Ladder records).
+            foreach (ClassList.Screen objScreen in ProjectScreens)
+            {
+                if (_screenDesigner.ScreenInformationList.Exists(objInfo => objInfo.usScrNumber == objScreen.ScreenNumber))
+                    continue;
+                CommonConstants.ScreenInfo objRecord = new CommonConstants.ScreenInfo();
+                objRecord.strScrName = objScreen.ScreenName;
+                objRecord.usScrNumber = objScreen.ScreenNumber;
+                objRecord.sWidth = (ushort)CommonConstants.ProductDataInfo.ScreenWidth;
+                objRecord.sHeight = (ushort)CommonConstants.ProductDataInfo.ScreenHeight;
+                objRecord.btBGColor = objScreen.Prizm3ScreenStructure._ScreenBgColorIndex;
+                objRecord.btScrType = objScreen is LadderScreen ? (int)ClassList.ScreenType.Ladder : (int)ClassList.ScreenType.Base;
+                objRecord.strDescription = objScreen.ScreenDescription;
+                objRecord.btNewlyCreatedScreen = Convert.ToByte(true);
+                _screenDesigner.ScreenInformationList.Add(objRecord);
+                _screenDesigner.SetScreenData(objScreen);
+            }
+            _screenDesigner.ScreenInformationList.Sort((a, b) => a.usScrNumber.CompareTo(b.usScrNumber));
+            _screenDesigner.ShowScreenMDI();
             _screenDesigner.Show();
             _screenDesigner.Activate();
         }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using ClassList;
+using ComponentList;
 
 namespace Ixravik
 {
@@ -75,6 +78,232 @@ namespace Ixravik
         {
             ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
         }
+
+        #region Hardware structure of the project
+
+        /// <summary>
+        /// Per port (1 COM1, 2 COM2, 3 Ethernet, 4 expansion port) what the add node dialogs put on
+        /// it: 1 a serial printer or IBM communication, 2 PLC nodes; a port not in it has nothing.
+        /// </summary>
+        public Dictionary<byte, byte> PortProtocolTypes = new Dictionary<byte, byte>();
+
+        /// <summary>Float, int, four-byte int and eight-byte float formats; even indices COM1, odd COM2.</summary>
+        public List<byte> SpecialPLCFormats = new List<byte>(new byte[8]);
+
+        /// <summary>Broadcast settings of the serial ports and their force command flags.</summary>
+        public Dictionary<byte, CommonConstants.BroadcastSettings> PortBroadcastSettings = new Dictionary<byte, CommonConstants.BroadcastSettings>();
+        public Dictionary<byte, List<bool>> PortBroadcastFlags = new Dictionary<byte, List<bool>>();
+
+        /// <summary>Settings of the serial printer of each port.</summary>
+        public Dictionary<Port, CommonConstants.PrinterPortSettings> PrinterPorts = new Dictionary<Port, CommonConstants.PrinterPortSettings>();
+
+        /// <summary>The universal serial drivers of the project and the ports they are on.</summary>
+        public UniversalSerialDriverManager SerialDrivers = new UniversalSerialDriverManager();
+
+        /// <summary>Ethernet settings of the unit.</summary>
+        public CommonConstants.EthernetSettings ProjectEthernetSettings = new CommonConstants.EthernetSettings();
+
+        private void SetPortProtocol(byte pbtPort, byte pbtProtocol)
+        {
+            PortProtocolTypes[pbtPort] = pbtProtocol;
+        }
+
+        private byte GetPortProtocol(byte pbtPort)
+        {
+            byte btProtocol;
+            return PortProtocolTypes.TryGetValue(pbtPort, out btProtocol) ? btProtocol : (byte)0;
+        }
+
+        /// <summary>The highest address of the nodes on a port; false when the port has none.</summary>
+        private bool GetPortLastAddress(byte pbtPort, out int piMaxAddress)
+        {
+            piMaxAddress = 0;
+            bool blFound = false;
+            foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
+            {
+                if (objNode._btPort != pbtPort)
+                    continue;
+                piMaxAddress = Math.Max(piMaxAddress, objNode._usAddress);
+                blFound = true;
+            }
+            return blFound;
+        }
+
+        private bool IsOldToshibaInverterPresent()
+        {
+            return ProjectNodes.Exists(n => n._btPLCCode == (byte)PLCCode.ToshibaInverter);
+        }
+
+        private bool IsTagDefinedForNode(string pstrNodeName)
+        {
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            {
+                if (objTag._NodeName == pstrNodeName)
+                    return true;
+            }
+            return false;
+        }
+
+        private List<byte> GetSpecialPLCFormats()
+        {
+            return new List<byte>(SpecialPLCFormats);
+        }
+
+        private void SetSpecialPLCFormats(List<byte> plstFormats)
+        {
+            SpecialPLCFormats = new List<byte>(plstFormats);
+        }
+
+        private CommonConstants.BroadcastSettings GetBroadcastSettings(byte pbtPort)
+        {
+            CommonConstants.BroadcastSettings objSettings;
+            if (!PortBroadcastSettings.TryGetValue(pbtPort, out objSettings))
+                PortBroadcastSettings[pbtPort] = objSettings = new CommonConstants.BroadcastSettings();
+            return objSettings;
+        }
+
+        /// <summary>Broadcast node, force read and force write of a port.</summary>
+        private List<bool> GetBroadcastFlags(byte pbtPort)
+        {
+            List<bool> lstFlags;
+            if (!PortBroadcastFlags.TryGetValue(pbtPort, out lstFlags))
+                PortBroadcastFlags[pbtPort] = lstFlags = new List<bool>(new bool[3]);
+            return lstFlags;
+        }
+
+        private void SetBroadcastSettings(CommonConstants.BroadcastSettings pobjSettings, byte pbtPort, List<bool> plstFlags)
+        {
+            PortBroadcastSettings[pbtPort] = pobjSettings;
+            PortBroadcastFlags[pbtPort] = plstFlags;
+        }
+
+        private CommonConstants.PrinterPortSettings GetPrinterPort(Port pPort)
+        {
+            CommonConstants.PrinterPortSettings objSettings;
+            if (!PrinterPorts.TryGetValue(pPort, out objSettings))
+                PrinterPorts[pPort] = objSettings = new CommonConstants.PrinterPortSettings();
+            return objSettings;
+        }
+
+        private void SetPrinterPort(CommonConstants.PrinterPortSettings pSettings, Port pPort)
+        {
+            PrinterPorts[pPort] = pSettings;
+        }
+
+        /// <summary>Makes pobjDriver the driver of a serial port (in place of the one it had).</summary>
+        private void SetSerialDriver(CommonConstants.UniversalSerialDriver pobjDriver, byte pbtPort)
+        {
+            int iIndex = SerialDrivers.SerialDriverPortList.IndexOf(pbtPort);
+            if (iIndex >= 0 && iIndex < SerialDrivers.SerialDriverList.Count)
+                SerialDrivers.SerialDriverList[iIndex] = pobjDriver;
+            else
+                SerialDrivers.AddDriver(pobjDriver, pbtPort, false);
+            SerialDrivers.UniversalSerialDriver = pobjDriver;
+        }
+
+        /// <summary>The driver of the node's port (a new one when the port has none yet).</summary>
+        private CommonConstants.UniversalSerialDriver GetSerialDriver(CommonConstants.NodeInfo pobjNode)
+        {
+            int iIndex = SerialDrivers.SerialDriverPortList.IndexOf(pobjNode._btPort);
+            if (iIndex >= 0 && iIndex < SerialDrivers.SerialDriverList.Count)
+                return (CommonConstants.UniversalSerialDriver)SerialDrivers.SerialDriverList[iIndex];
+            return new CommonConstants.UniversalSerialDriver();
+        }
+
+        #endregion
+
+        #region Menu items of the nodes
+
+        /// <summary>
+        /// PLC settings (Nodes menu) of the first node of the project on a serial port, as the add
+        /// node dialog's PLC specific settings button gives them: its special PLC data, the formats
+        /// of its port and the port's broadcast settings; the field tag it makes joins the tags.
+        /// </summary>
+        private void OpenPlcSettings()
+        {
+            int iIndex = ProjectNodes.FindIndex(n => n._btPort == 1 || n._btPort == 2);
+            if (iIndex < 0)
+            {
+                MessageBox.Show(this, "The project has no node on a serial port: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            CommonConstants.NodeInfo objNode = ProjectNodes[iIndex];
+            int iPort = objNode._btPort == 1 ? 0 : 1;
+            using (PlcSettings frmSettings = new PlcSettings())
+            {
+                frmSettings.NodeName = objNode._strName;
+                frmSettings.NodePort = objNode._strPortName;
+                frmSettings.NodePLCCode = objNode._btPLCCode;
+                frmSettings.NodePLCModel = objNode._btPLCModel;
+                frmSettings.NodeAddress = objNode._usAddress;
+                frmSettings.Port = objNode._btPort;
+                frmSettings.FloatFormat = SpecialPLCFormats[iPort];
+                frmSettings.IntFormat = SpecialPLCFormats[2 + iPort];
+                frmSettings.IntFourFormat = SpecialPLCFormats[4 + iPort];
+                frmSettings.FloatFormatfor8byte = SpecialPLCFormats[6 + iPort];
+                frmSettings.SpecialPlcData1 = objNode._btSpecialData1;
+                frmSettings.SpecialPlcData2 = objNode._btSpecialData2;
+                frmSettings.SpecialPlcData3 = objNode._btSpecialData3;
+                frmSettings._getBroadcastSettings += GetBroadcastSettings;
+                frmSettings._getBroadcastForceCommandFlags += GetBroadcastFlags;
+                frmSettings._setBroadcastSettings += (pobjSettings, plstFlags) => SetBroadcastSettings(pobjSettings, objNode._btPort, plstFlags);
+                frmSettings._setSpecialPLCData += delegate(byte pbtData1, byte pbtData2, byte pbtData3, byte pbtFloat, byte pbtInt, byte pbtIntFour, byte pbtFloat8)
+                {
+                    objNode._btSpecialData1 = pbtData1;
+                    objNode._btSpecialData2 = pbtData2;
+                    objNode._btSpecialData3 = pbtData3;
+                    objNode._btFloatFormat = pbtFloat;
+                    objNode._btIntFormat = pbtInt;
+                    objNode._btIntFourFormat = pbtIntFour;
+                    objNode._btFloatFormatfor8byte = pbtFloat8;
+                    ProjectNodes[iIndex] = objNode;
+                    SpecialPLCFormats[iPort] = pbtFloat;
+                    SpecialPLCFormats[2 + iPort] = pbtInt;
+                    SpecialPLCFormats[4 + iPort] = pbtIntFour;
+                    SpecialPLCFormats[6 + iPort] = pbtFloat8;
+                };
+                if (frmSettings.ShowDialog(this) == DialogResult.OK && !IsTagAddressPresent(frmSettings.TagStructure._TagAddress))
+                    AddProjectTag(frmSettings.TagStructure);
+            }
+        }
+
+        /// <summary>The universal serial driver of the project (Nodes menu); OK keeps it for its port (COM1 when none has one yet).</summary>
+        private void OpenUniversalSerialDriver()
+        {
+            CommonConstants.UniversalSerialDriver objDriver = SerialDrivers.UniversalSerialDriver ?? new CommonConstants.UniversalSerialDriver();
+            int iDriver = SerialDrivers.SerialDriverList.IndexOf(objDriver);
+            byte btPort = iDriver >= 0 && iDriver < SerialDrivers.SerialDriverPortList.Count ? (byte)SerialDrivers.SerialDriverPortList[iDriver] : (byte)1;
+            using (UniversalSerialDriverSettings frmDriver = new UniversalSerialDriverSettings(objDriver))
+            {
+                frmDriver.UpdateFlag = SerialDrivers.UniversalSerialDriver != null;
+                frmDriver._getSerDriverSettValues += pobjDriver => SetSerialDriver(pobjDriver, btPort);
+                frmDriver.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Node information (Nodes menu): the node added last; a name or address changed there is
+        /// kept when the project takes it.
+        /// </summary>
+        private void ShowNodeInformation()
+        {
+            NodeInformation ctlNode = Kept("NodeInformation", () => new NodeInformation());
+            if (ProjectNodes.Count == 0)
+            {
+                MessageBox.Show(this, "The project has no node: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            CommonConstants.NodeInfo objNode = ProjectNodes[ProjectNodes.Count - 1];
+            string strName = objNode._strName;
+            ctlNode.SetNodeInformation(objNode);
+            ShowControl("NodeInformation", "Node information", () => ctlNode);
+            ctlNode.GetNodeInformation(ref objNode);
+            ClassList.AddNode result = UpdateProjectNode(strName, objNode);
+            if (result != ClassList.AddNode.ADD_SUCCESSFULL)
+                MessageBox.Show(this, "The node is not changed: " + result, ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        #endregion
 
         private bool IsTagAddressPresent(string pstrAddress)
         {

@@ -126,8 +126,8 @@ namespace Ixravik
                 {
                     objProtocol.strBaudRate = ConstantPath.BAUDRATE[Convert.ToInt32(dr["BaudRate"].ToString())].ToString();
                     objProtocol.strParity = ConstantPath.PARITYARRAY[Convert.ToInt32(dr["Parity"].ToString())];
-                    objProtocol.strDataBits = ConstantPath.DATASIZE[Convert.ToInt32(dr["DataBits"].ToString())];
-                    objProtocol.strStopBit = ConstantPath.STOPBITSARRAY[Convert.ToInt32(dr["StopBits"].ToString())];
+                    objProtocol.strDataBits = ConstantPath.DATASIZE[Convert.ToInt32(dr["DataBit"].ToString())];
+                    objProtocol.strStopBit = ConstantPath.STOPBITSARRAY[Convert.ToInt32(dr["StopBit"].ToString())];
                 }
             }
             return objProtocol;
@@ -474,6 +474,10 @@ namespace Ixravik
             GatewayErrorBit = new CommonConstants.GwyErrorBitInfo();
             ResetProjectConfiguration();
             ResetPlcConfiguration();
+            ApplicationData.NewProjectConfigureData = new NewProjectData();
+            SetupMenuChecked.Clear();
+            SetupMenuAccessLevel = 0;
+            SetupMenuFullScreen = false;
             ProjectFileName = ProjectName = ProjectFolder = string.Empty;
             _projectOpen = false;
             UpdateTitle();
@@ -503,12 +507,13 @@ namespace Ixravik
                 DataSet ds = new DataSet("Project");
                 DataTable dtProject = ds.Tables.Add("ProjectInfo");
                 string[] strKeys = { "Name", "ProductID", "ProjectType", "ModelName", "SubModelName", "ProductSeries", "Horizontal",
-                                     "Title", "Author", "Password", "Description", "AnalogInputEnable", "AnalogOutputEnable" };
+                                     "Title", "Author", "Password", "Description", "AnalogInputEnable", "AnalogOutputEnable",
+                                     "SetupMenuAccessLevel", "SetupMenuFullScreen" };
                 foreach (string strKey in strKeys)
                     dtProject.Columns.Add(strKey);
                 dtProject.Rows.Add(Path.GetFileNameWithoutExtension(strFile), CommonConstants.ProductDataInfo.iProductID.ToString(), ProjectKind.ToString(),
                     ModelName, SubModelName, ProductSeries, Horizontal.ToString(), ProjectTitle, ProjectAuthor, ProjectPassword, ProjectDescription,
-                    AnalogInputEnable.ToString(), AnalogOutputEnable.ToString());
+                    AnalogInputEnable.ToString(), AnalogOutputEnable.ToString(), SetupMenuAccessLevel.ToString(), SetupMenuFullScreen.ToString());
                 WriteRecords(ds, "Node", ProjectNodes);
                 WriteRecords(ds, "Tag", ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
                 WriteRecords(ds, "AnalogInput", AnalogInputList);
@@ -517,6 +522,13 @@ namespace Ixravik
                 WriteRecords(ds, "FTP", new CommonConstants.structFTPInfo[] { ProjectFTP.GetFTPInformation() });
                 WriteRecords(ds, "Alarm", ProjectAlarms);
                 WriteRecords(ds, "LadderBlock", LadderBlocks);
+                WriteRecords(ds, "ProjectConfigure", new NewProjectData[] { ApplicationData.NewProjectConfigureData });
+                WriteRecords(ds, "GatewayControlWord", GatewayControlWords);
+                WriteRecords(ds, "GatewayErrorBit", new CommonConstants.GwyErrorBitInfo[] { GatewayErrorBit });
+                DataTable dtSetupMenu = ds.Tables.Add("SetupMenu");
+                dtSetupMenu.Columns.Add("Item");
+                foreach (string strItem in SetupMenuChecked)
+                    dtSetupMenu.Rows.Add(strItem);
                 System.Data.DataTable dtGroups = ds.Tables.Add("TagGroup");
                 dtGroups.Columns.Add("GroupID");
                 dtGroups.Columns.Add("GroupName");
@@ -526,6 +538,7 @@ namespace Ixravik
                 dtEmail.TableName = "EmailGroup";
                 ds.Tables.Add(dtEmail);
                 ds.WriteXml(strFile);
+                WriteProjectXmlData(strFile);
 
                 ProjectFileName = strFile;
                 ProjectName = Path.GetFileNameWithoutExtension(strFile);
@@ -574,6 +587,8 @@ namespace Ixravik
                 ProjectDescription = dr["Description"].ToString();
                 AnalogInputEnable = Convert.ToBoolean(dr["AnalogInputEnable"].ToString());
                 AnalogOutputEnable = Convert.ToBoolean(dr["AnalogOutputEnable"].ToString());
+                SetupMenuAccessLevel = Convert.ToDecimal(dr["SetupMenuAccessLevel"].ToString());
+                SetupMenuFullScreen = Convert.ToBoolean(dr["SetupMenuFullScreen"].ToString());
                 SetProduct(Convert.ToInt32(dr["ProductID"].ToString()));
 
                 ProjectNodes = ReadRecords<CommonConstants.NodeInfo>(ds, "Node");
@@ -612,6 +627,21 @@ namespace Ixravik
                         }
                         ProjectEmailGroups.Rows.Add(drNew);
                     }
+                }
+
+                // The project settings (NewProjectConfigure) and the download options they give.
+                foreach (NewProjectData objConfigure in ReadRecords<NewProjectData>(ds, "ProjectConfigure"))
+                    ApplicationData.NewProjectConfigureData = objConfigure;
+                AccelerateScanTime = Convert.ToByte(ApplicationData.NewProjectConfigureData.bAccelerateScantime);
+                DataLoggerEraseMemory = Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscEraseDLMemCheck);
+                TagNameDownload = Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscDwnldTagCheck);
+                GatewayControlWords = ReadRecords<GwyContolWordInfo>(ds, "GatewayControlWord");
+                foreach (CommonConstants.GwyErrorBitInfo objErrorBit in ReadRecords<CommonConstants.GwyErrorBitInfo>(ds, "GatewayErrorBit"))
+                    GatewayErrorBit = objErrorBit;
+                if (ds.Tables["SetupMenu"] != null)
+                {
+                    foreach (DataRow drItem in ds.Tables["SetupMenu"].Rows)
+                        SetupMenuChecked.Add(drItem["Item"].ToString());
                 }
 
                 ApplicationData.NewProjectConfigureData.strNewProjectName = ProjectName;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using ClassList;
 
@@ -15,7 +17,7 @@ namespace Ixravik
         private Form NewExportTag()
         {
             ExportTag frmExport = new ExportTag();
-            ArrayList alNodes = new ArrayList();
+            ArrayList alNodes = new ArrayList { UnitNodeName() };
             foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
                 alNodes.Add(objNode._strName);
             frmExport.NodeList = alNodes;
@@ -54,6 +56,43 @@ namespace Ixravik
             {
                 objFile.CloseTheFiles();
             }
+        }
+
+        /// <summary>
+        /// The expansion tags of the project whose address lies outside every register range of the
+        /// unit's ranges file (prefix, then a number from MinRange to MaxRange, then an optional bit).
+        /// </summary>
+        private Form NewIOExpTagAddressErrorList()
+        {
+            DataSet dsRanges = new DataSet();
+            string strFile = CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID());
+            if (File.Exists(strFile))
+                dsRanges.ReadXml(strFile);
+            ArrayList alErrors = new ArrayList();
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            {
+                if (objTag._IsExpansionTag != 0 && !IsAddressInRanges(dsRanges, objTag._TagAddress))
+                    alErrors.Add(objTag._TagAddress);
+            }
+            return new IOExpTagAddressErrorList(alErrors, 0);
+        }
+
+        private static bool IsAddressInRanges(DataSet pdsRanges, string pstrAddress)
+        {
+            if (!pdsRanges.Tables.Contains("RegisterInformation"))
+                return false;
+            foreach (DataRow drRange in pdsRanges.Tables["RegisterInformation"].Rows)
+            {
+                string strPrefix = drRange["Prefix"].ToString();
+                if (strPrefix.Length == 0 || !pstrAddress.StartsWith(strPrefix))
+                    continue;
+                int iNumber, iMin, iMax;
+                if (int.TryParse(pstrAddress.Substring(strPrefix.Length).Split('_')[0], out iNumber)
+                    && int.TryParse(drRange["MinRange"].ToString(), out iMin) && int.TryParse(drRange["MaxRange"].ToString(), out iMax)
+                    && iNumber >= iMin && iNumber <= iMax)
+                    return true;
+            }
+            return false;
         }
 
         private Form NewImportTagData()

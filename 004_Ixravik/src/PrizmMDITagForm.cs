@@ -54,13 +54,8 @@ namespace Ixravik
         {
             pblOpened = true;
             TagForm frmTags = new TagForm();
-            ArrayList alNodeNames = new ArrayList(), alProtocols = new ArrayList(), alModels = new ArrayList();
-            foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
-            {
-                alNodeNames.Add(objNode._strName);
-                alProtocols.Add(objNode._strProtocol);
-                alModels.Add(objNode._strModel);
-            }
+            ArrayList alNodeNames, alProtocols, alModels;
+            GetNodeLists(out alNodeNames, out alProtocols, out alModels);
             frmTags.NodeNames = alNodeNames;
             frmTags.Protocol = alProtocols;
             frmTags.ModelName = alModels;
@@ -107,7 +102,9 @@ namespace Ixravik
                 CommonConstants.Prizm3TagStructure objTag = FindTagByAddress(pstrAddress);
                 return objTag != null && IsTagUsed(objTag);
             };
-            frmTags._tagFormEditTag += delegate(string pstrAddress) { return FindTagByAddress(pstrAddress); };
+            // The edit dialog changes the tag it is given before it asks whether the new name or address is
+            // taken: it gets a copy, and the project's tag changes only through _tagformUpdateTag.
+            frmTags._tagFormEditTag += delegate(string pstrAddress) { return FindTagByAddress(pstrAddress).Copy(); };
             frmTags._tagformUpdateTag += delegate(CommonConstants.Prizm3TagStructure pTag, string pstrPrevAddress)
             {
                 CommonConstants.Prizm3TagStructure objOld = FindTagByAddress(pstrPrevAddress);
@@ -118,6 +115,7 @@ namespace Ixravik
                 }
                 ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
             };
+            frmTags._tagformIsTagUsedInDataLogger += IsTagLogged;
             frmTags._tagformUsedTagCount += delegate { return ProjectTags().FindAll(t => IsTagUsed(t)).Count; };
             frmTags._tagformShowTagData += delegate(ListView pListView, string pstrScreenName)
             {

@@ -55,6 +55,7 @@ namespace Ixravik
             // 
             // dataGridView_productinfo
             // 
+            this.dataGridView_productinfo.AllowUserToAddRows = false;
             this.dataGridView_productinfo.AllowUserToDeleteRows = false;
             this.dataGridView_productinfo.AllowUserToResizeColumns = false;
             this.dataGridView_productinfo.AllowUserToResizeRows = false;

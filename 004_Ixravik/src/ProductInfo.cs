@@ -948,7 +948,7 @@ namespace Ixravik
             if (m_TOTAL_EXPANSION == 0)
                 dataGridView_productinfo.Rows.Add(1);
             else
-                dataGridView_productinfo.Rows.Add(m_TOTAL_EXPANSION);
+                dataGridView_productinfo.Rows.Add(m_TOTAL_EXPANSION + 1); // the base unit's row and one for each slot
 
             string Common_ModelType_Base = string.Empty;
             string Common_ModelName_Base = string.Empty;

@@ -175,6 +175,7 @@ namespace Ixravik
 			this.btnSetupMenu_OK.Name = "btnSetupMenu_OK";
 			this.btnSetupMenu_OK.TabIndex = 9;
 			this.btnSetupMenu_OK.Text = "OK";
+			this.btnSetupMenu_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			// 
 			// btnSetupMenu_Cancel
 			// 

@@ -110,6 +110,8 @@ namespace Ixravik
         /// </summary>
         public delegate void TagFormUpdateTagData(CommonConstants.Prizm3TagStructure pTagStruct, string pstrPrevTagAdd);
         public event TagFormUpdateTagData _tagformUpdateTag;
+        /// <summary>Whether a data logger logs the tag (asked by the edit dialog).</summary>
+        public event AddTag.IsTagUsedInDataLogger _tagformIsTagUsedInDataLogger;
         /// <summary>
         /// Used count shown in the status bar. The unused count is derived from it.
         /// </summary>
@@ -510,6 +512,7 @@ namespace Ixravik
                 frmAddForm.AddTagProjectType = this._tagformProjectType;
                 // Edits return through addtag__addTagUpdateInformation rather than the add event.
                 frmAddForm._addTagUpdateInformation += new AddTag.AddTagUpdateTagInformation(this.addtag__addTagUpdateInformation);
+                frmAddForm._isTagUsedInDataLogger += this._tagformIsTagUsedInDataLogger;
                 frmAddForm._addTagIsTagAddPresent += new AddTag.AddTagIsTagAddPresent(this.addtag__addTagIsTagAddPresent);
                 frmAddForm._addTagIsTagNamePresent += new AddTag.AddTagIsTagNamePresent(this.addtag__addTagIsTagNamePresent);
                 frmAddForm.ShowDialog();

@@ -523,14 +523,15 @@ namespace Ixravik
 			// 7, the new ID is 8. The list must not be empty, and its last entry must be the
 			// highest ID for the result to be new.
 			UserInfodataform.UserID						= (int)UserIDList[UserIDList.Count - 1] + 1;
-			UserInfodataform.ShowDialog();
-
-			//Check whether Ok/Cancel Button was pressed
-			if(UserInfodataform.OnOkCancel)
+			// Each user the dialog adds (it may add several before it closes) is raised at once.
+			UserInfodataform._addUser += delegate(ClassList.CommonConstants.UserData pUser)
 			{
 				//Raise the event to add the new user
-				this._addUserHandler.Invoke(UserInfodataform.userformdataproperty,this);
-			}                
+				this._addUserHandler.Invoke(pUser,this);
+				UserInfodataform.UserNameList			= UserName;
+				UserInfodataform.UserID					= pUser._userID + 1;
+			};
+			UserInfodataform.ShowDialog();
 			DisplayUserInfo();                            					
 		}
 
@@ -553,17 +554,22 @@ namespace Ixravik
 					UserInfodataform.userformdataproperty		= _userdata;
 					UserInfodataform.UserNameList				= UserName;
 					UserInfodataform.AdminUser					= AdminUser;
+					UserInfodataform.SelectedUserName			= strUserName;
+					UserInfodataform._editsetUser += delegate(string pUserName, ClassList.CommonConstants.UserData puserData, UserDataForm pForm)
+					{
+						//Raise the event to set the user information
+						_editSetUserHandler.Invoke(pUserName,puserData,this);
+					};
 					UserInfodataform.ShowDialog();
 			
 					//Check whether Ok/Cancel Button was pressed
 					if(UserInfodataform.OnOkCancel)
 					{
-						//Raise the event to set the user information
-						_editSetUserHandler.Invoke(strUserName,UserInfodataform.userformdataproperty,this);
 						// Keeps ValidUser in step when the logged-in user renames their own entry.
 						// Otherwise later self-edit checks and the access-level filter would look
 						// up the old name.
-						ValidUser = UserInfodataform.EditedName;
+						if(strUserName == ValidUser)
+							ValidUser = UserInfodataform.EditedName;
 					}
 				}
 			}

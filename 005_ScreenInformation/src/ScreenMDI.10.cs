@@ -809,6 +809,8 @@ namespace ScreenInformation
 						newScreenForm.ScreenProductWidth = ScreenInformationList[screenIndex].sWidth;
 						newScreenForm.Type = ClassList.ScreenType.Maximum;
 					}
+					else if (ScreenInformationList[screenIndex].btScrType == Convert.ToByte(ClassList.ScreenType.Ladder))
+						SetLogicSheet(newScreenForm);
 					else
 					{
 						newScreenForm.Type = ClassList.ScreenType.PopUp;

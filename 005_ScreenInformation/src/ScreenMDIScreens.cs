@@ -25,6 +25,12 @@ namespace ScreenInformation
             return objScreen;
         }
 
+        /// <summary>Gives a screen the host's project already has its drawing data here.</summary>
+        public void SetScreenData(ClassList.Screen pScreen)
+        {
+            _screenMDIScreens[pScreen.ScreenNumber] = pScreen;
+        }
+
         private void AttachScreenData()
         {
             _screenMDIAddNewScreen += ScreenData_InsertScreen;
@@ -195,6 +201,36 @@ namespace ScreenInformation
             // The memory the screen takes, for its properties' memory status.
             EditScreenPropertiesList._editScrMemoryStatus = objScreen.GetScreenMemoryStatus((short)_screenMDIProductID);
             EditScreenPropertiesList._editScrName = objScreen.ScreenName;
+        }
+
+        /// <summary>
+        /// A ladder record (screen type Ladder) opens as a logic sheet: the program of its name in
+        /// the IEC database decides the editor (language 8 LD, 4 FBD, 1 SFC, a child SFC under its
+        /// parent program, else ST). The sheet asks for the project path and stores the variables
+        /// its editors create in the variable table.
+        /// </summary>
+        private void SetLogicSheet(ScreenForm pScreenForm)
+        {
+            pScreenForm.Type = ClassList.ScreenType.LogicSheet;
+            uint hProgram = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pScreenForm.ScreenName);
+            uint section = 0, language = 0, hParent = 0;
+            K5.DBSrv.GetProgramDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hProgram, ref section, ref language, ref hParent);
+            if (language == 8)
+                pScreenForm._IECBlockType = IECBlockType.LADDER;
+            else if (language == 4)
+                pScreenForm._IECBlockType = IECBlockType.FBD;
+            else if (language == 1 && hParent != 0)
+            {
+                pScreenForm._IECBlockType = IECBlockType.SFC_SUB;
+                pScreenForm.m_sfc_parent = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(
+                    K5.DBSrv.GetProgramDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hParent, ref section, ref language, ref hParent));
+            }
+            else if (language == 1)
+                pScreenForm._IECBlockType = IECBlockType.SFC_MAIN;
+            else
+                pScreenForm._IECBlockType = IECBlockType.ST;
+            pScreenForm._getCurrentProjectPath += (ref string pstrPath) => pstrPath = CommonConstants.g_ProjectPath;
+            pScreenForm._addStTag += CommonFunctions.InsertIntoVariableTable;
         }
     }
 }
