@@ -20,6 +20,27 @@ namespace Tests
             if (!ClassList.CommonConstants.PLCInformation.Tables.Contains("PLCTypes"))
                 ClassList.CommonConstants.PLCInformation.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModelInformation.xml"));
             ClassList.CommonConstants.ProductDataInfo.iProductID = piProductID;
+            ClassList.CommonConstants.g_Support_IEC_Ladder = false;
+        }
+
+        // An IEC project, made as the user makes one: the main window read its units and protocols as it does when
+        // shown; in the wizard's unit page (NewProjectSelectUnit, for PLC units) the FlexiLogics FL005, a unit with
+        // the IEC61131-3 / native ladder choice, with "IEC61131-3" chosen, OK. The software of this build is not
+        // OIL-DS, so the page asks no password.
+        public static void IECProject(Ixravik.PrizmMDI pMain)
+        {
+            typeof(Ixravik.PrizmMDI).GetMethod("LoadProtocolInformation", ALL).Invoke(pMain, null);
+            using (var page = new Ixravik.NewProjectSelectUnit(2))
+            {
+                page.Show();
+                Get<ComboBox>(page, "cmbxProductSeries").SelectedItem = "FlexiLogics";
+                Get<ComboBox>(page, "cmbxSelModel").SelectedItem = "FL005";
+                Get<ComboBox>(page, "CB_LadderLang").SelectedItem = "IEC61131-3";
+                Run(page, "btnOk_Click");
+                ClassList.CommonConstants.ProductDataInfo.iProductID = ClassList.CommonConstants.GetProductID_FromModelName(page.SubModelName);
+            }
+            if (!ClassList.CommonConstants.g_Support_IEC_Ladder)
+                throw new InvalidOperationException("the unit page did not make an IEC project");
         }
 
         public static T Get<T>(object o, string name)

@@ -8,53 +8,8 @@ namespace ClassList
 {
     /// <summary>A colour picture (object type 96); its image is the file ImageName.</summary>
     [Serializable]
-    public partial class AdvancedPicture : Rectangular
+    public partial class AdvancedPicture : Picture
     {
-        public string ImageName = "";
-        public string ImageNameXML;
-        public string OldImageName = "";
-        public bool MouseUpFlag;
-        public int PictureIndex;
-
-        /// <summary>Sets the object type byte of the record (0 monochrome bitmap, 0x60 colour picture).</summary>
-        public void SeObjectType(byte pObjectType)
-        {
-            _shapeEV3Shape._ObjectType = pObjectType;
-        }
-
-        /// <summary>
-        /// Saves pBitmap as a black-and-white bitmap at pFileName: pixels darker than the middle
-        /// grey become black. pBitsPerPixel is the colour depth of the source (2 = two colours).
-        /// </summary>
-        public void convertBmpToMonoChrome(Bitmap pBitmap, string pFileName, uint pBitsPerPixel)
-        {
-            Bitmap mono = new Bitmap(pBitmap.Width, pBitmap.Height);
-            for (int y = 0; y < pBitmap.Height; y++)
-                for (int x = 0; x < pBitmap.Width; x++)
-                    mono.SetPixel(x, y, pBitmap.GetPixel(x, y).GetBrightness() < 0.5f ? Color.Black : Color.White);
-            pBitmap.Dispose();
-            mono.Save(pFileName, System.Drawing.Imaging.ImageFormat.Bmp);
-            mono.Dispose();
-            ImageName = pFileName;
-        }
-
-        /// <summary>Draws the picture file scaled into the bounds, or the frame when it is missing.</summary>
-        public override void Draw(Graphics pG)
-        {
-            System.Drawing.Rectangle rect = Rectangle();
-            if (!string.IsNullOrEmpty(ImageName) && File.Exists(ImageName))
-            {
-                using (Image image = Image.FromFile(ImageName))
-                    pG.DrawImage(image, rect);
-            }
-            else
-            {
-                using (Pen pen = new Pen(_shapeLineColor))
-                    pG.DrawRectangle(pen, rect);
-            }
-            SetReadKeyPadCoordinate();
-        }
-
         public bool ReadFromBin;
         public bool PictureChanged;
 
@@ -81,11 +36,8 @@ namespace ClassList
             Read(pFileStream);
         }
 
-        public AdvancedPicture()
+        public AdvancedPicture() : base(DrawingObjects.ADVANCEDPICTURE, 96)
         {
-            _shapeID = DrawingObjects.ADVANCEDPICTURE;
-            _shapeEV3Shape._ObjectType = 96;
-            SetTotalSize();
         }
 
         public AdvancedPicture(int startX, int startY, int endX, int endY) : this()

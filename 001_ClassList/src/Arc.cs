@@ -51,10 +51,15 @@ namespace ClassList
             }
         }
 
-        public Arc()
+        public Arc() : this(DrawingObjects.ARC, 92)
         {
-            _shapeID = DrawingObjects.ARC;
-            _shapeEV3Shape._ObjectType = 92;
+        }
+
+        /// <summary>An arc-like shape of the given kind (a Pie is an arc drawn filled).</summary>
+        protected Arc(DrawingObjects pShapeID, byte pObjectType)
+        {
+            _shapeID = pShapeID;
+            _shapeEV3Shape._ObjectType = pObjectType;
             SetTotalSize();
         }
 
@@ -91,7 +96,7 @@ namespace ClassList
             {
                 using (Pen pen = new Pen(_shapeLineColor, _shapeLineWidth))
                 {
-                    if (false)
+                    if (_shapeID == DrawingObjects.PIE)
                     {
                         using (Brush fill = new SolidBrush(_shapeFillColor))
                             pG.FillPie(fill, rect, StartAngle, SweepAngle);

@@ -224,21 +224,27 @@ namespace ClassList
         public void SetDefaultProperties()
         {
             int languages = CommonConstants.LanguageIdList == null ? 1 : Math.Max(1, CommonConstants.LanguageIdList.Count);
-            _bitwizardNoOfLanguage = Convert.ToByte(languages);
-            _bitwizardOnTxtChar = new ushort[languages][];
-            _bitwizardOffTxtChar = new ushort[languages][];
-            _bitwizardLblTxtChar = new ushort[languages][];
-            _bitwizardOnTxtLength = new byte[languages];
-            _bitwizardOffTxtLength = new byte[languages];
-            _bitwizardLblTxtLength = new byte[languages];
-            for (int i = 0; i < languages; i++)
+            SetLanguageSlots(languages);
+            if (_bitwizardIndexSimLang >= languages)
+                _bitwizardIndexSimLang = 0;
+        }
+
+        /// <summary>pLanguages empty slots for the on, off and label texts.</summary>
+        private void SetLanguageSlots(int pLanguages)
+        {
+            _bitwizardNoOfLanguage = Convert.ToByte(pLanguages);
+            _bitwizardOnTxtChar = new ushort[pLanguages][];
+            _bitwizardOffTxtChar = new ushort[pLanguages][];
+            _bitwizardLblTxtChar = new ushort[pLanguages][];
+            _bitwizardOnTxtLength = new byte[pLanguages];
+            _bitwizardOffTxtLength = new byte[pLanguages];
+            _bitwizardLblTxtLength = new byte[pLanguages];
+            for (int i = 0; i < pLanguages; i++)
             {
                 _bitwizardOnTxtChar[i] = new ushort[0];
                 _bitwizardOffTxtChar[i] = new ushort[0];
                 _bitwizardLblTxtChar[i] = new ushort[0];
             }
-            if (_bitwizardIndexSimLang >= languages)
-                _bitwizardIndexSimLang = 0;
         }
 
         /// <summary>The same on and off text in every language.</summary>
@@ -549,19 +555,7 @@ namespace ClassList
             _bwObjProp._opObjBorder = Byte(row, "Border");
             _bwObjProp._opObjLabel = Byte(row, "Lbl");
             int languages = Math.Max(1, (int)Byte(row, "NoOfLang"));
-            _bitwizardNoOfLanguage = Convert.ToByte(languages);
-            _bitwizardOnTxtChar = new ushort[languages][];
-            _bitwizardOffTxtChar = new ushort[languages][];
-            _bitwizardLblTxtChar = new ushort[languages][];
-            _bitwizardOnTxtLength = new byte[languages];
-            _bitwizardOffTxtLength = new byte[languages];
-            _bitwizardLblTxtLength = new byte[languages];
-            for (int i = 0; i < languages; i++)
-            {
-                _bitwizardOnTxtChar[i] = new ushort[0];
-                _bitwizardOffTxtChar[i] = new ushort[0];
-                _bitwizardLblTxtChar[i] = new ushort[0];
-            }
+            SetLanguageSlots(languages);
             if (pObjectSet.Tables.Contains("TextCharInfo"))
             {
                 foreach (System.Data.DataRow text in pObjectSet.Tables["TextCharInfo"].Rows)

@@ -8,41 +8,10 @@ namespace ClassList
 {
     /// <summary>A coil data entry (object type 2): the operator switches a bit between its on and off text.</summary>
     [Serializable]
-    public partial class CoilDataEntry : Rectangular
+    public partial class CoilDataEntry : CoilDisplayData
     {
-        public ushort ScreenNumber;
-        public ushort PopUpScreenNumber;
-        public ushort ObjectNumber;
-        public string ScreenName = "";
-
-        /// <summary>Sets the colour the value is shown in.</summary>
-        public void SetTextColor(Color pColor)
+        public CoilDataEntry() : base(DrawingObjects.DATAENTRYCOIL, 2)
         {
-            _shapeTextColor = pColor;
-            _shapeEV3Shape._FGColor = CommonConstants.GetColorIndex(pColor);
-        }
-
-        /// <summary>Refits the record to the current position and size.</summary>
-        public virtual void refreshData()
-        {
-            SetReadKeyPadCoordinate();
-            SetTotalSize();
-        }
-
-        public byte SizeOfOnText;
-        public byte SizeOfOffText;
-        public byte[] OnText = new byte[0];
-        public byte[] OffText = new byte[0];
-
-        protected virtual string DisplayText()
-        {
-            return System.Text.Encoding.ASCII.GetString(OffText ?? new byte[0]);
-        }
-        public CoilDataEntry()
-        {
-            _shapeID = DrawingObjects.DATAENTRYCOIL;
-            _shapeEV3Shape._ObjectType = 2;
-            SetTotalSize();
         }
 
         public CoilDataEntry(int startX, int startY, int endX, int endY) : this()
@@ -68,14 +37,6 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(CoilDataEntry));
-        }
-
-        /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
-        public override void Draw(Graphics pG)
-        {
-            base.Draw(pG);
-            using (Brush brush = new SolidBrush(_shapeTextColor))
-                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
         }
     }
 }

@@ -8,41 +8,24 @@ namespace ClassList
 {
     /// <summary>A coil display (object type 4): shows a bit as its on or off text.</summary>
     [Serializable]
-    public partial class CoilDisplayData : Rectangular
+    public partial class CoilDisplayData : DataShape
     {
-        public ushort ScreenNumber;
-        public ushort PopUpScreenNumber;
-        public ushort ObjectNumber;
-        public string ScreenName = "";
-
-        /// <summary>Sets the colour the value is shown in.</summary>
-        public void SetTextColor(Color pColor)
-        {
-            _shapeTextColor = pColor;
-            _shapeEV3Shape._FGColor = CommonConstants.GetColorIndex(pColor);
-        }
-
-        /// <summary>Refits the record to the current position and size.</summary>
-        public virtual void refreshData()
-        {
-            SetReadKeyPadCoordinate();
-            SetTotalSize();
-        }
-
         public byte SizeOfOnText;
         public byte SizeOfOffText;
         public byte[] OnText = new byte[0];
         public byte[] OffText = new byte[0];
 
-        protected virtual string DisplayText()
+        protected override string DisplayText()
         {
             return System.Text.Encoding.ASCII.GetString(OffText ?? new byte[0]);
         }
-        public CoilDisplayData()
+        public CoilDisplayData() : this(DrawingObjects.DISPLAYDATACOIL, 4)
         {
-            _shapeID = DrawingObjects.DISPLAYDATACOIL;
-            _shapeEV3Shape._ObjectType = 4;
-            SetTotalSize();
+        }
+
+        /// <summary>A coil object of the given kind (a CoilDataEntry also lets the operator switch the bit).</summary>
+        protected CoilDisplayData(DrawingObjects pShapeID, byte pObjectType) : base(pShapeID, pObjectType)
+        {
         }
 
         public CoilDisplayData(int startX, int startY, int endX, int endY) : this()
@@ -68,14 +51,6 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(CoilDisplayData));
-        }
-
-        /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
-        public override void Draw(Graphics pG)
-        {
-            base.Draw(pG);
-            using (Brush brush = new SolidBrush(_shapeTextColor))
-                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
         }
     }
 }

@@ -79,6 +79,10 @@ namespace ClassList
 			groups["IsProductPLC"] = new List<int> { 920, 970 };
 			groups["IsSDCardLogUpload_TaskSupported"] = new List<int> { 920, 970 };
 			groups["IsSDCardUploadTaskSupported"] = new List<int> { 920, 970 };
+			// The products given the IEC 61131-3 / native ladder choice (NewProjectSelectUnit): the
+			// PLCs, whose nodes and tags have an IEC and a native branch (Node, AddTagShared), and
+			// 1234, which that choice starts on native ladder.
+			groups["IsProductSupportsIEC"] = new List<int> { 920, 970, 1234 };
 			return groups;
 		}
 

@@ -18,10 +18,15 @@ namespace ClassList
         public int IndexOfSimulationLanguage;
         public KeypadKeys[] KeysInformation = new KeypadKeys[0];
 
-        public CustomKeypad()
+        public CustomKeypad() : this(DrawingObjects.CUSTOMKEYPAD, 95)
         {
-            _shapeID = DrawingObjects.CUSTOMKEYPAD;
-            _shapeEV3Shape._ObjectType = 95;
+        }
+
+        /// <summary>A custom keypad of the given kind (a KeypadWithTag also writes to a tag).</summary>
+        protected CustomKeypad(DrawingObjects pShapeID, byte pObjectType)
+        {
+            _shapeID = pShapeID;
+            _shapeEV3Shape._ObjectType = pObjectType;
             SetTotalSize();
         }
 

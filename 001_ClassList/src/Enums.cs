@@ -1870,7 +1870,8 @@ namespace ClassList
         SinamicsDCGenricPLC = 54,
         SLC500 = 55,
         STEPS7_7300_7400 = 56,
-        TCPIPV2_4Tag = 57,
+        // The unit's own controller: the tag dialogs give node 0 (the unit) PLC code 0 and list its IEC types for it (AddTag.ShowRegister).
+        TCPIPV2_4Tag = 0,
         ToshibaInverter = 58,
         ToshibaVFAS1 = 59,
         TripLogic = 60,

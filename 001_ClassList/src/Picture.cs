@@ -61,10 +61,15 @@ namespace ClassList
             PictureIndex = pIndex;
         }
 
-        public Picture()
+        public Picture() : this(DrawingObjects.BITMAP, 0)
         {
-            _shapeID = DrawingObjects.BITMAP;
-            _shapeEV3Shape._ObjectType = 0;
+        }
+
+        /// <summary>A picture of the given kind (an AdvancedPicture is a colour picture).</summary>
+        protected Picture(DrawingObjects pShapeID, byte pObjectType)
+        {
+            _shapeID = pShapeID;
+            _shapeEV3Shape._ObjectType = pObjectType;
             SetTotalSize();
         }
 

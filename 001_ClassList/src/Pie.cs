@@ -1,61 +1,13 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
 
 namespace ClassList
 {
     /// <summary>A filled pie slice of the ellipse in its bounds (object type 93).</summary>
     [Serializable]
-    public partial class Pie : Rectangular
+    public partial class Pie : Arc
     {
-        /// <summary>
-        /// Start (1) and end (2) handles of the arc, in screen coordinates; the arc runs
-        /// clockwise from the direction of the first to that of the second, seen from the centre.
-        /// </summary>
-        public float ControlX1;
-        public float ControlY1;
-        public float ControlX2;
-        public float ControlY2;
-
-        /// <summary>Angle in degrees of a handle seen from the centre of the bounds.</summary>
-        private float HandleAngle(float pX, float pY)
+        public Pie() : base(DrawingObjects.PIE, 93)
         {
-            System.Drawing.Rectangle rect = Rectangle();
-            double cx = rect.X + rect.Width / 2.0, cy = rect.Y + rect.Height / 2.0;
-            if (pX == cx && pY == cy)
-                return 0;
-            double angle = Math.Atan2(pY - cy, pX - cx) * 180.0 / Math.PI;
-            return (float)(angle < 0 ? angle + 360 : angle);
-        }
-
-        /// <summary>Places the handles at the right (start) and bottom (end) of the bounds.</summary>
-        public void SetDefaultControlPoints()
-        {
-            System.Drawing.Rectangle rect = Rectangle();
-            ControlX1 = rect.Right;
-            ControlY1 = rect.Y + rect.Height / 2f;
-            ControlX2 = rect.X + rect.Width / 2f;
-            ControlY2 = rect.Bottom;
-        }
-
-        public float StartAngle { get { return HandleAngle(ControlX1, ControlY1); } }
-
-        public float SweepAngle
-        {
-            get
-            {
-                float sweep = HandleAngle(ControlX2, ControlY2) - StartAngle;
-                return sweep <= 0 ? sweep + 360 : sweep;
-            }
-        }
-
-        public Pie()
-        {
-            _shapeID = DrawingObjects.PIE;
-            _shapeEV3Shape._ObjectType = 93;
-            SetTotalSize();
         }
 
         public Pie(int startX, int startY, int endX, int endY) : this()
@@ -69,39 +21,6 @@ namespace ClassList
         public Pie(Pie pSource) : this()
         {
             CopyFieldsFrom(pSource);
-        }
-
-        /// <summary>Writes the common data, then this object's own fields.</summary>
-        public override void Write(FileStream pfilestream)
-        {
-            base.Write(pfilestream);
-            WriteFields(pfilestream, typeof(Pie));
-        }
-
-        public override void Read(FileStream pfilestream)
-        {
-            base.Read(pfilestream);
-            ReadFields(pfilestream, typeof(Pie));
-        }
-
-        public override void Draw(Graphics pG)
-        {
-            System.Drawing.Rectangle rect = Rectangle();
-            if (rect.Width > 0 && rect.Height > 0)
-            {
-                using (Pen pen = new Pen(_shapeLineColor, _shapeLineWidth))
-                {
-                    if (true)
-                    {
-                        using (Brush fill = new SolidBrush(_shapeFillColor))
-                            pG.FillPie(fill, rect, StartAngle, SweepAngle);
-                        pG.DrawPie(pen, rect, StartAngle, SweepAngle);
-                    }
-                    else
-                        pG.DrawArc(pen, rect, StartAngle, SweepAngle);
-                }
-            }
-            SetReadKeyPadCoordinate();
         }
     }
 }

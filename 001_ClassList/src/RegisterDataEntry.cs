@@ -8,27 +8,8 @@ namespace ClassList
 {
     /// <summary>A register data entry (object type 3): the operator enters a tag's value.</summary>
     [Serializable]
-    public partial class RegisterDataEntry : Rectangular
+    public partial class RegisterDataEntry : DataShape
     {
-        public ushort ScreenNumber;
-        public ushort PopUpScreenNumber;
-        public ushort ObjectNumber;
-        public string ScreenName = "";
-
-        /// <summary>Sets the colour the value is shown in.</summary>
-        public void SetTextColor(Color pColor)
-        {
-            _shapeTextColor = pColor;
-            _shapeEV3Shape._FGColor = CommonConstants.GetColorIndex(pColor);
-        }
-
-        /// <summary>Refits the record to the current position and size.</summary>
-        public virtual void refreshData()
-        {
-            SetReadKeyPadCoordinate();
-            SetTotalSize();
-        }
-
         public byte DataType;
         public byte NumberOfDigits = 5;
         public byte DecimalPoint;
@@ -89,15 +70,12 @@ namespace ClassList
             return PopUpScreenNumber;
         }
 
-        protected virtual string DisplayText()
+        protected override string DisplayText()
         {
             return new string('#', Math.Max(1, (int)NumberOfDigits));
         }
-        public RegisterDataEntry()
+        public RegisterDataEntry() : base(DrawingObjects.DATAENTRYREGISTER, 3)
         {
-            _shapeID = DrawingObjects.DATAENTRYREGISTER;
-            _shapeEV3Shape._ObjectType = 3;
-            SetTotalSize();
         }
 
         public RegisterDataEntry(int startX, int startY, int endX, int endY) : this()
@@ -123,14 +101,6 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(RegisterDataEntry));
-        }
-
-        /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
-        public override void Draw(Graphics pG)
-        {
-            base.Draw(pG);
-            using (Brush brush = new SolidBrush(_shapeTextColor))
-                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
         }
     }
 }

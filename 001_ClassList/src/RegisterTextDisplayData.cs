@@ -8,27 +8,8 @@ namespace ClassList
 {
     /// <summary>A message display (object type 6): shows the text whose value range holds the tag's value.</summary>
     [Serializable]
-    public partial class RegisterTextDisplayData : Rectangular
+    public partial class RegisterTextDisplayData : DataShape
     {
-        public ushort ScreenNumber;
-        public ushort PopUpScreenNumber;
-        public ushort ObjectNumber;
-        public string ScreenName = "";
-
-        /// <summary>Sets the colour the value is shown in.</summary>
-        public void SetTextColor(Color pColor)
-        {
-            _shapeTextColor = pColor;
-            _shapeEV3Shape._FGColor = CommonConstants.GetColorIndex(pColor);
-        }
-
-        /// <summary>Refits the record to the current position and size.</summary>
-        public virtual void refreshData()
-        {
-            SetReadKeyPadCoordinate();
-            SetTotalSize();
-        }
-
         public byte TotalNoOfPairsOfRangeAndTexts;
         public byte[][] Text = new byte[0][];
         public byte[] LenOfText = new byte[0];
@@ -64,15 +45,12 @@ namespace ClassList
             SetTotalSize();
         }
 
-        protected virtual string DisplayText()
+        protected override string DisplayText()
         {
             return Text.Length > 0 && Text[0] != null ? System.Text.Encoding.ASCII.GetString(Text[0]) : "";
         }
-        public RegisterTextDisplayData()
+        public RegisterTextDisplayData() : base(DrawingObjects.DISPLAYDATAREGISTERTEXT, 6)
         {
-            _shapeID = DrawingObjects.DISPLAYDATAREGISTERTEXT;
-            _shapeEV3Shape._ObjectType = 6;
-            SetTotalSize();
         }
 
         public RegisterTextDisplayData(int startX, int startY, int endX, int endY) : this()
@@ -98,14 +76,6 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(RegisterTextDisplayData));
-        }
-
-        /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
-        public override void Draw(Graphics pG)
-        {
-            base.Draw(pG);
-            using (Brush brush = new SolidBrush(_shapeTextColor))
-                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
         }
     }
 }

@@ -67,21 +67,6 @@ namespace ClassList
         }
     }
 
-    public partial class Pie
-    {
-        public float Angle_1 { get { return StartAngle; } set { SetHandleAngle(1, value); } }
-        public float Angle_2 { get { return (StartAngle + SweepAngle) % 360; } set { SetHandleAngle(2, value); } }
-
-        private void SetHandleAngle(int pHandle, float pAngle)
-        {
-            System.Drawing.Rectangle rect = Rectangle();
-            double radians = pAngle * Math.PI / 180.0;
-            float x = (float)(rect.X + rect.Width / 2.0 + rect.Width / 2.0 * Math.Cos(radians));
-            float y = (float)(rect.Y + rect.Height / 2.0 + rect.Height / 2.0 * Math.Sin(radians));
-            if (pHandle == 1) { ControlX1 = x; ControlY1 = y; } else { ControlX2 = x; ControlY2 = y; }
-        }
-    }
-
     public partial class AnalogMeter
     {
         /// <summary>Palette index of each colour patch (range band) of the meter.</summary>

@@ -265,33 +265,8 @@ namespace ComponentList
         /// </summary>
         public void AddEnableControlTagInfo()
         {
-            cmbxTaskList_EnableTag.Items.Clear();
-            cmbxTaskList_DoneTag.Items.Clear();
-            cmbxTaskList_ErrorTag.Items.Clear();
-
-            TagDefaulDoneTagTagTagNameList.Clear();
-            TagDefaulEnableTagTagNameList.Clear();
-            TagDefaulErrorTagTagTagNameList.Clear();
-            TagDefaulEnableTagTagList.Clear();
-            TagDefaulDoneTagTagTagList.Clear();
-            TagDefaulErrorTagTagTagList.Clear();
-
-            for (int i = 0; i < InternalBitTagInformationList.Count; i++)
-            {
-                CommonConstants.Prizm3TagStructure _tag = (CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[i];
-                cmbxTaskList_EnableTag.Items.Add(_tag._TagName);
-                if (_tag._ReadWrite != 48)
-                {
-                    cmbxTaskList_DoneTag.Items.Add(_tag._TagName);
-                    cmbxTaskList_ErrorTag.Items.Add(_tag._TagName);
-                    TagDefaulDoneTagTagTagNameList.Add(_tag._TagName);
-                    TagDefaulErrorTagTagTagNameList.Add(_tag._TagName);
-                    TagDefaulDoneTagTagTagList.Add(_tag);
-                    TagDefaulErrorTagTagTagList.Add(_tag);
-                }
-                TagDefaulEnableTagTagList.Add(_tag);
-                TagDefaulEnableTagTagNameList.Add(_tag._TagName);
-            }
+            EnableControlTags.Fill(InternalBitTagInformationList, cmbxTaskList_EnableTag, TagDefaulEnableTagTagList, TagDefaulEnableTagTagNameList,
+                cmbxTaskList_DoneTag, TagDefaulDoneTagTagTagList, TagDefaulDoneTagTagTagNameList, cmbxTaskList_ErrorTag, TagDefaulErrorTagTagTagList, TagDefaulErrorTagTagTagNameList);
 
             // The enable list holds every tag, so its longest name sizes all three drop-downs.
             _cmbWidth = 0;

@@ -228,7 +228,10 @@ namespace ComponentList
     /// </summary>
     public static void Suspend(Control control)
     {
-      LockWindowUpdate(control.Handle);
+      // Where the platform has no user32 (Mono on Linux) the repaint is simply not held.
+      try { LockWindowUpdate(control.Handle); }
+      catch (EntryPointNotFoundException) { }
+      catch (DllNotFoundException) { }
     }
 
     /// <summary>
@@ -238,7 +241,9 @@ namespace ComponentList
     public static void Resume(Control control)
     {
       // The control argument is not used; unlocking always passes IntPtr.Zero.
-      LockWindowUpdate(IntPtr.Zero);
+      try { LockWindowUpdate(IntPtr.Zero); }
+      catch (EntryPointNotFoundException) { }
+      catch (DllNotFoundException) { }
     }
 
     static readonly Regex regexTags = new Regex(@"\$\(([^)]*)\)\#");

@@ -84,32 +84,9 @@ namespace ComponentList
         /// </summary>
         public void AddEnableControlTagInfo()
         {
-            cmbxTaskList_EnableTag.Items.Clear();
-            cmbxTaskList_DoneTag.Items.Clear();
-            cmbxTaskList_ErrorTag.Items.Clear();
-            TagDefaulEnableTagTagList.Clear();
-            TagDefaulEnableTagTagNameList.Clear();
-            TagDefaulDoneTagTagTagList.Clear();
-            TagDefaulDoneTagTagTagNameList.Clear();
-            TagDefaulErrorTagTagTagList.Clear();
-            TagDefaulErrorTagTagTagNameList.Clear();
+            EnableControlTags.Fill(InternalBitTagInformationList, cmbxTaskList_EnableTag, TagDefaulEnableTagTagList, TagDefaulEnableTagTagNameList,
+                cmbxTaskList_DoneTag, TagDefaulDoneTagTagTagList, TagDefaulDoneTagTagTagNameList, cmbxTaskList_ErrorTag, TagDefaulErrorTagTagTagList, TagDefaulErrorTagTagTagNameList);
 
-            for (int i = 0; i < InternalBitTagInformationList.Count; i++)
-            {
-                CommonConstants.Prizm3TagStructure _tag = (CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[i];
-                cmbxTaskList_EnableTag.Items.Add(_tag._TagName);
-                TagDefaulEnableTagTagList.Add(_tag);
-                TagDefaulEnableTagTagNameList.Add(_tag._TagName);
-                if (_tag._ReadWrite != 48)
-                {
-                    cmbxTaskList_DoneTag.Items.Add(_tag._TagName);
-                    cmbxTaskList_ErrorTag.Items.Add(_tag._TagName);
-                    TagDefaulDoneTagTagTagList.Add(_tag);
-                    TagDefaulDoneTagTagTagNameList.Add(_tag._TagName);
-                    TagDefaulErrorTagTagTagList.Add(_tag);
-                    TagDefaulErrorTagTagTagNameList.Add(_tag._TagName);
-                }
-            }
             _cmbWidth = 0;
             GetLongestString(cmbxTaskList_EnableTag);
             cmbxTaskList_EnableTag.DropDownWidth = _cmbWidth;
@@ -339,13 +316,13 @@ namespace ComponentList
         private void btnTasksList_PowerOnUp_Click(object sender, EventArgs e)
         {
             if (rbtnTasksList_PowerOnTask.Checked)
-                MoveTasksUp(lbxTasksList_PowerOnTask, PowerOnTaskIDList);
+                TaskListRows.MoveUp(lbxTasksList_PowerOnTask, PowerOnTaskIDList);
         }
 
         private void btnTasksList_PowerOnDown_Click(object sender, EventArgs e)
         {
             if (rbtnTasksList_PowerOnTask.Checked)
-                MoveTasksDown(lbxTasksList_PowerOnTask, PowerOnTaskIDList);
+                TaskListRows.MoveDown(lbxTasksList_PowerOnTask, PowerOnTaskIDList);
         }
 
         private void btnTasksList_PowerOnDelete_Click(object sender, EventArgs e)
@@ -358,13 +335,13 @@ namespace ComponentList
         private void btnTasksList_GlobalUp_Click(object sender, EventArgs e)
         {
             if (rbtnTasksList_GlobalTask.Checked)
-                MoveTasksUp(lbxTasksList_GlobalTask, GlobalTaskIDList);
+                TaskListRows.MoveUp(lbxTasksList_GlobalTask, GlobalTaskIDList);
         }
 
         private void btnTasksList_GlobalDown_Click(object sender, EventArgs e)
         {
             if (rbtnTasksList_GlobalTask.Checked)
-                MoveTasksDown(lbxTasksList_GlobalTask, GlobalTaskIDList);
+                TaskListRows.MoveDown(lbxTasksList_GlobalTask, GlobalTaskIDList);
         }
 
         private void btnTasksList_GlobalDelete_Click(object sender, EventArgs e)
@@ -374,77 +351,14 @@ namespace ComponentList
             lbxTasksList_GlobalTask_SelectedIndexChanged(null, null);
         }
 
-        /// <summary>
-        /// Moves every selected task one place up; the row and the ID at the same index move
-        /// together. A task at the top stays put.
-        /// </summary>
-        private void MoveTasksUp(ListBox pTaskType, List<int> pTaskTypeIDList)
-        {
-            int SelectCount = pTaskType.SelectedIndices.Count;
-            for (int i = 0; i < SelectCount; i++)
-            {
-                if (pTaskTypeIDList.Count > 1 && pTaskType.SelectedIndices[i] > 0)
-                {
-                    int SelectNo = pTaskType.SelectedIndices[i] - 1;
-                    int SelectTaskID = pTaskTypeIDList[pTaskType.SelectedIndices[i]];
-                    pTaskType.Items.Insert(SelectNo, pTaskType.SelectedItems[i]);
-                    pTaskTypeIDList.Insert(SelectNo, SelectTaskID);
-                    pTaskType.Items.RemoveAt(SelectNo + 2);
-                    pTaskTypeIDList.RemoveAt(SelectNo + 2);
-                    pTaskType.SelectedIndex = SelectNo;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Moves every selected task one place down, the last selected first. A task in the last
-        /// row stays put.
-        /// </summary>
-        private void MoveTasksDown(ListBox pTaskType, List<int> pTaskTypeIDList)
-        {
-            int SelectCount = pTaskType.SelectedIndices.Count;
-            for (int i = SelectCount - 1; i >= 0; i--)
-            {
-                if (pTaskTypeIDList.Count > 1 && pTaskType.SelectedIndices[i] < pTaskType.Items.Count - 1)
-                {
-                    int SelectNo = pTaskType.SelectedIndices[i] + 2;
-                    int SelectTaskID = pTaskTypeIDList[pTaskType.SelectedIndices[i]];
-                    pTaskType.Items.Insert(SelectNo, pTaskType.SelectedItems[i]);
-                    pTaskTypeIDList.Insert(SelectNo, SelectTaskID);
-                    pTaskType.Items.RemoveAt(SelectNo - 2);
-                    pTaskTypeIDList.RemoveAt(SelectNo - 2);
-                    pTaskType.SelectedIndex = SelectNo - 1;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Deletes the selected tasks after a confirmation; a deleted task also leaves the list of
-        /// copied tasks, so it cannot be pasted later.
-        /// </summary>
+        /// <summary>Deletes the selected tasks after a confirmation.</summary>
         private void DeleteTasks(ListBox pTaskType, List<int> pTaskTypeIDList)
         {
             if (pTaskType.SelectedItem == null)
                 return;
             if (MessageBox.Show(_tasksListResource.GetString("strDeleteTask"), _tasksListResource.GetString("strConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            int NextSelectNo = 0;
-            int DeleteCount = pTaskType.SelectedIndices.Count;
-            for (int i = 0; i < DeleteCount; i++)
-            {
-                // Each removal drops the row from SelectedIndices, so the first one is read again.
-                int SelectedNo = pTaskType.SelectedIndices[0];
-                NextSelectNo = SelectedNo;
-                if (pTaskType.Items.Count > 1 && SelectedNo == pTaskType.Items.Count - 1)
-                    NextSelectNo = SelectedNo - 1;
-                if (CommonConstants.lstCopyTaskIDs.Contains(pTaskTypeIDList[SelectedNo]))
-                    CommonConstants.lstCopyTaskIDs.Remove(pTaskTypeIDList[SelectedNo]);
-                pTaskTypeIDList.RemoveAt(SelectedNo);
-                pTaskType.Items.RemoveAt(SelectedNo);
-            }
-            if (NextSelectNo < pTaskType.Items.Count)
-                pTaskType.SelectedIndex = NextSelectNo;
-            else
+            if (!TaskListRows.DeleteSelected(pTaskType, pTaskTypeIDList))
                 cmbTasksList_SelectTask.SelectedIndex = 0;
             pTaskType.Focus();
         }

@@ -1260,48 +1260,30 @@ namespace Ixravik
             _addNodeuiIPAddress = GetIpAdderess(IPAddrCntr_AddNodedestIpAddr.GetAddressBytes());
         }
 
-        // Boxes that take digits only.
-        private void NumberOnly_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar != 8)
-            {
-                int ICharacter = 0;
-                e.Handled = !Int32.TryParse(e.KeyChar.ToString(), out ICharacter);
-            }
-        }
-
-        private void NumberOnly_KeyDown(object sender, KeyEventArgs e)
-        {
-            _addNodeDlgNonNumber = false;
-            if ((e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9) && (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9) && e.KeyCode != Keys.Back)
-            {
-                _addNodeDlgNonNumber = true;
-            }
-        }
-
+        // Boxes that take digits only, as the retry count does.
         private void nuAddNode_G9SPSrcNw_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumberOnly_KeyPress(sender, e);
+            tbxAddNode_RetryCount_KeyPress(sender, e);
         }
 
         private void tbxAddNode_ModbusSlaveID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumberOnly_KeyPress(sender, e);
+            tbxAddNode_RetryCount_KeyPress(sender, e);
         }
 
         private void tbxAddNode_ModbusSlaveID_KeyDown(object sender, KeyEventArgs e)
         {
-            NumberOnly_KeyDown(sender, e);
+            tbxAddNode_RetryCount_KeyDown(sender, e);
         }
 
         private void tbxMobile_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumberOnly_KeyPress(sender, e);
+            tbxAddNode_RetryCount_KeyPress(sender, e);
         }
 
         private void tbxMobile_KeyDown(object sender, KeyEventArgs e)
         {
-            NumberOnly_KeyDown(sender, e);
+            tbxAddNode_RetryCount_KeyDown(sender, e);
         }
 
         private void tbxMobile_TextChanged(object sender, EventArgs e)
@@ -1311,17 +1293,17 @@ namespace Ixravik
 
         private void tbxModbusBlksz_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumberOnly_KeyPress(sender, e);
+            tbxAddNode_RetryCount_KeyPress(sender, e);
         }
 
         private void txtG9SPdestAddr_ID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumberOnly_KeyPress(sender, e);
+            tbxAddNode_RetryCount_KeyPress(sender, e);
         }
 
         private void txtG9SPdestAddr_ID_KeyDown(object sender, KeyEventArgs e)
         {
-            NumberOnly_KeyDown(sender, e);
+            tbxAddNode_RetryCount_KeyDown(sender, e);
         }
     }
 }

@@ -304,7 +304,7 @@ namespace Ixravik
         /// "a" and any unknown prefix both give 0, so a caller cannot tell them apart by the
         /// result.
         /// </summary>
-        private byte GetStratonTagByte(string pstrPrefix)
+        internal static byte GetStratonTagByte(string pstrPrefix)
         {
             byte btByte = 0;
             // Lowered so that the match does not depend on case, as in AddTagInStratonVMDB.

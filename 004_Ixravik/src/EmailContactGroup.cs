@@ -286,8 +286,8 @@ namespace Ixravik
                     // indices stay valid.
                     for (int i = listView1.SelectedItems.Count - 1; i >= 0; i--)
                     {
-                        DataRow[] selections = _emailContactsDS.Select("MailAddress='" + listView1.Items[listView1.SelectedIndices[i]].SubItems[1].Text.Replace("'", "''") + "'");
-                        if (selections.Length > 0) _emailContactsDS.Rows.RemoveAt(listView1.SelectedIndices[i]);
+                        DataRow[] selections = _emailGlobalDS.Tables[0].Select("MailAddress='" + listView1.Items[listView1.SelectedIndices[i]].SubItems[1].Text.Replace("'", "''") + "'");
+                        if (selections.Length > 0) _emailGlobalDS.Tables[0].Rows.RemoveAt(listView1.SelectedIndices[i]);
                         listView1.Items[listView1.SelectedIndices[i]].Remove();
                     }
 

@@ -31,6 +31,12 @@ namespace Ixravik
             }
         }
 
+        /// <summary>Whether a tag of the project has this name.</summary>
+        private bool IsTagNamePresent(string pstrName)
+        {
+            return ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true).Exists(t => t._TagName == pstrName);
+        }
+
         /// <summary>Replaces the tag at pstrPrevAddress by pTag (keeping its id).</summary>
         private void UpdateProjectTag(CommonConstants.Prizm3TagStructure pTag, string pstrPrevAddress)
         {
@@ -59,10 +65,7 @@ namespace Ixravik
                 frmTag.lstTagGroup = ProjectTagGroups;
                 frmTag._addTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
                 frmTag._addTagIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
-                frmTag._addTagIsTagNamePresent += delegate(string pstrName)
-                {
-                    return ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true).Exists(t => t._TagName == pstrName);
-                };
+                frmTag._addTagIsTagNamePresent += IsTagNamePresent;
                 frmTag._addTagUpdateInformation += (pTag, pstrPrevAddress, pstrPrevName) => UpdateProjectTag(pTag, pstrPrevAddress);
                 frmTag._addTagAddGroup += AddProjectTagGroup;
                 frmTag._addTagGetTagGroups += delegate { return ProjectTagGroups; };

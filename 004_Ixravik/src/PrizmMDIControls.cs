@@ -40,10 +40,11 @@ namespace Ixravik
         {
             List<int> lstIDs = new List<int>(PowerOnTaskIDs);
             lstIDs.AddRange(GlobalTaskIDs);
-            foreach (List<int>[] arrLists in ScreenTaskIDs.Values)
+            foreach (ClassList.Screen objScreen in ProjectScreens)
             {
-                foreach (List<int> lst in arrLists)
-                    lstIDs.AddRange(lst);
+                lstIDs.AddRange(objScreen.BeforeShowingTaskIDList);
+                lstIDs.AddRange(objScreen.WhileShowingTaskIDList);
+                lstIDs.AddRange(objScreen.AfterHidingTaskIDList);
             }
             foreach (ClassList.GlobalKeys objKey in ProjectGlobalKeys)
             {
@@ -94,32 +95,24 @@ namespace Ixravik
 
         #region Tasks and keys
 
+        /// <summary>The tasks of the screen the designer shows (or the project's first screen).</summary>
         private Control NewTasksControl()
         {
+            ClassList.Screen objScreen = TasksScreen();
             TasksControl ctlTasks = new TasksControl();
             ctlTasks.ScreenNamesList = GetScreenNames();
             ctlTasks.ScreenNumbersList = GetScreenNumbers();
-            ctlTasks.SelScreenNo = CommonConstants.iActiveScreenNumber;
+            ctlTasks.SelScreenNo = objScreen.ScreenNumber;
             ctlTasks.SelProductID = GetSelectedProductID();
-            List<int>[] arrTasks;
-            if (ScreenTaskIDs.TryGetValue(ctlTasks.SelScreenNo, out arrTasks))
-            {
-                ctlTasks.BeforeShowingTaskIDList = new List<int>(arrTasks[0]);
-                ctlTasks.WhileShowingTaskIDList = new List<int>(arrTasks[1]);
-                ctlTasks.AfterHidingTaskIDList = new List<int>(arrTasks[2]);
-            }
-            ProjectTaskTags objTags = new ProjectTaskTags();
-            ctlTasks.RegisterTagInformationList = objTags.Registers;
-            ctlTasks.RegisterTagIDList = objTags.RegisterIDs;
-            ctlTasks.BitTagInformationList = objTags.Bits;
-            ctlTasks.BitTagIDList = objTags.BitIDs;
-            ctlTasks.InternalBitTagInformationList = objTags.InternalBits;
-            ctlTasks.InternalBitTagIDList = objTags.InternalBitIDs;
-            ctlTasks.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
-            ctlTasks.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
+            ctlTasks.BeforeShowingTaskIDList = new List<int>(objScreen.BeforeShowingTaskIDList);
+            ctlTasks.WhileShowingTaskIDList = new List<int>(objScreen.WhileShowingTaskIDList);
+            ctlTasks.AfterHidingTaskIDList = new List<int>(objScreen.AfterHidingTaskIDList);
+            new ProjectTaskTags().HandTo(ctlTasks);
             ctlTasks._addTasks += delegate(int piScreenNo, List<int> lstBefore, List<int> lstAfter, List<int> lstWhile)
             {
-                ScreenTaskIDs[piScreenNo] = new List<int>[] { lstBefore, lstWhile, lstAfter };
+                objScreen.BeforeShowingTaskIDList = lstBefore;
+                objScreen.WhileShowingTaskIDList = lstWhile;
+                objScreen.AfterHidingTaskIDList = lstAfter;
                 CloseHost();
             };
             ctlTasks._cancelTaskControl += delegate(bool pblCancel) { CloseHost(); };
@@ -135,15 +128,7 @@ namespace Ixravik
             ctlTasks.PowerOnTaskIDList = new List<int>(PowerOnTaskIDs);
             ctlTasks.GlobalTaskIDList = new List<int>(GlobalTaskIDs);
             ctlTasks.SelProductID = GetSelectedProductID();
-            ProjectTaskTags objTags = new ProjectTaskTags();
-            ctlTasks.RegisterTagInformationList = objTags.Registers;
-            ctlTasks.RegisterTagIDList = objTags.RegisterIDs;
-            ctlTasks.BitTagInformationList = objTags.Bits;
-            ctlTasks.BitTagIDList = objTags.BitIDs;
-            ctlTasks.InternalBitTagInformationList = objTags.InternalBits;
-            ctlTasks.InternalBitTagIDList = objTags.InternalBitIDs;
-            ctlTasks.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
-            ctlTasks.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
+            new ProjectTaskTags().HandTo(ctlTasks);
             ctlTasks._addGlobalPowerOnTask += delegate(List<int> lstPowerOn, List<int> lstGlobal)
             {
                 PowerOnTaskIDs = lstPowerOn;
@@ -159,18 +144,12 @@ namespace Ixravik
             UCGlobalKeys720 ctlKeys = new UCGlobalKeys720(GetSelectedProductID());
             ctlKeys.ScreenNamesList = GetScreenNames();
             ctlKeys.ScreenNumbersList = GetScreenNumbers();
-            ProjectTaskTags objTags = new ProjectTaskTags();
-            ctlKeys.RegisterTagInformationList = objTags.Registers;
-            ctlKeys.RegisterTagIDList = objTags.RegisterIDs;
-            ctlKeys.BitTagInformationList = objTags.Bits;
-            ctlKeys.BitTagIDList = objTags.BitIDs;
-            ctlKeys.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
-            ctlKeys.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
+            new ProjectTaskTags().HandTo(ctlKeys);
             ctlKeys.GlobalKeysList = CopyKeys(ProjectGlobalKeys);
             ctlKeys._GlobalKeysList += delegate(List<ClassList.GlobalKeys> lstKeys)
             {
+                // Handed on after every change (the control hides its OK): the window stays open.
                 ProjectGlobalKeys = lstKeys;
-                CloseHost();
             };
             ctlKeys._cancelGlobalKeysList += delegate(bool pblCancel) { CloseHost(); };
             ctlKeys._isLoggingModeKeyTask += IsLoggingTaskPresent;
@@ -184,19 +163,13 @@ namespace Ixravik
             UCLocalKeys ctlKeys = new UCLocalKeys(GetSelectedProductID());
             ctlKeys.ScreenNamesList = GetScreenNames();
             ctlKeys.ScreenNumbersList = GetScreenNumbers();
-            ProjectTaskTags objTags = new ProjectTaskTags();
-            ctlKeys.RegisterTagInformationList = objTags.Registers;
-            ctlKeys.RegisterTagIDList = objTags.RegisterIDs;
-            ctlKeys.BitTagInformationList = objTags.Bits;
-            ctlKeys.BitTagIDList = objTags.BitIDs;
-            ctlKeys.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
-            ctlKeys.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
+            new ProjectTaskTags().HandTo(ctlKeys);
             ctlKeys.GlobalKeysList = CopyKeys(ProjectLocalKeys);
             ctlKeys.DisableGlobalKeysList = CopyKeys(ProjectGlobalKeys);
             ctlKeys._LocalKeysList += delegate(List<ClassList.GlobalKeys> lstKeys)
             {
+                // Handed on after every change (the control hides its OK): the window stays open.
                 ProjectLocalKeys = lstKeys;
-                CloseHost();
             };
             ctlKeys._cancelLocalKeysList += delegate(bool pblCancel) { CloseHost(); };
             ctlKeys._isLoggingModeKeyTask += IsLoggingTaskPresent;
@@ -261,12 +234,40 @@ namespace Ixravik
             return new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, false, true));
         }
 
+        /// <summary>Logged tags are the user's tags, logging (and external logger control) bits the project's bits.</summary>
+        private void SetLoggerTagLists(Control pctlLogger)
+        {
+            ArrayList arrUserTags = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            DataLogger ctlLogger = pctlLogger as DataLogger;
+            if (ctlLogger != null)
+            {
+                ctlLogger.GetTagAdderess = arrUserTags;
+                ctlLogger.LoggingBitTags = ProjectBitTags();
+                return;
+            }
+            DataLoggerExternal ctlExternal = (DataLoggerExternal)pctlLogger;
+            ctlExternal.GetTagAdderess = arrUserTags;
+            ctlExternal.LoggingBitTags = ProjectBitTags();
+            ctlExternal.GroupControlBitTags = ProjectBitTags();
+            ctlExternal.DataLogClearBitTags = ProjectBitTags();
+            ctlExternal.DeviceSafeRemovelBitTags = ProjectBitTags();
+            ctlExternal.MemoryUesdRegTags = new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, false));
+        }
+
+        /// <summary>Tags added from a logger's tag selection reach its lists while it lives.</summary>
+        private void RefreshLoggerTagsOnTagAdded(Control pctlLogger)
+        {
+            TagSelectionDelegateClass.UpdateTagInformation updateTags = delegate { SetLoggerTagLists(pctlLogger); };
+            TagSelectionDelegateClass.UpdateTagInfoDataloggerHandler += updateTags;
+            pctlLogger.Disposed += delegate { TagSelectionDelegateClass.UpdateTagInfoDataloggerHandler -= updateTags; };
+        }
+
         private Control NewDataLogger()
         {
             DataLogger ctlLogger = new DataLogger();
             ctlLogger.ProductID = GetSelectedProductID();
-            ctlLogger.GetTagAdderess = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
-            ctlLogger.LoggingBitTags = ProjectBitTags();
+            SetLoggerTagLists(ctlLogger);
+            RefreshLoggerTagsOnTagAdded(ctlLogger);
             CopyLoggerSettings(ctlLogger, DataLoggerSettings, DataLoggerProperties, true);
             ctlLogger._addLoggedTags += delegate(int piGroup)
             {
@@ -296,12 +297,7 @@ namespace Ixravik
                 StoreLoggedTags(LoggedTags, ctlLogger.Taglist, ctlLogger.GetLoggerGrpInfo);
                 CloseHost();
             };
-            // Cancel: the next opening shows the project's settings again.
-            ctlLogger._discardDataloggerChanges += delegate
-            {
-                _keptDialogs.Remove("DataLogger");
-                CloseHost();
-            };
+            ctlLogger._discardDataloggerChanges += delegate { CloseHost(); };
             return ctlLogger;
         }
 
@@ -309,12 +305,8 @@ namespace Ixravik
         {
             DataLoggerExternal ctlLogger = new DataLoggerExternal();
             ctlLogger.ProductID = GetSelectedProductID();
-            ctlLogger.GetTagAdderess = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
-            ctlLogger.LoggingBitTags = ProjectBitTags();
-            ctlLogger.GroupControlBitTags = ProjectBitTags();
-            ctlLogger.DataLogClearBitTags = ProjectBitTags();
-            ctlLogger.DeviceSafeRemovelBitTags = ProjectBitTags();
-            ctlLogger.MemoryUesdRegTags = new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, false));
+            SetLoggerTagLists(ctlLogger);
+            RefreshLoggerTagsOnTagAdded(ctlLogger);
             CopyLoggerSettings(ctlLogger, ExternalLoggerSettings, ExternalLoggerProperties, true);
             ctlLogger._addLoggedTags += delegate(int piGroup)
             {
@@ -329,11 +321,7 @@ namespace Ixravik
                 StoreLoggedTags(ExternalLoggedTags, ctlLogger.Taglist, ctlLogger.GetLoggerGrpInfo);
                 CloseHost();
             };
-            ctlLogger._discardDataloggerChanges += delegate
-            {
-                _keptDialogs.Remove("DataLoggerExternal");
-                CloseHost();
-            };
+            ctlLogger._discardDataloggerChanges += delegate { CloseHost(); };
             return ctlLogger;
         }
 
@@ -560,20 +548,20 @@ namespace Ixravik
             ctlAlarms._setAlarmParameters += SetAlarmParameters;
             ctlAlarms._export += ExportAlarms;
             ctlAlarms._import += ImportAlarms;
-            // Change property: the alarm settings are edited in the project configuration.
+            // Change property: the alarm settings are edited in the project configuration; when
+            // they changed, the page closes and its next opening is made with them.
             ctlAlarms._changeAlarmConfigInformation += delegate
             {
+                CommonConstants.AlarmConfigInfo objBefore = ProjectAlarmConfig();
                 ShowProjectConfiguration();
-                ctlAlarms.LoadAlmProjectProperties(ProjectAlarmConfig(), CommonConstants.LanguageIdList);
-                ctlAlarms.SetAlarmDefaultValues();
-                ctlAlarms.LoadAlarmInformation();
+                CommonConstants.AlarmConfigInfo objAfter = ProjectAlarmConfig();
+                if (objBefore.almScanTime != objAfter.almScanTime || objBefore.almAutoAck != objAfter.almAutoAck || objBefore.almActIfBufferFull != objAfter.almActIfBufferFull)
+                    CloseHost();
             };
-            // Tags added from the panel's tag selection reach its lists.
-            TagSelectionDelegateClass.UpdateTagInfoAlarmHandler += delegate
-            {
-                if (!ctlAlarms.IsDisposed)
-                    SetAlarmTagLists(ctlAlarms);
-            };
+            // Tags added from the panel's tag selection reach its lists while it lives.
+            TagSelectionDelegateClass.UpdateTagInformation updateTags = delegate { SetAlarmTagLists(ctlAlarms); };
+            TagSelectionDelegateClass.UpdateTagInfoAlarmHandler += updateTags;
+            ctlAlarms.Disposed += delegate { TagSelectionDelegateClass.UpdateTagInfoAlarmHandler -= updateTags; };
             SetAlarmTagLists(ctlAlarms);
             ctlAlarms.LoadAlmProjectProperties(ProjectAlarmConfig(), CommonConstants.LanguageIdList);
             ctlAlarms.SetAlarmDefaultValues();

@@ -11,7 +11,10 @@ namespace Ixravik
             using (EmailContactGroup frmGroups = new EmailContactGroup())
             {
                 frmGroups._getEmailContactGroup += delegate { return ProjectEmailGroups; };
+                // OK accepts the group edits; what Cancel leaves unaccepted is discarded.
+                ProjectEmailGroups.AcceptChanges();
                 frmGroups.ShowDialog(this);
+                ProjectEmailGroups.RejectChanges();
             }
         }
     }

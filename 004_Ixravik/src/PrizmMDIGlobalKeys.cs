@@ -1,39 +1,15 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using ClassList;
 
 namespace Ixravik
 {
-    /// <summary>The global keys of the unit (GlobalKeys form); builds together with GlobalKeys.</summary>
+    /// <summary>What the keys and tasks controls of the project are made from, and how they are shown.</summary>
     public partial class PrizmMDI
     {
-        partial void OpenGlobalKeys(ref bool pblOpened)
-        {
-            pblOpened = true;
-            ForgetKept("GlobalKeys");
-            GlobalKeys frmKeys = Kept("GlobalKeys", delegate
-            {
-                GlobalKeys frmNew = new GlobalKeys();
-                frmNew.iSelProductID = GetSelectedProductID();
-                ProjectTaskTags objTags = new ProjectTaskTags();
-                frmNew.RegisterTagInformationList = objTags.Registers;
-                frmNew.RegisterTagIDList = objTags.RegisterIDs;
-                frmNew.BitTagInformationList = objTags.Bits;
-                frmNew.BitTagIDList = objTags.BitIDs;
-                frmNew.InternalTwoByteTagInformationList = objTags.InternalTwoByte;
-                frmNew.InternalTwoByteTagIDList = objTags.InternalTwoByteIDs;
-                frmNew.ScreenNamesList = GetScreenNames();
-                frmNew.ScreenNumbersList = GetScreenNumbers();
-                frmNew.GlobalKeysList = CopyKeys(ProjectGlobalKeys);
-                return frmNew;
-            });
-            frmKeys.ShowDialog(this);
-            if (frmKeys.OK)
-                ProjectGlobalKeys = frmKeys.GlobalKeysList;
-        }
-
         /// <summary>
         /// Shows the control of a menu item made afresh from the project's data, so it shows what
         /// the project holds now (its tags, what OK last handed over), not what was cancelled.
@@ -42,6 +18,25 @@ namespace Ixravik
         {
             ForgetKept(pstrKey);
             ShowControl(pstrKey, pstrTitle, pCreate);
+        }
+
+        /// <summary>The screen whose tasks the Tasks menu edits: the one the designer shows, else the project's first.</summary>
+        private ClassList.Screen TasksScreen()
+        {
+            ClassList.Screen objScreen = ProjectScreens.Find(s => s.ScreenNumber == CommonConstants.iActiveScreenNumber);
+            return objScreen ?? (ProjectScreens.Count > 0 ? ProjectScreens[0] : null);
+        }
+
+        /// <summary>Tasks > Screen tasks: the tasks of a screen of the project, which must have one.</summary>
+        private void ShowScreenTasks()
+        {
+            ClassList.Screen objScreen = TasksScreen();
+            if (objScreen == null)
+            {
+                MessageBox.Show(this, "The project has no screen yet: make one in the screen designer first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            ShowFresh("TasksControl", "Tasks of " + objScreen.ScreenName, NewTasksControl);
         }
 
         private void ForgetKept(string pstrKey)
@@ -97,6 +92,20 @@ namespace Ixravik
                         Add(InternalBits, InternalBitIDs, objTag);
                     else if (objTag._NodeID == 0 && objTag._NoOfBytes == 2)
                         Add(InternalTwoByte, InternalTwoByteIDs, objTag);
+                }
+            }
+
+            /// <summary>Sets the tag lists of a keys or tasks dialog, under the property names they share.</summary>
+            public void HandTo(Control pControl)
+            {
+                string[] arrNames = { "RegisterTagInformationList", "RegisterTagIDList", "BitTagInformationList", "BitTagIDList",
+                    "InternalBitTagInformationList", "InternalBitTagIDList", "InternalTwoByteTagInformationList", "InternalTwoByteTagIDList" };
+                ArrayList[] arrLists = { Registers, RegisterIDs, Bits, BitIDs, InternalBits, InternalBitIDs, InternalTwoByte, InternalTwoByteIDs };
+                for (int i = 0; i < arrNames.Length; i++)
+                {
+                    PropertyInfo objProperty = pControl.GetType().GetProperty(arrNames[i]);
+                    if (objProperty != null)
+                        objProperty.SetValue(pControl, arrLists[i], null);
                 }
             }
 

@@ -38,7 +38,7 @@ namespace Ixravik
             AddItem(mnuFile, "&Save", true, delegate { SaveProject(false); });
             AddItem(mnuFile, "Save &as...", true, delegate { SaveProject(true); });
             AddItem(mnuFile, "&Close project", true, delegate { CloseProject(); });
-            AddItem(mnuFile, "E&xit", false, delegate { Close(); });
+            AddItem(mnuFile, "E&xit", false, delegate { if (CloseProject()) Close(); });
 
             ToolStripMenuItem mnuProject = AddMenu("&Project");
             AddItem(mnuProject, "Project &configuration...", true, delegate { ShowProjectConfiguration(); });
@@ -81,29 +81,28 @@ namespace Ixravik
             AddItem(mnuImport, "&Import...", true, delegate { ShowKept("import", delegate { return new import(); }); });
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
-            AddItem(mnuKeys, "&Global keys...", true, delegate { bool blOpened = false; OpenGlobalKeys(ref blOpened); ReportOpened("GlobalKeys", blOpened); });
-            AddItem(mnuKeys, "Global keys of the &unit...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
+            AddItem(mnuKeys, "&Global keys...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
             AddItem(mnuKeys, "&Local keys...", true, delegate { ShowFresh("UCLocalKeys", "Local keys", NewLocalKeys); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
-            AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowFresh("TasksControl", "Tasks", NewTasksControl); });
+            AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowScreenTasks(); });
             AddItem(mnuTasks, "&Power-on tasks...", true, delegate { ShowFresh("UCPowerOnTasklistCntrl", "Power-on tasks", NewPowerOnTasks); });
             AddItem(mnuTasks, "&Application tasks...", true, delegate { ShowControl("ApplicationTask", "Application tasks", delegate { return new ApplicationTask(); }); });
 
             ToolStripMenuItem mnuLogger = AddMenu("&Data logger");
-            AddItem(mnuLogger, "&Data logger...", true, delegate { ShowControl("DataLogger", "Data logger", delegate { return NewDataLogger(); }); });
-            AddItem(mnuLogger, "&External data logger...", true, delegate { ShowControl("DataLoggerExternal", "External data logger", delegate { return NewDataLoggerExternal(); }); });
+            AddItem(mnuLogger, "&Data logger...", true, delegate { ShowFresh("DataLogger", "Data logger", NewDataLogger); });
+            AddItem(mnuLogger, "&External data logger...", true, delegate { ShowFresh("DataLoggerExternal", "External data logger", NewDataLoggerExternal); });
             AddItem(mnuLogger, "&Setup data logger...", true, delegate { ShowKept("SetupDataLogger", delegate { return new SetupDataLogger(); }); });
 
             ToolStripMenuItem mnuAlarms = AddMenu("A&larms");
-            AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowControl("UCNewAlarm", "Alarms", delegate { return NewAlarms(); }); });
+            AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); });
             AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { using (Form frmParameters = NewAlarmParameters()) frmParameters.ShowDialog(this); });
             AddItem(mnuAlarms, "&Setup alarms printer...", true, delegate { ShowKept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); }); });
             AddItem(mnuAlarms, "Printer p&ort...", true, delegate { ShowControl("PrinterPortSetup", "Printer port", delegate { return new PrinterPortSetup(); }); });
 
             ToolStripMenuItem mnuEmail = AddMenu("&E-mail");
-            AddItem(mnuEmail, "&E-mail...", true, delegate { ShowControl("UCEmail", "E-mail", delegate { return NewEmail(); }); });
-            AddItem(mnuEmail, "E-mail &tags...", true, delegate { ShowKept("EmailTagSelect", delegate { return new EmailTagSelect(); }); });
+            AddItem(mnuEmail, "&E-mail...", true, delegate { ShowFresh("UCEmail", "E-mail", NewEmail); });
+            AddItem(mnuEmail, "E-mail &tags...", true, delegate { ShowEmailTagSelect(); });
             AddItem(mnuEmail, "&Contact groups...", true, delegate { bool blOpened = false; OpenEmailContactGroup(ref blOpened); ReportOpened("EmailContactGroup", blOpened); });
 
             ToolStripMenuItem mnuLanguage = AddMenu("La&nguages");
@@ -455,17 +454,75 @@ namespace Ixravik
             return dt;
         }
 
+        /// <summary>The e-mail of the project: To, Cc and Bcc contacts, subject, body and attachments.</summary>
+        public ClassList.Email ProjectEmail = new ClassList.Email();
+
+        /// <summary>The editor's entries as project contacts (0 address, 1 tag, 2 contact group).</summary>
+        private static List<ClassList.Email.EmailContact> EmailContacts(List<emailIDEntry> pEntries)
+        {
+            List<ClassList.Email.EmailContact> lstContacts = new List<ClassList.Email.EmailContact>();
+            foreach (emailIDEntry objEntry in pEntries)
+            {
+                ClassList.Email.EmailContact objContact = new ClassList.Email.EmailContact();
+                objContact._EmailContactType = objEntry.emailIDType;
+                if (objEntry.emailIDType == (int)ClassList.Email.EMAIL_ID_TYPE.EMAIL_TAG)
+                {
+                    objContact._EmailContactTagName = objEntry.emailID;
+                    CommonConstants.Prizm3TagStructure objTag = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).Find(t => t._TagName == objEntry.emailID);
+                    if (objTag != null)
+                        objContact._EmailContactTagID = objTag._TagTagID;
+                }
+                else if (objEntry.emailIDType == (int)ClassList.Email.EMAIL_ID_TYPE.EMAIL_GROUP)
+                    objContact._EmailContactGroupName = objEntry.emailID;
+                else
+                    objContact._EmailContactFixedID = objEntry.emailID;
+                lstContacts.Add(objContact);
+            }
+            return lstContacts;
+        }
+
+        /// <summary>
+        /// Insert tag: the chosen project tag goes into the body of the project's e-mail as
+        /// "$(name:type:digits)# ", as the e-mail editor's own Insert tag writes it.
+        /// </summary>
+        private void ShowEmailTagSelect()
+        {
+            using (EmailTagSelect frmTag = new EmailTagSelect())
+            {
+                List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);
+                frmTag._tagselectionGUI.DefaultTagList = new ArrayList(lstTags);
+                frmTag._tagselectionGUI.DefaultTagNamesList = new ArrayList(lstTags.ConvertAll(t => t._TagName));
+                frmTag._tagselectionGUI.SelectedTagName = CommonConstants.DefaultRegTagName;
+                frmTag.StartPosition = FormStartPosition.CenterParent;
+                if (frmTag.ShowDialog(this) != DialogResult.OK)
+                    return;
+                ProjectEmail.EmailBody += "$(" + frmTag._tagselectionGUI.SelectedTagName + ")# ";
+            }
+        }
+
         private Control NewEmail()
         {
             UCEmail ctlEmail = new UCEmail();
+            ctlEmail.AllTagNodeInformation = new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true));
+            ctlEmail._ucEmGetAllTagNodeInformation += delegate { return new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true)); };
             ctlEmail._getEmailContactGroup += delegate { return ProjectEmailGroups; };
             ctlEmail._ucEmGetTagNameFromID += delegate(int piTagID) { return ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, piTagID); };
             ctlEmail._ucEmSetEmailData += delegate(string pstrName, List<emailIDEntry> pTo, List<emailIDEntry> pCc, List<emailIDEntry> pBcc, string pstrSubject, string pstrBody, bool pblDataLog, bool pblAlarm)
             {
-                ctlEmail.Name = pstrName;
-                ctlEmail.ToItems = pTo;
-                ctlEmail.CcItems = pCc;
-                ctlEmail.BccItems = pBcc;
+                ProjectEmail.ListOfToContacts = EmailContacts(pTo);
+                ProjectEmail.ListOfCcContacts = EmailContacts(pCc);
+                ProjectEmail.ListOfBccContacts = EmailContacts(pBcc);
+                ProjectEmail.EmailSubject = pstrSubject;
+                ProjectEmail.EmailBody = pstrBody;
+                ProjectEmail.EmailAttachDataLog = pblDataLog;
+                ProjectEmail.EmailAttachAlarm = pblAlarm;
+                CloseHost();
+            };
+            // After the editor's own Load: the project's e-mail is shown.
+            ctlEmail.Load += delegate
+            {
+                ctlEmail.setAllValues(ProjectEmail);
+                ctlEmail.EmailDirtyFlag = false;
             };
             return ctlEmail;
         }
@@ -1017,7 +1074,6 @@ namespace Ixravik
         partial void OpenProductInfo(ref bool pblOpened);
         partial void OpenImportScreen(ref bool pblOpened);
         partial void OpenApplyTemplateScreen(ref bool pblOpened);
-        partial void OpenGlobalKeys(ref bool pblOpened);
         partial void OpenEmailContactGroup(ref bool pblOpened);
         partial void OpenHWIntrConfig(ref bool pblOpened);
         partial void OpenPrintLadderData(ref bool pblOpened);

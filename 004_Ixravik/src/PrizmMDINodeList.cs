@@ -103,6 +103,18 @@ namespace Ixravik
         /// <summary>Ethernet settings of the unit.</summary>
         public CommonConstants.EthernetSettings ProjectEthernetSettings = new CommonConstants.EthernetSettings();
 
+        /// <summary>Empties the hardware structure (a closed project).</summary>
+        private void ResetNodeHardware()
+        {
+            PortProtocolTypes.Clear();
+            SpecialPLCFormats = new List<byte>(new byte[8]);
+            PortBroadcastSettings.Clear();
+            PortBroadcastFlags.Clear();
+            PrinterPorts.Clear();
+            SerialDrivers = new UniversalSerialDriverManager();
+            ProjectEthernetSettings = new CommonConstants.EthernetSettings();
+        }
+
         private void SetPortProtocol(byte pbtPort, byte pbtProtocol)
         {
             PortProtocolTypes[pbtPort] = pbtProtocol;
@@ -235,6 +247,8 @@ namespace Ixravik
                 frmSettings.NodePort = objNode._strPortName;
                 frmSettings.NodePLCCode = objNode._btPLCCode;
                 frmSettings.NodePLCModel = objNode._btPLCModel;
+                frmSettings.ProtoCallName = objNode._strProtocol;
+                frmSettings.ModelName = objNode._strModel;
                 frmSettings.NodeAddress = objNode._usAddress;
                 frmSettings.Port = objNode._btPort;
                 frmSettings.FloatFormat = SpecialPLCFormats[iPort];

@@ -369,6 +369,7 @@ namespace Ixravik
                 ShowProjectConfiguration();
 
                 _projectOpen = true;
+                LogEvent(LogActionID.NEW_PROJECT, true);
                 UpdateTitle();
                 return true;
             }
@@ -448,12 +449,14 @@ namespace Ixravik
             if (dr == DialogResult.Yes && !SaveProject(false))
                 return false;
 
+            LogEvent(LogActionID.CLOSE_PROJECT, true);
             foreach (Form frm in MdiChildren)
                 frm.Close();
             DisposeKeptDialogs();
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
                 ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
             ProjectNodes.Clear();
+            ResetNodeHardware();
             LadderBlocks.Clear();
             ProjectUsers.Clear();
             ProjectScreens.Clear();
@@ -474,8 +477,11 @@ namespace Ixravik
             GatewayErrorBit = new CommonConstants.GwyErrorBitInfo();
             ResetProjectConfiguration();
             ResetPlcConfiguration();
+            ResetPrograms();
             ApplicationData.NewProjectConfigureData = new NewProjectData();
             SetupMenuChecked.Clear();
+            // The next project gets its ladder language from the wizard (or its file).
+            CommonConstants.g_Support_IEC_Ladder = false;
             SetupMenuAccessLevel = 0;
             SetupMenuFullScreen = false;
             ProjectFileName = ProjectName = ProjectFolder = string.Empty;
@@ -508,12 +514,13 @@ namespace Ixravik
                 DataTable dtProject = ds.Tables.Add("ProjectInfo");
                 string[] strKeys = { "Name", "ProductID", "ProjectType", "ModelName", "SubModelName", "ProductSeries", "Horizontal",
                                      "Title", "Author", "Password", "Description", "AnalogInputEnable", "AnalogOutputEnable",
-                                     "SetupMenuAccessLevel", "SetupMenuFullScreen" };
+                                     "SetupMenuAccessLevel", "SetupMenuFullScreen", "IECLadder" };
                 foreach (string strKey in strKeys)
                     dtProject.Columns.Add(strKey);
                 dtProject.Rows.Add(Path.GetFileNameWithoutExtension(strFile), CommonConstants.ProductDataInfo.iProductID.ToString(), ProjectKind.ToString(),
                     ModelName, SubModelName, ProductSeries, Horizontal.ToString(), ProjectTitle, ProjectAuthor, ProjectPassword, ProjectDescription,
-                    AnalogInputEnable.ToString(), AnalogOutputEnable.ToString(), SetupMenuAccessLevel.ToString(), SetupMenuFullScreen.ToString());
+                    AnalogInputEnable.ToString(), AnalogOutputEnable.ToString(), SetupMenuAccessLevel.ToString(), SetupMenuFullScreen.ToString(),
+                    CommonConstants.g_Support_IEC_Ladder.ToString());
                 WriteRecords(ds, "Node", ProjectNodes);
                 WriteRecords(ds, "Tag", ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
                 WriteRecords(ds, "AnalogInput", AnalogInputList);
@@ -522,6 +529,11 @@ namespace Ixravik
                 WriteRecords(ds, "FTP", new CommonConstants.structFTPInfo[] { ProjectFTP.GetFTPInformation() });
                 WriteRecords(ds, "Alarm", ProjectAlarms);
                 WriteRecords(ds, "LadderBlock", LadderBlocks);
+                WritePrograms(ds);
+                WriteRecords(ds, "PlcHeader", new CommonConstants.PlcModuleHeaderInfo[] { PlcHeaderInfo });
+                WriteRecords(ds, "PlcModule", System.Linq.Enumerable.Cast<CommonConstants.PlcModuleInfo>(PlcModuleList));
+                WriteRecords(ds, "PlcIOConfig", System.Linq.Enumerable.Cast<ExpansionConfiguration.IOConfigurationSetting>(PlcIOConfig));
+                WriteRecords(ds, "PlcExpansionSlots", new CommonConstants.ExpansionSlotsCheckBox[] { PlcExpansionSlots });
                 WriteRecords(ds, "ProjectConfigure", new NewProjectData[] { ApplicationData.NewProjectConfigureData });
                 WriteRecords(ds, "GatewayControlWord", GatewayControlWords);
                 WriteRecords(ds, "GatewayErrorBit", new CommonConstants.GwyErrorBitInfo[] { GatewayErrorBit });
@@ -544,6 +556,7 @@ namespace Ixravik
                 ProjectName = Path.GetFileNameWithoutExtension(strFile);
                 ProjectFolder = Path.GetDirectoryName(strFile);
                 AddRecentProject(strFile);
+                LogEvent(LogActionID.SAVE_PROJECT, true);
                 UpdateTitle();
                 return true;
             }
@@ -589,6 +602,8 @@ namespace Ixravik
                 AnalogOutputEnable = Convert.ToBoolean(dr["AnalogOutputEnable"].ToString());
                 SetupMenuAccessLevel = Convert.ToDecimal(dr["SetupMenuAccessLevel"].ToString());
                 SetupMenuFullScreen = Convert.ToBoolean(dr["SetupMenuFullScreen"].ToString());
+                // The ladder language the wizard gave the project (IEC 61131-3 or native).
+                CommonConstants.g_Support_IEC_Ladder = Convert.ToBoolean(dr["IECLadder"].ToString());
                 SetProduct(Convert.ToInt32(dr["ProductID"].ToString()));
 
                 ProjectNodes = ReadRecords<CommonConstants.NodeInfo>(ds, "Node");
@@ -602,9 +617,21 @@ namespace Ixravik
                 if (lstFTP.Count > 0)
                     ProjectFTP.SetFTPInformation(lstFTP[0]);
                 ProjectAlarms = ReadRecords<CommonConstants.AlarmInfo>(ds, "Alarm");
-                LadderBlocks = ReadRecords<CommonConstants.LadderScreenInfo>(ds, "LadderBlock");
-                foreach (CommonConstants.LadderScreenInfo objBlock in LadderBlocks)
-                    objBlock.ListChannelInfo = new ArrayList();
+                if (ds.Tables["Program"] != null)
+                    ReadPrograms(ds);
+                else
+                {
+                    LadderBlocks = ReadRecords<CommonConstants.LadderScreenInfo>(ds, "LadderBlock");
+                    foreach (CommonConstants.LadderScreenInfo objBlock in LadderBlocks)
+                        objBlock.ListChannelInfo = new ArrayList();
+                }
+                // The PLC and its expansion modules (ConfigurePLC).
+                foreach (CommonConstants.PlcModuleHeaderInfo objHeader in ReadRecords<CommonConstants.PlcModuleHeaderInfo>(ds, "PlcHeader"))
+                    PlcHeaderInfo = objHeader;
+                PlcModuleList = new ArrayList(ReadRecords<CommonConstants.PlcModuleInfo>(ds, "PlcModule"));
+                PlcIOConfig = new ArrayList(ReadRecords<ExpansionConfiguration.IOConfigurationSetting>(ds, "PlcIOConfig"));
+                foreach (CommonConstants.ExpansionSlotsCheckBox objSlots in ReadRecords<CommonConstants.ExpansionSlotsCheckBox>(ds, "PlcExpansionSlots"))
+                    PlcExpansionSlots = objSlots;
                 if (ds.Tables["TagGroup"] != null)
                 {
                     foreach (DataRow drGroup in ds.Tables["TagGroup"].Rows)
@@ -654,6 +681,7 @@ namespace Ixravik
                 ApplicationData.NewProjectConfigureData.nModelSelected = CommonConstants.ProductDataInfo.iProductID;
 
                 _projectOpen = true;
+                LogEvent(LogActionID.OPEN_PROJECT, true);
                 AddRecentProject(pstrFile);
                 UpdateTitle();
                 UpdateMenuState();
@@ -665,6 +693,71 @@ namespace Ixravik
                 MessageBox.Show(this, "The project " + pstrFile + " could not be opened: " + ex.Message, ApplicationData.StrProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// The programs of the project as Programs, New program made them (name, block type, IEC
+        /// type from the K5 program's language, parent of an SFC child) and the channels of the
+        /// hardware interrupt programs.
+        /// </summary>
+        private void WritePrograms(DataSet pDataSet)
+        {
+            DataTable dtPrograms = pDataSet.Tables.Add("Program");
+            foreach (string strColumn in new string[] { "Name", "BlockType", "IECBlockType", "SfcParent" })
+                dtPrograms.Columns.Add(strColumn);
+            DataTable dtChannels = pDataSet.Tables.Add("ProgramChannel");
+            foreach (string strColumn in new string[] { "Program", "Channel", "RisingEdge", "FallingEdge" })
+                dtChannels.Columns.Add(strColumn);
+            foreach (CommonConstants.LadderScreenInfo objBlock in LadderBlocks)
+            {
+                string strName = objBlock.LadderBlockName;
+                int iBlockType = 0;
+                for (int iType = 0; iType <= 16; iType++)
+                {
+                    if (ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, iType).Contains(strName))
+                        iBlockType = iType;
+                }
+                uint dwSection = 0, dwLanguage = 0, hParent = 0;
+                uint hProgram = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, strName);
+                if (hProgram != 0)
+                    K5.DBSrv.GetProgramDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hProgram, ref dwSection, ref dwLanguage, ref hParent);
+                string strParent = string.Empty;
+                if (hParent != 0)
+                {
+                    uint dwParentSection = 0, dwParentLanguage = 0, hGrandParent = 0;
+                    strParent = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(K5.DBSrv.GetProgramDesc(CommonConstants.g_hDBClient,
+                        CommonConstants.g_hDBProject, hParent, ref dwParentSection, ref dwParentLanguage, ref hGrandParent));
+                }
+                IECBlockType eIECType = dwLanguage == LD_LANGUAGE ? IECBlockType.LADDER : dwLanguage == FBD_LANGUAGE ? IECBlockType.FBD
+                    : dwLanguage == SFC_LANGUAGE ? (hParent != 0 ? IECBlockType.SFC_SUB : IECBlockType.SFC_MAIN) : IECBlockType.ST;
+                dtPrograms.Rows.Add(strName, iBlockType.ToString(), ((int)eIECType).ToString(), strParent);
+                CommonConstants.LadderScreenInfo objInfo = new CommonConstants.LadderScreenInfo();
+                ProjectApplication.GetLadderInfo(CommonConstants.SelectedProjectID, ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, strName), ref objInfo);
+                foreach (CommonConstants.HWChannel_ConfigInfo objChannel in objInfo.ListChannelInfo)
+                    dtChannels.Rows.Add(strName, objChannel.btChannelNumber.ToString(), objChannel.bRisingEdge.ToString(), objChannel.bFallingEdge.ToString());
+            }
+        }
+
+        /// <summary>The programs of a project file made again, as New program makes them, with their interrupt channels.</summary>
+        private void ReadPrograms(DataSet pDataSet)
+        {
+            foreach (DataRow drProgram in pDataSet.Tables["Program"].Rows)
+                AddProgram(drProgram["Name"].ToString(), Convert.ToInt32(drProgram["BlockType"].ToString()),
+                    Convert.ToInt32(drProgram["IECBlockType"].ToString()), drProgram["SfcParent"].ToString());
+            if (pDataSet.Tables["ProgramChannel"] == null)
+                return;
+            foreach (DataRow drChannel in pDataSet.Tables["ProgramChannel"].Rows)
+            {
+                int iScreen = ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, drChannel["Program"].ToString());
+                CommonConstants.LadderScreenInfo objInfo = new CommonConstants.LadderScreenInfo();
+                ProjectApplication.GetLadderInfo(CommonConstants.SelectedProjectID, iScreen, ref objInfo);
+                CommonConstants.HWChannel_ConfigInfo objChannel = new CommonConstants.HWChannel_ConfigInfo();
+                objChannel.btChannelNumber = Convert.ToByte(drChannel["Channel"].ToString());
+                objChannel.bRisingEdge = Convert.ToBoolean(drChannel["RisingEdge"].ToString());
+                objChannel.bFallingEdge = Convert.ToBoolean(drChannel["FallingEdge"].ToString());
+                objInfo.ListChannelInfo.Add(objChannel);
+                ProjectApplication.SetLadderInfo(CommonConstants.SelectedProjectID, iScreen, objInfo);
             }
         }
 

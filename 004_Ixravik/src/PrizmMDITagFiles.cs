@@ -60,12 +60,14 @@ namespace Ixravik
 
         /// <summary>
         /// The expansion tags of the project whose address lies outside every register range of the
-        /// unit's ranges file (prefix, then a number from MinRange to MaxRange, then an optional bit).
+        /// unit's register file (prefix, then a number from MinRange to MaxRange, then an optional bit).
         /// </summary>
         private Form NewIOExpTagAddressErrorList()
         {
             DataSet dsRanges = new DataSet();
-            string strFile = CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID());
+            // The unit's registers, by the tag dialogs' rule: a PLC with native ladder has those of MicropLC.xml.
+            string strFile = CommonConstants.IsProductPLC(GetSelectedProductID()) && !CommonConstants.g_Support_IEC_Ladder
+                ? "MicropLC.xml" : CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID());
             if (File.Exists(strFile))
                 dsRanges.ReadXml(strFile);
             ArrayList alErrors = new ArrayList();

@@ -68,7 +68,7 @@ namespace Ixravik
                 ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
             };
             frmTags._tagFormIsTagAddPresent += delegate(string pstrAddress) { return FindTagByAddress(pstrAddress) != null; };
-            frmTags._tagformIsTagNamePresent += delegate(string pstrName) { return ProjectTags().Exists(t => t._TagName == pstrName); };
+            frmTags._tagformIsTagNamePresent += IsTagNamePresent;
             frmTags._tagformRefreshTag += delegate(ListView pListView)
             {
                 pListView.Items.Clear();
@@ -116,6 +116,12 @@ namespace Ixravik
                 ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
             };
             frmTags._tagformIsTagUsedInDataLogger += IsTagLogged;
+            frmTags._tagformGetLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };
+            frmTags._tagformIsTagUsedByID += delegate(int piTagID)
+            {
+                CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => t._TagTagID == piTagID);
+                return objTag != null && IsTagUsed(objTag);
+            };
             frmTags._tagformUsedTagCount += delegate { return ProjectTags().FindAll(t => IsTagUsed(t)).Count; };
             frmTags._tagformShowTagData += delegate(ListView pListView, string pstrScreenName)
             {

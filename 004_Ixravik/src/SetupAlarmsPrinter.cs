@@ -394,6 +394,7 @@ namespace Ixravik
 			this.btnAlarmsPrinter_OK.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnAlarmsPrinter_OK.ImeMode")));
 			this.btnAlarmsPrinter_OK.Location = ((System.Drawing.Point)(resources.GetObject("btnAlarmsPrinter_OK.Location")));
 			this.btnAlarmsPrinter_OK.Name = "btnAlarmsPrinter_OK";
+			this.btnAlarmsPrinter_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnAlarmsPrinter_OK.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnAlarmsPrinter_OK.RightToLeft")));
 			this.btnAlarmsPrinter_OK.Size = ((System.Drawing.Size)(resources.GetObject("btnAlarmsPrinter_OK.Size")));
 			this.btnAlarmsPrinter_OK.TabIndex = ((int)(resources.GetObject("btnAlarmsPrinter_OK.TabIndex")));

@@ -529,6 +529,8 @@ namespace Ixravik
 
         private void btnSetupDL_OK_Click(object sender, EventArgs e)
         {
+            // The dialog stays with the open project, so closing keeps what was entered.
+            base.Close();
         }
 
         private void btnSetupDL_GroupDetails_Click(object sender, EventArgs e)

@@ -112,6 +112,10 @@ namespace Ixravik
         public event TagFormUpdateTagData _tagformUpdateTag;
         /// <summary>Whether a data logger logs the tag (asked by the edit dialog).</summary>
         public event AddTag.IsTagUsedInDataLogger _tagformIsTagUsedInDataLogger;
+        /// <summary>Block names of the project (asked by the edit dialog for an IEC variable).</summary>
+        public event AddTag.GetLadderScreenName _tagformGetLadderScreenName;
+        /// <summary>Whether a screen uses the tag of this id (the edit dialog then keeps its IEC type).</summary>
+        public event AddTag.IsTagUsed _tagformIsTagUsedByID;
         /// <summary>
         /// Used count shown in the status bar. The unused count is derived from it.
         /// </summary>
@@ -513,6 +517,8 @@ namespace Ixravik
                 // Edits return through addtag__addTagUpdateInformation rather than the add event.
                 frmAddForm._addTagUpdateInformation += new AddTag.AddTagUpdateTagInformation(this.addtag__addTagUpdateInformation);
                 frmAddForm._isTagUsedInDataLogger += this._tagformIsTagUsedInDataLogger;
+                frmAddForm._getLadderScreenName += this._tagformGetLadderScreenName;
+                frmAddForm._isTagUsed += this._tagformIsTagUsedByID;
                 frmAddForm._addTagIsTagAddPresent += new AddTag.AddTagIsTagAddPresent(this.addtag__addTagIsTagAddPresent);
                 frmAddForm._addTagIsTagNamePresent += new AddTag.AddTagIsTagNamePresent(this.addtag__addTagIsTagNamePresent);
                 frmAddForm.ShowDialog();

@@ -245,65 +245,37 @@ namespace ScreenInformation
         /// <summary>
         /// Performs certain funtionality based on the selection of item in press task list.
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         private void lbxTasksList_PressTask_SelectedIndexChanged ( System.Object sender, System.EventArgs e ) {
-            // The list's own radio button must be checked, because the selected index is read
-            // against the press ID list only. Without a selection nothing changes.
-            if ( rbtnTasksList_PressTask.Checked ) {
-                if ( lbxTasksList_PressTask.SelectedIndex != -1 ) {
-                    // The list box row index equals the index in PressTaskIDList, because the two
-                    // are kept in step by every add, move and delete.
-                    int taskID = PressTaskIDList [ lbxTasksList_PressTask.SelectedIndex ];
-                    string strTaskName = GetTaskName ( ( ClassList.TaskCode ) ClassList.TaskManager.GetTaskCode ( taskID ) );
-                    cmbTasksList_SelectTask.Text = strTaskName;
-                    // The false argument tells DisplaySelectedTask that it is showing an existing
-                    // task. The combo handler passes true.
-                    DisplaySelectedTask ( strTaskName, lbxTasksList_PressTask.SelectedIndex, false );
-                    // Selecting an existing task switches to Edit mode: Add is disabled and Edit
-                    // is enabled.
-                    btnTasksList_AddTask.Enabled = false;
-                    btnTasksList_EditTask.Enabled = true;
-                }
-            } else {
-                btnTasksList_AddTask.Enabled = true;
-                btnTasksList_EditTask.Enabled = false;
-            }
+            ShowSelectedTask ( rbtnTasksList_PressTask, lbxTasksList_PressTask, PressTaskIDList );
         }
         /// <summary>
         /// Performs certain funtionality based on the selection of item in pressed task list.
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         private void lbxTasksList_PressedTask_SelectedIndexChanged ( System.Object sender, System.EventArgs e ) {
-            // Same as the press list handler, but it indexes into PressedTaskIDList.
-            if ( rbtnTasksList_PressedTask.Checked ) {
-                if ( lbxTasksList_PressedTask.SelectedIndex != -1 ) {
-                    int taskID = PressedTaskIDList [ lbxTasksList_PressedTask.SelectedIndex ];
-                    string strTaskName = GetTaskName ( ( ClassList.TaskCode ) ClassList.TaskManager.GetTaskCode ( taskID ) );
-                    cmbTasksList_SelectTask.Text = strTaskName;
-                    DisplaySelectedTask ( strTaskName, lbxTasksList_PressedTask.SelectedIndex, false );
-                    btnTasksList_AddTask.Enabled = false;
-                    btnTasksList_EditTask.Enabled = true;
-                }
-            } else {
-                btnTasksList_AddTask.Enabled = true;
-                btnTasksList_EditTask.Enabled = false;
-            }
+            ShowSelectedTask ( rbtnTasksList_PressedTask, lbxTasksList_PressedTask, PressedTaskIDList );
         }
         /// <summary>
         /// Performs certain funtionality based on the selection of item in released task list.
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         private void lbxTasksList_ReleasedTask_SelectedIndexChanged ( System.Object sender, System.EventArgs e ) {
-            // Same as the press list handler, but it indexes into ReleasedTaskIDList.
-            if ( rbtnTasksList_ReleasedTask.Checked ) {
-                if ( lbxTasksList_ReleasedTask.SelectedIndex != -1 ) {
-                    int taskID = ReleasedTaskIDList [ lbxTasksList_ReleasedTask.SelectedIndex ];
+            ShowSelectedTask ( rbtnTasksList_ReleasedTask, lbxTasksList_ReleasedTask, ReleasedTaskIDList );
+        }
+        /// <summary>
+        /// Shows the task selected in a task list. The list's own radio button must be checked,
+        /// because the selected index is read against that list's IDs only (the list box row index
+        /// equals the index in the ID list: every add, move and delete keeps the two in step).
+        /// Selecting an existing task switches to Edit mode: Add is disabled and Edit is enabled.
+        /// Without a selection nothing changes.
+        /// </summary>
+        private void ShowSelectedTask ( RadioButton pTaskTypeButton, ListBox pTaskType, List<int> pTaskTypeIDList ) {
+            if ( pTaskTypeButton.Checked ) {
+                if ( pTaskType.SelectedIndex != -1 ) {
+                    int taskID = pTaskTypeIDList [ pTaskType.SelectedIndex ];
                     string strTaskName = GetTaskName ( ( ClassList.TaskCode ) ClassList.TaskManager.GetTaskCode ( taskID ) );
                     cmbTasksList_SelectTask.Text = strTaskName;
-                    DisplaySelectedTask ( strTaskName, lbxTasksList_ReleasedTask.SelectedIndex, false );
+                    // The false argument tells DisplaySelectedTask that it is showing an existing
+                    // task. The combo handler passes true.
+                    DisplaySelectedTask ( strTaskName, pTaskType.SelectedIndex, false );
                     btnTasksList_AddTask.Enabled = false;
                     btnTasksList_EditTask.Enabled = true;
                 }

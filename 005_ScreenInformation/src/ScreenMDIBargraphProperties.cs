@@ -24,7 +24,7 @@ namespace ScreenInformation
         {
             BarGraph objBargraph = (BarGraph)this._screenMDIObjectList[pIndex];
             Shape objShape = (Shape)this._screenMDIObjectList[pIndex];
-            this.LoadRegisterAndUndefinedTagInformation();
+            this.LoadTagAndUndefinedTagInformation(false);
 
             this._screenMDIMultiBargraph = new MultiBarGraph();
             this._screenMDIMultiBargraph.UpdateTagBrowserList(this._screenMDITagInformation, this._screenMDIRegTagInformation);

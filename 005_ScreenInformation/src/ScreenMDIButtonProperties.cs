@@ -38,22 +38,24 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// Fills _screenMDITagInformation with the bit tags followed by the undefined tags, as
-        /// GetBitButtonProperties does; the feedback tag defaults to its first entry.
+        /// Fills _screenMDITagInformation with the bit tags (pBitTags, as GetBitButtonProperties
+        /// does) or the register tags, followed by the undefined tags; the feedback or trend tag
+        /// slot defaults to its first entry (see getsetTag).
         /// </summary>
-        private void LoadBitAndUndefinedTagInformation()
+        private void LoadTagAndUndefinedTagInformation(bool pBitTags)
         {
             this._screenMDIBitTagInformation.Clear();
             this._screenMDIRegTagInformation.Clear();
             this._screenMDITagInformation.Clear();
-            this._screenMDIBitTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, true, true);
+            this._screenMDIBitTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, true, pBitTags);
             this._screenMDIRegTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, false, false);
             this._screenMDIUndefinedTagInformation = this._screenMDIGetUndefinedTagList(this._screenMDIProjectID);
             this._screenMDIRegTagInformation.TrimToSize();
             this._screenMDIBitTagInformation.TrimToSize();
             this._screenMDIUndefinedTagInformation.TrimToSize();
-            for (int i = 0; i < this._screenMDIBitTagInformation.Count; i++)
-                this._screenMDITagInformation.Add(this._screenMDIBitTagInformation[i]);
+            System.Collections.ArrayList tags = pBitTags ? this._screenMDIBitTagInformation : this._screenMDIRegTagInformation;
+            for (int i = 0; i < tags.Count; i++)
+                this._screenMDITagInformation.Add(tags[i]);
             for (int i = 0; i < this._screenMDIUndefinedTagInformation.Count; i++)
                 this._screenMDITagInformation.Add(this._screenMDIUndefinedTagInformation[i]);
         }
@@ -76,7 +78,7 @@ namespace ScreenInformation
         private void GetSimpleButtonProperties(int pIndex)
         {
             BitWizard objButton = (BitWizard)this._screenMDIObjectList[pIndex];
-            this.LoadBitAndUndefinedTagInformation();
+            this.LoadTagAndUndefinedTagInformation(true);
 
             SimpleButtonProperties objProp = new SimpleButtonProperties(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
             objProp._isUndefinedTagPresent += new SimpleButtonProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);
@@ -198,7 +200,7 @@ namespace ScreenInformation
         private void GetNavigationButtonProperties(int pIndex)
         {
             BitWizard objButton = (BitWizard)this._screenMDIObjectList[pIndex];
-            this.LoadBitAndUndefinedTagInformation();
+            this.LoadTagAndUndefinedTagInformation(true);
 
             NavigationButtonProperties objProp = new NavigationButtonProperties(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
             objProp.ShapeID = (DrawingObjects)objButton.ShapeID;
@@ -258,7 +260,7 @@ namespace ScreenInformation
         private void GetBitLampProperties(int pIndex)
         {
             BitWizard objLamp = (BitWizard)this._screenMDIObjectList[pIndex];
-            this.LoadBitAndUndefinedTagInformation();
+            this.LoadTagAndUndefinedTagInformation(true);
 
             BitLampProperties objProp = new BitLampProperties();
             objProp.UpdateTagBrowserList(this._screenMDITagInformation);

@@ -19,7 +19,7 @@ namespace ScreenInformation
             Shape objShape = (Shape)this._screenMDIObjectList[pIndex];
             AnalogMeter objAnalogMeter = objShape as AnalogMeter;
             SpeedoMeter objSpeedoMeter = objShape as SpeedoMeter;
-            this.LoadRegisterAndUndefinedTagInformation();
+            this.LoadTagAndUndefinedTagInformation(false);
 
             SpeedoMeterProperties objProp = new SpeedoMeterProperties();
             objProp.Name = objShape.ShapeName = this.GetShapeName(Convert.ToByte(objShape._shapeID));

@@ -11,27 +11,6 @@ namespace ScreenInformation
     /// </summary>
     public partial class ScreenMDI : Form
     {
-        /// <summary>
-        /// Register tags followed by undefined tags into _screenMDITagInformation; the trend tag
-        /// slots default to its first entry (see getsetTag).
-        /// </summary>
-        private void LoadRegisterAndUndefinedTagInformation()
-        {
-            this._screenMDIBitTagInformation.Clear();
-            this._screenMDIRegTagInformation.Clear();
-            this._screenMDITagInformation.Clear();
-            this._screenMDIBitTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, true, false);
-            this._screenMDIRegTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, false, false);
-            this._screenMDIUndefinedTagInformation = this._screenMDIGetUndefinedTagList(this._screenMDIProjectID);
-            this._screenMDIRegTagInformation.TrimToSize();
-            this._screenMDIBitTagInformation.TrimToSize();
-            this._screenMDIUndefinedTagInformation.TrimToSize();
-            for (int i = 0; i < this._screenMDIRegTagInformation.Count; i++)
-                this._screenMDITagInformation.Add(this._screenMDIRegTagInformation[i]);
-            for (int i = 0; i < this._screenMDIUndefinedTagInformation.Count; i++)
-                this._screenMDITagInformation.Add(this._screenMDIUndefinedTagInformation[i]);
-        }
-
         /// <summary>Grid text of a Yes/No flag byte of a shape.</summary>
         private static string GetYesNoText(byte pFlag)
         {
@@ -54,7 +33,7 @@ namespace ScreenInformation
         private void GetTrendProperties(int pIndex)
         {
             Trend objTrend = (Trend)this._screenMDIObjectList[pIndex];
-            this.LoadRegisterAndUndefinedTagInformation();
+            this.LoadTagAndUndefinedTagInformation(false);
 
             TrendProperties objProp = new TrendProperties();
             objProp._isUndefinedTagPresent += new TrendProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);
@@ -149,7 +128,7 @@ namespace ScreenInformation
         private void GetHistoricalTrendProperties(int pIndex)
         {
             Trend objTrend = (Trend)this._screenMDIObjectList[pIndex];
-            this.LoadRegisterAndUndefinedTagInformation();
+            this.LoadTagAndUndefinedTagInformation(false);
 
             HistoricalTrendProperties objProp = new HistoricalTrendProperties();
             objProp._isUndefinedTagPresent += new HistoricalTrendProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);

@@ -511,35 +511,56 @@ namespace ScreenInformation
         /// <summary>
         /// Useful for mono-basic compliant and can be used to display the values in the corresponding user control
         /// </summary>
-        /// <param name="sender">Listbox SelectedIndexChanged Sender</param>
-        /// <param name="e">EventArgs e</param>
         private void lbxTasksList_BeforeShowingTask_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Any failure while showing the task is logged under the project data folder instead
-            // of being raised to the UI.
+            ShowSelectedTask(rbtnTasksList_BeforeShowingTask, lbxTasksList_BeforeShowingTask, BeforeShowingTaskIDList, false, ScrnGUIConstStrings.ExScrnBSTsksDispHdr);
+        }
+
+        private void lbxTasksList_WhileShowingTask_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // iGlobalFlag prevents resetting the enable/done/error controls while the selected task
+            // is being displayed - see EnableDisableControl()
+            ShowSelectedTask(rbtnTasksList_WhileShowingTask, lbxTasksList_WhileShowingTask, WhileShowingTaskIDList, true, ScrnGUIConstStrings.ExScrnWSTsksDispHdr);
+        }
+
+        private void lbxTasksList_AfterHidingTask_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ShowSelectedTask(rbtnTasksList_AfterHidingTask, lbxTasksList_AfterHidingTask, AfterHidingTaskIDList, false, ScrnGUIConstStrings.ExScrnAHTsksDispHdr);
+        }
+
+        /// <summary>
+        /// Shows the task selected in the list of a phase, when that phase is the active one. Any
+        /// failure while showing the task is logged under the project data folder (with the
+        /// list's header) instead of being raised to the UI.
+        /// </summary>
+        private void ShowSelectedTask(RadioButton pTaskTypeButton, ListBox pTaskType, List<int> pTaskTypeIDList, bool pblGlobalFlag, string pstrLogHeader)
+        {
             try
             {
-                if (rbtnTasksList_BeforeShowingTask.Checked)
+                if (pTaskTypeButton.Checked)
                 {
                     // SelectedIndex is -1 when nothing is selected, for example after
                     // ClearSelected, and then nothing is displayed.
-                    if (!(lbxTasksList_BeforeShowingTask.SelectedIndex == -1))
+                    if (!(pTaskType.SelectedIndex == -1))
                     {
-                        int _iTaskID = BeforeShowingTaskIDList[lbxTasksList_BeforeShowingTask.SelectedIndex];
+                        if (pblGlobalFlag)
+                            iGlobalFlag = 1;
+                        int _iTaskID = pTaskTypeIDList[pTaskType.SelectedIndex];
                         string _sTask = GetTaskName((ClassList.TaskCode)(ClassList.TaskManager.GetTaskCode(_iTaskID)));
 
                         // _blCallHandler is turned off while the task combo text is set, so the
                         // combo's own change handling does not run for this programmatic change.
-                        // It is turned back on straight afterwards.
                         _blCallHandler = false;
                         cmbTasksList_SelectTask.Text = _sTask;
                         _blCallHandler = true;
 
                         // The false argument marks this as an existing task, so its stored values
                         // are loaded instead of defaults.
-                        DisplaySelectedTask(_sTask, lbxTasksList_BeforeShowingTask.SelectedIndex, false);
+                        DisplaySelectedTask(_sTask, pTaskType.SelectedIndex, false);
                         btnTasksList_AddTask.Enabled = false;
                         btnTasksList_EditTask.Enabled = true;
+                        if (pblGlobalFlag)
+                            iGlobalFlag = 0;
                     }
                 }
                 else
@@ -553,402 +574,120 @@ namespace ScreenInformation
             {
                 // Save the exception
                 string _sLogfilePath = ClassList.CommonConstants.ApplicationPath + "\\" + ClassList.CommonConstants.XProjectData + "\\";
-                ClassList.ExceptionLogger.Operationslog(_Ex, ScrnGUIConstStrings.ExTsksDispInfo, ScrnGUIConstStrings.ExScrnBSTsksDispHdr, _sLogfilePath);
-            }
-        }
-
-        /// <summary>
-        /// Useful for mono-basic compliant and can be used to display the values from the corresponding control in the listbox
-        /// </summary>
-        /// <param name="sender">Listbox SelectedIndexChanged Sender</param>
-        /// <param name="e">EventArgs e</param>
-        private void lbxTasksList_WhileShowingTask_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (rbtnTasksList_WhileShowingTask.Checked)
-                {
-                    if (!(lbxTasksList_WhileShowingTask.SelectedIndex == -1))
-                    {
-                        // iGlobalFlag prevents resetting the enable/done/error controls while the selected task
-                        // is being displayed - see EnableDisableControl()
-                        iGlobalFlag = 1;
-                        int _iTaskID = WhileShowingTaskIDList[lbxTasksList_WhileShowingTask.SelectedIndex];
-                        string _sTask = GetTaskName((ClassList.TaskCode)(ClassList.TaskManager.GetTaskCode(_iTaskID)));
-
-                        _blCallHandler = false;
-                        cmbTasksList_SelectTask.Text = _sTask;
-                        _blCallHandler = true;
-
-                        DisplaySelectedTask(_sTask, lbxTasksList_WhileShowingTask.SelectedIndex, false);
-                        btnTasksList_AddTask.Enabled = false;
-                        btnTasksList_EditTask.Enabled = true;
-                        iGlobalFlag = 0;
-                    }
-                }
-                else
-                {
-                    btnTasksList_AddTask.Enabled = true;
-                    btnTasksList_EditTask.Enabled = false;
-                }
-            }
-            catch (Exception _Ex)
-            {
-                // Save the exception
-                string _sLogfilePath = ClassList.CommonConstants.ApplicationPath + "\\" + ClassList.CommonConstants.XProjectData + "\\";
-                ClassList.ExceptionLogger.Operationslog(_Ex, ScrnGUIConstStrings.ExTsksDispInfo, ScrnGUIConstStrings.ExScrnWSTsksDispHdr, _sLogfilePath);
-            }
-        }
-
-        /// <summary>
-        /// Useful for mono-basic compliant and can be used to display the values in AfterHidingListBox the corresponding user control
-        /// </summary>
-        /// <param name="sender">Listbox SelectedIndexChanged Sender</param>
-        /// <param name="e">EventArgs e</param>
-        private void lbxTasksList_AfterHidingTask_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (rbtnTasksList_AfterHidingTask.Checked)
-                {
-                    if (!(lbxTasksList_AfterHidingTask.SelectedIndex == -1))
-                    {
-                        int _iTaskID = AfterHidingTaskIDList[lbxTasksList_AfterHidingTask.SelectedIndex];
-                        string _sTask = GetTaskName((ClassList.TaskCode)(ClassList.TaskManager.GetTaskCode(_iTaskID)));
-
-                        _blCallHandler = false;
-                        cmbTasksList_SelectTask.Text = _sTask;
-                        _blCallHandler = true;
-
-                        DisplaySelectedTask(_sTask, lbxTasksList_AfterHidingTask.SelectedIndex, false);
-                        btnTasksList_AddTask.Enabled = false;
-                        btnTasksList_EditTask.Enabled = true;
-                    }
-                }
-                else
-                {
-                    btnTasksList_AddTask.Enabled = true;
-                    btnTasksList_EditTask.Enabled = false;
-                }
-            }
-            catch (Exception _Ex)
-            {
-                // Save the exception
-                string _sLogfilePath = ClassList.CommonConstants.ApplicationPath + "\\" + ClassList.CommonConstants.XProjectData + "\\";
-                ClassList.ExceptionLogger.Operationslog(_Ex, ScrnGUIConstStrings.ExTsksDispInfo, ScrnGUIConstStrings.ExScrnAHTsksDispHdr, _sLogfilePath);
+                ClassList.ExceptionLogger.Operationslog(_Ex, ScrnGUIConstStrings.ExTsksDispInfo, pstrLogHeader, _sLogfilePath);
             }
         }
 
         /// <summary>
         /// Useful for displaying the values in a listbox to the corresponding control for the task which is checked, 
-        /// and checks for the radio button which is corresponds to BeforeShowingtask  of the list box
+        /// and checks for the radio button which is corresponds to the list box
         /// </summary>
-        /// <param name="sender">Listbox Click Sender</param>
-        /// <param name="e">EventArgs e</param>
         private void lbxTasksList_BeforeShowingTask_Click(object sender, EventArgs e)
         {
-            // Clicking a list makes its phase the active one. This must happen first, because the
-            // ID list used later depends on the checked radio button.
-            if (!rbtnTasksList_BeforeShowingTask.Checked)
-                rbtnTasksList_BeforeShowingTask.Checked = true;
-
-            // The task list is rebuilt while handlers are suppressed, so the rebuild does not
-            // trigger a task-selection change.
-            _blCallHandler = false;
-            AddItemsToTaskList();
-            _blCallHandler = true;
-            //Call these methods to display the initial values in the corresponding controls of the listbox
-            lbxTasksList_BeforeShowingTask_SelectedIndexChanged(null, null);
-            // The other two lists are cleared, so only one phase shows a selection at a time.
-            lbxTasksList_WhileShowingTask.ClearSelected();
-            lbxTasksList_AfterHidingTask.ClearSelected();
+            ChooseTaskList(rbtnTasksList_BeforeShowingTask, lbxTasksList_BeforeShowingTask_SelectedIndexChanged, lbxTasksList_WhileShowingTask, lbxTasksList_AfterHidingTask);
         }
 
-        /// <summary>
-        /// Useful for displaying the values in a listbox to the corresponding control for the task which is checked, 
-        /// and checks for the radio button which is corresponds to WhileShowingtask of the list box
-        /// </summary>
-        /// <param name="sender">Listbox Click Sender</param>
-        /// <param name="e">EventArgs e</param>
         private void lbxTasksList_WhileShowingTask_Click(object sender, EventArgs e)
         {
-            if (!rbtnTasksList_WhileShowingTask.Checked)
-                rbtnTasksList_WhileShowingTask.Checked = true;
+            ChooseTaskList(rbtnTasksList_WhileShowingTask, lbxTasksList_WhileShowingTask_SelectedIndexChanged, lbxTasksList_BeforeShowingTask, lbxTasksList_AfterHidingTask);
+        }
 
-            _blCallHandler = false;
-            AddItemsToTaskList();
-            _blCallHandler = true;
-            //Call these methods to display the initial values in the corresponding controls of the listbox
-            lbxTasksList_WhileShowingTask_SelectedIndexChanged(null, null);
-            lbxTasksList_BeforeShowingTask.ClearSelected();
-            lbxTasksList_AfterHidingTask.ClearSelected();
+        private void lbxTasksList_AfterHidingTask_Click(object sender, EventArgs e)
+        {
+            ChooseTaskList(rbtnTasksList_AfterHidingTask, lbxTasksList_AfterHidingTask_SelectedIndexChanged, lbxTasksList_BeforeShowingTask, lbxTasksList_WhileShowingTask);
         }
 
         /// <summary>
-        /// Useful for displaying the values in a listbox to the corresponding control for the task which is checked, 
-        /// and checks for the radio button which is corresponds to AfterHidingtask  of the list box
+        /// Clicking a list makes its phase the active one. This must happen first, because the ID
+        /// list used later depends on the checked radio button. The task list is rebuilt while
+        /// handlers are suppressed, so the rebuild does not trigger a task-selection change; the
+        /// other two lists are cleared, so only one phase shows a selection at a time.
         /// </summary>
-        /// <param name="sender">Listbox Click Sender</param>
-        /// <param name="e">EventArgs e</param>
-        private void lbxTasksList_AfterHidingTask_Click(object sender, EventArgs e)
+        private void ChooseTaskList(RadioButton pTaskTypeButton, EventHandler pSelectionChanged, ListBox pOtherTaskType1, ListBox pOtherTaskType2)
         {
-            if (!rbtnTasksList_AfterHidingTask.Checked)
-                rbtnTasksList_AfterHidingTask.Checked = true;
+            if (!pTaskTypeButton.Checked)
+                pTaskTypeButton.Checked = true;
 
             _blCallHandler = false;
             AddItemsToTaskList();
             _blCallHandler = true;
             //Call these methods to display the initial values in the corresponding controls of the listbox
-            lbxTasksList_AfterHidingTask_SelectedIndexChanged(null, null);
-            lbxTasksList_BeforeShowingTask.ClearSelected();
-            lbxTasksList_WhileShowingTask.ClearSelected();
+            pSelectionChanged(null, null);
+            pOtherTaskType1.ClearSelected();
+            pOtherTaskType2.ClearSelected();
         }
 
         private void btnTasksList_BeforeShowingUp_Click(object sender, EventArgs e)
         {
-            // Moves every selected task one place up. Each listbox row and the ID at the same
-            // index in BeforeShowingTaskIDList must stay paired, so every insert and remove is
-            // done on both.
-            int SelectCount = lbxTasksList_BeforeShowingTask.SelectedIndices.Count;
-            for (int i = 0; i < SelectCount; i++)
-            {
-                // A task already at the top (index 0) stays put. The move only runs while the
-                // before-showing radio button is checked and the list holds more than one task.
-                if ((BeforeShowingTaskIDList.Count > 1) && (rbtnTasksList_BeforeShowingTask.Checked == true) && (lbxTasksList_BeforeShowingTask.SelectedIndices[i] > 0))
-                {
-                    // A copy goes in one slot above the task, and then the original is removed.
-                    // For a task at 3, the copy goes in at 2, the original shifts to 4 (SelectNo +
-                    // 2) and is removed, so the task ends up at 2.
-                    int SelectNo = lbxTasksList_BeforeShowingTask.SelectedIndices[i] - 1;
-                    // The ID is read before the insert because the insert shifts the indices.
-                    int SelectTaskID = BeforeShowingTaskIDList[lbxTasksList_BeforeShowingTask.SelectedIndices[i]];
-                    lbxTasksList_BeforeShowingTask.Items.Insert(SelectNo, lbxTasksList_BeforeShowingTask.SelectedItems[i]);
-
-                    BeforeShowingTaskIDList.Insert(SelectNo, SelectTaskID);
-                    lbxTasksList_BeforeShowingTask.Items.RemoveAt(SelectNo + 2); BeforeShowingTaskIDList.RemoveAt(SelectNo + 2);
-                    // Setting SelectedIndex keeps the moved row selected, but it also replaces any
-                    // multi-selection with this single row.
-                    lbxTasksList_BeforeShowingTask.SelectedIndex = SelectNo;
-                }
-            }
-            // Every change is committed straight away rather than waiting for the OK button.
+            if (rbtnTasksList_BeforeShowingTask.Checked)
+                TaskListRows.MoveUp(lbxTasksList_BeforeShowingTask, BeforeShowingTaskIDList);
         }
 
         private void btnTasksList_BeforeShowingDown_Click(object sender, EventArgs e)
         {
-            int DeleteCount = lbxTasksList_BeforeShowingTask.SelectedIndices.Count;
-            // Selections are walked from the last to the first, so a lower task moves before the
-            // task above it can land on it.
-            for (int i = DeleteCount - 1; i >= 0; i--)
-            {
-                // A task already in the last row stays put.
-                if ((BeforeShowingTaskIDList.Count > 1) && (lbxTasksList_BeforeShowingTask.SelectedItem != null) && (rbtnTasksList_BeforeShowingTask.Checked == true) && (lbxTasksList_BeforeShowingTask.SelectedIndices[i] < (lbxTasksList_BeforeShowingTask.Items.Count) - 1))
-                {
-                    // The copy is inserted two slots below because inserting at index + 1 would
-                    // place it in front of the next task. For a task at 3, the copy goes in at 5,
-                    // the original at 3 (SelectNo - 2) is removed, and the task ends up at 4
-                    // (SelectNo - 1).
-                    int SelectNo = lbxTasksList_BeforeShowingTask.SelectedIndices[i] + 2;
-                    int SelectTaskID = BeforeShowingTaskIDList[lbxTasksList_BeforeShowingTask.SelectedIndices[i]];
-                    lbxTasksList_BeforeShowingTask.Items.Insert(SelectNo, lbxTasksList_BeforeShowingTask.SelectedItems[i]);
-
-                    BeforeShowingTaskIDList.Insert(SelectNo, SelectTaskID);
-                    lbxTasksList_BeforeShowingTask.Items.RemoveAt(SelectNo - 2); BeforeShowingTaskIDList.RemoveAt(SelectNo - 2);
-                    lbxTasksList_BeforeShowingTask.SelectedIndex = SelectNo - 1;
-                }
-            }
+            if (rbtnTasksList_BeforeShowingTask.Checked)
+                TaskListRows.MoveDown(lbxTasksList_BeforeShowingTask, BeforeShowingTaskIDList);
         }
 
         private void btnTasksList_BeforeShowingDelete_Click(object sender, EventArgs e)
         {
-            DialogResult Choice = DialogResult.No;
-            if (lbxTasksList_BeforeShowingTask.SelectedItem != null)
-            {
-                if (rbtnTasksList_BeforeShowingTask.Checked == true)
-                {
-                    Choice = MessageBox.Show(_stlResource.GetString("strDeleteTask"), _stlResource.GetString("strConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (Choice == DialogResult.Yes)
-                    {
-                        int SelectedNo = 0;
-                        int NextSelectNo = 0;
-                        int DeleteCount = lbxTasksList_BeforeShowingTask.SelectedIndices.Count;
-                        for (int i = 0; i < DeleteCount; i++)
-                        {
-                            // This always reads the first selected index, because each removal
-                            // shifts the rows below it and drops that row from SelectedIndices.
-                            // The loop counter only limits how many deletions run.
-                            SelectedNo = lbxTasksList_BeforeShowingTask.SelectedIndices[0];
-                            NextSelectNo = SelectedNo;
-                            // If the last row is deleted, the selection moves up one row.
-                            // Otherwise the next task slides into the same index and stays
-                            // selected.
-                            if ((lbxTasksList_BeforeShowingTask.Items.Count > 1) && (SelectedNo == (lbxTasksList_BeforeShowingTask.Items.Count - 1)))
-                            {
-                                NextSelectNo = SelectedNo - 1;
-                            }
-                            // The ID is also removed from the shared copy list, so a deleted task
-                            // cannot be pasted later.
-                            if(CommonConstants.lstCopyTaskIDs.Contains(BeforeShowingTaskIDList[SelectedNo]))CommonConstants.lstCopyTaskIDs.Remove(BeforeShowingTaskIDList[SelectedNo]);
-                            BeforeShowingTaskIDList.RemoveAt(SelectedNo);
-                            lbxTasksList_BeforeShowingTask.Items.RemoveAt(SelectedNo);
-                        }
-                        // If the list is now empty, nothing in it can be selected, so the task
-                        // picker resets to its first entry instead.
-                        if (NextSelectNo < lbxTasksList_BeforeShowingTask.Items.Count) lbxTasksList_BeforeShowingTask.SelectedIndex = NextSelectNo; else cmbTasksList_SelectTask.SelectedIndex = 0;
-                        // The selection handler is called directly so the buttons and details
-                        // reflect the new selection.
-                        lbxTasksList_BeforeShowingTask_SelectedIndexChanged(null, null);
-                        lbxTasksList_BeforeShowingTask.Focus();
-                    }
-                }
-            }
+            if (rbtnTasksList_BeforeShowingTask.Checked)
+                DeleteTasks(lbxTasksList_BeforeShowingTask, BeforeShowingTaskIDList, lbxTasksList_BeforeShowingTask_SelectedIndexChanged);
         }
 
         private void btnTasksList_WhileShowingUp_Click(object sender, EventArgs e)
         {
-            int SelectCount = lbxTasksList_WhileShowingTask.SelectedIndices.Count;
-            for (int i = 0; i < SelectCount; i++)
-            {
-                if ((WhileShowingTaskIDList.Count > 1) && (rbtnTasksList_WhileShowingTask.Checked == true) && (lbxTasksList_WhileShowingTask.SelectedIndices[i] > 0))
-                {
-                    // For a task at 3, the copy goes in at 2 and the original, now at 4, is
-                    // removed.
-                    int SelectNo = lbxTasksList_WhileShowingTask.SelectedIndices[i] - 1;
-                    int SelectTaskID = WhileShowingTaskIDList[lbxTasksList_WhileShowingTask.SelectedIndices[i]];
-                    lbxTasksList_WhileShowingTask.Items.Insert(SelectNo, lbxTasksList_WhileShowingTask.SelectedItems[i]);
-
-                    WhileShowingTaskIDList.Insert(SelectNo, SelectTaskID);
-                    lbxTasksList_WhileShowingTask.Items.RemoveAt(SelectNo + 2); WhileShowingTaskIDList.RemoveAt(SelectNo + 2);
-                    lbxTasksList_WhileShowingTask.SelectedIndex = SelectNo;
-                }
-            }
+            if (rbtnTasksList_WhileShowingTask.Checked)
+                TaskListRows.MoveUp(lbxTasksList_WhileShowingTask, WhileShowingTaskIDList);
         }
 
         private void btnTasksList_WhileShowingDown_Click(object sender, EventArgs e)
         {
-            int DeleteCount = lbxTasksList_WhileShowingTask.SelectedIndices.Count;
-            for (int i = DeleteCount - 1; i >= 0; i--)
-            {
-                if ((WhileShowingTaskIDList.Count > 1) && (lbxTasksList_WhileShowingTask.SelectedItem != null) && (rbtnTasksList_WhileShowingTask.Checked == true) && (lbxTasksList_WhileShowingTask.SelectedIndices[i] < (lbxTasksList_WhileShowingTask.Items.Count) - 1))
-                {
-                    // For a task at 3, the copy goes in at 5, the original at 3 is removed, and
-                    // the task ends up at 4.
-                    int SelectNo = lbxTasksList_WhileShowingTask.SelectedIndices[i] + 2;
-                    int SelectTaskID = WhileShowingTaskIDList[lbxTasksList_WhileShowingTask.SelectedIndices[i]];
-                    lbxTasksList_WhileShowingTask.Items.Insert(SelectNo, lbxTasksList_WhileShowingTask.SelectedItems[i]);
-
-                    WhileShowingTaskIDList.Insert(SelectNo, SelectTaskID);
-                    lbxTasksList_WhileShowingTask.Items.RemoveAt(SelectNo - 2); WhileShowingTaskIDList.RemoveAt(SelectNo - 2);
-                    lbxTasksList_WhileShowingTask.SelectedIndex = SelectNo - 1;
-                }
-            }
+            if (rbtnTasksList_WhileShowingTask.Checked)
+                TaskListRows.MoveDown(lbxTasksList_WhileShowingTask, WhileShowingTaskIDList);
         }
 
         private void btnTasksList_WhileShowingDelete_Click(object sender, EventArgs e)
         {
-            DialogResult Choice = DialogResult.No;
-            if (lbxTasksList_WhileShowingTask.SelectedItem != null)
-            {
-                if (rbtnTasksList_WhileShowingTask.Checked == true)
-                {
-                    Choice = MessageBox.Show(_stlResource.GetString("strDeleteTask"), _stlResource.GetString("strConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (Choice == DialogResult.Yes)
-                    {
-                        int SelectedNo = 0;
-                        int NextSelectNo = 0;
-                        int DeleteCount = lbxTasksList_WhileShowingTask.SelectedIndices.Count;
-                        for (int i = 0; i < DeleteCount; i++)
-                        {
-                            // This always takes the first selected index, because each removal
-                            // shifts the remaining rows up.
-                            SelectedNo = lbxTasksList_WhileShowingTask.SelectedIndices[0];
-                            NextSelectNo = SelectedNo;
-                            if ((lbxTasksList_WhileShowingTask.Items.Count > 1) && (SelectedNo == (lbxTasksList_WhileShowingTask.Items.Count - 1)))
-                            {
-                                NextSelectNo = SelectedNo - 1;
-                            }
-                            // A deleted ID is dropped from the shared copy list as well.
-                            if (CommonConstants.lstCopyTaskIDs.Contains(WhileShowingTaskIDList[SelectedNo])) CommonConstants.lstCopyTaskIDs.Remove(WhileShowingTaskIDList[SelectedNo]);
-                            WhileShowingTaskIDList.RemoveAt(SelectedNo);
-                            lbxTasksList_WhileShowingTask.Items.RemoveAt(SelectedNo);                            
-                        }
-                        if (NextSelectNo < lbxTasksList_WhileShowingTask.Items.Count) lbxTasksList_WhileShowingTask.SelectedIndex = NextSelectNo; else cmbTasksList_SelectTask.SelectedIndex = 0;
-                        lbxTasksList_WhileShowingTask_SelectedIndexChanged(null, null);
-                        lbxTasksList_WhileShowingTask.Focus();
-                    }
-                }
-            }
+            if (rbtnTasksList_WhileShowingTask.Checked)
+                DeleteTasks(lbxTasksList_WhileShowingTask, WhileShowingTaskIDList, lbxTasksList_WhileShowingTask_SelectedIndexChanged);
         }
 
         private void btnTasksList_AfterHidingUp_Click(object sender, EventArgs e)
         {
-            int SelectCount = lbxTasksList_AfterHidingTask.SelectedIndices.Count;
-            for (int i = 0; i < SelectCount; i++)
-            {
-                if ((AfterHidingTaskIDList.Count > 1) && (rbtnTasksList_AfterHidingTask.Checked == true) && (lbxTasksList_AfterHidingTask.SelectedIndices[i] > 0))
-                {
-                    int SelectNo = lbxTasksList_AfterHidingTask.SelectedIndices[i] - 1;
-                    int SelectTaskID = AfterHidingTaskIDList[lbxTasksList_AfterHidingTask.SelectedIndices[i]];
-                    lbxTasksList_AfterHidingTask.Items.Insert(SelectNo, lbxTasksList_AfterHidingTask.SelectedItems[i]);
-
-                    AfterHidingTaskIDList.Insert(SelectNo, SelectTaskID);
-                    lbxTasksList_AfterHidingTask.Items.RemoveAt(SelectNo + 2); AfterHidingTaskIDList.RemoveAt(SelectNo + 2);
-                    lbxTasksList_AfterHidingTask.SelectedIndex = SelectNo;
-                }
-            }
+            if (rbtnTasksList_AfterHidingTask.Checked)
+                TaskListRows.MoveUp(lbxTasksList_AfterHidingTask, AfterHidingTaskIDList);
         }
 
         private void btnTasksList_AfterHidingDown_Click(object sender, EventArgs e)
         {
-            int DeleteCount = lbxTasksList_AfterHidingTask.SelectedIndices.Count;
-            for (int i = DeleteCount - 1; i >= 0; i--)
-            {
-                if ((AfterHidingTaskIDList.Count > 1) && (lbxTasksList_AfterHidingTask.SelectedItem != null) && (rbtnTasksList_AfterHidingTask.Checked == true) && (lbxTasksList_AfterHidingTask.SelectedIndices[i] < (lbxTasksList_AfterHidingTask.Items.Count) - 1))
-                {
-                    int SelectNo = lbxTasksList_AfterHidingTask.SelectedIndices[i] + 2;
-                    int SelectTaskID = AfterHidingTaskIDList[lbxTasksList_AfterHidingTask.SelectedIndices[i]];
-                    lbxTasksList_AfterHidingTask.Items.Insert(SelectNo, lbxTasksList_AfterHidingTask.SelectedItems[i]);
-
-                    AfterHidingTaskIDList.Insert(SelectNo, SelectTaskID);
-                    lbxTasksList_AfterHidingTask.Items.RemoveAt(SelectNo - 2); AfterHidingTaskIDList.RemoveAt(SelectNo - 2);
-                    lbxTasksList_AfterHidingTask.SelectedIndex = SelectNo - 1;
-                }
-            }
+            if (rbtnTasksList_AfterHidingTask.Checked)
+                TaskListRows.MoveDown(lbxTasksList_AfterHidingTask, AfterHidingTaskIDList);
         }
 
         private void btnTasksList_AfterHidingDelete_Click(object sender, EventArgs e)
         {
-            DialogResult Choice = DialogResult.No;
-            if (lbxTasksList_AfterHidingTask.SelectedItem != null)
-            {
-                if (rbtnTasksList_AfterHidingTask.Checked == true)
-                {
-                    Choice = MessageBox.Show(_stlResource.GetString("strDeleteTask"), _stlResource.GetString("strConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (Choice == DialogResult.Yes)
-                    {
-                        int SelectedNo = 0;
-                        int NextSelectNo = 0;
-                        int DeleteCount = lbxTasksList_AfterHidingTask.SelectedIndices.Count;
-                        for (int i = 0; i < DeleteCount; i++)
-                        {
-                            // This always takes the first selected index, because removals shift
-                            // the remaining rows up.
-                            SelectedNo = lbxTasksList_AfterHidingTask.SelectedIndices[0];
-                            NextSelectNo = SelectedNo;
-                            if ((lbxTasksList_AfterHidingTask.Items.Count > 1) && (SelectedNo == (lbxTasksList_AfterHidingTask.Items.Count - 1)))
-                            {
-                                NextSelectNo = SelectedNo - 1;
-                            }
-                            if (CommonConstants.lstCopyTaskIDs.Contains(AfterHidingTaskIDList[SelectedNo])) CommonConstants.lstCopyTaskIDs.Remove(AfterHidingTaskIDList[SelectedNo]);
-                            AfterHidingTaskIDList.RemoveAt(SelectedNo);
-                            lbxTasksList_AfterHidingTask.Items.RemoveAt(SelectedNo);
-                        }
-                        if (NextSelectNo < lbxTasksList_AfterHidingTask.Items.Count) lbxTasksList_AfterHidingTask.SelectedIndex = NextSelectNo; else cmbTasksList_SelectTask.SelectedIndex = 0;
-                        lbxTasksList_AfterHidingTask_SelectedIndexChanged(null, null);
-                        lbxTasksList_AfterHidingTask.Focus();
-                    }
-                }
-            }
+            if (rbtnTasksList_AfterHidingTask.Checked)
+                DeleteTasks(lbxTasksList_AfterHidingTask, AfterHidingTaskIDList, lbxTasksList_AfterHidingTask_SelectedIndexChanged);
+        }
+
+        /// <summary>
+        /// Deletes the selected tasks of a list after a confirmation. Every change is committed
+        /// straight away rather than waiting for the OK button; the selection handler is called
+        /// directly so the buttons and details reflect the new selection.
+        /// </summary>
+        private void DeleteTasks(ListBox pTaskType, List<int> pTaskTypeIDList, EventHandler pSelectionChanged)
+        {
+            if (pTaskType.SelectedItem == null)
+                return;
+            if (MessageBox.Show(_stlResource.GetString("strDeleteTask"), _stlResource.GetString("strConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            // If the list is now empty, nothing in it can be selected, so the task picker resets
+            // to its first entry instead.
+            if (!TaskListRows.DeleteSelected(pTaskType, pTaskTypeIDList))
+                cmbTasksList_SelectTask.SelectedIndex = 0;
+            pSelectionChanged(null, null);
+            pTaskType.Focus();
         }
 
         private void btnTasksList_AddTask_Click(object sender, EventArgs e)

@@ -1,0 +1,87 @@
+using System.IO;
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A11: the alarms of the open project as the main window hosts them (Alarms>Alarms, PrizmMDI.NewAlarms) and the
+    // answer texts of the alarm parameters (Alarms>Alarm parameters).
+    public class AlarmsTests
+    {
+        [Fact]
+        public void AnAssignedWordsAlarmWithItsTextIsKeptAndShownAgain()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9111;
+            using (var main = new PrizmMDI())
+            {
+                // A new project's alarms are 16 words (almType 1); word 1 holds the alarms 16 to 31.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    Get<ComboBox>(alarms, "cmbTagList").SelectedIndex = 0;
+                    Get<ComboBox>(alarms, "cmbAlarmWord").SelectedIndex = 1;
+                    Run(alarms, "btnAssign_Click");
+                    var grid = Get<DataGridView>(alarms, "dgAlarmsInfo");
+                    grid.CurrentCell = grid[1, 17];
+                    Get<TextBox>(alarms, "txtAlarmText").Text = "Motor hot";
+                    Get<NumericUpDown>(alarms, "nudAlarmSeverity").Value = 3;
+                    Run(alarms, "btnAccept_Click");
+                });
+                Assert.Equal(16, main.ProjectAlarms.Count);
+                var alarm = main.ProjectAlarms.Find(a => a.AlarmNumber == 17);
+                Assert.Equal(new object[] { "Motor hot", 3, 1, 1 }, new object[] { alarm.AlarmText[0], alarm.Severity, (int)alarm.GroupNumber, (int)alarm.IsAlarmAssign });
+
+                // The panel made again from the project shows the alarm in its row.
+                var again = (UCNewAlarm)Call(main, "NewAlarms");
+                Show(again);
+                var row = Get<DataGridView>(again, "dgAlarmsInfo").Rows[17];
+                Assert.Equal(new object[] { "Yes", "Motor hot", 3 }, new[] { row.Cells["AlarmAssign"].Value, row.Cells["AlarmText"].Value, row.Cells["Severity"].Value });
+                again.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 3, TagId = 1, Severity = 2, NoOfLanguges = 1, LanguageIndex = new byte[1], AlarmText = new[] { "Pump, \"dry\"" } });
+                string strFile = Path.GetTempFileName();
+                Call(main, "ExportAlarms", strFile);
+                main.ProjectAlarms.Clear();
+                File.AppendAllText(strFile, "\"not a number\"\n");
+                Call(main, "ImportAlarms", strFile);
+
+                var alarm = Assert.Single(main.ProjectAlarms);
+                Assert.Equal(new object[] { 3, 1, 2, "Pump, \"dry\"" }, new object[] { (int)alarm.AlarmNumber, alarm.TagId, alarm.Severity, alarm.AlarmText[0] });
+                Assert.StartsWith("Line 3:", File.ReadAllText(CommonConstants.strImportAlarmLogErrFile));
+                File.Delete(strFile);
+            }
+        }
+
+        [Fact]
+        public void AlarmAnswerTextsAreKeptAndShownAgain()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                Assert.Empty(Item(main, "Alarms>Alarm parameters", f =>
+                {
+                    Get<DataGridView>(f, "dgAlarmParameters").Rows[0].Cells[1].Value = "J";
+                    Click(f, "btnAlarmParameters_OK_Click_1");
+                }));
+                Assert.Equal("J", main.AlarmTextY[0]);
+                object shown = null;
+                Item(main, "Alarms>Alarm parameters", f => shown = Get<DataGridView>(f, "dgAlarmParameters").Rows[0].Cells[1].Value);
+                Assert.Equal("J", shown);
+            }
+        }
+    }
+}

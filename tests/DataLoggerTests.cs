@@ -1,0 +1,90 @@
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A10: the data loggers of the open project as the main window hosts them (Data logger>Data logger,
+    // Data logger>External data logger): a group logging a tag, kept and shown again.
+    public class DataLoggerTests
+    {
+        static int AddRegister(string pstrAddress, string pstrName)
+        {
+            return ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = pstrAddress, _TagName = pstrName, _NoOfBytes = 2, _TagType = 1 });
+        }
+
+        static void AddGroupWithFirstTag(Control pLogger)
+        {
+            Get<NumericUpDown>(pLogger, "nudDataLogger_NoofGroups").Value = 1;
+            Get<ListBox>(pLogger, "lbDataLogger_Groups").SelectedIndex = 0;
+            Run(pLogger, "lbDataLogger_Groups_Click");
+            Get<ListBox>(pLogger, "lbDataLogger_DefinedTags").SelectedIndex = 0;
+            Run(pLogger, "btDataLogger_Add_Click");
+        }
+
+        static string[] ShownGroup(Control pLogger)
+        {
+            Show(pLogger);
+            var groups = Get<ListBox>(pLogger, "lbDataLogger_Groups");
+            groups.SelectedIndex = 0;
+            Run(pLogger, "lbDataLogger_Groups_Click");
+            var logged = Get<ListBox>(pLogger, "lbDataLogger_LogTags");
+            string[] shown = { groups.Items.Count.ToString(), logged.Items.Count > 0 ? logged.Items[0].ToString() : "" };
+            pLogger.FindForm().Close();
+            return shown;
+        }
+
+        [Fact]
+        public void AGroupLoggingATagIsKeptAndShownAgain()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9121;
+            int iTag = AddRegister("D0000", "Level0");
+            using (var main = new PrizmMDI())
+            {
+                Item(main, "Data logger>Data logger", f =>
+                {
+                    var logger = (DataLogger)f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    Get<ComboBox>(logger, "cbDataLogger_MemSize").SelectedIndex = 1;
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+                Assert.Equal(new[] { iTag }, main.LoggedTags[0]);
+                Assert.Equal((byte)1, main.DataLoggerSettings["MemorySize"]);
+
+                var again = (DataLogger)Call(main, "NewDataLogger");
+                Assert.Equal(new[] { "1", "D0000(Level0)" }, ShownGroup(again));
+                Assert.Equal(1, Get<ComboBox>(again, "cbDataLogger_MemSize").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void AnExternalGroupWritingAFileIsKeptAndShownAgain()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9122;
+            int iTag = AddRegister("D0000", "Level0");
+            using (var main = new PrizmMDI())
+            {
+                Item(main, "Data logger>External data logger", f =>
+                {
+                    var logger = (DataLoggerExternal)f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    // The memory-used register and the clear and safe-remove bits are the unit's tags.
+                    foreach (string strCombo in new[] { "cbMemoryUsedInKB", "cbDataLogClearBit", "cbDeviceSafeRemoveBit" })
+                        Get<ComboBox>(logger, strCombo).SelectedIndex = 0;
+                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG1";
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+                Assert.Equal(new[] { iTag }, main.ExternalLoggedTags[0]);
+
+                var again = (DataLoggerExternal)Call(main, "NewDataLoggerExternal");
+                Assert.Equal(new[] { "1", "D0000(Level0)" }, ShownGroup(again));
+            }
+        }
+    }
+}

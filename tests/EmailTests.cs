@@ -1,0 +1,81 @@
+using System.IO;
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A12: the e-mail of the open project (E-mail>E-mail, E-mail>E-mail tags) and its contact groups (E-mail>Contact groups).
+    public class EmailTests
+    {
+        [Fact]
+        public void TheEmailAndAnInsertedTagAreKeptAndShownAgain()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9131;
+            using (var main = new PrizmMDI())
+            {
+                Item(main, "E-mail>E-mail", f =>
+                {
+                    var email = (UCEmail)f.Controls[0];
+                    Get<ListView>(email, "lvToContactList").Items.Add(new ListViewItem(new[] { "ops@plant.example", "0" }));
+                    Get<TextBox>(email, "tbxSubject").Text = "Tank alarm";
+                    Get<RichTextBox>(email, "rtbxEmailBody").Text = "Level high ";
+                    Run(email, "button7_Click");
+                });
+                Item(main, "E-mail>E-mail tags", f =>
+                {
+                    var tag = (EmailTagSelect)f;
+                    tag._tagselectionGUI.SelectedTagName = "Language";
+                    Get<TextBox>(f, "tbxOnTextNoOfDigit").Text = "4";
+                    Get<TextBox>(f, "tbxOffTextDigitAfterDecimal").Text = "0";
+                    Click(f, "button3_Click");
+                });
+                Assert.Equal("ops@plant.example", Assert.Single(main.ProjectEmail.ListOfToContacts)._EmailContactFixedID);
+
+                string[] shown = null;
+                Item(main, "E-mail>E-mail", f =>
+                {
+                    var email = (UCEmail)f.Controls[0];
+                    shown = new[] { Get<ListView>(email, "lvToContactList").Items[0].Text, Get<TextBox>(email, "tbxSubject").Text, Get<RichTextBox>(email, "rtbxEmailBody").Text };
+                });
+                Assert.Equal(new[] { "ops@plant.example", "Tank alarm", "Level high $(Language:0:4:0)# " }, shown);
+            }
+        }
+
+        [Fact]
+        public void GroupMembersAreKeptOnOKAndDiscardedOnCancel()
+        {
+            InProgramFolder(545);
+            string strBook = File.ReadAllText("EmailGroupsMaster.xml");
+            try
+            {
+                using (var main = new PrizmMDI())
+                {
+                    System.Action<Form> addOperator = f =>
+                    {
+                        Get<System.Data.DataSet>(f, "_emailGlobalDS").Tables[0].Rows.Add("Operator", "ops@plant.example");
+                        var book = Get<ListView>(f, "listView1");
+                        book.Items.Add("Operator").SubItems.Add("ops@plant.example");
+                        Get<NumericUpDown>(f, "nudNoOfGroups").Value = 1;
+                        book.Items[book.Items.Count - 1].Selected = true;
+                        Click(f, "btnSelectedAddContact_Click");
+                    };
+                    Item(main, "E-mail>Contact groups", f => { addOperator(f); Click(f, "btnCancel_Click"); }, DialogResult.Yes);
+                    Assert.Equal(0, main.ProjectEmailGroups.Rows.Count);
+
+                    Item(main, "E-mail>Contact groups", f => { addOperator(f); Click(f, "btnOK_Click"); });
+                    Assert.Equal(new object[] { "1", "group1", "Operator", "ops@plant.example" }, main.ProjectEmailGroups.Rows[0].ItemArray);
+                    string shown = null;
+                    Item(main, "E-mail>Contact groups", f => shown = Get<ListView>(f, "listView2").Items[0].SubItems[1].Text);
+                    Assert.Equal("ops@plant.example", shown);
+                }
+            }
+            finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
+        }
+    }
+}

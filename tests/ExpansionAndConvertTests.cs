@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+using Action = System.Action;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A5 and A6 from the menus of the main window: Expansion, Configure PLC (PrizmMDI.OpenConfigurePLC) and
+    // Project, Convert application (PrizmMDI.OpenConvertApplication).
+    public class ExpansionAndConvertTests
+    {
+        // Opens a modal dialog of the main window as its menu item does; pUser runs on the shown dialog, as the
+        // user's clicks would (message boxes are answered with OK).
+        static void FromMenu<T>(PrizmMDI main, string pstrOpen, object[] pArgs, Action<T> pUser) where T : Form
+        {
+            bool done = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(OpenForms()))
+                {
+                    if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; f.Close(); }
+                    else if (!done && f is T && f.Visible) { done = true; f.BeginInvoke((Action)delegate { pUser((T)f); }); }
+                }
+            };
+            timer.Start();
+            try { typeof(PrizmMDI).GetMethod(pstrOpen, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, pArgs); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.True(done);
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        static List<CommonConstants.Prizm3TagStructure> Slot1Tags()
+        {
+            return ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true)
+                .FindAll(t => t._IsExpansionTag == 1 && t._TagAddress.StartsWith("XW01"));
+        }
+
+        [Fact]
+        public void TheModuleOfASlotAndItsTagsAreKeptAndShownAgain()
+        {
+            InProgramFolder(760);
+            CommonConstants.ApplicationPath = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (var t in Slot1Tags()) ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, t._TagTagID);
+            using (var main = new PrizmMDI())
+            {
+                int tabs = 0;
+                FromMenu<ConfigurePLC>(main, "OpenConfigurePLC", new object[] { false }, frm =>
+                {
+                    tabs = Get<TabControl>(frm, "PLC_ConfigTabControl").TabPages.Count;
+                    Get<CheckBox>(frm, "checkBoxAutoAdd").Checked = true;
+                    Get<TabControl>(frm, "PLC_ConfigTabControl").SelectedIndex = 1;
+                    Get<ComboBox>(frm, "CB_Slot1").SelectedIndex = 3;   // FPEA0400L
+                    Run(frm, "buttonOK_Click");
+                });
+                // The unit (ExpansionSlot "Yes") has a tab for each of the 8 slots a device information frame reports.
+                Assert.Equal(9, tabs);
+                Assert.Equal(8, ((CommonConstants.PlcModuleInfo)main.PlcModuleList[0]).intModuleType);
+                // The module's tags: prefix, two-digit slot, register address.
+                Assert.Equal(new[] { "XW010000", "XW010001", "XW010002", "XW010003" }, Slot1Tags().ConvertAll(t => t._TagAddress).ToArray());
+
+                string shown = null;
+                FromMenu<ConfigurePLC>(main, "OpenConfigurePLC", new object[] { false }, frm =>
+                {
+                    shown = Get<ComboBox>(frm, "CB_Slot1").Text;
+                    Run(frm, "buttonOK_Click");
+                });
+                Assert.Equal("FPEA0400L", shown);
+                // OK again adds the module's tags once only.
+                Assert.Equal(4, Slot1Tags().Count);
+            }
+        }
+
+        [Fact]
+        public void ConvertingToAUnitWithoutCOM2KeepsTheCOM1NodeAndSavesTheProjectForTheNewUnit()
+        {
+            InProgramFolder(545);
+            string folder = Path.Combine(Path.GetTempPath(), "convert_test");
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "Conv_Test" + CommonConstants.ProjectExtension);
+            File.Delete(file);
+            using (var main = new PrizmMDI())
+            {
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1" });
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node2", _btPort = 2, _strPortName = "COM2" });
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 720";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(folder, "Conv_Test");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                Assert.Equal(720, main.GetSelectedProductID());
+                Assert.Equal("Prizm 720", main.SubModelName);
+                Assert.Equal(new[] { "Node1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
+                Assert.Equal(file, main.ProjectFileName);
+                Assert.Contains("<ProductID>720</ProductID>", File.ReadAllText(file));
+            }
+        }
+    
+        [Fact]
+        public void ProductInfoShowsTheUnitAndARowForEachSlot()
+        {
+            InProgramFolder(760);
+            using (var main = new PrizmMDI())
+            {
+                var rows = new List<string>();
+                FromMenu<Ixravik.ProductInfo>(main, "OpenProductInfo", new object[] { false }, frm =>
+                {
+                    foreach (DataGridViewRow row in Get<DataGridView>(frm, "dataGridView_productinfo").Rows)
+                        rows.Add(row.Cells[0].Value + " " + row.Cells[1].Value + " " + row.Cells[3].Value);
+                    Run(frm, "btn_Close_Click");
+                });
+                // No unit is connected: the project's unit without firmware, its 8 slots without modules.
+                Assert.Equal(9, rows.Count);
+                Assert.Equal("0 Prizm 760 No Firmware", rows[0]);
+                Assert.Equal("8 Not Connected --", rows[8]);
+            }
+        }
+    }
+}

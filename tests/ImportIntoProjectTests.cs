@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using ScreenInformation;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+using Action = System.Action;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A7: Import screens (ImportScreen) and Import tasks (ImportTasks) bring the screens and tasks of another
+    // project file, saved by the main window with its XML data (PrizmMDI.SaveProject), into the open project.
+    public class ImportIntoProjectTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static object Call(PrizmMDI main, string method, params object[] args)
+        {
+            return typeof(PrizmMDI).GetMethod(method, ALL).Invoke(main, args);
+        }
+
+        // A main window with an open project whose screen designer holds the given screens.
+        static PrizmMDI OpenProject(string file, params CommonConstants.ScreenInfo[] screens)
+        {
+            var main = new PrizmMDI();
+            typeof(PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            main.ProjectFileName = file;
+            Call(main, "ShowScreenDesigner");
+            Designer(main).ScreenInformationList.AddRange(screens);
+            return main;
+        }
+
+        static ScreenMDI Designer(PrizmMDI main)
+        {
+            return (ScreenMDI)typeof(PrizmMDI).GetField("_screenDesigner", ALL).GetValue(main);
+        }
+
+        static CommonConstants.ScreenInfo Info(int number, string name)
+        {
+            return new CommonConstants.ScreenInfo { usScrNumber = (ushort)number, strScrName = name, sWidth = 320, sHeight = 240 };
+        }
+
+        // The source project: screen "Start" (3) with a line and two before-showing tasks, saved by the main window.
+        static string SaveSourceProject(out List<int> tasks)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "import_src_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "Src" + CommonConstants.ProjectExtension);
+            using (var source = OpenProject(file, Info(3, "Start")))
+            {
+                ClassList.Screen start = Designer(source).GetScreenData(3);
+                start.ScreenShapes.Add(new Line(10, 20, 110, 80));
+                tasks = new List<int> { TaskManager.AddTask(TaskCode.GoToScreen, 7), TaskManager.AddTask(TaskCode.Delay, 0, 500u) };
+                start.BeforeShowingTaskIDList.AddRange(tasks);
+                Assert.True(source.SaveProject(false));
+                Designer(source).Close();
+            }
+            return file;
+        }
+
+        // Runs pOpen; pUser runs on dialog T once it is shown, as the user's clicks would.
+        static void WithDialog<T>(Action pOpen, Action<T> pUser) where T : Form
+        {
+            bool done = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(OpenForms()))
+                    if (!done && f is T && f.Visible) { done = true; f.BeginInvoke((Action)delegate { pUser((T)f); }); }
+            };
+            timer.Start();
+            try { pOpen(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.True(done);
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        [Fact]
+        public void AScreenOfTheOtherProjectComesWithItsObjectsAndTasksUnderAFreeNumber()
+        {
+            InProgramFolder(545);
+            List<int> tasks;
+            string file = SaveSourceProject(out tasks);
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj"), Info(3, "Home")))
+            {
+                WithDialog<ImportScreen>(() => Call(main, "ImportScreensFrom", file), frm =>
+                {
+                    var grid = Get<DataGridView>(frm, "dataGridViewImportScreen");
+                    Assert.Equal("Start", grid.Rows[0].Cells[1].Value);
+                    grid.Rows[0].Selected = true;
+                    Run(frm, "btnImport_Click");
+                });
+                var screens = Designer(main).ScreenInformationList;
+                Assert.Equal(new[] { "Home", "Start" }, screens.ConvertAll(s => s.strScrName).ToArray());
+                Assert.Equal(4, screens[1].usScrNumber);
+                ClassList.Screen imported = Designer(main).GetScreenData(4);
+                Assert.IsType<Line>(Assert.Single(imported.ScreenShapes.ToArray()));
+                Assert.Equal(2, imported.BeforeShowingTaskIDList.Count);
+                Assert.Equal(TaskCode.Delay, TaskManager.GetTaskCode(imported.BeforeShowingTaskIDList[1]));
+                Designer(main).Close();
+            }
+        }
+
+        [Fact]
+        public void TheBeforeShowingTasksOfTheSourceScreenGoToTheChosenScreen()
+        {
+            InProgramFolder(545);
+            List<int> source;
+            string file = SaveSourceProject(out source);
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj"), Info(1, "Main")))
+            {
+                WithDialog<ImportTasks>(() => Call(main, "OpenImportTasks"), frm =>
+                {
+                    // What browsing the project file fills in; the user picks screen tasks, before showing only.
+                    Get<TextBox>(frm, "textBoxProjectPath").Text = file;
+                    frm.Fill_Source_ScreenList();
+                    Get<RadioButton>(frm, "rbScreen").Enabled = true;
+                    Get<RadioButton>(frm, "rbScreen").Checked = true;
+                    Get<CheckBox>(frm, "chkWhileShowing").Checked = false;
+                    Get<CheckBox>(frm, "chkAfterHiding").Checked = false;
+                    Assert.Equal("Start", Get<ComboBox>(frm, "comboSource").Text);
+                    Assert.Equal("Main", Get<ComboBox>(frm, "comboDest").Text);
+                    Run(frm, "btnOK_Click");
+                    frm.Close();
+                });
+                ClassList.Screen dest = Designer(main).GetScreenData(1);
+                Assert.Equal(2, dest.BeforeShowingTaskIDList.Count);
+                Assert.Empty(dest.WhileShowingTaskIDList);
+                // New tasks of this project, as the source's were.
+                Assert.DoesNotContain(dest.BeforeShowingTaskIDList[0], source);
+                Assert.Equal(TaskManager.GetTaskCode(source[0]), TaskManager.GetTaskCode(dest.BeforeShowingTaskIDList[0]));
+                Designer(main).Close();
+            }
+        }
+    
+        [Fact]
+        public void ATemplateAppliedToABaseScreenIsKeptAndTickedAgain()
+        {
+            InProgramFolder(545);
+            using (var main = OpenProject(Path.Combine(Path.GetTempPath(), "Tpl.prj"), Info(1, "Main"), Info(64991, "Header")))
+            {
+                WithDialog<ApplyTemplateScreen>(() => Call(main, "OpenApplyTemplateScreen", false), frm =>
+                {
+                    var grid = Get<DataGridView>(frm, "dgApplyTemplateSettings_ScreenList");
+                    // One row a base screen; the column of template 64991 (headed 1) can be ticked.
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.False(grid[1, 0].ReadOnly);
+                    grid[1, 0].Value = true;
+                    Run(frm, "btnApplyTemplateScreen_OK_Click");
+                });
+                Assert.Equal(new[] { 64991 }, Designer(main).ScreenInformationList[0].lstAssociatedScreenList.ToArray());
+                object ticked = null;
+                WithDialog<ApplyTemplateScreen>(() => Call(main, "OpenApplyTemplateScreen", false), frm =>
+                {
+                    ticked = Get<DataGridView>(frm, "dgApplyTemplateSettings_ScreenList")[1, 0].Value;
+                    Run(frm, "btnApplyTemplateScreen_Cancel_Click");
+                });
+                Assert.Equal(true, ticked);
+                Designer(main).Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A14: the memory status of the open project as the main window shows it (PrizmMDI.ShowMemoryStatus).
+    public class MemoryStatusTests
+    {
+        [Fact]
+        public void TheProjectsNodesAndProgramsAreCountedAgainstTheUnitsMemory()
+        {
+            // The Prizm 545 has 512 KB of application memory (Configure.xml, ModelData).
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 545;
+            using (var main = new PrizmMDI())
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strModel = "Generic", _iNodeId = 1 });
+                main.AddProgram("Memory1", 1, 0, null);
+                string[] shown = null;
+                Menu(main, "ShowMemoryStatus", f => shown = new[]
+                {
+                    Get<Label>(f, "lblMemoryStatus_Availablebytes").Text, Get<Label>(f, "lblMemoryStatus_TotalNodes").Text,
+                    Get<Label>(f, "lblMemoryStatus_NodesBytes").Text, Get<Label>(f, "lblMemoryStatus_UsedBytes").Text,
+                    Get<Label>(f, "lblMemoryStatus_TotalScreen").Text, Get<Label>(f, "lbl_usedKB").Text,
+                });
+                int iNode = Marshal.SizeOf(typeof(CommonConstants.NodeInfo));
+                // The program's ladder screen counts as ladder memory, not as a screen.
+                Assert.Equal(new[] { "524288", "1", iNode.ToString(), iNode.ToString(), "0" }, new[] { shown[0], shown[1], shown[2], shown[3], shown[4] });
+                Assert.NotEqual("0", shown[5]);
+            }
+        }
+    }
+}

@@ -1,0 +1,176 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A16, A17: programs of the project as the main window keeps them (PrizmMDI.ShowNewProgram, ShowChannelConfig,
+    // the debug colours) and their ladder printed (PrintLadderData through PrizmMDI's ladder drawing members).
+    public class ProgramsTests
+    {
+        static PrizmMDI NewMain(int piProductID = 760)
+        {
+            InProgramFolder(piProductID);
+            CommonConstants.SelectedProjectID = piProductID;
+            CommonConstants.m_gBlockType = 1;
+            return new PrizmMDI();
+        }
+
+        // The user names a program, picks its language (index in the list) and execution style, and clicks OK.
+        static List<string> NewProgram(PrizmMDI pMain, string pstrName, int piLanguage, string pstrStyle, bool pblChild = false)
+        {
+            return Menu(pMain, "ShowNewProgram", f =>
+            {
+                Get<ListBox>(f, "lstBoxLadderConfig").SelectedIndex = piLanguage;
+                Get<RadioButton>(f, pstrStyle).Checked = true;
+                Get<RadioButton>(f, "rdB_Child_SFC").Checked = pblChild;
+                Get<TextBox>(f, "textBoxName").Text = pstrName;
+                Click(f, "btnOK_Click");
+            });
+        }
+
+        static uint K5Program(string pstrName)
+        {
+            return K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrName);
+        }
+
+        [Fact]
+        public void ANewProgramGoesIntoTheProjectAndTheIecDatabase()
+        {
+            using (var main = NewMain())
+            {
+                NewProgram(main, "Mixer1", 0, "rdBtnMain");
+
+                Assert.Contains("Mixer1", main.LadderBlocks.ConvertAll(b => b.LadderBlockName));
+                Assert.NotEqual(0u, K5Program("Mixer1"));
+                Assert.Contains("Mixer1", main.ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, 1).ToArray());
+                int iScreen = main.ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, "Mixer1");
+                Assert.True(CommonConstants.IsLadderScreen(iScreen));
+                Assert.Contains(main.ProjectScreens, s => s.ScreenNumber == iScreen && s.ScreenName == "Mixer1");
+
+                // The same name again is refused and nothing is added.
+                Assert.NotEmpty(NewProgram(main, "Mixer1", 2, "rdBtnSubroutine"));
+                Assert.Single(main.LadderBlocks.FindAll(b => b.LadderBlockName == "Mixer1"));
+            }
+        }
+
+        [Fact]
+        public void AChildSfcIsOfferedItsParentAndCounted()
+        {
+            using (var main = NewMain())
+            {
+                NewProgram(main, "Sequence1", 4, "rdBtnMain");
+                object parents = null;
+                Menu(main, "ShowNewProgram", f =>
+                {
+                    Get<ListBox>(f, "lstBoxLadderConfig").SelectedIndex = 4;
+                    parents = new ArrayList(Get<ComboBox>(f, "comboBoxChild").Items);
+                    Get<RadioButton>(f, "rdB_Child_SFC").Checked = true;
+                    Get<TextBox>(f, "textBoxName").Text = "Step1Child";
+                    Click(f, "btnOK_Click");
+                });
+                Assert.Contains("Sequence1", ((ArrayList)parents).Cast<string>());
+                Assert.Equal(1, main.GetSFC_ChildNumber("Sequence1"));
+                Assert.Equal(0, main.GetSFC_ChildNumber("Step1Child"));
+            }
+        }
+
+        [Fact]
+        public void InterruptChannelsAreKeptAndNotOfferedToAnotherInterrupt()
+        {
+            // A unit with eight digital inputs (HW_Intr_Config.xml: channels 1-4 in group A).
+            using (var main = NewMain(1545))
+            {
+                NewProgram(main, "Intr1", 0, "rdBtnHWInterrupt");
+                Menu(main, "ShowChannelConfig", f =>
+                {
+                    Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = true;
+                    Get<Button>(f, "btnOK").PerformClick();
+                });
+                var info = main.LadderBlocks.Find(b => b.LadderBlockName == "Intr1");
+                var channel = Assert.IsType<CommonConstants.HWChannel_ConfigInfo>(Assert.Single(info.ListChannelInfo));
+                Assert.Equal(1, channel.btChannelNumber);
+                Assert.True(channel.bRisingEdge);
+
+                // Shown again at the next opening; a second interrupt program is not offered channel 1.
+                object rising = null;
+                Menu(main, "ShowChannelConfig", f => rising = Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value);
+                Assert.Equal(true, rising);
+                object listed = null;
+                Item(main, "Programs>Hardware interrupts", f => listed = Get<DataGridView>(f, "gridViewControl").Rows[0].Cells[1].Value);
+                Assert.Equal("Ch1( Rising )  ", listed);
+                NewProgram(main, "Intr2", 0, "rdBtnHWInterrupt");
+                object first = null;
+                Menu(main, "ShowChannelConfig", f => first = Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[0].Value);
+                Assert.Equal("Channel 2", first);
+            }
+        }
+
+        [Fact]
+        public void DebugColoursChosenAreShownAgain()
+        {
+            using (var main = NewMain())
+            {
+                Item(main, "Programs>Debug colours", f =>
+                {
+                    Get<Button>(f, "btnBOOL").BackColor = Color.Orange;
+                    Get<Button>(f, "btOK").PerformClick();
+                });
+                Color shown = Color.Empty;
+                Item(main, "Programs>Debug colours", f => shown = Get<Button>(f, "btnBOOL").BackColor);
+                Assert.Equal(Color.Orange.ToArgb(), shown.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void APrintedLadderTakesAPageForEachPartAndBreaksAboveAnObject()
+        {
+            using (var main = NewMain())
+            {
+                NewProgram(main, "Conveyor1", 0, "rdBtnMain");
+                var screen = main.ProjectScreens.Find(s => s.ScreenName == "Conveyor1");
+                // An object that crosses the foot of the first page.
+                screen.ScreenShapes.Add(new ClassList.Rectangle(20, 960, 200, 1040));
+                int iHeight = 1000;
+                main.GetLAdderNewPageHeight(screen.ScreenNumber, new Point(0, 999), ref iHeight);
+                Assert.Equal(960, iHeight);
+                Assert.False(main.IsPageEmpty(screen.ScreenNumber, new System.Drawing.Rectangle(0, 900, 100, 100)));
+                Assert.True(main.IsPageEmpty(screen.ScreenNumber, new System.Drawing.Rectangle(300, 0, 100, 100)));
+
+                // Printed through the dialog's own print document: the ladder is 1200 high, a page body about 990.
+                CommonConstants.ProductDataInfo.ScreenWidth = 400;
+                CommonConstants.ProductDataInfo.ScreenHeight = 1200;
+                int pages = 0;
+                Item(main, "Programs>Print ladder", f =>
+                {
+                    var list = Get<ListBox>(f, "lbBlocks");
+                    Assert.Contains("Conveyor1", list.Items.Cast<object>());
+                    for (int i = 0; i < list.Items.Count; i++)
+                        list.SetSelected(i, true);
+                    Call(f, "UpdateSelected_PrintInfoList");
+                    var doc = Get<PrintDocument>(f, "_objPrintDoc");
+                    PrintPageEventArgs e;
+                    do
+                    {
+                        using (var page = new Bitmap(850, 1100))
+                        using (var g = Graphics.FromImage(page))
+                        {
+                            e = new PrintPageEventArgs(g, new System.Drawing.Rectangle(50, 50, 750, 1000), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                            Call(f, "PrintDoc_PrintPage", doc, e);
+                        }
+                        pages++;
+                    } while (e.HasMorePages && pages < 10);
+                });
+                Assert.Equal(2, pages);
+            }
+        }
+    }
+}
