@@ -103,11 +103,11 @@ namespace Tests
                         Run(frm, "btnNext_Click");
                     Run(frm, "btnFinish_Click");
                 });
-                Assert.Equal(720, main.GetSelectedProductID());
+                Assert.Equal(721, main.GetSelectedProductID());
                 Assert.Equal("Prizm 720", main.SubModelName);
                 Assert.Equal(new[] { "Node1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
                 Assert.Equal(file, main.ProjectFileName);
-                Assert.Contains("<ProductID>720</ProductID>", File.ReadAllText(file));
+                Assert.Contains("<ProductID>721</ProductID>", File.ReadAllText(file));
             }
         }
     

@@ -1905,7 +1905,7 @@ namespace ClassList
         PRODUCT_PRIZM550N = 550,
         PRODUCT_PRIZM550E = 551,
         Prizm_710_S0 = 710,
-        PRODUCT_PRIZM720 = 720,
+        PRODUCT_PRIZM720 = 721,
         PRODUCT_PRIZM760 = 760,
         PRODUCT_PRIZM760n = 761,
         PRODUCT_PRIZM760E = 762,

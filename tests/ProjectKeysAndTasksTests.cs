@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A8, A9, A13 as the main window hosts the controls (PrizmMDI.NewGlobalKeys720, NewTasksControl,
+    // NewLanguageConfig): what the user enters is kept in the open project and shown when the menu item opens again.
+    public class ProjectKeysAndTasksTests
+    {
+        static T Open<T>(PrizmMDI main, string pstrMethod) where T : Control
+        {
+            var ctl = (T)typeof(PrizmMDI).GetMethod(pstrMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+            Show(ctl);
+            return ctl;
+        }
+
+        static void AddTurnBitOn(Control ctl, string pstrResource, string pstrTagAddress)
+        {
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, pstrResource).GetString("strTurnBitON"));
+            var tag = Get<ComboBox>(ctl, "cmbTasksList_BitOperTag");
+            tag.SelectedIndex = tag.FindString(pstrTagAddress);
+            Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+        }
+
+        static PrizmMDI NewProject(int piProductID)
+        {
+            InProgramFolder(piProductID);
+            CommonConstants.SelectedProjectID = piProductID;
+            ProjectTagInformation.AddTag(piProductID, new CommonConstants.Prizm3TagStructure { _TagName = "Lamp", _TagAddress = "Y0007", _ReadWrite = 50 });
+            return new PrizmMDI();
+        }
+
+        [Fact]
+        public void AGlobalKeyTaskIsKeptWithTheProjectAndShownWhenTheKeysOpenAgain()
+        {
+            PrizmMDI main = NewProject(721);
+            var ctl = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
+            AddTurnBitOn(ctl, "_gkResource", "Y0007");
+            ctl.FindForm().Close();
+
+            var key = Assert.Single(main.ProjectGlobalKeys);
+            Assert.Equal(TaskCode.Set, TaskManager.GetTaskCode(Assert.Single(key.PressTaskIDList)));
+            var again = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
+            Assert.Equal(1, Get<ListBox>(again, "lbxTasksList_PressTask").Items.Count);
+            again.FindForm().Close();
+        }
+
+        [Fact]
+        public void ScreenTasksAreKeptWithTheirScreenOnOkAndShownWhenTheTasksOpenAgain()
+        {
+            PrizmMDI main = NewProject(760);
+            var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
+            main.ProjectScreens.Add(screen);
+            var ctl = Open<TasksControl>(main, "NewTasksControl");
+            AddTurnBitOn(ctl, "_stlResource", "Y0007");
+            Run(ctl, "btnTasksList_OK_Click");
+            ctl.FindForm().Close();
+
+            Assert.Equal(TaskCode.Set, TaskManager.GetTaskCode(Assert.Single(screen.BeforeShowingTaskIDList)));
+            var again = Open<TasksControl>(main, "NewTasksControl");
+            Assert.Equal(1, Get<ListBox>(again, "lbxTasksList_BeforeShowingTask").Items.Count);
+            again.FindForm().Close();
+        }
+
+        [Fact]
+        public void ALanguageAddedOnOkIsShownWhenTheLanguagesOpenAgainAndCancelKeepsThem()
+        {
+            PrizmMDI main = NewProject(760);
+            CommonConstants.LanguageIdList = new List<CommonConstants.LanguageInformation>();
+            var ctl = Open<UCLanguageConfig>(main, "NewLanguageConfig");
+            Get<ListBox>(ctl, "lvLanguageConfig_SupportedLanguages").SelectedIndex = 0;
+            Run(ctl, "btnLanguageConfig_Add_Click");
+            Run(ctl, "btnLanguageConfig_OK_Click");
+            ctl.FindForm().Close();
+
+            var again = Open<UCLanguageConfig>(main, "NewLanguageConfig");
+            var selected = Get<ListBox>(again, "lvLanguageConfig_SelectedLanguages");
+            Assert.Equal(1, selected.Items.Count);
+            selected.SelectedIndex = 0;
+            Run(again, "btnLanguageConfig_Delete_Click");
+            Run(again, "btnLanguageConfig_Cancel_Click");
+            again.FindForm().Close();
+            Assert.Single(CommonConstants.LanguageIdList);
+        }
+
+        [Fact]
+        public void PowerOnTasksMovedUpAndDeletedAreHandedToTheProjectInTheirNewOrder()
+        {
+            PrizmMDI main = NewProject(760);
+            var ctl = Open<UCPowerOnTasklistCntrl>(main, "NewPowerOnTasks");
+            AddTurnBitOn(ctl, "_tasksListResource", "Y0007");
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, "_tasksListResource").GetString("strTurnBitOFF"));
+            Get<ComboBox>(ctl, "cmbTasksList_BitOperTag").SelectedIndex = Get<ComboBox>(ctl, "cmbTasksList_BitOperTag").FindString("Y0007");
+            Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+            var list = Get<ListBox>(ctl, "lbxTasksList_PowerOnTask");
+
+            list.SelectedIndex = 1;
+            Run(ctl, "btnTasksList_PowerOnUp_Click");
+            list.ClearSelected();
+            list.SelectedIndex = 1;
+            Assert.Single(Run(ctl, "btnTasksList_PowerOnDelete_Click", DialogResult.Yes));
+            Run(ctl, "btnTasksList_OK_Click");
+            ctl.FindForm().Close();
+
+            Assert.Equal(TaskCode.Clear, TaskManager.GetTaskCode(Assert.Single(main.PowerOnTaskIDs)));
+            var again = Open<UCPowerOnTasklistCntrl>(main, "NewPowerOnTasks");
+            Assert.Equal(1, Get<ListBox>(again, "lbxTasksList_PowerOnTask").Items.Count);
+            again.FindForm().Close();
+        }
+    }
+}
