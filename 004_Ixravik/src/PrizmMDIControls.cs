@@ -26,8 +26,6 @@ namespace Ixravik
 
         public List<int> PowerOnTaskIDs = new List<int>();
         public List<int> GlobalTaskIDs = new List<int>();
-        /// <summary>Tasks of each screen: before showing, while showing, after hiding.</summary>
-        public Dictionary<int, List<int>[]> ScreenTaskIDs = new Dictionary<int, List<int>[]>();
         public List<ClassList.GlobalKeys> ProjectGlobalKeys = new List<ClassList.GlobalKeys>();
         public List<ClassList.GlobalKeys> ProjectLocalKeys = new List<ClassList.GlobalKeys>();
         public List<CommonConstants.AlarmInfo> ProjectAlarms = new List<CommonConstants.AlarmInfo>();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using ClassList;
 using ComponentList;
@@ -113,6 +114,66 @@ namespace Ixravik
             PrinterPorts.Clear();
             SerialDrivers = new UniversalSerialDriverManager();
             ProjectEthernetSettings = new CommonConstants.EthernetSettings();
+        }
+
+        /// <summary>
+        /// The hardware structure in the project file: the protocol kind and the special PLC
+        /// formats of the ports, and per port its broadcast settings (with their flags), its
+        /// printer settings and its serial driver.
+        /// </summary>
+        private void WriteNodeHardware(DataSet pDataSet)
+        {
+            DataTable dtPorts = pDataSet.Tables.Add("PortProtocol");
+            dtPorts.Columns.Add("Port");
+            dtPorts.Columns.Add("Protocol");
+            foreach (KeyValuePair<byte, byte> objPort in PortProtocolTypes)
+                dtPorts.Rows.Add(objPort.Key.ToString(), objPort.Value.ToString());
+            DataTable dtFormats = pDataSet.Tables.Add("SpecialPLCFormat");
+            dtFormats.Columns.Add("Format");
+            foreach (byte btFormat in SpecialPLCFormats)
+                dtFormats.Rows.Add(btFormat.ToString());
+            List<byte> lstPorts = new List<byte>(PortBroadcastSettings.Keys);
+            WritePortRecords(pDataSet, "PortBroadcast", lstPorts, lstPorts.ConvertAll(b => PortBroadcastSettings[b]));
+            pDataSet.Tables["PortBroadcast"].Columns.Add("Flags");
+            for (int i = 0; i < lstPorts.Count; i++)
+                pDataSet.Tables["PortBroadcast"].Rows[i]["Flags"] = string.Join(",", GetBroadcastFlags(lstPorts[i]));
+            List<Port> lstPrinters = new List<Port>(PrinterPorts.Keys);
+            WritePortRecords(pDataSet, "PrinterPort", lstPrinters.ConvertAll(p => (byte)p), lstPrinters.ConvertAll(p => PrinterPorts[p]));
+            List<byte> lstDriverPorts = new List<byte>();
+            foreach (object objPort in SerialDrivers.SerialDriverPortList)
+                lstDriverPorts.Add((byte)objPort);
+            WritePortRecords(pDataSet, "SerialDriver", lstDriverPorts, new List<object>(SerialDrivers.SerialDriverList.ToArray()).ConvertAll(o => (CommonConstants.UniversalSerialDriver)o));
+        }
+
+        private void ReadNodeHardware(DataSet pDataSet)
+        {
+            if (pDataSet.Tables["PortProtocol"] != null)
+                foreach (DataRow dr in pDataSet.Tables["PortProtocol"].Rows)
+                    PortProtocolTypes[Convert.ToByte(dr["Port"])] = Convert.ToByte(dr["Protocol"]);
+            if (pDataSet.Tables["SpecialPLCFormat"] != null && pDataSet.Tables["SpecialPLCFormat"].Rows.Count == SpecialPLCFormats.Count)
+                for (int i = 0; i < SpecialPLCFormats.Count; i++)
+                    SpecialPLCFormats[i] = Convert.ToByte(pDataSet.Tables["SpecialPLCFormat"].Rows[i]["Format"]);
+            List<CommonConstants.BroadcastSettings> lstBroadcast = ReadRecords<CommonConstants.BroadcastSettings>(pDataSet, "PortBroadcast");
+            for (int i = 0; i < lstBroadcast.Count; i++)
+            {
+                DataRow dr = pDataSet.Tables["PortBroadcast"].Rows[i];
+                SetBroadcastSettings(lstBroadcast[i], Convert.ToByte(dr["Port"]), new List<string>(dr["Flags"].ToString().Split(',')).ConvertAll(Convert.ToBoolean));
+            }
+            List<CommonConstants.PrinterPortSettings> lstPrinters = ReadRecords<CommonConstants.PrinterPortSettings>(pDataSet, "PrinterPort");
+            for (int i = 0; i < lstPrinters.Count; i++)
+                PrinterPorts[(Port)Convert.ToByte(pDataSet.Tables["PrinterPort"].Rows[i]["Port"])] = lstPrinters[i];
+            List<CommonConstants.UniversalSerialDriver> lstDrivers = ReadRecords<CommonConstants.UniversalSerialDriver>(pDataSet, "SerialDriver");
+            for (int i = 0; i < lstDrivers.Count; i++)
+                SetSerialDriver(lstDrivers[i], Convert.ToByte(pDataSet.Tables["SerialDriver"].Rows[i]["Port"]));
+        }
+
+        /// <summary>Records of the ports (WriteRecords) with a column Port.</summary>
+        private static void WritePortRecords<T>(DataSet pDataSet, string pstrTable, List<byte> plstPorts, List<T> plstRecords)
+        {
+            WriteRecords(pDataSet, pstrTable, plstRecords);
+            pDataSet.Tables[pstrTable].Columns.Add("Port");
+            for (int i = 0; i < plstPorts.Count; i++)
+                pDataSet.Tables[pstrTable].Rows[i]["Port"] = plstPorts[i].ToString();
         }
 
         private void SetPortProtocol(byte pbtPort, byte pbtProtocol)

@@ -469,7 +469,6 @@ namespace Ixravik
             ProjectLocalKeys.Clear();
             PowerOnTaskIDs.Clear();
             GlobalTaskIDs.Clear();
-            ScreenTaskIDs.Clear();
             LoggedTags.Clear();
             PrintTags.Clear();
             GatewayPLC = new GwyMapping_PLCInfo();
@@ -522,6 +521,7 @@ namespace Ixravik
                     AnalogInputEnable.ToString(), AnalogOutputEnable.ToString(), SetupMenuAccessLevel.ToString(), SetupMenuFullScreen.ToString(),
                     CommonConstants.g_Support_IEC_Ladder.ToString());
                 WriteRecords(ds, "Node", ProjectNodes);
+                WriteNodeHardware(ds);
                 WriteRecords(ds, "Tag", ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
                 WriteRecords(ds, "AnalogInput", AnalogInputList);
                 WriteRecords(ds, "AnalogOutput", AnalogOutputList);
@@ -607,6 +607,7 @@ namespace Ixravik
                 SetProduct(Convert.ToInt32(dr["ProductID"].ToString()));
 
                 ProjectNodes = ReadRecords<CommonConstants.NodeInfo>(ds, "Node");
+                ReadNodeHardware(ds);
                 foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(ds, "Tag"))
                     ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
                 ProjectTagInformation._DirtyFlag = false;

@@ -924,6 +924,7 @@ namespace ScreenInformation
 				msmiSendToBack.Enabled = true;
 				msmiBringForward.Enabled = true;
 				msmiSendBackward.Enabled = true;
+				msmiFlip.Enabled = msmiFlipVertical.Enabled = msmiFlipHorizontal.Enabled = true;
 
 				msmiPlaceEqual.Enabled = false;
 				msmiMakeEqual.Enabled = false;

@@ -414,7 +414,7 @@ namespace ScreenInformation
         private void msmiGotoProjectExplorer_Click(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Minimized;
-            gotoScreenOrTagexplorerscreen();
+            gotoScreenOrTagexplorerscreen?.Invoke();
         }
 
         /// <summary>
@@ -1015,7 +1015,7 @@ namespace ScreenInformation
         /// <param name="e"></param>
         private void msmiPicture_Click(object sender, EventArgs e)
         {
-            CommonConstants.DRAWOBJECT = DrawingObjects.PictureBrowseControl;
+            CommonConstants.DRAWOBJECT = DrawingObjects.KPicture;
             CommonConstants.DRAWOPERATION = DrawingOperations.None;
         }
 

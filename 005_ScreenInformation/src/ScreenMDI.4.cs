@@ -166,7 +166,7 @@ namespace ScreenInformation
             }
             // A library screen needs more than one object before Select All is offered, a standard
             // screen only one.
-            if (_screenMDIObjectList.Count > 0 && _screenMDIScrProp.ScreenType == (((ClassList.ScreenType)(ClassList.ScreenType.STANDARD_SCREEN)).ToString()))
+            if (_screenMDIObjectList.Count > 0 && _screenMDIScrProp.ScreenType == EditScreenPropertiesList._editScrPropListScrType[(int)ClassList.ScreenType.STANDARD_SCREEN])
                 msmiSelectAll.Enabled = true;
             else if (_screenMDIObjectList.Count > 1 && _screenMDIScrProp.ScreenType == (((ClassList.ScreenType)(ClassList.ScreenType.APP_LIBRARY)).ToString()))
                 msmiSelectAll.Enabled = true;

@@ -11,6 +11,7 @@ namespace ScreenInformation
     public partial class ScreenMDI
     {
         private Dictionary<int, ClassList.Screen> _screenMDIScreens = new Dictionary<int, ClassList.Screen>();
+        private ArrayList _screenMDIUndefinedTags = new ArrayList();
 
         /// <summary>The drawing data of a screen number; a screen opened for the first time starts empty.</summary>
         public ClassList.Screen GetScreenData(int pScreenNumber)
@@ -20,6 +21,8 @@ namespace ScreenInformation
             {
                 objScreen = new ClassList.Screen();
                 objScreen.ScreenNumber = (ushort)pScreenNumber;
+                // A data logger is there when the host's project logs tags (paste of historical trends asks).
+                objScreen._getHistoricaltagId += () => _screenMDIGetLoggerTagIDList != null ? _screenMDIGetLoggerTagIDList(_screenMDIProjectID).Count : 0;
                 _screenMDIScreens[pScreenNumber] = objScreen;
             }
             return objScreen;
@@ -34,6 +37,29 @@ namespace ScreenInformation
         private void AttachScreenData()
         {
             _screenMDIAddNewScreen += ScreenData_InsertScreen;
+            _screenMDIDuplicateScreen += ScreenData_DuplicateScreen;
+            // Tags an object's properties name by address that the tag database lacks: the
+            // designer keeps them and offers them in the tag lists after the defined tags.
+            _screenMDIGetUndefinedTagList += p => _screenMDIUndefinedTags;
+            _screenMDIAddUndefinedTag += (p, strName, strAddress) =>
+            {
+                CommonConstants.Prizm3TagStructure objTag = new CommonConstants.Prizm3TagStructure();
+                objTag._TagName = strName;
+                objTag._TagAddress = strAddress;
+                _screenMDIUndefinedTags.Add(objTag);
+                return objTag;
+            };
+            // The screen list's preview draws a screen's shapes.
+            _screenMDIDrawShape += (p, g, n, f) => GetScreenData(n).DrawShapes(g, f, false);
+            // A bookmark is kept on the screen's drawing data (saved with the screen).
+            drp__ScrAddOrClearBookmarker += (p, n, blAdd, blAll) =>
+            {
+                if (blAll)
+                    foreach (ClassList.Screen objScreen in _screenMDIScreens.Values)
+                        objScreen.Bookmark = 0;
+                else
+                    GetScreenData(n).Bookmark = (byte)(blAdd ? 1 : 0);
+            };
             drp__ScrDrawObjects += (p, g, n, f) => GetScreenData(n).DrawShapes(g, f, true);
             drp__ScrMouseDown += (p, s, e, n, f) => GetScreenData(n).OnMouseDown(s, e, f);
             drp__ScrMouseMove += (p, s, e, n, f) => GetScreenData(n).OnMouseMove(s, e, f);
@@ -167,6 +193,28 @@ namespace ScreenInformation
             ScreenInformationList.Insert(index, pScreenInfo);
             ClassList.Screen objScreen = GetScreenData(pScreenInfo.usScrNumber);
             objScreen.ScreenName = pScreenInfo.strScrName;
+            // The screen's own size: centring and the popup area read it.
+            objScreen.ScreenBottomRightX = (short)pScreenInfo.sWidth;
+            objScreen.ScreenBottomRightY = (short)pScreenInfo.sHeight;
+        }
+
+        /// <summary>
+        /// Duplicate: the screen before pIndex is copied under the new name and number, with a
+        /// copy of each of its shapes (through the shape's copy constructor, as paste copies).
+        /// </summary>
+        private void ScreenData_DuplicateScreen(int pProjectID, string pScreenName, int pScreenNumber, int pIndex)
+        {
+            CommonConstants.ScreenInfo objInfo = ScreenInformationList[pIndex - 1];
+            ClassList.Screen objSource = GetScreenData(objInfo.usScrNumber);
+            objInfo.usScrNumber = (ushort)pScreenNumber;
+            objInfo.strScrName = pScreenName;
+            ScreenData_InsertScreen(pProjectID, objInfo);
+            ClassList.Screen objScreen = GetScreenData(pScreenNumber);
+            foreach (Shape objShape in objSource.ScreenShapes)
+            {
+                System.Reflection.ConstructorInfo copy = objShape.GetType().GetConstructor(new System.Type[] { objShape.GetType() });
+                objScreen.ScreenShapes.Add(copy != null ? copy.Invoke(new object[] { objShape }) : objShape);
+            }
         }
 
         /// <summary>Compiles every screen; their errors and warnings make the error list.</summary>

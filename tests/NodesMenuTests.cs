@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+using Action = System.Action;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A3: the Nodes menu as PrizmMDI runs it: each dialog gets the open project's data and what the user
+    // enters lands in PrizmMDI.ProjectNodes (and the project's port settings).
+    public class NodesMenuTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static PrizmMDI NewMain()
+        {
+            InProgramFolder();
+            CommonConstants.SelectedProjectID = 760;
+            var main = new PrizmMDI();
+            main.CreateControl();
+            return main;
+        }
+
+        // Runs a menu item's method of the main window; pAct runs (once, after the dialog shows) on the
+        // dialog it opens, which is then closed. Message boxes are answered with OK; their texts come back.
+        static List<string> Menu(PrizmMDI main, string pMethod, Action<Form> pAct, params object[] pArgs)
+        {
+            var messages = new List<string>();
+            // Forms other tests left open are not the menu item's.
+            var acted = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Exception failure = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", ALL)?.GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
+                    }
+                    else if (f != main && f.Visible && !acted.Contains(f))
+                    {
+                        acted.Add(f);
+                        Form dlg = f;
+                        f.BeginInvoke((Action)delegate { try { pAct(dlg); } catch (Exception ex) { failure = ex; } finally { if (!dlg.IsDisposed && dlg.Visible) dlg.Close(); } });
+                    }
+                }
+            };
+            timer.Start();
+            try { main.GetType().GetMethod(pMethod, ALL).Invoke(main, pArgs); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            return messages;
+        }
+
+        static CommonConstants.NodeInfo FlexiNode(string pName, ushort pAddress)
+        {
+            return new CommonConstants.NodeInfo { _strName = pName, _strProtocol = "FlexiLogics", _strModel = "FL005", _strPortName = "Com 1", _btPort = 1, _usAddress = pAddress, _btPLCCode = 1, _btType = 1 };
+        }
+
+        [Fact]
+        public void AddNodeGivesTheProjectItsNodeAndProposesTheNextOne()
+        {
+            using (var main = NewMain())
+            {
+                string name = null, address = null;
+                Action<Form> add = f =>
+                {
+                    name = Get<TextBox>(f, "tbxAddNode_Name").Text;
+                    address = Get<TextBox>(f, "tbxAddNode_Address").Text;
+                    var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocol.SelectedIndex = protocol.FindStringExact("FlexiLogics");
+                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedIndex = 1;
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press" + main.ProjectNodes.Count;
+                    Run(f, "btnAddNode_Add_Click");
+                };
+                Assert.Empty(Menu(main, "OpenAddNodeDlgNew", add, false));
+                Assert.Equal(new[] { "Node 0", "1" }, new[] { name, address });
+                Assert.Empty(Menu(main, "OpenAddNodeDlgNew", add, false));
+
+                // The second opening proposed from the project's nodes: the next name and address.
+                Assert.Equal(new[] { "Node 1", "2" }, new[] { name, address });
+                Assert.Equal(new[] { "Press0", "Press1" }, main.ProjectNodes.Select(n => n._strName));
+                Assert.Equal("FL050", main.ProjectNodes[1]._strModel);
+                Assert.Equal(2, main.ProjectNodes[1]._usAddress);
+                Assert.Equal(new[] { 1, 2 }, main.ProjectNodes.Select(n => n._iNodeId));
+            }
+        }
+
+        [Fact]
+        public void AddNodeByPortAndProtocolTakesTheModelChosenInTheTree()
+        {
+            using (var main = NewMain())
+            {
+                Menu(main, "OpenAddNodeDlg", f =>
+                {
+                    Run(f, "cmbAddNode_Protocol_Click");
+                    var tree = Get<TreeView>(f, "tvAddNode_ProtocolList");
+                    TreeNode flexi = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "FlexiLogics");
+                    tree.SelectedNode = flexi.Nodes[1];
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Mixer";
+                    Run(f, "btnAddNode_Add_Click");
+                }, false);
+
+                var node = Assert.Single(main.ProjectNodes);
+                Assert.Equal("Mixer", node._strName);
+                Assert.Equal("FL050", node._strModel);
+                Assert.Equal(1, node._btPort);
+                Assert.Equal(500, node._usResponseTime);
+            }
+        }
+
+        [Fact]
+        public void AddNodeByProtocolFileReadsProtocolsXml()
+        {
+            using (var main = NewMain())
+            {
+                var messages = Menu(main, "OpenAddNode", f =>
+                {
+                    Assert.Contains("FlexiLogics", Get<ComboBox>(f, "cmbAddNode_Protocol").Items.Cast<object>().Select(o => o.ToString()));
+                    // OK is enabled by choosing the unit type.
+                    Get<RadioButton>(f, "rbtnAddNode_PrizmUnit").Checked = true;
+                    Get<RadioButton>(f, "rbtnAddNode_PLC").Checked = true;
+                    Assert.True(Get<Button>(f, "btnAddNode_Ok").Enabled);
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Valve";
+                    Get<TextBox>(f, "tbxAddNode_Addr").Text = "7";
+                    Run(f, "btnAddNode_Ok_Click");
+                }, false);
+
+                Assert.Empty(messages);
+                var node = Assert.Single(main.ProjectNodes);
+                Assert.Equal(new object[] { "Valve", (ushort)7, "COM1", "FlexiLogics", (byte)3 }, new object[] { node._strName, node._usAddress, node._strPortName, node._strProtocol, node._btRetryCount });
+            }
+        }
+
+        [Fact]
+        public void PlcSettingsAreKeptInTheNodeAndShownAgain()
+        {
+            using (var main = NewMain())
+            {
+                Assert.Single(Menu(main, "OpenPlcSettings", f => { }));   // no node yet: told to add one
+                main.ProjectNodes.Add(FlexiNode("Press", 1));
+
+                Menu(main, "OpenPlcSettings", f =>
+                {
+                    Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value = 300;
+                    Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked = true;
+                    Run(f, "btnPlcSpecificSetting_Ok_Click");
+                });
+                var node = main.ProjectNodes[0];
+                Assert.Equal(300, node._btSpecialData2 | node._btSpecialData3 << 8);
+                Assert.Equal(1, main.SpecialPLCFormats[0]);
+
+                decimal shown = 0;
+                Menu(main, "OpenPlcSettings", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value);
+                Assert.Equal(300, shown);
+            }
+        }
+
+        [Fact]
+        public void TheUniversalSerialDriverIsKeptForItsPort()
+        {
+            using (var main = NewMain())
+            {
+                Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
+                var driver = main.SerialDrivers.UniversalSerialDriver;
+                Assert.NotNull(driver);
+                Assert.Equal(new object[] { (byte)1 }, main.SerialDrivers.SerialDriverPortList.ToArray());
+
+                // Opened again it edits the same driver, which stays the one driver of COM1.
+                Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
+                Assert.Same(driver, main.SerialDrivers.UniversalSerialDriver);
+                Assert.Single(main.SerialDrivers.SerialDriverList);
+            }
+        }
+
+        [Fact]
+        public void NodeInformationShowsTheNodeAndKeepsAnAcceptedRename()
+        {
+            using (var main = NewMain())
+            {
+                main.ProjectNodes.Add(FlexiNode("Press", 1));
+                main.ProjectNodes.Add(FlexiNode("Mixer", 2));
+                string shown = null;
+                Action<Form> rename(string pName) => f =>
+                {
+                    var ctl = f.Controls.OfType<ComponentList.NodeInformation>().Single();
+                    shown = Get<TextBox>(ctl, "tbxNodeInformation_Name").Text + "@" + Get<TextBox>(ctl, "tbxNodeInformation_Address").Text + " " + Get<ComboBox>(ctl, "cmbNodeInformation_Protocol").Text;
+                    Get<TextBox>(ctl, "tbxNodeInformation_Name").Text = pName;
+                };
+
+                Assert.Empty(Menu(main, "ShowNodeInformation", rename("Mixer2")));
+                Assert.Equal("Mixer@2 FlexiLogics", shown);
+                Assert.Equal("Mixer2", main.ProjectNodes[1]._strName);
+
+                // A name another node has is refused; the node keeps its name.
+                Assert.Single(Menu(main, "ShowNodeInformation", rename("Press")));
+                Assert.Equal("Mixer2@2 FlexiLogics", shown);
+                Assert.Equal("Mixer2", main.ProjectNodes[1]._strName);
+            }
+        }
+
+        [Fact]
+        public void TheProjectRefusesANodeThatClashesWithAnother()
+        {
+            using (var main = NewMain())
+            {
+                Assert.Equal(ClassList.AddNode.ADD_SUCCESSFULL, main.AddProjectNode(FlexiNode("Press", 1)));
+                Assert.Equal(ClassList.AddNode.NODE_NAME_PRESENT, main.AddProjectNode(FlexiNode("Press", 2)));
+                Assert.Equal(ClassList.AddNode.NODE_IPADDR_PRESENT, main.AddProjectNode(FlexiNode("Mixer", 1)));
+                var other = FlexiNode("Mixer", 2);
+                other._strProtocol = "Modbus";
+                Assert.Equal(ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT, main.AddProjectNode(other));
+                other._btPort = 2;
+                Assert.Equal(ClassList.AddNode.ADD_SUCCESSFULL, main.AddProjectNode(other));
+                Assert.Equal(2, main.ProjectNodes.Count);
+            }
+        }
+        [Fact]
+        public void ThePortSettingsGoIntoTheProjectFileAndComeBack()
+        {
+            var ds = new System.Data.DataSet("Project");
+            using (var main = NewMain())
+            {
+                main.ProjectNodes.Add(FlexiNode("Press", 0));
+                Menu(main, "OpenPlcSettings", f =>
+                {
+                    Get<CheckBox>(f, "cbxPlcSpecificSetting_BroadcastSettingForCom1_BroadcastNode").Checked = true;
+                    Get<TextBox>(f, "tbxPlcSpecificSetting_BroadcastSettingForCom1_PzmRegStartAdd_D").Text = "40";
+                    Get<RadioButton>(f, "rbtnPlcSpecificSetting_2ByteFormat_LowBHighB").Checked = true;
+                    Run(f, "btnPlcSpecificSetting_Ok_Click");
+                });
+                Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
+                main.SerialDrivers.UniversalSerialDriver._btNoOfBytesSTX = 2;
+                main.GetType().GetMethod("SetPortProtocol", ALL).Invoke(main, new object[] { (byte)1, (byte)2 });
+                main.GetType().GetMethod("WriteNodeHardware", ALL).Invoke(main, new object[] { ds });
+            }
+            // As SaveProject writes the file and OpenProject reads it.
+            var file = new System.IO.StringWriter();
+            ds.WriteXml(file);
+            var read = new System.Data.DataSet();
+            read.ReadXml(new System.IO.StringReader(file.ToString()));
+            using (var main = NewMain())
+            {
+                main.GetType().GetMethod("ReadNodeHardware", ALL).Invoke(main, new object[] { read });
+                Assert.Equal(2, main.PortProtocolTypes[1]);
+                Assert.Equal(1, main.SpecialPLCFormats[2]);
+                Assert.Equal(40, main.PortBroadcastSettings[1]._usPrizmTagStartAddr);
+                Assert.True(main.PortBroadcastFlags[1][0]);
+                Assert.Equal(2, main.SerialDrivers.UniversalSerialDriver._btNoOfBytesSTX);
+                Assert.Equal(new object[] { (byte)1 }, main.SerialDrivers.SerialDriverPortList.ToArray());
+            }
+        }
+    }
+}

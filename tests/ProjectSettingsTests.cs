@@ -1,0 +1,544 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+using Action = System.Action;
+using static Tests.DialogDriver;
+
+namespace Tests
+{
+    // A1, A2, A19, A20 and the File menu: a project made through the wizard, set up in its pages and dialogs, saved,
+    // closed and opened again, as the user does it (the main window's menus and handlers, the dialogs' own buttons).
+    public class ProjectSettingsTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        // Runs pAction while the pages that open are answered: each new form whose type is in pPages gets its action
+        // (after the tick, as the user's click would come); message boxes are answered with pAnswer and recorded.
+        static List<string> Answering(Dictionary<string, Action<Form>> pPages, Action pAction, DialogResult pAnswer = DialogResult.OK)
+        {
+            var messages = new List<string>();
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(OpenForms()))
+                {
+                    string name = f.GetType().Name;
+                    if (name == "MessageBoxForm")
+                    {
+                        messages.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", ALL)?.GetValue(f));
+                        f.DialogResult = pAnswer;
+                        f.Close();
+                    }
+                    else if (pPages.ContainsKey(name) && f.Visible && !done.Contains(f))
+                    {
+                        done.Add(f);
+                        Form page = f;
+                        f.BeginInvoke((Action)delegate { pPages[name](page); });
+                    }
+                }
+            };
+            timer.Start();
+            try { pAction(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return messages;
+        }
+
+        static void Click(Form f, string handler)
+        {
+            f.GetType().GetMethod(handler, ALL, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(f, new object[] { f, EventArgs.Empty });
+        }
+
+        static void Call(PrizmMDI main, string method)
+        {
+            typeof(PrizmMDI).GetMethod(method, ALL, null, Type.EmptyTypes, null).Invoke(main, null);
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        // The wizard's pages: New on the start page, OK on each page (pUnit: the unit chosen in the unit tree of
+        // NewPrizmProject and in NewProjectSelectUnit; pLadder: the ladder language chosen there).
+        static Dictionary<string, Action<Form>> Wizard(string pUnit, Action<Form> pConfigure, string pLadder = null)
+        {
+            return new Dictionary<string, Action<Form>>
+            {
+                { "StartupApplication", f => Click(f, "btnStartUpApp_New_Click") },
+                { "NewPrizmProject", f =>
+                    {
+                        TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                        foreach (TreeNode series in units.Nodes)
+                            if (pUnit != null && series.Text == pUnit && series.Nodes.Count == 0) units.SelectedNode = series;
+                        Click(f, "btn_NewProject_Ok_Click");
+                    } },
+                { "NewProjectSelectUnit", f =>
+                    {
+                        if (pUnit != null) Get<ComboBox>(f, "cmbxSubModel").SelectedItem = pUnit;
+                        if (pLadder != null) Get<ComboBox>(f, "CB_LadderLang").SelectedItem = pLadder;
+                        Click(f, "btnOk_Click");
+                    } },
+                { "NewProjectConfigure", f => { pConfigure?.Invoke(f); Click(f, "btnOk_Click"); } },
+            };
+        }
+
+        static PrizmMDI StartNewProject(List<string> pMessages, string pUnit = null, Action<Form> pConfigure = null, string pLadder = null)
+        {
+            InProgramFolder();
+            var main = new PrizmMDI();
+            pMessages.AddRange(Answering(Wizard(pUnit, pConfigure, pLadder), delegate
+            {
+                main.Show();
+                for (int i = 0; i < 600 && !main.IsProjectOpen; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }));
+            Assert.True(main.IsProjectOpen, "project not open: " + string.Join(" | ", pMessages));
+            return main;
+        }
+
+        // The item of the main window's menu (e.g. "Gateway", "Error bit"), clicked as the user does.
+        static List<string> ClickMenu(PrizmMDI main, string pMenu, string pItem, Dictionary<string, Action<Form>> pPages)
+        {
+            foreach (ToolStripMenuItem top in main.MainMenuStrip.Items)
+                foreach (ToolStripItem item in top.DropDownItems)
+                    if (top.Text.Replace("&", "") == pMenu && item.Text.Replace("&", "").StartsWith(pItem))
+                        return Answering(pPages, delegate { item.PerformClick(); });
+            throw new ArgumentException(pMenu + ", " + pItem);
+        }
+
+        // File, Save; Close project; the project file opened again (as File, Open does with the file chosen).
+        static void SaveCloseOpen(PrizmMDI main)
+        {
+            string file = main.ProjectFileName;
+            Assert.True(main.SaveProject(false));
+            Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.CloseProject()); }, DialogResult.No);
+            Assert.Empty(Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.OpenProject(file)); }));
+        }
+
+        static void Close(PrizmMDI main)
+        {
+            Answering(new Dictionary<string, Action<Form>>(), delegate { main.CloseProject(); }, DialogResult.No);
+            main.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ASavedProjectOpensAgainFromTheRecentProjectsWithItsSettings()
+        {
+            var messages = new List<string>();
+            // In the wizard's settings page the user sets the author and an auto log-off of 10 minutes.
+            PrizmMDI main = StartNewProject(messages, null, f =>
+            {
+                Get<TextBox>(f, "tbxProjAuthor").Text = "Ann";
+                Get<CheckBox>(f, "chkAutoLoggOff").Checked = true;
+                Get<TextBox>(f, "txtAutoLoggOff").Text = "10";
+            });
+            string file = main.ProjectFileName;
+            try
+            {
+                // The settings page's OK gives no range message for the values it showed itself.
+                Assert.Empty(messages);
+                // Project, Project information: a title typed in the page is the project's when the page closes.
+                messages = ClickMenu(main, "Project", "Project information", new Dictionary<string, Action<Form>>
+                {
+                    { "Form", f => { Get<TextBox>(f.Controls[0], "txtInformation_Title").Text = "Line 2"; f.Close(); } },
+                });
+                Assert.Empty(messages);
+                Assert.Equal("Line 2", main.ProjectTitle);
+                Assert.True(main.SaveProject(false));
+                Assert.True(File.Exists(file));
+                string name = main.ProjectName;
+
+                // File, Close project (no changes to save), then the start page: its first recent project is the one
+                // just saved, and its link opens it.
+                Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.CloseProject()); }, DialogResult.No);
+                Assert.False(main.IsProjectOpen);
+                string shown = null;
+                messages = Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "StartupApplication", f =>
+                        {
+                            shown = Get<LinkLabel>(f, "lnklblStartupApp_Project1").Text;
+                            f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL)
+                                .Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) });
+                        } },
+                }, delegate { main.ShowStartup(); });
+                Assert.Empty(messages);
+                Assert.Equal(name, shown);
+                Assert.True(main.IsProjectOpen);
+                Assert.Equal(file, main.ProjectFileName);
+                Assert.Equal("Ann", main.ProjectAuthor);
+                Assert.Equal("Line 2", main.ProjectTitle);
+                Assert.True(ApplicationData.NewProjectConfigureData.AutoLogOff);
+
+                // Project, Project configuration shows again what was entered (10 minutes, not the 600 seconds
+                // stored), and its OK keeps it as it was.
+                string minutes = null, author = null;
+                bool on = false;
+                messages = Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f =>
+                        {
+                            minutes = Get<TextBox>(f, "txtAutoLoggOff").Text;
+                            on = Get<CheckBox>(f, "chkAutoLoggOff").Checked;
+                            author = Get<TextBox>(f, "tbxProjAuthor").Text;
+                            Click(f, "btnOk_Click");
+                        } },
+                }, delegate { Call(main, "ShowProjectConfiguration"); });
+                Assert.Empty(messages);
+                Assert.Equal("10", minutes);
+                Assert.True(on);
+                Assert.Equal("Ann", author);
+                Assert.Equal(600, ApplicationData.NewProjectConfigureData.nAutoLogOff);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AnalogChannelsAppliedAreShownAgainAndAUnitWithoutAnalogSaysSo()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages, "Prizm CE545");
+            try
+            {
+                Assert.Equal(1545, main.GetSelectedProductID());
+                // Project, Analog configuration: input channel 1 enabled, 0-10 V on register 10, applied, OK.
+                messages = Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "AnalogConfiguration", f =>
+                        {
+                            Get<CheckBox>(f, "chbx_NewProject_AnalogConfig_EnableAnalogInput").Checked = true;
+                            TreeView tv = Get<TreeView>(f, "tv_NewProject_AnalogConfig_InputChannelType");
+                            foreach (TreeNode node in tv.Nodes)
+                                if (node.Text == "Voltage") tv.SelectedNode = node.Nodes[0];
+                            Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_InputValue").Value = 10;
+                            Click(f, "btn_NewProject_AnalogConfig_ApplyInputConfig_Click");
+                            Click(f, "btn_NewProject_AnalogConfig_OK_Click");
+                        } },
+                }, delegate { Call(main, "ShowAnalogConfiguration"); });
+                Assert.Empty(messages);
+                Assert.True(main.AnalogInputEnable);
+                Assert.Equal((byte)'V', main.AnalogInputList[0].InputChannelTypeChar);
+                Assert.Equal(10, main.AnalogInputList[0].InputDataRegister2Value);
+
+                // The next opening shows the channel as it was applied; Cancel keeps the project's channels.
+                string type = null;
+                decimal register = 0;
+                bool enabled = false;
+                messages = Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "AnalogConfiguration", f =>
+                        {
+                            enabled = Get<CheckBox>(f, "chbx_NewProject_AnalogConfig_EnableAnalogInput").Checked;
+                            type = Get<TreeView>(f, "tv_NewProject_AnalogConfig_InputChannelType").SelectedNode.Text;
+                            register = Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_InputValue").Value;
+                            Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_InputValue").Value = 20;
+                            Click(f, "btn_NewProject_AnalogConfig_ApplyInputConfig_Click");
+                            Click(f, "btn_NewProject_AnalogConfig_Cancel_Click");
+                        } },
+                }, delegate { Call(main, "ShowAnalogConfiguration"); });
+                Assert.Empty(messages);
+                Assert.True(enabled);
+                Assert.Equal("0-10 V", type);
+                Assert.Equal(10, register);
+                Assert.Equal(10, main.AnalogInputList[0].InputDataRegister2Value);
+            }
+            finally
+            {
+                Close(main);
+            }
+
+            // A unit without analog channels (Prizm 545): the item says so instead of showing nothing.
+            main = StartNewProject(messages = new List<string>());
+            try
+            {
+                messages = Answering(new Dictionary<string, Action<Form>>(), delegate { Call(main, "ShowAnalogConfiguration"); });
+                Assert.Single(messages);
+                Assert.Contains("no analog", messages[0]);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheGatewayErrorBitsComeFromTheNodesOfBothPortsAndStayWithTheProject()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages);
+            string file = main.ProjectFileName;
+            try
+            {
+                // A node on COM1 (the gateway's source) and one on COM2 (its destination).
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 1, _btPLCCode = 1, _usAddress = 1, _btRegLength = (byte)'4' });
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Drive", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 2, _btPLCCode = 1, _usAddress = 2, _btRegLength = (byte)'4' });
+                List<string> com1 = null, com2 = null, types = new List<string>();
+                Action<Form> address = f =>
+                {
+                    foreach (object type in ((ComboBox)f.Controls[1]).Items) types.Add(type.ToString());
+                    Get<TextBox>(f, "tbxPrefix").Text = "Y";
+                    Get<TextBox>(f, "tbxNumber").Text = types.Count > 1 ? "21" : "12";
+                    Click(f, "btnOK_Click");
+                };
+                // Gateway, Error bit: each port's bit picked from its node's read/write bits, OK.
+                messages = ClickMenu(main, "Gateway", "Error bit", new Dictionary<string, Action<Form>>
+                {
+                    { "Gwy_ErrorBit", f =>
+                        {
+                            com1 = new List<string>(); com2 = new List<string>();
+                            foreach (object node in Get<ComboBox>(f, "cbCom1").Items) com1.Add(node.ToString());
+                            foreach (object node in Get<ComboBox>(f, "cbCom2").Items) com2.Add(node.ToString());
+                            Click(f, "btnCom1_Click");
+                            Click(f, "btnCom2_Click");
+                            Click(f, "btnOK_Click");
+                        } },
+                    { "GwyAddressUI", address },
+                });
+                Assert.Empty(messages);
+                Assert.Equal(new[] { "FlexiLogics : Press" }, com1);
+                Assert.Equal(new[] { "FlexiLogics : Drive" }, com2);
+                // FL005's read/write bits are its output coils (Y); its input coils are read-only.
+                Assert.Equal(new[] { "Bit (ReadWrite)", "Bit (ReadWrite)" }, types);
+                Assert.Equal("Y12", main.GatewayErrorBit.strAddress_Source);
+                Assert.Equal("Y21", main.GatewayErrorBit.strAddress_Dest);
+                Assert.Equal(2, main.GatewayErrorBit.iComPort_Dest);
+
+                // Saved and opened again, the dialog shows the bits as they were set.
+                SaveCloseOpen(main);
+                string bit1 = null, bit2 = null;
+                messages = ClickMenu(main, "Gateway", "Error bit", new Dictionary<string, Action<Form>>
+                {
+                    { "Gwy_ErrorBit", f => { bit1 = Get<TextBox>(f, "txt_BitCom1").Text; bit2 = Get<TextBox>(f, "txt_BitCom2").Text; Click(f, "btnCancel_Click"); } },
+                });
+                Assert.Empty(messages);
+                Assert.Equal("Y12", bit1);
+                Assert.Equal("Y21", bit2);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheSetupMenuKeepsTheMenusChosenWithTheProjectAndCancelLeavesThem()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages);
+            string file = main.ProjectFileName;
+            try
+            {
+                // Project, Setup menu: the File menu with its third entry, access level 7, OK.
+                messages = ClickMenu(main, "Project", "Setup menu", new Dictionary<string, Action<Form>>
+                {
+                    { "SetupMenu", f =>
+                        {
+                            Get<CheckedListBox>(f, "chklbxSetupMenu_MenuOptions").SetItemChecked(0, true);
+                            Get<CheckedListBox>(f, "chklbxSetupMenu_FileOptions").SetItemChecked(2, true);
+                            Get<NumericUpDown>(f, "nudSetupMenu_AL").Value = 7;
+                            Get<Button>(f, "btnSetupMenu_OK").PerformClick();
+                        } },
+                });
+                Assert.Empty(messages);
+                SaveCloseOpen(main);
+
+                // Opened again after the project was: as chosen, and once only (no entry twice); a change then
+                // cancelled is not kept.
+                int categories = 0, entries = 0;
+                var chosen = new List<int>();
+                decimal level = 0;
+                messages = ClickMenu(main, "Project", "Setup menu", new Dictionary<string, Action<Form>>
+                {
+                    { "SetupMenu", f =>
+                        {
+                            categories = Get<CheckedListBox>(f, "chklbxSetupMenu_MenuOptions").Items.Count;
+                            var fileOptions = Get<CheckedListBox>(f, "chklbxSetupMenu_FileOptions");
+                            entries = fileOptions.Items.Count;
+                            chosen.Add(Get<CheckedListBox>(f, "chklbxSetupMenu_MenuOptions").CheckedIndices.Count);
+                            foreach (int i in fileOptions.CheckedIndices) chosen.Add(i);
+                            level = Get<NumericUpDown>(f, "nudSetupMenu_AL").Value;
+                            fileOptions.SetItemChecked(4, true);
+                            Click(f, "btnSetupMenu_Cancel_Click");
+                        } },
+                });
+                Assert.Empty(messages);
+                Assert.Equal(6, categories);
+                Assert.Equal(5, entries);
+                Assert.Equal(new[] { 1, 2 }, chosen);
+                Assert.Equal(7, level);
+                Assert.Equal(new[] { "chklbxSetupMenu_MenuOptions:0", "chklbxSetupMenu_FileOptions:2" }, main.SetupMenuChecked);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheFTPSettingsEnteredAreKeptWithTheProjectAndATimeThatIsNoNumberIsRefused()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages);
+            string file = main.ProjectFileName;
+            Func<Form, string, TextBox> box = (f, label) =>
+            {
+                Control[] all = f.Controls[0].Controls.Cast<Control>().ToArray();
+                for (int i = 0; i < all.Length - 1; i++)
+                    if (all[i] is Label && all[i].Text == label) return (TextBox)all[i + 1];
+                throw new ArgumentException(label);
+            };
+            try
+            {
+                // Project, FTP settings: sending on, server, user, every 6 minutes; a first OK with "x" hours is refused.
+                messages = ClickMenu(main, "Project", "FTP settings", new Dictionary<string, Action<Form>>
+                {
+                    { "Form", f =>
+                        {
+                            ((CheckBox)f.Controls[0].Controls[0]).Checked = true;
+                            box(f, "Server address").Text = "10.0.0.5";
+                            box(f, "User name").Text = "panel";
+                            box(f, "minutes").Text = "6";
+                            box(f, "Send every: hours").Text = "x";
+                            Button ok = (Button)f.AcceptButton;
+                            ok.PerformClick();
+                            box(f, "Send every: hours").Text = "0";
+                            ok.PerformClick();
+                        } },
+                });
+                Assert.Equal(1, messages.Count);
+                Assert.Contains("0 to 255", messages[0]);
+                SaveCloseOpen(main);
+                CommonConstants.structFTPInfo ftp = main.ProjectFTP.GetFTPInformation();
+                Assert.Equal(CommonConstants.YES, ftp._btFTPConfig);
+                Assert.Equal("10.0.0.5", ftp._strServerAddr);
+                Assert.Equal(6, ftp._btFileSendMinute);
+
+                // Opened again, the dialog shows them.
+                string server = null, minutes = null;
+                bool on = false;
+                messages = ClickMenu(main, "Project", "FTP settings", new Dictionary<string, Action<Form>>
+                {
+                    { "Form", f =>
+                        {
+                            on = ((CheckBox)f.Controls[0].Controls[0]).Checked;
+                            server = box(f, "Server address").Text;
+                            minutes = box(f, "minutes").Text;
+                            ((Button)f.CancelButton).PerformClick();
+                        } },
+                });
+                Assert.Empty(messages);
+                Assert.True(on);
+                Assert.Equal("10.0.0.5", server);
+                Assert.Equal("6", minutes);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ThePLCUnitOffersIECLadderAndAProjectMadeWithItIsIECUntilClosed()
+        {
+            var messages = new List<string>();
+            // The wizard: unit FL005 (a PLC, product 920), ladder "IEC61131-3" (no password asked: not OIL-DS).
+            PrizmMDI main = StartNewProject(messages, "FL005", null, "IEC61131-3");
+            string file = main.ProjectFileName;
+            try
+            {
+                Assert.Empty(messages);
+                Assert.Equal(920, main.GetSelectedProductID());
+                Assert.True(CommonConstants.g_Support_IEC_Ladder);
+                // Saved, closed (no longer IEC) and opened again: IEC again.
+                Assert.True(main.SaveProject(false));
+                Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.CloseProject()); }, DialogResult.No);
+                Assert.False(CommonConstants.g_Support_IEC_Ladder);
+                Assert.True(main.OpenProject(file));
+                Assert.True(CommonConstants.g_Support_IEC_Ladder);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+            Assert.False(CommonConstants.g_Support_IEC_Ladder);
+
+            // The same unit with native ladder, and a panel (no ladder choice), make projects that are not IEC.
+            main = StartNewProject(messages, "FL005", null, "Native Ladder");
+            try { Assert.False(CommonConstants.g_Support_IEC_Ladder); }
+            finally { Close(main); }
+            main = StartNewProject(messages);
+            try
+            {
+                Assert.Empty(messages);
+                Assert.Equal(545, main.GetSelectedProductID());
+                Assert.False(CommonConstants.g_Support_IEC_Ladder);
+            }
+            finally { Close(main); }
+        }
+
+        [Fact]
+        public void TheProgramsAndThePlcModulesOfASavedProjectComeBackWhenItIsOpened()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages, "FL005", null, "IEC61131-3");
+            string file = main.ProjectFileName;
+            try
+            {
+                // Programs as New program adds them: an SFC program with a child, and a hardware interrupt program
+                // (block type 7) on channel 2, rising edge.
+                Assert.True(main.AddProgram("Main", 1, (int)IECBlockType.SFC_MAIN, ""));
+                Assert.True(main.AddProgram("Step1", 1, (int)IECBlockType.SFC_SUB, "Main"));
+                Assert.True(main.AddProgram("OnInput", 7, (int)IECBlockType.LADDER, ""));
+                int screen = main.ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, "OnInput");
+                var info = new CommonConstants.LadderScreenInfo();
+                main.ProjectApplication.GetLadderInfo(CommonConstants.SelectedProjectID, screen, ref info);
+                info.ListChannelInfo.Add(new CommonConstants.HWChannel_ConfigInfo { btChannelNumber = 2, bRisingEdge = true });
+                main.ProjectApplication.SetLadderInfo(CommonConstants.SelectedProjectID, screen, info);
+                // The PLC's expansion (as Configure PLC keeps it): three slots, slot 3 holding module type 5.
+                main.PlcHeaderInfo.intNoModules = 3;
+                for (int i = 0; i < 3; i++)
+                    main.PlcModuleList.Add(new CommonConstants.PlcModuleInfo { intModuleType = i == 2 ? 5 : 0 });
+                int slots = main.PlcModuleList.Count;
+
+                SaveCloseOpen(main);
+
+                Assert.Equal(new[] { "Main", "Step1", "OnInput" }, main.LadderBlocks.ConvertAll(b => b.LadderBlockName));
+                Assert.Equal(new[] { "OnInput" }, main.ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, 7).Cast<string>());
+                Assert.Equal(1, main.GetSFC_ChildNumber("Main"));
+                info = new CommonConstants.LadderScreenInfo();
+                main.ProjectApplication.GetLadderInfo(CommonConstants.SelectedProjectID, main.ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, "OnInput"), ref info);
+                var channel = Assert.Single(info.ListChannelInfo.Cast<CommonConstants.HWChannel_ConfigInfo>());
+                Assert.Equal(2, channel.btChannelNumber);
+                Assert.True(channel.bRisingEdge);
+                Assert.Equal(slots, main.PlcModuleList.Count);
+                Assert.Equal(3, main.PlcHeaderInfo.intNoModules);
+                Assert.Equal(5, ((CommonConstants.PlcModuleInfo)main.PlcModuleList[2]).intModuleType);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+    }
+}
