@@ -21,6 +21,9 @@ namespace Tests
                 ClassList.CommonConstants.PLCInformation.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModelInformation.xml"));
             ClassList.CommonConstants.ProductDataInfo.iProductID = piProductID;
             ClassList.CommonConstants.g_Support_IEC_Ladder = false;
+            // The program starts with no project's tags (CloseProject deletes the user's tags of the project it closes).
+            ((System.Collections.IDictionary)typeof(ClassList.ProjectTagInformation).GetField("_projectTags", ALL).GetValue(null)).Clear();
+            ClassList.ProjectTagInformation._DirtyFlag = false;
         }
 
         // An IEC project, made as the user makes one: the main window read its units and protocols as it does when

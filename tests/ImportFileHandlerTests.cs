@@ -8,6 +8,9 @@ namespace Tests
     // A4: tag and node files exported and imported as PrizmMDI (004) does it, through ClassList.ImportFileHandler.
     public class ImportFileHandlerTests
     {
+        // Export and import read the unit (ProductDataInfo) and the ladder kind of the project as the program starts.
+        public ImportFileHandlerTests() { DialogDriver.InProgramFolder(); }
+
         // The handler reads FlexiLogics.xml and ModelInformation.xml (004's data) from the current directory.
         static T InDataDirectory<T>(Func<T> pRun)
         {

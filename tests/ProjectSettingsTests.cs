@@ -10,6 +10,7 @@ using Xunit;
 using Application = System.Windows.Forms.Application;
 using Action = System.Action;
 using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
 
 namespace Tests
 {
@@ -49,16 +50,6 @@ namespace Tests
             try { pAction(); }
             finally { timer.Stop(); timer.Dispose(); }
             return messages;
-        }
-
-        static void Click(Form f, string handler)
-        {
-            f.GetType().GetMethod(handler, ALL, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(f, new object[] { f, EventArgs.Empty });
-        }
-
-        static void Call(PrizmMDI main, string method)
-        {
-            typeof(PrizmMDI).GetMethod(method, ALL, null, Type.EmptyTypes, null).Invoke(main, null);
         }
 
         static IEnumerable<Form> OpenForms()

@@ -11,7 +11,7 @@ namespace ClassList
     public partial class Rectangle : Rectangular
     {
         public Color TopLeftColor = Color.White;
-        public Color BottomRightColor = Color.Gray;
+        public Color BottomRightColor = Color.Black;
         public Color TopRightColor = Color.White;
         public byte FrameWidth;
         public FrameAlignment FrameAlignment;

@@ -25,7 +25,11 @@ namespace ClassList
                 case DrawingObjects.ROUNDRECT: return new RoundRect(pX, pY, pX, pY);
                 case DrawingObjects.ARC: return new Arc(pX, pY, pX, pY);
                 case DrawingObjects.PIE: return new Pie(pX, pY, pX, pY);
-                case DrawingObjects.TEXTOBJECT: return new TextObject(pX, pY, pX, pY);
+                case DrawingObjects.TEXTOBJECT:
+                    // The text object's properties refuse an empty text, so a drawn one starts with one.
+                    TextObject textObject = new TextObject(pX, pY, pX, pY);
+                    textObject.TextObjectText = "Text";
+                    return textObject;
                 case DrawingObjects.TEXTWIZARD: return new TextWizard(pX, pY, pX, pY);
                 case DrawingObjects.BITMAP: return new Picture(pX, pY, pX, pY);
                 case DrawingObjects.ADVANCEDPICTURE: return new AdvancedPicture(pX, pY, pX, pY);

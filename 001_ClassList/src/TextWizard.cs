@@ -102,6 +102,7 @@ namespace ClassList
         {
             // A drawn text gets one text per project language (the designer edits TextChar[IndexSimLang]).
             SetDefaultProperties();
+            MappedFont = new Font(CommonConstants.strFontName, 9, FontStyle.Regular);
             SetTopLeft(startX, startY);
             SetBottomRight(endX, endY);
         }

@@ -16,7 +16,7 @@ namespace ClassList
         public bool MouseUpFlag;
 
         public byte NoofTags;
-        public int[] Tagid = new int[0];
+        public int[] Tagid = new int[] { -1, -1, -1, -1 };
         public int SpanTagid = -1;
         public int LowLimitTagid = -1;
         public int HighLimitTagid = -1;

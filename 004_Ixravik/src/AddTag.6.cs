@@ -1515,7 +1515,7 @@ namespace Ixravik
                                                 RetentiveTag.Clear();
                                                 for (int i1 = 0; i1 < Totaltag.Count; i1++)
                                                 {
-                                                    if (((CommonConstants.Galrovik3TagStructure)(Totaltag[i1]))._StratonBlockType == 1)
+                                                    if (((CommonConstants.Prizm3TagStructure)(Totaltag[i1]))._StratonBlockType == 1)
                                                     {
                                                         RetentiveTag.Add(Totaltag[i1]);  
                                                     }

@@ -1028,8 +1028,21 @@ namespace Ixravik
                     if (objScreen.ScreenName == pstrOldName)
                         objScreen.ScreenName = pstrNewName;
                 });
+                // A screen a power-on task goes to (or opens as popup) may not be deleted.
+                _screenDesigner._screenMDIIsScreenUsedInPowerOnTask += (piProjectID, piScreenNumber) => PowerOnTaskIDs.Exists(iTaskID =>
+                {
+                    int iIndex = TaskManager.GetTaskIDIndex(iTaskID);
+                    TaskCode objCode = TaskManager.GetTaskCode(iTaskID);
+                    return iIndex != -1 && (objCode == TaskCode.GoToScreen || objCode == TaskCode.GoToPopUpScreen)
+                        && TaskManager.TaskManagerTasks[iIndex].ScreenNumber == piScreenNumber;
+                });
+                // "Go to project explorer" brings the main window forward.
+                _screenDesigner.gotoScreenOrTagexplorerscreen += delegate { this.Activate(); };
                 _screenDesigner._screenMDIDeleteScreen += delegate(int piProjectID, int piScreenNumber, ref System.Text.StringBuilder psbAssociatedScreens)
                 {
+                    // The designer's own handler ran first: a screen it refused is still listed.
+                    if (_screenDesigner.ScreenInformationList.Exists(objInfo => objInfo.usScrNumber == piScreenNumber))
+                        return psbAssociatedScreens.Length > 0 ? DeleteScreenMessage.strScreenNumberIsUsedAsAssoc : DeleteScreenMessage.strDeleteScreenUsedasPowerOnTask;
                     ProjectScreens.RemoveAll(objScreen => objScreen.ScreenNumber == piScreenNumber);
                     _screenDesigner.ScreenInformationList.RemoveAll(objInfo => objInfo.usScrNumber == piScreenNumber);
                     return DeleteScreenMessage.strSuccessfullyDeleted;

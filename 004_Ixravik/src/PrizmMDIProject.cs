@@ -471,6 +471,13 @@ namespace Ixravik
             GlobalTaskIDs.Clear();
             LoggedTags.Clear();
             PrintTags.Clear();
+            DataLoggerSettings.Clear();
+            ExternalLoggerSettings.Clear();
+            ExternalLoggedTags.Clear();
+            ProjectEmail = new ClassList.Email();
+            AlarmTextY = AlarmTextN = AlarmTextYes = AlarmTextNo = new string[0];
+            // The next project starts with the default language only, English.
+            CommonConstants.LanguageIdList = new List<CommonConstants.LanguageInformation> { new CommonConstants.LanguageInformation { LanguageId = 1033, LanguageName = System.Globalization.CultureInfo.GetCultureInfo(1033).DisplayName } };
             GatewayPLC = new GwyMapping_PLCInfo();
             GatewayControlWords.Clear();
             GatewayErrorBit = new CommonConstants.GwyErrorBitInfo();

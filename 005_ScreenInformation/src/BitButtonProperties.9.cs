@@ -14,7 +14,7 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using ClassList;
 using ComponentList;
-using Galrovik3TagStructure = ClassList.CommonConstants.Galrovik3TagStructure;
+using Galrovik3TagStructure = ClassList.CommonConstants.Prizm3TagStructure;
 
 namespace ScreenInformation
 {

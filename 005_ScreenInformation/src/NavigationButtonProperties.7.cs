@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ClassList;
 using ComponentList;
-using Galrovik3TagStructure = ClassList.CommonConstants.Galrovik3TagStructure;
+using Galrovik3TagStructure = ClassList.CommonConstants.Prizm3TagStructure;
 
 namespace ScreenInformation
 {
@@ -672,10 +672,10 @@ namespace ScreenInformation
             {
                 for (int tagCnt = 0; tagCnt < pBitTagBrowserList.Count; tagCnt++)
                 {
-                    if (((ClassList.CommonConstants.Galrovik3TagStructure)pBitTagBrowserList[tagCnt])._NodeID == 0)
+                    if (((Galrovik3TagStructure)pBitTagBrowserList[tagCnt])._NodeID == 0)
                     {
                         {
-                            if (((ClassList.CommonConstants.Galrovik3TagStructure)pBitTagBrowserList[tagCnt])._PLCCode == 0)
+                            if (((Galrovik3TagStructure)pBitTagBrowserList[tagCnt])._PLCCode == 0)
                                 mBitTagList.Add(pBitTagBrowserList[tagCnt]);
                         }
                     }
@@ -684,10 +684,10 @@ namespace ScreenInformation
 
                 for (int tagCnt = 0; tagCnt < pTagBrowserList.Count; tagCnt++)
                 {
-                    if (((ClassList.CommonConstants.Galrovik3TagStructure)pTagBrowserList[tagCnt])._NodeID == 0)
+                    if (((Galrovik3TagStructure)pTagBrowserList[tagCnt])._NodeID == 0)
                     {
                         {
-                            if (((ClassList.CommonConstants.Galrovik3TagStructure)pTagBrowserList[tagCnt])._PLCCode == 0)
+                            if (((Galrovik3TagStructure)pTagBrowserList[tagCnt])._PLCCode == 0)
                                 mAllDataTypesTagList.Add(pTagBrowserList[tagCnt]);
                         }
                     }

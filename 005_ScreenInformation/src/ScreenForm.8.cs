@@ -1374,7 +1374,7 @@ namespace ScreenInformation
         {
             // Selects the single bar graph. The toolbar Bar Graph button selects KMultiBarGraph
             // instead, so the two Bar Graph entries place different objects.
-            ClassList.CommonConstants.DRAWOBJECT = ClassList.DrawingObjects.Kbargraph;
+            ClassList.CommonConstants.DRAWOBJECT = ClassList.DrawingObjects.SingleBargraph;
             ClassList.CommonConstants.DRAWOPERATION = ClassList.DrawingOperations.Default;
         }
 

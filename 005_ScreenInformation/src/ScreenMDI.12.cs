@@ -306,7 +306,7 @@ namespace ScreenInformation
 
                     #region For Bargraph
 
-                    case DrawingObjects.BarGraph:
+                    case DrawingObjects.SingleBargraph:
                         EnableDisableFontToolbar(false, false, false, false,
                            false, true, true, false, true, true);
                         lblProperties.Text = _screenMDIResource.GetString("strBargraphProperties");

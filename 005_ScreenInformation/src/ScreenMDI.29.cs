@@ -31,7 +31,7 @@ namespace ScreenInformation
             {
                 // Bit tags appear in the animation tag list in the same "address( name )" form
                 // used for the Flash and ShowHide TagList values.
-                AnimationList._animListBitTagList[i] = ((CommonConstants.Galrovik3TagStructure)_screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Galrovik3TagStructure)_screenMDIBitTagInformation[i])._TagName + " )";
+                AnimationList._animListBitTagList[i] = ((CommonConstants.Prizm3TagStructure)_screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)_screenMDIBitTagInformation[i])._TagName + " )";
                 _screenMDITagInformation.Add(_screenMDIBitTagInformation[i]);
             }
             _screenMDIPolyLineProp = new PolylineProperties();
@@ -133,7 +133,7 @@ namespace ScreenInformation
             AnimationList._animListBitTagList = new string[_screenMDIBitTagInformation.Count];
             for (int i = 0; i < _screenMDIBitTagInformation.Count; i++)
             {
-                AnimationList._animListBitTagList[i] = ((CommonConstants.Galrovik3TagStructure)_screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Galrovik3TagStructure)_screenMDIBitTagInformation[i])._TagName + " )";
+                AnimationList._animListBitTagList[i] = ((CommonConstants.Prizm3TagStructure)_screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)_screenMDIBitTagInformation[i])._TagName + " )";
                 _screenMDITagInformation.Add(_screenMDIBitTagInformation[i]);
             }
             _screenMDIPolyLineProp = new PolylineProperties();

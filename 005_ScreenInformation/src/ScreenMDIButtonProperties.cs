@@ -175,7 +175,9 @@ namespace ScreenInformation
 
             objProp.NodeName = objButton.SelectedNodeName;
             objProp.RegistrCoilType = objButton.SelectedRegCoilType;
-            objProp.NewTagAddress = objButton.NewTagAddress;
+            // The setter checks a typed address; a button without a quick tag has none to check.
+            if (!string.IsNullOrEmpty(objButton.NewTagAddress))
+                objProp.NewTagAddress = objButton.NewTagAddress;
             objProp.NewTagName = objButton.NewTagName;
 
             objProp.FileName = objButton.FileName;

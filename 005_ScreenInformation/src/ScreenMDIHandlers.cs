@@ -336,7 +336,7 @@ namespace ScreenInformation
         private void msmiMessage_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KMessageObject); }
         private void msmiBitLamp_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KLampBit); }
         private void msmiWordLamp_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KLampWord); }
-        private void msmiBarGraph_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.Kbargraph); }
+        private void msmiBarGraph_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.SingleBargraph); }
         private void msmiMultipleBargraph_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KMultiBarGraph); }
         private void msmiMeter_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KMeterObject); }
         private void msmiRealTimeTrend_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KRealTimeTrend); }

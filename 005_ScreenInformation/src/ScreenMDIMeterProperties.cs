@@ -50,6 +50,8 @@ namespace ScreenInformation
                 iLanguage = objSpeedoMeter.IndexOfSimulation;
                 objProp.LabelText = GetWizardText(objSpeedoMeter.LabelTextChar, objSpeedoMeter.LabelTextLength, iLanguage);
             }
+            // The meter drop-down (its list set by NoofMeters) starts at its first meter.
+            objProp.SpeedoMeterName = AnalogMeterValue._speedolist[0];
 
             objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objShape.ShowHideAnimation)];
             this.GetShapeAnimations(objShape, new FlashAnimation(), objProp.ShowHide);

@@ -38,6 +38,7 @@ namespace ScreenInformation
         {
             _screenMDIAddNewScreen += ScreenData_InsertScreen;
             _screenMDIDuplicateScreen += ScreenData_DuplicateScreen;
+            _screenMDIDeleteScreen += ScreenData_DeleteScreen;
             // Tags an object's properties name by address that the tag database lacks: the
             // designer keeps them and offers them in the tag lists after the defined tags.
             _screenMDIGetUndefinedTagList += p => _screenMDIUndefinedTags;
@@ -196,6 +197,25 @@ namespace ScreenInformation
             // The screen's own size: centring and the popup area read it.
             objScreen.ScreenBottomRightX = (short)pScreenInfo.sWidth;
             objScreen.ScreenBottomRightY = (short)pScreenInfo.sHeight;
+        }
+
+        /// <summary>
+        /// Delete: refused while the host's power-on tasks show the screen or another screen lists
+        /// it among its associated screens (their numbers go to pListOfAssociatedScreens, each
+        /// followed by ", "); else its record and drawing data go.
+        /// </summary>
+        private DeleteScreenMessage ScreenData_DeleteScreen(int pProjectID, int pScreenNumber, ref System.Text.StringBuilder pListOfAssociatedScreens)
+        {
+            if (_screenMDIIsScreenUsedInPowerOnTask != null && _screenMDIIsScreenUsedInPowerOnTask(pProjectID, pScreenNumber))
+                return DeleteScreenMessage.strDeleteScreenUsedasPowerOnTask;
+            foreach (CommonConstants.ScreenInfo objInfo in ScreenInformationList)
+                if (objInfo.lstAssociatedScreenList != null && objInfo.lstAssociatedScreenList.Contains(pScreenNumber))
+                    pListOfAssociatedScreens.Append(objInfo.usScrNumber + ", ");
+            if (pListOfAssociatedScreens.Length > 0)
+                return DeleteScreenMessage.strScreenNumberIsUsedAsAssoc;
+            ScreenInformationList.RemoveAt(GetScreenIndex(pScreenNumber));
+            _screenMDIScreens.Remove(pScreenNumber);
+            return DeleteScreenMessage.strSuccessfullyDeleted;
         }
 
         /// <summary>

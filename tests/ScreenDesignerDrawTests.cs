@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D2: the Draw menu's tool, then a drag on the screen (ScreenForm's mouse handlers, as the user draws), adds the
+    // object and the property grid shows its properties, with no message box.
+    public class ScreenDesignerDrawTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static void Mouse(Form f, string pstrMethod, int x, int y)
+        {
+            typeof(Control).GetMethod(pstrMethod, ALL).Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        [Theory]
+        [InlineData("msmiText_Click", typeof(TextObject), "TextObjectProperties")]
+        [InlineData("msmiMessage_Click", typeof(TextWizard), "TextWizardProperties")]
+        [InlineData("msmiMeter_Click", typeof(AnalogMeter), "SpeedoMeterProperties")]
+        [InlineData("msmiRealTimeTrend_Click", typeof(Trend), "TrendProperties")]
+        [InlineData("msmiHistoricalTrend_Click", typeof(HistoricalTrend), "HistoricalTrendProperties")]
+        public void DrawingTheObjectAddsItAndShowsItsProperties(string pstrTool, System.Type pShape, string pstrProperties)
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                Form form = mdi.MdiChildren[0];
+
+                DialogDriver.Run(mdi, pstrTool);
+                // Message boxes the drawing raises (e.g. a property refusing the new object's value) are recorded.
+                var shown = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                    { shown.Add(f.Text); f.Close(); }
+                };
+                timer.Start();
+                try
+                {
+                    Mouse(form, "OnMouseDown", 40, 40);
+                    Mouse(form, "OnMouseMove", 120, 100);
+                    Mouse(form, "OnMouseUp", 120, 100);
+                }
+                finally { timer.Dispose(); }
+
+                Shape drawn = Assert.Single(screen.ScreenShapes.Cast<Shape>());
+                Assert.IsType(pShape, drawn);
+                var grid = (PropertyGrid)typeof(ScreenMDI).GetField("pGridScreenMDI_Properties", ALL).GetValue(mdi);
+                Assert.Equal(pstrProperties, grid.SelectedObject.GetType().Name);
+                Assert.Empty(shown);
+            }
+            finally { mdi.Close(); }
+        }
+    }
+}

@@ -1,0 +1,157 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D1, D3, D4, D11 through the designer's own menu handlers (ScreenMDI), as ScreenMDI.Main starts it.
+    public class ScreenDesignerMenuTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        // The designer as Main shows it, with one new screen (Screen > New) holding the given shapes, all selected.
+        static ScreenMDI DesignerWith(out ClassList.Screen pScreen, params Shape[] pShapes)
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            mdi.Show();
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            pScreen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+            for (int i = 0; i < pShapes.Length; i++)
+            {
+                pShapes[i]._shapeZLevel = i + 1;
+                pScreen.ScreenShapes.Add(pShapes[i]);
+                pScreen.SelectedShapes.Add(i);
+            }
+            typeof(ScreenMDI).GetMethod("GetObjectsList", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(mdi, null);
+            return mdi;
+        }
+
+        [Fact]
+        public void DuplicateAddsANewScreenWithCopiesOfTheActiveScreensShapes()
+        {
+            var rect = new ClassList.Rectangle(20, 20, 100, 80);
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, rect);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiDuplicate_Click");
+
+                Assert.Equal(2, mdi.ScreenInformationList.Count);
+                int number = mdi.ScreenInformationList[1].usScrNumber;
+                Assert.Equal(number, CommonConstants.iActiveScreenNumber);
+                var copy = Assert.IsType<ClassList.Rectangle>(Assert.Single(mdi.GetScreenData(number).ScreenShapes.ToArray()));
+                Assert.NotSame(rect, copy);
+                Assert.Equal(rect.ShapeTL, copy.ShapeTL);
+                Assert.Equal(rect.ShapeBR, copy.ShapeBR);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void FlipIsOfferedAgainForOneShapeAfterTheLayoutMenuOpenedWithTwo()
+        {
+            var line = new Line(10, 5, 30, 25);
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, line, new ClassList.Rectangle(40, 40, 60, 60));
+            try
+            {
+                var layout = Field<ToolStripMenuItem>(mdi, "msmiLayout");
+                layout.ShowDropDown();
+                layout.HideDropDown();
+                screen.SelectedShapes.RemoveAt(1);
+
+                layout.ShowDropDown();
+                var flip = Field<ToolStripMenuItem>(mdi, "msmiFlipHorizontal");
+                Assert.True(flip.Enabled);
+                flip.PerformClick();
+                layout.HideDropDown();
+
+                Assert.Equal(new Point(10, 25), line.ShapeTL);
+                Assert.Equal(new Point(30, 5), line.ShapeBR);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void AlignMiddleHorizontalCentresTheShapeOnTheScreensWidth()
+        {
+            var rect = new ClassList.Rectangle(20, 20, 100, 80);
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, rect);
+            try
+            {
+                int width = mdi.ScreenInformationList[0].sWidth;
+                Assert.True(width > 0);
+
+                DialogDriver.Run(mdi, "msmiAlignMiddleHorizontal_Click");
+
+                Assert.Equal(new Point(width / 2 - 40, 20), rect.ShapeTL);
+                Assert.Equal(new Point(width / 2 + 40, 80), rect.ShapeBR);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void CopyAndPasteFromTheEditMenuAddsACopy()
+        {
+            var rect = new ClassList.Rectangle(20, 20, 100, 80);
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, rect);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+
+                Assert.Equal(2, screen.ScreenShapes.Count);
+                var pasted = Assert.IsType<ClassList.Rectangle>(screen.ScreenShapes[1]);
+                Assert.NotSame(rect, pasted);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void ABookmarkIsKeptOnTheActiveScreenAndClearedAgain()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiaddBookmark_Click");
+                Assert.Equal(1, mdi.ScreenInformationList[0].btBookmarks);
+                Assert.Equal(1, screen.Bookmark);
+
+                DialogDriver.Run(mdi, "msmiClearBookmark_Click");
+                Assert.Equal(0, mdi.ScreenInformationList[0].btBookmarks);
+                Assert.Equal(0, screen.Bookmark);
+            }
+            finally { mdi.Close(); }
+        }
+        [Fact]
+        public void DeleteScreenConfirmedWithYesRemovesTheSelectedScreen()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                var tree = Field<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+
+                var shown = DialogDriver.Run(mdi, "msmiDeleteScreen_Click", DialogResult.Yes);
+
+                Assert.NotEmpty(shown);
+                var left = Assert.Single(mdi.ScreenInformationList);
+                Assert.Equal(2, left.usScrNumber);
+                Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
+            }
+            finally { mdi.Close(); }
+        }
+    }
+}
