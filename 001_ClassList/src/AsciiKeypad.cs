@@ -25,6 +25,13 @@ namespace ClassList
             _shapeID = DrawingObjects.ASCIIKEYPAD;
             _shapeEV3Shape._ObjectType = 46;
             SetTotalSize();
+            // One key per row and column, each with empty texts in every language.
+            KeysInformation = new KeypadKeys[NoOfRow * NoOfCol];
+            for (int i = 0; i < KeysInformation.Length; i++)
+            {
+                KeysInformation[i] = new KeypadKeys();
+                KeysInformation[i].SetDefaultPropertiesOfKeys(Convert.ToByte(i), Convert.ToInt16(CommonConstants.LanguageIdList.Count), (byte)KeypadStyles.I16);
+            }
         }
 
         public AsciiKeypad(int startX, int startY, int endX, int endY) : this()

@@ -28,22 +28,43 @@ namespace ClassList
             set
             {
                 _keypadStyle = value;
+                int oldCount = KeysInformation.Length;
                 if (KeysInformation.Length != TotalKeysForAKeypadStyle)
                     Array.Resize(ref KeysInformation, TotalKeysForAKeypadStyle);
+                // Keys added by the new style get the defaults of a key of this style.
+                for (int i = oldCount; i < KeysInformation.Length; i++)
+                {
+                    KeysInformation[i] = new KeypadKeys();
+                    KeysInformation[i].SetDefaultPropertiesOfKeys(Convert.ToByte(i), Convert.ToInt16(CommonConstants.LanguageIdList.Count), _keypadStyle);
+                }
             }
         }
         public bool DisplayAreaCheck;
 
-        /// <summary>Keys of the keypad style: 16 for the numeric style 0, 20 for the others.</summary>
+        /// <summary>Keys of the keypad style, as the tiles of the keypad style picker show them (style 0: 16).</summary>
         public int TotalKeysForAKeypadStyle
         {
-            get { return KeypadStyle == 0 ? 16 : 20; }
+            get
+            {
+                switch ((KeypadStyles)KeypadStyle)
+                {
+                    case KeypadStyles.KeypadStyle_12Keys: return 12;
+                    case KeypadStyles.KeypadStyle_20Keys: return 20;
+                    case KeypadStyles.KeypadStyle_25Keys: return 25;
+                    case KeypadStyles.KeypadStyle_15Keys: return 15;
+                    case KeypadStyles.KeypadStyle_8Keys: return 8;
+                    case KeypadStyles.KeypadStyle_5Keys: return 5;
+                    case KeypadStyles.KeypadStyle_3Keys: return 3;
+                    default: return 16;
+                }
+            }
         }
         public Keypad()
         {
             _shapeID = DrawingObjects.KEYPAD;
             _shapeEV3Shape._ObjectType = 67;
             SetTotalSize();
+            KeypadStyle = _keypadStyle;
         }
 
         public Keypad(int startX, int startY, int endX, int endY) : this()

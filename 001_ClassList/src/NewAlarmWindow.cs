@@ -35,6 +35,10 @@ namespace ClassList
             _shapeID = DrawingObjects.ALARM;
             _shapeEV3Shape._ObjectType = 16;
             SetTotalSize();
+            // A new window shows the alarm number (id 0, fixed length 3) and the alarm text
+            // (id 2, 10 characters), the lengths the column editor gives these columns.
+            SequenceID = new byte[] { 0, 2 };
+            LengthOfColumn = new byte[] { 3, 10 };
         }
 
         public NewAlarmWindow(int startX, int startY, int endX, int endY) : this()

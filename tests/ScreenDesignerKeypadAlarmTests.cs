@@ -1,0 +1,130 @@
+using System;
+using System.Drawing.Design;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D2: Draw > Ascii Keypad and Draw > Alarm through ScreenMDI's own tool handlers and ScreenForm's mouse handlers:
+    // the new keypad has its keys, so its properties show with the first key's colours, and the new alarm window has
+    // its columns, so the column editor opens on them and the columns chosen there are kept in the window.
+    public class ScreenDesignerKeypadAlarmTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        class EditorService : IWindowsFormsEditorService, IServiceProvider
+        {
+            public Action<Form> User;
+            public object GetService(Type t) { return t == typeof(IWindowsFormsEditorService) ? this : null; }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                dialog.Shown += (s, e) => User(dialog);
+                return dialog.ShowDialog();
+            }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+        }
+
+        static void Mouse(Form f, string pstrMethod, int x, int y)
+        {
+            typeof(Control).GetMethod(pstrMethod, ALL).Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, ALL).GetValue(o); }
+
+        static Shape Draw(ScreenMDI mdi, string pstrTool)
+        {
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+            Form form = mdi.MdiChildren[0];
+            DialogDriver.Run(mdi, pstrTool);
+            Mouse(form, "OnMouseDown", 40, 40);
+            Mouse(form, "OnMouseMove", 200, 120);
+            Mouse(form, "OnMouseUp", 200, 120);
+            return Assert.Single(screen.ScreenShapes.Cast<Shape>());
+        }
+
+        [Fact]
+        public void DrawnAsciiKeypadHasAKeyForEachRowAndColumnAndShowsItsProperties()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var keypad = Assert.IsType<AsciiKeypad>(Draw(mdi, "msmiAsciiKeypad_Click"));
+
+                Assert.Equal(keypad.NoOfRow * keypad.NoOfCol, keypad.KeysInformation.Length);
+                Assert.All(keypad.KeysInformation, k => Assert.NotNull(k));
+                var grid = (PropertyGrid)Field(mdi, "pGridScreenMDI_Properties");
+                Assert.Equal("AsciiKeypadProperties", grid.SelectedObject.GetType().Name);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void ColumnAddedInTheColumnEditorOfANewAlarmWindowIsKept()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var alarm = Assert.IsType<NewAlarmWindow>(Draw(mdi, "msmiAlarm_Click"));
+                var grid = (PropertyGrid)Field(mdi, "pGridScreenMDI_Properties");
+                object properties = grid.SelectedObject;
+                var shown = new System.Collections.Generic.List<string>();
+                var service = new EditorService
+                {
+                    User = dialog =>
+                    {
+                        var selected = (ListBox)Field(dialog, "lbxAlarmSequenceBrowser_TextOptionsSelected");
+                        foreach (object item in selected.Items) shown.Add(item.ToString());
+                        // The first column still available is added, then OK.
+                        dialog.GetType().GetMethod("btnAlarmSequenceBrowser_AddText_Click", ALL).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        dialog.GetType().GetMethod("btnAlarmSequenceBrowser_Ok_Click", ALL).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    }
+                };
+                var descriptor = System.ComponentModel.TypeDescriptor.GetProperties(properties)["SequenceIDs"];
+                var editor = (UITypeEditor)descriptor.GetEditor(typeof(UITypeEditor));
+                object value = editor.EditValue(null, service, descriptor.GetValue(properties));
+                descriptor.SetValue(properties, value);
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+
+                // The editor opened on the two columns of a new window: alarm number and alarm text.
+                Assert.Equal(2, shown.Count);
+                Assert.Equal(new byte[] { 0, 2, 3 }, alarm.SequenceID);
+                Assert.Equal(3, alarm.LengthOfColumn[0]);
+                Assert.Equal(10, alarm.LengthOfColumn[1]);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // The alarm action buttons are drawn with the tools of the screen's right-click Draw menu (ScreenForm's handlers);
+        // ScreenMDI's main menu/toolbar items of the same names are "Reserved; performs no action" in the first commit.
+        [Theory]
+        [InlineData("msmiAlarmAcknowledge_Click", DrawingObjects.ACKNOWLEDGE_ALARM)]
+        public void AlarmActionToolOfTheScreensDrawMenuDrawsTheAlarmButton(string pstrTool, DrawingObjects pObject)
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                Form form = mdi.MdiChildren[0];
+                DialogDriver.Run(form, pstrTool);
+                Mouse(form, "OnMouseDown", 40, 40);
+                Mouse(form, "OnMouseMove", 120, 100);
+                Mouse(form, "OnMouseUp", 120, 100);
+
+                Shape drawn = Assert.Single(screen.ScreenShapes.Cast<Shape>());
+                Assert.Equal(pObject, drawn._shapeID);
+            }
+            finally { mdi.Close(); }
+        }
+    }
+}
