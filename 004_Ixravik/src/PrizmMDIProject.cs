@@ -535,6 +535,7 @@ namespace Ixravik
                 WriteRecords(ds, "User", ProjectUsers);
                 WriteRecords(ds, "FTP", new CommonConstants.structFTPInfo[] { ProjectFTP.GetFTPInformation() });
                 WriteRecords(ds, "Alarm", ProjectAlarms);
+                WriteRecords(ds, "Language", CommonConstants.LanguageIdList);
                 WriteRecords(ds, "LadderBlock", LadderBlocks);
                 WritePrograms(ds);
                 WriteRecords(ds, "PlcHeader", new CommonConstants.PlcModuleHeaderInfo[] { PlcHeaderInfo });
@@ -625,6 +626,8 @@ namespace Ixravik
                 if (lstFTP.Count > 0)
                     ProjectFTP.SetFTPInformation(lstFTP[0]);
                 ProjectAlarms = ReadRecords<CommonConstants.AlarmInfo>(ds, "Alarm");
+                if (ds.Tables["Language"] != null)
+                    CommonConstants.LanguageIdList = ReadRecords<CommonConstants.LanguageInformation>(ds, "Language");
                 if (ds.Tables["Program"] != null)
                     ReadPrograms(ds);
                 else
