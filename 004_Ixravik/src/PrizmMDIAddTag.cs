@@ -34,13 +34,13 @@ namespace Ixravik
         /// <summary>Whether a tag of the project has this name.</summary>
         private bool IsTagNamePresent(string pstrName)
         {
-            return ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true).Exists(t => t._TagName == pstrName);
+            return ProjectTags().Exists(t => t._TagName == pstrName);
         }
 
         /// <summary>Replaces the tag at pstrPrevAddress by pTag (keeping its id).</summary>
         private void UpdateProjectTag(CommonConstants.Prizm3TagStructure pTag, string pstrPrevAddress)
         {
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 if (objTag._TagAddress != pstrPrevAddress)
                     continue;
@@ -72,7 +72,7 @@ namespace Ixravik
                 frmTag._isTagUsedInDataLogger += IsTagLogged;
                 frmTag._GETtaginfo += delegate(ref ArrayList palTags)
                 {
-                    palTags = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                    palTags = new ArrayList(ProjectTags());
                     return palTags;
                 };
                 frmTag._getLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };

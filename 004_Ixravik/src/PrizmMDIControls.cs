@@ -235,7 +235,7 @@ namespace Ixravik
         /// <summary>Logged tags are the user's tags, logging (and external logger control) bits the project's bits.</summary>
         private void SetLoggerTagLists(Control pctlLogger)
         {
-            ArrayList arrUserTags = new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            ArrayList arrUserTags = new ArrayList(ProjectTags());
             DataLogger ctlLogger = pctlLogger as DataLogger;
             if (ctlLogger != null)
             {

@@ -578,7 +578,7 @@ namespace Ixravik
                 };
                 frmGroups._deletetagGroup += delegate(int piKey)
                 {
-                    foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+                    foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
                     {
                         // A group that tags still use stays.
                         if (objTag._TagGroup == piKey)
@@ -638,7 +638,7 @@ namespace Ixravik
         private void ShowMemoryStatus()
         {
             uint uiUsed = 0, uiRetainUsed = 0;
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 uiUsed += (uint)TagBytes(objTag);
                 if (objTag._IsRetentiveRegister != 0)
@@ -706,7 +706,7 @@ namespace Ixravik
             objStatus._totalGlobaltasks = GlobalTaskIDs.Count;
             foreach (List<int> lstLogged in LoggedTags.Values)
                 objStatus._totalLogger += lstLogged.Count;
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 objStatus._totalTagName++;
                 objStatus._tagNameBytes += (objTag._TagName ?? "").Length + 1;
@@ -721,7 +721,7 @@ namespace Ixravik
             // One line per data type: number of tags and bytes they take.
             Dictionary<string, CommonConstants.memStatusVarInfo> dctTypes = new Dictionary<string, CommonConstants.memStatusVarInfo>();
             int iUsed = 0;
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 string strType = string.IsNullOrEmpty(objTag._DataTypePart1) ? "Register" : objTag._DataTypePart1;
                 CommonConstants.memStatusVarInfo objInfo;

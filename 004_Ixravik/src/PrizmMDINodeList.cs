@@ -209,7 +209,7 @@ namespace Ixravik
 
         private bool IsTagDefinedForNode(string pstrNodeName)
         {
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 if (objTag._NodeName == pstrNodeName)
                     return true;
@@ -382,7 +382,7 @@ namespace Ixravik
 
         private bool IsTagAddressPresent(string pstrAddress)
         {
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 if (objTag._TagAddress == pstrAddress)
                     return true;

@@ -453,7 +453,7 @@ namespace Ixravik
             foreach (Form frm in MdiChildren)
                 frm.Close();
             DisposeKeptDialogs();
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
                 ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
             ProjectNodes.Clear();
             ResetNodeHardware();
@@ -529,7 +529,7 @@ namespace Ixravik
                     CommonConstants.g_Support_IEC_Ladder.ToString());
                 WriteRecords(ds, "Node", ProjectNodes);
                 WriteNodeHardware(ds);
-                WriteRecords(ds, "Tag", ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                WriteRecords(ds, "Tag", ProjectTags());
                 WriteRecords(ds, "AnalogInput", AnalogInputList);
                 WriteRecords(ds, "AnalogOutput", AnalogOutputList);
                 WriteRecords(ds, "User", ProjectUsers);

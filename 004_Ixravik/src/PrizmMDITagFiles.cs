@@ -24,11 +24,11 @@ namespace Ixravik
             frmExport._exportFilePath += delegate(string pstrFile) { CommonConstants.g_ProjectPath = System.IO.Path.GetDirectoryName(pstrFile); };
             frmExport._exportTagGetTagInformation += delegate
             {
-                return new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                return new ArrayList(ProjectTags());
             };
             frmExport._exportTagGetTagInformation_IEC += delegate(string pstrName)
             {
-                return new ArrayList(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._TagName == pstrName));
+                return new ArrayList(ProjectTags().FindAll(t => t._TagName == pstrName));
             };
             frmExport._exportTagToFile += ExportTagsToFile;
             return frmExport;
@@ -38,7 +38,7 @@ namespace Ixravik
         private void ExportTagsToFile(CommonConstants.ExportTagInfo pInfo)
         {
             pInfo._OverWrite = true;
-            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true)
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags()
                 .FindAll(t => pInfo._TagId == null || pInfo._TagId.Contains(t._TagTagID));
             ImportFileHandler objFile = new ImportFileHandler(pInfo);
             try
@@ -71,7 +71,7 @@ namespace Ixravik
             if (File.Exists(strFile))
                 dsRanges.ReadXml(strFile);
             ArrayList alErrors = new ArrayList();
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 if (objTag._IsExpansionTag != 0 && !IsAddressInRanges(dsRanges, objTag._TagAddress))
                     alErrors.Add(objTag._TagAddress);

@@ -13,7 +13,7 @@ namespace Ixravik
         /// <summary>Lets the user pick one of the project's tags; null when there is none or on cancel.</summary>
         private CommonConstants.Prizm3TagStructure ChooseTag(string pstrTitle)
         {
-            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true);
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
             if (lstTags.Count == 0)
             {
                 MessageBox.Show(this, "The project has no tags yet: add one with Tags, Add tag.", ApplicationData.StrProductName);
@@ -53,7 +53,7 @@ namespace Ixravik
         private ArrayList GetTagUsage(string pstrAddress)
         {
             ArrayList alUsage = new ArrayList();
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true))
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 if (objTag._TagAddress != pstrAddress)
                     continue;
