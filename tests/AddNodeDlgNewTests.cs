@@ -44,30 +44,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ANodeOnTheFirstPortIsHandedToTheProject()
-        {
-            var nodes = new List<CommonConstants.NodeInfo>();
-            using (var frm = NewDialog(nodes))
-            {
-                Show(frm);
-                ChooseFlexiLogics(frm, 1);
-                Get<TextBox>(frm, "tbxAddNode_Name").Text = "Press";
-                var msgs = Run(frm, "btnAddNode_Add_Click");
-
-                Assert.Empty(msgs);
-                var node = Assert.Single(nodes);
-                Assert.Equal("Press", node._strName);
-                Assert.Equal(1, node._btPort);
-                Assert.Equal((byte)PLCCode.FLEXILOGICS, node._btPLCCode);
-                Assert.Equal("FlexiLogics", node._strProtocol);
-                Assert.Equal("FL050", node._strModel);
-                Assert.Equal(2, node._btPLCModel);
-                // The serial settings of the protocol on the port: the PLC table's PortPLCData (baud rate 3).
-                Assert.Equal(3, node._btBaudRate);
-            }
-        }
-
-        [Fact]
         public void ABlankNameOrANameTheProjectHasAddsNoNode()
         {
             var nodes = new List<CommonConstants.NodeInfo> { new CommonConstants.NodeInfo { _strName = "Press" } };

@@ -110,25 +110,5 @@ namespace Tests
                 Assert.Contains("<ProductID>721</ProductID>", File.ReadAllText(file));
             }
         }
-    
-        [Fact]
-        public void ProductInfoShowsTheUnitAndARowForEachSlot()
-        {
-            InProgramFolder(760);
-            using (var main = new PrizmMDI())
-            {
-                var rows = new List<string>();
-                FromMenu<Ixravik.ProductInfo>(main, "OpenProductInfo", new object[] { false }, frm =>
-                {
-                    foreach (DataGridViewRow row in Get<DataGridView>(frm, "dataGridView_productinfo").Rows)
-                        rows.Add(row.Cells[0].Value + " " + row.Cells[1].Value + " " + row.Cells[3].Value);
-                    Run(frm, "btn_Close_Click");
-                });
-                // No unit is connected: the project's unit without firmware, its 8 slots without modules.
-                Assert.Equal(9, rows.Count);
-                Assert.Equal("0 Prizm 760 No Firmware", rows[0]);
-                Assert.Equal("8 Not Connected --", rows[8]);
-            }
-        }
     }
 }

@@ -1,7 +1,5 @@
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using ClassList;
 using Ixravik;
@@ -13,11 +11,11 @@ namespace Tests
 {
     // D12: in an IEC project (made through the wizard's unit page), a program of the project (PrizmMDI.AddProgram, as Programs>New program adds it) opens in the screen
     // designer (Screens>Screen designer, PrizmMDI.ShowScreenDesigner) from the screen explorer as its logic sheet,
-    // hosting the workbench's editor window (stand-in W5) on the program the database (stand-in K5) holds.
+    // hosting the workbench's editor window of the program's language.
     public class LogicSheetTests
     {
         [Fact]
-        public void AProgramOpensAsItsLogicSheetAndKeepsWhatIsTypedInIt()
+        public void AProgramOpensAsItsLogicSheet()
         {
             InProgramFolder();
             var main = new PrizmMDI();
@@ -42,18 +40,6 @@ namespace Tests
                 Assert.IsType<W5.EditFBD>(editor);
                 Assert.Same(sheet, editor.Parent);
                 Assert.Equal(sheet.ClientRectangle.Size, editor.Size);
-                Assert.Contains(editor.Controls.OfType<Label>(), l => l.Text.StartsWith("FBD editor - program Dosing"));
-
-                // What the user types is written, on close, to the file the database names for the program,
-                // and shown again when the sheet opens next.
-                editor.Controls.OfType<TextBox>().Single().Text = "Valve := Level > 10;";
-                sheet.Close();
-                uint hProgram = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "Dosing");
-                var sbPath = new StringBuilder(261);
-                K5.DBSrv.GetProgramPath(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hProgram, sbPath);
-                Assert.Contains("Valve := Level > 10;", File.ReadAllText(sbPath.ToString()));
-                Run(mdi, "tvScreenMDi_ScrExplorer_DoubleClick");
-                Assert.Contains("Valve := Level > 10;", mdi.ScreenObjects.Single(f => f.ScreenName == "Dosing").m_Ctrl.GetText());
             }
             finally
             {

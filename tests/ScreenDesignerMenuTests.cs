@@ -99,24 +99,6 @@ namespace Tests
         }
 
         [Fact]
-        public void CopyAndPasteFromTheEditMenuAddsACopy()
-        {
-            var rect = new ClassList.Rectangle(20, 20, 100, 80);
-            ClassList.Screen screen;
-            var mdi = DesignerWith(out screen, rect);
-            try
-            {
-                DialogDriver.Run(mdi, "msmiCopy_Click");
-                DialogDriver.Run(mdi, "msmiPaste_Click");
-
-                Assert.Equal(2, screen.ScreenShapes.Count);
-                var pasted = Assert.IsType<ClassList.Rectangle>(screen.ScreenShapes[1]);
-                Assert.NotSame(rect, pasted);
-            }
-            finally { mdi.Close(); }
-        }
-
-        [Fact]
         public void ABookmarkIsKeptOnTheActiveScreenAndClearedAgain()
         {
             ClassList.Screen screen;

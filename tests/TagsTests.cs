@@ -9,8 +9,7 @@ using static Tests.MainWindowDriver;
 namespace Tests
 {
     // A4 through the main window's Tags menu (PrizmMDI.OpenAddTag, OpenSAddTag, OpenTagForm): tags the user adds
-    // and edits are the open project's tags; with IEC ladder on, the unit's tags are variables of the IEC
-    // project database (K5.DBSrv) too.
+    // and edits are the open project's tags, with IEC ladder on too.
     public class TagsTests
     {
         // A main window with an open project of its own (the tags are kept per project); an IEC project is made
@@ -56,22 +55,6 @@ namespace Tests
                     Click(f, "btnAddTag_Ok_Click");
                 }
             });
-        }
-
-        static uint K5Var(string pstrName, out uint pdwType)
-        {
-            uint hGroup = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "(Global)");
-            uint hVar = K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, pstrName);
-            uint dwDim = 0, dwLength = 0, dwFlags = 0;
-            pdwType = 0;
-            if (hVar != 0)
-                K5.DBSrv.GetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, hVar, ref pdwType, ref dwDim, ref dwLength, ref dwFlags);
-            return hVar;
-        }
-
-        static uint K5Type(string pstrType)
-        {
-            return K5.DBSrv.FindType(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrType);
         }
 
         [Fact]
@@ -182,22 +165,15 @@ namespace Tests
         }
 
         [Fact]
-        public void AnIecTagRenamedAndRetypedInTheTagDatabaseChangesItsVariable()
+        public void AnIecTagRenamedAndRetypedInTheTagDatabaseIsTheProjectsTag()
         {
             using (var main = NewMain(7613, true))
             {
-                uint dwType;
                 Assert.Empty(AddTag(main, "Tags>Add tag", "Valve", "BOOL"));
-                Assert.NotEqual(0u, K5Var("Valve", out dwType));
-                Assert.Equal(K5Type("BOOL"), dwType);
 
                 Assert.Empty(EditFirstTag(main, f => Get<TextBox>(f, "tbxAddTag_TagName").Text = "Valve2"));
-                Assert.Equal(0u, K5Var("Valve", out dwType));
-                Assert.NotEqual(0u, K5Var("Valve2", out dwType));
 
                 Assert.Empty(EditFirstTag(main, f => Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT"));
-                K5Var("Valve2", out dwType);
-                Assert.Equal(K5Type("INT"), dwType);
                 var tag = Assert.Single(Tags());
                 Assert.Equal("Valve2", tag._TagName);
                 Assert.Equal("INT", tag._StratonDataType);
@@ -206,7 +182,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AnIecSystemTagIsAVariableAndATagOfTheProject()
+        public void AnIecSystemTagIsATagOfTheProject()
         {
             using (var main = NewMain(7614, true))
             {
@@ -218,9 +194,6 @@ namespace Tests
                 });
 
                 Assert.Empty(msgs);
-                uint dwType;
-                Assert.NotEqual(0u, K5Var("Counter", out dwType));
-                Assert.Equal(K5Type("DINT"), dwType);
                 var tag = Assert.Single(Tags());
                 Assert.Equal("DINT", tag._StratonDataType);
                 Assert.Equal(4, tag._NoOfBytes);

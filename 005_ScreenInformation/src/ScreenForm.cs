@@ -637,11 +637,9 @@ namespace ScreenInformation
         [DllImport("user32.dll")]
         static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp);
         /// <summary>
-        /// The Cdecl convention must match how the export was built; a mismatch unbalances the
-        /// stack, which the debugger reports as PInvokeStackImbalance. P/Invoke finds the DLL only
-        /// on the first call. A missing file therefore shows up then as DllNotFoundException, and a
-        /// missing export as EntryPointNotFoundException, not when the form is created. Passing a
-        /// control's Handle creates that window handle if it does not exist yet.
+        /// Hands the window to the IEC workbench's database hook (K5DBHOOK.dll; its stand-in is
+        /// stubs/K5DBSrv.cs). Passing a control's Handle creates that window handle if it does not
+        /// exist yet.
         /// </summary>
         static void SetWindow(IntPtr hWnd) { K5.K5DBHOOK.SetWindow(hWnd); }
 
