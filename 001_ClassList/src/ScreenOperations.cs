@@ -273,6 +273,9 @@ namespace ClassList
                 shape.SetTopLeft(left, top);
                 shape.SetBottomRight(right, bottom);
             }
+            // An arc or pie made at the click point has both handles there: they go to its bounds.
+            if (shape is Arc)
+                ((Arc)shape).SetDefaultControlPoints();
             shape.SetTotalSize();
             ArrayList data = new ArrayList();
             data.Add(index);

@@ -4,6 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
+using System.Linq;
 using System.Resources;
 using System.IO.Compression;
 using System.Text;
@@ -265,11 +266,12 @@ namespace ClassList
                                 {
                                     // The selection stores the index the shape will occupy, which
                                     // is the count before Add. So the order of these two lines
-                                    // matters. The z-level is then set to the new count, which
-                                    // puts the pasted shape on top.
+                                    // matters. The z-level is then set one above the highest on
+                                    // the screen, which puts the pasted shape on top even after
+                                    // deletions left levels above the count.
                                     _screenSelectedShapes.Add(_screenShapes.Count);
                                     _screenShapes.Add(newShape);
-                                    ((Shape)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]])._shapeZLevel = _screenShapes.Count;
+                                    ((Shape)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]])._shapeZLevel = _screenShapes.Cast<Shape>().Max(s => s._shapeZLevel) + 1;
                                     if (CommonConstants.IsProductIsTextBased(CommonConstants.ProductDataInfo.iProductID))
                                     {
                                     }

@@ -249,6 +249,7 @@ namespace ScreenInformation
             this._screenMDIRectShapeProp.FillColorValue = ((Shape)this._screenMDIObjectList[pIndex]).ShapeFillColor;
             this._screenMDIRectShapeProp.LineColorValue = ((Shape)this._screenMDIObjectList[pIndex]).ShapeLineColor;
             this._screenMDIRectShapeProp.PatternColorValue = ((Shape)this._screenMDIObjectList[pIndex]).ShapePatternColor;
+            this._screenMDIRectShapeProp.Pattern = Convert.ToString(((Shape)this._screenMDIObjectList[pIndex]).ShapeBrushValue);
             this._screenMDIRectShapeProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(((Shape)this._screenMDIObjectList[pIndex]).ColorAnimation)];
             this._screenMDIRectShapeProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(((Shape)this._screenMDIObjectList[pIndex]).ShowHideAnimation)];
             this._screenMDIRectShapeProp.FlashSelect = List._listOfBoolValues[Convert.ToByte(((Shape)this._screenMDIObjectList[pIndex]).FlashAnimation)];

@@ -1152,39 +1152,47 @@ namespace ScreenInformation
         }
         
         /// <summary>
-        /// Reserved; performs no action.
+        /// To change the Drawing tool to the alarm acknowledge button
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void msmiAlarmAcknowledge_Click(object sender, EventArgs e)
         {
+            CommonConstants.DRAWOBJECT = DrawingObjects.KjumpObjectAlarmAck;
+            CommonConstants.DRAWOPERATION = DrawingOperations.None;
         }
 
         /// <summary>
-        /// Reserved; performs no action.
+        /// To change the Drawing tool to the acknowledge all alarms button
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void msmiAcknowledgeAll_Click(object sender, EventArgs e)
         {
+            CommonConstants.DRAWOBJECT = DrawingObjects.KjumpObjectAlarmAllAck;
+            CommonConstants.DRAWOPERATION = DrawingOperations.None;
         }
 
         /// <summary>
-        /// Reserved; performs no action.
+        /// To change the Drawing tool to the next alarm button
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void msmiNextAlarm_Click(object sender, EventArgs e)
         {
+            CommonConstants.DRAWOBJECT = DrawingObjects.KjumpObjectAlarmNext;
+            CommonConstants.DRAWOPERATION = DrawingOperations.None;
         }
         
         /// <summary>
-        /// Reserved; performs no action.
+        /// To change the Drawing tool to the previous alarm button
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void msmiPreviousAlarm_Click(object sender, EventArgs e)
         {
+            CommonConstants.DRAWOBJECT = DrawingObjects.KjumpObjectAlarmPrev;
+            CommonConstants.DRAWOPERATION = DrawingOperations.None;
         }
 
         /// <summary>

@@ -120,12 +120,19 @@ namespace ScreenInformation
             ShowSelectedScreen(arrScreenNumber);
         }
 
-        // No code of the first commit opens a help index, an about box, a search, or a library
-        // other than CreateNewLibrary's screen (which nothing names): these items do nothing.
+        // No code of the first commit opens a help index, an about box, a search, or an existing
+        // library, or closes one: these items do nothing.
         private void msmiAbout_Click(object sender, EventArgs e) { }
         private void msmiIndex_Click(object sender, EventArgs e) { }
         private void msmiSearch_Click(object sender, EventArgs e) { }
-        private void msmiNewLibrary_Click(object sender, EventArgs e) { }
+
+        /// <summary>The New Library dialog creates the .lib file; on OK the library's screen opens.</summary>
+        private void msmiNewLibrary_Click(object sender, EventArgs e)
+        {
+            NewLibrary newLibrary = new NewLibrary();
+            if (newLibrary.ShowDialog() == DialogResult.OK)
+                CreateNewLibrary(newLibrary.LibraryName);
+        }
         private void msmiOpenLibrary_Click(object sender, EventArgs e) { }
         private void msmiCloseLibrary_Click(object sender, EventArgs e) { }
 
