@@ -61,5 +61,12 @@ namespace ClassList
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(AnalogMeter));
         }
+
+        /// <summary>Shown inside the frame: the object's label, else its name.</summary>
+        protected override string DisplayText()
+        {
+            string label = CommonConstants.UShortArrayToString(LabelTextChar[0]);
+            return label != "" ? label : ShapeName;
+        }
     }
 }

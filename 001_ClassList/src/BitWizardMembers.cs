@@ -632,6 +632,13 @@ namespace ClassList
             _shapeID = (DrawingObjects)pfilestream.ReadByte();
             ReadFields(pfilestream, typeof(BitWizard));
         }
+
+        /// <summary>Shown inside the frame: the button's on text, else its name.</summary>
+        protected override string DisplayText()
+        {
+            string text = GetFactoryScreenObjectName();
+            return text != "" ? text : ShapeName;
+        }
         #endregion
     }
 }

@@ -38,7 +38,7 @@ namespace ClassList
         }
 
         /// <summary>The text the object shows inside its frame.</summary>
-        protected abstract string DisplayText();
+        protected abstract override string DisplayText();
 
         /// <summary>Writes the common data, then the fields every data object has.</summary>
         public override void Write(FileStream pfilestream)
@@ -51,14 +51,6 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(DataShape));
-        }
-
-        /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
-        public override void Draw(Graphics pG)
-        {
-            base.Draw(pG);
-            using (Brush brush = new SolidBrush(_shapeTextColor))
-                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
         }
     }
 }

@@ -65,5 +65,11 @@ namespace ClassList
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(NewAlarmWindow));
         }
+
+        /// <summary>Shown inside the frame: the object's name.</summary>
+        protected override string DisplayText()
+        {
+            return ShapeName;
+        }
     }
 }

@@ -127,6 +127,13 @@ namespace ClassList
             return false;
         }
 
+        /// <summary>The text the object shows inside its frame; none unless the kind has one.</summary>
+        protected virtual string DisplayText()
+        {
+            return "";
+        }
+
+        /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
         public override void Draw(Graphics pG)
         {
             System.Drawing.Rectangle rect = Rectangle();
@@ -140,6 +147,10 @@ namespace ClassList
             }
             using (Pen pen = new Pen(_shapeLineColor, _shapeLineWidth))
                 pG.DrawRectangle(pen, rect);
+            string text = DisplayText();
+            if (!string.IsNullOrEmpty(text))
+                using (Brush brush = new SolidBrush(_shapeTextColor))
+                    pG.DrawString(text, SystemFonts.DefaultFont, brush, rect);
             SetReadKeyPadCoordinate();
         }
     }

@@ -60,9 +60,12 @@ namespace ClassList
         private void SetHandleAngle(int pHandle, float pAngle)
         {
             System.Drawing.Rectangle rect = Rectangle();
-            double radians = pAngle * Math.PI / 180.0;
-            float x = (float)(rect.X + rect.Width / 2.0 + rect.Width / 2.0 * Math.Cos(radians));
-            float y = (float)(rect.Y + rect.Height / 2.0 + rect.Height / 2.0 * Math.Sin(radians));
+            // The handle goes where the ray at pAngle from the centre meets the ellipse, so
+            // HandleAngle reads the same angle back.
+            double radians = pAngle * Math.PI / 180.0, a = rect.Width / 2.0, b = rect.Height / 2.0;
+            double r = a * b / Math.Sqrt(Math.Pow(b * Math.Cos(radians), 2) + Math.Pow(a * Math.Sin(radians), 2));
+            float x = (float)(rect.X + a + r * Math.Cos(radians));
+            float y = (float)(rect.Y + b + r * Math.Sin(radians));
             if (pHandle == 1) { ControlX1 = x; ControlY1 = y; } else { ControlX2 = x; ControlY2 = y; }
         }
     }

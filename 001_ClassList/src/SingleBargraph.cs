@@ -15,6 +15,11 @@ namespace ClassList
         public byte PatternColorIndex;
         public byte DataType;
         public byte Direction;
+        /// <summary>The multi bar graph that draws this graph as its one bar.</summary>
+        [NonSerialized, NotInScreenFile]
+        private BarGraph _singleBargraphView;
+        /// <summary>Bar graph style of each direction (left to right, right to left, bottom to top, top to bottom).</summary>
+        private static readonly byte[] _singleBargraphStyles = { 2, 3, 0, 1 };
 
         /// <summary>The brightness bar of the factory screens: white bar on the screen colour.</summary>
         public void SetBrightnessCntrlBarGraphColor()
@@ -69,6 +74,18 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(SingleBargraph));
+        }
+
+        /// <summary>Drawn by the multi bar graph's own drawing, as one bar in this graph's direction.</summary>
+        public override void Draw(Graphics pG)
+        {
+            if (_singleBargraphView == null)
+                _singleBargraphView = new BarGraph(_shapeTL.X, _shapeTL.Y, _shapeBR.X, _shapeBR.Y);
+            _singleBargraphView.SetTopLeft(_shapeTL.X, _shapeTL.Y);
+            _singleBargraphView.SetBottomRight(_shapeBR.X, _shapeBR.Y);
+            _singleBargraphView.Style = _singleBargraphStyles[Direction];
+            _singleBargraphView.Draw(pG);
+            SetReadKeyPadCoordinate();
         }
     }
 }

@@ -80,7 +80,7 @@ namespace ClassList
             Read(pFileStream);
         }
 
-        protected virtual string DisplayText()
+        protected override string DisplayText()
         {
             return TextObjectText;
         }
@@ -114,14 +114,6 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(TextObject));
-        }
-
-        /// <summary>Draws the frame and the text of the object.</summary>
-        public override void Draw(Graphics pG)
-        {
-            base.Draw(pG);
-            using (Brush brush = new SolidBrush(_shapeTextColor))
-                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
         }
     }
 }

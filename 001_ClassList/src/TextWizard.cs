@@ -81,7 +81,7 @@ namespace ClassList
             Read(pFileStream);
         }
 
-        protected virtual string DisplayText()
+        protected override string DisplayText()
         {
             int lang = Math.Max(0, Math.Min(IndexSimLang, TextChar.Length - 1));
             if (TextChar.Length == 0 || TextChar[lang] == null)
@@ -129,14 +129,6 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(TextWizard));
-        }
-
-        /// <summary>Draws the frame and the text of the object.</summary>
-        public override void Draw(Graphics pG)
-        {
-            base.Draw(pG);
-            using (Brush brush = new SolidBrush(_shapeTextColor))
-                pG.DrawString(DisplayText(), SystemFonts.DefaultFont, brush, Rectangle());
         }
     }
 }

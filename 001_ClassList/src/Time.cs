@@ -49,5 +49,11 @@ namespace ClassList
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(Time));
         }
+
+        /// <summary>Shown inside the frame: the object's name.</summary>
+        protected override string DisplayText()
+        {
+            return ShapeName;
+        }
     }
 }

@@ -205,5 +205,11 @@ namespace ClassList
                 for (int lang = 0; _wwTextChar[state] != null && lang < _wwTextChar[state].Length && lang < MaximumLanguages; lang++)
                     _wwTextLength[state, lang] = Convert.ToByte(_wwTextChar[state][lang] == null ? 0 : _wwTextChar[state][lang].Length);
         }
+
+        /// <summary>Shown inside the frame: the object's name.</summary>
+        protected override string DisplayText()
+        {
+            return ShapeName;
+        }
     }
 }

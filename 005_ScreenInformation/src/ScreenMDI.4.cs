@@ -651,11 +651,11 @@ namespace ScreenInformation
         /// <param name="pLibName">Name of the p lib.</param>
         private void CreateNewLibrary(string pLibName)
         {
-            // The new screen number is the running total plus one, so screens are numbered from 1
-            // upward.
+            // The library's screen takes the next screen number no screen uses, as a new screen does
+            // (the running total may name a screen that exists).
             TotalScreens = TotalScreens + 1;
             ScreenForm screenMDIScreen = new ScreenForm();
-            screenMDIScreen.ScreeenNumber = TotalScreens;
+            screenMDIScreen.ScreeenNumber = GetDefaultNewScreenNumber(ClassList.ScreenType.BaseScreen);
             InstantiateScreenFormEvents(screenMDIScreen);
 
             // The screen must be an MDI child before it is shown.
@@ -679,7 +679,8 @@ namespace ScreenInformation
             // the form is shown.
             _screenMDIAddNewScreen(_screenMDIProjectID, objScreenInfo);
             tvScreenMDi_ScrExplorer.Nodes.Add("Library " + pLibName);
-            screenMDIScreen.Text = "Library " + pLibName;
+            // The form takes its caption from ScreenName when it loads.
+            screenMDIScreen.Text = screenMDIScreen.ScreenName = "Library " + pLibName;
             _screenObjects.Add(screenMDIScreen);
             screenMDIScreen.Show();
 

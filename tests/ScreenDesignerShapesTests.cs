@@ -1,0 +1,111 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // Issue 14: a dragged pie, the Draw menu's alarm actions, Libraries > New Library, undo of a paste.
+    public class ScreenDesignerShapesTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        // Screen > New, then the Draw menu's tool pstrTool and a drag on the screen as the user draws.
+        static Shape Draw(ScreenMDI mdi, string pstrTool)
+        {
+            mdi.Show();
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            Form form = mdi.MdiChildren[0];
+            DialogDriver.Run(mdi, pstrTool);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 160, 0) });
+            return Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>());
+        }
+
+        [Fact]
+        public void ADraggedPieSweepsFromItsFirstToItsSecondAngle()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var pie = Assert.IsType<Pie>(Draw(mdi, "msmiPie_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var angles = Assert.IsType<ArcProperties>(grid.SelectedObject);
+                Assert.Equal(angles.FirstAngle, pie.StartAngle, 0);
+                Assert.Equal(angles.SecondAngle - angles.FirstAngle, pie.SweepAngle, 0);
+                Assert.True(pie.SweepAngle < 360);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void DrawAlarmAcknowledgeDrawsTheAlarmAcknowledgeButton()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Assert.Equal(DrawingObjects.ACKNOWLEDGE_ALARM, Assert.IsType<BitWizard>(Draw(mdi, "msmiAlarmAcknowledge_Click"))._shapeID);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void NewLibraryCreatesTheFileAndOpensItsOwnScreen()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "lib" + System.Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<NewLibrary>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                DialogDriver.Get<TextBox>(dialog, "tbxNewLibrary_Name").Text = "Valves";
+                DialogDriver.Get<ComboBox>(dialog, "cmbNewLibrary_Location").Text = folder;
+                DialogDriver.Get<Button>(dialog, "btnNewLibrary_OK").PerformClick();
+            };
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                timer.Start();
+                typeof(ScreenMDI).GetMethod("msmiNewLibrary_Click", ALL).Invoke(mdi, new object[] { mdi, System.EventArgs.Empty });
+
+                Assert.True(File.Exists(folder + "Valves.lib"));
+                var library = mdi.MdiChildren.OfType<ScreenForm>().Single(f => f.Text == "Library Valves.lib");
+                Assert.NotEqual(mdi.MdiChildren.OfType<ScreenForm>().Single(f => f != library).ScreeenNumber, library.ScreeenNumber);
+                Assert.Contains(mdi.ScreenInformationList, s => s.strScrName == "Library Valves.lib" && s.usScrNumber == library.ScreeenNumber);
+            }
+            finally { timer.Dispose(); mdi.Close(); Directory.Delete(folder, true); }
+        }
+
+        [Fact]
+        public void UndoOfAPasteAfterUndoOfADeleteTakesThePastedShape()
+        {
+            var screen = new ClassList.Screen();
+            screen._getHistoricaltagId += () => 0;
+            var rect = new ClassList.Rectangle(10, 10, 50, 40) { _shapeZLevel = 1 };
+            var ellipse = new Ellipse(60, 60, 90, 90) { _shapeZLevel = 2 };
+            screen.ScreenShapes.Add(rect);
+            screen.ScreenShapes.Add(ellipse);
+            System.Action<int, Keys> select = (index, key) => { screen.SelectedShapes.Clear(); screen.SelectedShapes.Add(index); screen.Screen_KeyUp(new KeyEventArgs(key)); };
+
+            select(0, Keys.Control | Keys.C);
+            screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.V));   // a pasted rectangle
+            select(0, Keys.Delete);                                          // the drawn one goes: ellipse, pasted rectangle
+            select(0, Keys.Control | Keys.C);
+            screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.V));   // a pasted ellipse
+            var pasted = (Shape)screen.ScreenShapes[2];
+            select(1, Keys.Delete);                                          // the pasted rectangle
+            screen.UndoAction();
+            screen.UndoAction();
+
+            Assert.DoesNotContain(pasted, screen.ScreenShapes.Cast<Shape>());
+            Assert.Equal(new[] { typeof(Ellipse), typeof(ClassList.Rectangle) }, screen.ScreenShapes.Cast<Shape>().Select(s => s.GetType()));
+        }
+    }
+}
