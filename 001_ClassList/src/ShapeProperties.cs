@@ -53,9 +53,13 @@ namespace ClassList
 
     public partial class Arc
     {
-        /// <summary>Start and end angle of the arc in degrees; setting one moves its handle.</summary>
+        /// <summary>Start angle of the arc in degrees; setting it moves the start handle.</summary>
         public float Angle_1 { get { return StartAngle; } set { SetHandleAngle(1, value); } }
-        public float Angle_2 { get { return (StartAngle + SweepAngle) % 360; } set { SetHandleAngle(2, value); } }
+        /// <summary>
+        /// Read as the sweep from the start angle (the property grid adds the start to show the end
+        /// angle); set as the end angle (the grid's second angle), which moves the end handle.
+        /// </summary>
+        public float Angle_2 { get { return SweepAngle; } set { SetHandleAngle(2, value); } }
 
         private void SetHandleAngle(int pHandle, float pAngle)
         {
