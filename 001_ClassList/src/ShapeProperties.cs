@@ -53,16 +53,23 @@ namespace ClassList
 
     public partial class Arc
     {
-        /// <summary>Start and end angle of the arc in degrees; setting one moves its handle.</summary>
+        /// <summary>Start angle of the arc in degrees; setting it moves the start handle.</summary>
         public float Angle_1 { get { return StartAngle; } set { SetHandleAngle(1, value); } }
-        public float Angle_2 { get { return (StartAngle + SweepAngle) % 360; } set { SetHandleAngle(2, value); } }
+        /// <summary>
+        /// Read as the sweep from the start angle (the property grid adds the start to show the end
+        /// angle); set as the end angle (the grid's second angle), which moves the end handle.
+        /// </summary>
+        public float Angle_2 { get { return SweepAngle; } set { SetHandleAngle(2, value); } }
 
         private void SetHandleAngle(int pHandle, float pAngle)
         {
             System.Drawing.Rectangle rect = Rectangle();
-            double radians = pAngle * Math.PI / 180.0;
-            float x = (float)(rect.X + rect.Width / 2.0 + rect.Width / 2.0 * Math.Cos(radians));
-            float y = (float)(rect.Y + rect.Height / 2.0 + rect.Height / 2.0 * Math.Sin(radians));
+            // The handle goes where the ray at pAngle from the centre meets the ellipse, so
+            // HandleAngle reads the same angle back.
+            double radians = pAngle * Math.PI / 180.0, a = rect.Width / 2.0, b = rect.Height / 2.0;
+            double r = a * b / Math.Sqrt(Math.Pow(b * Math.Cos(radians), 2) + Math.Pow(a * Math.Sin(radians), 2));
+            float x = (float)(rect.X + a + r * Math.Cos(radians));
+            float y = (float)(rect.Y + b + r * Math.Sin(radians));
             if (pHandle == 1) { ControlX1 = x; ControlY1 = y; } else { ControlX2 = x; ControlY2 = y; }
         }
     }
