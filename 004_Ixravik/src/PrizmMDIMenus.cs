@@ -1036,8 +1036,17 @@ namespace Ixravik
                     return iIndex != -1 && (objCode == TaskCode.GoToScreen || objCode == TaskCode.GoToPopUpScreen)
                         && TaskManager.TaskManagerTasks[iIndex].ScreenNumber == piScreenNumber;
                 });
-                // "Go to project explorer" brings the main window forward.
+                // "Go to project explorer" brings the main window forward, as does closing the designer.
                 _screenDesigner.gotoScreenOrTagexplorerscreen += delegate { this.Activate(); };
+                _screenDesigner._screenMDICloseScreens += delegate { this.Activate(); };
+                // The tags the project's data logger logs (historical trends show them).
+                _screenDesigner._screenMDIGetLoggerTagIDList += piProjectID =>
+                {
+                    List<int> lstLogged = new List<int>();
+                    foreach (List<int> lstGroup in LoggedTags.Values)
+                        lstLogged.AddRange(lstGroup);
+                    return lstLogged;
+                };
                 _screenDesigner._screenMDIDeleteScreen += delegate(int piProjectID, int piScreenNumber, ref System.Text.StringBuilder psbAssociatedScreens)
                 {
                     // The designer's own handler ran first: a screen it refused is still listed.

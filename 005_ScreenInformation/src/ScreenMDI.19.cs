@@ -294,12 +294,12 @@ namespace ScreenInformation
 				{
 					tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Insert(NextScreenIndex, ManageStringLengthOfScreenNumber(pScreenInformation.usScrNumber) + _screenMDIResource.GetString("strColon") + pScreenInformation.strScrName);
 					tvScreenMDi_ScrExplorer.Nodes[0].Nodes[NextScreenIndex].Tag = pScreenInformation.strScrName;
-                    // The image and context menu are set on the last node in the collection, not
-                    // on the node at NextScreenIndex; these two are the same node only when the
-                    // screen was inserted at the end.
-                    tvScreenMDi_ScrExplorer.Nodes[0].Nodes[tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count - 1].ImageIndex = 2;
-                    tvScreenMDi_ScrExplorer.Nodes[0].Nodes[tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count - 1].SelectedImageIndex = 2;
-					tvScreenMDi_ScrExplorer.Nodes[0].Nodes[tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count - 1].ContextMenuStrip = cmScreenMdl_rightcllick;
+                    // The re-inserted node gets the image and context menu and stays the selected
+                    // screen, as the removed one was (Screen > Close reads the selected node).
+                    tvScreenMDi_ScrExplorer.Nodes[0].Nodes[NextScreenIndex].ImageIndex = 2;
+                    tvScreenMDi_ScrExplorer.Nodes[0].Nodes[NextScreenIndex].SelectedImageIndex = 2;
+					tvScreenMDi_ScrExplorer.Nodes[0].Nodes[NextScreenIndex].ContextMenuStrip = cmScreenMdl_rightcllick;
+					tvScreenMDi_ScrExplorer.SelectedNode = tvScreenMDi_ScrExplorer.Nodes[0].Nodes[NextScreenIndex];
 				}
 			}
 

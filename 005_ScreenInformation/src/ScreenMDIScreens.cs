@@ -21,8 +21,7 @@ namespace ScreenInformation
             {
                 objScreen = new ClassList.Screen();
                 objScreen.ScreenNumber = (ushort)pScreenNumber;
-                // A data logger is there when the host's project logs tags (paste of historical trends asks).
-                objScreen._getHistoricaltagId += () => _screenMDIGetLoggerTagIDList != null ? _screenMDIGetLoggerTagIDList(_screenMDIProjectID).Count : 0;
+                ScreenData_Answer(objScreen);
                 _screenMDIScreens[pScreenNumber] = objScreen;
             }
             return objScreen;
@@ -31,7 +30,36 @@ namespace ScreenInformation
         /// <summary>Gives a screen the host's project already has its drawing data here.</summary>
         public void SetScreenData(ClassList.Screen pScreen)
         {
+            ScreenData_Answer(pScreen);
             _screenMDIScreens[pScreen.ScreenNumber] = pScreen;
+        }
+
+        /// <summary>
+        /// The screen's questions to its owner: the screens and tags of the project, the tags its
+        /// data logger logs, and the progress of an export of its objects.
+        /// </summary>
+        private void ScreenData_Answer(ClassList.Screen pScreen)
+        {
+            // A data logger is there when the project logs tags (paste of historical trends asks).
+            pScreen._getHistoricaltagId += () => _screenMDIGetLoggerTagIDList(_screenMDIProjectID).Count;
+            pScreen._getLoggedTagID += () => _screenMDIGetLoggerTagIDList(_screenMDIProjectID);
+            // Every logged tag is a PLC's (not the panel's own, node 0).
+            pScreen._getIsDataLoggerHasAllPLCTags += () => _screenMDIGetLoggerTagIDList(_screenMDIProjectID).TrueForAll(id =>
+                ProjectTagInformation.GetTag(_screenMDIProjectID, id) != null && ProjectTagInformation.GetTag(_screenMDIProjectID, id)._NodeID != 0);
+            // A Goto button or keypad names a screen the designer lists.
+            pScreen._isScreenPresent += n => GetScreenIndex(n) != -1;
+            pScreen._getTagId += id => ProjectTagInformation.GetTag(_screenMDIProjectID, id) != null;
+            pScreen._getTagType += id => (TagType)ProjectTagInformation.GetRegisterType(_screenMDIProjectID, id);
+            // A tag dropped on the screen: a read-only tag is shown, any other entered; bits as coils.
+            pScreen._getTagTypeForObjects += id =>
+            {
+                CommonConstants.Prizm3TagStructure objTag = ProjectTagInformation.GetTag(_screenMDIProjectID, id);
+                bool blBit = objTag != null && objTag._NoOfBytes == 0;
+                if (objTag != null && objTag._ReadWrite == (int)CommonConstants.Prizm3TagStructure.enmReadWriteType.rwtReadOnly)
+                    return blBit ? DrawingObjects.DISPLAYDATACOIL : DrawingObjects.DISPLAYDATAREGISTER;
+                return blBit ? DrawingObjects.DATAENTRYCOIL : DrawingObjects.DATAENTRYREGISTER;
+            };
+            pScreen._exportObjectsProgressBar += (iObject, iTotal, strScreen) => ssLblScreenMDI_StatusInfoDisp.Text = strScreen + ": " + iObject + "/" + iTotal;
         }
 
         private void AttachScreenData()
@@ -62,7 +90,7 @@ namespace ScreenInformation
                     GetScreenData(n).Bookmark = (byte)(blAdd ? 1 : 0);
             };
             drp__ScrDrawObjects += (p, g, n, f) => GetScreenData(n).DrawShapes(g, f, true);
-            drp__ScrMouseDown += (p, s, e, n, f) => GetScreenData(n).OnMouseDown(s, e, f);
+            drp__ScrMouseDown += (p, s, e, n, f) => ScreenData_MouseDown(s, e, n, f);
             drp__ScrMouseMove += (p, s, e, n, f) => GetScreenData(n).OnMouseMove(s, e, f);
             drp__ScrMouseUp += (p, s, e, n) => GetScreenData(n).OnMouseUp(s, e);
             drp__ScrKeyUp += (p, s, e, n) => GetScreenData(n).Screen_KeyUp(e);
@@ -105,6 +133,266 @@ namespace ScreenInformation
             });
             _screenMDIGetScreenKeysInfo += ScreenData_GetScreenKeys;
             _screenMDISetScreenKeysInfo += (p, n, pKeys) => GetScreenData(n).SetScreenKeysList(pKeys);
+            // Screen properties from the property grid: the record is stored already, the drawing
+            // data follows it; the tasks go to the screen and come back when it is selected again.
+            ModifyScreenData += ScreenData_ModifyScreen;
+            ModifyScreenTasksData += (p, n, lstBefore, lstWhile, lstAfter) =>
+            {
+                ClassList.Screen objScreen = GetScreenData(n);
+                objScreen.BeforeShowingTaskIDList = new List<int>(lstBefore);
+                objScreen.WhileShowingTaskIDList = new List<int>(lstWhile);
+                objScreen.AfterHidingTaskIDList = new List<int>(lstAfter);
+                objScreen.DirtyFlag = true;
+            };
+            _screenMDIGetScreenTaskList += ScreenData_GetScreenData;
+            // The press, pressed and released tasks of a button are kept on its shape.
+            _screenMDIGetTouchScreenTasksListInfo += ScreenData_GetTouchTasks;
+            _screenMDIGetWordButtonTouchScreenTasksListInfo += ScreenData_GetWordButtonTasks;
+            _screenMDISetTouchScreenTasksListInfo += (p, n, i, lstPress, lstPressed, lstReleased) => GetScreenData(n).SetTouchScreenTasksListIDList(i, lstPress, lstPressed, lstReleased);
+            // Grid configuration: the sizes the screens draw their grids in and snap to.
+            _screenMDISetGridConfiguration += (p, szAlphanumeric, szTouch) =>
+            {
+                CommonConstants.ProductDataInfo.SzAlphanumericGridSize = szAlphanumeric;
+                CommonConstants.ProductDataInfo.SzTouchGridSize = szTouch;
+            };
+            // Grid, touch grid and snap switches: the designer sets them; every open screen shows them.
+            _screenMDIShowAplhanumeriGrid += (p, bl) => ScreenData_EditAll(null);
+            _screenMDIShowTouchGrid += (p, bl) => ScreenData_EditAll(null);
+            _screenMDISnapToGrid += (p, bl) => ScreenData_EditAll(null);
+            // An error row: the designer shows the screen, its object becomes the selection.
+            _screenMDIShowErrorSource += (p, uiObjectID, n) => ScreenData_Edit(n, objScreen => objScreen.SelectErrorObject(uiObjectID));
+            // Toolbar colours, pattern, line width and font of the active screen's selected objects.
+            _screenMDIChangeTextColor += (p, c, n) => ScreenData_Edit(n, objScreen =>
+            {
+                foreach (object index in objScreen.SelectedShapes)
+                    ((Shape)objScreen.ScreenShapes[System.Convert.ToInt32(index)]).ShapeTextColor = c;
+                objScreen.DirtyFlag = true;
+            });
+            _screenMDIChangeLineColor += (p, c, n) => ScreenData_Edit(n, objScreen => objScreen.SetLineColor(c));
+            _screenMDIChangeFillColor += (p, c, n) => ScreenData_Edit(n, objScreen => objScreen.SetFillColor(c));
+            _screenMDISetFillPatternColor += (p, c, n) => ScreenData_Edit(n, objScreen => objScreen.SetPatternColor(c));
+            _screenMDIFillPattern += (p, brushType, objPattern, n) => ScreenData_Edit(n, objScreen => objScreen.FillPattern(brushType, objPattern));
+            _screenMDISetLineWidth += (p, lineWidth, n) => ScreenData_Edit(n, objScreen => objScreen.SetLineWidth(lineWidth));
+            // The font's name index is the shape font number; text objects also take the font itself.
+            _screenMDIChangeFont += (p, objFont, btFont) => ScreenData_Edit(CommonConstants.iActiveScreenNumber, objScreen =>
+            {
+                objScreen.ChangeFont(btFont, false);
+                objScreen.ChangeFont(objFont, false);
+            });
+            // State, language and global on/off of the toolbar: every screen shows them.
+            _screenMDISetState += (p, iState, blIncrDecr) => ScreenData_EditAll(objScreen => objScreen.SetState(iState, blIncrDecr));
+            _screenMDISelectedLanguageChange += (p, iLanguage) => ScreenData_EditAll(objScreen =>
+            {
+                objScreen.SelectedLanguageChange(iLanguage);
+                objScreen.UpdateTextForLanguage();
+            });
+            _screenMDISetGlobalOnOff += (p, blOn) => ScreenData_EditAll(objScreen => objScreen.SetGlobalOnOff(blOn));
+            // Use as default: new objects of the selected object's kind are drawn as copies of it;
+            // restore default: they are drawn plain again.
+            _screenMDIUseAsDefault += (p, n) => ScreenData_Edit(n, objScreen =>
+            {
+                if (objScreen.SelectedShapes.Count > 0)
+                {
+                    Shape objShape = (Shape)objScreen.ScreenShapes[System.Convert.ToInt32(objScreen.SelectedShapes[0])];
+                    _screenMDIDefaultShapes[objShape._shapeID] = ScreenData_Copy(objShape);
+                }
+            });
+            _screenMDIRestoreDefault += (p, n) => ScreenData_Edit(n, objScreen =>
+            {
+                if (objScreen.SelectedShapes.Count > 0)
+                    _screenMDIDefaultShapes.Remove(((Shape)objScreen.ScreenShapes[System.Convert.ToInt32(objScreen.SelectedShapes[0])])._shapeID);
+            });
+            // Drag and drop of objects between screens, double-click ending a polyline or polygon.
+            drp__ScrDragEnter += (p, s, e, n) => GetScreenData(n).Screen_DragEnter(e);
+            drp__ScrDragDrop += (p, s, e, n) => GetScreenData(n).Screen_DragDrop(e);
+            drp__ScrDoubleClick += (p, s, e, n) => GetScreenData(n).Screen_DoubleClick();
+            // The designer alone has no data logger: no tag is logged. The main window answers for
+            // its project (its handler, added later, gives the list).
+            _screenMDIGetLoggerTagIDList += p => new List<int>();
+            // Quick tag definition of simple buttons: a new tag of the project, the tags of a node.
+            _screenMDIAddDefaultTag += ScreenData_AddDefaultTag;
+            _screenMDIGetQuickTagData += (p, iNodeID) => ProjectTagInformation.GetTagInformationByNode(p, iNodeID);
+            // The project keeps no overwrite, touch-glide or pass-through mode of its own, so no
+            // screen's mode differs from it.
+            isOverwriteModeChanged += (p, n) => false;
+            isTouchGlideModeChanged += (p, n) => false;
+            isPassThroughModeChanged += (int p, int n, ref System.Text.StringBuilder sbMessage) => false;
+            // A word button's or lamp's state dialog closed without OK: the states stay as they were.
+            WordWizardList._adddelegateforwordbutton -= ScreenData_StatesKept;
+            WordWizardList._adddelegateforwordbutton += ScreenData_StatesKept;
+        }
+
+        /// <summary>The states kept after a state dialog closed without OK: their number, as the grid shows it.</summary>
+        private static string ScreenData_StatesKept(bool pblConfirmed)
+        {
+            return System.Convert.ToString(WordWizardList.WordButtonStatePropertiesList.Count);
+        }
+
+        /// <summary>Shapes that new objects of their kind are drawn as (Use as default).</summary>
+        private Dictionary<DrawingObjects, Shape> _screenMDIDefaultShapes = new Dictionary<DrawingObjects, Shape>();
+
+        /// <summary>Mouse down on a screen: a drawing tool with a default draws a copy of it.</summary>
+        private void ScreenData_MouseDown(object pSender, System.Windows.Forms.MouseEventArgs e, int pScreenNumber, System.Windows.Forms.Form pForm)
+        {
+            Shape objDefault;
+            if (CommonConstants.DRAWOPERATION == DrawingOperations.DRAWING && _screenMDIDefaultShapes.TryGetValue(CommonConstants.DRAWOBJECT, out objDefault))
+                GetScreenData(pScreenNumber).OnMouseDown(pSender, e, pForm, objDefault);
+            else
+                GetScreenData(pScreenNumber).OnMouseDown(pSender, e, pForm);
+        }
+
+        /// <summary>Runs an edit on every screen's drawing data and repaints the open screens.</summary>
+        private void ScreenData_EditAll(System.Action<ClassList.Screen> pEdit)
+        {
+            if (pEdit != null)
+                foreach (ClassList.Screen objScreen in _screenMDIScreens.Values)
+                    pEdit(objScreen);
+            foreach (ScreenForm objForm in _screenObjects)
+                objForm.Refresh();
+        }
+
+        /// <summary>A copy of a shape through its copy constructor, as paste copies.</summary>
+        private static Shape ScreenData_Copy(Shape pShape)
+        {
+            System.Reflection.ConstructorInfo copy = pShape.GetType().GetConstructor(new System.Type[] { pShape.GetType() });
+            return copy != null ? (Shape)copy.Invoke(new object[] { pShape }) : pShape;
+        }
+
+        /// <summary>
+        /// The screen's record changed in the property grid (stored at its place already): its
+        /// drawing data takes the new number, name, description, password, bookmark and colour.
+        /// </summary>
+        private void ScreenData_ModifyScreen(int pProjectID, CommonConstants.ScreenInfo pScreenInfo, int pIndex)
+        {
+            ClassList.Screen objScreen;
+            if (!_screenMDIScreens.TryGetValue(pScreenInfo.usScrNumber, out objScreen))
+            {
+                // A new number: the drawing data is the one under a number no record has any more.
+                foreach (int iNumber in new List<int>(_screenMDIScreens.Keys))
+                    if (GetScreenIndex(iNumber) == -1)
+                    {
+                        objScreen = _screenMDIScreens[iNumber];
+                        _screenMDIScreens.Remove(iNumber);
+                    }
+                objScreen = objScreen ?? GetScreenData(pScreenInfo.usScrNumber);
+                _screenMDIScreens[pScreenInfo.usScrNumber] = objScreen;
+            }
+            objScreen.ScreenNumber = pScreenInfo.usScrNumber;
+            objScreen.ScreenName = pScreenInfo.strScrName;
+            objScreen.ScreenDescription = pScreenInfo.strDescription;
+            objScreen.Password = (short)pScreenInfo.sPassword;
+            objScreen.Bookmark = (byte)pScreenInfo.btBookmarks;
+            ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
+            objHeader._ScreenBgColorIndex = pScreenInfo.btBGColor;
+            objScreen.Prizm3ScreenStructure = objHeader;
+            objScreen.DirtyFlag = true;
+        }
+
+        /// <summary>
+        /// The screens and the tags a task can name, for the task lists: registers, bits and the
+        /// panel's own (node 0) registers and bits. Each list is a new one.
+        /// </summary>
+        private void ScreenData_TaskTargets(int pProjectID, ref List<string> pScreenNamesList, ref List<int> pScreenNumbersList,
+            ref ArrayList pRegisterTagInformationList, ref ArrayList pBitTagInformationList, ref ArrayList pInternalBitTagInformationList,
+            ref ArrayList pInternalTwoByteTagInformationList, ref ArrayList pRegisterTagIDList, ref ArrayList pBitTagIDList,
+            ref ArrayList pInternalBitTagIDList, ref ArrayList pInternalTwoByteTagIDList)
+        {
+            pScreenNamesList = new List<string>();
+            pScreenNumbersList = new List<int>();
+            foreach (CommonConstants.ScreenInfo objInfo in ScreenInformationList)
+            {
+                pScreenNamesList.Add(objInfo.strScrName);
+                pScreenNumbersList.Add(objInfo.usScrNumber);
+            }
+            pRegisterTagInformationList = new ArrayList();
+            pRegisterTagIDList = new ArrayList();
+            pInternalTwoByteTagInformationList = new ArrayList();
+            pInternalTwoByteTagIDList = new ArrayList();
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(pProjectID, true, false))
+            {
+                pRegisterTagInformationList.Add(objTag);
+                pRegisterTagIDList.Add(objTag._TagTagID);
+                if (objTag._NodeID == 0)
+                {
+                    pInternalTwoByteTagInformationList.Add(objTag);
+                    pInternalTwoByteTagIDList.Add(objTag._TagTagID);
+                }
+            }
+            pBitTagInformationList = new ArrayList();
+            pBitTagIDList = new ArrayList();
+            pInternalBitTagInformationList = new ArrayList();
+            pInternalBitTagIDList = new ArrayList();
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(pProjectID, false, true))
+            {
+                pBitTagInformationList.Add(objTag);
+                pBitTagIDList.Add(objTag._TagTagID);
+                if (objTag._NodeID == 0)
+                {
+                    pInternalBitTagInformationList.Add(objTag);
+                    pInternalBitTagIDList.Add(objTag._TagTagID);
+                }
+            }
+        }
+
+        /// <summary>The popup screens, for the tasks that open one.</summary>
+        private void ScreenData_PopUpScreens(ref List<string> pPopUpScreenNamesList, ref List<int> pPopUpScreenNumbersList)
+        {
+            pPopUpScreenNamesList = new List<string>();
+            pPopUpScreenNumbersList = new List<int>();
+            foreach (CommonConstants.ScreenInfo objInfo in ScreenInformationList)
+                if (objInfo.btScrType == (byte)ClassList.ScreenType.POPUP_SCREEN)
+                {
+                    pPopUpScreenNamesList.Add(objInfo.strScrName);
+                    pPopUpScreenNumbersList.Add(objInfo.usScrNumber);
+                }
+        }
+
+        /// <summary>The task lists of a button (the shape at pShapeIndex) with what its tasks can name.</summary>
+        private void ScreenData_GetTouchTasks(int pProjectID, int pScreenNumber, int pShapeIndex, ref List<string> pScreenNamesList, ref List<int> pScreenNumbersList,
+            ref List<int> pPressTaskIDList, ref List<int> pPressedTaskIDList, ref List<int> pReleasedTaskIDList,
+            ref ArrayList pRegisterTagInformationList, ref ArrayList pBitTagInformationList, ref ArrayList pInternalTwoByteTagInformationList,
+            ref ArrayList pRegisterTagIDList, ref ArrayList pBitTagIDList, ref ArrayList pInternalTwoByteTagIDList, ref ArrayList pBlockNameList, ref ArrayList pBlockDescList,
+            ref List<string> pPopUpScreenNamesList, ref List<int> pPopUpScreenNumbersList)
+        {
+            ScreenData_GetWordButtonTasks(pProjectID, pScreenNumber, pShapeIndex, ref pScreenNamesList, ref pScreenNumbersList, ref pRegisterTagInformationList, ref pBitTagInformationList,
+                ref pInternalTwoByteTagInformationList, ref pRegisterTagIDList, ref pBitTagIDList, ref pInternalTwoByteTagIDList, ref pBlockNameList, ref pBlockDescList,
+                ref pPopUpScreenNamesList, ref pPopUpScreenNumbersList);
+            ClassList.Screen objScreen = GetScreenData(pScreenNumber);
+            pPressTaskIDList = objScreen.GetPressTaskIDList(pShapeIndex);
+            pPressedTaskIDList = objScreen.GetPressedTaskIDList(pShapeIndex);
+            pReleasedTaskIDList = objScreen.GetReleasedTaskIDList(pShapeIndex);
+        }
+
+        /// <summary>What the tasks of a word button's states can name (the states keep their tasks).</summary>
+        private void ScreenData_GetWordButtonTasks(int pProjectID, int pScreenNumber, int pShapeIndex, ref List<string> pScreenNamesList, ref List<int> pScreenNumbersList,
+            ref ArrayList pRegisterTagInformationList, ref ArrayList pBitTagInformationList, ref ArrayList pInternalTwoByteTagInformationList,
+            ref ArrayList pRegisterTagIDList, ref ArrayList pBitTagIDList, ref ArrayList pInternalTwoByteTagIDList, ref ArrayList pBlockNameList, ref ArrayList pBlockDescList,
+            ref List<string> pPopUpScreenNamesList, ref List<int> pPopUpScreenNumbersList)
+        {
+            ArrayList alInternalBits = null, alInternalBitIDs = null;
+            ScreenData_TaskTargets(pProjectID, ref pScreenNamesList, ref pScreenNumbersList, ref pRegisterTagInformationList, ref pBitTagInformationList, ref alInternalBits,
+                ref pInternalTwoByteTagInformationList, ref pRegisterTagIDList, ref pBitTagIDList, ref alInternalBitIDs, ref pInternalTwoByteTagIDList);
+            ScreenData_PopUpScreens(ref pPopUpScreenNamesList, ref pPopUpScreenNumbersList);
+        }
+
+        /// <summary>
+        /// Quick tag definition: a new tag of the project at the address, node and name the
+        /// button's properties give, unless the project has the address or the name already.
+        /// </summary>
+        private AddDefaultTagError ScreenData_AddDefaultTag(CommonConstants.PropertyGridAddTagData pTagData, int pProjectID)
+        {
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(pProjectID, true, true);
+            if (lstTags.Exists(t => t._TagAddress == pTagData._strTagAddress && t._NodeID == pTagData._iNodeId))
+                return AddDefaultTagError.TagAddressPresent;
+            if (lstTags.Exists(t => t._TagName == pTagData._strTagName))
+                return AddDefaultTagError.TagNamePresent;
+            CommonConstants.Prizm3TagStructure objTag = ProjectTagInformation.getTagInfoDefaultTag(pProjectID, pTagData._strTagAddress, 0,
+                (byte)CommonConstants.Prizm3TagStructure.enmReadWriteType.rwtReadWrite, 0);
+            objTag._TagName = pTagData._strTagName;
+            objTag._NodeID = pTagData._iNodeId;
+            objTag._NodeName = pTagData._strNodeName;
+            objTag._IsTagSystem = false;
+            return AddDefaultTagError.NoError;
         }
 
         /// <summary>Runs an edit on a screen's drawing data and repaints its screen form.</summary>
@@ -151,35 +439,15 @@ namespace ScreenInformation
                 pScreen.BreakGroup(index, true, true);
         }
 
-        /// <summary>
-        /// The local keys of a screen with the screens and tags their tasks can name: registers,
-        /// bits and the panel's own (node 0) registers.
-        /// </summary>
+        /// <summary>The local keys of a screen with the screens and tags their tasks can name.</summary>
         private void ScreenData_GetScreenKeys(int pProjectID, int pScreenNumber, ref List<string> pScreenNamesList, ref List<int> pScreenNumbersList,
             ref List<GlobalKeys> pGlobalKeysList, ref ArrayList pRegisterTagInformationList, ref ArrayList pBitTagInformationList,
             ref ArrayList pInternalTwoByteTagInformationList, ref ArrayList pRegisterTagIDList, ref ArrayList pBitTagIDList, ref ArrayList pInternalTwoByteTagIDList)
         {
-            foreach (CommonConstants.ScreenInfo objInfo in ScreenInformationList)
-            {
-                pScreenNamesList.Add(objInfo.strScrName);
-                pScreenNumbersList.Add(objInfo.usScrNumber);
-            }
+            ArrayList alInternalBits = null, alInternalBitIDs = null;
+            ScreenData_TaskTargets(pProjectID, ref pScreenNamesList, ref pScreenNumbersList, ref pRegisterTagInformationList, ref pBitTagInformationList, ref alInternalBits,
+                ref pInternalTwoByteTagInformationList, ref pRegisterTagIDList, ref pBitTagIDList, ref alInternalBitIDs, ref pInternalTwoByteTagIDList);
             pGlobalKeysList = GetScreenData(pScreenNumber).GetScreenKeysList();
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(pProjectID, true, false))
-            {
-                pRegisterTagInformationList.Add(objTag);
-                pRegisterTagIDList.Add(objTag._TagTagID);
-                if (objTag._NodeID == 0)
-                {
-                    pInternalTwoByteTagInformationList.Add(objTag);
-                    pInternalTwoByteTagIDList.Add(objTag._TagTagID);
-                }
-            }
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(pProjectID, false, true))
-            {
-                pBitTagInformationList.Add(objTag);
-                pBitTagIDList.Add(objTag._TagTagID);
-            }
         }
 
         /// <summary>
@@ -246,8 +514,8 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// The screens of the project (names and numbers) and the task lists of one screen, for
-        /// its properties.
+        /// The screens of the project (names and numbers), the tags its tasks can name and the
+        /// task lists of one screen (its own lists: the task dialogs edit them in place).
         /// </summary>
         private void ScreenData_GetScreenData(int pProjectID, int pScreenNumber, ref List<string> pScreenNamesList, ref List<int> pScreenNumbersList,
             ref List<int> pBeforeShowingTaskIDList, ref List<int> pWhileShowingTaskIDList, ref List<int> pAfterHidingTaskIDList,
@@ -255,13 +523,9 @@ namespace ScreenInformation
             ref ArrayList pInternalTwoByteTagInformationList, ref ArrayList pRegisterTagIDList, ref ArrayList pBitTagIDList,
             ref ArrayList pInternalBitTagIDList, ref ArrayList pInternalTwoByteTagIDList, ref ArrayList pBlockNameList, ref ArrayList pBlockDescList)
         {
-            pScreenNamesList.Clear();
-            pScreenNumbersList.Clear();
-            foreach (CommonConstants.ScreenInfo objInfo in ScreenInformationList)
-            {
-                pScreenNamesList.Add(objInfo.strScrName);
-                pScreenNumbersList.Add(objInfo.usScrNumber);
-            }
+            ScreenData_TaskTargets(pProjectID, ref pScreenNamesList, ref pScreenNumbersList, ref pRegisterTagInformationList, ref pBitTagInformationList,
+                ref pInternalBitTagInformationList, ref pInternalTwoByteTagInformationList, ref pRegisterTagIDList, ref pBitTagIDList,
+                ref pInternalBitTagIDList, ref pInternalTwoByteTagIDList);
             ClassList.Screen objScreen = GetScreenData(pScreenNumber);
             pBeforeShowingTaskIDList = objScreen.BeforeShowingTaskIDList;
             pWhileShowingTaskIDList = objScreen.WhileShowingTaskIDList;

@@ -41,9 +41,9 @@ namespace ScreenInformation
 
         public static string IsWordButton(bool blwdbutton)
         {
-            // Forwards the call to the subscribed handler. With several handlers, only the last
-            // one's return value comes back; no host subscribes, so without one it returns null.
-            return _adddelegateforwordbutton?.Invoke(blwdbutton);
+            // Forwards the call to the subscribed handler (the designer's, ScreenMDI.AttachScreenData).
+            // With several handlers, only the last one's return value comes back.
+            return _adddelegateforwordbutton(blwdbutton);
         }
 
         public static int SelectedIndex = 0;

@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // D1, D6, D7, D8 through the designer's own handlers (ScreenMDI as Main starts it): the requests it
+    // raises are answered where it keeps its screens' data (ScreenMDIScreens.AttachScreenData).
+    public class ScreenDesignerEventsTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static ScreenMDI Designer()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            mdi.Show();
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            return mdi;
+        }
+
+        static void Call(ScreenMDI mdi, string method, params object[] args)
+        {
+            try { typeof(ScreenMDI).GetMethod(method, ALL).Invoke(mdi, args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+        }
+
+        // The screen's properties in the grid (nothing selected), as the grid shows them.
+        static EditScreenProperties Properties(ScreenMDI mdi)
+        {
+            Call(mdi, "RefreshProperties");
+            return DialogDriver.Get<EditScreenProperties>(mdi, "_screenMDIScrProp");
+        }
+
+        // Screen > Close, then the screen opened again from the explorer.
+        static void CloseAndReopen(ScreenMDI mdi, int number)
+        {
+            DialogDriver.Run(mdi, "msmiClose_Click");
+            Assert.Equal(-1, CommonConstants.iActiveScreenNumber);
+            mdi.ShowSelectedScreen(number);
+        }
+
+        [Fact]
+        public void AScreenRenamedInThePropertyGridKeepsItsNameWhenReopened()
+        {
+            var mdi = Designer();
+            try
+            {
+                int number = CommonConstants.iActiveScreenNumber;
+                Properties(mdi).EditScreenName = "Pump";
+                Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+
+                Assert.Equal("Pump", mdi.GetScreenData(number).ScreenName);
+                CloseAndReopen(mdi, number);
+                Assert.Equal("Pump", Properties(mdi).EditScreenName);
+                var tree = DialogDriver.Get<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                Assert.EndsWith("Pump", Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>()).Text);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void AScreensTasksAreShownAgainWhenItIsReopened()
+        {
+            var mdi = Designer();
+            try
+            {
+                int number = CommonConstants.iActiveScreenNumber;
+                Properties(mdi);
+                // As the screen task dialog of the grid's Tasks entry adds a task.
+                int task = TaskManager.AddTask(TaskCode.GoToScreen, (ushort)number);
+                EditScreenPropertiesList._editScrBeforeShowingTaskIDList.Add(task);
+                Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+
+                CloseAndReopen(mdi, number);
+                Assert.StartsWith("1", Properties(mdi).TasksList);
+                Assert.Equal(new List<int> { task }, EditScreenPropertiesList._editScrBeforeShowingTaskIDList);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void CompilingAGotoButtonToAMissingScreenListsAnErrorThatSelectsIt()
+        {
+            var mdi = Designer();
+            try
+            {
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var button = new BitWizard(10, 10, 50, 40) { _shapeID = DrawingObjects.GOTO, ObjectID = 7 };
+                button.SetDefaultProperties();
+                button.SetTouchScreenTasksListIDList(new List<int> { TaskManager.AddTask(TaskCode.GoToScreen, 99) }, new List<int>(), new List<int>());
+                screen.ScreenShapes.Add(button);
+
+                DialogDriver.Run(mdi, "msmiCompile_Click");
+
+                var errors = DialogDriver.Get<ListView>(mdi, "lvScreenMDI_ErrorList");
+                var row = Assert.Single(errors.Items.Cast<ListViewItem>());
+                row.Focused = row.Selected = true;
+                DialogDriver.Run(mdi, "lvScreenMDI_ErrorList_DoubleClick");
+                Assert.Equal(new object[] { 0 }, screen.SelectedShapes.ToArray());
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void TheGridTakesTheSizesConfigured()
+        {
+            Size alphanumeric = CommonConstants.ProductDataInfo.SzAlphanumericGridSize, touch = CommonConstants.ProductDataInfo.SzTouchGridSize;
+            var mdi = Designer();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms)
+                    if (f is ConfigureGrid)
+                    {
+                        timer.Stop();
+                        DialogDriver.Get<NumericUpDown>(f, "nudConfigGrid_TouchGridWidth").Value = 20;
+                        DialogDriver.Run(f, "btnConfigGrid_OK_Click");
+                        return;
+                    }
+            };
+            try
+            {
+                timer.Start();
+                DialogDriver.Run(mdi, "msmiConfigureGrid_Click");
+                Assert.Equal(20, CommonConstants.ProductDataInfo.SzTouchGridSize.Width);
+                Assert.Equal(touch.Height, CommonConstants.ProductDataInfo.SzTouchGridSize.Height);
+            }
+            finally
+            {
+                timer.Dispose();
+                mdi.Close();
+                CommonConstants.ProductDataInfo.SzAlphanumericGridSize = alphanumeric;
+                CommonConstants.ProductDataInfo.SzTouchGridSize = touch;
+            }
+        }
+    }
+}
