@@ -202,6 +202,13 @@ namespace ScreenInformation
                 if (objScreen.SelectedShapes.Count > 0)
                     _screenMDIDefaultShapes.Remove(((Shape)objScreen.ScreenShapes[System.Convert.ToInt32(objScreen.SelectedShapes[0])])._shapeID);
             });
+            // A screen form asks to be painted again.
+            _screenMDIClose += n =>
+            {
+                int index = GetScreenFormIndex(n);
+                if (index != -1)
+                    _screenObjects[index].Refresh();
+            };
             // Drag and drop of objects between screens, double-click ending a polyline or polygon.
             drp__ScrDragEnter += (p, s, e, n) => GetScreenData(n).Screen_DragEnter(e);
             drp__ScrDragDrop += (p, s, e, n) => GetScreenData(n).Screen_DragDrop(e);
