@@ -111,6 +111,7 @@ namespace Tests
         {
             Size alphanumeric = CommonConstants.ProductDataInfo.SzAlphanumericGridSize, touch = CommonConstants.ProductDataInfo.SzTouchGridSize;
             var mdi = Designer();
+            // The dialog as the user fills it: a touch grid 20 wide, OK.
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -126,7 +127,7 @@ namespace Tests
             try
             {
                 timer.Start();
-                DialogDriver.Run(mdi, "msmiConfigureGrid_Click");
+                Call(mdi, "msmiConfigureGrid_Click", mdi, System.EventArgs.Empty);
                 Assert.Equal(20, CommonConstants.ProductDataInfo.SzTouchGridSize.Width);
                 Assert.Equal(touch.Height, CommonConstants.ProductDataInfo.SzTouchGridSize.Height);
             }
