@@ -1039,6 +1039,18 @@ namespace Ixravik
                 // "Go to project explorer" brings the main window forward, as does closing the designer.
                 _screenDesigner.gotoScreenOrTagexplorerscreen += delegate { this.Activate(); };
                 _screenDesigner._screenMDICloseScreens += delegate { this.Activate(); };
+                // Define tag (error list): the project's Add Tag dialog; the objects that named the
+                // undefined tag name the tag it adds.
+                _screenDesigner._screenMDIDefineTag += (piProjectID, piUndefinedTagID) =>
+                {
+                    List<CommonConstants.Prizm3TagStructure> lstBefore = ProjectTags();
+                    bool blOpened = false;
+                    OpenAddTag(ref blOpened);
+                    CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => !lstBefore.Contains(t));
+                    if (objTag != null)
+                        foreach (ClassList.Screen objScreen in ProjectScreens)
+                            objScreen.RepalceTagID(piUndefinedTagID, objTag._TagTagID);
+                };
                 // The tags the project's data logger logs (historical trends show them).
                 _screenDesigner._screenMDIGetLoggerTagIDList += piProjectID =>
                 {

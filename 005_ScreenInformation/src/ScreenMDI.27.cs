@@ -413,8 +413,8 @@ namespace ScreenInformation
             {
                 switch ((ErrorType) (((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).btErrorType))
                 {
-                    // Tag errors leave the screen number and screen name columns empty. The screen
-                    // name is stored in the row's Tag instead.
+                    // Tag errors leave the screen number and screen name columns empty. The row's
+                    // Tag holds the ID of the undefined tag, which a double-click defines.
                     case ErrorType.ET_INVALID_TAG:
                         AddErrorsToListView(i, _screenMDIResource.GetString("strError"), (i + 1).ToString(), "",
                             "",
@@ -426,7 +426,7 @@ namespace ScreenInformation
                         // This relies on AddErrorsToListView having just added the row as the last
                         // item.
                         lvScreenMDI_ErrorList.Items[lvScreenMDI_ErrorList.Items.Count - 1].Tag =
-                            ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).strScreenName;
+                            ScreenData_UndefinedTagID((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]);
                         _screenMDIErrorListTotalErrorCount++;
                         break;
                     // The message and help text use strScreenNotDefined, which holds the name of

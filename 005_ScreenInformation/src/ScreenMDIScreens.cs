@@ -235,6 +235,19 @@ namespace ScreenInformation
             return System.Convert.ToString(WordWizardList.WordButtonStatePropertiesList.Count);
         }
 
+        /// <summary>
+        /// The tag an undefined-tag error's object names that the project does not hold: its
+        /// direct tag, else its indirect one.
+        /// </summary>
+        private int ScreenData_UndefinedTagID(CommonConstants.ErrorInfo pError)
+        {
+            ClassList.Screen objScreen = GetScreenData(pError.usScreenNumber);
+            Shape objShape = (Shape)objScreen.ScreenShapes[CommonConstants.GetShapeIndex(objScreen.ScreenShapes, pError.uiErrorSourceID)];
+            if (objShape.ShapeDirectAddressTagID > 0 && ProjectTagInformation.GetTag(_screenMDIProjectID, objShape.ShapeDirectAddressTagID) == null)
+                return objShape.ShapeDirectAddressTagID;
+            return objShape.ShapeIdirectAddressTagID;
+        }
+
         /// <summary>Shapes that new objects of their kind are drawn as (Use as default).</summary>
         private Dictionary<DrawingObjects, Shape> _screenMDIDefaultShapes = new Dictionary<DrawingObjects, Shape>();
 
