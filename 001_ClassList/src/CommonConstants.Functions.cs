@@ -186,7 +186,7 @@ namespace ClassList
 				pLogFont.lfUnderline = pFontInfo._fUnderline;
 				pLogFont.lfStrikeOut = pFontInfo._fStrikeOut;
 			}
-			Font font = Font.FromLogFont(pLogFont);
+			Font font = pLogFont.ToFont();
 			if (pFontInfo._fPtSzForFont > 0)
 				font = new Font(font.FontFamily, pFontInfo._fPtSzForFont, font.Style);
 			pFontInfo._fLenOfFaceName = font.Name.Length;

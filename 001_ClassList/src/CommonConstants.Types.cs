@@ -34,6 +34,14 @@ namespace ClassList
 			public byte lfPitchAndFamily;
 			[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
 			public string lfFaceName;
+
+			/// <summary>The font it describes, as Font.FromLogFont gives it (Mono's takes only a LOGFONT of its own).</summary>
+			public Font ToFont()
+			{
+				FontStyle style = (lfWeight >= 700 ? FontStyle.Bold : FontStyle.Regular) | (lfItalic != 0 ? FontStyle.Italic : 0)
+					| (lfUnderline != 0 ? FontStyle.Underline : 0) | (lfStrikeOut != 0 ? FontStyle.Strikeout : 0);
+				return new Font(lfFaceName, lfHeight == 0 ? SystemFonts.DefaultFont.Height : Math.Abs(lfHeight), style, GraphicsUnit.Pixel);
+			}
 		}
 
 		/// <summary>Windows TEXTMETRIC.</summary>

@@ -65,7 +65,7 @@ namespace ScreenInformation
         public BitButtonProperties()
         {
             // This LOGFONT describes 12-unit Arial at weight 400, not italic, underlined or struck
-            // out. Font.FromLogFont turns it into the label font below.
+            // out. ToFont turns it into the label font below.
             _bbLogFont = new CommonConstants.LOGFONT();
             _bbPropWhiteSpaceTrimString = new WhiteSpaceTrimStringConverter();
             _bbPropStyleList = new ArrayList();
@@ -84,7 +84,7 @@ namespace ScreenInformation
             _bbLogFont.lfQuality = 0;
             _bbLogFont.lfPitchAndFamily = 0;
             _bbLogFont.lfFaceName = "Arial";
-            _bbPropLabelTextFont = System.Drawing.Font.FromLogFont(_bbLogFont);
+            _bbPropLabelTextFont = _bbLogFont.ToFont();
             _bbPropOnTextFont = new System.Drawing.Font("Arial", 12F);
             _bbPropOffTextFont = new System.Drawing.Font("Arial", 12F);
 

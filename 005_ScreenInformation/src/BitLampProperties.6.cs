@@ -150,9 +150,9 @@ namespace ScreenInformation
             _blLogFont.lfPitchAndFamily = 0;
             _blLogFont.lfFaceName = "Arial";
 
-            // The font is built only after every LOGFONT field is set, because Font.FromLogFont
+            // The font is built only after every LOGFONT field is set, because ToFont
             // reads the structure once and later changes to _blLogFont do not reach this Font.
-            _blPropLabelTextFont = Font.FromLogFont(_blLogFont);
+            _blPropLabelTextFont = _blLogFont.ToFont();
 
             //start: On Text Color
             //color at index 0 is black

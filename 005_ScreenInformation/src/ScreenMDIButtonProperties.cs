@@ -322,8 +322,11 @@ namespace ScreenInformation
             objProp.Border = Convert.ToBoolean(objLamp.ObjProp._opObjBorder) ? List._listOfBoolValues[(int)Convert.ToByte(BoolValues.Yes)] : List._listOfBoolValues[(int)Convert.ToByte(BoolValues.No)];
             objProp.LabelPosition = (objLamp.LblPosition == Convert.ToByte(LabelPosition.TOP)) ? "Top" : "Bottom";
 
-            objProp.FileName = objLamp.FileName;
-            objProp.FileNameOff = objLamp.FileNameOff;
+            // A lamp with no image has no file name to give (the property refuses a missing file).
+            if (objLamp.FileName != "")
+                objProp.FileName = objLamp.FileName;
+            if (objLamp.FileNameOff != "")
+                objProp.FileNameOff = objLamp.FileNameOff;
             if (objProp.LampStyle == "From Picture Library")
             {
                 objProp.FromPictureLibraryON = objLamp.FileName;

@@ -276,7 +276,7 @@ namespace ScreenInformation
             _wlsPropLogFont.lfFaceName = "Arial";
             // This Font is overwritten by the next line, so the displayed font is always Arial at
             // 12 with the default unit, whatever the LOGFONT fields hold.
-            _wlsPropTextFont = Font.FromLogFont(_wlsPropLogFont);
+            _wlsPropTextFont = _wlsPropLogFont.ToFont();
             _wlsPropTextFont = new Font("Arial", 12);
 
             // This converter must exist before DisplayText is set. The DisplayText setter calls it

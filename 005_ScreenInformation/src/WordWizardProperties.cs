@@ -128,7 +128,7 @@ namespace ScreenInformation
             this._wwPropLogFont.lfQuality = 0;
             this._wwPropLogFont.lfPitchAndFamily = 0;
             this._wwPropLogFont.lfFaceName = "Arial";
-            _wwPropLabelTextFont = Font.FromLogFont(_wwPropLogFont);
+            _wwPropLabelTextFont = _wwPropLogFont.ToFont();
         }
         #endregion
 
