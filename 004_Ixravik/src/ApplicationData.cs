@@ -70,11 +70,12 @@ namespace Ixravik
         public static ProjectManager MDIProjectManagerInstance;
 
         /// <summary>
-        /// A new project id "category:number:time", unique for this machine and moment.
+        /// A new project id "name:number:time": the project's name (the settings page reads it back as
+        /// the name), then a number unique for this moment.
         /// </summary>
         public static string GenerateUniqueID()
         {
-            return Environment.MachineName + ":" + Guid.NewGuid().ToString("N") + ":" + DateTime.Now.Ticks;
+            return NewProjectConfigureData.strNewProjectName + ":" + Guid.NewGuid().ToString("N") + ":" + DateTime.Now.Ticks;
         }
     }
 

@@ -371,6 +371,9 @@ namespace Ixravik
                 _projectOpen = true;
                 LogEvent(LogActionID.NEW_PROJECT, true);
                 UpdateTitle();
+                // "Open Screen Explorer" of the wizard: the new project's screens open.
+                if (frmNew.OpenScreenExplorer)
+                    ShowScreenDesigner();
                 return true;
             }
             finally
