@@ -108,10 +108,10 @@ namespace Ixravik
             new ProjectTaskTags().HandTo(ctlTasks);
             ctlTasks._addTasks += delegate(int piScreenNo, List<int> lstBefore, List<int> lstAfter, List<int> lstWhile)
             {
+                // Handed on after every change (each add, delete and move runs the control's OK): the window stays open.
                 objScreen.BeforeShowingTaskIDList = lstBefore;
                 objScreen.WhileShowingTaskIDList = lstWhile;
                 objScreen.AfterHidingTaskIDList = lstAfter;
-                CloseHost();
             };
             ctlTasks._cancelTaskControl += delegate(bool pblCancel) { CloseHost(); };
             return ctlTasks;
