@@ -232,10 +232,14 @@ namespace Ixravik
             return new ArrayList(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, false, true));
         }
 
-        /// <summary>Logged tags are the user's tags, logging (and external logger control) bits the project's bits.</summary>
+        /// <summary>
+        /// The loggers' tags are the project's tags, the user's first, then the unit's system tags (all a new project
+        /// has; its print pages pick their time tags from them); logging (and external logger control) bits the project's bits.
+        /// </summary>
         private void SetLoggerTagLists(Control pctlLogger)
         {
             ArrayList arrUserTags = new ArrayList(ProjectTags());
+            arrUserTags.AddRange(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._IsTagSystem));
             DataLogger ctlLogger = pctlLogger as DataLogger;
             if (ctlLogger != null)
             {
