@@ -6,6 +6,29 @@ namespace Ixravik
     /// <summary>The add node dialog (AddNodeDlgNew); builds together with AddNodeDlgNew and PrizmMDINodeList.cs.</summary>
     public partial class PrizmMDI
     {
+        /// <summary>The IEC ladder configuration's driver of the node's port (a new one when the port has none yet).</summary>
+        private CommonConstants.UniversalSerialDriverIEC GetSerialDriverIEC(CommonConstants.NodeInfo pobjNode)
+        {
+            int iIndex = SerialDrivers.SerialDriverPortList.IndexOf(pobjNode._btPort);
+            if (iIndex >= 0 && iIndex < SerialDrivers.SerialDriverListIEC.Count)
+                return (CommonConstants.UniversalSerialDriverIEC)SerialDrivers.SerialDriverListIEC[iIndex];
+            return new CommonConstants.UniversalSerialDriverIEC();
+        }
+
+        /// <summary>Assigns the driver to the port in the IEC ladder configuration, as SetSerialDriver does in the standard one.</summary>
+        private void SetSerialDriverIEC(CommonConstants.UniversalSerialDriverIEC pobjDriver, byte pbtPort)
+        {
+            int iIndex = SerialDrivers.SerialDriverPortList.IndexOf(pbtPort);
+            if (iIndex >= 0 && iIndex < SerialDrivers.SerialDriverListIEC.Count)
+                SerialDrivers.SerialDriverListIEC[iIndex] = pobjDriver;
+            else
+            {
+                SerialDrivers.SerialDriverListIEC.Add(pobjDriver);
+                if (!SerialDrivers.SerialDriverPortList.Contains(pbtPort))
+                    SerialDrivers.SerialDriverPortList.Add(pbtPort);
+            }
+        }
+
         partial void OpenAddNodeDlgNew(ref bool pblOpened)
         {
             pblOpened = true;
@@ -35,6 +58,8 @@ namespace Ixravik
                 frmNode._getDriverStructure += GetSerialDriver;
                 frmNode._setSerialDriverSettings += SetSerialDriver;
                 frmNode._UpdateSerialDriverSettings += (pobjDriver, pbtPort, pblUpdate) => SetSerialDriver(pobjDriver, pbtPort);
+                frmNode._getDriverStructureIEC += GetSerialDriverIEC;
+                frmNode._setSerialDriverSettingsIEC += SetSerialDriverIEC;
                 frmNode.ShowDialog(this);
             }
         }

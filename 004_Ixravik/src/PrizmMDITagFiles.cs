@@ -31,7 +31,24 @@ namespace Ixravik
                 return new ArrayList(ProjectTags().FindAll(t => t._TagName == pstrName));
             };
             frmExport._exportTagToFile += ExportTagsToFile;
+            frmExport._buildStratonProject += BuildIECPrograms;
             return frmExport;
+        }
+
+        /// <summary>
+        /// Builds the project's IEC programs (their changes saved in the IEC project database) so that the
+        /// database holds the variables the export reads; false when a program fails to save.
+        /// </summary>
+        private bool BuildIECPrograms()
+        {
+            bool blBuilt = true;
+            foreach (string strProgram in GetBlockNames())
+            {
+                uint hProgram = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, strProgram);
+                if (hProgram != 0 && K5.DBSrv.SaveProgramChanges(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hProgram) != 0)
+                    blBuilt = false;
+            }
+            return blBuilt;
         }
 
         /// <summary>Writes the nodes and the chosen tags of the project to pInfo._FileName.</summary>

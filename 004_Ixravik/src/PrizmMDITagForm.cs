@@ -50,6 +50,87 @@ namespace Ixravik
             return pScreen.GetTagUsageInformation(new ArrayList(), pTag._TagTagID).Count > 0;
         }
 
+        /// <summary>The project's tags the objects of a screen use, by object name (as the screen's tag usage names them).</summary>
+        private Dictionary<string, List<CommonConstants.Prizm3TagStructure>> ObjectTags(string pstrScreenName)
+        {
+            Dictionary<string, List<CommonConstants.Prizm3TagStructure>> dctObjects = new Dictionary<string, List<CommonConstants.Prizm3TagStructure>>();
+            ClassList.Screen objScreen = ProjectScreens.Find(s => s.ScreenName == pstrScreenName);
+            if (objScreen == null)
+                return dctObjects;
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
+            {
+                foreach (CommonConstants.TagUsageInformation objUse in objScreen.GetTagUsageInformation(new ArrayList(), objTag._TagTagID))
+                {
+                    if (objUse.iClassIdentification != ClassIdentification.SCREENSHAPE)
+                        continue;
+                    List<CommonConstants.Prizm3TagStructure> lstTags;
+                    if (!dctObjects.TryGetValue(objUse.strEntityName, out lstTags))
+                        dctObjects[objUse.strEntityName] = lstTags = new List<CommonConstants.Prizm3TagStructure>();
+                    lstTags.Add(objTag);
+                }
+            }
+            return dctObjects;
+        }
+
+        /// <summary>
+        /// Rows of the tag database's information pane (used screen, used object, tag type, tag group):
+        /// one for each place the tag is used.
+        /// </summary>
+        private void ShowTagUse(ListView plvInfo, CommonConstants.Prizm3TagStructure pTag)
+        {
+            plvInfo.Items.Clear();
+            string strReadWrite = pTag._ReadWrite == 48 ? "ReadOnly" : pTag._ReadWrite == 49 ? "WriteOnly" : "ReadWrite";
+            stTagGroup objGroup = null;
+            foreach (stTagGroup objEach in ProjectTagGroups)
+            {
+                if (objEach.GroupID == pTag._TagGroup)
+                    objGroup = objEach;
+            }
+            string strScreen = "";
+            foreach (CommonConstants.TagUsageInformation objUse in GetTagUsage(pTag._TagAddress))
+            {
+                string strPlace = strScreen, strObject;
+                switch (objUse.iClassIdentification)
+                {
+                    case ClassIdentification.SCREEN:
+                        strScreen = objUse.strEntityName;
+                        continue;
+                    case ClassIdentification.SCREENSHAPE:
+                        strObject = objUse.strEntityName;
+                        break;
+                    case ClassIdentification.SCREEN_KEY:
+                        strObject = "Key task " + objUse.strEntityName;
+                        break;
+                    case ClassIdentification.TASKS:
+                        if (objUse.iEntityId == (int)TaskIdentification.POWERON_TASK || objUse.iEntityId == (int)TaskIdentification.GLOBAL_TASK)
+                            strPlace = objUse.iEntityId == (int)TaskIdentification.POWERON_TASK ? "Power-on tasks" : "Global tasks";
+                        strObject = "Task " + (strPlace == strScreen ? objUse.screenTaskID.ToString() : objUse.strEntityName);
+                        break;
+                    case ClassIdentification.APPLIC_KEY:
+                        strPlace = "Global keys";
+                        strObject = "Task " + objUse.strEntityName;
+                        break;
+                    case ClassIdentification.ALARM:
+                        strPlace = "Alarms";
+                        strObject = "Alarm " + objUse.iEntityId;
+                        break;
+                    case ClassIdentification.DATALOGGER:
+                        strPlace = "Data logger";
+                        strObject = "Group " + objUse.iEntityId;
+                        break;
+                    default:
+                        strPlace = "FTP settings";
+                        strObject = objUse.strEntityName;
+                        break;
+                }
+                ListViewItem lvi = new ListViewItem(strPlace);
+                lvi.SubItems.Add(strObject);
+                lvi.SubItems.Add(strReadWrite);
+                lvi.SubItems.Add(objGroup == null ? "" : objGroup.GroupName);
+                plvInfo.Items.Add(lvi);
+            }
+        }
+
         partial void OpenTagForm(ref bool pblOpened)
         {
             pblOpened = true;
@@ -139,6 +220,35 @@ namespace Ixravik
                         pListView.Items.Add(lvi);
                     }
                 }
+            };
+            frmTags._tagformTagObjectList += delegate(string pstrScreenName) { return new ArrayList(ObjectTags(pstrScreenName).Keys); };
+            frmTags._tagformShowObjectTagData += delegate(ListView pListView, string pstrScreenName, string pstrObjectName)
+            {
+                pListView.Items.Clear();
+                List<CommonConstants.Prizm3TagStructure> lstTags;
+                if (!ObjectTags(pstrScreenName).TryGetValue(pstrObjectName, out lstTags))
+                    return;
+                foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
+                {
+                    ListViewItem lvi = new ListViewItem(objTag._TagName);
+                    lvi.SubItems.Add(objTag._TagAddress);
+                    pListView.Items.Add(lvi);
+                }
+            };
+            // The information pane shows where the tag selected in the list is used (the form's own Load,
+            // which runs first, gives it sample rows).
+            frmTags.Load += delegate
+            {
+                ListView lvInfo = (ListView)frmTags.Controls.Find("lvTagForm_TagInfo", true)[0];
+                ListView lvTags = (ListView)frmTags.Controls.Find("lvTagForm_TagList", true)[0];
+                lvInfo.Items.Clear();
+                lvTags.SelectedIndexChanged += delegate
+                {
+                    lvInfo.Items.Clear();
+                    CommonConstants.Prizm3TagStructure objTag = lvTags.SelectedItems.Count == 0 ? null : FindTagByAddress(lvTags.SelectedItems[0].SubItems[3].Text);
+                    if (objTag != null)
+                        ShowTagUse(lvInfo, objTag);
+                };
             };
             frmTags.ShowDialog(this);
             frmTags.Dispose();

@@ -49,7 +49,10 @@ namespace Ixravik
             }
         }
 
-        /// <summary>Uses of the tag at pstrAddress: screens (objects, tasks, keys) and FTP settings.</summary>
+        /// <summary>
+        /// Uses of the tag at pstrAddress: screens (objects, tasks, keys), power-on and global tasks,
+        /// global keys, alarms, data logger groups and FTP settings.
+        /// </summary>
         private ArrayList GetTagUsage(string pstrAddress)
         {
             ArrayList alUsage = new ArrayList();
@@ -59,9 +62,36 @@ namespace Ixravik
                     continue;
                 foreach (ClassList.Screen objScreen in ProjectScreens)
                     objScreen.GetTagUsageInformation(alUsage, objTag._TagTagID);
+                AddTaskUsage(alUsage, ClassIdentification.TASKS, TaskIdentification.POWERON_TASK, PowerOnTaskIDs, objTag._TagTagID);
+                AddTaskUsage(alUsage, ClassIdentification.TASKS, TaskIdentification.GLOBAL_TASK, GlobalTaskIDs, objTag._TagTagID);
+                foreach (ClassList.GlobalKeys objKey in ProjectGlobalKeys)
+                {
+                    AddTaskUsage(alUsage, ClassIdentification.APPLIC_KEY, TaskIdentification.KEY_PRESS_TASKS, objKey.PressTaskIDList, objTag._TagTagID);
+                    AddTaskUsage(alUsage, ClassIdentification.APPLIC_KEY, TaskIdentification.KEY_PRESSED_TASKS, objKey.PressedTaskIDList, objTag._TagTagID);
+                    AddTaskUsage(alUsage, ClassIdentification.APPLIC_KEY, TaskIdentification.KEY_RELEASED_TASKS, objKey.ReleasedTaskIDList, objTag._TagTagID);
+                }
+                foreach (CommonConstants.AlarmInfo objAlarm in ProjectAlarms)
+                {
+                    if (objAlarm.TagId == objTag._TagTagID)
+                        alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.ALARM, iEntityId = objAlarm.AlarmNumber });
+                }
+                // Logger groups are numbered from 1 as the data logger lists them.
+                foreach (KeyValuePair<int, List<int>> kvpGroup in LoggedTags)
+                {
+                    if (kvpGroup.Value.Contains(objTag._TagTagID))
+                        alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpGroup.Key + 1 });
+                }
                 ProjectFTP.GetTagUsageInformation(alUsage, objTag._TagTagID);
             }
             return alUsage;
+        }
+
+        /// <summary>A use of the tag by the first of plstTaskIDs that names it (the task id as the entity name, as TagHistory reads it).</summary>
+        private static void AddTaskUsage(ArrayList palUsage, ClassIdentification pClass, TaskIdentification pTasks, List<int> plstTaskIDs, int piTagID)
+        {
+            int iIndex = plstTaskIDs.FindIndex(iID => TaskManager.IsTaskContainTagID(piTagID, iID));
+            if (iIndex >= 0)
+                palUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = pClass, iEntityId = (int)pTasks, strEntityName = plstTaskIDs[iIndex].ToString() });
         }
 
         partial void OpenTagHistory(ref bool pblOpened)
@@ -70,6 +100,9 @@ namespace Ixravik
             CommonConstants.Prizm3TagStructure objTag = ChooseTag("Tag history");
             if (objTag == null)
                 return;
+            // The categories the usage tree lists the uses under, by the names TagHistory files them.
+            if (CommonConstants.tagHistroy.Count == 0)
+                CommonConstants.tagHistroy.AddRange(new[] { "All Screen", "Project Tasks", "Alarm", "Data Logger" });
             using (TagHistory frmHistory = new TagHistory())
             {
                 frmHistory.TagName = objTag._TagName;
@@ -80,6 +113,18 @@ namespace Ixravik
                 frmHistory._tagHistoryShowScreenShape += delegate(int piScreenNumber, int piShapeNumber, string pstrValue) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowScreenTasks += delegate(int piScreenNumber, int piType, int piTaskID) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowFTPInfo += delegate(string pstrEntity) { ShowFTPSettings(); };
+                frmHistory._tagHistoryRefreshTagUsageInfoIEC += delegate(string pstrName)
+                {
+                    CommonConstants.Prizm3TagStructure objNamed = ProjectTags().Find(t => t._TagName == pstrName);
+                    return objNamed == null ? new ArrayList() : GetTagUsage(objNamed._TagAddress);
+                };
+                // Each use opens where it is made.
+                frmHistory._tagHistoryShowAppTask += delegate(int piEntity, int piTaskID) { ShowFresh("UCPowerOnTasklistCntrl", "Power-on tasks", NewPowerOnTasks); };
+                frmHistory._tagHistoryShowAppKeyTask += delegate(int piEntity, int piTaskID) { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); };
+                frmHistory._tagHistoryShowScreenKeyTasks += delegate(int piScreenNumber, int piEntity, int piTaskID) { ShowScreenDesigner(); };
+                frmHistory._tagHistoryShowAlarmInfo += delegate(int piAlarm) { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); };
+                frmHistory._tagHistoryShowDataLoggerInfo += delegate(int piGroup) { ShowFresh("DataLogger", "Data logger", NewDataLogger); };
+                frmHistory._tagHistoryShowNodeInfo += delegate(string pstrNode) { ShowNodeInformation(); };
                 frmHistory.ShowDialog(this);
             }
         }
