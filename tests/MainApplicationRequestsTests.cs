@@ -1,0 +1,164 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A1, A2, A9, A10, A16 as a new user meets them in the main window: the start page, the wizard, the hosted
+    // task and logger controls of a new project and the interrupt channels of an FL005.
+    public class MainApplicationRequestsTests
+    {
+        static PrizmMDI NewMain(int piProductID, int piProjectID)
+        {
+            InProgramFolder(piProductID);
+            CommonConstants.SelectedProjectID = piProjectID;
+            return new PrizmMDI();
+        }
+
+        [Fact]
+        public void TheWizardKeepsTheTypedNameAndOpensTheScreensWhenAsked()
+        {
+            using (var main = NewMain(760, 760))
+            {
+                // Each page is answered after it is up, as the user's click is.
+                string shownName = null;
+                var answered = new HashSet<Form>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal || !answered.Add(f))
+                            continue;
+                        if (f is NewPrizmProject)
+                            f.BeginInvoke((System.Action)delegate
+                            {
+                                Get<TextBox>(f, "txbNewProject_ProjectName").Text = "Plant7";
+                                Get<CheckBox>(f, "chkbxNewProject_OpenScreenExplorer").Checked = true;
+                                Click(f, "btn_NewProject_Ok_Click");
+                            });
+                        else if (f is NewProjectConfigure)
+                            f.BeginInvoke((System.Action)delegate { shownName = Get<TextBox>(f, "tbxProjectName").Text; Click(f, "btnOk_Click"); });
+                        else
+                            f.BeginInvoke((System.Action)delegate { Click(f, "btnOk_Click"); });
+                    }
+                };
+                // The units and protocols the main window reads when it is shown.
+                Call(main, "LoadProtocolInformation");
+                timer.Start();
+                main.NewProject();
+                timer.Dispose();
+                try
+                {
+                    Assert.Equal("Plant7", shownName);
+                    Assert.Equal("Plant7", main.ProjectName);
+                    var designer = Get<Form>(main, "_screenDesigner");
+                    Assert.True(designer != null && designer.Visible);
+                }
+                finally
+                {
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                }
+            }
+        }
+
+        [Fact]
+        public void AnEmptyRecentSlotOfTheStartPageShowsNothingToClick()
+        {
+            using (var main = NewMain(760, 760))
+            {
+                var empty = new List<string>();
+                Menu(main, "ShowStartup", f =>
+                {
+                    foreach (string strSlot in new[] { "lnklblStartupApp_Project1", "lnklblStartupApp_Project2", "lnklblStartupApp_Project3", "lnklblStartupApp_Project4" })
+                    {
+                        var link = Get<LinkLabel>(f, strSlot);
+                        if (link.Tag == null)
+                            empty.Add(link.Text);
+                    }
+                });
+                Assert.All(empty, strText => Assert.Equal("", strText));
+            }
+        }
+
+        [Fact]
+        public void AnInterruptChannelIsSetOnAnFL005()
+        {
+            using (var main = NewMain(920, 9620))
+            {
+                CommonConstants.m_gBlockType = 1;
+                var msgs = Menu(main, "ShowNewProgram", f =>
+                {
+                    Get<ListBox>(f, "lstBoxLadderConfig").SelectedIndex = 0;
+                    Get<RadioButton>(f, "rdBtnHWInterrupt").Checked = true;
+                    Get<TextBox>(f, "textBoxName").Text = "Intr1";
+                    Click(f, "btnOK_Click");
+                });
+                Assert.Equal(new string[0], msgs);
+                Assert.Empty(Menu(main, "ShowChannelConfig", f =>
+                {
+                    Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = true;
+                    Get<Button>(f, "btnOK").PerformClick();
+                }));
+                var channel = (CommonConstants.HWChannel_ConfigInfo)Assert.Single(main.LadderBlocks.Find(b => b.LadderBlockName == "Intr1").ListChannelInfo);
+                Assert.Equal(1, channel.btChannelNumber);
+            }
+        }
+
+        [Fact]
+        public void TheDataLoggerOfANewProjectLoadsItsSettings()
+        {
+            using (var main = NewMain(545, 9621))
+            {
+                int iSizes = 0;
+                Assert.Empty(Item(main, "Data logger>Data logger", f => iSizes = Get<ComboBox>(f.Controls[0], "cbDataLogger_MemSize").Items.Count));
+                Assert.NotEqual(0, iSizes);
+            }
+        }
+
+        [Fact]
+        public void PowerOnTasksShowTheGlobalListAndItsButtons()
+        {
+            using (var main = NewMain(760, 9622))
+            {
+                GroupBox group = null;
+                Control down = null;
+                Item(main, "Tasks>Power-on tasks", f =>
+                {
+                    group = Get<GroupBox>(f.Controls[0], "gbxPowerOnTasks");
+                    down = Get<Button>(f.Controls[0], "btnTasksList_GlobalDown");
+                });
+                Assert.True(down.Bottom <= group.ClientSize.Height, down.Bottom + " > " + group.ClientSize.Height);
+            }
+        }
+
+        [Fact]
+        public void ScreenTasksStayOpenAfterAddTask()
+        {
+            using (var main = NewMain(760, 9623))
+            {
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagName = "Lamp", _TagAddress = "Y0007", _ReadWrite = 50 });
+                main.ProjectScreens.Add(new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" });
+                bool blOpen = false;
+                Assert.Empty(Item(main, "Tasks>Screen tasks", f =>
+                {
+                    Control ctl = f.Controls[0];
+                    var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+                    select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, "_stlResource").GetString("strTurnBitON"));
+                    var tag = Get<ComboBox>(ctl, "cmbTasksList_BitOperTag");
+                    tag.SelectedIndex = tag.FindString("Y0007");
+                    Run(ctl, "btnTasksList_AddTask_Click");
+                    blOpen = f.Visible && !f.IsDisposed;
+                }));
+                Assert.True(blOpen);
+                Assert.Single(main.ProjectScreens[0].BeforeShowingTaskIDList);
+            }
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A4 through the main window's Tags menu: the add tag dialog as the user sees it, and where a tag is used as
+    // the tag database and the tag history show it (the main window answers the dialogs' requests).
+    public class TagDialogTests
+    {
+        static PrizmMDI NewMain(int piProjectID, int piProductID = 760)
+        {
+            InProgramFolder(piProductID);
+            CommonConstants.SelectedProjectID = piProjectID;
+            return new PrizmMDI();
+        }
+
+        static List<CommonConstants.Prizm3TagStructure> Tags()
+        {
+            return ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true);
+        }
+
+        [Fact]
+        public void TwoTagsAddedThroughAddTagAreListedWithWhereTheyAreUsed()
+        {
+            using (var main = NewMain(9611))
+            {
+                foreach (int i in new[] { 0, 1 })
+                    Assert.Empty(Item(main, "Tags>Add tag", f =>
+                    {
+                        // The fields the user fills are shown (the form's shrink areas hide only the unused bands).
+                        foreach (string strControl in new[] { "cmbAddTag_NodeName", "cmbAddTag_RegisterCoilType", "gbxAddTag_TagType", "tbxAddTag_TagName", "btnAddTag_Ok", "btnAddTag_Cancel" })
+                            Assert.True(Get<Control>(f, strControl).Visible, strControl);
+                        Assert.True(Get<Control>(f, "btnAddTag_Ok").Bottom <= f.ClientSize.Height);
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Internal Coils";
+                        Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = i;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Lamp" + i;
+                        Click(f, "btnAddTag_Ok_Click");
+                    }));
+                Assert.Equal(new[] { "Lamp0", "Lamp1" }, Tags().ConvertAll(t => t._TagName).ToArray());
+
+                // Lamp0 is shown by a rectangle of the screen Main, Lamp1 raises alarm 3.
+                var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
+                screen.ScreenShapes.Add(new ClassList.Rectangle(10, 10, 50, 40) { ShapeName = "Rect1", ShapeDirectAddressTagID = Tags()[0]._TagTagID });
+                main.ProjectScreens.Add(screen);
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 3, TagId = Tags()[1]._TagTagID });
+
+                var objects = new List<string>();
+                var uses = new List<string>();
+                Assert.Empty(Item(main, "Tags>Tag database", f =>
+                {
+                    foreach (TreeNode node in Get<TreeView>(f, "tvTagExplorer").Nodes[1].Nodes)
+                        objects.AddRange(node.Nodes.Cast<TreeNode>().Select(n => node.Text + "/" + n.Text));
+                    var list = Get<ListView>(f, "lvTagForm_TagList");
+                    foreach (ListViewItem item in list.Items)
+                    {
+                        item.Selected = true;
+                        uses.AddRange(Get<ListView>(f, "lvTagForm_TagInfo").Items.Cast<ListViewItem>().Select(i => i.Text + "/" + i.SubItems[1].Text));
+                        item.Selected = false;
+                    }
+                }));
+                Assert.Equal(new[] { "Main/Rect1" }, objects);
+                Assert.Equal(new[] { "Main/Rect1", "Alarms/Alarm 3" }, uses);
+            }
+        }
+
+        [Fact]
+        public void TagHistoryListsAPowerOnTaskUsingTheTagAndOpensIt()
+        {
+            using (var main = NewMain(9612))
+            {
+                int iTag = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0005", _TagName = "Start", _TagType = 49 });
+                main.PowerOnTaskIDs.Add(TaskManager.AddTask(TaskCode.TurnBitOn, iTag));
+
+                var tasks = new List<string>();
+                var opened = new List<string>();
+                Assert.Empty(Item(main, "Tags>Tag history", f =>
+                {
+                    if (f is TagHistory)
+                    {
+                        TreeView tree = Get<TreeView>(f, "tvTagUsage");
+                        TreeNode category = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Project Tasks");
+                        tasks.AddRange(category.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                        tree.SelectedNode = category.Nodes[0];
+                        Click(f, "tvTagUsage_DoubleClick");
+                    }
+                    else if (f.Controls.Count == 1)
+                        opened.Add(f.Controls[0].GetType().Name);
+                    else
+                        f.DialogResult = DialogResult.OK;
+                }));
+                Assert.Single(tasks);
+                Assert.Equal(new[] { "UCPowerOnTasklistCntrl" }, opened);
+            }
+        }
+    }
+}
