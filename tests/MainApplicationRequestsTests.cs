@@ -160,5 +160,27 @@ namespace Tests
                 Assert.Single(main.ProjectScreens[0].BeforeShowingTaskIDList);
             }
         }
+    
+        [Fact]
+        public void MemoryStatusCountsAlarmsLoggedTagsAndTasks()
+        {
+            using (var main = NewMain(545, 9624))
+            {
+                int iTag = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level", _NoOfBytes = 2, _TagType = 1 });
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 1, TagId = iTag, AlarmText = new[] { "High" } });
+                int iTask = TaskManager.AddTask(TaskCode.TurnBitOn, iTag);
+                main.PowerOnTaskIDs.Add(iTask);
+                main.LoggedTags[0] = new List<int> { iTag };
+                main.AddProgram("Memory2", 1, 0, null);
+                string[] shown = null;
+                Menu(main, "ShowMemoryStatus", f => shown = new[] { "lblMemoryStatus_AlarmBytes", "lblMemoryStatus_PowerOntaskBytes", "lblMemoryStatus_UsedBytes", "lbl_usedper" }
+                    .Select(strLabel => Get<Label>(f, strLabel).Text).ToArray());
+                // An alarm: its two 6-byte addresses and its text "High" with its end; used: the alarm, the task, the
+                // logged register's 2 bytes and the tag name "Level" with its end.
+                int iTaskBytes = TaskManager.GetTotalSize(iTask);
+                Assert.Equal(new[] { "17", iTaskBytes.ToString(), (17 + iTaskBytes + 2 + 6).ToString() }, shown.Take(3).ToArray());
+                Assert.DoesNotContain("NaN", shown[3]);
+            }
+        }
     }
 }

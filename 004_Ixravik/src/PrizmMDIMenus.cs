@@ -701,18 +701,41 @@ namespace Ixravik
                 objStatus._blockToBeReadBytes += objScreenStatus._BlockSize;
             }
             objStatus._totalKeys += ProjectGlobalKeys.Count;
+            // An alarm takes its direct and indirect address bytes and its text in each language.
             objStatus._totalAlarms = ProjectAlarms.Count;
+            foreach (CommonConstants.AlarmInfo objAlarm in ProjectAlarms)
+            {
+                objStatus._alarmBytes += objAlarm.DirectAddressTag.Length + objAlarm.IndirectAddressTag.Length;
+                foreach (string strText in objAlarm.AlarmText ?? new string[0])
+                    objStatus._alarmBytes += (strText ?? "").Length + 1;
+            }
             objStatus._totalPowerOntasks = PowerOnTaskIDs.Count;
+            foreach (int iTaskID in PowerOnTaskIDs)
+                objStatus._powerOntaskBytes += TaskManager.GetTotalSize(iTaskID);
             objStatus._totalGlobaltasks = GlobalTaskIDs.Count;
+            foreach (int iTaskID in GlobalTaskIDs)
+                objStatus._globaltaskBytes += TaskManager.GetTotalSize(iTaskID);
+            // A logged tag takes its bytes in each record of its group.
             foreach (List<int> lstLogged in LoggedTags.Values)
+            {
                 objStatus._totalLogger += lstLogged.Count;
+                foreach (int iTagID in lstLogged)
+                {
+                    CommonConstants.Prizm3TagStructure objLogged = ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, iTagID);
+                    if (objLogged != null)
+                        objStatus._loggerBytes += TagBytes(objLogged);
+                }
+            }
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 objStatus._totalTagName++;
                 objStatus._tagNameBytes += (objTag._TagName ?? "").Length + 1;
             }
-            objStatus._usedMemory = objStatus._nodeBytes + objStatus._screenBytes + objStatus._keyBytes + objStatus._blockToBeReadBytes + objStatus._tagNameBytes;
+            objStatus._usedMemory = objStatus._nodeBytes + objStatus._screenBytes + objStatus._keyBytes + objStatus._blockToBeReadBytes + objStatus._tagNameBytes
+                + objStatus._alarmBytes + objStatus._powerOntaskBytes + objStatus._globaltaskBytes + objStatus._loggerBytes;
             objStatus._availableMemory = UnitApplicationMemory();
+            // The ladder programs are kept in the unit's application memory too.
+            objStatus._availableLadderMemory = objStatus._availableMemory;
             return objStatus;
         }
 
