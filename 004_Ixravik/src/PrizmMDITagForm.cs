@@ -34,15 +34,10 @@ namespace Ixravik
             return string.Empty;
         }
 
-        /// <summary>Whether a screen object of the project uses the tag.</summary>
+        /// <summary>Whether the project uses the tag anywhere (as Tag history lists its uses).</summary>
         private bool IsTagUsed(CommonConstants.Prizm3TagStructure pTag)
         {
-            foreach (ClassList.Screen objScreen in ProjectScreens)
-            {
-                if (IsTagUsedOnScreen(objScreen, pTag))
-                    return true;
-            }
-            return ProjectFTP.IsTagUsedinFTP(pTag._TagTagID);
+            return GetTagUsage(pTag._TagAddress).Count > 0;
         }
 
         private static bool IsTagUsedOnScreen(ClassList.Screen pScreen, CommonConstants.Prizm3TagStructure pTag)
