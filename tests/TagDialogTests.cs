@@ -98,5 +98,40 @@ namespace Tests
                 Assert.Equal(new[] { "UCPowerOnTasklistCntrl" }, opened);
             }
         }
+    
+        [Fact]
+        public void ImportInAddTagOpensTheTagImport()
+        {
+            using (var main = NewMain(9613))
+            {
+                var opened = new List<string>();
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    if (f is AddTag)
+                        Click(f, "btImport_Click");
+                    else
+                        opened.Add(f.GetType().Name);
+                }));
+                Assert.Equal(new[] { "ImportTagData" }, opened);
+            }
+        }
+
+        [Fact]
+        public void AnIecProjectsTagsAreExportedAfterItsProgramsAreBuilt()
+        {
+            using (var main = NewMain(9614))
+            {
+                IECProject(main);
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0001", _TagName = "Valve", _NodeName = Call(main, "UnitNodeName").ToString() });
+                string strFile = "Iec tags.csv";
+                System.IO.File.Delete(strFile);
+                Assert.Empty(Item(main, "Tags>Export tags", f =>
+                {
+                    Get<TextBox>(f, "txtFile").Text = strFile;
+                    Click(f, "btnExport_Click");
+                }));
+                Assert.Contains("Valve", System.IO.File.ReadAllText(strFile));
+            }
+        }
     }
 }

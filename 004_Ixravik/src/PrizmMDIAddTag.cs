@@ -76,15 +76,6 @@ namespace Ixravik
                     return palTags;
                 };
                 frmTag._getLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };
-                // An array tag's elements are used where the tag (by its id) is used.
-                frmTag._isArrayElementTagUsed += IsTagUsed;
-                // Tags queued by an auto add that went beyond the tag memory are taken out of the project again.
-                frmTag._DeletetagTagmemoryexceed += delegate(string pstrAddress, string pstrName)
-                {
-                    CommonConstants.Prizm3TagStructure objTag = FindTagByAddress(pstrAddress);
-                    if (objTag != null && objTag._TagName == pstrName)
-                        ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
-                };
                 // Import: the tags of a file, as Tags > Import tags reads them.
                 frmTag._importLogixTags += delegate { ShowKept("ImportTagData", NewImportTagData); };
                 frmTag.ShowDialog(this);

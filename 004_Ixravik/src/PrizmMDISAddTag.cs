@@ -40,20 +40,6 @@ namespace Ixravik
             AddProjectTag(objTag);
         }
 
-        /// <summary>An IEC variable the dialog renamed or changed: the project's tag of its previous name follows.</summary>
-        private void EditProjectStTag(string pstrPrevName, StCommonConstant.StTagInfo pInfo)
-        {
-            CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => t._TagName == pstrPrevName);
-            if (objTag == null)
-                return;
-            objTag = objTag.Copy();
-            objTag._TagName = pInfo.strStTagName;
-            objTag._StratonDataType = pInfo.strStTagDataType;
-            objTag._StratonInitialValue = pInfo.intInitValue;
-            objTag._StratonBlockType = (byte)(pInfo.btStTagRETGlobal == 0 ? 1 : 0);
-            UpdateProjectTag(objTag, objTag._TagAddress);
-        }
-
         partial void OpenSAddTag(ref bool pblOpened)
         {
             pblOpened = true;
@@ -72,7 +58,6 @@ namespace Ixravik
                 frmTag._addTagIsTagNamePresent += dlgNamePresent;
                 frmTag._addTagUpdateInformation += (pTag, pstrPrevAddress, pstrPrevName) => UpdateProjectTag(pTag, pstrPrevAddress);
                 frmTag._stTagAddTag += AddProjectStTag;
-                frmTag._stTagEditTag += EditProjectStTag;
                 // A single tag the dialog adds is checked against the project through GlobalStaticProcedures.
                 GlobalStaticProcedures.IsTagAddPresent += dlgAddressPresent;
                 GlobalStaticProcedures.IsTagNamePresent += dlgNamePresent;

@@ -124,7 +124,6 @@ namespace Ixravik
                 frmHistory._tagHistoryShowScreenKeyTasks += delegate(int piScreenNumber, int piEntity, int piTaskID) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowAlarmInfo += delegate(int piAlarm) { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); };
                 frmHistory._tagHistoryShowDataLoggerInfo += delegate(int piGroup) { ShowFresh("DataLogger", "Data logger", NewDataLogger); };
-                frmHistory._tagHistoryShowNodeInfo += delegate(string pstrNode) { ShowNodeInformation(); };
                 frmHistory.ShowDialog(this);
             }
         }
