@@ -76,6 +76,8 @@ namespace Ixravik
                     return palTags;
                 };
                 frmTag._getLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };
+                // Import: the tags of a file, as Tags > Import tags reads them.
+                frmTag._importLogixTags += delegate { ShowKept("ImportTagData", NewImportTagData); };
                 frmTag.ShowDialog(this);
             }
         }
