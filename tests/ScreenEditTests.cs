@@ -23,6 +23,22 @@ namespace Tests
         static void Key(Screen screen, Keys key) { screen.Screen_KeyUp(new KeyEventArgs(key)); }
 
         [Fact]
+        public void UndoOfAPropertyChangePutsTheShapeBackAndRedoMakesTheChangeAgain()
+        {
+            var a = new ClassList.Rectangle(10, 10, 50, 40) { ObjectID = 7 };
+            var screen = ScreenWith(a);
+            screen.SelectedShapes.Add(0);
+            // As the property grid does before it sets the selected object's values.
+            screen.PropertyChange();
+            a.ShapeLineColor = System.Drawing.Color.Red;
+
+            screen.UndoAction();
+            Assert.NotEqual(System.Drawing.Color.Red, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
+            screen.RedoAction();
+            Assert.Equal(System.Drawing.Color.Red, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
+        }
+
+        [Fact]
         public void CopyAndPasteAddsCopiesThatUndoTakesAwayAndRedoPutsBack()
         {
             var a = new ClassList.Rectangle(10, 10, 50, 40);

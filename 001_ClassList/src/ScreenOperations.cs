@@ -384,27 +384,26 @@ namespace ClassList
             DirtyFlag = true;
         }
 
-        /// <summary>Records the selected shapes as they are now for redo of a property change.</summary>
+        /// <summary>Records the selected shapes as they are now for redo of a property change, as PropertyChange does.</summary>
         private void RedoPushPropertyChange()
         {
             ArrayList data = new ArrayList();
             foreach (object index in _screenSelectedShapes)
             {
-                data.Add(Convert.ToInt32(index));
-                data.Add(CopyShapeForPaste((Shape)_screenShapes[Convert.ToInt32(index)]));
+                Shape objCopy = createObject((Shape)_screenShapes[Convert.ToInt32(index)], false);
+                objCopy.ObjectID = ((Shape)_screenShapes[Convert.ToInt32(index)]).ObjectID;
+                data.Add(objCopy);
             }
             _screenRedoActionStack.PushAction(ActionID.PropertyChange, data);
         }
 
-        /// <summary>Puts back the shapes of a property change: (index, shape before the change) pairs.</summary>
+        /// <summary>Puts back the shapes of a property change: the copies PropertyChange took, each in place of the shape of its ObjectID.</summary>
         private void UndoPropertyChange(ArrayList pActionData)
         {
-            for (int i = 0; i + 1 < pActionData.Count; i += 2)
-            {
-                int index = Convert.ToInt32(pActionData[i]);
-                if (index < _screenShapes.Count && pActionData[i + 1] is Shape)
-                    _screenShapes[index] = pActionData[i + 1];
-            }
+            foreach (Shape objCopy in pActionData)
+                for (int i = 0; i < _screenShapes.Count; i++)
+                    if (((Shape)_screenShapes[i]).ObjectID == objCopy.ObjectID)
+                        _screenShapes[i] = objCopy;
             DirtyFlag = true;
         }
         #endregion

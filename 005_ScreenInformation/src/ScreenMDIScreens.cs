@@ -102,6 +102,8 @@ namespace ScreenInformation
             _OnCompileClick += ScreenData_Compile;
             _screenMDIGetActionID += (p, n) => GetScreenData(n).GetUndoActionID();
             _screenMDIGetRedoActionID += (p, n) => GetScreenData(n).GetRedoActionID();
+            // Before the grid's values go to the selected objects, the screen keeps them as they were for undo.
+            ResetLastSelection += p => GetScreenData(CommonConstants.iActiveScreenNumber).PropertyChange();
             drp__ScrKeyDown += (p, s, e, n) => GetScreenData(n).Screen_KeyDown(e);
             // Layout of the selected objects (Layout menu and toolbar).
             _screenMDIAlign += (p, n, a) => ScreenData_Edit(n, objScreen => objScreen.AlignShapes(a));
