@@ -375,7 +375,7 @@ namespace Ixravik
             ctlNode.GetNodeInformation(ref objNode);
             ClassList.AddNode result = UpdateProjectNode(strName, objNode);
             if (result != ClassList.AddNode.ADD_SUCCESSFULL)
-                MessageBox.Show(this, "The node is not changed: " + result, ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, new System.Resources.ResourceManager(typeof(AddNodeDlgNew)).GetString(result == ClassList.AddNode.NODE_NAME_PRESENT ? "strNodeNamePresent" : result == ClassList.AddNode.NODE_IPADDR_PRESENT ? "strNodeAddPresent" : "strDifferentProtocolOnPort"), ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         #endregion
