@@ -290,6 +290,9 @@ namespace ClassList
                     }
                 }
             }
+            // The object task file ReadTaskInfoOfScreenObjectsXML reads.
+            if (screenObjectTask.Tables.Contains("Keys"))
+                screenObjectTask.WriteXml(FileName + @"\" + CommonConstants.objectTaskFile);
         }
 
         /// <summary>

@@ -27,7 +27,6 @@ namespace Ixravik
         public List<int> PowerOnTaskIDs = new List<int>();
         public List<int> GlobalTaskIDs = new List<int>();
         public List<ClassList.GlobalKeys> ProjectGlobalKeys = new List<ClassList.GlobalKeys>();
-        public List<ClassList.GlobalKeys> ProjectLocalKeys = new List<ClassList.GlobalKeys>();
         public List<CommonConstants.AlarmInfo> ProjectAlarms = new List<CommonConstants.AlarmInfo>();
         /// <summary>Tags logged by each data logger group.</summary>
         public Dictionary<int, List<int>> LoggedTags = new Dictionary<int, List<int>>();
@@ -156,18 +155,31 @@ namespace Ixravik
             return ctlKeys;
         }
 
+        /// <summary>Keys > Local keys: the keys of a screen of the project (as the designer's Edit > Local Keys keeps them), which must have one.</summary>
+        private void ShowLocalKeys()
+        {
+            ClassList.Screen objScreen = TasksScreen();
+            if (objScreen == null)
+            {
+                MessageBox.Show(this, "The project has no screen yet: make one in the screen designer first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            ShowFresh("UCLocalKeys", "Local keys of " + objScreen.ScreenName, NewLocalKeys);
+        }
+
         private Control NewLocalKeys()
         {
+            ClassList.Screen objScreen = TasksScreen();
             UCLocalKeys ctlKeys = new UCLocalKeys(GetSelectedProductID());
             ctlKeys.ScreenNamesList = GetScreenNames();
             ctlKeys.ScreenNumbersList = GetScreenNumbers();
             new ProjectTaskTags().HandTo(ctlKeys);
-            ctlKeys.GlobalKeysList = CopyKeys(ProjectLocalKeys);
+            ctlKeys.GlobalKeysList = objScreen.GetScreenKeysList();
             ctlKeys.DisableGlobalKeysList = CopyKeys(ProjectGlobalKeys);
             ctlKeys._LocalKeysList += delegate(List<ClassList.GlobalKeys> lstKeys)
             {
                 // Handed on after every change (the control hides its OK): the window stays open.
-                ProjectLocalKeys = lstKeys;
+                objScreen.SetScreenKeysList(lstKeys);
             };
             ctlKeys._cancelLocalKeysList += delegate(bool pblCancel) { CloseHost(); };
             ctlKeys._isLoggingModeKeyTask += IsLoggingTaskPresent;

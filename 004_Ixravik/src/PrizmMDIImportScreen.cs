@@ -49,10 +49,11 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// Writes the project's XML data beside its file, as the import dialogs read it: the
-        /// header (Header.xml: numbers of power-on and global tasks), those tasks (Tasks.xml,
-        /// tables PowerOn and Global) and the designer's screens (ScreenHeader.xml and a folder
-        /// each, written by the screens themselves with their objects and tasks).
+        /// Writes the project's XML data beside its file, as the import dialogs and OpenProject
+        /// read it: the header (Header.xml: numbers of power-on and global tasks), those tasks
+        /// (Tasks.xml, tables PowerOn and Global), the global keys with their tasks (Keys.xml)
+        /// and the project's screens (ScreenHeader.xml and a folder each, written by the screens
+        /// themselves with their objects, tasks, touch-screen tasks and local keys).
         /// </summary>
         public void WriteProjectXmlData(string pstrProjectFile)
         {
@@ -65,47 +66,91 @@ namespace Ixravik
             TaskManager.WriteTaskXML(null, dsTasks, PowerOnTaskIDs, "PowerOn", null);
             TaskManager.WriteTaskXML(null, dsTasks, GlobalTaskIDs, "Global", null);
             dsTasks.WriteXml(Path.Combine(strData, CommonConstants.TaskXMLFile));
+            DataSet dsGlobalKeys = new DataSet("GlobalKeys");
+            dsGlobalKeys.Tables.Add("Keys");
+            foreach (ClassList.GlobalKeys objKey in ProjectGlobalKeys)
+                objKey.WriteKeysXML(null, dsGlobalKeys, dsGlobalKeys.Tables["Keys"].NewRow(), "Keys", null);
+            dsGlobalKeys.WriteXml(Path.Combine(strData, CommonConstants.KeysXMLFile));
 
+            // The screens of the designer (as it lists them now) and those of the project it has
+            // not listed yet; programs are not screens.
+            List<ClassList.Screen> lstScreens = ProjectScreens.FindAll(s => !(s is LadderScreen));
+            foreach (CommonConstants.ScreenInfo objInfo in DesignerScreens())
+            {
+                if (objInfo.btScrType == (int)ScreenType.Ladder)
+                    continue;
+                ClassList.Screen objScreen = _screenDesigner.GetScreenData(objInfo.usScrNumber);
+                objScreen.ScreenName = objInfo.strScrName;
+                objScreen.AsscoiatedScreenNumberList = new ArrayList(objInfo.lstAssociatedScreenList ?? new List<int>());
+                ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
+                objHeader.usScreenNumber = objInfo.usScrNumber;
+                objHeader._BasePopupType = (byte)objInfo.btScrType;
+                objHeader._ScreenBgColorIndex = objInfo.btBGColor;
+                objHeader._TopLeftX = (short)objInfo.sTopLeftX;
+                objHeader._TopLeftY = (short)objInfo.sTopLeftY;
+                objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
+                objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
+                objScreen.Prizm3ScreenStructure = objHeader;
+                if (!lstScreens.Contains(objScreen))
+                    lstScreens.Add(objScreen);
+            }
             DataSet dsScreens = new DataSet("ScreenHeader");
             AddTable(dsScreens, "ScreenInfo", SCREEN_INFO_COLUMNS);
             AddTable(dsScreens, "AssociatedScrnInfo", "BaseScrnNo", "TemplateScrnNo");
             short sProduct = (short)GetSelectedProductID();
             using (FileStream fs = new FileStream(pstrProjectFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                foreach (CommonConstants.ScreenInfo objInfo in DesignerScreens())
+                foreach (ClassList.Screen objScreen in lstScreens)
                 {
-                    ClassList.Screen objScreen = _screenDesigner.GetScreenData(objInfo.usScrNumber);
-                    objScreen.ScreenName = objInfo.strScrName;
-                    objScreen.AsscoiatedScreenNumberList = new ArrayList(objInfo.lstAssociatedScreenList ?? new List<int>());
+                    objScreen.FillScreenInformationXML(sProduct);
                     ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
-                    int iObjects = objScreen.ScreenShapes.Count;
-                    objHeader.usScreenNumber = objInfo.usScrNumber;
-                    objHeader._LBNoOfObjects = (byte)(iObjects & 0xFF);
-                    objHeader._HBNoOfObectAndScreenType = (byte)((objHeader._HBNoOfObectAndScreenType & 0xC0) | ((iObjects >> 8) & 63));
                     objHeader._ToalBSTasks = (byte)objScreen.BeforeShowingTaskIDList.Count;
                     objHeader._TotalWSTasks = (short)objScreen.WhileShowingTaskIDList.Count;
                     objHeader._TotalAHTasks = (short)objScreen.AfterHidingTaskIDList.Count;
-                    objHeader._TotalAssociatedScreens = (byte)objScreen.AsscoiatedScreenNumberList.Count;
-                    objHeader._BasePopupType = (byte)objInfo.btScrType;
-                    objHeader._ScreenBgColorIndex = objInfo.btBGColor;
-                    objHeader._TopLeftX = (short)objInfo.sTopLeftX;
-                    objHeader._TopLeftY = (short)objInfo.sTopLeftY;
-                    objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
-                    objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
                     objScreen.Prizm3ScreenStructure = objHeader;
                     foreach (Shape objShape in objScreen.ScreenShapes)
                         objShape.SetTotalSize();
                     DataSet dsObjects = new DataSet("ObjectHeader");
                     AddTable(dsObjects, "ObjectHeader", OBJECT_HEADER_COLUMNS);
-                    objScreen.WriteScreenObjectsXML(fs, sProduct, dsObjects, new DataSet());
+                    objScreen.WriteScreenObjectsXML(fs, sProduct, dsObjects, new DataSet("ObjectTasks"));
                     DataSet dsScreenTasks = new DataSet("Tasks");
                     foreach (string strCategory in new string[] { "BS", "WS", "AH" })
                         dsScreenTasks.Tables.Add(strCategory);
                     objScreen.WriteScreenTasksXML(fs, dsScreenTasks);
+                    DataSet dsKeys = new DataSet("ScreenKeys");
+                    dsKeys.Tables.Add("Keys");
+                    objScreen.WriteScreenKeysXML(fs, dsKeys, "Keys");
                     objScreen.WriteScreenInfoXML(fs, sProduct, dsScreens);
                 }
             }
             dsScreens.WriteXml(Path.Combine(strData, CommonConstants.screenHeader));
+        }
+
+        /// <summary>
+        /// Reads what WriteProjectXmlData wrote into the open project: its power-on and global
+        /// tasks, its global keys and its screens (the designer lists them when it opens).
+        /// </summary>
+        private void ReadProjectXmlData(string pstrProjectFile)
+        {
+            string strData = ProjectDataFolder(pstrProjectFile);
+            PowerOnTaskIDs = ReadProjectTasks(Path.Combine(strData, CommonConstants.TaskXMLFile), "PowerOn");
+            GlobalTaskIDs = ReadProjectTasks(Path.Combine(strData, CommonConstants.TaskXMLFile), "Global");
+            string strKeys = Path.Combine(strData, CommonConstants.KeysXMLFile);
+            if (File.Exists(strKeys))
+            {
+                DataSet dsKeys = new DataSet();
+                dsKeys.ReadXml(strKeys);
+                if (dsKeys.Tables["Keys"] != null)
+                {
+                    foreach (DataRow dr in dsKeys.Tables["Keys"].Rows)
+                    {
+                        ClassList.GlobalKeys objKey = new ClassList.GlobalKeys();
+                        objKey.ReadKeysXML(null, dsKeys, dr);
+                        ProjectGlobalKeys.Add(objKey);
+                    }
+                }
+            }
+            ProjectScreens.AddRange(ReadProjectScreens(pstrProjectFile, new List<CommonConstants.ScreenInfo>()).Values);
         }
 
         /// <summary>

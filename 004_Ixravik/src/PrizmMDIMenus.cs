@@ -82,7 +82,7 @@ namespace Ixravik
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
             AddItem(mnuKeys, "&Global keys...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
-            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowFresh("UCLocalKeys", "Local keys", NewLocalKeys); });
+            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowLocalKeys(); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
             AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowScreenTasks(); });

@@ -466,7 +466,6 @@ namespace Ixravik
             ProjectEmailGroups.Clear();
             ProjectAlarms.Clear();
             ProjectGlobalKeys.Clear();
-            ProjectLocalKeys.Clear();
             PowerOnTaskIDs.Clear();
             GlobalTaskIDs.Clear();
             LoggedTags.Clear();
@@ -476,6 +475,7 @@ namespace Ixravik
             ExternalLoggedTags.Clear();
             ProjectEmail = new ClassList.Email();
             AlarmTextY = AlarmTextN = AlarmTextYes = AlarmTextNo = new string[0];
+            AlarmKeyboardLayout = string.Empty;
             // The next project starts with the default language only, English.
             CommonConstants.LanguageIdList = new List<CommonConstants.LanguageInformation> { new CommonConstants.LanguageInformation { LanguageId = 1033, LanguageName = System.Globalization.CultureInfo.GetCultureInfo(1033).DisplayName } };
             GatewayPLC = new GwyMapping_PLCInfo();
@@ -520,13 +520,13 @@ namespace Ixravik
                 DataTable dtProject = ds.Tables.Add("ProjectInfo");
                 string[] strKeys = { "Name", "ProductID", "ProjectType", "ModelName", "SubModelName", "ProductSeries", "Horizontal",
                                      "Title", "Author", "Password", "Description", "AnalogInputEnable", "AnalogOutputEnable",
-                                     "SetupMenuAccessLevel", "SetupMenuFullScreen", "IECLadder" };
+                                     "SetupMenuAccessLevel", "SetupMenuFullScreen", "IECLadder", "AlarmKeyboardLayout" };
                 foreach (string strKey in strKeys)
                     dtProject.Columns.Add(strKey);
                 dtProject.Rows.Add(Path.GetFileNameWithoutExtension(strFile), CommonConstants.ProductDataInfo.iProductID.ToString(), ProjectKind.ToString(),
                     ModelName, SubModelName, ProductSeries, Horizontal.ToString(), ProjectTitle, ProjectAuthor, ProjectPassword, ProjectDescription,
                     AnalogInputEnable.ToString(), AnalogOutputEnable.ToString(), SetupMenuAccessLevel.ToString(), SetupMenuFullScreen.ToString(),
-                    CommonConstants.g_Support_IEC_Ladder.ToString());
+                    CommonConstants.g_Support_IEC_Ladder.ToString(), AlarmKeyboardLayout);
                 WriteRecords(ds, "Node", ProjectNodes);
                 WriteNodeHardware(ds);
                 WriteRecords(ds, "Tag", ProjectTags());
@@ -535,6 +535,9 @@ namespace Ixravik
                 WriteRecords(ds, "User", ProjectUsers);
                 WriteRecords(ds, "FTP", new CommonConstants.structFTPInfo[] { ProjectFTP.GetFTPInformation() });
                 WriteRecords(ds, "Alarm", ProjectAlarms);
+                WriteRecords(ds, "AlarmParameter", GetAlarmParameters());
+                WriteDataLoggers(ds);
+                WriteEmail(ds);
                 WriteRecords(ds, "Language", CommonConstants.LanguageIdList);
                 WriteRecords(ds, "LadderBlock", LadderBlocks);
                 WritePrograms(ds);
@@ -626,6 +629,12 @@ namespace Ixravik
                 if (lstFTP.Count > 0)
                     ProjectFTP.SetFTPInformation(lstFTP[0]);
                 ProjectAlarms = ReadRecords<CommonConstants.AlarmInfo>(ds, "Alarm");
+                List<CommonConstants.AlarmParameters> lstAlarmTexts = ReadRecords<CommonConstants.AlarmParameters>(ds, "AlarmParameter");
+                SetAlarmParameters(lstAlarmTexts.ConvertAll(p => p._strY).ToArray(), lstAlarmTexts.ConvertAll(p => p._strN).ToArray(),
+                    lstAlarmTexts.ConvertAll(p => p._strYes).ToArray(), lstAlarmTexts.ConvertAll(p => p._strNo).ToArray());
+                AlarmKeyboardLayout = dr["AlarmKeyboardLayout"].ToString();
+                ReadDataLoggers(ds);
+                ReadEmail(ds);
                 if (ds.Tables["Language"] != null)
                     CommonConstants.LanguageIdList = ReadRecords<CommonConstants.LanguageInformation>(ds, "Language");
                 if (ds.Tables["Program"] != null)
@@ -681,6 +690,9 @@ namespace Ixravik
                     foreach (DataRow drItem in ds.Tables["SetupMenu"].Rows)
                         SetupMenuChecked.Add(drItem["Item"].ToString());
                 }
+
+                // Tasks, keys and screens (the project's XML data).
+                ReadProjectXmlData(pstrFile);
 
                 ApplicationData.NewProjectConfigureData.strNewProjectName = ProjectName;
                 ApplicationData.NewProjectConfigureData.strProjectPath = ProjectFolder;
@@ -772,12 +784,142 @@ namespace Ixravik
             }
         }
 
+        /// <summary>
+        /// The settings a logger control handed to the project (DataLoggerSettings,
+        /// ExternalLoggerSettings): values and lists of numbers in table pstrTable (Name,
+        /// Value, the entries of a list joined by ','), lists of records in a table each
+        /// (pstrTable_Name).
+        /// </summary>
+        private static void WriteLoggerSettings(DataSet pDataSet, string pstrTable, Dictionary<string, object> pSettings)
+        {
+            DataTable dt = AddTable(pDataSet, pstrTable, "Name", "Value");
+            foreach (KeyValuePair<string, object> kv in pSettings)
+            {
+                if (kv.Value is IList && kv.Value.GetType().IsGenericType)
+                    typeof(PrizmMDI).GetMethod("WriteRecords", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(kv.Value.GetType().GetGenericArguments()[0])
+                        .Invoke(null, new object[] { pDataSet, pstrTable + "_" + kv.Key, kv.Value });
+                else if (kv.Value is Array)
+                    dt.Rows.Add(kv.Key, string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>((Array)kv.Value), o => Convert.ToString(o))));
+                else
+                    dt.Rows.Add(kv.Key, Convert.ToString(kv.Value, System.Globalization.CultureInfo.InvariantCulture));
+            }
+        }
+
+        /// <summary>The settings WriteLoggerSettings wrote, typed as the properties of the logger control pControlType hold them.</summary>
+        private static void ReadLoggerSettings(DataSet pDataSet, string pstrTable, Dictionary<string, object> pSettings, Type pControlType)
+        {
+            if (pDataSet.Tables[pstrTable] != null)
+            {
+                foreach (DataRow dr in pDataSet.Tables[pstrTable].Rows)
+                {
+                    Type typValue = pControlType.GetProperty(dr["Name"].ToString()).PropertyType;
+                    string strValue = dr["Value"] == DBNull.Value ? "" : dr["Value"].ToString();
+                    if (!typValue.IsArray)
+                    {
+                        pSettings[dr["Name"].ToString()] = ReadValue(typValue, strValue);
+                        continue;
+                    }
+                    string[] arrParts = strValue == "" ? new string[0] : strValue.Split(',');
+                    Array arrValue = Array.CreateInstance(typValue.GetElementType(), arrParts.Length);
+                    for (int i = 0; i < arrParts.Length; i++)
+                        arrValue.SetValue(ReadValue(typValue.GetElementType(), arrParts[i]), i);
+                    pSettings[dr["Name"].ToString()] = arrValue;
+                }
+            }
+            foreach (DataTable dt in pDataSet.Tables)
+            {
+                if (!dt.TableName.StartsWith(pstrTable + "_"))
+                    continue;
+                string strName = dt.TableName.Substring(pstrTable.Length + 1);
+                Type typList = pControlType.GetProperty(strName).PropertyType;
+                object objRecords = typeof(PrizmMDI).GetMethod("ReadRecords", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(typList.GetGenericArguments()[0])
+                    .Invoke(null, new object[] { pDataSet, dt.TableName });
+                pSettings[strName] = Activator.CreateInstance(typList, objRecords);
+            }
+        }
+
+        /// <summary>Tag ids by logger group (LoggedTags, ExternalLoggedTags, PrintTags): one row a group, the ids joined by ','.</summary>
+        private static void WriteGroupTags(DataSet pDataSet, string pstrTable, IEnumerable<KeyValuePair<int, List<int>>> pGroups)
+        {
+            DataTable dt = AddTable(pDataSet, pstrTable, "Group", "Tags");
+            foreach (KeyValuePair<int, List<int>> kv in pGroups)
+                dt.Rows.Add(kv.Key.ToString(), string.Join(",", kv.Value.ConvertAll(i => i.ToString()).ToArray()));
+        }
+
+        private static Dictionary<int, List<int>> ReadGroupTags(DataSet pDataSet, string pstrTable)
+        {
+            Dictionary<int, List<int>> dicGroups = new Dictionary<int, List<int>>();
+            if (pDataSet.Tables[pstrTable] == null)
+                return dicGroups;
+            foreach (DataRow dr in pDataSet.Tables[pstrTable].Rows)
+            {
+                string strTags = dr["Tags"] == DBNull.Value ? "" : dr["Tags"].ToString();
+                dicGroups[Convert.ToInt32(dr["Group"].ToString())] = strTags == "" ? new List<int>() : new List<string>(strTags.Split(',')).ConvertAll(t => Convert.ToInt32(t));
+            }
+            return dicGroups;
+        }
+
+        /// <summary>The data logger, the external data logger and the tags they log and print.</summary>
+        private void WriteDataLoggers(DataSet pDataSet)
+        {
+            WriteLoggerSettings(pDataSet, "DataLogger", DataLoggerSettings);
+            WriteLoggerSettings(pDataSet, "ExternalDataLogger", ExternalLoggerSettings);
+            WriteGroupTags(pDataSet, "LoggedTags", LoggedTags);
+            WriteGroupTags(pDataSet, "ExternalLoggedTags", ExternalLoggedTags);
+            WriteGroupTags(pDataSet, "PrintTags", System.Linq.Enumerable.Select(PrintTags, kv => new KeyValuePair<int, List<int>>(kv.Key, kv.Value.ConvertAll(t => t.TagId))));
+        }
+
+        private void ReadDataLoggers(DataSet pDataSet)
+        {
+            ReadLoggerSettings(pDataSet, "DataLogger", DataLoggerSettings, typeof(ComponentList.DataLogger));
+            ReadLoggerSettings(pDataSet, "ExternalDataLogger", ExternalLoggerSettings, typeof(ComponentList.DataLoggerExternal));
+            LoggedTags = ReadGroupTags(pDataSet, "LoggedTags");
+            ExternalLoggedTags = ReadGroupTags(pDataSet, "ExternalLoggedTags");
+            foreach (KeyValuePair<int, List<int>> kv in ReadGroupTags(pDataSet, "PrintTags"))
+                PrintTags[kv.Key] = kv.Value.ConvertAll(i => new CommonConstants.PrintTagsInformation { TagId = i });
+        }
+
+        /// <summary>The project's e-mail: its texts and attachments (table Email) and its To, Cc and Bcc contacts.</summary>
+        private void WriteEmail(DataSet pDataSet)
+        {
+            AddTable(pDataSet, "Email", "Subject", "Body", "AttachDataLog", "AttachAlarm").Rows.Add(ProjectEmail.EmailSubject, ProjectEmail.EmailBody,
+                ProjectEmail.EmailAttachDataLog.ToString(), ProjectEmail.EmailAttachAlarm.ToString());
+            WriteRecords(pDataSet, "EmailTo", ProjectEmail.ListOfToContacts);
+            WriteRecords(pDataSet, "EmailCc", ProjectEmail.ListOfCcContacts);
+            WriteRecords(pDataSet, "EmailBcc", ProjectEmail.ListOfBccContacts);
+        }
+
+        private void ReadEmail(DataSet pDataSet)
+        {
+            if (pDataSet.Tables["Email"] == null)
+                return;
+            DataRow dr = pDataSet.Tables["Email"].Rows[0];
+            ProjectEmail.EmailSubject = dr["Subject"].ToString();
+            ProjectEmail.EmailBody = dr["Body"].ToString();
+            ProjectEmail.EmailAttachDataLog = Convert.ToBoolean(dr["AttachDataLog"].ToString());
+            ProjectEmail.EmailAttachAlarm = Convert.ToBoolean(dr["AttachAlarm"].ToString());
+            ProjectEmail.ListOfToContacts = ReadRecords<ClassList.Email.EmailContact>(pDataSet, "EmailTo");
+            ProjectEmail.ListOfCcContacts = ReadRecords<ClassList.Email.EmailContact>(pDataSet, "EmailCc");
+            ProjectEmail.ListOfBccContacts = ReadRecords<ClassList.Email.EmailContact>(pDataSet, "EmailBcc");
+        }
+
         private static bool IsPlainType(Type pType)
         {
             return pType.IsPrimitive || pType.IsEnum || pType == typeof(string) || pType == typeof(decimal);
         }
 
-        /// <summary>One row per record, one column per public field of a plain type.</summary>
+        /// <summary>A list of plain values (texts of an alarm per language, its address bytes): a column per entry.</summary>
+        private static bool IsPlainArray(Type pType)
+        {
+            return pType.IsArray && pType.GetArrayRank() == 1 && IsPlainType(pType.GetElementType());
+        }
+
+        private static object ReadValue(Type pType, string pstrValue)
+        {
+            return pType.IsEnum ? Enum.Parse(pType, pstrValue) : Convert.ChangeType(pstrValue, pType, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>One row per record, one column per public field of a plain type (Name_0, Name_1, ... per entry of a list of them).</summary>
         private static void WriteRecords<T>(DataSet pDataSet, string pstrTable, IEnumerable<T> pRecords)
         {
             DataTable dt = pDataSet.Tables.Add(pstrTable);
@@ -789,6 +931,8 @@ namespace Ixravik
                     lstFields.Add(fi);
                     dt.Columns.Add(fi.Name);
                 }
+                else if (IsPlainArray(fi.FieldType))
+                    lstFields.Add(fi);
             }
             foreach (T objRecord in pRecords)
             {
@@ -796,7 +940,19 @@ namespace Ixravik
                 foreach (FieldInfo fi in lstFields)
                 {
                     object objValue = fi.GetValue(objRecord);
-                    dr[fi.Name] = objValue == null ? (object)DBNull.Value : Convert.ToString(objValue, System.Globalization.CultureInfo.InvariantCulture);
+                    if (!fi.FieldType.IsArray)
+                    {
+                        dr[fi.Name] = objValue == null ? (object)DBNull.Value : Convert.ToString(objValue, System.Globalization.CultureInfo.InvariantCulture);
+                        continue;
+                    }
+                    Array arrValue = (Array)objValue;
+                    for (int i = 0; arrValue != null && i < arrValue.Length; i++)
+                    {
+                        if (!dt.Columns.Contains(fi.Name + "_" + i))
+                            dt.Columns.Add(fi.Name + "_" + i);
+                        object objEntry = arrValue.GetValue(i);
+                        dr[fi.Name + "_" + i] = objEntry == null ? (object)DBNull.Value : Convert.ToString(objEntry, System.Globalization.CultureInfo.InvariantCulture);
+                    }
                 }
                 dt.Rows.Add(dr);
             }
@@ -813,12 +969,20 @@ namespace Ixravik
                 object objRecord = Activator.CreateInstance(typeof(T));
                 foreach (FieldInfo fi in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
                 {
+                    if (IsPlainArray(fi.FieldType) && dt.Columns.Contains(fi.Name + "_0"))
+                    {
+                        List<object> lstEntries = new List<object>();
+                        for (int i = 0; dt.Columns.Contains(fi.Name + "_" + i) && dr[fi.Name + "_" + i] != DBNull.Value; i++)
+                            lstEntries.Add(ReadValue(fi.FieldType.GetElementType(), dr[fi.Name + "_" + i].ToString()));
+                        Array arrValue = Array.CreateInstance(fi.FieldType.GetElementType(), lstEntries.Count);
+                        for (int i = 0; i < lstEntries.Count; i++)
+                            arrValue.SetValue(lstEntries[i], i);
+                        fi.SetValue(objRecord, arrValue);
+                        continue;
+                    }
                     if (!IsPlainType(fi.FieldType) || !dt.Columns.Contains(fi.Name) || dr[fi.Name] == DBNull.Value)
                         continue;
-                    string strValue = dr[fi.Name].ToString();
-                    object objValue = fi.FieldType.IsEnum ? Enum.Parse(fi.FieldType, strValue)
-                        : Convert.ChangeType(strValue, fi.FieldType, System.Globalization.CultureInfo.InvariantCulture);
-                    fi.SetValue(objRecord, objValue);
+                    fi.SetValue(objRecord, ReadValue(fi.FieldType, dr[fi.Name].ToString()));
                 }
                 lstRecords.Add((T)objRecord);
             }
