@@ -894,8 +894,9 @@ namespace Ixravik
             if (pDataSet.Tables["Email"] == null)
                 return;
             DataRow dr = pDataSet.Tables["Email"].Rows[0];
-            ProjectEmail.EmailSubject = dr["Subject"].ToString();
-            ProjectEmail.EmailBody = dr["Body"].ToString();
+            // A text never entered (null) has no column.
+            ProjectEmail.EmailSubject = dr.Table.Columns.Contains("Subject") ? dr["Subject"] as string : null;
+            ProjectEmail.EmailBody = dr.Table.Columns.Contains("Body") ? dr["Body"] as string : null;
             ProjectEmail.EmailAttachDataLog = Convert.ToBoolean(dr["AttachDataLog"].ToString());
             ProjectEmail.EmailAttachAlarm = Convert.ToBoolean(dr["AttachAlarm"].ToString());
             ProjectEmail.ListOfToContacts = ReadRecords<ClassList.Email.EmailContact>(pDataSet, "EmailTo");
