@@ -9,8 +9,9 @@ namespace Ixravik
 {
     /// <summary>
     /// Converting the open project to another unit (ConvertApplication): after Finish the project
-    /// is made for the destination unit, its nodes move to the ports the wizard's port actions
-    /// name, and it is saved under the wizard's Save As name (CommonConstants.ModelSaveAsFileName).
+    /// is made for the destination unit with its tags, PLC set-up, screens and tasks, its nodes
+    /// move to the ports the wizard's port actions name, and it is saved under the wizard's Save
+    /// As name (CommonConstants.ModelSaveAsFileName).
     /// </summary>
     public partial class PrizmMDI
     {
@@ -78,22 +79,84 @@ namespace Ixravik
             }
             ProjectNodes = lstNodes;
 
+            // The project's tags go with it to the project id of the destination unit (SetProduct).
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
+            foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
+                ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
+            CommonConstants.ProductConversionParameters objConversion = new CommonConstants.ProductConversionParameters();
+            objConversion.source = ConversionInfo();
             ModelName = drUnit["ModelName"].ToString();
             SubModelName = drUnit["SubModel"].ToString();
             ProductSeries = drUnit["ProductSeries"].ToString();
             SetProduct(iDestProductID);
+            foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
+            objConversion.destination = ConversionInfo();
+            ConvertScreens(pfrmConvert, objConversion);
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[0] = ProductSeries;
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[1] = ModelName;
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[2] = SubModelName;
             ApplicationData.NewProjectConfigureData.nModelSelected = iDestProductID;
-            // The expansion modules were those of the source unit.
-            ResetPlcConfiguration();
 
             string strFile = CommonConstants.ModelSaveAsFileName;
             if (!strFile.EndsWith(CommonConstants.ProjectExtension, StringComparison.OrdinalIgnoreCase))
                 strFile += CommonConstants.ProjectExtension;
             ProjectFileName = strFile;
             SaveProject(false);
+        }
+
+        /// <summary>The unit of the open project and its screen size, as Screen.ConvertApplication reads them.</summary>
+        private static CommonConstants.ConversionProductInfo ConversionInfo()
+        {
+            CommonConstants.ConversionProductInfo objInfo = new CommonConstants.ConversionProductInfo();
+            objInfo.ModelNo = CommonConstants.ProductDataInfo.iProductID;
+            objInfo.ResolutionX = (int)CommonConstants.ProductDataInfo.ScreenWidth;
+            objInfo.ResolutionY = (int)CommonConstants.ProductDataInfo.ScreenHeight;
+            return objInfo;
+        }
+
+        /// <summary>
+        /// The screens made for the destination unit as the wizard's pages chose
+        /// (Screen.ConvertApplication): objects scaled to its screen (ScalingType 2), or kept in
+        /// size and place (0) and then those outside its screen deleted (1); colours replaced for
+        /// its colours; touch buttons made for the screens' local keys (CreateTouchKeys).
+        /// </summary>
+        private void ConvertScreens(ConvertApplication pfrmConvert, CommonConstants.ProductConversionParameters pConversion)
+        {
+            CommonConstants.ProductConversionParameters objKeepSize = new CommonConstants.ProductConversionParameters();
+            objKeepSize.source = objKeepSize.destination = pConversion.source;
+            ClassList.Screen.IsLoggedTagPresent getLoggedTags = delegate
+            {
+                List<int> lstLogged = new List<int>();
+                foreach (List<int> lstGroup in LoggedTags.Values)
+                    lstLogged.AddRange(lstGroup);
+                return lstLogged;
+            };
+            ClassList.Screen.IsDataLoggerPresent getLoggerTagCount = delegate { return getLoggedTags().Count; };
+            using (System.Drawing.Graphics g = CreateGraphics())
+            {
+                foreach (ClassList.Screen objScreen in ProjectScreenList())
+                {
+                    objScreen._getLoggedTagID += getLoggedTags;
+                    objScreen._getHistoricaltagId += getLoggerTagCount;
+                    objScreen.ConvertApplication(pfrmConvert.ScalingType == 2 ? pConversion : objKeepSize, new List<int>());
+                    objScreen._getLoggedTagID -= getLoggedTags;
+                    objScreen._getHistoricaltagId -= getLoggerTagCount;
+                    for (int i = objScreen.ScreenShapes.Count - 1; pfrmConvert.ScalingType == 1 && i >= 0; i--)
+                    {
+                        Shape objShape = (Shape)objScreen.ScreenShapes[i];
+                        if (objShape.ShapeBR.X > pConversion.destination.ResolutionX || objShape.ShapeBR.Y > pConversion.destination.ResolutionY)
+                        {
+                            CommonConstants.ConversionLog(objShape.GetShapeType() + " object outside the screen is deleted of " + objScreen.ScreenName);
+                            objScreen.ScreenShapes.RemoveAt(i);
+                        }
+                    }
+                    if (pfrmConvert.colorSource != pfrmConvert.colorDest)
+                        objScreen.ConvertColorValues(pfrmConvert.colorSource, pfrmConvert.colorDest);
+                    if (pfrmConvert.CreateTouchKeys)
+                        objScreen.CreateTouchKeysForLocalKeys(pConversion.destination.ResolutionX, pConversion.destination.ResolutionY, g);
+                }
+            }
         }
 
         private void OpenConvertApplication()

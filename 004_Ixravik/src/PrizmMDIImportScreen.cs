@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 
@@ -49,6 +50,36 @@ namespace Ixravik
         }
 
         /// <summary>
+        /// The project's screens: those of the designer (with what it lists for them now) and
+        /// those of the project it has not listed yet; programs are not screens.
+        /// </summary>
+        private List<ClassList.Screen> ProjectScreenList()
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreens.FindAll(s => !(s is LadderScreen));
+            foreach (CommonConstants.ScreenInfo objInfo in DesignerScreens())
+            {
+                if (objInfo.btScrType == (int)ScreenType.Ladder)
+                    continue;
+                ClassList.Screen objScreen = _screenDesigner.GetScreenData(objInfo.usScrNumber);
+                objScreen.ScreenName = objInfo.strScrName;
+                objScreen.AsscoiatedScreenNumberList = new ArrayList(objInfo.lstAssociatedScreenList ?? new List<int>());
+                ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
+                objHeader.usScreenNumber = objInfo.usScrNumber;
+                objHeader._BasePopupType = (byte)objInfo.btScrType;
+                objHeader._ScreenBgColorIndex = objInfo.btBGColor;
+                objHeader._TopLeftX = (short)objInfo.sTopLeftX;
+                objHeader._TopLeftY = (short)objInfo.sTopLeftY;
+                objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
+                objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
+                objScreen.Prizm3ScreenStructure = objHeader;
+                if (!lstScreens.Contains(objScreen))
+                    lstScreens.Add(objScreen);
+            }
+            lstScreens.Sort((a, b) => a.ScreenNumber.CompareTo(b.ScreenNumber));
+            return lstScreens;
+        }
+
+        /// <summary>
         /// Writes the project's XML data beside its file, as the import dialogs and OpenProject
         /// read it: the header (Header.xml: numbers of power-on and global tasks), those tasks
         /// (Tasks.xml, tables PowerOn and Global), the global keys with their tasks (Keys.xml)
@@ -72,35 +103,13 @@ namespace Ixravik
                 objKey.WriteKeysXML(null, dsGlobalKeys, dsGlobalKeys.Tables["Keys"].NewRow(), "Keys", null);
             dsGlobalKeys.WriteXml(Path.Combine(strData, CommonConstants.KeysXMLFile));
 
-            // The screens of the designer (as it lists them now) and those of the project it has
-            // not listed yet; programs are not screens.
-            List<ClassList.Screen> lstScreens = ProjectScreens.FindAll(s => !(s is LadderScreen));
-            foreach (CommonConstants.ScreenInfo objInfo in DesignerScreens())
-            {
-                if (objInfo.btScrType == (int)ScreenType.Ladder)
-                    continue;
-                ClassList.Screen objScreen = _screenDesigner.GetScreenData(objInfo.usScrNumber);
-                objScreen.ScreenName = objInfo.strScrName;
-                objScreen.AsscoiatedScreenNumberList = new ArrayList(objInfo.lstAssociatedScreenList ?? new List<int>());
-                ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
-                objHeader.usScreenNumber = objInfo.usScrNumber;
-                objHeader._BasePopupType = (byte)objInfo.btScrType;
-                objHeader._ScreenBgColorIndex = objInfo.btBGColor;
-                objHeader._TopLeftX = (short)objInfo.sTopLeftX;
-                objHeader._TopLeftY = (short)objInfo.sTopLeftY;
-                objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
-                objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
-                objScreen.Prizm3ScreenStructure = objHeader;
-                if (!lstScreens.Contains(objScreen))
-                    lstScreens.Add(objScreen);
-            }
             DataSet dsScreens = new DataSet("ScreenHeader");
             AddTable(dsScreens, "ScreenInfo", SCREEN_INFO_COLUMNS);
             AddTable(dsScreens, "AssociatedScrnInfo", "BaseScrnNo", "TemplateScrnNo");
             short sProduct = (short)GetSelectedProductID();
             using (FileStream fs = new FileStream(pstrProjectFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                foreach (ClassList.Screen objScreen in lstScreens)
+                foreach (ClassList.Screen objScreen in ProjectScreenList())
                 {
                     objScreen.FillScreenInformationXML(sProduct);
                     ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
@@ -236,9 +245,12 @@ namespace Ixravik
                     while (_screenDesigner.ScreenInformationList.Exists(s => s.usScrNumber == iNew))
                         iNew++;
                     objInfo.usScrNumber = (ushort)iNew;
+                    // As the designer's own new screens: its Screen Explorer and next numbers count it.
+                    objInfo.btNewlyCreatedScreen = Convert.ToByte(true);
                     ClassList.Screen objScreen = pdicScreens[iNumber];
                     objScreen.ScreenNumber = (ushort)iNew;
                     _screenDesigner.SetScreenData(objScreen);
+                    ProjectScreens.Add(objScreen);
                     int iIndex = 0;
                     while (iIndex < _screenDesigner.ScreenInformationList.Count && _screenDesigner.ScreenInformationList[iIndex].usScrNumber < iNew)
                         iIndex++;
@@ -427,6 +439,129 @@ namespace Ixravik
                 lstScreens[iIndex] = objScreen;
             }
         }
+
+        #region Texts and HTML pages of the screens
+
+        private const string CSV_FILTER = "Unicode CSV files (*.csv)|*.csv|ASCII CSV files (*.csv)|*.csv";
+
+        /// <summary>
+        /// Writes the texts of the objects of the project's screens to a CSV file, a line per
+        /// text property (screen, object type, object id, property, a text per language), as
+        /// the screens export them: ASCII (Screen.ExportObjectsInfo) or Unicode
+        /// (Screen.ExportObjectsInfoStreamWriter).
+        /// </summary>
+        private void ExportScreenTexts(string pstrFile, bool pblAscii)
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreenList();
+            CommonConstants.ExportObjectsInfo objExport = new CommonConstants.ExportObjectsInfo();
+            objExport._IsAscii = pblAscii;
+            using (ImportScreenProgressStatus frmProgress = new ImportScreenProgressStatus())
+            using (FileStream fs = new FileStream(pstrFile, FileMode.Create, FileAccess.Write))
+            {
+                StreamWriter sw = pblAscii ? null : new StreamWriter(fs, new System.Text.UnicodeEncoding());
+                frmProgress.Text = "Export texts";
+                frmProgress.SetStep = Math.Max(1, lstScreens.Sum(s => s.ScreenShapes.Count));
+                frmProgress.Show(this);
+                ClassList.Screen.ExportObjectsProgressBar progress = delegate { frmProgress.increment(); };
+                foreach (ClassList.Screen objScreen in lstScreens)
+                {
+                    objScreen._exportObjectsProgressBar += progress;
+                    if (pblAscii)
+                        objScreen.ExportObjectsInfo(fs, objExport);
+                    else
+                        objScreen.ExportObjectsInfoStreamWriter(sw, objExport);
+                    objScreen._exportObjectsProgressBar -= progress;
+                }
+                if (sw != null)
+                    sw.Flush();
+                frmProgress.fill();
+            }
+        }
+
+        /// <summary>
+        /// Reads texts written by ExportScreenTexts (and changed by the user) into the objects of
+        /// the project's screens: the lines of one object make its rows of texts, a column per
+        /// language of the project. Lines naming no object of a screen are listed to the user.
+        /// </summary>
+        private void ImportScreenTexts(string pstrFile)
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreenList();
+            // The columns of texts are the project's languages, by id and by name.
+            List<int> lstLanguageIDs = CommonConstants.LanguageIdList.ConvertAll(l => l.LanguageId);
+            List<string> lstLanguageNames = CommonConstants.LanguageIdList.ConvertAll(l => l.LanguageName);
+            List<string> lstProblems = new List<string>();
+            List<List<string>> lstLines = new List<List<string>>();
+            foreach (string strLine in File.ReadAllLines(pstrFile))
+            {
+                if (strLine.Trim() != "")
+                    lstLines.Add(SplitCsvLine(strLine));
+            }
+            for (int iLine = 0; iLine < lstLines.Count; )
+            {
+                List<string> lstFirst = lstLines[iLine];
+                List<string[]> lstTexts = new List<string[]>();
+                // The lines of one object follow each other: screen, object type and id alike.
+                for (; iLine < lstLines.Count && lstLines[iLine][1] == lstFirst[1] && lstLines[iLine][2] == lstFirst[2] && lstLines[iLine][3] == lstFirst[3]; iLine++)
+                    lstTexts.Add(lstLines[iLine].GetRange(5, lstLines[iLine].Count - 5).ToArray());
+                CommonConstants.ImportObj objImport = new CommonConstants.ImportObj();
+                objImport.ShapeType = lstFirst[2];
+                objImport._ObjId = Convert.ToUInt32(lstFirst[3]);
+                objImport._LanguageText = lstTexts.ToArray();
+                ClassList.Screen objScreen = lstScreens.Find(s => s.ScreenName == lstFirst[1]);
+                ImportObjectErrorsAndWarnings eResult = objScreen == null ? ImportObjectErrorsAndWarnings.ObjectIdDontMatch
+                    : objScreen.ImportObjectsInformation(objImport, lstLanguageIDs, lstLanguageNames);
+                if (eResult != ImportObjectErrorsAndWarnings.None)
+                    lstProblems.Add(lstFirst[1] + ", " + lstFirst[2] + " " + lstFirst[3] + ": " + eResult);
+            }
+            if (lstProblems.Count > 0)
+                MessageBox.Show(this, "These texts were not imported:\n" + string.Join("\n", lstProblems.ToArray()), ApplicationData.StrProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// The HTML pages of the project's screens (Screen.GenerateHTMLPages), in the folder HTML
+        /// of the project's folder; a page is named after the screen's place in number order,
+        /// which the Go to, Next and Previous links of the pages name.
+        /// </summary>
+        private string GenerateScreenHTMLPages()
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreenList();
+            CommonConstants._sequencialScreenMap.Clear();
+            for (int i = 0; i < lstScreens.Count; i++)
+                CommonConstants._sequencialScreenMap[lstScreens[i].ScreenNumber] = i + 1;
+            foreach (ClassList.Screen objScreen in lstScreens)
+                objScreen.GenerateHTMLPages(ProjectFolder);
+            return Path.Combine(ProjectFolder, "HTML");
+        }
+
+        private void ShowExportScreenTexts()
+        {
+            using (SaveFileDialog dlgSave = new SaveFileDialog())
+            {
+                dlgSave.Filter = CSV_FILTER;
+                dlgSave.FileName = ProjectName + "_Texts.csv";
+                if (dlgSave.ShowDialog(this) == DialogResult.OK)
+                    ExportScreenTexts(dlgSave.FileName, dlgSave.FilterIndex == 2);
+            }
+        }
+
+        private void ShowImportScreenTexts()
+        {
+            using (OpenFileDialog dlgOpen = new OpenFileDialog())
+            {
+                dlgOpen.Filter = CSV_FILTER;
+                if (dlgOpen.ShowDialog(this) == DialogResult.OK)
+                    ImportScreenTexts(dlgOpen.FileName);
+            }
+        }
+
+        private void ShowGenerateHTMLPages()
+        {
+            string strFolder = GenerateScreenHTMLPages();
+            MessageBox.Show(this, "The HTML pages of the screens are in " + strFolder + ".", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #endregion
 
         /// <summary>Tasks of another project's XML data into the open project (ImportTasks), to a screen of the designer.</summary>
         private void OpenImportTasks()

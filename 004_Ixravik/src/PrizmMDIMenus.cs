@@ -133,6 +133,9 @@ namespace Ixravik
 
             ToolStripMenuItem mnuScreens = AddMenu("&Screens");
             AddItem(mnuScreens, "&Screen designer...", true, delegate { ShowScreenDesigner(); });
+            AddItem(mnuScreens, "&Export texts to CSV...", true, delegate { ShowExportScreenTexts(); });
+            AddItem(mnuScreens, "&Import texts from CSV...", true, delegate { ShowImportScreenTexts(); });
+            AddItem(mnuScreens, "&HTML pages", true, delegate { ShowGenerateHTMLPages(); });
 
             MainMenuStrip = _menuMain;
             Controls.Add(_menuMain);
