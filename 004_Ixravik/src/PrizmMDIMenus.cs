@@ -547,6 +547,94 @@ namespace Ixravik
             return frmParameters;
         }
 
+        /// <summary>
+        /// The alarm printer's dialogs, which hold what the user chose (port, selected fields and
+        /// their order, gap; the printer port's settings) in their own controls: kept with the
+        /// project and written with it.
+        /// </summary>
+        private static readonly string[] PRINTER_DIALOGS = { "SetupAlarmsPrinter", "PrinterPortSetup" };
+
+        /// <summary>What the controls of a dialog hold, by control name (a list's entries one a line).</summary>
+        private static void GetControlValues(Control pParent, Dictionary<string, string> pValues)
+        {
+            foreach (Control ctl in pParent.Controls)
+            {
+                if (ctl is RadioButton || ctl is CheckBox)
+                    pValues[ctl.Name] = (ctl is RadioButton ? ((RadioButton)ctl).Checked : ((CheckBox)ctl).Checked).ToString();
+                else if (ctl is ComboBox)
+                    pValues[ctl.Name] = ((ComboBox)ctl).SelectedIndex.ToString();
+                else if (ctl is ListBox)
+                    pValues[ctl.Name] = string.Join("\n", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(((ListBox)ctl).Items), o => o.ToString())));
+                else if (ctl is NumericUpDown)
+                    pValues[ctl.Name] = ((NumericUpDown)ctl).Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (ctl is TextBoxBase)
+                    pValues[ctl.Name] = ctl.Text;
+                GetControlValues(ctl, pValues);
+            }
+        }
+
+        private static void SetControlValues(Control pParent, Dictionary<string, string> pValues)
+        {
+            foreach (Control ctl in pParent.Controls)
+            {
+                string strValue;
+                if (pValues.TryGetValue(ctl.Name, out strValue))
+                {
+                    if (ctl is RadioButton)
+                        ((RadioButton)ctl).Checked = Convert.ToBoolean(strValue);
+                    else if (ctl is CheckBox)
+                        ((CheckBox)ctl).Checked = Convert.ToBoolean(strValue);
+                    else if (ctl is ComboBox)
+                        ((ComboBox)ctl).SelectedIndex = Convert.ToInt32(strValue);
+                    else if (ctl is ListBox)
+                    {
+                        ((ListBox)ctl).Items.Clear();
+                        if (strValue != "")
+                            ((ListBox)ctl).Items.AddRange(strValue.Split('\n'));
+                    }
+                    else if (ctl is NumericUpDown)
+                        ((NumericUpDown)ctl).Value = Convert.ToDecimal(strValue, System.Globalization.CultureInfo.InvariantCulture);
+                    else if (ctl is TextBoxBase)
+                        ctl.Text = strValue;
+                }
+                SetControlValues(ctl, pValues);
+            }
+        }
+
+        /// <summary>The values of the alarm printer's dialogs the user opened (table DialogValue: Dialog, Control, Value).</summary>
+        private void WritePrinterDialogs(System.Data.DataSet pDataSet)
+        {
+            System.Data.DataTable dt = AddTable(pDataSet, "DialogValue", "Dialog", "Control", "Value");
+            foreach (string strDialog in PRINTER_DIALOGS)
+            {
+                object objDialog;
+                if (!_keptDialogs.TryGetValue(strDialog, out objDialog))
+                    continue;
+                Dictionary<string, string> dicValues = new Dictionary<string, string>();
+                GetControlValues((Control)objDialog, dicValues);
+                foreach (KeyValuePair<string, string> kv in dicValues)
+                    dt.Rows.Add(strDialog, kv.Key, kv.Value);
+            }
+        }
+
+        /// <summary>The alarm printer's dialogs made again with the values WritePrinterDialogs wrote, kept for their menu items.</summary>
+        private void ReadPrinterDialogs(System.Data.DataSet pDataSet)
+        {
+            if (pDataSet.Tables["DialogValue"] == null)
+                return;
+            foreach (string strDialog in PRINTER_DIALOGS)
+            {
+                Dictionary<string, string> dicValues = new Dictionary<string, string>();
+                foreach (System.Data.DataRow dr in pDataSet.Tables["DialogValue"].Select("Dialog='" + strDialog + "'"))
+                    dicValues[dr["Control"].ToString()] = dr["Value"] == DBNull.Value ? "" : dr["Value"].ToString();
+                if (dicValues.Count == 0)
+                    continue;
+                Control ctlDialog = strDialog == "SetupAlarmsPrinter" ? (Control)Kept(strDialog, delegate { return new SetupAlarmsPrinter(); })
+                    : Kept(strDialog, delegate { return new PrinterPortSetup(); });
+                SetControlValues(ctlDialog, dicValues);
+            }
+        }
+
         #endregion
 
         #region Tag groups

@@ -538,6 +538,7 @@ namespace Ixravik
                 WriteRecords(ds, "AlarmParameter", GetAlarmParameters());
                 WriteDataLoggers(ds);
                 WriteEmail(ds);
+                WritePrinterDialogs(ds);
                 WriteRecords(ds, "Language", CommonConstants.LanguageIdList);
                 WriteRecords(ds, "LadderBlock", LadderBlocks);
                 WritePrograms(ds);
@@ -635,6 +636,7 @@ namespace Ixravik
                 AlarmKeyboardLayout = dr["AlarmKeyboardLayout"].ToString();
                 ReadDataLoggers(ds);
                 ReadEmail(ds);
+                ReadPrinterDialogs(ds);
                 if (ds.Tables["Language"] != null)
                     CommonConstants.LanguageIdList = ReadRecords<CommonConstants.LanguageInformation>(ds, "Language");
                 if (ds.Tables["Program"] != null)
