@@ -797,6 +797,9 @@ namespace Ixravik
             DataTable dt = AddTable(pDataSet, pstrTable, "Name", "Value");
             foreach (KeyValuePair<string, object> kv in pSettings)
             {
+                // A setting the control never had stays unset in the next one too.
+                if (kv.Value == null)
+                    continue;
                 if (kv.Value is IList && kv.Value.GetType().IsGenericType)
                     typeof(PrizmMDI).GetMethod("WriteRecords", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(kv.Value.GetType().GetGenericArguments()[0])
                         .Invoke(null, new object[] { pDataSet, pstrTable + "_" + kv.Key, kv.Value });
