@@ -925,7 +925,10 @@ namespace Ixravik
             return pType.IsEnum ? Enum.Parse(pType, pstrValue) : Convert.ChangeType(pstrValue, pType, System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        /// <summary>One row per record, one column per public field of a plain type (Name_0, Name_1, ... per entry of a list of them).</summary>
+        /// <summary>
+        /// One row per record, one column per public field of a plain type; a list of them has
+        /// its length in its own column and its entries in columns Name_0, Name_1, ...
+        /// </summary>
         private static void WriteRecords<T>(DataSet pDataSet, string pstrTable, IEnumerable<T> pRecords)
         {
             DataTable dt = pDataSet.Tables.Add(pstrTable);
@@ -938,7 +941,10 @@ namespace Ixravik
                     dt.Columns.Add(fi.Name);
                 }
                 else if (IsPlainArray(fi.FieldType))
+                {
                     lstFields.Add(fi);
+                    dt.Columns.Add(fi.Name);
+                }
             }
             foreach (T objRecord in pRecords)
             {
@@ -952,6 +958,7 @@ namespace Ixravik
                         continue;
                     }
                     Array arrValue = (Array)objValue;
+                    dr[fi.Name] = arrValue == null ? (object)DBNull.Value : arrValue.Length.ToString();
                     for (int i = 0; arrValue != null && i < arrValue.Length; i++)
                     {
                         if (!dt.Columns.Contains(fi.Name + "_" + i))
@@ -975,19 +982,20 @@ namespace Ixravik
                 object objRecord = Activator.CreateInstance(typeof(T));
                 foreach (FieldInfo fi in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
                 {
-                    if (IsPlainArray(fi.FieldType) && dt.Columns.Contains(fi.Name + "_0"))
+                    if ((!IsPlainType(fi.FieldType) && !IsPlainArray(fi.FieldType)) || !dt.Columns.Contains(fi.Name) || dr[fi.Name] == DBNull.Value)
+                        continue;
+                    if (fi.FieldType.IsArray)
                     {
-                        List<object> lstEntries = new List<object>();
-                        for (int i = 0; dt.Columns.Contains(fi.Name + "_" + i) && dr[fi.Name + "_" + i] != DBNull.Value; i++)
-                            lstEntries.Add(ReadValue(fi.FieldType.GetElementType(), dr[fi.Name + "_" + i].ToString()));
-                        Array arrValue = Array.CreateInstance(fi.FieldType.GetElementType(), lstEntries.Count);
-                        for (int i = 0; i < lstEntries.Count; i++)
-                            arrValue.SetValue(lstEntries[i], i);
+                        // The list's length, then its entries (an entry that was null has no value).
+                        Array arrValue = Array.CreateInstance(fi.FieldType.GetElementType(), Convert.ToInt32(dr[fi.Name].ToString()));
+                        for (int i = 0; i < arrValue.Length; i++)
+                        {
+                            if (dt.Columns.Contains(fi.Name + "_" + i) && dr[fi.Name + "_" + i] != DBNull.Value)
+                                arrValue.SetValue(ReadValue(fi.FieldType.GetElementType(), dr[fi.Name + "_" + i].ToString()), i);
+                        }
                         fi.SetValue(objRecord, arrValue);
                         continue;
                     }
-                    if (!IsPlainType(fi.FieldType) || !dt.Columns.Contains(fi.Name) || dr[fi.Name] == DBNull.Value)
-                        continue;
                     fi.SetValue(objRecord, ReadValue(fi.FieldType, dr[fi.Name].ToString()));
                 }
                 lstRecords.Add((T)objRecord);
