@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 
@@ -49,10 +50,41 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// Writes the project's XML data beside its file, as the import dialogs read it: the
-        /// header (Header.xml: numbers of power-on and global tasks), those tasks (Tasks.xml,
-        /// tables PowerOn and Global) and the designer's screens (ScreenHeader.xml and a folder
-        /// each, written by the screens themselves with their objects and tasks).
+        /// The project's screens: those of the designer (with what it lists for them now) and
+        /// those of the project it has not listed yet; programs are not screens.
+        /// </summary>
+        private List<ClassList.Screen> ProjectScreenList()
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreens.FindAll(s => !(s is LadderScreen));
+            foreach (CommonConstants.ScreenInfo objInfo in DesignerScreens())
+            {
+                if (objInfo.btScrType == (int)ScreenType.Ladder)
+                    continue;
+                ClassList.Screen objScreen = _screenDesigner.GetScreenData(objInfo.usScrNumber);
+                objScreen.ScreenName = objInfo.strScrName;
+                objScreen.AsscoiatedScreenNumberList = new ArrayList(objInfo.lstAssociatedScreenList ?? new List<int>());
+                ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
+                objHeader.usScreenNumber = objInfo.usScrNumber;
+                objHeader._BasePopupType = (byte)objInfo.btScrType;
+                objHeader._ScreenBgColorIndex = objInfo.btBGColor;
+                objHeader._TopLeftX = (short)objInfo.sTopLeftX;
+                objHeader._TopLeftY = (short)objInfo.sTopLeftY;
+                objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
+                objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
+                objScreen.Prizm3ScreenStructure = objHeader;
+                if (!lstScreens.Contains(objScreen))
+                    lstScreens.Add(objScreen);
+            }
+            lstScreens.Sort((a, b) => a.ScreenNumber.CompareTo(b.ScreenNumber));
+            return lstScreens;
+        }
+
+        /// <summary>
+        /// Writes the project's XML data beside its file, as the import dialogs and OpenProject
+        /// read it: the header (Header.xml: numbers of power-on and global tasks), those tasks
+        /// (Tasks.xml, tables PowerOn and Global), the global keys with their tasks (Keys.xml)
+        /// and the project's screens (ScreenHeader.xml and a folder each, written by the screens
+        /// themselves with their objects, tasks, touch-screen tasks and local keys).
         /// </summary>
         public void WriteProjectXmlData(string pstrProjectFile)
         {
@@ -65,6 +97,11 @@ namespace Ixravik
             TaskManager.WriteTaskXML(null, dsTasks, PowerOnTaskIDs, "PowerOn", null);
             TaskManager.WriteTaskXML(null, dsTasks, GlobalTaskIDs, "Global", null);
             dsTasks.WriteXml(Path.Combine(strData, CommonConstants.TaskXMLFile));
+            DataSet dsGlobalKeys = new DataSet("GlobalKeys");
+            dsGlobalKeys.Tables.Add("Keys");
+            foreach (ClassList.GlobalKeys objKey in ProjectGlobalKeys)
+                objKey.WriteKeysXML(null, dsGlobalKeys, dsGlobalKeys.Tables["Keys"].NewRow(), "Keys", null);
+            dsGlobalKeys.WriteXml(Path.Combine(strData, CommonConstants.KeysXMLFile));
 
             DataSet dsScreens = new DataSet("ScreenHeader");
             AddTable(dsScreens, "ScreenInfo", SCREEN_INFO_COLUMNS);
@@ -72,40 +109,57 @@ namespace Ixravik
             short sProduct = (short)GetSelectedProductID();
             using (FileStream fs = new FileStream(pstrProjectFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                foreach (CommonConstants.ScreenInfo objInfo in DesignerScreens())
+                foreach (ClassList.Screen objScreen in ProjectScreenList())
                 {
-                    ClassList.Screen objScreen = _screenDesigner.GetScreenData(objInfo.usScrNumber);
-                    objScreen.ScreenName = objInfo.strScrName;
-                    objScreen.AsscoiatedScreenNumberList = new ArrayList(objInfo.lstAssociatedScreenList ?? new List<int>());
+                    objScreen.FillScreenInformationXML(sProduct);
                     ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
-                    int iObjects = objScreen.ScreenShapes.Count;
-                    objHeader.usScreenNumber = objInfo.usScrNumber;
-                    objHeader._LBNoOfObjects = (byte)(iObjects & 0xFF);
-                    objHeader._HBNoOfObectAndScreenType = (byte)((objHeader._HBNoOfObectAndScreenType & 0xC0) | ((iObjects >> 8) & 63));
                     objHeader._ToalBSTasks = (byte)objScreen.BeforeShowingTaskIDList.Count;
                     objHeader._TotalWSTasks = (short)objScreen.WhileShowingTaskIDList.Count;
                     objHeader._TotalAHTasks = (short)objScreen.AfterHidingTaskIDList.Count;
-                    objHeader._TotalAssociatedScreens = (byte)objScreen.AsscoiatedScreenNumberList.Count;
-                    objHeader._BasePopupType = (byte)objInfo.btScrType;
-                    objHeader._ScreenBgColorIndex = objInfo.btBGColor;
-                    objHeader._TopLeftX = (short)objInfo.sTopLeftX;
-                    objHeader._TopLeftY = (short)objInfo.sTopLeftY;
-                    objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
-                    objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
                     objScreen.Prizm3ScreenStructure = objHeader;
                     foreach (Shape objShape in objScreen.ScreenShapes)
                         objShape.SetTotalSize();
                     DataSet dsObjects = new DataSet("ObjectHeader");
                     AddTable(dsObjects, "ObjectHeader", OBJECT_HEADER_COLUMNS);
-                    objScreen.WriteScreenObjectsXML(fs, sProduct, dsObjects, new DataSet());
+                    objScreen.WriteScreenObjectsXML(fs, sProduct, dsObjects, new DataSet("ObjectTasks"));
                     DataSet dsScreenTasks = new DataSet("Tasks");
                     foreach (string strCategory in new string[] { "BS", "WS", "AH" })
                         dsScreenTasks.Tables.Add(strCategory);
                     objScreen.WriteScreenTasksXML(fs, dsScreenTasks);
+                    DataSet dsKeys = new DataSet("ScreenKeys");
+                    dsKeys.Tables.Add("Keys");
+                    objScreen.WriteScreenKeysXML(fs, dsKeys, "Keys");
                     objScreen.WriteScreenInfoXML(fs, sProduct, dsScreens);
                 }
             }
             dsScreens.WriteXml(Path.Combine(strData, CommonConstants.screenHeader));
+        }
+
+        /// <summary>
+        /// Reads what WriteProjectXmlData wrote into the open project: its power-on and global
+        /// tasks, its global keys and its screens (the designer lists them when it opens).
+        /// </summary>
+        private void ReadProjectXmlData(string pstrProjectFile)
+        {
+            string strData = ProjectDataFolder(pstrProjectFile);
+            PowerOnTaskIDs = ReadProjectTasks(Path.Combine(strData, CommonConstants.TaskXMLFile), "PowerOn");
+            GlobalTaskIDs = ReadProjectTasks(Path.Combine(strData, CommonConstants.TaskXMLFile), "Global");
+            string strKeys = Path.Combine(strData, CommonConstants.KeysXMLFile);
+            if (File.Exists(strKeys))
+            {
+                DataSet dsKeys = new DataSet();
+                dsKeys.ReadXml(strKeys);
+                if (dsKeys.Tables["Keys"] != null)
+                {
+                    foreach (DataRow dr in dsKeys.Tables["Keys"].Rows)
+                    {
+                        ClassList.GlobalKeys objKey = new ClassList.GlobalKeys();
+                        objKey.ReadKeysXML(null, dsKeys, dr);
+                        ProjectGlobalKeys.Add(objKey);
+                    }
+                }
+            }
+            ProjectScreens.AddRange(ReadProjectScreens(pstrProjectFile, new List<CommonConstants.ScreenInfo>()).Values);
         }
 
         /// <summary>
@@ -191,9 +245,12 @@ namespace Ixravik
                     while (_screenDesigner.ScreenInformationList.Exists(s => s.usScrNumber == iNew))
                         iNew++;
                     objInfo.usScrNumber = (ushort)iNew;
+                    // As the designer's own new screens: its Screen Explorer and next numbers count it.
+                    objInfo.btNewlyCreatedScreen = Convert.ToByte(true);
                     ClassList.Screen objScreen = pdicScreens[iNumber];
                     objScreen.ScreenNumber = (ushort)iNew;
                     _screenDesigner.SetScreenData(objScreen);
+                    ProjectScreens.Add(objScreen);
                     int iIndex = 0;
                     while (iIndex < _screenDesigner.ScreenInformationList.Count && _screenDesigner.ScreenInformationList[iIndex].usScrNumber < iNew)
                         iIndex++;
@@ -382,6 +439,129 @@ namespace Ixravik
                 lstScreens[iIndex] = objScreen;
             }
         }
+
+        #region Texts and HTML pages of the screens
+
+        private const string CSV_FILTER = "Unicode CSV files (*.csv)|*.csv|ASCII CSV files (*.csv)|*.csv";
+
+        /// <summary>
+        /// Writes the texts of the objects of the project's screens to a CSV file, a line per
+        /// text property (screen, object type, object id, property, a text per language), as
+        /// the screens export them: ASCII (Screen.ExportObjectsInfo) or Unicode
+        /// (Screen.ExportObjectsInfoStreamWriter).
+        /// </summary>
+        private void ExportScreenTexts(string pstrFile, bool pblAscii)
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreenList();
+            CommonConstants.ExportObjectsInfo objExport = new CommonConstants.ExportObjectsInfo();
+            objExport._IsAscii = pblAscii;
+            using (ImportScreenProgressStatus frmProgress = new ImportScreenProgressStatus())
+            using (FileStream fs = new FileStream(pstrFile, FileMode.Create, FileAccess.Write))
+            {
+                StreamWriter sw = pblAscii ? null : new StreamWriter(fs, new System.Text.UnicodeEncoding());
+                frmProgress.Text = "Export texts";
+                frmProgress.SetStep = Math.Max(1, lstScreens.Sum(s => s.ScreenShapes.Count));
+                frmProgress.Show(this);
+                ClassList.Screen.ExportObjectsProgressBar progress = delegate { frmProgress.increment(); };
+                foreach (ClassList.Screen objScreen in lstScreens)
+                {
+                    objScreen._exportObjectsProgressBar += progress;
+                    if (pblAscii)
+                        objScreen.ExportObjectsInfo(fs, objExport);
+                    else
+                        objScreen.ExportObjectsInfoStreamWriter(sw, objExport);
+                    objScreen._exportObjectsProgressBar -= progress;
+                }
+                if (sw != null)
+                    sw.Flush();
+                frmProgress.fill();
+            }
+        }
+
+        /// <summary>
+        /// Reads texts written by ExportScreenTexts (and changed by the user) into the objects of
+        /// the project's screens: the lines of one object make its rows of texts, a column per
+        /// language of the project. Lines naming no object of a screen are listed to the user.
+        /// </summary>
+        private void ImportScreenTexts(string pstrFile)
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreenList();
+            // The columns of texts are the project's languages, by id and by name.
+            List<int> lstLanguageIDs = CommonConstants.LanguageIdList.ConvertAll(l => l.LanguageId);
+            List<string> lstLanguageNames = CommonConstants.LanguageIdList.ConvertAll(l => l.LanguageName);
+            List<string> lstProblems = new List<string>();
+            List<List<string>> lstLines = new List<List<string>>();
+            foreach (string strLine in File.ReadAllLines(pstrFile))
+            {
+                if (strLine.Trim() != "")
+                    lstLines.Add(SplitCsvLine(strLine));
+            }
+            for (int iLine = 0; iLine < lstLines.Count; )
+            {
+                List<string> lstFirst = lstLines[iLine];
+                List<string[]> lstTexts = new List<string[]>();
+                // The lines of one object follow each other: screen, object type and id alike.
+                for (; iLine < lstLines.Count && lstLines[iLine][1] == lstFirst[1] && lstLines[iLine][2] == lstFirst[2] && lstLines[iLine][3] == lstFirst[3]; iLine++)
+                    lstTexts.Add(lstLines[iLine].GetRange(5, lstLines[iLine].Count - 5).ToArray());
+                CommonConstants.ImportObj objImport = new CommonConstants.ImportObj();
+                objImport.ShapeType = lstFirst[2];
+                objImport._ObjId = Convert.ToUInt32(lstFirst[3]);
+                objImport._LanguageText = lstTexts.ToArray();
+                ClassList.Screen objScreen = lstScreens.Find(s => s.ScreenName == lstFirst[1]);
+                ImportObjectErrorsAndWarnings eResult = objScreen == null ? ImportObjectErrorsAndWarnings.ObjectIdDontMatch
+                    : objScreen.ImportObjectsInformation(objImport, lstLanguageIDs, lstLanguageNames);
+                if (eResult != ImportObjectErrorsAndWarnings.None)
+                    lstProblems.Add(lstFirst[1] + ", " + lstFirst[2] + " " + lstFirst[3] + ": " + eResult);
+            }
+            if (lstProblems.Count > 0)
+                MessageBox.Show(this, "These texts were not imported:\n" + string.Join("\n", lstProblems.ToArray()), ApplicationData.StrProductName,
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// The HTML pages of the project's screens (Screen.GenerateHTMLPages), in the folder HTML
+        /// of the project's folder; a page is named after the screen's place in number order,
+        /// which the Go to, Next and Previous links of the pages name.
+        /// </summary>
+        private string GenerateScreenHTMLPages()
+        {
+            List<ClassList.Screen> lstScreens = ProjectScreenList();
+            CommonConstants._sequencialScreenMap.Clear();
+            for (int i = 0; i < lstScreens.Count; i++)
+                CommonConstants._sequencialScreenMap[lstScreens[i].ScreenNumber] = i + 1;
+            foreach (ClassList.Screen objScreen in lstScreens)
+                objScreen.GenerateHTMLPages(ProjectFolder);
+            return Path.Combine(ProjectFolder, "HTML");
+        }
+
+        private void ShowExportScreenTexts()
+        {
+            using (SaveFileDialog dlgSave = new SaveFileDialog())
+            {
+                dlgSave.Filter = CSV_FILTER;
+                dlgSave.FileName = ProjectName + "_Texts.csv";
+                if (dlgSave.ShowDialog(this) == DialogResult.OK)
+                    ExportScreenTexts(dlgSave.FileName, dlgSave.FilterIndex == 2);
+            }
+        }
+
+        private void ShowImportScreenTexts()
+        {
+            using (OpenFileDialog dlgOpen = new OpenFileDialog())
+            {
+                dlgOpen.Filter = CSV_FILTER;
+                if (dlgOpen.ShowDialog(this) == DialogResult.OK)
+                    ImportScreenTexts(dlgOpen.FileName);
+            }
+        }
+
+        private void ShowGenerateHTMLPages()
+        {
+            string strFolder = GenerateScreenHTMLPages();
+            MessageBox.Show(this, "The HTML pages of the screens are in " + strFolder + ".", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #endregion
 
         /// <summary>Tasks of another project's XML data into the open project (ImportTasks), to a screen of the designer.</summary>
         private void OpenImportTasks()
