@@ -88,30 +88,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AnInterruptChannelIsSetOnAnFL005()
-        {
-            using (var main = NewMain(920, 9620))
-            {
-                CommonConstants.m_gBlockType = 1;
-                var msgs = Menu(main, "ShowNewProgram", f =>
-                {
-                    Get<ListBox>(f, "lstBoxLadderConfig").SelectedIndex = 0;
-                    Get<RadioButton>(f, "rdBtnHWInterrupt").Checked = true;
-                    Get<TextBox>(f, "textBoxName").Text = "Intr1";
-                    Click(f, "btnOK_Click");
-                });
-                Assert.Equal(new string[0], msgs);
-                Assert.Empty(Menu(main, "ShowChannelConfig", f =>
-                {
-                    Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = true;
-                    Get<Button>(f, "btnOK").PerformClick();
-                }));
-                var channel = (CommonConstants.HWChannel_ConfigInfo)Assert.Single(main.LadderBlocks.Find(b => b.LadderBlockName == "Intr1").ListChannelInfo);
-                Assert.Equal(1, channel.btChannelNumber);
-            }
-        }
-
-        [Fact]
         public void TheDataLoggerOfANewProjectLoadsItsSettings()
         {
             using (var main = NewMain(545, 9621))

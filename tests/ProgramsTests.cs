@@ -86,8 +86,8 @@ namespace Tests
         [Fact]
         public void InterruptChannelsAreKeptAndNotOfferedToAnotherInterrupt()
         {
-            // A unit with eight digital inputs (HW_Intr_Config.xml: channels 1-4 in group A).
-            using (var main = NewMain(1545))
+            // The FL005, a unit with eight digital inputs (HW_Intr_Config.xml: channels 1-4 in group A).
+            using (var main = NewMain(920))
             {
                 NewProgram(main, "Intr1", 0, "rdBtnHWInterrupt");
                 Menu(main, "ShowChannelConfig", f =>
