@@ -133,5 +133,43 @@ namespace Tests
                 Assert.Contains("Valve", System.IO.File.ReadAllText(strFile));
             }
         }
+
+        [Fact]
+        public void AnIecArrayTagsDimensionIsChangedInTheTagDatabaseUnlessTheTagIsUsed()
+        {
+            using (var main = NewMain(9615))
+            {
+                IECProject(main);
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Levels";
+                    Get<TextBox>(f, "text_Dim").Text = "4";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                System.Func<string, List<string>> editDimension = pstrDimension => Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                    {
+                        Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                        Click(f, "TagFormEdit_Click");
+                    }
+                    else
+                    {
+                        Get<TextBox>(f, "text_Dim").Text = pstrDimension;
+                        Click(f, "btnAddTag_Ok_Click");
+                    }
+                });
+                Assert.Empty(editDimension("8"));
+                Assert.Equal("8", Tags()[0]._Dimension);
+
+                // Once a screen object shows the array, its dimension stays.
+                var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
+                screen.ScreenShapes.Add(new ClassList.Rectangle(10, 10, 50, 40) { ShapeName = "Rect1", ShapeDirectAddressTagID = Tags()[0]._TagTagID });
+                main.ProjectScreens.Add(screen);
+                Assert.Equal(new[] { "Information: Error Dim" }, editDimension("2"));
+                Assert.Equal("8", Tags()[0]._Dimension);
+            }
+        }
     }
 }

@@ -662,7 +662,7 @@ namespace Ixravik
                                         {
                                             if (_addTagTagStructure._Dimension != strPrevDimension)
                                             {
-                                                _updateArrayElementTags.Invoke(_addTagTagStructure);
+                                                _updateArrayElementTags?.Invoke(_addTagTagStructure);
                                             }
                                         }
                                     }
@@ -755,7 +755,7 @@ namespace Ixravik
                         {
                             if (_addTagTagStructure._Dimension != strPrevDimension)
                             {
-                                _updateArrayElementTags.Invoke(_addTagTagStructure);
+                                _updateArrayElementTags?.Invoke(_addTagTagStructure);
                             }
                         }
                     }

@@ -193,11 +193,10 @@ namespace Ixravik
             };
             frmTags._tagformIsTagUsedInDataLogger += IsTagLogged;
             frmTags._tagformGetLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };
-            frmTags._tagformIsTagUsedByID += delegate(int piTagID)
-            {
-                CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => t._TagTagID == piTagID);
-                return objTag != null && IsTagUsed(objTag);
-            };
+            frmTags._tagformIsTagUsedByID += IsTagIDUsed;
+            // The elements of an IEC array tag have no tags of their own (one IEC variable of the tag's dimension):
+            // they are used where the array tag is used.
+            frmTags._tagformIsArrayElementTagUsed += IsTagUsed;
             frmTags._tagformUsedTagCount += delegate { return ProjectTags().FindAll(t => IsTagUsed(t)).Count; };
             frmTags._tagformShowTagData += delegate(ListView pListView, string pstrScreenName)
             {

@@ -116,6 +116,8 @@ namespace Ixravik
         public event AddTag.GetLadderScreenName _tagformGetLadderScreenName;
         /// <summary>Whether a screen uses the tag of this id (the edit dialog then keeps its IEC type).</summary>
         public event AddTag.IsTagUsed _tagformIsTagUsedByID;
+        /// <summary>Whether an IEC array tag or its elements are used (asked by the edit dialog before a rename or a new dimension).</summary>
+        public event AddTag.IsArrayElementTagUsed _tagformIsArrayElementTagUsed;
         /// <summary>
         /// Used count shown in the status bar. The unused count is derived from it.
         /// </summary>
@@ -519,6 +521,7 @@ namespace Ixravik
                 frmAddForm._isTagUsedInDataLogger += this._tagformIsTagUsedInDataLogger;
                 frmAddForm._getLadderScreenName += this._tagformGetLadderScreenName;
                 frmAddForm._isTagUsed += this._tagformIsTagUsedByID;
+                frmAddForm._isArrayElementTagUsed += this._tagformIsArrayElementTagUsed;
                 frmAddForm._addTagIsTagAddPresent += new AddTag.AddTagIsTagAddPresent(this.addtag__addTagIsTagAddPresent);
                 frmAddForm._addTagIsTagNamePresent += new AddTag.AddTagIsTagNamePresent(this.addtag__addTagIsTagNamePresent);
                 frmAddForm.ShowDialog();
