@@ -151,8 +151,9 @@ namespace Tests
                 {
                     if (f is TagForm)
                     {
+                        // The toolbar's Edit button (its click names the button it was on).
                         Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
-                        Click(f, "TagFormEdit_Click");
+                        Call(f, "tbrTagForm_TagButtons_ButtonClick", f, new ToolBarButtonClickEventArgs(Get<ToolBarButton>(f, "tbbTagForm_Edit")));
                     }
                     else
                     {
