@@ -140,6 +140,7 @@ namespace Tests
             using (var main = NewMain(9615))
             {
                 IECProject(main);
+                // The dimension box is typed in as on a unit with arrays (CommonConstants.IsArraySupported; this build lists none).
                 Assert.Empty(Item(main, "Tags>Add tag", f =>
                 {
                     Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
