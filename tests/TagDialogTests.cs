@@ -169,7 +169,7 @@ namespace Tests
                 var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
                 screen.ScreenShapes.Add(new ClassList.Rectangle(10, 10, 50, 40) { ShapeName = "Rect1", ShapeDirectAddressTagID = Tags()[0]._TagTagID });
                 main.ProjectScreens.Add(screen);
-                Assert.Equal(new[] { "Information: Error Dim" }, editDimension("2"));
+                Assert.Equal(new[] { "Information: The tag is used as an array element; its dimension can't be changed." }, editDimension("2"));
                 Assert.Equal("8", Tags()[0]._Dimension);
             }
         }
