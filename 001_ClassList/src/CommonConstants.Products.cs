@@ -481,7 +481,7 @@ namespace ClassList
 		/// The row of table UnitInformation (Configure.xml, loaded into dsRecentProjectList) whose
 		/// ModelNo is the product id, or null.
 		/// </summary>
-		private static DataRow GetUnitInformationRow(int piProductId)
+		public static DataRow GetUnitInformationRow(int piProductId)
 		{
 			DataTable table = dsRecentProjectList.Tables["UnitInformation"];
 			if (table == null || !table.Columns.Contains("ModelNo"))

@@ -3191,6 +3191,8 @@ namespace Ixravik
 
         private void tbcntrlProjectConfig_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // The I/O and RTC pages fill in as they are shown (ShowSelectedTabPage).
+            ShowSelectedTabPage();
             // Combos are refreshed from the stored protocol details only for the COM1, expansion
             // and I/O pages, and only when no display mode is set. The Ethernet part runs whenever
             // this branch is entered. Any null entry aborts the rest through the empty catch.

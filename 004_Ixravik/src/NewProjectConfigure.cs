@@ -23,7 +23,7 @@ namespace Ixravik
         private int iNodeCount = 1;
         private byte _newProjectExptype = 0;
         private int _newprojectProductID = 0;
-        private bool _newProjectbFinish = false;
+        private bool _newProjectAnalogConfig, _newProjectbFinish = false;
         private bool _newProjectShowProperties = false;
         private uint _uinewProjectIPAddress = 0;
         private DataSet dsProtocolModel = new DataSet();
@@ -629,6 +629,59 @@ namespace Ixravik
                         cmbEtherProtocol.Items.Add(drPlcInfo.ItemArray[0].ToString());
             }
             cmbEtherProtocol.SelectedIndex = 0;
+        }
+        /// <summary>
+        /// The switch is keyed on each tab page's Tag, not its position, so reordering tabs needs
+        /// matching Tags. A non-numeric Tag makes Convert throw.
+        /// </summary>
+        private void ShowSelectedTabPage()
+        {
+            switch (Convert.ToInt32(tbcntrlProjectConfig.SelectedTab.Tag))
+            {
+                case 0:/*Main config*/
+                    break;
+                case 1:/*Com 1 Setings*/
+                    break;
+                case 2:/*Com2 settings*/
+                    break;
+                case 3:/*Ethernet settings*/
+                    break;
+                case 4:/*Analog Configuration*/
+                    // Column 11 of the selected unit row controls whether analog configuration is
+                    // available. Columns 4 to 10 fill the I/O count and type labels, in the column order the
+                    // wizard's unit page reads (4 analog inputs, 5 digital inputs, 6 analog outputs, 7 digital
+                    // outputs). The row is the one of the project's product (column ModelNo).
+                    DataRow drSelUnit = CommonConstants.GetUnitInformationRow(_newprojectProductID);
+                    if (drSelUnit.ItemArray[11].ToString().Equals(_newProjectResources.GetString("False")))
+                    {
+                        btnSetAnalogConfig.Enabled = false;
+                        _newProjectAnalogConfig = false;
+                    }
+                    else
+                    {
+                        btnSetAnalogConfig.Enabled = true;
+                        _newProjectAnalogConfig = true;
+                    }
+                    lblNoOfAnalogInputs.Text = drSelUnit.ItemArray[4].ToString();
+                    lblNoOfAnaolgOutputs.Text = drSelUnit.ItemArray[6].ToString();
+                    lblNoOfDigitalInputs.Text = drSelUnit.ItemArray[5].ToString();
+                    lblNoOfDigitalOutputs.Text = drSelUnit.ItemArray[7].ToString();
+                    lblAnalogInputType.Text = drSelUnit.ItemArray[9].ToString();
+                    lblAnalogOutputType.Text = drSelUnit.ItemArray[10].ToString();
+                    lblDigitalOutputType.Text = drSelUnit.ItemArray[8].ToString();
+                    break;
+                case 5:/*Time settings*/
+                    break;
+                case 6:/*RTC*/
+                    // Entering the RTC tab always resets the source to local, discarding an
+                    // earlier choice.
+                    rdbtnRTCLocalSource.Checked = true;
+                    break;
+                case 7:/*Ping settings*/
+                    break;
+                case 8:/*Project Information*/
+                    break;
+            }
         }
         private void EnableDisableCOM1Settings(bool blFlag)
         {

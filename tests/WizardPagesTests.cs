@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A2: the pages of the new-project wizard as the main window runs them (New, unit, OK, ...).
+    public class WizardPagesTests
+    {
+        [Fact]
+        public void TheIOConfigPageShowsTheIOOfAnAnalogUnit()
+        {
+            InProgramFolder(760);
+            CommonConstants.SelectedProjectID = 9631;
+            using (var main = new PrizmMDI())
+            {
+                // The Prizm CE545 (its row's AnalogConfig is True) in the first page and the unit page; the I/O
+                // Config tab of the settings page clicked.
+                string[] shown = null;
+                bool blAnalog = false;
+                var answered = new HashSet<Form>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal || !answered.Add(f))
+                            continue;
+                        f.BeginInvoke((System.Action)delegate
+                        {
+                            if (f is NewPrizmProject)
+                            {
+                                TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                                units.SelectedNode = units.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "Prizm CE545");
+                                Get<TextBox>(f, "txbNewProject_ProjectName").Text = "IOPage1";
+                                Get<CheckBox>(f, "chkbxNewProject_OpenScreenExplorer").Checked = false;
+                                Click(f, "btn_NewProject_Ok_Click");
+                            }
+                            else if (f is NewProjectSelectUnit)
+                            {
+                                Get<ComboBox>(f, "cmbxSubModel").SelectedItem = "Prizm CE545";
+                                Click(f, "btnOk_Click");
+                            }
+                            else if (f is NewProjectConfigure)
+                            {
+                                var tabs = Get<TabControl>(f, "tbcntrlProjectConfig");
+                                tabs.SelectedTab = Get<TabPage>(f, "tbpgIOConfig");
+                                shown = new[] { "lblNoOfAnalogInputs", "lblNoOfDigitalInputs", "lblNoOfAnaolgOutputs", "lblNoOfDigitalOutputs",
+                                    "lblAnalogInputType", "lblAnalogOutputType", "lblDigitalOutputType" }.Select(s => Get<Label>(f, s).Text).ToArray();
+                                blAnalog = Get<Button>(f, "btnSetAnalogConfig").Enabled;
+                                Click(f, "btnOk_Click");
+                            }
+                            else
+                                Click(f, "btnOk_Click");
+                        });
+                    }
+                };
+                Call(main, "LoadProtocolInformation");
+                timer.Start();
+                main.NewProject();
+                timer.Dispose();
+                try
+                {
+                    Assert.Equal(new[] { "2", "8", "1", "6", "0-10 V", "0-10 V", "Transistor" }, shown);
+                    Assert.True(blAnalog);
+                }
+                finally
+                {
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                }
+            }
+        }
+    }
+}
