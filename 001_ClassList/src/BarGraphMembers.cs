@@ -68,6 +68,7 @@ namespace ClassList
             _bargraphLabelTextLength = new byte[MaximumLanguages];
             _bargraphLabelTextChar = new ushort[MaximumLanguages][];
             _bargraphLblCharOfFaceName = new short[0];
+            _bargraphLblMappedFont = SystemFonts.DefaultFont;
             if (_bargraphLableText == null) _bargraphLableText = "";
             if (_bargraphLableFontFace == null) _bargraphLableFontFace = "";
             _bargraphMinValY = 0;

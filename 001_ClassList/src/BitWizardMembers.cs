@@ -541,6 +541,7 @@ namespace ClassList
             System.Data.DataRow row = FindRow(pObjectSet, "ObjInfo", pObjID);
             if (row == null)
                 return;
+            ObjectID = Convert.ToUInt32(pObjID);
             ShapeDirectAddressTagID = Convert.ToInt32(Text(row, "DTgID") == "" ? "-1" : Text(row, "DTgID"));
             ShapeIdirectAddressTagID = Convert.ToInt32(Text(row, "IDTgID") == "" ? "-1" : Text(row, "IDTgID"));
             IndexSimLang = Byte(row, "SimLang");
@@ -554,6 +555,9 @@ namespace ClassList
             _bwOffTextBorder3DStyle = (RectBorderStyle)Byte(row, "OffTxtBtnStyle");
             _bwObjProp._opObjBorder = Byte(row, "Border");
             _bwObjProp._opObjLabel = Byte(row, "Lbl");
+            System.Data.DataRow animation = FindRow(pObjectSet, "Animation", pObjID);
+            if (animation != null)
+                ReadAnimationXML(pfilestream, animation);
             int languages = Math.Max(1, (int)Byte(row, "NoOfLang"));
             SetLanguageSlots(languages);
             if (pObjectSet.Tables.Contains("TextCharInfo"))

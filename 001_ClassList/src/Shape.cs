@@ -1139,25 +1139,32 @@ namespace ClassList
         #endregion
 
         #region Object kind queries
-        /// <summary>Objects that may not overlap others (buttons, lamps, data objects...).</summary>
+        /// <summary>
+        /// Objects that may not overlap others: buttons and lamps, data objects, texts, trends,
+        /// keypads and alarms (the screen readers give every other such object the screen colour
+        /// as a BitWizard).
+        /// </summary>
         public bool IsShapeTypeisNotAllowedOverlappedobjects()
         {
+            if (this is BitWizard || this is WordWizard)
+                return true;
             switch (_shapeID)
             {
-                case DrawingObjects.LINE:
-                case DrawingObjects.POLYLINE:
-                case DrawingObjects.POLYGON:
-                case DrawingObjects.ELLIPSE:
-                case DrawingObjects.ARC:
-                case DrawingObjects.PIE:
-                case DrawingObjects.ROUNDRECT:
-                case DrawingObjects.RECTANGLE:
-                case DrawingObjects.GROUP:
-                case DrawingObjects.BITMAP:
-                case DrawingObjects.ADVANCEDPICTURE:
-                    return false;
-                default:
+                case DrawingObjects.TREND:
+                case DrawingObjects.KEYPAD:
+                case DrawingObjects.HISTORICALTRENDS:
+                case DrawingObjects.DISPLAYDATACOIL:
+                case DrawingObjects.DISPLAYDATAREGISTER:
+                case DrawingObjects.ASCIIKEYPAD:
+                case DrawingObjects.DATAENTRYCOIL:
+                case DrawingObjects.DATAENTRYREGISTER:
+                case DrawingObjects.TEXTWIZARD:
+                case DrawingObjects.TEXTOBJECT:
+                case DrawingObjects.DISPLAYDATAREGISTERTEXT:
+                case DrawingObjects.ALARM:
                     return true;
+                default:
+                    return false;
             }
         }
 

@@ -338,6 +338,7 @@ namespace ClassList
             _xyPlotLabelTextLengthY_axis = new byte[languages];
             _xyPlotLowLimitValue_X = _xyPlotLowLimitValue_Y = 0;
             _xyPlotHighLimitValue_X = _xyPlotHighLimitValue_Y = 100;
+            _xyPlotLblMappedFont = _Reference_Line_Label_MappedFont = SystemFonts.DefaultFont;
         }
     }
 }

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // D9: the screen objects written through the object templates of the program's XMLTemplates folder (a bit button
+    // with its touch-screen task, a bar graph) come back when the project is saved and opened again.
+    public class ScreenXmlTemplatesTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        [Fact]
+        public void AButtonWithItsPressTaskAndABarGraphComeBackWhenTheProjectIsOpenedAgain()
+        {
+            InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            string dir = Path.Combine(Path.GetTempPath(), "templates_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new PrizmMDI();
+            typeof(PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            main.ProjectFileName = Path.Combine(dir, "Line" + CommonConstants.ProjectExtension);
+            main.ProjectName = "Line";
+            try
+            {
+                var button = new BitWizard(10, 10, 60, 40) { _shapeID = DrawingObjects.BITBUTTON, ObjectID = 1 };
+                button.SetDefaultProperties();
+                button.SetTouchScreenTasksListIDList(new List<int> { TaskManager.AddTask(TaskCode.GoToScreen, 2) }, new List<int>(), new List<int>());
+                var bars = new BarGraph(80, 10, 200, 120) { ObjectID = 2 };
+                var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
+                screen.ScreenShapes.Add(button);
+                screen.ScreenShapes.Add(bars);
+                main.ProjectScreens.Add(screen);
+
+                // File, Save; File, Close project; the start page's first recent project opened.
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.Empty(Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL)
+                    .Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) })));
+
+                object[] shapes = Assert.Single(main.ProjectScreens).ScreenShapes.ToArray();
+                Assert.Equal(2, shapes.Length);
+                var again = Assert.IsType<BitWizard>(shapes[0]);
+                Assert.Equal(DrawingObjects.BITBUTTON, again._shapeID);
+                Assert.Equal(TaskCode.GoToScreen, TaskManager.GetTaskCode(Assert.Single(again.GetPressTaskIDList())));
+                Assert.IsType<BarGraph>(shapes[1]);
+            }
+            finally
+            {
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
