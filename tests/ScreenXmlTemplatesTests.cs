@@ -51,6 +51,8 @@ namespace Tests
                 Assert.Equal(DrawingObjects.BITBUTTON, again._shapeID);
                 Assert.Equal(TaskCode.GoToScreen, TaskManager.GetTaskCode(Assert.Single(again.GetPressTaskIDList())));
                 Assert.IsType<BarGraph>(shapes[1]);
+                // The designer opens on the screen that came back.
+                Assert.Empty(Item(main, "Screens>Screen designer...", f => { }));
             }
             finally
             {

@@ -14,8 +14,11 @@ namespace ClassList
     {
         protected byte _rectangleFillPattern = 0;
         protected byte[] _rectanglePixelArray;
-        /// <summary>IDs of the languages the object's texts are in, in the order of its text slots.</summary>
-        protected int[] _rectangleLangID = new int[0];
+        /// <summary>
+        /// IDs of the languages the object's texts are in, one per text slot (nine slots, as the
+        /// shapes' SetlangaugeText use them); a new object's texts are in the project's languages.
+        /// </summary>
+        protected int[] _rectangleLangID = LanguageIDs(CommonConstants.LanguageIdList);
         public int x1, y1;
 
         public Rectangular()
@@ -105,23 +108,29 @@ namespace ClassList
         /// <summary>Picks the index of the current simulation language in the project list.</summary>
         public virtual void SetLanguageID(List<CommonConstants.LanguageInformation> pLanguageInfoList)
         {
-            _rectangleLangID = new int[pLanguageInfoList.Count];
-            for (int i = 0; i < pLanguageInfoList.Count; i++)
-                _rectangleLangID[i] = pLanguageInfoList[i].LanguageId;
+            _rectangleLangID = LanguageIDs(pLanguageInfoList);
+        }
+
+        private static int[] LanguageIDs(List<CommonConstants.LanguageInformation> pLanguageInfoList)
+        {
+            int[] ids = new int[9];
+            for (int i = 0; pLanguageInfoList != null && i < pLanguageInfoList.Count && i < ids.Length; i++)
+                ids[i] = pLanguageInfoList[i].LanguageId;
+            return ids;
         }
 
         /// <summary>
         /// Whether the project's languages (CommonConstants.LanguageIdList) differ from
-        /// pLanguageIDs, the languages the texts are stored for, in number or order.
+        /// pLanguageIDs, the languages the texts are stored for, in the slots the project uses.
         /// </summary>
         protected bool IslanguageChanged(int[] pLanguageIDs)
         {
             List<CommonConstants.LanguageInformation> languages = CommonConstants.LanguageIdList;
             if (languages == null || pLanguageIDs == null)
                 return false;
-            if (languages.Count != pLanguageIDs.Length)
+            if (languages.Count > pLanguageIDs.Length)
                 return true;
-            for (int i = 0; i < pLanguageIDs.Length; i++)
+            for (int i = 0; i < languages.Count; i++)
                 if (languages[i].LanguageId != pLanguageIDs[i])
                     return true;
             return false;
