@@ -53,6 +53,51 @@ namespace Tests
         }
 
         [Fact]
+        public void AGotoButtonsTextEditedInTheGridGoesToTheButton()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiGotoScreen_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<NavigationButtonProperties>(grid.SelectedObject).OnText = "Main";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal("Main", CommonConstants.UShortArrayToString(button.OnTextChar[button.IndexSimLang]));
+                Assert.Equal("Main", Assert.IsType<NavigationButtonProperties>(grid.SelectedObject).OnText);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void AnAlarmAcknowledgeButtonShowsTheButtonProperties()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiAlarmAcknowledge_Click");
+                Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void ARectanglesPatternIsDrawnAsItsHatch()
+        {
+            var rect = new ClassList.Rectangle(0, 0, 20, 20);
+            rect.SetFillColor(System.Drawing.Color.White);
+            rect.SetPatternColor(System.Drawing.Color.Black);
+            rect.FillPattern(BrushType.Hatch, "7");   // as the grid's pattern editor stores SmallGrid
+            using (var bitmap = new System.Drawing.Bitmap(21, 21))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bitmap))
+                    rect.Draw(g);
+                var inside = Enumerable.Range(2, 17).SelectMany(x => Enumerable.Range(2, 17).Select(y => bitmap.GetPixel(x, y).ToArgb())).ToList();
+                Assert.Contains(System.Drawing.Color.Black.ToArgb(), inside);
+                Assert.Contains(System.Drawing.Color.White.ToArgb(), inside);
+            }
+        }
+
+        [Fact]
         public void NewLibraryCreatesTheFileAndOpensItsOwnScreen()
         {
             string folder = Path.Combine(Path.GetTempPath(), "lib" + System.Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;

@@ -104,7 +104,7 @@ namespace ClassList
 
 		public override void Draw(Graphics pG)
 		{
-			Brush	fillBrush	= new SolidBrush(_shapeFillColor );
+			Brush	fillBrush	= FillBrush();
 			Pen		linePen		= new Pen(_shapeLineColor,(float)_shapeLineWidth);
 			int startX	= _shapeTL.X, startY = _shapeTL.Y, endX = _shapeBR.X, endY = _shapeBR.Y, tempVar;
 			// Corners may be stored in either order, as when dragged up or left; they are swapped
@@ -122,13 +122,7 @@ namespace ClassList
 			if(_shapeBrushType==BrushType.Solid)
 				pG.FillEllipse(fillBrush,rect);
 			else if(_shapeBrushType==BrushType.Hatch)
-			{
-				// Only the horizontal hatch paints anything, and it fills with the plain fill
-				// colour. Any other hatch style leaves the inside unfilled and only the outline is
-				// drawn.
-				if((HatchStyle)_shapeBrushValue==HatchStyle.Horizontal)
-					pG.FillEllipse(new SolidBrush(_shapeFillColor), rect);
-			}
+				pG.FillEllipse(fillBrush, rect);
 			else if(_shapeBrushType==BrushType.Texture)
 			{
 				// This recolours the shared brush bitmap in place, so gray pixels become the line

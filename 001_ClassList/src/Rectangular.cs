@@ -140,9 +140,9 @@ namespace ClassList
             _shapeWidth = rect.Width;
             _shapeHeight = rect.Height;
             _shapeSize = rect.Size;
-            if (_shapeBrushType == BrushType.Solid)
+            if (_shapeBrushType == BrushType.Solid || _shapeBrushType == BrushType.Hatch)
             {
-                using (Brush fill = new SolidBrush(_shapeFillColor))
+                using (Brush fill = FillBrush())
                     pG.FillRectangle(fill, rect);
             }
             using (Pen pen = new Pen(_shapeLineColor, _shapeLineWidth))

@@ -327,6 +327,19 @@ namespace ClassList
             _shapeBrushValue = pBrushValue;
         }
 
+        /// <summary>Hatch of each fill pattern code (0 none, 1 Percent70 ... 7 SmallGrid), as the pattern dialog lists them.</summary>
+        public static readonly HatchStyle[] PatternHatchStyles = { HatchStyle.Horizontal, HatchStyle.Percent70, HatchStyle.Percent80, HatchStyle.Percent10,
+            HatchStyle.Percent50, HatchStyle.LightHorizontal, HatchStyle.LightVertical, HatchStyle.SmallGrid };
+
+        /// <summary>The shape's fill: the hatch of its pattern code in its pattern colour over its fill colour, or the fill colour alone.</summary>
+        public Brush FillBrush()
+        {
+            int iPattern = _shapeBrushValue is IConvertible ? Convert.ToInt32(_shapeBrushValue) : 0;
+            if (iPattern > 0 && iPattern < PatternHatchStyles.Length)
+                return new HatchBrush(PatternHatchStyles[iPattern], _shapePatternColor, _shapeFillColor);
+            return new SolidBrush(_shapeFillColor);
+        }
+
         /// <summary>Palette colour colorSource of the record (background or foreground) becomes colorDest.</summary>
         public virtual void ReplaceColor(int colorSource, int colorDest)
         {

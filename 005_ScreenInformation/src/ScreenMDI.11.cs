@@ -124,7 +124,8 @@ namespace ScreenInformation
                 PatternDialog dlgPattern = new PatternDialog(InitialPattern);
                 dlgPattern.ShowDialog();
 
-                InitialPattern = dlgPattern.SelectedPattern;
+                // The dialog picks a hatch style; the shape keeps its pattern code, as the grid's pattern editor stores it.
+                InitialPattern = Array.IndexOf(Shape.PatternHatchStyles, (System.Drawing.Drawing2D.HatchStyle)Convert.ToInt32(dlgPattern.SelectedPattern));
                 // A pattern value of 0 is sent as an outline brush; any other value is sent as a
                 // solid brush with that pattern attached.
                 if (Convert.ToByte(InitialPattern) == 0)

@@ -628,6 +628,25 @@ namespace ScreenInformation
                         GetSimpleButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
                         break;
 
+                    case DrawingObjects.ClosePopupScreen:
+                        EnableDisableFontToolbar(false, false, false, false,
+                                        false, false, false, false, false, false);
+                        lblProperties.Text = _screenMDIResource.GetString("miNvBtnClosePopupScreen");
+                        floaty.Text = lblProperties.Text;
+                        GetSimpleButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+
+                    case DrawingObjects.KjumpObjectAlarmAck:
+                    case DrawingObjects.KjumpObjectAlarmAllAck:
+                    case DrawingObjects.KjumpObjectAlarmNext:
+                    case DrawingObjects.KjumpObjectAlarmPrev:
+                        EnableDisableFontToolbar(false, false, false, false,
+                                        false, false, false, false, false, false);
+                        lblProperties.Text = _screenMDIResource.GetString("msmiAlarmActions.Text") + " " + _screenMDIResource.GetString("strProperties");
+                        floaty.Text = lblProperties.Text;
+                        GetSimpleButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+
                     #endregion
                 #region For ASCII Keypad
 

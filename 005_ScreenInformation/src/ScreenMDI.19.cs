@@ -329,6 +329,7 @@ namespace ScreenInformation
 						SetLineProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
 					case ClassList.DrawingObjects.RECTANGLE:
+					case ClassList.DrawingObjects.ELLIPSE:
 					case ClassList.DrawingObjects.ROUND_RECTANGLE:
 					case ClassList.DrawingObjects.RHOMBUS:
 						SetRectangularProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
@@ -345,6 +346,21 @@ namespace ScreenInformation
 					case ClassList.DrawingObjects.SIMPLE_BUTTON_LOGOUT_USER:	//	48
 					case ClassList.DrawingObjects.SIMPLE_BUTTON_SEE_ALARM_HISTORY://	49
 					case ClassList.DrawingObjects.SIMPLE_BUTTON_SEE_DETAILED_ALARMS://	50
+					case ClassList.DrawingObjects.SimpleButtonSetBit:
+					case ClassList.DrawingObjects.SimpleButtonResetBit:
+					case ClassList.DrawingObjects.SimpleButtonToggleBit:
+					case ClassList.DrawingObjects.SimpleButtonHoldOnBit:
+					case ClassList.DrawingObjects.SimpleButtonHoldOffBit:
+					case ClassList.DrawingObjects.SimpleButtonWriteValToAdd:
+					case ClassList.DrawingObjects.SimpleButtonAddValToAdd:
+					case ClassList.DrawingObjects.SimpleButtonSubtractValfromAdd:
+					case ClassList.DrawingObjects.SimpleButtonAddTAddToTAddA:
+					case ClassList.DrawingObjects.SimpleButtonSubAddBfromAdd:
+					case ClassList.DrawingObjects.SimpleButtonPrint:
+					case ClassList.DrawingObjects.KjumpObjectAlarmAck:
+					case ClassList.DrawingObjects.KjumpObjectAlarmAllAck:
+					case ClassList.DrawingObjects.KjumpObjectAlarmNext:
+					case ClassList.DrawingObjects.KjumpObjectAlarmPrev:
 
 						SetSimpleButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
@@ -352,6 +368,7 @@ namespace ScreenInformation
 					case ClassList.DrawingObjects.NAVIGATION_PREVIOUS:
 					case ClassList.DrawingObjects.NAVIGATION_NEXT:
 					case ClassList.DrawingObjects.NAVIGATION_RETURN:
+					case ClassList.DrawingObjects.NAVIGATION_POPUP:
 						SetNavigationButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
 					case ClassList.DrawingObjects.BIT_WIZARD_LAMP:

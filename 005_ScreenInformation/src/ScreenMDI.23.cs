@@ -136,6 +136,9 @@ namespace ScreenInformation
 			if (!this._screenMDIBitWizLangChange)
 			{
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextLength[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(navigationButtonProperties.OnText.Length);
+				// The characters go into an array of the stored length, as the factory screens' buttons get theirs.
+				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextChar[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = new ushort[navigationButtonProperties.OnText.Length];
+				CommonConstants.StringToUShortArray(navigationButtonProperties.OnText, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextChar[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang]);
 			}
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).Task = navigationButtonProperties.Task;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextMappedFont = navigationButtonProperties.Font;
