@@ -69,13 +69,15 @@ namespace Tests
         }
 
         [Fact]
-        public void AnAlarmAcknowledgeButtonShowsTheButtonProperties()
+        public void AnAlarmAcknowledgeButtonsTextEditedInTheGridGoesToTheButton()
         {
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
-                Draw(mdi, "msmiAlarmAcknowledge_Click");
-                Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiAlarmAcknowledge_Click"));
+                Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).OnText = "Ack";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal(3, button.OnTextLength[button.IndexSimLang]);
             }
             finally { mdi.Close(); }
         }

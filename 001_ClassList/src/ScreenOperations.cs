@@ -70,6 +70,11 @@ namespace ClassList
                     BitWizard button = new BitWizard(pX, pY, pX, pY);
                     button._shapeID = pObject;
                     button.SetDefaultProperties();
+                    // An alarm action button presses its alarm key, as the password screen's button presses its key.
+                    int iAlarmAction = Array.IndexOf(new[] { DrawingObjects.ACKNOWLEDGE_ALARM, DrawingObjects.ACKNOWLEDGE_ALL_ALARMS, DrawingObjects.NEXT_ALARM, DrawingObjects.PREV_ALARM }, pObject);
+                    if (iAlarmAction != -1)
+                        button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(TaskCode.KeySpecificTask,
+                            (byte)new[] { KeyTaskCode.AcknowledgeAlarm, KeyTaskCode.AcknowledgeAllAlarms, KeyTaskCode.NextAlarm, KeyTaskCode.PreviousAlarm }[iAlarmAction]) });
                     return button;
             }
         }
