@@ -75,14 +75,13 @@ namespace Ixravik
             ToolStripMenuItem mnuImport = AddMenu("&Import");
             AddItem(mnuImport, "Import &screens...", true, delegate { bool blOpened = false; OpenImportScreen(ref blOpened); ReportOpened("ImportScreen", blOpened); });
             AddItem(mnuImport, "Import &progress...", true, delegate { ShowKept("ImportScreenProgressStatus", delegate { return new ImportScreenProgressStatus(); }); });
-            AddItem(mnuImport, "Import &nodes...", true, delegate { ShowKept("ImportNodeSelection", delegate { return new ImportNodeSelection(); }); });
             AddItem(mnuImport, "Import &tasks...", true, delegate { OpenImportTasks(); });
             AddItem(mnuImport, "Apply te&mplate screen...", true, delegate { bool blOpened = false; OpenApplyTemplateScreen(ref blOpened); ReportOpened("ApplyTemplateScreen", blOpened); });
             AddItem(mnuImport, "&Import...", true, delegate { ShowKept("import", delegate { return new import(); }); });
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
             AddItem(mnuKeys, "&Global keys...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
-            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowFresh("UCLocalKeys", "Local keys", NewLocalKeys); });
+            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowLocalKeys(); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
             AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowScreenTasks(); });
@@ -133,6 +132,9 @@ namespace Ixravik
 
             ToolStripMenuItem mnuScreens = AddMenu("&Screens");
             AddItem(mnuScreens, "&Screen designer...", true, delegate { ShowScreenDesigner(); });
+            AddItem(mnuScreens, "&Export texts to CSV...", true, delegate { ShowExportScreenTexts(); });
+            AddItem(mnuScreens, "&Import texts from CSV...", true, delegate { ShowImportScreenTexts(); });
+            AddItem(mnuScreens, "&HTML pages", true, delegate { ShowGenerateHTMLPages(); });
 
             MainMenuStrip = _menuMain;
             Controls.Add(_menuMain);
@@ -544,6 +546,94 @@ namespace Ixravik
             return frmParameters;
         }
 
+        /// <summary>
+        /// The alarm printer's dialogs, which hold what the user chose (port, selected fields and
+        /// their order, gap; the printer port's settings) in their own controls: kept with the
+        /// project and written with it.
+        /// </summary>
+        private static readonly string[] PRINTER_DIALOGS = { "SetupAlarmsPrinter", "PrinterPortSetup" };
+
+        /// <summary>What the controls of a dialog hold, by control name (a list's entries one a line).</summary>
+        private static void GetControlValues(Control pParent, Dictionary<string, string> pValues)
+        {
+            foreach (Control ctl in pParent.Controls)
+            {
+                if (ctl is RadioButton || ctl is CheckBox)
+                    pValues[ctl.Name] = (ctl is RadioButton ? ((RadioButton)ctl).Checked : ((CheckBox)ctl).Checked).ToString();
+                else if (ctl is ComboBox)
+                    pValues[ctl.Name] = ((ComboBox)ctl).SelectedIndex.ToString();
+                else if (ctl is ListBox)
+                    pValues[ctl.Name] = string.Join("\n", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(((ListBox)ctl).Items), o => o.ToString())));
+                else if (ctl is NumericUpDown)
+                    pValues[ctl.Name] = ((NumericUpDown)ctl).Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (ctl is TextBoxBase)
+                    pValues[ctl.Name] = ctl.Text;
+                GetControlValues(ctl, pValues);
+            }
+        }
+
+        private static void SetControlValues(Control pParent, Dictionary<string, string> pValues)
+        {
+            foreach (Control ctl in pParent.Controls)
+            {
+                string strValue;
+                if (pValues.TryGetValue(ctl.Name, out strValue))
+                {
+                    if (ctl is RadioButton)
+                        ((RadioButton)ctl).Checked = Convert.ToBoolean(strValue);
+                    else if (ctl is CheckBox)
+                        ((CheckBox)ctl).Checked = Convert.ToBoolean(strValue);
+                    else if (ctl is ComboBox)
+                        ((ComboBox)ctl).SelectedIndex = Convert.ToInt32(strValue);
+                    else if (ctl is ListBox)
+                    {
+                        ((ListBox)ctl).Items.Clear();
+                        if (strValue != "")
+                            ((ListBox)ctl).Items.AddRange(strValue.Split('\n'));
+                    }
+                    else if (ctl is NumericUpDown)
+                        ((NumericUpDown)ctl).Value = Convert.ToDecimal(strValue, System.Globalization.CultureInfo.InvariantCulture);
+                    else if (ctl is TextBoxBase)
+                        ctl.Text = strValue;
+                }
+                SetControlValues(ctl, pValues);
+            }
+        }
+
+        /// <summary>The values of the alarm printer's dialogs the user opened (table DialogValue: Dialog, Control, Value).</summary>
+        private void WritePrinterDialogs(System.Data.DataSet pDataSet)
+        {
+            System.Data.DataTable dt = AddTable(pDataSet, "DialogValue", "Dialog", "Control", "Value");
+            foreach (string strDialog in PRINTER_DIALOGS)
+            {
+                object objDialog;
+                if (!_keptDialogs.TryGetValue(strDialog, out objDialog))
+                    continue;
+                Dictionary<string, string> dicValues = new Dictionary<string, string>();
+                GetControlValues((Control)objDialog, dicValues);
+                foreach (KeyValuePair<string, string> kv in dicValues)
+                    dt.Rows.Add(strDialog, kv.Key, kv.Value);
+            }
+        }
+
+        /// <summary>The alarm printer's dialogs made again with the values WritePrinterDialogs wrote, kept for their menu items.</summary>
+        private void ReadPrinterDialogs(System.Data.DataSet pDataSet)
+        {
+            if (pDataSet.Tables["DialogValue"] == null)
+                return;
+            foreach (string strDialog in PRINTER_DIALOGS)
+            {
+                Dictionary<string, string> dicValues = new Dictionary<string, string>();
+                foreach (System.Data.DataRow dr in pDataSet.Tables["DialogValue"].Select("Dialog='" + strDialog + "'"))
+                    dicValues[dr["Control"].ToString()] = dr["Value"] == DBNull.Value ? "" : dr["Value"].ToString();
+                if (dicValues.Count == 0)
+                    continue;
+                Control ctlDialog = strDialog == "SetupAlarmsPrinter" ? (Control)Kept(strDialog, delegate { return new SetupAlarmsPrinter(); })
+                    : Kept(strDialog, delegate { return new PrinterPortSetup(); });
+                SetControlValues(ctlDialog, dicValues);
+            }
+        }
+
         #endregion
 
         #region Tag groups
@@ -701,18 +791,41 @@ namespace Ixravik
                 objStatus._blockToBeReadBytes += objScreenStatus._BlockSize;
             }
             objStatus._totalKeys += ProjectGlobalKeys.Count;
+            // An alarm takes its direct and indirect address bytes and its text in each language.
             objStatus._totalAlarms = ProjectAlarms.Count;
+            foreach (CommonConstants.AlarmInfo objAlarm in ProjectAlarms)
+            {
+                objStatus._alarmBytes += objAlarm.DirectAddressTag.Length + objAlarm.IndirectAddressTag.Length;
+                foreach (string strText in objAlarm.AlarmText ?? new string[0])
+                    objStatus._alarmBytes += (strText ?? "").Length + 1;
+            }
             objStatus._totalPowerOntasks = PowerOnTaskIDs.Count;
+            foreach (int iTaskID in PowerOnTaskIDs)
+                objStatus._powerOntaskBytes += TaskManager.GetTotalSize(iTaskID);
             objStatus._totalGlobaltasks = GlobalTaskIDs.Count;
+            foreach (int iTaskID in GlobalTaskIDs)
+                objStatus._globaltaskBytes += TaskManager.GetTotalSize(iTaskID);
+            // A logged tag takes its bytes in each record of its group.
             foreach (List<int> lstLogged in LoggedTags.Values)
+            {
                 objStatus._totalLogger += lstLogged.Count;
+                foreach (int iTagID in lstLogged)
+                {
+                    CommonConstants.Prizm3TagStructure objLogged = ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, iTagID);
+                    if (objLogged != null)
+                        objStatus._loggerBytes += TagBytes(objLogged);
+                }
+            }
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 objStatus._totalTagName++;
                 objStatus._tagNameBytes += (objTag._TagName ?? "").Length + 1;
             }
-            objStatus._usedMemory = objStatus._nodeBytes + objStatus._screenBytes + objStatus._keyBytes + objStatus._blockToBeReadBytes + objStatus._tagNameBytes;
+            objStatus._usedMemory = objStatus._nodeBytes + objStatus._screenBytes + objStatus._keyBytes + objStatus._blockToBeReadBytes + objStatus._tagNameBytes
+                + objStatus._alarmBytes + objStatus._powerOntaskBytes + objStatus._globaltaskBytes + objStatus._loggerBytes;
             objStatus._availableMemory = UnitApplicationMemory();
+            // The ladder programs are kept in the unit's application memory too.
+            objStatus._availableLadderMemory = objStatus._availableMemory;
             return objStatus;
         }
 
@@ -1036,8 +1149,29 @@ namespace Ixravik
                     return iIndex != -1 && (objCode == TaskCode.GoToScreen || objCode == TaskCode.GoToPopUpScreen)
                         && TaskManager.TaskManagerTasks[iIndex].ScreenNumber == piScreenNumber;
                 });
-                // "Go to project explorer" brings the main window forward.
+                // "Go to project explorer" brings the main window forward, as does closing the designer.
                 _screenDesigner.gotoScreenOrTagexplorerscreen += delegate { this.Activate(); };
+                _screenDesigner._screenMDICloseScreens += delegate { this.Activate(); };
+                // Define tag (error list): the project's Add Tag dialog; the objects that named the
+                // undefined tag name the tag it adds.
+                _screenDesigner._screenMDIDefineTag += (piProjectID, piUndefinedTagID) =>
+                {
+                    List<CommonConstants.Prizm3TagStructure> lstBefore = ProjectTags();
+                    bool blOpened = false;
+                    OpenAddTag(ref blOpened);
+                    CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => !lstBefore.Contains(t));
+                    if (objTag != null)
+                        foreach (ClassList.Screen objScreen in ProjectScreens)
+                            objScreen.RepalceTagID(piUndefinedTagID, objTag._TagTagID);
+                };
+                // The tags the project's data logger logs (historical trends show them).
+                _screenDesigner._screenMDIGetLoggerTagIDList += piProjectID =>
+                {
+                    List<int> lstLogged = new List<int>();
+                    foreach (List<int> lstGroup in LoggedTags.Values)
+                        lstLogged.AddRange(lstGroup);
+                    return lstLogged;
+                };
                 _screenDesigner._screenMDIDeleteScreen += delegate(int piProjectID, int piScreenNumber, ref System.Text.StringBuilder psbAssociatedScreens)
                 {
                     // The designer's own handler ran first: a screen it refused is still listed.

@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ClassList;
+using ComponentList;
+using Ixravik;
+using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
+
+namespace Tests
+{
+    // A1, A2, A9, A10, A16 as a new user meets them in the main window: the start page, the wizard, the hosted
+    // task and logger controls of a new project and the interrupt channels of an FL005.
+    public class MainApplicationRequestsTests
+    {
+        static PrizmMDI NewMain(int piProductID, int piProjectID)
+        {
+            InProgramFolder(piProductID);
+            CommonConstants.SelectedProjectID = piProjectID;
+            return new PrizmMDI();
+        }
+
+        [Fact]
+        public void TheWizardKeepsTheTypedNameAndOpensTheScreensWhenAsked()
+        {
+            using (var main = NewMain(760, 760))
+            {
+                // Each page is answered after it is up, as the user's click is.
+                string shownName = null;
+                var answered = new HashSet<Form>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal || !answered.Add(f))
+                            continue;
+                        if (f is NewPrizmProject)
+                            f.BeginInvoke((System.Action)delegate
+                            {
+                                Get<TextBox>(f, "txbNewProject_ProjectName").Text = "Plant7";
+                                Get<CheckBox>(f, "chkbxNewProject_OpenScreenExplorer").Checked = true;
+                                Click(f, "btn_NewProject_Ok_Click");
+                            });
+                        else if (f is NewProjectConfigure)
+                            f.BeginInvoke((System.Action)delegate { shownName = Get<TextBox>(f, "tbxProjectName").Text; Click(f, "btnOk_Click"); });
+                        else
+                            f.BeginInvoke((System.Action)delegate { Click(f, "btnOk_Click"); });
+                    }
+                };
+                // The units and protocols the main window reads when it is shown.
+                Call(main, "LoadProtocolInformation");
+                timer.Start();
+                main.NewProject();
+                timer.Dispose();
+                try
+                {
+                    Assert.Equal("Plant7", shownName);
+                    Assert.Equal("Plant7", main.ProjectName);
+                    var designer = Get<Form>(main, "_screenDesigner");
+                    Assert.True(designer != null && designer.Visible);
+                }
+                finally
+                {
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                }
+            }
+        }
+
+        [Fact]
+        public void AnEmptyRecentSlotOfTheStartPageShowsNothingToClick()
+        {
+            using (var main = NewMain(760, 760))
+            {
+                var empty = new List<string>();
+                Menu(main, "ShowStartup", f =>
+                {
+                    foreach (string strSlot in new[] { "lnklblStartupApp_Project1", "lnklblStartupApp_Project2", "lnklblStartupApp_Project3", "lnklblStartupApp_Project4" })
+                    {
+                        var link = Get<LinkLabel>(f, strSlot);
+                        if (link.Tag == null)
+                            empty.Add(link.Text);
+                    }
+                });
+                Assert.All(empty, strText => Assert.Equal("", strText));
+            }
+        }
+
+        [Fact]
+        public void TheDataLoggerOfANewProjectLoadsItsSettings()
+        {
+            using (var main = NewMain(545, 9621))
+            {
+                int iSizes = 0;
+                Assert.Empty(Item(main, "Data logger>Data logger", f => iSizes = Get<ComboBox>(f.Controls[0], "cbDataLogger_MemSize").Items.Count));
+                Assert.NotEqual(0, iSizes);
+            }
+        }
+
+        [Fact]
+        public void PowerOnTasksShowTheGlobalListAndItsButtons()
+        {
+            using (var main = NewMain(760, 9622))
+            {
+                GroupBox group = null;
+                Control down = null;
+                Item(main, "Tasks>Power-on tasks", f =>
+                {
+                    group = Get<GroupBox>(f.Controls[0], "gbxPowerOnTasks");
+                    down = Get<Button>(f.Controls[0], "btnTasksList_GlobalDown");
+                });
+                Assert.True(down.Bottom <= group.ClientSize.Height, down.Bottom + " > " + group.ClientSize.Height);
+            }
+        }
+
+        [Fact]
+        public void ScreenTasksStayOpenAfterAddTask()
+        {
+            using (var main = NewMain(760, 9623))
+            {
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagName = "Lamp", _TagAddress = "Y0007", _ReadWrite = 50 });
+                main.ProjectScreens.Add(new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" });
+                bool blOpen = false;
+                Assert.Empty(Item(main, "Tasks>Screen tasks", f =>
+                {
+                    Control ctl = f.Controls[0];
+                    var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+                    select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, "_stlResource").GetString("strTurnBitON"));
+                    var tag = Get<ComboBox>(ctl, "cmbTasksList_BitOperTag");
+                    tag.SelectedIndex = tag.FindString("Y0007");
+                    Run(ctl, "btnTasksList_AddTask_Click");
+                    blOpen = f.Visible && !f.IsDisposed;
+                }));
+                Assert.True(blOpen);
+                Assert.Single(main.ProjectScreens[0].BeforeShowingTaskIDList);
+            }
+        }
+    
+        [Fact]
+        public void MemoryStatusCountsAlarmsLoggedTagsAndTasks()
+        {
+            using (var main = NewMain(545, 9624))
+            {
+                int iTag = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level", _NoOfBytes = 2, _TagType = 1 });
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 1, TagId = iTag, AlarmText = new[] { "High" } });
+                int iTask = TaskManager.AddTask(TaskCode.TurnBitOn, iTag);
+                main.PowerOnTaskIDs.Add(iTask);
+                main.LoggedTags[0] = new List<int> { iTag };
+                main.AddProgram("Memory2", 1, 0, null);
+                string[] shown = null;
+                Menu(main, "ShowMemoryStatus", f => shown = new[] { "lblMemoryStatus_AlarmBytes", "lblMemoryStatus_PowerOntaskBytes", "lblMemoryStatus_UsedBytes", "lbl_usedper" }
+                    .Select(strLabel => Get<Label>(f, strLabel).Text).ToArray());
+                // An alarm: its two 6-byte addresses and its text "High" with its end; used: the alarm, the task, the
+                // logged register's 2 bytes and the tag name "Level" with its end.
+                int iTaskBytes = TaskManager.GetTotalSize(iTask);
+                Assert.Equal(new[] { "17", iTaskBytes.ToString(), (17 + iTaskBytes + 2 + 6).ToString() }, shown.Take(3).ToArray());
+                Assert.DoesNotContain("NaN", shown[3]);
+            }
+        }
+    }
+}
