@@ -313,9 +313,9 @@ namespace ClassList
         /// <remarks> this is perform double click event and releases the mouse click </remarks>
         public void OnMouseDoubleClick(object pSender)
         {
-            // pSender must be a Form or the cast throws. Mouse capture is released before the
-            // double-click handler runs.
-            ReleaseCapture(((Form)pSender).Handle);
+            // pSender must be a Form or the cast throws. Mouse capture is released (the form's own,
+            // as OnMouseMove takes it) before the double-click handler runs.
+            ((Form)pSender).Capture = false;
             Screen_DoubleClick();
         }
         // function to get the DisplayData and DataEntry objects based on tag id

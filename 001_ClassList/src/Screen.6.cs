@@ -238,10 +238,9 @@ namespace ClassList
 
             CurrentMouseStatus = MouseStatus.Move;
                 // Captures the mouse so that moves outside the form are still reported while
-                // dragging.
+                // dragging (the form's own capture: user32's SetCapture is not there under Mono).
                 if (!_screenNewPolygon || !_screenNewPolyline)
                 {
-                    SetCapture(f.Handle);
                     f.Capture = true;
                 }
             
