@@ -60,5 +60,19 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        [Fact]
+        public void ARoundedRectangleIsFilledWithItsCornersLeftOut()
+        {
+            var shape = new RoundRect(0, 0, 40, 40);
+            shape.SetFillColor(System.Drawing.Color.Red);
+            using (var bitmap = new System.Drawing.Bitmap(41, 41))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bitmap))
+                    shape.Draw(g);
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), bitmap.GetPixel(20, 20).ToArgb());
+                Assert.NotEqual(System.Drawing.Color.Red.ToArgb(), bitmap.GetPixel(1, 1).ToArgb());
+            }
+        }
     }
 }

@@ -207,39 +207,9 @@ namespace ClassList
         linePen = new System.Drawing.Pen(_shapeFillColor, _shapeLineWidth);
       }
 
-      int dx = 0;
-      int dy = 0;
-      // Converts the clip origin into device pixels so the native call, which ignores the GDI+
-      // transform, lands in the same place. For example, clip X 10 at PageScale 2 gives dx -20.
-      if (pGraphics.ClipBounds.Y >= 0 || pGraphics.ClipBounds.X >= 0)
-      {
-        dx = Convert.ToInt32(-pGraphics.ClipBounds.X * pGraphics.PageScale);
-        dy = Convert.ToInt32(-pGraphics.ClipBounds.Y * pGraphics.PageScale);
-      }
-
-      System.Drawing.Rectangle lRect = new System.Drawing.Rectangle(_x, _y, _shapeWidth, _shapeHeight);
-      float f = pGraphics.PageScale;
-      // The pen width truncates the scale, so a PageScale of 1.5 gives a 1-pixel outline.
-      int i = (int)pGraphics.PageScale;
-      // Between GetHdc and ReleaseHdc no GDI+ drawing may go through pGraphics. Every exit path
-      // must reach ReleaseHdc.
-      IntPtr hdc = pGraphics.GetHdc();
-      IntPtr hPen = GDI32.CreatePen(0, i, (uint)ColorTranslator.ToWin32(_shapeLineColor));
-      IntPtr hBrush = GDI32.CreateSolidBrush((uint)ColorTranslator.ToWin32(_shapeFillColor));
-      // SelectObject returns the previously selected pen and brush. They are put back before the
-      // new handles are deleted, because GDI objects still selected into a device context are not
-      // deleted.
-      IntPtr hOldPen = GDI32.SelectObject(hdc, hPen);
-      IntPtr hOldBrush = GDI32.SelectObject(hdc, hBrush);
-      // The corner ellipse is half the shape's size, scaled. For example, width 40 and height 20
-      // at scale 1 gives a 20 by 10 corner ellipse.
-      GDI32.RoundRect(hdc, Convert.ToInt32(dx + _x * f), Convert.ToInt32(dy + _y * f), Convert.ToInt32(dx + _endx * f), Convert.ToInt32(dy + _endy * f), Convert.ToInt32(f * 2 * _shapeWidth / 4), Convert.ToInt32(f * 2 * _shapeHeight / 4));
-      GDI32.SelectObject(hdc, hOldPen);
-      GDI32.DeleteObject(hPen);
-      GDI32.SelectObject(hdc, hOldBrush);
-      GDI32.DeleteObject(hBrush);
-
-      pGraphics.ReleaseHdc(hdc);
+      // The corner is a quarter of the shape's smaller side, drawn through the graphics' own
+      // path (gdi32's RoundRect is not there under Mono).
+      DrawRoundRect(pGraphics, linePen, _x, _y, _shapeWidth, _shapeHeight, Math.Min(_shapeWidth, _shapeHeight) / 4f);
 
       // The device record takes the stored corners, not the normalised ones. Convert.ToInt16
       // throws OverflowException outside -32768..32767.
