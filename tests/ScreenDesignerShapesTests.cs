@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 14: a dragged pie, the Draw menu's alarm actions, Libraries > New Library, undo of a paste.
+    // Issue 14: a dragged pie, the Draw menu's alarm actions and simple buttons, Libraries > New Library, undo of a paste.
     public class ScreenDesignerShapesTests
     {
         const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -78,6 +78,22 @@ namespace Tests
                 Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).OnText = "Ack";
                 typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
                 Assert.Equal(3, button.OnTextLength[button.IndexSimLang]);
+            }
+            finally { mdi.Close(); }
+        }
+
+        [Fact]
+        public void ASetBitButtonsGridEditGoesToItsSetTask()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiSetBit_Click"));
+                Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).OnText = "On";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal(2, button.OnTextLength[button.IndexSimLang]);
+                Assert.Equal(TaskCode.TurnBitOn, TaskManager.GetTaskCode(button.GetPressTaskIDList()[0]));
+                Assert.NotEqual(-1, TaskManager.GetTagID1(button.GetPressTaskIDList()[0]));
             }
             finally { mdi.Close(); }
         }

@@ -75,6 +75,13 @@ namespace ClassList
                     if (iAlarmAction != -1)
                         button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(TaskCode.KeySpecificTask,
                             (byte)new[] { KeyTaskCode.AcknowledgeAlarm, KeyTaskCode.AcknowledgeAllAlarms, KeyTaskCode.NextAlarm, KeyTaskCode.PreviousAlarm }[iAlarmAction]) });
+                    // A simple button presses the task its kind names; its tag and value come from the property grid.
+                    int iSimpleAction = Array.IndexOf(new[] { DrawingObjects.SET, DrawingObjects.RESET, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,
+                        DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.HIDEPOPUPSCREEN }, pObject);
+                    if (iSimpleAction != -1)
+                        button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(new[] { TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.ToggleBit,
+                            TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.WriteValueToTag, TaskCode.AddaConstValueToTag, TaskCode.SubaConstValueFromTag, TaskCode.AddTagBToTagA,
+                            TaskCode.SubTagBFromTagA, TaskCode.PrintData, TaskCode.HidePopUpScreen }[iSimpleAction]) });
                     return button;
             }
         }

@@ -78,7 +78,9 @@ namespace ScreenInformation
         private void GetSimpleButtonProperties(int pIndex)
         {
             BitWizard objButton = (BitWizard)this._screenMDIObjectList[pIndex];
-            this.LoadTagAndUndefinedTagInformation(true);
+            // Write/add/subtract value and add/subtract tags buttons (30-34) write a register tag, the others a bit tag.
+            bool blBitTag = objButton._shapeID < DrawingObjects.WRITEVALUETOTAG || objButton._shapeID > DrawingObjects.SUBTRACTTAGS;
+            this.LoadTagAndUndefinedTagInformation(blBitTag);
 
             SimpleButtonProperties objProp = new SimpleButtonProperties(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
             objProp._isUndefinedTagPresent += new SimpleButtonProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);
@@ -86,7 +88,7 @@ namespace ScreenInformation
             objProp._sbAddDefTag += new SimpleButtonProperties.AddDefaultTag(this._screenMDISimpleButtonProp__sbAddDefTag);
             objProp._sbQuickTagData += new SimpleButtonProperties.QuickTagData(this._screenMDISimpleButtonProp__sbQuickTagData);
             objProp.UpdateTagBrowserListForFBTag(this._screenMDITagInformation);
-            objProp.UpdateTagBrowserList(this._screenMDIRegTagInformation);
+            objProp.UpdateTagBrowserList(blBitTag ? this._screenMDIBitTagInformation : this._screenMDIRegTagInformation);
             objProp.UpdateTagATagBBrowserList(this._screenMDIRegTagInformation);
 
             objProp.Name = (this._screenMDIObjectList[pIndex] as Shape).ShapeName = this.GetShapeName(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
