@@ -91,7 +91,7 @@ namespace Tests
                 var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiSetBit_Click"));
                 Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).OnText = "On";
                 typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
-                Assert.Equal(2, button.OnTextLength[button.IndexSimLang]);
+                Assert.Equal("On", CommonConstants.UShortArrayToString(button.OnTextChar[button.IndexSimLang]));
                 Assert.Equal(TaskCode.TurnBitOn, TaskManager.GetTaskCode(button.GetPressTaskIDList()[0]));
                 Assert.NotEqual(-1, TaskManager.GetTagID1(button.GetPressTaskIDList()[0]));
             }

@@ -462,6 +462,9 @@ namespace ScreenInformation
             if (_screenMDIBitWizLangChange == false)
             {
                 ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextLength[((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(((SimpleButtonProperties)_screenMDIObjects[pPropertyGridObjectIndex]).OnText.Length);
+                // The characters go into an array of the stored length, as a navigation button's do.
+                ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextChar[((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = new ushort[hScreenMDIObjects.OnText.Length];
+                CommonConstants.StringToUShortArray(hScreenMDIObjects.OnText, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextChar[((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang]);
             }
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Task = hScreenMDIObjects.Task;
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextMappedFont = hScreenMDIObjects.Font;
@@ -473,7 +476,7 @@ namespace ScreenInformation
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextBottomLeftColor = hScreenMDIObjects.BottomLeftColorValue;
 
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameWidth = hScreenMDIObjects.FrameWidth;
-            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = hScreenMDIObjects.FrameAlignment == List.FrameAlignment[0] ? ClassList.FrameAlignment.FrameAlignmentInside : ClassList.FrameAlignment.FrameAlignmentOutside;
+            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = hScreenMDIObjects.FrameAlignment == List.FrameAlignment[0] ? ClassList.FrameAlignment.FrameAlignmentOutside : ClassList.FrameAlignment.FrameAlignmentInside;
 
             ((Shape)((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex])).Byte = hScreenMDIObjects.Byte;
 
