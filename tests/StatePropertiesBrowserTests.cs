@@ -38,7 +38,11 @@ namespace Tests
             {
                 User = dlg => { foreach (var b in buttons) Click(dlg, b); }
             };
-            return new WordButtonStatePropertiesEditor().EditValue(null, service, "1");
+            // The grid's editor opens in the designer, which answers the browser's request when it closes.
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            mdi.Show();
+            try { return new WordButtonStatePropertiesEditor().EditValue(null, service, "1"); }
+            finally { mdi.Close(); }
         }
 
         [Fact]
