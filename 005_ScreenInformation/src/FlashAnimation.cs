@@ -20,7 +20,9 @@ namespace ScreenInformation
 
         private string _flashAnimSpeed = AnimationList._flashAnimListSpeedList[0];
 
-        private string _flashAnimTagList = AnimationList._animListTagList[0];
+        // As ShowHideAnimation takes it: a project with no tags of the list's kind has none to offer.
+        private string _flashAnimTagList = AnimationList._animListTagList.Length > 0 ?
+                                AnimationList._animListTagList[0] : String.Empty;
 
         private string _flashAnimBitShowWhen = AnimationList._flashAnimListShowWhenBitList[0];
 
