@@ -21,7 +21,13 @@ namespace Tests
                 ClassList.CommonConstants.PLCInformation.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModelInformation.xml"));
             ClassList.CommonConstants.ProductDataInfo.iProductID = piProductID;
             ClassList.CommonConstants.g_Support_IEC_Ladder = false;
-            // The program starts with no project's tags (CloseProject deletes the user's tags of the project it closes).
+            NoProjectTags();
+        }
+
+        // The program starts with no project's tags (CloseProject deletes the user's tags of the project it closes);
+        // a project's system tags come when it is first asked for its tags.
+        public static void NoProjectTags()
+        {
             ((System.Collections.IDictionary)typeof(ClassList.ProjectTagInformation).GetField("_projectTags", ALL).GetValue(null)).Clear();
             ClassList.ProjectTagInformation._DirtyFlag = false;
         }

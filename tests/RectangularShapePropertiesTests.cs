@@ -17,6 +17,7 @@ namespace Tests
         public void ValuesEditedInTheGridGoBackToTheRectangle()
         {
             var rect = new ClassList.Rectangle(10, 20, 60, 50);
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {

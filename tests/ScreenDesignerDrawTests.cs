@@ -26,6 +26,7 @@ namespace Tests
         [InlineData("msmiHistoricalTrend_Click", typeof(HistoricalTrend), "HistoricalTrendProperties")]
         public void DrawingTheObjectAddsItAndShowsItsProperties(string pstrTool, System.Type pShape, string pstrProperties)
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {

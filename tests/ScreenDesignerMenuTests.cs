@@ -19,6 +19,7 @@ namespace Tests
         // The designer as Main shows it, with one new screen (Screen > New) holding the given shapes, all selected.
         static ScreenMDI DesignerWith(out ClassList.Screen pScreen, params Shape[] pShapes)
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             mdi.Show();
             DialogDriver.Run(mdi, "msmiNew_Click");

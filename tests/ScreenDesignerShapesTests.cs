@@ -28,6 +28,7 @@ namespace Tests
         [Fact]
         public void ADraggedPieSweepsFromItsFirstToItsSecondAngle()
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
@@ -44,6 +45,7 @@ namespace Tests
         [Fact]
         public void DrawAlarmAcknowledgeDrawsTheAlarmAcknowledgeButton()
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
@@ -55,6 +57,7 @@ namespace Tests
         [Fact]
         public void AGotoButtonsTextEditedInTheGridGoesToTheButton()
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
@@ -71,6 +74,7 @@ namespace Tests
         [Fact]
         public void AnAlarmAcknowledgeButtonsTextEditedInTheGridGoesToTheButton()
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
@@ -85,6 +89,7 @@ namespace Tests
         [Fact]
         public void ASetBitButtonsGridEditGoesToItsSetTask()
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
@@ -120,6 +125,7 @@ namespace Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "lib" + System.Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(folder);
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
