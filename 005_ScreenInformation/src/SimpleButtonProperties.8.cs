@@ -40,8 +40,9 @@ namespace ScreenInformation
 
         int _sButtonTagAIndex = 0;
         int _sButtonTagBIndex = 0;
-        string _sButtonTagAaddress = SimpleList._TagAadderess[0];
-        string _sButtonTagBaddress = SimpleList._TagBadderess[0];
+        // The tag lists of the button drawn last may be empty (no writable tag of its kind), as for the animations.
+        string _sButtonTagAaddress = SimpleList._TagAadderess.Length > 0 ? SimpleList._TagAadderess[0] : String.Empty;
+        string _sButtonTagBaddress = SimpleList._TagBadderess.Length > 0 ? SimpleList._TagBadderess[0] : String.Empty;
 
 
         string _sButtonsFromPictLibraryFileName = "";
