@@ -155,18 +155,7 @@ namespace Ixravik
             return ctlKeys;
         }
 
-        /// <summary>Keys > Local keys: the keys of a screen of the project (as the designer's Edit > Local Keys keeps them), which must have one.</summary>
-        private void ShowLocalKeys()
-        {
-            ClassList.Screen objScreen = TasksScreen();
-            if (objScreen == null)
-            {
-                MessageBox.Show(this, "The project has no screen yet: make one in the screen designer first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
-            ShowFresh("UCLocalKeys", "Local keys of " + objScreen.ScreenName, NewLocalKeys);
-        }
-
+        /// <summary>Keys > Local keys: the keys of a screen of the project, as the designer's Edit > Local Keys keeps them.</summary>
         private Control NewLocalKeys()
         {
             ClassList.Screen objScreen = TasksScreen();

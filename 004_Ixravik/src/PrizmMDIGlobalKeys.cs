@@ -27,8 +27,8 @@ namespace Ixravik
             return objScreen ?? (ProjectScreens.Count > 0 ? ProjectScreens[0] : null);
         }
 
-        /// <summary>Tasks > Screen tasks: the tasks of a screen of the project, which must have one.</summary>
-        private void ShowScreenTasks()
+        /// <summary>Tasks > Screen tasks and Keys > Local keys: a control on a screen of the project, which must have one.</summary>
+        private void ShowForScreen(string pstrKey, string pstrTitle, Func<Control> pCreate)
         {
             ClassList.Screen objScreen = TasksScreen();
             if (objScreen == null)
@@ -36,7 +36,7 @@ namespace Ixravik
                 MessageBox.Show(this, "The project has no screen yet: make one in the screen designer first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            ShowFresh("TasksControl", "Tasks of " + objScreen.ScreenName, NewTasksControl);
+            ShowFresh(pstrKey, pstrTitle + objScreen.ScreenName, pCreate);
         }
 
         private void ForgetKept(string pstrKey)

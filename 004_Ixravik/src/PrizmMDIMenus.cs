@@ -81,10 +81,10 @@ namespace Ixravik
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
             AddItem(mnuKeys, "&Global keys...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
-            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowLocalKeys(); });
+            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowForScreen("UCLocalKeys", "Local keys of ", NewLocalKeys); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
-            AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowScreenTasks(); });
+            AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowForScreen("TasksControl", "Tasks of ", NewTasksControl); });
             AddItem(mnuTasks, "&Power-on tasks...", true, delegate { ShowFresh("UCPowerOnTasklistCntrl", "Power-on tasks", NewPowerOnTasks); });
             AddItem(mnuTasks, "&Application tasks...", true, delegate { ShowControl("ApplicationTask", "Application tasks", delegate { return new ApplicationTask(); }); });
 

@@ -45,7 +45,7 @@ namespace ScreenInformation
             pScreen._getLoggedTagID += () => _screenMDIGetLoggerTagIDList(_screenMDIProjectID);
             // Every logged tag is a PLC's (not the panel's own, node 0).
             pScreen._getIsDataLoggerHasAllPLCTags += () => _screenMDIGetLoggerTagIDList(_screenMDIProjectID).TrueForAll(id =>
-                ProjectTagInformation.GetTag(_screenMDIProjectID, id) != null && ProjectTagInformation.GetTag(_screenMDIProjectID, id)._NodeID != 0);
+                (ProjectTagInformation.GetTag(_screenMDIProjectID, id)?._NodeID ?? 0) != 0);
             // A Goto button or keypad names a screen the designer lists.
             pScreen._isScreenPresent += n => GetScreenIndex(n) != -1;
             pScreen._getTagId += id => ProjectTagInformation.GetTag(_screenMDIProjectID, id) != null;
