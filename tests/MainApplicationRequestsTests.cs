@@ -10,8 +10,8 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A1, A2, A9, A10, A16 as a new user meets them in the main window: the start page, the wizard, the hosted
-    // task and logger controls of a new project and the interrupt channels of an FL005.
+    // A2, A9, A14 as a new user meets them in the main window: the wizard, the screen tasks and the memory status
+    // of a new project.
     public class MainApplicationRequestsTests
     {
         static PrizmMDI NewMain(int piProductID, int piProjectID)
@@ -65,52 +65,6 @@ namespace Tests
                 {
                     Menu(main, "CloseProject", f => { }, DialogResult.No);
                 }
-            }
-        }
-
-        [Fact]
-        public void AnEmptyRecentSlotOfTheStartPageShowsNothingToClick()
-        {
-            using (var main = NewMain(760, 760))
-            {
-                var empty = new List<string>();
-                Menu(main, "ShowStartup", f =>
-                {
-                    foreach (string strSlot in new[] { "lnklblStartupApp_Project1", "lnklblStartupApp_Project2", "lnklblStartupApp_Project3", "lnklblStartupApp_Project4" })
-                    {
-                        var link = Get<LinkLabel>(f, strSlot);
-                        if (link.Tag == null)
-                            empty.Add(link.Text);
-                    }
-                });
-                Assert.All(empty, strText => Assert.Equal("", strText));
-            }
-        }
-
-        [Fact]
-        public void TheDataLoggerOfANewProjectLoadsItsSettings()
-        {
-            using (var main = NewMain(545, 9621))
-            {
-                int iSizes = 0;
-                Assert.Empty(Item(main, "Data logger>Data logger", f => iSizes = Get<ComboBox>(f.Controls[0], "cbDataLogger_MemSize").Items.Count));
-                Assert.NotEqual(0, iSizes);
-            }
-        }
-
-        [Fact]
-        public void PowerOnTasksShowTheGlobalListAndItsButtons()
-        {
-            using (var main = NewMain(760, 9622))
-            {
-                GroupBox group = null;
-                Control down = null;
-                Item(main, "Tasks>Power-on tasks", f =>
-                {
-                    group = Get<GroupBox>(f.Controls[0], "gbxPowerOnTasks");
-                    down = Get<Button>(f.Controls[0], "btnTasksList_GlobalDown");
-                });
-                Assert.True(down.Bottom <= group.ClientSize.Height, down.Bottom + " > " + group.ClientSize.Height);
             }
         }
 

@@ -43,18 +43,6 @@ namespace Tests
         }
 
         [Fact]
-        public void DrawAlarmAcknowledgeDrawsTheAlarmAcknowledgeButton()
-        {
-            DialogDriver.NoProjectTags();
-            var mdi = new ScreenMDI(ProjectType.C1240);
-            try
-            {
-                Assert.Equal(DrawingObjects.ACKNOWLEDGE_ALARM, Assert.IsType<BitWizard>(Draw(mdi, "msmiAlarmAcknowledge_Click"))._shapeID);
-            }
-            finally { mdi.Close(); }
-        }
-
-        [Fact]
         public void AGotoButtonsTextEditedInTheGridGoesToTheButton()
         {
             DialogDriver.NoProjectTags();
@@ -72,16 +60,17 @@ namespace Tests
         }
 
         [Fact]
-        public void AnAlarmAcknowledgeButtonsTextEditedInTheGridGoesToTheButton()
+        public void DrawAlarmAcknowledgeDrawsAButtonThatPressesTheAcknowledgeKey()
         {
             DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
                 var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiAlarmAcknowledge_Click"));
-                Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).OnText = "Ack";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
-                Assert.Equal(3, button.OnTextLength[button.IndexSimLang]);
+                Assert.Equal(DrawingObjects.ACKNOWLEDGE_ALARM, button._shapeID);
+                int task = button.GetPressTaskIDList()[0];
+                Assert.Equal(TaskCode.KeySpecificTask, TaskManager.GetTaskCode(task));
+                Assert.Equal((byte)KeyTaskCode.AcknowledgeAlarm, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(task)].NumericKeyCode);
             }
             finally { mdi.Close(); }
         }

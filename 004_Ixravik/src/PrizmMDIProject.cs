@@ -803,11 +803,19 @@ namespace Ixravik
                 // A setting the control never had stays unset in the next one too.
                 if (kv.Value == null)
                     continue;
-                if (kv.Value is IList && kv.Value.GetType().IsGenericType)
-                    typeof(PrizmMDI).GetMethod("WriteRecords", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(kv.Value.GetType().GetGenericArguments()[0])
-                        .Invoke(null, new object[] { pDataSet, pstrTable + "_" + kv.Key, kv.Value });
+                if (kv.Value is List<CommonConstants.LoggerGroupInfo>)
+                    WriteRecords(pDataSet, pstrTable + "_" + kv.Key, (List<CommonConstants.LoggerGroupInfo>)kv.Value);
+                else if (kv.Value is List<CommonConstants.LoggerGroupInfoExternal>)
+                    WriteRecords(pDataSet, pstrTable + "_" + kv.Key, (List<CommonConstants.LoggerGroupInfoExternal>)kv.Value);
+                else if (kv.Value is List<CommonConstants.PrintPropertiesInfo>)
+                    WriteRecords(pDataSet, pstrTable + "_" + kv.Key, (List<CommonConstants.PrintPropertiesInfo>)kv.Value);
                 else if (kv.Value is Array)
-                    dt.Rows.Add(kv.Key, string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>((Array)kv.Value), o => Convert.ToString(o))));
+                {
+                    List<string> lstEntries = new List<string>();
+                    foreach (object objEntry in (Array)kv.Value)
+                        lstEntries.Add(Convert.ToString(objEntry));
+                    dt.Rows.Add(kv.Key, string.Join(",", lstEntries.ToArray()));
+                }
                 else
                     dt.Rows.Add(kv.Key, Convert.ToString(kv.Value, System.Globalization.CultureInfo.InvariantCulture));
             }
@@ -840,9 +848,12 @@ namespace Ixravik
                     continue;
                 string strName = dt.TableName.Substring(pstrTable.Length + 1);
                 Type typList = pControlType.GetProperty(strName).PropertyType;
-                object objRecords = typeof(PrizmMDI).GetMethod("ReadRecords", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(typList.GetGenericArguments()[0])
-                    .Invoke(null, new object[] { pDataSet, dt.TableName });
-                pSettings[strName] = Activator.CreateInstance(typList, objRecords);
+                if (typList == typeof(List<CommonConstants.LoggerGroupInfo>))
+                    pSettings[strName] = ReadRecords<CommonConstants.LoggerGroupInfo>(pDataSet, dt.TableName);
+                else if (typList == typeof(List<CommonConstants.LoggerGroupInfoExternal>))
+                    pSettings[strName] = ReadRecords<CommonConstants.LoggerGroupInfoExternal>(pDataSet, dt.TableName);
+                else
+                    pSettings[strName] = ReadRecords<CommonConstants.PrintPropertiesInfo>(pDataSet, dt.TableName);
             }
         }
 
@@ -874,7 +885,10 @@ namespace Ixravik
             WriteLoggerSettings(pDataSet, "ExternalDataLogger", ExternalLoggerSettings);
             WriteGroupTags(pDataSet, "LoggedTags", LoggedTags);
             WriteGroupTags(pDataSet, "ExternalLoggedTags", ExternalLoggedTags);
-            WriteGroupTags(pDataSet, "PrintTags", System.Linq.Enumerable.Select(PrintTags, kv => new KeyValuePair<int, List<int>>(kv.Key, kv.Value.ConvertAll(t => t.TagId))));
+            Dictionary<int, List<int>> dicPrintTags = new Dictionary<int, List<int>>();
+            foreach (KeyValuePair<int, List<CommonConstants.PrintTagsInformation>> kv in PrintTags)
+                dicPrintTags[kv.Key] = kv.Value.ConvertAll(t => t.TagId);
+            WriteGroupTags(pDataSet, "PrintTags", dicPrintTags);
         }
 
         private void ReadDataLoggers(DataSet pDataSet)

@@ -221,17 +221,15 @@ namespace ScreenInformation
             // Quick tag definition of simple buttons: a new tag of the project, the tags of a node.
             _screenMDIAddDefaultTag += ScreenData_AddDefaultTag;
             _screenMDIGetQuickTagData += (p, iNodeID) => ProjectTagInformation.GetTagInformationByNode(p, iNodeID);
-            // The project keeps no overwrite, touch-glide or pass-through mode of its own, so no
-            // screen's mode differs from it.
-            isOverwriteModeChanged += (p, n) => false;
-            isTouchGlideModeChanged += (p, n) => false;
-            isPassThroughModeChanged += (int p, int n, ref System.Text.StringBuilder sbMessage) => false;
             // A word button's or lamp's state dialog closed without OK: the states stay as they were.
             WordWizardList._adddelegateforwordbutton -= ScreenData_StatesKept;
             WordWizardList._adddelegateforwordbutton += ScreenData_StatesKept;
         }
 
-        /// <summary>The states kept after a state dialog closed without OK: their number, as the grid shows it.</summary>
+        /// <summary>
+        /// Answers the state dialog's close without OK, which the dialog raises unchecked; the states
+        /// stay as they were and the dialog throws the answer (their number) away.
+        /// </summary>
         private static string ScreenData_StatesKept(bool pblConfirmed)
         {
             return System.Convert.ToString(WordWizardList.WordButtonStatePropertiesList.Count);
