@@ -63,6 +63,24 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 21: the grid's edit of a popup screen keeps it a popup.
+        [Fact]
+        public void APopupScreenRenamedInThePropertyGridStaysAPopup()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                int number = CommonConstants.iActiveScreenNumber;
+                Properties(mdi).EditScreenName = "Pump";
+                Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+
+                Assert.Equal("Pump", mdi.GetScreenData(number).ScreenName);
+                Assert.Equal("Popup", Properties(mdi).ScreenType);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void AScreensTasksAreShownAgainWhenItIsReopened()
         {

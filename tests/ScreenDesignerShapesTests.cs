@@ -176,5 +176,43 @@ namespace Tests
             Assert.DoesNotContain(pasted, screen.ScreenShapes.Cast<Shape>());
             Assert.Equal(new[] { typeof(Ellipse), typeof(ClassList.Rectangle) }, screen.ScreenShapes.Cast<Shape>().Select(s => s.GetType()));
         }
+
+        // Issue 21: Draw > Display Objects > Word Lamp draws a lamp with its default states; the grid switches its state.
+        [Fact]
+        public void ADrawnWordLampIsSwitchedToItsSecondStateInTheGrid()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var lamp = Assert.IsType<WordWizard>(Draw(mdi, "msmiWordLamp_Click"));
+                var props = Assert.IsType<WordWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                Assert.Equal(2, (int)props.NumberOfStates);
+                props.CurrentStateNumber = "2";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal(1, (int)lamp.CurrState);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 21: a polyline ended with a double-click is held as its line group; the screen's memory
+        // sizing takes it back to the polyline and groups it again.
+        [Fact]
+        public void AScreenWithAPolylineIsSizedAndKeepsItsLineGroup()
+        {
+            var poly = new PolyLine();
+            poly.SetPoints(new[] { new System.Drawing.Point(10, 10), new System.Drawing.Point(40, 30), new System.Drawing.Point(20, 60) });
+            var screen = new ClassList.Screen();
+            screen._getHistoricaltagId += () => 0;
+            screen.ScreenShapes.Add(poly);
+            screen.SelectedShapes.Add(0);
+            CommonConstants.DRAWOBJECT = DrawingObjects.NOOBJECT;
+            screen.Screen_DoubleClick();
+
+            screen.GetScreenMemoryStatus((short)CommonConstants.ProductDataInfo.iProductID);
+            var group = Assert.IsType<Group>(Assert.Single(screen.ScreenShapes.Cast<Shape>()));
+            Assert.True(group.IsPolyLineGroup);
+            Assert.Equal(poly.ManyLines.Cast<Shape>(), group.ShapesInGroup);
+        }
     }
 }

@@ -58,11 +58,14 @@ namespace Tests
             Assert.Equal(DrawingObjects.SET, ((Shape)screen.ScreenShapes[2])._shapeID);
             Assert.Equal(2, screen.SelectedShapes.Count);
 
+            // Another object clicked before the undo: the redo puts back the pasted copies, not the selection.
+            screen.SelectedShapes.Clear();
+            screen.SelectedShapes.Add(0);
             screen.UndoAction();
             Assert.Equal(new object[] { a, button }, screen.ScreenShapes.ToArray());
 
             screen.RedoAction();
-            Assert.Equal(4, screen.ScreenShapes.Count);
+            Assert.Same(pasted, screen.ScreenShapes[3]);
         }
 
         [Fact]

@@ -1035,7 +1035,9 @@ namespace ClassList
 
 		}
 
-		public class TaskListInfo4ES
+		// A value per state, as its users fill a new array's entries field by field.
+		[Serializable]
+		public struct TaskListInfo4ES
 		{
 			public byte btStateNo;
 			public int sNoOfPressTasks;

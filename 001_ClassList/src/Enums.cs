@@ -49,7 +49,6 @@ namespace ClassList
         RoundRect = ROUNDRECT,
         RoundRectangle = ROUNDRECT,
         RoundedRectangle = ROUNDRECT,
-        ROUND_RECTANGLE = ROUNDRECT,
         ROUNDRECT_OBJECT = ROUNDRECT,
         KRoundRect = ROUNDRECT,
         drawing_RoundedRectangle = ROUNDRECT,
@@ -271,6 +270,9 @@ namespace ClassList
         FILLEDROUNDDEGREE = 74,
         FILLEDPOLYNODE = 75,
         FilledRoundRect = 76,
+        // The framed round rectangle that SetRectangularProperties casts to Rectangle; the drawn
+        // rounded rectangle (a RoundRect) is ROUNDRECT.
+        ROUND_RECTANGLE = FilledRoundRect,
         DISPLAYDATAREGISTER = 77,
         DisplayDataRegister = DISPLAYDATAREGISTER,
         DisplayDataReg = DISPLAYDATAREGISTER,
@@ -289,8 +291,9 @@ namespace ClassList
         DrawingObjects_SubtractTags = SUBTRACTTAGS,
         BitWizard = 82,
         ScreenBitWizard = 83,
-        AdvancedBitTool = 84,
-        AdvancedWordTool = 85,
+        // Draw > Advanced Bit/Word Button draw the bit and word buttons (ScreenForm.8's same menu items).
+        AdvancedBitTool = BITBUTTON,
+        AdvancedWordTool = WORDBUTTON,
         ASC_BUT = 86,
         Chord = 87,
         DESC_PB = 88,
@@ -1729,9 +1732,11 @@ namespace ClassList
         WebScreen = 6,
         PopUpScreenWithoutBars = 7,
         CLIPPED_BASE = 8,
-        APP_LIBRARY = 9,
+        // GetScreenTypeID gives it to every screen that is not a base screen; the designer makes only popups.
+        APP_LIBRARY = Popup,
         SCREENINFO = 10,
-        eScrSingleDataEntry = 11,
+        // Data entry is drawn on base screens (a paste refuses it on popups).
+        eScrSingleDataEntry = Base,
         DRAW = 20,
         KEY = 21,
         LIST = 22,

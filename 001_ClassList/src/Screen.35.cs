@@ -857,15 +857,15 @@ namespace ClassList
             }
         }
 
-        private void RedoPushPasteAction()
+        private void RedoPushPasteAction(int piPastedObjectCount)
         {
             ArrayList reObjectList = new ArrayList();
 
-            for (int i = 0; i < _screenSelectedShapes.Count; i++)
+            for (int i = Math.Max(0, _screenShapes.Count - piPastedObjectCount); i < _screenShapes.Count; i++)
             {
-                // This stores the shape objects themselves, looked up through the selected
-                // indices, rather than the indices.
-                reObjectList.Add(_screenShapes[(int)_screenSelectedShapes[i]]);
+                // This stores the shape objects themselves: the last piPastedObjectCount shapes,
+                // which UndoPasteAction removes.
+                reObjectList.Add(_screenShapes[i]);
             }
 
             if (reObjectList.Count > 0)

@@ -225,9 +225,11 @@ namespace ClassList
                     }
                     else if (lAction.UndoActionID == ActionID.Paste)
                     {
-                        RedoPushPasteAction();
                         if (lAction.ActionData.Count > 0)
+                        {
+                            RedoPushPasteAction(Convert.ToInt32(lAction.ActionData[0].ToString()));
                             UndoPasteAction(Convert.ToInt32(lAction.ActionData[0].ToString()));
+                        }
                     }
                     else if (lAction.UndoActionID == ActionID.Change)
                     {

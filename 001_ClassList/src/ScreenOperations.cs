@@ -56,10 +56,9 @@ namespace ClassList
                 case DrawingObjects.EDITPASSWORD: return new EditPassword(pX, pY, pX, pY);
                 case DrawingObjects.WORDBUTTON:
                 case DrawingObjects.WORDLAMP:
-                    WordWizard wizard = new WordWizard();
+                    // The corners' constructor gives the default states.
+                    WordWizard wizard = new WordWizard(pX, pY, pX, pY);
                     wizard._shapeID = pObject;
-                    wizard.SetTopLeft(pX, pY);
-                    wizard.SetBottomRight(pX, pY);
                     return wizard;
                 case DrawingObjects.POLYLINE:
                 case DrawingObjects.POLYGON:

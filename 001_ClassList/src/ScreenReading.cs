@@ -180,11 +180,36 @@ namespace ClassList
                 || pShape._shapeID == DrawingObjects.CUSTOMKEYPAD || pShape._shapeID == DrawingObjects.KEYPADWITHTAG;
         }
 
-        /// <summary>Breaks the group that is selected first.</summary>
+        /// <summary>
+        /// Breaks the group that is selected first. A polyline or polygon group that is not
+        /// temporary (saving, memory sizing and a double-click clear IsTempGroup first) goes back
+        /// to its polyline or polygon, at the group's place, with the group's animation and fill.
+        /// </summary>
         public void BreakGroup()
         {
-            if (_screenSelectedShapes.Count > 0)
-                BreakGroup(Convert.ToInt32(_screenSelectedShapes[0]));
+            if (_screenSelectedShapes.Count == 0)
+                return;
+            int index = Convert.ToInt32(_screenSelectedShapes[0]);
+            Group group = _screenShapes[index] as Group;
+            if (group == null || group.IsTempGroup || !(group.IsPolyLineGroup || group.IsPolyGonGroup) || group.ShapesInGroup.Count == 0)
+            {
+                BreakGroup(index);
+                return;
+            }
+            PolyLine poly = group.IsPolyGonGroup ? new Polygon() : new PolyLine();
+            poly.ShapeLineColor = group.ShapesInGroup[0].ShapeLineColor;
+            poly.ShapeLineWidth = group.ShapesInGroup[0].ShapeLineWidth;
+            poly.ManyLines.AddRange(group.ShapesInGroup);
+            poly.SetTopLeft(group.ShapeTL.X, group.ShapeTL.Y);
+            poly.SetBottomRight(group.ShapeBR.X, group.ShapeBR.Y);
+            poly.SetAnimation(group);
+            poly.FlashScrollSpeed = group.FlashScrollSpeed;
+            poly.ShapeFillColor = group.ShapeFillColor;
+            poly.ShapeBrushType = group.ShapeBrushType;
+            poly.ShapeBrushValue = group.ShapeBrushValue;
+            poly.ShapePatternColor = group.ShapePatternColor;
+            _screenShapes[index] = poly;
+            DirtyFlag = true;
         }
 
         /// <summary>

@@ -128,7 +128,8 @@ namespace ClassList
         /// </summary>
         private void SetDefaultProperties()
         {
-            if (_wwTextChar == null)
+            // The corners' constructor makes only the texts; the states' arrays come from here.
+            if (_wwTextChar == null || _wwLowLimit == null)
                 AllocateMemory();
             int languages = CommonConstants.LanguageIdList == null ? 1 : Math.Max(1, Math.Min(MaximumLanguages, CommonConstants.LanguageIdList.Count));
             if (_wwComProp.btNoOfStates == 0)
@@ -149,7 +150,6 @@ namespace ClassList
                 if (_wwPressTaskID[state] == null) _wwPressTaskID[state] = new int[0];
                 if (_wwPressedTaskID[state] == null) _wwPressedTaskID[state] = new int[0];
                 if (_wwReleaseTaskID[state] == null) _wwReleaseTaskID[state] = new int[0];
-                if (_wwTL4ES[state] == null) _wwTL4ES[state] = new CommonConstants.TaskListInfo4ES();
             }
             for (int lang = 0; lang < MaximumLanguages; lang++)
             {

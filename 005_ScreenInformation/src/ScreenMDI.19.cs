@@ -330,6 +330,7 @@ namespace ScreenInformation
 
 					case ClassList.DrawingObjects.RECTANGLE:
 					case ClassList.DrawingObjects.ELLIPSE:
+					case ClassList.DrawingObjects.ROUNDRECT:
 					case ClassList.DrawingObjects.ROUND_RECTANGLE:
 					case ClassList.DrawingObjects.RHOMBUS:
 						SetRectangularProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;

@@ -204,9 +204,9 @@ namespace ScreenInformation
                 }
             }
 			// A target name with no matching screen is registered as a new screen entry and also
-			// recorded in ScreenNotDefinedList.
+			// recorded in ScreenNotDefinedList; an empty name (no target chosen) names no screen.
 			int screenIndexFromScreenName = this.GetScreenIndexFromScreenName(navigationButtonProperties.ScreenName);
-			if (screenIndexFromScreenName == -1)
+			if (screenIndexFromScreenName == -1 && navigationButtonProperties.ScreenName != "")
 			{
 				CommonConstants.ScreenInfo item = default(CommonConstants.ScreenInfo);
 				// The cast to ushort wraps values above 65535 silently. The same number is

@@ -473,13 +473,14 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// Stores a new screen's record in number order (GetScreenIndex and the explorer read the
-        /// list in that order) and gives it its drawing data.
+        /// Stores a new screen's record in number order among the screens, ahead of the entries of
+        /// undefined button targets, which have no explorer node (GetScreenIndex and the explorer
+        /// read the list in that order), and gives it its drawing data.
         /// </summary>
         private void ScreenData_InsertScreen(int pProjectID, CommonConstants.ScreenInfo pScreenInfo)
         {
             int index = 0;
-            while (index < ScreenInformationList.Count && ScreenInformationList[index].usScrNumber < pScreenInfo.usScrNumber)
+            while (index < ScreenInformationList.Count && ScreenInformationList[index].btNewlyCreatedScreen != 0 && ScreenInformationList[index].usScrNumber < pScreenInfo.usScrNumber)
                 index++;
             ScreenInformationList.Insert(index, pScreenInfo);
             ClassList.Screen objScreen = GetScreenData(pScreenInfo.usScrNumber);
