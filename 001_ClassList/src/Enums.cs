@@ -88,6 +88,8 @@ namespace ClassList
         BitButton = BITBUTTON,
         BUTTON_BIT_WIZARD = BITBUTTON,
         KBitwiseOperatorObject = BITBUTTON,
+        // Draw > Advanced Bit Button draws the bit button (ScreenForm.8's same menu item).
+        AdvancedBitTool = BITBUTTON,
         BITLAMP = 16,
         BitLamp = BITLAMP,
         BIT_WIZARD_LAMP = BITLAMP,
@@ -144,6 +146,8 @@ namespace ClassList
         WordButton = WORDBUTTON,
         BUTTON_WORD_WIZARD = WORDBUTTON,
         KWordOperatorObject = WORDBUTTON,
+        // Draw > Word Button draws the word button (ScreenForm.8's same menu item).
+        AdvancedWordTool = WORDBUTTON,
         WORDLAMP = 26,
         WordLamp = WORDLAMP,
         WORD_WIZARD = WORDLAMP,
@@ -291,9 +295,6 @@ namespace ClassList
         DrawingObjects_SubtractTags = SUBTRACTTAGS,
         BitWizard = 82,
         ScreenBitWizard = 83,
-        // Draw > Advanced Bit/Word Button draw the bit and word buttons (ScreenForm.8's same menu items).
-        AdvancedBitTool = BITBUTTON,
-        AdvancedWordTool = WORDBUTTON,
         ASC_BUT = 86,
         Chord = 87,
         DESC_PB = 88,
