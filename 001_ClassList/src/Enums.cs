@@ -49,7 +49,6 @@ namespace ClassList
         RoundRect = ROUNDRECT,
         RoundRectangle = ROUNDRECT,
         RoundedRectangle = ROUNDRECT,
-        ROUND_RECTANGLE = ROUNDRECT,
         ROUNDRECT_OBJECT = ROUNDRECT,
         KRoundRect = ROUNDRECT,
         drawing_RoundedRectangle = ROUNDRECT,
@@ -89,6 +88,8 @@ namespace ClassList
         BitButton = BITBUTTON,
         BUTTON_BIT_WIZARD = BITBUTTON,
         KBitwiseOperatorObject = BITBUTTON,
+        // Draw > Advanced Bit Button draws the bit button (ScreenForm.8's same menu item).
+        AdvancedBitTool = BITBUTTON,
         BITLAMP = 16,
         BitLamp = BITLAMP,
         BIT_WIZARD_LAMP = BITLAMP,
@@ -145,6 +146,8 @@ namespace ClassList
         WordButton = WORDBUTTON,
         BUTTON_WORD_WIZARD = WORDBUTTON,
         KWordOperatorObject = WORDBUTTON,
+        // Draw > Word Button draws the word button (ScreenForm.8's same menu item).
+        AdvancedWordTool = WORDBUTTON,
         WORDLAMP = 26,
         WordLamp = WORDLAMP,
         WORD_WIZARD = WORDLAMP,
@@ -271,6 +274,9 @@ namespace ClassList
         FILLEDROUNDDEGREE = 74,
         FILLEDPOLYNODE = 75,
         FilledRoundRect = 76,
+        // The framed round rectangle that SetRectangularProperties casts to Rectangle; the drawn
+        // rounded rectangle (a RoundRect) is ROUNDRECT.
+        ROUND_RECTANGLE = FilledRoundRect,
         DISPLAYDATAREGISTER = 77,
         DisplayDataRegister = DISPLAYDATAREGISTER,
         DisplayDataReg = DISPLAYDATAREGISTER,
@@ -289,8 +295,6 @@ namespace ClassList
         DrawingObjects_SubtractTags = SUBTRACTTAGS,
         BitWizard = 82,
         ScreenBitWizard = 83,
-        AdvancedBitTool = 84,
-        AdvancedWordTool = 85,
         ASC_BUT = 86,
         Chord = 87,
         DESC_PB = 88,
@@ -1729,9 +1733,11 @@ namespace ClassList
         WebScreen = 6,
         PopUpScreenWithoutBars = 7,
         CLIPPED_BASE = 8,
-        APP_LIBRARY = 9,
+        // GetScreenTypeID gives it to every screen that is not a base screen; the designer makes only popups.
+        APP_LIBRARY = Popup,
         SCREENINFO = 10,
-        eScrSingleDataEntry = 11,
+        // Data entry is drawn on base screens (a paste refuses it on popups).
+        eScrSingleDataEntry = Base,
         DRAW = 20,
         KEY = 21,
         LIST = 22,
