@@ -49,8 +49,9 @@ namespace ClassList
 
 		/// <summary>
 		/// Product ids of each product group that the IsProduct... checks test. A product is in a
-		/// group when its id is listed. Only the groups whose members the code itself names are
-		/// filled here (see CreateProductGroups); the main application can add to the lists.
+		/// group when its id is listed. The groups whose members the code itself names or the units
+		/// of Configure.xml imply are filled here (see CreateProductGroups); the main application
+		/// can add to the lists.
 		/// </summary>
 		public static Dictionary<string, List<int>> ProductGroups = CreateProductGroups();
 
@@ -83,6 +84,15 @@ namespace ClassList
 			// PLCs, whose nodes and tags have an IEC and a native branch (Node, AddTagShared), and
 			// 1234, which that choice starts on native ladder.
 			groups["IsProductSupportsIEC"] = new List<int> { 920, 970, 1234 };
+			// The FL005 micro PLC base, of which the expandable series is part (ProductInfo).
+			groups["IsProductFL005MicroPLCBase"] = new List<int> { 920, 970 };
+			// The units of Configure.xml: all have the data logger; its descriptions name the colour
+			// touch panels (545, CE545, 760, 760E) and the text panel with function keys (Prizm 720, 721).
+			groups["IsProductSupportsDataLogger"] = new List<int> { 545, 1545, 760, 762, 721, 920 };
+			groups["IsProductSupportsTouchscreenOnly"] = new List<int> { 545, 1545, 760, 762 };
+			groups["IsProductSupportsColor"] = new List<int> { 545, 1545, 760, 762 };
+			groups["IsProductIsTextBased"] = new List<int> { 721 };
+			groups["IsProductSupportsFunctionKeys"] = new List<int> { 721 };
 			return groups;
 		}
 

@@ -482,7 +482,7 @@ namespace ClassList
 			public int _TagTagID;
 		}
 
-		public class GwyErrorBitInfo
+		public struct GwyErrorBitInfo
 		{
 			public int iComPort_Dest;
 			public int iComPort_Source;

@@ -12,7 +12,8 @@ namespace ComponentList
 {
     /// <summary>
     /// User control that gathers screen saver and float word order choices and exposes them as
-    /// read-only properties, updated only by its control event handlers.
+    /// properties, updated by its control event handlers; the screen saver ones are also set, to
+    /// show a project's settings again.
     /// </summary>
     public class PrizmSettings : System.Windows.Forms.UserControl
     {
@@ -317,11 +318,14 @@ namespace ComponentList
         public bool EnableScreenSaver
         {
             get { return _EnableScreenSaver; }
+            set { cbxPrizmSettings_EnableScreenSave.Checked = value; }
         }
 
         public ushort ScreenSaverTime
         {
             get { return _ScreenSaverTime; }
+            // No time set yet (0): the box stays empty.
+            set { _ScreenSaverTime = value; tbxPrizmSettings_Time.Text = value > 0 ? value.ToString() : ""; }
         }
 
         public bool HighWordLowWordFloatFormat

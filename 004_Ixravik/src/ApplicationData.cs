@@ -142,6 +142,11 @@ namespace Ixravik
         public int nRTCSyncSource;
         public int nRTCSecNoVariable;
         public int nScreenSaverValue;
+        /// <summary>Alarm kind (AlarmType): 0 16 consecutive words, 1 16 words, 2 256 alarms.</summary>
+        public int nAlarmType = 1;
+        /// <summary>Screen saver of the unit settings (PrizmSettings): on, and its time in seconds.</summary>
+        public bool bUnitScreenSaver;
+        public ushort nUnitScreenSaverTime;
         public bool bAccelerateScantime;
         public bool bAlarmLogChecked;
         public bool bAutoAcknowledgementAll;

@@ -487,8 +487,9 @@ namespace Ixravik
                         iSelModelSeriesId = Convert.ToInt32(ModelId);
                         rtbxNewProject_UnitInfo.Text = dataRow.ItemArray[2].ToString();
                         // The bitmap is loaded fresh from disk in horizontal form. Every later
-                        // RotateFlip in this method assumes that starting position.
-                        pbxNewProject_UnitBitmap.Image = Image.FromFile(dataRow.ItemArray[3].ToString());
+                        // RotateFlip in this method assumes that starting position. It is a copy:
+                        // Mono's libgdiplus frees a shown 24-bit file bitmap twice when it is turned.
+                        pbxNewProject_UnitBitmap.Image = new Bitmap(Image.FromFile(dataRow.ItemArray[3].ToString()));
                         // Column 10 says whether the model can be turned. When it cannot,
                         // horizontal is forced and both radio buttons are disabled.
                         if (dataRow.ItemArray[10].ToString().Equals(_newProjectResources.GetString("True")))
@@ -564,7 +565,7 @@ namespace Ixravik
                             ModelId = dataRow.ItemArray[0].ToString();
                             iSelModelSeriesId = Convert.ToInt32(ModelId);
                             rtbxNewProject_UnitInfo.Text = dataRow.ItemArray[2].ToString();
-                            pbxNewProject_UnitBitmap.Image = Image.FromFile(dataRow.ItemArray[3].ToString());
+                            pbxNewProject_UnitBitmap.Image = new Bitmap(Image.FromFile(dataRow.ItemArray[3].ToString()));
                             if (dataRow.ItemArray[10].ToString().Equals(_newProjectResources.GetString("True")))
                             {
                                 rbtnNewProject_Horizontal.Enabled = true;
@@ -628,7 +629,7 @@ namespace Ixravik
                             ModelId = dataRow.ItemArray[0].ToString();
                             iSelModelSeriesId = Convert.ToInt32(ModelId);
                             rtbxNewProject_UnitInfo.Text = dataRow.ItemArray[2].ToString();
-                            pbxNewProject_UnitBitmap.Image = Image.FromFile(dataRow.ItemArray[3].ToString());
+                            pbxNewProject_UnitBitmap.Image = new Bitmap(Image.FromFile(dataRow.ItemArray[3].ToString()));
                             if (dataRow.ItemArray[10].ToString().Equals(_newProjectResources.GetString("True")))
                             {
                                 rbtnNewProject_Horizontal.Enabled = true;
@@ -885,7 +886,7 @@ namespace Ixravik
                 OpenScreenExplorer = chkbxNewProject_OpenScreenExplorer.Checked;
                 // Recomputed from the radio button here, so handler side effects during selection
                 // do not decide the saved value.
-                Orientation = rbtnNewproject_Vertical.Checked;
+                Orientation = rbtnNewProject_Horizontal.Checked;
                 string childText = "";
                 // Uses the same rule as ShowData: a series with children means its first unit.
                 // SelectedNode is set during load, so it is not null here unless the unit tree was

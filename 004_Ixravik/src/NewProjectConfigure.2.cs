@@ -2603,6 +2603,7 @@ namespace Ixravik
 
                 #region Before Calling InitializeHMIImage()
                 InitializeHMIImage();
+                ShowModelDetails();
                 #endregion
 
                 #region Loading Font
@@ -2829,6 +2830,8 @@ namespace Ixravik
                     rbtnAutoAckSelectable.Checked = true;
                     rbtnAutoAckAll.Checked = false;
                 }
+                // The alarm kind as AlarmType numbers it: 16 consecutive words 0, 16 words 1, 256 alarms 2.
+                new RadioButton[] { rbtnProjectConfig_16ConsWord, rbtnProjectConfig_16Word, rbtnProjectConfig_256Alarms }[ApplicationData.NewProjectConfigureData.nAlarmType].Checked = true;
 
                 #endregion
 
@@ -4477,6 +4480,36 @@ namespace Ixravik
             }
         }
 
+        /// <summary>The project's nodes, whose protocols the model details show on their ports.</summary>
+        public List<ClassList.CommonConstants.NodeInfo> ProjectNodes = new List<ClassList.CommonConstants.NodeInfo>();
+
+        /// <summary>
+        /// The model details of the unit from the data the unit page shows them from (Configure.xml:
+        /// its UnitInformation row and the ModelData row of its series): display size (of the
+        /// project's orientation), function keys, colours, ports, resolution and the protocol of
+        /// the project's node on each port (COM1 1, COM2 2, Ethernet 3, expansion port 4).
+        /// </summary>
+        private void ShowModelDetails()
+        {
+            DataRow drUnit = ClassList.CommonConstants.GetUnitInformationRow(ApplicationData.NewProjectConfigureData.nModelSelected);
+            if (drUnit == null)
+                return;
+            lblSelectedModelName.Text = drUnit["SubModel"].ToString();
+            lblDispSize.Text = drUnit[ClassList.CommonConstants._isProductVertical ? "VDisplaySize" : "DisplaySize"].ToString();
+            lblFuncKeys.Text = drUnit["FunctionKeys"].ToString();
+            textBoxPorts.Text = drUnit["Ports"].ToString();
+            lblPorts.Text = textBoxPorts.Text.Split(',').Length.ToString();
+            foreach (DataRow drModel in ClassList.CommonConstants.dsRecentProjectList.Tables["ModelData"].Select("PrizmId='" + drUnit["PrizmId"] + "'"))
+                lblColorSupp.Text = drModel["ColoursSupported"].ToString();
+            lblResolution.Text = ClassList.CommonConstants.ProductDataInfo.ScreenWidth + " x " + ClassList.CommonConstants.ProductDataInfo.ScreenHeight;
+            Label[] arrPortLabels = { lblCOM1Protocol, lblCOM2Protocol, lblEthernet, lblExpProtocol };
+            for (int i = 0; i < arrPortLabels.Length; i++)
+            {
+                ClassList.CommonConstants.NodeInfo objNode = ProjectNodes.Find(n => n._btPort == i + 1);
+                arrPortLabels[i].Text = string.IsNullOrEmpty(objNode._strProtocol) ? ApplicationData.Language.GetString("NoProtocolText") : objNode._strProtocol;
+            }
+        }
+
         private void CheckSelProtocolOfCOM()
         {
             switch ((int)ApplicationData.NewProjectConfigureData.nModelSelected)
@@ -5006,6 +5039,7 @@ namespace Ixravik
                 ApplicationData.NewProjectConfigureData.Scantime = tbxAlarmScanTime.Text;
                 ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll = rbtnAutoAckAll.Checked;
             }
+            ApplicationData.NewProjectConfigureData.nAlarmType = rbtnProjectConfig_16ConsWord.Checked ? 0 : rbtnProjectConfig_256Alarms.Checked ? 2 : 1;
 
                 // The alarm buffer-full choice is stored for every model except code 4205, which
                 // keeps its previous AlarmStopLog value.

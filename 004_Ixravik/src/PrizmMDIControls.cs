@@ -338,16 +338,13 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// Alarm kind of the project (AlarmConfigInfo.almType): the project configuration offers
-        /// 16 consecutive words (0), 16 words (1, its first choice) and 256 alarms (2).
+        /// The alarm settings of the project configuration, as the alarm panel reads them; its alarm
+        /// kind (almType) is the one chosen there: 16 consecutive words (0), 16 words (1) or 256 alarms (2).
         /// </summary>
-        public int ProjectAlarmType = (int)AlarmType.RANDOM_ALARM;
-
-        /// <summary>The alarm settings of the project configuration, as the alarm panel reads them.</summary>
         private CommonConstants.AlarmConfigInfo ProjectAlarmConfig()
         {
             CommonConstants.AlarmConfigInfo objConfig = new CommonConstants.AlarmConfigInfo();
-            objConfig.almType = ProjectAlarmType;
+            objConfig.almType = ApplicationData.NewProjectConfigureData.nAlarmType;
             int.TryParse(ApplicationData.NewProjectConfigureData.Scantime, out objConfig.almScanTime);
             objConfig.almAutoAck = (int)(ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll ? AckType.OUTSIDE : AckType.SELECTABLE);
             objConfig.almActIfBufferFull = ApplicationData.NewProjectConfigureData.AlarmStopLog ? 1 : 0;

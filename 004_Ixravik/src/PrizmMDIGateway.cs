@@ -79,12 +79,16 @@ namespace Ixravik
                 frmControlWord.ShowDialog(this);
         }
 
-        /// <summary>The error bits of the gateway's ports (COM1 and COM2), edited in the project's record.</summary>
+        /// <summary>The error bits of the gateway's ports (COM1 and COM2): the dialog edits a copy, which OK makes the project's.</summary>
         private void ShowGatewayErrorBit()
         {
             UpdateGatewayPLC();
             using (Gwy_ErrorBit frmErrorBit = new Gwy_ErrorBit(GatewayErrorBit, GatewayPLC))
+            {
                 frmErrorBit.ShowDialog(this);
+                if (frmErrorBit.m_b_RetValue)
+                    GatewayErrorBit = frmErrorBit.objErrorInfo;
+            }
         }
     }
 }

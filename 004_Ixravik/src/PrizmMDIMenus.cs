@@ -43,9 +43,9 @@ namespace Ixravik
             ToolStripMenuItem mnuProject = AddMenu("&Project");
             AddItem(mnuProject, "Project &configuration...", true, delegate { ShowProjectConfiguration(); });
             AddItem(mnuProject, "&Analog configuration...", true, delegate { ShowAnalogConfiguration(); });
-            AddItem(mnuProject, "&Product list...", true, delegate { ShowControl("ProductList", "Product", delegate { return NewProductList(); }); });
+            AddItem(mnuProject, "&Product list...", true, delegate { ShowFresh("ProductList", "Product", delegate { return NewProductList(); }); });
             AddItem(mnuProject, "Project &information...", true, delegate { ShowInformation(); });
-            AddItem(mnuProject, "Unit &settings...", true, delegate { ShowControl("PrizmSettings", "Unit settings", delegate { return new PrizmSettings(); }); });
+            AddItem(mnuProject, "Unit &settings...", true, delegate { ShowUnitSettings(); });
             AddItem(mnuProject, "Con&vert application...", true, delegate { OpenConvertApplication(); });
             AddItem(mnuProject, "Setup &menu...", true, delegate { bool blOpened = false; OpenSetupMenu(ref blOpened); ReportOpened("SetupMenu", blOpened); });
             AddItem(mnuProject, "&FTP settings...", true, delegate { ShowFTPSettings(); });
@@ -91,7 +91,7 @@ namespace Ixravik
             ToolStripMenuItem mnuLogger = AddMenu("&Data logger");
             AddItem(mnuLogger, "&Data logger...", true, delegate { ShowFresh("DataLogger", "Data logger", NewDataLogger); });
             AddItem(mnuLogger, "&External data logger...", true, delegate { ShowFresh("DataLoggerExternal", "External data logger", NewDataLoggerExternal); });
-            AddItem(mnuLogger, "&Setup data logger...", true, delegate { ShowKept("SetupDataLogger", delegate { return new SetupDataLogger(); }); });
+            AddItem(mnuLogger, "&Setup data logger...", true, delegate { using (SetupDataLogger frmSetup = new SetupDataLogger()) frmSetup.ShowDialog(this); });
 
             ToolStripMenuItem mnuAlarms = AddMenu("A&larms");
             AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); });
@@ -153,6 +153,9 @@ namespace Ixravik
             ToolStripMenuItem mnuItem = new ToolStripMenuItem(pstrText);
             mnuItem.Click += delegate(object sender, EventArgs e)
             {
+                // An item of the project (but File's) may change it: closing asks to save it.
+                if (pblNeedsProject && pParent.Text != "&File")
+                    _projectChanged = true;
                 try
                 {
                     pClick(sender, e);
@@ -331,6 +334,26 @@ namespace Ixravik
             {
                 ListBox lbxProducts = (ListBox)ctlProduct.Controls.Find("lbxProductList_ProductList", true)[0];
                 lbxProducts.SelectedIndex = lbxProducts.Items.IndexOf(ModelName);
+                // Each port shows the protocol and model of the project's node on it (COM1 1, COM2 2, Ethernet 3).
+                string[] arrCombos = { "cmbProductList_ProtocolProtocolCom1", "cmbProductList_ModelCom1", "cmbProductList_ProtocolCom2",
+                                       "cmbProductList_ModelCom2", "cmbProductList_ProtocolEthernet", "cmbProductList_ModelEthernet" };
+                for (int i = 0; i < arrCombos.Length; i += 2)
+                {
+                    ComboBox cmbProtocol = (ComboBox)ctlProduct.Controls.Find(arrCombos[i], true)[0];
+                    ComboBox cmbModel = (ComboBox)ctlProduct.Controls.Find(arrCombos[i + 1], true)[0];
+                    CommonConstants.NodeInfo objNode = ProjectNodes.Find(n => n._btPort == i / 2 + 1);
+                    if (string.IsNullOrEmpty(objNode._strProtocol))
+                    {
+                        cmbProtocol.SelectedIndex = 0;
+                        continue;
+                    }
+                    if (!cmbProtocol.Items.Contains(objNode._strProtocol))
+                        cmbProtocol.Items.Add(objNode._strProtocol);
+                    cmbProtocol.SelectedItem = objNode._strProtocol;
+                    if (!cmbModel.Items.Contains(objNode._strModel))
+                        cmbModel.Items.Add(objNode._strModel);
+                    cmbModel.SelectedItem = objNode._strModel;
+                }
             };
             // The open project's name and folder are shown locked: a project always keeps its name.
             ctlProduct._productListEnableNextFinish += delegate(bool pblNameGiven)
@@ -359,6 +382,26 @@ namespace Ixravik
             ApplicationData.NewProjectConfigureData.strProjAuthor = ProjectAuthor = ctlInfo.ProjectAuthor;
             ApplicationData.NewProjectConfigureData.strProjPassword = ProjectPassword = ctlInfo.ProjectPassword;
             ApplicationData.NewProjectConfigureData.strProjectDescription = ProjectDescription = ctlInfo.Description;
+        }
+
+        /// <summary>The unit settings of the project (its screen saver), as the user edits them.</summary>
+        private void ShowUnitSettings()
+        {
+            PrizmSettings ctlSettings = (PrizmSettings)ShowControl("PrizmSettings", "Unit settings", delegate
+            {
+                PrizmSettings ctlNew = new PrizmSettings();
+                ctlNew.EnableScreenSaver = ApplicationData.NewProjectConfigureData.bUnitScreenSaver;
+                ctlNew.ScreenSaverTime = ApplicationData.NewProjectConfigureData.nUnitScreenSaverTime;
+                // The time box takes its entry when it is left: closing the window leaves it too.
+                ctlNew.ParentChanged += delegate
+                {
+                    if (ctlNew.Parent is Form)
+                        ((Form)ctlNew.Parent).FormClosing += delegate { ctlNew.SelectNextControl(ctlNew.ActiveControl, true, true, true, true); };
+                };
+                return ctlNew;
+            });
+            ApplicationData.NewProjectConfigureData.bUnitScreenSaver = ctlSettings.EnableScreenSaver;
+            ApplicationData.NewProjectConfigureData.nUnitScreenSaverTime = ctlSettings.ScreenSaverTime;
         }
 
         /// <summary>The FTP settings of the project: one box per text or number of its settings.</summary>
@@ -824,6 +867,11 @@ namespace Ixravik
             objStatus._usedMemory = objStatus._nodeBytes + objStatus._screenBytes + objStatus._keyBytes + objStatus._blockToBeReadBytes + objStatus._tagNameBytes
                 + objStatus._alarmBytes + objStatus._powerOntaskBytes + objStatus._globaltaskBytes + objStatus._loggerBytes;
             objStatus._availableMemory = UnitApplicationMemory();
+            // The data memory the data logger is given, in KB: its memory size is an index of the
+            // sizes its list offers (256 KB, 512 KB, 1, 2, 4, 8, 12, 16, 20 MB).
+            object objSize;
+            if (DataLoggerSettings.TryGetValue("MemorySize", out objSize))
+                objStatus._allotedloggerDataMemory = new[] { 256, 512, 1024, 2048, 4096, 8192, 12288, 16384, 20480 }[Convert.ToInt32(objSize)];
             // The ladder programs are kept in the unit's application memory too.
             objStatus._availableLadderMemory = objStatus._availableMemory;
             return objStatus;
@@ -1134,6 +1182,7 @@ namespace Ixravik
                 _screenDesigner.ProjectID = CommonConstants.SelectedProjectID;
                 _screenDesigner.ProductID = GetSelectedProductID();
                 _screenDesigner.ProjectName = ProjectName;
+                _screenDesigner.Activated += delegate { _projectChanged = true; };
                 // A screen made in the designer becomes a screen of the project.
                 _screenDesigner._screenMDIAddNewScreen += (piProjectID, pInfo) => ProjectScreens.Add(_screenDesigner.GetScreenData(pInfo.usScrNumber));
                 _screenDesigner._screenMDIRenameScreen += (piProjectID, pstrOldName, pstrNewName) => ProjectScreens.ForEach(objScreen =>

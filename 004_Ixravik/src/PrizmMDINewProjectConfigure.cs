@@ -27,6 +27,7 @@ namespace Ixravik
             pblOpened = true;
             NewProjectConfigure frmConfigure = new NewProjectConfigure();
             frmConfigure.ProductID = GetSelectedProductID();
+            frmConfigure.ProjectNodes = ProjectNodes;
             frmConfigure._setAccelerateScanTime += delegate(byte pbtValue) { AccelerateScanTime = pbtValue; };
             frmConfigure._setDataLoggerEraseMemory += delegate(byte pbtValue) { DataLoggerEraseMemory = pbtValue; };
             frmConfigure._setTagNameDownload += delegate(byte pbtValue) { TagNameDownload = pbtValue; };

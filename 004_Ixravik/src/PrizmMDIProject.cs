@@ -49,6 +49,8 @@ namespace Ixravik
         public FTPConfig ProjectFTP = new FTPConfig();
 
         private bool _projectOpen;
+        /// <summary>True while the project may hold changes not saved (it is new, or a window of it was used since).</summary>
+        private bool _projectChanged;
 
         /// <summary>True while a project is open.</summary>
         public bool IsProjectOpen
@@ -368,7 +370,7 @@ namespace Ixravik
                 objData.bFlagNewProject = true;
                 ShowProjectConfiguration();
 
-                _projectOpen = true;
+                _projectOpen = _projectChanged = true;
                 LogEvent(LogActionID.NEW_PROJECT, true);
                 UpdateTitle();
                 // "Open Screen Explorer" of the wizard: the new project's screens open.
@@ -401,6 +403,8 @@ namespace Ixravik
         private void SetProduct(int piProductID)
         {
             CommonConstants.ProductIdentifier = piProductID;
+            // The screens' layouts (Screen) read the project's orientation here.
+            CommonConstants._isProductVertical = !Horizontal;
             CommonConstants.ProductDataInfo = CommonConstants.CreateProductData(piProductID);
             DataRow drUnit = GetUnitRow(piProductID);
             DataTable dtModel = CommonConstants.dsRecentProjectList.Tables["ModelData"];
@@ -445,7 +449,7 @@ namespace Ixravik
         {
             if (!_projectOpen)
                 return true;
-            DialogResult dr = MessageBox.Show(this, "Save the changes of project " + ProjectName + "?", ApplicationData.StrProductName,
+            DialogResult dr = !_projectChanged ? DialogResult.No : MessageBox.Show(this, "Save the changes of project " + ProjectName + "?", ApplicationData.StrProductName,
                 MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (dr == DialogResult.Cancel)
                 return false;
@@ -571,6 +575,7 @@ namespace Ixravik
                 ProjectName = Path.GetFileNameWithoutExtension(strFile);
                 ProjectFolder = Path.GetDirectoryName(strFile);
                 AddRecentProject(strFile);
+                _projectChanged = false;
                 LogEvent(LogActionID.SAVE_PROJECT, true);
                 UpdateTitle();
                 return true;
@@ -709,6 +714,7 @@ namespace Ixravik
                 ApplicationData.NewProjectConfigureData.nModelSelected = CommonConstants.ProductDataInfo.iProductID;
 
                 _projectOpen = true;
+                _projectChanged = false;
                 LogEvent(LogActionID.OPEN_PROJECT, true);
                 AddRecentProject(pstrFile);
                 UpdateTitle();
