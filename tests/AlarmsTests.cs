@@ -47,6 +47,39 @@ namespace Tests
         }
 
         [Fact]
+        public void TheAlarmKindChosenInTheProjectSettingsIsTheAlarmPanelsAfterTheProjectIsOpenedAgain()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 545;
+            string file = Path.Combine(Path.GetTempPath(), "alarmkind_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Kind" })
+            {
+                // As the main window is shown: the unit's ports and protocols read. Project, Project configuration,
+                // Alarm page: 256 alarms, OK; saved, closed and opened again.
+                Call(main, "LoadProtocolInformation");
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnProjectConfig_256Alarms").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                Assert.True(main.SaveProject(false));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                // Alarms, Alarms: the discrete kind, whose alarms compare a tag.
+                object[] shown = null;
+                Assert.Empty(Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    shown = new object[] { Get<Label>(alarms, "lblAlarmType").Text, Get<ComboBox>(alarms, "cmbConditionalOpr").Visible };
+                }));
+                Assert.Equal(new object[] { "Discrete (256 alarms)", true }, shown);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
         {
             InProgramFolder(545);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ClassList;
@@ -32,6 +33,28 @@ namespace Tests
                 // The program's ladder screen counts as ladder memory, not as a screen.
                 Assert.Equal(new[] { "524288", "1", iNode.ToString(), iNode.ToString(), "0" }, new[] { shown[0], shown[1], shown[2], shown[3], shown[4] });
                 Assert.NotEqual("0", shown[5]);
+            }
+        }
+
+        [Fact]
+        public void TheDataLoggersTagsAndMemoryAreCountedForAUnitWithTheDataLogger()
+        {
+            // The Prizm 760 (1 MB) logs a tag of 4 bytes in group 1; its logger is given 512 KB (second size).
+            InProgramFolder(760);
+            CommonConstants.SelectedProjectID = 760;
+            using (var main = new PrizmMDI())
+            {
+                int iTag = ProjectTagInformation.AddTag(760, new CommonConstants.Prizm3TagStructure { _TagName = "Flow", _TagAddress = "D0001", _LengthPart1 = 4 });
+                main.LoggedTags[0] = new List<int> { iTag };
+                main.DataLoggerSettings["MemorySize"] = (byte)1;
+                string[] shown = null;
+                Menu(main, "ShowMemoryStatus", f => shown = new[]
+                {
+                    Get<Label>(f, "lblMemoryStatus_LoggerTotal").Text, Get<Label>(f, "lblMemoryStatus_Loggerbytes").Text,
+                    Get<Label>(f, "lblMemoryStatus_MemoryAlloted").Text, Get<Label>(f, "lblMemoryStatus_Availablebytes").Text,
+                });
+                Assert.Equal(new[] { "1", "4", "512", (1048576 - 512 * 1024).ToString() }, shown);
+                ProjectTagInformation.DeleteTag(760, iTag);
             }
         }
     }

@@ -58,8 +58,9 @@ namespace Tests
         }
 
         // The wizard's pages: New on the start page, OK on each page (pUnit: the unit chosen in the unit tree of
-        // NewPrizmProject and in NewProjectSelectUnit; pLadder: the ladder language chosen there).
-        static Dictionary<string, Action<Form>> Wizard(string pUnit, Action<Form> pConfigure, string pLadder = null)
+        // NewPrizmProject and in NewProjectSelectUnit; pLadder: the ladder language chosen there; pFirst: what is set
+        // on the first page).
+        static Dictionary<string, Action<Form>> Wizard(string pUnit, Action<Form> pConfigure, string pLadder = null, Action<Form> pFirst = null)
         {
             return new Dictionary<string, Action<Form>>
             {
@@ -69,6 +70,7 @@ namespace Tests
                         TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
                         foreach (TreeNode series in units.Nodes)
                             if (pUnit != null && series.Text == pUnit && series.Nodes.Count == 0) units.SelectedNode = series;
+                        pFirst?.Invoke(f);
                         Click(f, "btn_NewProject_Ok_Click");
                     } },
                 { "NewProjectSelectUnit", f =>
@@ -81,11 +83,11 @@ namespace Tests
             };
         }
 
-        static PrizmMDI StartNewProject(List<string> pMessages, string pUnit = null, Action<Form> pConfigure = null, string pLadder = null)
+        static PrizmMDI StartNewProject(List<string> pMessages, string pUnit = null, Action<Form> pConfigure = null, string pLadder = null, Action<Form> pFirst = null)
         {
             InProgramFolder();
             var main = new PrizmMDI();
-            pMessages.AddRange(Answering(Wizard(pUnit, pConfigure, pLadder), delegate
+            pMessages.AddRange(Answering(Wizard(pUnit, pConfigure, pLadder, pFirst), delegate
             {
                 main.Show();
                 for (int i = 0; i < 600 && !main.IsProjectOpen; i++)
@@ -310,21 +312,97 @@ namespace Tests
                 Assert.Equal("Y21", main.GatewayErrorBit.strAddress_Dest);
                 Assert.Equal(2, main.GatewayErrorBit.iComPort_Dest);
 
-                // Saved and opened again, the dialog shows the bits as they were set.
+                // Saved and opened again, the dialog shows the bits as they were set; another bit picked, then Cancel,
+                // leaves them so.
                 SaveCloseOpen(main);
                 string bit1 = null, bit2 = null;
                 messages = ClickMenu(main, "Gateway", "Error bit", new Dictionary<string, Action<Form>>
                 {
-                    { "Gwy_ErrorBit", f => { bit1 = Get<TextBox>(f, "txt_BitCom1").Text; bit2 = Get<TextBox>(f, "txt_BitCom2").Text; Click(f, "btnCancel_Click"); } },
+                    { "Gwy_ErrorBit", f => { bit1 = Get<TextBox>(f, "txt_BitCom1").Text; bit2 = Get<TextBox>(f, "txt_BitCom2").Text; Click(f, "btnCom1_Click"); Click(f, "btnCancel_Click"); } },
+                    { "GwyAddressUI", address },
                 });
                 Assert.Empty(messages);
                 Assert.Equal("Y12", bit1);
                 Assert.Equal("Y21", bit2);
+                Assert.Equal("Y12", main.GatewayErrorBit.strAddress_Source);
             }
             finally
             {
                 Close(main);
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AVerticalProjectIsSavedVerticalWithItsScreenSaverAndClosesRightAfterSavingWithoutAsking()
+        {
+            var messages = new List<string>();
+            // The wizard's first page: the Prizm 545 (320 x 240) turned vertical.
+            PrizmMDI main = StartNewProject(messages, null, null, null, f => Get<RadioButton>(f, "rbtnNewproject_Vertical").Checked = true);
+            string file = main.ProjectFileName;
+            try
+            {
+                // Project, Unit settings: screen saver on after 120 seconds typed in its box, the window closed.
+                messages = ClickMenu(main, "Project", "Unit settings", new Dictionary<string, Action<Form>>
+                {
+                    { "Form", f =>
+                        {
+                            Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked = true;
+                            TextBox time = Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time");
+                            time.Focus();
+                            time.Text = "120";
+                            f.Close();
+                        } },
+                });
+                Assert.Empty(messages);
+                Assert.True(main.SaveProject(false));
+                Assert.Empty(Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.CloseProject()); }, DialogResult.Cancel));
+                Assert.True(main.OpenProject(file));
+
+                Assert.False(main.Horizontal);
+                Assert.Equal(new[] { 240, 320 }, new[] { Convert.ToInt32(CommonConstants.ProductDataInfo.ScreenWidth), Convert.ToInt32(CommonConstants.ProductDataInfo.ScreenHeight) });
+                object[] shown = null;
+                ClickMenu(main, "Project", "Unit settings", new Dictionary<string, Action<Form>>
+                {
+                    { "Form", f => { shown = new object[] { Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked, Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time").Text }; f.Close(); } },
+                });
+                Assert.Equal(new object[] { true, "120" }, shown);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheProductListAndTheModelDetailsShowTheUnitAndTheProtocolOnItsPort()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages);
+            try
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 1 });
+                string[] com1 = null, details = null;
+                messages = ClickMenu(main, "Project", "Product list", new Dictionary<string, Action<Form>>
+                {
+                    { "Form", f => { com1 = new[] { Get<ComboBox>(f.Controls[0], "cmbProductList_ProtocolProtocolCom1").Text, Get<ComboBox>(f.Controls[0], "cmbProductList_ModelCom1").Text }; f.Close(); } },
+                });
+                messages.AddRange(Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f =>
+                        {
+                            details = new[] { "lblDispSize", "lblResolution", "textBoxPorts", "lblCOM1Protocol", "lblCOM2Protocol" }.Select(n => Get<Control>(f, n).Text).ToArray();
+                            Click(f, "btnOk_Click");
+                        } },
+                }, delegate { Call(main, "ShowProjectConfiguration"); }));
+                Assert.Empty(messages);
+                Assert.Equal(new[] { "FlexiLogics", "FL005" }, com1);
+                Assert.Equal(new[] { "5.7 inch", "320 x 240", "COM1, COM2", "FlexiLogics", "None" }, details);
+            }
+            finally
+            {
+                Close(main);
             }
         }
 

@@ -4485,8 +4485,8 @@ namespace Ixravik
 
         /// <summary>
         /// The model details of the unit from the data the unit page shows them from (Configure.xml:
-        /// its UnitInformation row and the ModelData row of its series): display size (of the
-        /// project's orientation), function keys, colours, ports, resolution and the protocol of
+        /// its UnitInformation row and the ModelData row of its series): display size and
+        /// orientation (the project's), function keys, colours, ports, resolution and the protocol of
         /// the project's node on each port (COM1 1, COM2 2, Ethernet 3, expansion port 4).
         /// </summary>
         private void ShowModelDetails()
@@ -4496,6 +4496,7 @@ namespace Ixravik
                 return;
             lblSelectedModelName.Text = drUnit["SubModel"].ToString();
             lblDispSize.Text = drUnit[ClassList.CommonConstants._isProductVertical ? "VDisplaySize" : "DisplaySize"].ToString();
+            rbtnVertical.Checked = ClassList.CommonConstants._isProductVertical;
             lblFuncKeys.Text = drUnit["FunctionKeys"].ToString();
             textBoxPorts.Text = drUnit["Ports"].ToString();
             lblPorts.Text = textBoxPorts.Text.Split(',').Length.ToString();
