@@ -79,6 +79,48 @@ namespace Tests
                 Assert.Equal("FPEA0400L", shown);
                 // OK again adds the module's tags once only.
                 Assert.Equal(4, Slot1Tags().Count);
+
+                // Expansion, Product info: the unit reports the module in its slot, and its Upgrade downloads the
+                // newest firmware file of the module's folder to it.
+                string folder = Path.Combine("HIO", "Object", "Expansion", "FPEA0400L");
+                Directory.CreateDirectory(folder);
+                File.WriteAllBytes(Path.Combine(folder, "FPEA0400L_1.05.abs"), new byte[300]);
+                string module = null, report = null;
+                try
+                {
+                    FromMenu<Ixravik.ProductInfo>(main, "OpenProductInfo", new object[] { false }, frm =>
+                    {
+                        var grid = Get<DataGridView>(frm, "dataGridView_productinfo");
+                        module = grid.Rows[1].Cells[1].Value + " " + grid.Rows[1].Cells[4].Value;
+                        typeof(Ixravik.ProductInfo).GetMethod("dataGridView_productinfo_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(4, 1) });
+                        report = Get<Label>(frm, "lbDownload_Progress").Text;
+                        Run(frm, "btn_Close_Click");
+                    });
+                }
+                finally { Directory.Delete("HIO", true); }
+                Assert.Equal("FPEA0400L Upgrade", module);
+                Assert.Equal("Slot 1 (module 8) received FPEA0400L_1.05.abs (300 bytes).", report);
+            }
+        }
+
+        [Fact]
+        public void TheKeysPageOfAConversionFrom20KeysShowsItsKeys()
+        {
+            InProgramFolder(721);
+            using (var main = new PrizmMDI())
+            {
+                bool shown = false;
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 760";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(Path.GetTempPath(), "Conv_Keys");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    shown = Get<RadioButton>(frm, "rbtnConvertAppFuncKeys_F1").Visible && Get<Label>(frm, "lblConvertAppFuncKeys_SourceKeys").Text == "20";
+                    Run(frm, "btnCancel_Click");
+                });
+                Assert.True(shown);
             }
         }
 

@@ -84,48 +84,58 @@ namespace Tests
         }
 
         [Fact]
-        public void InterruptChannelsAreKeptAndNotOfferedToAnotherInterrupt()
+        public void TheChannelsOfTheInterruptChosenAreKeptAndNotOfferedToAnother()
         {
             // The FL005, a unit with eight digital inputs (HW_Intr_Config.xml: channels 1-4 in group A).
             using (var main = NewMain(920))
             {
                 NewProgram(main, "Intr1", 0, "rdBtnHWInterrupt");
+                NewProgram(main, "Intr2", 0, "rdBtnHWInterrupt");
+                int opened = 0;
+                object listed = null, offered = null;
+                // Interrupt channels lists both; the first is chosen and its channel 1 ticked, then the second is chosen.
                 Menu(main, "ShowChannelConfig", f =>
                 {
-                    Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = true;
-                    Get<Button>(f, "btnOK").PerformClick();
+                    if (f is HWIntr_Config)
+                    {
+                        var grid = Get<DataGridView>(f, "gridViewControl");
+                        Click(f, "tsbChannelConfig_Click");
+                        listed = grid.Rows[0].Cells[1].Value;
+                        grid.CurrentCell = grid.Rows[1].Cells[0];
+                        Click(f, "tsbChannelConfig_Click");
+                    }
+                    else if (opened++ == 0)
+                    {
+                        Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = true;
+                        Get<Button>(f, "btnOK").PerformClick();
+                    }
+                    else
+                        offered = Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[0].Value;
                 });
                 var info = main.LadderBlocks.Find(b => b.LadderBlockName == "Intr1");
                 var channel = Assert.IsType<CommonConstants.HWChannel_ConfigInfo>(Assert.Single(info.ListChannelInfo));
                 Assert.Equal(1, channel.btChannelNumber);
                 Assert.True(channel.bRisingEdge);
-
-                // Shown again at the next opening; a second interrupt program is not offered channel 1.
-                object rising = null;
-                Menu(main, "ShowChannelConfig", f => rising = Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value);
-                Assert.Equal(true, rising);
-                object listed = null;
-                Item(main, "Programs>Hardware interrupts", f => listed = Get<DataGridView>(f, "gridViewControl").Rows[0].Cells[1].Value);
                 Assert.Equal("Ch1( Rising )  ", listed);
-                NewProgram(main, "Intr2", 0, "rdBtnHWInterrupt");
-                object first = null;
-                Menu(main, "ShowChannelConfig", f => first = Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[0].Value);
-                Assert.Equal("Channel 2", first);
+                Assert.Equal("Channel 2", offered);
             }
         }
 
         [Fact]
-        public void DebugColoursChosenAreShownAgain()
+        public void DebugColoursStartWithTheDefaultsAndTheChosenAreShownAgain()
         {
             using (var main = NewMain())
             {
+                Color first = Color.Empty;
                 Item(main, "Programs>Debug colours", f =>
                 {
+                    first = Get<Button>(f, "btnBOOL").BackColor;
                     Get<Button>(f, "btnBOOL").BackColor = Color.Orange;
                     Get<Button>(f, "btOK").PerformClick();
                 });
                 Color shown = Color.Empty;
                 Item(main, "Programs>Debug colours", f => shown = Get<Button>(f, "btnBOOL").BackColor);
+                Assert.Equal(Color.Magenta.ToArgb(), first.ToArgb());
                 Assert.Equal(Color.Orange.ToArgb(), shown.ToArgb());
             }
         }

@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using ClassList;
+using Ixravik;
 using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
 
 // The model keeps project state in statics (CommonConstants, TaskManager, the current directory): tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -50,6 +53,31 @@ namespace Tests
                 Assert.Equal(ImportObjectErrorsAndWarnings.ObjectIdDontMatch, screen.ImportObjectsInformation(row, new List<int> { 9 }, new List<string> { "English" }));
             }
             finally { CommonConstants.LanguageIdList = languages; }
+        }
+
+        // Screens > Export texts to CSV and Import texts from CSV (PrizmMDI.ExportScreenTexts, ImportScreenTexts).
+        [Fact]
+        public void ATextObjectsTextGoesToTheCsvAndAChangedOneComesBack()
+        {
+            InProgramFolder();
+            string csv = Path.GetTempFileName();
+            using (var main = new PrizmMDI())
+            try
+            {
+                var screen = new Screen { ScreenNumber = 1, ScreenName = "Main" };
+                var text = new TextObject(10, 10, 80, 30) { ObjectID = 2, TextObjectText = "Pump running" };
+                screen.ScreenShapes.Add(text);
+                main.ProjectScreens.Add(screen);
+
+                Call(main, "ExportScreenTexts", csv, false);
+                string texts = File.ReadAllText(csv);
+                Assert.Contains("\"Main\",\"" + text.GetShapeType() + "\",\"2\",TextObjectText,\"Pump running\"", texts);
+                File.WriteAllText(csv, texts.Replace("running", "stopped"), System.Text.Encoding.Unicode);
+                Call(main, "ImportScreenTexts", csv);
+
+                Assert.Equal("Pump stopped", text.TextObjectText);
+            }
+            finally { File.Delete(csv); }
         }
 
         [Fact]

@@ -12,13 +12,13 @@ using static Tests.MainWindowDriver;
 namespace Tests
 {
     // D9: the screen objects written through the object templates of the program's XMLTemplates folder (a bit button
-    // with its touch-screen task, a bar graph) come back when the project is saved and opened again.
+    // with its touch-screen task, two bar graphs with no labelled bars) come back when the project is saved and opened again.
     public class ScreenXmlTemplatesTests
     {
         const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
         [Fact]
-        public void AButtonWithItsPressTaskAndABarGraphComeBackWhenTheProjectIsOpenedAgain()
+        public void AButtonWithItsPressTaskAndTwoBarGraphsComeBackWhenTheProjectIsOpenedAgain()
         {
             InProgramFolder(721);
             CommonConstants.SelectedProjectID = 721;
@@ -37,6 +37,7 @@ namespace Tests
                 var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
                 screen.ScreenShapes.Add(button);
                 screen.ScreenShapes.Add(bars);
+                screen.ScreenShapes.Add(new BarGraph(80, 130, 200, 240) { ObjectID = 3 });
                 main.ProjectScreens.Add(screen);
 
                 // File, Save; File, Close project; the start page's first recent project opened.
@@ -46,11 +47,12 @@ namespace Tests
                     .Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) })));
 
                 object[] shapes = Assert.Single(main.ProjectScreens).ScreenShapes.ToArray();
-                Assert.Equal(2, shapes.Length);
+                Assert.Equal(3, shapes.Length);
                 var again = Assert.IsType<BitWizard>(shapes[0]);
                 Assert.Equal(DrawingObjects.BITBUTTON, again._shapeID);
                 Assert.Equal(TaskCode.GoToScreen, TaskManager.GetTaskCode(Assert.Single(again.GetPressTaskIDList())));
                 Assert.IsType<BarGraph>(shapes[1]);
+                Assert.Equal(3u, Assert.IsType<BarGraph>(shapes[2]).ObjectID);
                 // The designer opens on the screen that came back.
                 Assert.Empty(Item(main, "Screens>Screen designer...", f => { }));
             }

@@ -1,6 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 using ClassList;
+using Ixravik;
 using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
 
 namespace Tests
 {
@@ -38,6 +42,36 @@ namespace Tests
                 CommonConstants._sequencialScreenMap.Clear();
                 Directory.Delete(dir, true);
             }
+        }
+
+        // Screens > HTML pages (PrizmMDI.ShowGenerateHTMLPages): with no screens it says so; a page with a Set-bit
+        // button is written whole, beside the page script it loads, at each run.
+        [Fact]
+        public void APageWithASetBitButtonIsWrittenWholeBesideItsScript()
+        {
+            InProgramFolder();
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            using (var main = new PrizmMDI { ProjectFolder = dir })
+            try
+            {
+                Assert.Contains("no screens", Assert.Single(Menu(main, "ShowGenerateHTMLPages", f => { })));
+                Assert.False(Directory.Exists(Path.Combine(dir, "HTML")));
+
+                var button = new BitWizard(10, 10, 60, 40) { _shapeID = DrawingObjects.SET, ObjectID = 1 };
+                button.SetDefaultProperties();
+                button.SetTouchScreenTasksListIDList(new List<int> { TaskManager.AddTask(TaskCode.TurnBitOn) }, new List<int>(), new List<int>());
+                var screen = new Screen { ScreenNumber = 1, ScreenName = "Main" };
+                screen.ScreenShapes.Add(button);
+                main.ProjectScreens.Add(screen);
+                for (int i = 0; i < 2; i++)
+                {
+                    Menu(main, "ShowGenerateHTMLPages", f => { });
+                    Assert.EndsWith("</html>" + System.Environment.NewLine, File.ReadAllText(Path.Combine(dir, "HTML", "h1.html")));
+                }
+                Assert.Contains("function OnSetButton", File.ReadAllText(Path.Combine(dir, "HTML", "j3.js")));
+            }
+            finally { Directory.Delete(dir, true); }
         }
     }
 }

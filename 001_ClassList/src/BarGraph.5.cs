@@ -192,6 +192,18 @@ namespace ClassList
             if (File.Exists(SavePath))
             {
                 ds.ReadXml(SavePath);
+                // WriteXml without a schema leaves out a table with no rows (no labelled bars, no
+                // languages): its columns are taken from the template, as the Animation table below.
+                System.Data.DataSet dsTemplate = new System.Data.DataSet();
+                foreach (string strTable in new string[] { "BarInfo", "TxtChrInfo", "BarChrInfo" })
+                {
+                    if (ds.Tables[strTable] != null)
+                        continue;
+                    if (dsTemplate.Tables.Count == 0)
+                        dsTemplate.ReadXml(str);
+                    ds.Tables.Add(dsTemplate.Tables[strTable].Copy());
+                    ds.Tables[strTable].Rows.Clear();
+                }
                 dt = ds.Tables["Animation"];
                 dtObjInfo = ds.Tables["ObjInfo"];
                 dtBarInfo = ds.Tables["BarInfo"];

@@ -304,17 +304,18 @@ namespace ClassList
 		public static int g_Print_CellW_LD;
 		public static int g_Print_CellW_FBD;
 		public static int g_Print_CellW_SFC;
-		public static int g_Color_BOOL;
-		public static int g_Color_SINT;
-		public static int g_Color_USINT;
-		public static int g_Color_BYTE;
-		public static int g_Color_INT;
+		// The debug colours start as DMColorSetting's Default sets them (UINT and Time: no default).
+		public static int g_Color_BOOL = Color.Magenta.ToArgb();
+		public static int g_Color_SINT = Color.Orange.ToArgb();
+		public static int g_Color_USINT = Color.DodgerBlue.ToArgb();
+		public static int g_Color_BYTE = Color.Red.ToArgb();
+		public static int g_Color_INT = Color.LawnGreen.ToArgb();
 		public static int g_Color_UINT;
-		public static int g_Color_WORD;
-		public static int g_Color_DINT;
-		public static int g_Color_UDINT;
-		public static int g_Color_DWORD;
-		public static int g_Color_REAL;
+		public static int g_Color_WORD = Color.Blue.ToArgb();
+		public static int g_Color_DINT = Color.Red.ToArgb();
+		public static int g_Color_UDINT = Color.Black.ToArgb();
+		public static int g_Color_DWORD = Color.Violet.ToArgb();
+		public static int g_Color_REAL = Color.HotPink.ToArgb();
 		public static int g_Color_Time;
 
 		public static DrawingObjects DRAWOBJECT;

@@ -672,6 +672,13 @@ namespace ClassList
                     }
                 }
             }
+            else if (_shapeID == DrawingObjects.TEXTOBJECT)
+            {
+                // A text object has one text, not one per language: the row's first column.
+                if (pstrLanguageText.Length == CommonConstants.One && pstrLanguageText[CommonConstants.Zero].Length > 0
+                    && pstrLanguageText[CommonConstants.Zero][CommonConstants.Zero] != "---" && pstrLanguageText[CommonConstants.Zero][CommonConstants.Zero] != null)
+                    ((TextObject)_screenShapes[piShapeIndex]).TextObjectText = pstrLanguageText[CommonConstants.Zero][CommonConstants.Zero];
+            }
             else if (_shapeID == DrawingObjects.KEYPAD)
             {
                 iSupportedLanguages = CommonConstants.LanguageIdList.Count;

@@ -103,6 +103,11 @@ namespace ClassList
             CopyFieldsFrom(pSource);
         }
 
+        /// <summary>Its one text is a line of the object text export (Screen.12/.49).</summary>
+        public override bool IsShapeTobeExport() { return true; }
+
+        public override List<string> GetPropertiesNamesContainingText() { return new List<string> { "TextObjectText" }; }
+
         /// <summary>Writes the common data, then this object's own fields.</summary>
         public override void Write(FileStream pfilestream)
         {

@@ -77,8 +77,9 @@ namespace ClassList
         }
 
         /// <summary>
-        /// A copy of the settings of the program on screen pScreenNumber (its channel list copied
-        /// too, so a cancelled dialog changes nothing); pInfo stays as given, with an empty channel
+        /// A copy of the settings of the program on screen pScreenNumber, with the program's own
+        /// channel list (HWIntr_ChannelConfig's OK fills it, and HWIntr_Config shows it before
+        /// storing the settings; Cancel leaves it); pInfo stays as given, with an empty channel
         /// list, when there is no such program.
         /// </summary>
         public void GetLadderInfo(int pProjectID, int pScreenNumber, ref CommonConstants.LadderScreenInfo pInfo)
@@ -95,7 +96,7 @@ namespace ClassList
             pInfo.LadderCommentBackColor = block.Info.LadderCommentBackColor;
             pInfo.LadderCommentFont = block.Info.LadderCommentFont;
             pInfo.LadderCommentTextColor = block.Info.LadderCommentTextColor;
-            pInfo.ListChannelInfo = block.Info.ListChannelInfo == null ? new ArrayList() : new ArrayList(block.Info.ListChannelInfo);
+            pInfo.ListChannelInfo = block.Info.ListChannelInfo ?? (block.Info.ListChannelInfo = new ArrayList());
         }
 
         /// <summary>

@@ -468,7 +468,6 @@ namespace Ixravik
             this.gbxConvertApp_Width1.Controls.Add(this.chkbxConvertAppWidth_KeepSameSize);
             this.gbxConvertApp_Width1.Controls.Add(this.chkbxConvertAppWidth_ScaleTxtObjSize);
             this.gbxConvertApp_Width1.Controls.Add(this.gbxConvertApp_Width2);
-            this.gbxConvertApp_Width1.Controls.Add(this.gbxConvertApp_FunKeys);
             this.gbxConvertApp_Width1.Controls.Add(this.rbtnConvertAppWidth_KeepSameSize);
             this.gbxConvertApp_Width1.Controls.Add(this.chkbxConvertAppWidth_DeleteObj);
             this.gbxConvertApp_Width1.Controls.Add(this.rbtnConvertAppWidth_ScaletextObjSize);
@@ -1197,6 +1196,7 @@ namespace Ixravik
             // 
             // pnlConvertApp_Panel
             // 
+            this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_FunKeys);
             this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_FunKeys2);
             this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_SelectModel);
             this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_Resolution);

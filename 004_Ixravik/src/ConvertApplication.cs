@@ -129,8 +129,8 @@ namespace Ixravik
                             lvConvertAppPorts_CopySrcTag.Items.Clear();
                             for (int i = 0; i < _lstPortActions.Count; i++)
                             {
-                                // The text is reset on each pass so an action with no branch below
-                                // is skipped rather than shown with the previous action's text.
+                                // The CopyTag actions are named by their port numbers, the others
+                                // as the Add button names them (PortActionText).
                                 strNodePortTag = "";
                                 if (_lstPortActions[i] == PortActions.CopyTag_1To1)
                                     strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
@@ -146,6 +146,8 @@ namespace Ixravik
                                     strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                                     strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                                else
+                                    strNodePortTag = PortActionText(_lstPortActions[i]);
 
 
                                 if (strNodePortTag != "" && strNodePortTag != null)
@@ -600,6 +602,8 @@ namespace Ixravik
                             strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                             strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                        else
+                            strNodePortTag = PortActionText(_lstPortActions[i]);
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {
@@ -657,6 +661,8 @@ namespace Ixravik
                             strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                             strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                        else
+                            strNodePortTag = PortActionText(_lstPortActions[i]);
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {

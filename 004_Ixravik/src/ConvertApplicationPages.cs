@@ -192,6 +192,8 @@ namespace Ixravik
             if (cmbxSelectModel_Product.Items.Count > 0)
                 cmbxSelectModel_Product.SelectedIndex = 0;
 
+            // The Ports page lists the port actions (PortActionText), none of the designer's items.
+            lvConvertAppPorts_CopySrcTag.Items.Clear();
             gbxConvertApp_SelectModel.Visible = true;
             gbxConvertApp_SelectModel.Dock = DockStyle.Fill;
             gbxConvertApp_Resolution.Visible = false;
@@ -233,16 +235,20 @@ namespace Ixravik
 
         /// <summary>
         /// The converted project is saved as the name in the Save As box; an empty box gets
-        /// "Conv_" and the project's name in the project's folder. blsuccess tells whether that
-        /// folder exists.
+        /// "Conv_" and the project's name, and a name with no folder goes, into the project's
+        /// folder. blsuccess tells whether that folder exists; if not, the user is told.
         /// </summary>
         private void SetDestinationProjectpath()
         {
             if (txtbxSelectModel_SaveAs.Text.Trim() == string.Empty && ApplicationData.NewProjectConfigureData.strProject != string.Empty)
-                txtbxSelectModel_SaveAs.Text = Path.Combine(ApplicationData.NewProjectConfigureData.strProjectPath, "Conv_" + ApplicationData.NewProjectConfigureData.strProject);
+                txtbxSelectModel_SaveAs.Text = "Conv_" + ApplicationData.NewProjectConfigureData.strProject;
+            if (txtbxSelectModel_SaveAs.Text.Trim() != string.Empty && Path.GetDirectoryName(txtbxSelectModel_SaveAs.Text.Trim()) == string.Empty)
+                txtbxSelectModel_SaveAs.Text = Path.Combine(ApplicationData.NewProjectConfigureData.strProjectPath, txtbxSelectModel_SaveAs.Text.Trim());
             _strSelectModelSaveAsFileName = txtbxSelectModel_SaveAs.Text.Trim();
             string strFolder = _strSelectModelSaveAsFileName == string.Empty ? string.Empty : Path.GetDirectoryName(_strSelectModelSaveAsFileName);
             blsuccess = strFolder != string.Empty && Directory.Exists(strFolder);
+            if (!blsuccess)
+                MessageBox.Show("Save As needs a name in an existing folder (Browse chooses one).", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void btnSelectModel_Browse_Click(object sender, EventArgs e)
@@ -341,6 +347,13 @@ namespace Ixravik
                 if (_lstDestPort.Contains(port))
                     AddDefaultActionForPort(port.ToString(), port.ToString());
             }
+        }
+
+        /// <summary>A port action as the Add button writes it: COM1CoybToEth, "Copy Source tag COM1 to Destination Ethernet".</summary>
+        private static string PortActionText(PortActions pAction)
+        {
+            string[] astrPorts = pAction.ToString().Replace("Coyb", "").Replace("Copy", "").Split(new string[] { "To" }, StringSplitOptions.None);
+            return "Copy Source tag " + astrPorts[0] + " to Destination " + (astrPorts[1] == "Eth" ? Port.Ethernet.ToString() : astrPorts[1]);
         }
 
         private static List<Port> GetPorts(ConvertModelInfo pobjInfo)

@@ -527,6 +527,10 @@ namespace Ixravik
         {
             List<ClassList.Screen> lstScreens = ProjectScreenList();
             CommonConstants._sequencialScreenMap.Clear();
+            // Each run numbers the pages' tag files anew (Screen.GenerateTagsXML adds each screen's once).
+            CommonConstants._noOfTagsPerScreen.Clear();
+            CommonConstants._noOfTagsPerXML.Clear();
+            CommonConstants._totalXMLCnt = 0;
             for (int i = 0; i < lstScreens.Count; i++)
                 CommonConstants._sequencialScreenMap[lstScreens[i].ScreenNumber] = i + 1;
             foreach (ClassList.Screen objScreen in lstScreens)
@@ -534,8 +538,19 @@ namespace Ixravik
             return Path.Combine(ProjectFolder, "HTML");
         }
 
+        /// <summary>Whether the project has screens; if not, the user is told so.</summary>
+        private bool HasScreens()
+        {
+            if (ProjectScreenList().Count > 0)
+                return true;
+            MessageBox.Show(this, "The project has no screens: add screens in the screen designer (Screens).", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return false;
+        }
+
         private void ShowExportScreenTexts()
         {
+            if (!HasScreens())
+                return;
             using (SaveFileDialog dlgSave = new SaveFileDialog())
             {
                 dlgSave.Filter = CSV_FILTER;
@@ -557,6 +572,8 @@ namespace Ixravik
 
         private void ShowGenerateHTMLPages()
         {
+            if (!HasScreens())
+                return;
             string strFolder = GenerateScreenHTMLPages();
             MessageBox.Show(this, "The HTML pages of the screens are in " + strFolder + ".", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -1086,38 +1086,18 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// Channels of the hardware interrupt programs (block type 7) of the project
-        /// (HWIntr_ChannelConfig), for the last one added; channels other interrupt programs use
-        /// are not offered.
+        /// Channels of the hardware interrupt programs (block type 7) of the project: HWIntr_Config
+        /// lists them and configures the one the user chooses (HWIntr_Config.ShowHW_InterruptConfig).
         /// </summary>
         private void ShowChannelConfig()
         {
-            ArrayList alInterrupts = ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, 7);
-            if (alInterrupts.Count == 0)
+            if (ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, 7).Count == 0)
             {
                 MessageBox.Show(this, "The project has no hardware interrupt program yet: add one with Programs, New program.", ApplicationData.StrProductName);
                 return;
             }
-            int iScreen = ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, (string)alInterrupts[alInterrupts.Count - 1]);
-            ArrayList alUsed = new ArrayList();
-            ProjectApplication.GetHWIntr_UsedChannelList(CommonConstants.SelectedProjectID, iScreen, ref alUsed);
-            CommonConstants.LadderScreenInfo objBlock = new CommonConstants.LadderScreenInfo();
-            ProjectApplication.GetLadderInfo(CommonConstants.SelectedProjectID, iScreen, ref objBlock);
-            // As HWIntr_Config does: no channel left when the other programs use all digital inputs.
-            using (HWIntr_Config frmInterrupts = new HWIntr_Config(ProjectApplication, CommonConstants.SelectedProjectID))
-            {
-                if (alUsed.Count == frmInterrupts.GetDigitalInputCount() && objBlock.ListChannelInfo.Count == 0)
-                {
-                    MessageBox.Show(this, "No interrupt channel is available for " + objBlock.LadderBlockName + ": the unit's digital inputs are all used or there are none.",
-                        ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
-                }
-            }
-            using (HWIntr_ChannelConfig frmChannels = new HWIntr_ChannelConfig(objBlock, alUsed))
-            {
-                if (frmChannels.ShowDialog(this) == DialogResult.OK)
-                    ProjectApplication.SetLadderInfo(CommonConstants.SelectedProjectID, iScreen, frmChannels.m_objBlockInfo);
-            }
+            bool blOpened = false;
+            OpenHWIntrConfig(ref blOpened);
         }
 
         #endregion

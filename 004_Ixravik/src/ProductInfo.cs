@@ -538,7 +538,9 @@ namespace Ixravik
                 // Keeps only word characters, '.', '@' and '-' from the model name so it can be
                 // used as a folder name.
                 proName = Regex.Replace(proName, @"[^\w\.@-]", "");
-                sPath = "HIO\\Object\\Expansion\\";
+                // The firmware folder of the program's folder; the leading ".\" lets Mono map the
+                // backslashes of the relative path as Windows reads them.
+                sPath = ".\\HIO\\Object\\Expansion\\";
                 string path = sPath + proName;
                 // Module ids 9, 15 and 16 on PLCs, and the listed ids on FP3-series products, keep
                 // separate Calibration and User firmware folders chosen by the calibration box.
@@ -728,7 +730,7 @@ namespace Ixravik
             int MaxIndex = 0;
             bool SubPath;
 
-            string sPath = "HIO\\Object\\Expansion\\";
+            string sPath = ".\\HIO\\Object\\Expansion\\";
             string proName = strProductName;
             string path = sPath + proName + strFolderName;
             if (chk_Calibration.Checked == true)
