@@ -114,7 +114,9 @@ namespace Tests
                 FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
                 {
                     Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 760";
-                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(Path.GetTempPath(), "Conv_Keys");
+                    // A name with no folder goes into the project's folder.
+                    ApplicationData.NewProjectConfigureData.strProjectPath = Path.GetTempPath();
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = "Conv_Keys";
                     for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
                         Run(frm, "btnNext_Click");
                     shown = Get<RadioButton>(frm, "rbtnConvertAppFuncKeys_F1").Visible && Get<Label>(frm, "lblConvertAppFuncKeys_SourceKeys").Text == "20";
