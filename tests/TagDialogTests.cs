@@ -96,6 +96,10 @@ namespace Tests
                 }));
                 Assert.Single(tasks);
                 Assert.Equal(new[] { "UCPowerOnTasklistCntrl" }, opened);
+
+                // The Tag database's explorer lists the task under Tasks, as the history names it.
+                Assert.Empty(Item(main, "Tags>Tag database", f => tasks = Get<TreeView>(f, "tvTagExplorer").Nodes[2].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList()));
+                Assert.Equal(new[] { "Power-on Task" }, tasks);
             }
         }
     
@@ -140,20 +144,22 @@ namespace Tests
             using (var main = NewMain(9615))
             {
                 IECProject(main);
-                // The dimension box is typed in as on a unit with arrays (CommonConstants.IsArraySupported; this build lists none).
+                // The FL005 takes arrays (CommonConstants.IsArraySupported): its IEC tags' dimension box is enabled.
                 Assert.Empty(Item(main, "Tags>Add tag", f =>
                 {
                     Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
                     Get<TextBox>(f, "tbxAddTag_TagName").Text = "Levels";
+                    Assert.True(Get<TextBox>(f, "text_Dim").Enabled);
                     Get<TextBox>(f, "text_Dim").Text = "4";
                     Click(f, "btnAddTag_Ok_Click");
                 }));
+                System.Func<CommonConstants.Prizm3TagStructure> levels = () => Tags().Find(t => t._TagName == "Levels");
                 System.Func<string, List<string>> editDimension = pstrDimension => Item(main, "Tags>Tag database", f =>
                 {
                     if (f is TagForm)
                     {
                         // The toolbar's Edit button (its click names the button it was on).
-                        Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                        Get<ListView>(f, "lvTagForm_TagList").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "Levels").Selected = true;
                         Call(f, "tbrTagForm_TagButtons_ButtonClick", f, new ToolBarButtonClickEventArgs(Get<ToolBarButton>(f, "tbbTagForm_Edit")));
                     }
                     else
@@ -162,15 +168,20 @@ namespace Tests
                         Click(f, "btnAddTag_Ok_Click");
                     }
                 });
-                Assert.Empty(editDimension("8"));
-                Assert.Equal("8", Tags()[0]._Dimension);
+                // The array's element tags follow its dimension.
+                System.Func<string> elements = () => string.Join(" ", Tags().Where(t => t._ArrTagInfo != null).Select(t => t._TagName + "=" + t._ArrTagInfo));
+                Assert.Empty(editDimension("3"));
+                Assert.Equal("3", levels()._Dimension);
+                Assert.Equal("Levels[0]=Levels,0 Levels[1]=Levels,1 Levels[2]=Levels,2", elements());
+                Assert.Empty(editDimension("2"));
+                Assert.Equal("Levels[0]=Levels,0 Levels[1]=Levels,1", elements());
 
-                // Once a screen object shows the array, its dimension stays.
+                // Once a screen object shows one of its elements, its dimension stays.
                 var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
-                screen.ScreenShapes.Add(new ClassList.Rectangle(10, 10, 50, 40) { ShapeName = "Rect1", ShapeDirectAddressTagID = Tags()[0]._TagTagID });
+                screen.ScreenShapes.Add(new ClassList.Rectangle(10, 10, 50, 40) { ShapeName = "Rect1", ShapeDirectAddressTagID = Tags().Find(t => t._TagName == "Levels[1]")._TagTagID });
                 main.ProjectScreens.Add(screen);
-                Assert.Equal(new[] { "Information: The tag is used as an array element; its dimension can't be changed." }, editDimension("2"));
-                Assert.Equal("8", Tags()[0]._Dimension);
+                Assert.Equal(new[] { "Information: The tag is used as an array element; its dimension can't be changed." }, editDimension("8"));
+                Assert.Equal("2", levels()._Dimension);
             }
         }
     }

@@ -102,6 +102,41 @@ namespace Tests
         }
 
         [Fact]
+        public void ATagOnANodeIsListedAndExportedWithTheNodesPortAndImportedOntoItAgain()
+        {
+            string strFile = "Plc1 tags.csv";
+            using (var main = NewMain(7619))
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _iNodeId = 1, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Speed";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                string strPort = null;
+                Item(main, "Tags>Tag database", f => strPort = Get<ListView>(f, "lvTagForm_TagList").Items[0].SubItems[2].Text);
+                Assert.Equal("COM1", strPort);
+                Assert.Empty(Item(main, "Tags>Export tags", f =>
+                {
+                    Get<TextBox>(f, "txtFile").Text = strFile;
+                    Click(f, "btnExport_Click");
+                }));
+                Assert.Contains(System.IO.File.ReadAllLines(strFile), l => l.EndsWith(",Speed,Coil,X,X000,-,Com1,PLC1"));
+            }
+            using (var main = NewMain(7620))
+            {
+                Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Click(f, "btImportTagData_Import_Click");
+                });
+                Assert.Equal(1, Assert.Single(main.ProjectNodes)._btPort);
+                Assert.Equal(1, Assert.Single(Tags())._ComID);
+            }
+        }
+
+        [Fact]
         public void ASystemTagAtAnAddressTheProjectHasIsRefused()
         {
             using (var main = NewMain(7612))
@@ -138,6 +173,27 @@ namespace Tests
         }
 
         [Fact]
+        public void AnUnusedTagGroupIsDeletedAndAnAssignedOneKept()
+        {
+            using (var main = NewMain(7623))
+            {
+                Call(main, "AddProjectTagGroup", "Pumps");
+                Call(main, "AddProjectTagGroup", "Valves");
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0001", _TagName = "Valve", _TagGroup = 2 });
+                // The user right-clicks a group's row and chooses Delete Group.
+                System.Func<int, List<string>> delete = piRow => Item(main, "Tags>Add tag group", f =>
+                {
+                    Call(f, "dgridview_Group_CellMouseUp", null, new DataGridViewCellMouseEventArgs(0, piRow, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                    Click(f, "tsmi_deleteGroup_Click");
+                });
+
+                Assert.Single(delete(1));
+                Assert.Empty(delete(0));
+                Assert.Equal(new[] { "Valves" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(main.ProjectTagGroups, g => g.GroupName)));
+            }
+        }
+
+        [Fact]
         public void TagsExportedFromOneProjectAreImportedIntoAnother()
         {
             // A bare name is a file of the program's folder (a path is one of the Windows file system).
@@ -153,14 +209,22 @@ namespace Tests
             }
             using (var main = NewMain(7618))
             {
-                var msgs = Item(main, "Tags>Import tags", f =>
+                System.Func<bool, List<string>> import = pblReplace => Item(main, "Tags>Import tags", f =>
                 {
                     Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Get<CheckBox>(f, "chkBoxImportTags_ReplaceTags").Checked = pblReplace;
                     Click(f, "btImportTagData_Import_Click");
                 });
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Level", "Internal Coils"));
 
-                Assert.Equal(new[] { "Level" }, Tags().ConvertAll(t => t._TagName).ToArray());
-                Assert.Equal("R0000", Tags()[0]._TagAddress);
+                // The name is taken by the coil: the dialog's "Auto generate tag name" gives the register another.
+                Assert.Contains("1 tags imported, 0 rows skipped.", Assert.Single(import(true)));
+                Assert.Equal(new[] { "Level M0000", "Level_00001 R0000" }, Tags().ConvertAll(t => t._TagName + " " + t._TagAddress).ToArray());
+                // Without "Replace tags" the register the project has is not imported again, and the log (shown) says so.
+                string strMessage = Assert.Single(import(false));
+                Assert.Contains("0 tags imported, 1 rows skipped.", strMessage);
+                Assert.Contains("Tag Level is already present, hence it is not imported.", strMessage);
+                Assert.Equal(2, Tags().Count);
             }
         }
 
@@ -178,6 +242,39 @@ namespace Tests
                 Assert.Equal("Valve2", tag._TagName);
                 Assert.Equal("INT", tag._StratonDataType);
                 Assert.Equal(2, tag._NoOfBytes);
+            }
+        }
+
+        [Fact]
+        public void AnIecProjectsExportIsImportedBackWithItsTypesAndDimensions()
+        {
+            string strFile = "Iec levels.csv";
+            using (var main = NewMain(7621, true))
+            {
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Gate", "BOOL"));
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Depths";
+                    Get<TextBox>(f, "text_Dim").Text = "3";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                Assert.Empty(Item(main, "Tags>Export tags", f =>
+                {
+                    Get<TextBox>(f, "txtFile").Text = strFile;
+                    Click(f, "btnExport_Click");
+                }));
+            }
+            using (var main = NewMain(7622, true))
+            {
+                var msgs = Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Click(f, "btImportTagData_Import_Click");
+                });
+
+                Assert.Contains("0 nodes and 2 tags imported, 0 rows skipped.", Assert.Single(msgs));
+                Assert.Equal(new[] { "Gate BOOL 0 a00000", "Depths INT 3 E00000" }, Tags().ConvertAll(t => t._TagName + " " + t._StratonDataType + " " + t._Dimension + " " + t._TagAddress).ToArray());
             }
         }
 

@@ -83,6 +83,7 @@ namespace ClassList
 			// PLCs, whose nodes and tags have an IEC and a native branch (Node, AddTagShared), and
 			// 1234, which that choice starts on native ladder.
 			groups["IsProductSupportsIEC"] = new List<int> { 920, 970, 1234 };
+			groups["IsArraySupported"] = new List<int> { 920 }; // FL005, the IEC unit of the wizard (ModelNo 920 in Configure.xml): its IEC tags take a dimension (AddTag)
 			return groups;
 		}
 

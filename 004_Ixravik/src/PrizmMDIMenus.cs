@@ -666,20 +666,20 @@ namespace Ixravik
                             objGroup.GroupName = pstrName;
                     }
                 };
+                // True: the group is assigned to a tag and stays; false: it is deleted (as AddTagGroup reads it).
                 frmGroups._deletetagGroup += delegate(int piKey)
                 {
                     foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
                     {
-                        // A group that tags still use stays.
                         if (objTag._TagGroup == piKey)
-                            return false;
+                            return true;
                     }
                     for (int i = ProjectTagGroups.Count - 1; i >= 0; i--)
                     {
                         if (ProjectTagGroups[i].GroupID == piKey)
                             ProjectTagGroups.RemoveAt(i);
                     }
-                    return true;
+                    return false;
                 };
                 frmGroups.ShowDialog(this);
             }

@@ -74,9 +74,15 @@ namespace Ixravik
             return iAddress;
         }
 
-        /// <summary>A tag a dialog adds for a node (its default tags) goes into the project's tags.</summary>
+        /// <summary>
+        /// A tag a dialog adds goes into the project's tags with the id and port of the node it names
+        /// (the unit itself, no node of the project: node id 0, com id 0).
+        /// </summary>
         private void AddProjectTag(CommonConstants.Prizm3TagStructure pTag)
         {
+            int iNode = FindNode(pTag._NodeName);
+            pTag._NodeID = iNode < 0 ? 0 : ProjectNodes[iNode]._iNodeId;
+            pTag._ComID = iNode < 0 ? 0 : ProjectNodes[iNode]._btPort;
             ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
         }
 

@@ -67,7 +67,19 @@ namespace Ixravik
                     objFile.WriteNodeInformation(ProjectNodes[i], i + 1, GetSelectedProductID());
                 objFile.CreateTagHeader();
                 for (int i = 0; i < lstTags.Count; i++)
-                    objFile.WriteTagInformation(lstTags[i], new CommonConstants.Prizm3BlockStructure(), i + 1, GetSelectedProductID());
+                {
+                    if (!CommonConstants.g_Support_IEC_Ladder)
+                    {
+                        objFile.WriteTagInformation(lstTags[i], new CommonConstants.Prizm3BlockStructure(), i + 1, GetSelectedProductID());
+                        continue;
+                    }
+                    // An IEC row has the columns the IEC header names and the import reads (GetTagInformation_IEC): the
+                    // COM mapping addresses (the project maps none), string length, dimension and array tag info.
+                    CommonConstants.Prizm3TagStructure objRow = lstTags[i].Copy();
+                    objRow._Dimension = objRow._Dimension ?? "0";
+                    objRow._ArrTagInfo = objRow._ArrTagInfo ?? "";
+                    objFile.WriteTagInformation(objRow, new CommonConstants.Prizm3BlockStructure(), i + 1, GetSelectedProductID(), "", "", "");
+                }
             }
             finally
             {
@@ -121,23 +133,36 @@ namespace Ixravik
             return frmImport;
         }
 
-        /// <summary>Reads the nodes and tags of an exported file into the project.</summary>
+        /// <summary>
+        /// Reads the nodes and tags of an exported file into the project as the import dialog's choices say: a tag the
+        /// project has (at the row's address; an IEC variable of the unit, which the export writes without one, by
+        /// its name) is replaced (_CreateDuplicates) or skipped, a tag whose name another has gets a generated name
+        /// (_AutogenerateTagName) or is skipped. The rows skipped are written to the import log, which the closing
+        /// message shows when asked (_ViewLogFile).
+        /// </summary>
         private void ImportTagsFromFile(CommonConstants.ImportTagInfo pInfo)
         {
             ImportFileHandler objFile = new ImportFileHandler(pInfo);
-            int iNodes = 0, iTags = 0;
+            int iNodes = 0, iTags = 0, iSkipped = 0;
             try
             {
                 for (int i = 0; i < objFile.TotalNodes; i++)
                 {
                     CommonConstants.ImportNodeData objData = objFile.GetNodeInformation();
                     if (objData._NodeError != (int)ImportNodeErrorWarning.NO_ERROR || FindNode(objData._NodeName) >= 0)
+                    {
+                        objFile.WriteNodeErrorWarningToLogFile(objData._NodeError != (int)ImportNodeErrorWarning.NO_ERROR
+                            ? (ImportNodeErrorWarning)objData._NodeError : ImportNodeErrorWarning.NODE_NAME_PRESENT, objData._NodeName);
+                        iSkipped++;
                         continue;
+                    }
                     CommonConstants.NodeInfo objNode = new CommonConstants.NodeInfo();
                     objNode._strName = objData._NodeName;
                     objNode._strProtocol = objData._Protocol;
                     objNode._strModel = objData._Model;
                     objNode._strPortName = objData._Port;
+                    // The port names the export writes for ports 1-3 (ImportFileHandler.GetNodePortName); the unit's own is 0.
+                    objNode._btPort = (byte)(Array.IndexOf(new[] { "COM1", "COM2", "ETHERNET" }, objData._Port.ToUpper()) + 1);
                     objNode._modbusSlaveID = (byte)objData._slaveID;
                     objNode._btModbusBlkSz = (byte)objData._ModbusBlkSz;
                     if (AddProjectNode(objNode) == ClassList.AddNode.ADD_SUCCESSFULL)
@@ -145,21 +170,53 @@ namespace Ixravik
                 }
                 for (int i = 0; i < objFile.TotalTags; i++)
                 {
-                    CommonConstants.ImportTagData objData = objFile.GetTagInformation();
-                    if (objData._TagError != (int)ImportTagErrors.NO_ERROR || IsTagAddressPresent(objData._TagAddress))
+                    CommonConstants.ImportTagData objData = CommonConstants.g_Support_IEC_Ladder ? objFile.GetTagInformation_IEC() : objFile.GetTagInformation();
+                    bool blIECVariable = objData._TagAddress == "-";
+                    CommonConstants.Prizm3TagStructure objOld = ProjectTags().Find(t => blIECVariable
+                        ? t._TagName == objData._TagName && t._NodeName == objData._TagNodeName : t._TagAddress == objData._TagAddress);
+                    ImportTagErrors eSkip = objData._TagError != (int)ImportTagErrors.NO_ERROR ? (ImportTagErrors)objData._TagError
+                        : objOld != null && !pInfo._CreateDuplicates ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
+                    string strName = objData._TagName;
+                    for (int iName = 1; eSkip == ImportTagErrors.NO_ERROR && ProjectTags().Exists(t => t != objOld && t._TagName == strName); iName++)
+                    {
+                        if (!pInfo._AutogenerateTagName)
+                            eSkip = ImportTagErrors.DUPLICATE_TAG_NAME;
+                        strName = objData._TagName + "_" + iName.ToString("00000");
+                    }
+                    if (eSkip != ImportTagErrors.NO_ERROR)
+                    {
+                        objFile.WriteTagErrorWarningToLogFile(eSkip, objData._TagName, objData._TagNodeName);
+                        iSkipped++;
                         continue;
+                    }
+                    if (strName != objData._TagName)
+                        objFile.WriteTagErrorWarningToLogFile(ImportTagErrors.TAG_ADDED_WITH_AUTOGENERATED_TAG_NAME, strName, objData._TagNodeName);
                     CommonConstants.Prizm3TagStructure objTag = new CommonConstants.Prizm3TagStructure();
-                    objTag._TagName = objData._TagName;
+                    objTag._TagName = strName;
                     objTag._TagAddress = objData._TagAddress;
+                    objTag._strPrefix = objData._TagPrefix;
                     objTag._NodeName = objData._TagNodeName;
-                    int iNode = FindNode(objData._TagNodeName);
-                    if (iNode >= 0)
-                        objTag._NodeID = ProjectNodes[iNode]._iNodeId;
+                    objTag._TagType = (byte)(objData._TagType == "Coil" ? 49 : objData._TagType == "bit-addressed register" ? 51 : 50);
                     objTag._NoOfBytes = (byte)objData._TagBytes;
+                    objTag._LowHigh = (byte)objData._LowHigh;
                     objTag._IsRetentiveRegister = objData._IsRetentive;
                     objTag._Dimension = objData._Dimension;
+                    objTag._ArrTagInfo = objData._ArrTagInfo;
+                    objTag._StratonBlockType = objData._StratonBlockType;
                     objTag._StratonInitialValue = objData._StratonInitialValue;
                     objTag._StratonDataType = objData._stratonDataType;
+                    if (blIECVariable)
+                    {
+                        objTag._TagBy = 1;
+                        objTag._StructureName = objTag._StructureObjName = "0";
+                        int.TryParse(objData._StringLength, out objTag._StratonDataTypeStringLength);
+                        SetIECAddress(objTag, objOld);
+                    }
+                    if (objOld != null)
+                    {
+                        ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objOld._TagTagID);
+                        objTag._TagTagID = objOld._TagTagID;
+                    }
                     AddProjectTag(objTag);
                     iTags++;
                 }
@@ -168,7 +225,32 @@ namespace Ixravik
             {
                 objFile.CloseTheFiles();
             }
-            MessageBox.Show(this, iNodes + " nodes and " + iTags + " tags imported.", ApplicationData.StrProductName);
+            string strMessage = iNodes + " nodes and " + iTags + " tags imported, " + iSkipped + " rows skipped.";
+            if (pInfo._ViewLogFile && File.Exists(CommonConstants.strImportLogFileName))
+                strMessage += Environment.NewLine + Environment.NewLine + File.ReadAllText(CommonConstants.strImportLogFileName);
+            MessageBox.Show(this, strMessage, ApplicationData.StrProductName);
+        }
+
+        /// <summary>
+        /// The address of an IEC variable of the unit read from a file (the export writes none): a replaced tag's own;
+        /// an array element's its array's address and index, as UpdateArrayElementTags gives it; any other's the next
+        /// free number of its type's prefix (upper case for an array, as the add tag dialog gives it).
+        /// </summary>
+        private void SetIECAddress(CommonConstants.Prizm3TagStructure pTag, CommonConstants.Prizm3TagStructure pOld)
+        {
+            string[] strElement = (pTag._ArrTagInfo ?? "").Split(',');
+            CommonConstants.Prizm3TagStructure objArray = strElement.Length < 2 ? null : ProjectTags().Find(t => t._TagName == strElement[0]);
+            if (pOld != null)
+                pTag._TagAddress = pOld._TagAddress;
+            else if (objArray != null)
+                pTag._TagAddress = objArray._TagAddress + "[" + pTag._ArrTagInfo.Substring(strElement[0].Length + 1) + "]";
+            else
+            {
+                if (pTag._Dimension != null && pTag._Dimension != "0")
+                    pTag._strPrefix = pTag._strPrefix.ToUpper();
+                pTag._TagValue = CommonFunctions.AddTagGetNextSTTagAddress(pTag._strPrefix);
+                pTag._TagAddress = pTag._strPrefix + pTag._TagValue.ToString("00000");
+            }
         }
     }
 }

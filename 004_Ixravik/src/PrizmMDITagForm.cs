@@ -126,6 +126,78 @@ namespace Ixravik
             }
         }
 
+        /// <summary>
+        /// The project's tasks that use tags, named as Tag history names them under Project Tasks: the power-on
+        /// and global tasks, the press, pressed and released tasks of the global keys.
+        /// </summary>
+        private ArrayList GetTaskNamesUsingTags()
+        {
+            System.Resources.ResourceManager rmHistory = new System.Resources.ResourceManager(typeof(TagHistory));
+            Dictionary<TaskIdentification, string> dctNames = new Dictionary<TaskIdentification, string>
+            {
+                { TaskIdentification.POWERON_TASK, "strPowerOnTask" }, { TaskIdentification.GLOBAL_TASK, "strGlobalTask" },
+                { TaskIdentification.KEY_PRESS_TASKS, "strKeyPress" }, { TaskIdentification.KEY_PRESSED_TASKS, "strKeyPressed" },
+                { TaskIdentification.KEY_RELEASED_TASKS, "strKeyReleased" },
+            };
+            ArrayList alNames = new ArrayList();
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
+            {
+                foreach (CommonConstants.TagUsageInformation objUse in GetTagUsage(objTag._TagAddress))
+                {
+                    string strKey;
+                    // Tasks of screens (their own ids under TASKS) are listed with their screens.
+                    bool blProjectTask = objUse.iClassIdentification == ClassIdentification.APPLIC_KEY || (objUse.iClassIdentification == ClassIdentification.TASKS
+                        && (objUse.iEntityId == (int)TaskIdentification.POWERON_TASK || objUse.iEntityId == (int)TaskIdentification.GLOBAL_TASK));
+                    if (blProjectTask && dctNames.TryGetValue((TaskIdentification)objUse.iEntityId, out strKey) && !alNames.Contains(rmHistory.GetString(strKey)))
+                        alNames.Add(rmHistory.GetString(strKey));
+                }
+            }
+            return alNames;
+        }
+
+        /// <summary>
+        /// The element tags of the IEC array tag named pstrArray: their _ArrTagInfo is "array name,index" (IsArrayElement:
+        /// a first field names the array).
+        /// </summary>
+        private List<CommonConstants.Prizm3TagStructure> ArrayElementTags(string pstrArray)
+        {
+            return ProjectTags().FindAll(t => t._ArrTagInfo != null && t._ArrTagInfo.StartsWith(pstrArray + ","));
+        }
+
+        /// <summary>
+        /// Brings the element tags of an IEC array tag to its dimension ("n", "a,b" or "a,b,c"; "0" no array): one element
+        /// "name[i]" ("name[i,j]", ...) of the array's type for each index, and none beyond the dimension.
+        /// </summary>
+        private void UpdateArrayElementTags(CommonConstants.Prizm3TagStructure pArray)
+        {
+            List<string> lstIndices = new List<string> { "" };
+            foreach (string strSize in (pArray._Dimension ?? "0").Split(','))
+            {
+                List<string> lstNext = new List<string>();
+                foreach (string strIndex in lstIndices)
+                {
+                    for (int i = 0; i < Convert.ToInt32(strSize); i++)
+                        lstNext.Add(strIndex.Length == 0 ? i.ToString() : strIndex + "," + i);
+                }
+                lstIndices = lstNext;
+            }
+            foreach (CommonConstants.Prizm3TagStructure objElement in ArrayElementTags(pArray._TagName))
+            {
+                if (!lstIndices.Remove(objElement._ArrTagInfo.Substring(pArray._TagName.Length + 1)))
+                    ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objElement._TagTagID);
+            }
+            foreach (string strIndex in lstIndices)
+            {
+                CommonConstants.Prizm3TagStructure objElement = pArray.Copy();
+                objElement._TagTagID = 0;
+                objElement._TagName = pArray._TagName + "[" + strIndex + "]";
+                objElement._TagAddress = pArray._TagAddress + "[" + strIndex + "]";
+                objElement._Dimension = "0";
+                objElement._ArrTagInfo = pArray._TagName + "," + strIndex;
+                AddProjectTag(objElement);
+            }
+        }
+
         partial void OpenTagForm(ref bool pblOpened)
         {
             pblOpened = true;
@@ -137,11 +209,11 @@ namespace Ixravik
             frmTags.ModelName = alModels;
             frmTags.TagFormProjectType = ProjectKind;
             frmTags.ScreenNameList = new ArrayList(GetScreenNames());
-            frmTags.TaskNameList = new ArrayList();
+            frmTags.TaskNameList = GetTaskNamesUsingTags();
 
             frmTags._tagFormAddTagData += delegate(CommonConstants.Prizm3TagStructure pTag, CommonConstants.Prizm3BlockStructure pBlock)
             {
-                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
+                AddProjectTag(pTag);
             };
             frmTags._tagFormIsTagAddPresent += delegate(string pstrAddress) { return FindTagByAddress(pstrAddress) != null; };
             frmTags._tagformIsTagNamePresent += IsTagNamePresent;
@@ -188,15 +260,24 @@ namespace Ixravik
                 {
                     ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objOld._TagTagID);
                     pTag._TagTagID = objOld._TagTagID;
+                    // A renamed array's element tags keep naming it.
+                    if (objOld._TagName != pTag._TagName)
+                    {
+                        foreach (CommonConstants.Prizm3TagStructure objElement in ArrayElementTags(objOld._TagName))
+                        {
+                            objElement._TagName = pTag._TagName + objElement._TagName.Substring(objOld._TagName.Length);
+                            objElement._ArrTagInfo = pTag._TagName + objElement._ArrTagInfo.Substring(objOld._TagName.Length);
+                        }
+                    }
                 }
-                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
+                AddProjectTag(pTag);
             };
             frmTags._tagformIsTagUsedInDataLogger += IsTagLogged;
             frmTags._tagformGetLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };
             frmTags._tagformIsTagUsedByID += IsTagIDUsed;
-            // The elements of an IEC array tag have no tags of their own (one IEC variable of the tag's dimension):
-            // they are used where the array tag is used.
-            frmTags._tagformIsArrayElementTagUsed += IsTagUsed;
+            // An IEC array tag is used where it or one of its element tags is used.
+            frmTags._tagformIsArrayElementTagUsed += pTag => IsTagUsed(pTag) || ArrayElementTags(pTag._TagName).Exists(IsTagUsed);
+            frmTags._tagformUpdateArrayElementTags += UpdateArrayElementTags;
             frmTags._tagformUsedTagCount += delegate { return ProjectTags().FindAll(t => IsTagUsed(t)).Count; };
             frmTags._tagformShowTagData += delegate(ListView pListView, string pstrScreenName)
             {

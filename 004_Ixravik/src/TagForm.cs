@@ -118,6 +118,8 @@ namespace Ixravik
         public event AddTag.IsTagUsed _tagformIsTagUsedByID;
         /// <summary>Whether an IEC array tag or its elements are used (asked by the edit dialog before a rename or a new dimension).</summary>
         public event AddTag.IsArrayElementTagUsed _tagformIsArrayElementTagUsed;
+        /// <summary>Brings an IEC array tag's element tags to its new dimension (raised by the edit dialog).</summary>
+        public event AddTag.UpdateArrayElementTags _tagformUpdateArrayElementTags;
         /// <summary>
         /// Used count shown in the status bar. The unused count is derived from it.
         /// </summary>
@@ -522,6 +524,7 @@ namespace Ixravik
                 frmAddForm._getLadderScreenName += this._tagformGetLadderScreenName;
                 frmAddForm._isTagUsed += this._tagformIsTagUsedByID;
                 frmAddForm._isArrayElementTagUsed += this._tagformIsArrayElementTagUsed;
+                frmAddForm._updateArrayElementTags += this.addtag__updateArrayElementTags;
                 frmAddForm._addTagIsTagAddPresent += new AddTag.AddTagIsTagAddPresent(this.addtag__addTagIsTagAddPresent);
                 frmAddForm._addTagIsTagNamePresent += new AddTag.AddTagIsTagNamePresent(this.addtag__addTagIsTagNamePresent);
                 frmAddForm.ShowDialog();
@@ -565,6 +568,8 @@ namespace Ixravik
             CreateTagExplorer();
             //Add Screen Names to the Tree
             AddScreenNames();
+            //Add Task Names to the Tree
+            AddTaskNames();
             lvTagForm_TagInfo.Items.Add("Screen 1");
             lvTagForm_TagInfo.Items.Add("Screen 1");
             lvTagForm_TagInfo.Items.Add("Screen 2");
@@ -625,6 +630,16 @@ namespace Ixravik
                 for (int i = 0; i < arlObjectList.Count; i++)
                     this.tvTagExplorer.Nodes[1].Nodes[iTotalCount].Nodes.Add(arlObjectList[i].ToString());     
             }           
+        }
+        #endregion
+
+        #region Add Tasks to Tree
+        //This method adds the Task Names (TaskNameList) into the Task List, Nodes[2] as CreateTagExplorer adds it
+        private void AddTaskNames()
+        {
+            this.tvTagExplorer.Nodes[2].Nodes.Clear();
+            foreach (object objTask in this._tagformTaskList)
+                this.tvTagExplorer.Nodes[2].Nodes.Add(objTask.ToString());
         }
         #endregion
       
@@ -908,6 +923,14 @@ namespace Ixravik
             this._tagformRefreshTag(lvTagForm_TagList);
             DisplayTotUseUnUseTagData();
 
+        }
+
+        //This method Handles the new dimension of an array tag in the Edit Tag Form: its element tags follow it
+        private void addtag__updateArrayElementTags(CommonConstants.Prizm3TagStructure pTagStruct)
+        {
+            this._tagformUpdateArrayElementTags(pTagStruct);
+            this._tagformRefreshTag(lvTagForm_TagList);
+            DisplayTotUseUnUseTagData();
         }
         
         //This method create a popup menu (context menu) for all columns, that are in the Tag list
