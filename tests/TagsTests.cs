@@ -108,20 +108,25 @@ namespace Tests
             using (var main = NewMain(7619))
             {
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _iNodeId = 1, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                // Two tags added one after the other in the dialog: a register of the unit, then a coil of PLC1.
                 Assert.Empty(Item(main, "Tags>Add tag", f =>
                 {
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Internal Registers";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Count";
+                    Click(f, "btnAddTag_Ok_Click");
                     Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
                     Get<TextBox>(f, "tbxAddTag_TagName").Text = "Speed";
                     Click(f, "btnAddTag_Ok_Click");
                 }));
-                string strPort = null;
-                Item(main, "Tags>Tag database", f => strPort = Get<ListView>(f, "lvTagForm_TagList").Items[0].SubItems[2].Text);
-                Assert.Equal("COM1", strPort);
+                var ports = new List<string>();
+                Item(main, "Tags>Tag database", f => ports.AddRange(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<ListViewItem>(Get<ListView>(f, "lvTagForm_TagList").Items), i => i.SubItems[1].Text + " " + i.SubItems[2].Text)));
+                Assert.Equal(new[] { "Count ", "Speed COM1" }, ports);
                 Assert.Empty(Item(main, "Tags>Export tags", f =>
                 {
                     Get<TextBox>(f, "txtFile").Text = strFile;
                     Click(f, "btnExport_Click");
                 }));
+                Assert.Contains(System.IO.File.ReadAllLines(strFile), l => l.EndsWith(",Count,Register,R,R0000,2,Unit,Prizm 760"));
                 Assert.Contains(System.IO.File.ReadAllLines(strFile), l => l.EndsWith(",Speed,Coil,X,X000,-,Com1,PLC1"));
             }
             using (var main = NewMain(7620))
@@ -132,7 +137,7 @@ namespace Tests
                     Click(f, "btImportTagData_Import_Click");
                 });
                 Assert.Equal(1, Assert.Single(main.ProjectNodes)._btPort);
-                Assert.Equal(1, Assert.Single(Tags())._ComID);
+                Assert.Equal(new[] { 0, 1 }, Tags().ConvertAll(t => t._ComID).ToArray());
             }
         }
 

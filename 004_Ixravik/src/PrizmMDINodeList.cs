@@ -76,14 +76,15 @@ namespace Ixravik
 
         /// <summary>
         /// A tag a dialog adds goes into the project's tags with the id and port of the node it names
-        /// (the unit itself, no node of the project: node id 0, com id 0).
+        /// (the unit itself, no node of the project: node id 0, com id 0), as a copy: the add dialogs go
+        /// on to change the tag they gave for the next tag they add.
         /// </summary>
         private void AddProjectTag(CommonConstants.Prizm3TagStructure pTag)
         {
             int iNode = FindNode(pTag._NodeName);
             pTag._NodeID = iNode < 0 ? 0 : ProjectNodes[iNode]._iNodeId;
             pTag._ComID = iNode < 0 ? 0 : ProjectNodes[iNode]._btPort;
-            ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag);
+            ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag.Copy());
         }
 
         #region Hardware structure of the project

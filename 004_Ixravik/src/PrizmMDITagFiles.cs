@@ -220,6 +220,13 @@ namespace Ixravik
                     AddProjectTag(objTag);
                     iTags++;
                 }
+                // The element tags of an array take its address and their index, as UpdateArrayElementTags gives
+                // them (the file may list them before their array).
+                foreach (CommonConstants.Prizm3TagStructure objArray in ProjectTags().FindAll(t => t._Dimension != null && t._Dimension != "0"))
+                {
+                    foreach (CommonConstants.Prizm3TagStructure objElement in ArrayElementTags(objArray._TagName))
+                        objElement._TagAddress = objArray._TagAddress + "[" + objElement._ArrTagInfo.Substring(objArray._TagName.Length + 1) + "]";
+                }
             }
             finally
             {
@@ -232,25 +239,20 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// The address of an IEC variable of the unit read from a file (the export writes none): a replaced tag's own;
-        /// an array element's its array's address and index, as UpdateArrayElementTags gives it; any other's the next
-        /// free number of its type's prefix (upper case for an array, as the add tag dialog gives it).
+        /// The address of an IEC variable of the unit read from a file (the export writes none): a replaced tag's own,
+        /// else the next free number of its type's prefix (upper case for an array, as the add tag dialog gives it).
         /// </summary>
         private void SetIECAddress(CommonConstants.Prizm3TagStructure pTag, CommonConstants.Prizm3TagStructure pOld)
         {
-            string[] strElement = (pTag._ArrTagInfo ?? "").Split(',');
-            CommonConstants.Prizm3TagStructure objArray = strElement.Length < 2 ? null : ProjectTags().Find(t => t._TagName == strElement[0]);
             if (pOld != null)
-                pTag._TagAddress = pOld._TagAddress;
-            else if (objArray != null)
-                pTag._TagAddress = objArray._TagAddress + "[" + pTag._ArrTagInfo.Substring(strElement[0].Length + 1) + "]";
-            else
             {
-                if (pTag._Dimension != null && pTag._Dimension != "0")
-                    pTag._strPrefix = pTag._strPrefix.ToUpper();
-                pTag._TagValue = CommonFunctions.AddTagGetNextSTTagAddress(pTag._strPrefix);
-                pTag._TagAddress = pTag._strPrefix + pTag._TagValue.ToString("00000");
+                pTag._TagAddress = pOld._TagAddress;
+                return;
             }
+            if (pTag._Dimension != null && pTag._Dimension != "0")
+                pTag._strPrefix = pTag._strPrefix.ToUpper();
+            pTag._TagValue = CommonFunctions.AddTagGetNextSTTagAddress(pTag._strPrefix);
+            pTag._TagAddress = pTag._strPrefix + pTag._TagValue.ToString("00000");
         }
     }
 }
