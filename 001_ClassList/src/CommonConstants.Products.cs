@@ -93,6 +93,7 @@ namespace ClassList
 			groups["IsProductSupportsColor"] = new List<int> { 545, 1545, 760, 762 };
 			groups["IsProductIsTextBased"] = new List<int> { 721 };
 			groups["IsProductSupportsFunctionKeys"] = new List<int> { 721 };
+			groups["IsArraySupported"] = new List<int> { 920 }; // FL005, the IEC unit of the wizard (ModelNo 920 in Configure.xml): its IEC tags take a dimension (AddTag)
 			return groups;
 		}
 
