@@ -25,9 +25,10 @@ namespace Tests
         }
 
         // The program starts with no project's tags (CloseProject deletes the user's tags of the project it closes);
-        // a project's system tags come when it is first asked for its tags.
+        // a project's system tags come when it is first asked for its tags. Nor is it an IEC project before one is made.
         public static void NoProjectTags()
         {
+            ClassList.CommonConstants.g_Support_IEC_Ladder = false;
             ((System.Collections.IDictionary)typeof(ClassList.ProjectTagInformation).GetField("_projectTags", ALL).GetValue(null)).Clear();
             ClassList.ProjectTagInformation._DirtyFlag = false;
         }
