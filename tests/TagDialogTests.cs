@@ -184,5 +184,27 @@ namespace Tests
                 Assert.Equal("2", levels()._Dimension);
             }
         }
+
+        [Fact]
+        public void TheTagDatabasesAddAddsAnIecTag()
+        {
+            using (var main = NewMain(9616))
+            {
+                IECProject(main);
+                // The Tag database's own Add button opens the add dialog; its OK totals the project's tags' memory.
+                Assert.Empty(Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                        Call(f, "tbrTagForm_TagButtons_ButtonClick", f, new ToolBarButtonClickEventArgs(Get<ToolBarButton>(f, "tbbTagForm_Add")));
+                    else
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Speed";
+                        Click(f, "btnAddTag_Ok_Click");
+                    }
+                }));
+                Assert.Contains("Speed", Tags().ConvertAll(t => t._TagName));
+            }
+        }
     }
 }

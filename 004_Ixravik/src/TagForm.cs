@@ -114,6 +114,8 @@ namespace Ixravik
         public event AddTag.IsTagUsedInDataLogger _tagformIsTagUsedInDataLogger;
         /// <summary>Block names of the project (asked by the edit dialog for an IEC variable).</summary>
         public event AddTag.GetLadderScreenName _tagformGetLadderScreenName;
+        /// <summary>All tags of the project (asked by the add dialog to total their memory).</summary>
+        public event AddTag.Gettaginfo _tagformGetTagInfo;
         /// <summary>Whether a screen uses the tag of this id (the edit dialog then keeps its IEC type).</summary>
         public event AddTag.IsTagUsed _tagformIsTagUsedByID;
         /// <summary>Whether an IEC array tag or its elements are used (asked by the edit dialog before a rename or a new dimension).</summary>
@@ -494,6 +496,8 @@ namespace Ixravik
             frmtagAdd._addTagData += new AddTag.TagAddTag(this.addtag__addTagData);
             frmtagAdd._addTagIsTagAddPresent += new AddTag.AddTagIsTagAddPresent(this.addtag__addTagIsTagAddPresent);
             frmtagAdd._addTagIsTagNamePresent += new AddTag.AddTagIsTagNamePresent(this.addtag__addTagIsTagNamePresent);
+            frmtagAdd._getLadderScreenName += this._tagformGetLadderScreenName;
+            frmtagAdd._GETtaginfo += this._tagformGetTagInfo;
             frmtagAdd.ShowDialog();
         }
         #endregion
