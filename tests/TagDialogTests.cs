@@ -206,5 +206,26 @@ namespace Tests
                 Assert.Contains("Speed", Tags().ConvertAll(t => t._TagName));
             }
         }
+
+        [Fact]
+        public void AnIecProjectsFlexiLogicsNodeTakesTheCoilTypedInItsCoilBox()
+        {
+            using (var main = NewMain(9617))
+            {
+                IECProject(main);
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 1, _strPortName = "COM1" });
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
+                    // The box the user clicks at the coil's place is the coil box the dialog reads.
+                    var coil = Get<NumericUpDown>(f, "nudAddTag_RegisterRange");
+                    Assert.Same(coil, f.GetChildAtPoint(new System.Drawing.Point(coil.Left + 5, coil.Top + 5), GetChildAtPointSkip.Invisible));
+                    coil.Value = 12;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Lamp";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                Assert.Equal(new[] { "Lamp" }, Tags().ConvertAll(t => t._TagName).ToArray());
+            }
+        }
     }
 }

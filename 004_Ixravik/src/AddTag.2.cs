@@ -576,6 +576,9 @@ namespace Ixravik
                     else
                     {
                         if (!_addTagShrinkArea.Expanded) _addTagShrinkArea.Toggle();
+                        // Expanding shows every control of the band; the ASCII box, which lies over the register
+                        // box, stays only for the register types the MIT-Q block above shows it for.
+                        textBoxAscii.Visible = _addTagPlcCode == 179 && (cmbAddTag_RegisterCoilType.SelectedIndex == 11 || cmbAddTag_RegisterCoilType.SelectedIndex == 12);
                         if (!_addTagShrinkArea2.Expanded) _addTagShrinkArea2.Toggle();
                         if (_addTagShrinkArea3.Expanded) _addTagShrinkArea3.Toggle();
 
