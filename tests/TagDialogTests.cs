@@ -191,18 +191,27 @@ namespace Tests
             using (var main = NewMain(9616))
             {
                 IECProject(main);
-                // The Tag database's own Add button opens the add dialog; its OK totals the project's tags' memory.
+                // The Tag database's own Add button opens the add dialog; its Import opens the tag import, its OK totals
+                // the project's tags' memory.
+                bool blImportShown = false;
                 Assert.Empty(Item(main, "Tags>Tag database", f =>
                 {
                     if (f is TagForm)
                         Call(f, "tbrTagForm_TagButtons_ButtonClick", f, new ToolBarButtonClickEventArgs(Get<ToolBarButton>(f, "tbbTagForm_Add")));
+                    else if (f is ImportTagData)
+                    {
+                        blImportShown = true;
+                        f.Close();
+                    }
                     else
                     {
+                        Click(f, "btImport_Click");
                         Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
                         Get<TextBox>(f, "tbxAddTag_TagName").Text = "Speed";
                         Click(f, "btnAddTag_Ok_Click");
                     }
                 }));
+                Assert.True(blImportShown);
                 Assert.Contains("Speed", Tags().ConvertAll(t => t._TagName));
             }
         }

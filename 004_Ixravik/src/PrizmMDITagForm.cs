@@ -275,6 +275,7 @@ namespace Ixravik
             frmTags._tagformIsTagUsedInDataLogger += IsTagLogged;
             frmTags._tagformGetLadderScreenName += delegate(ref ArrayList palNames) { palNames.AddRange(GetBlockNames()); };
             frmTags._tagformGetTagInfo += delegate(ref ArrayList palTags) { palTags = new ArrayList(ProjectTags()); return palTags; };
+            frmTags._tagformImportTags += delegate { ShowKept("ImportTagData", NewImportTagData); };
             frmTags._tagformIsTagUsedByID += IsTagIDUsed;
             // An IEC array tag is used where it or one of its element tags is used.
             frmTags._tagformIsArrayElementTagUsed += pTag => IsTagUsed(pTag) || ArrayElementTags(pTag._TagName).Exists(IsTagUsed);

@@ -116,6 +116,8 @@ namespace Ixravik
         public event AddTag.GetLadderScreenName _tagformGetLadderScreenName;
         /// <summary>All tags of the project (asked by the add dialog to total their memory).</summary>
         public event AddTag.Gettaginfo _tagformGetTagInfo;
+        /// <summary>The add dialog's Import button: the tag import.</summary>
+        public event AddTag.ImportLogixTags _tagformImportTags;
         /// <summary>Whether a screen uses the tag of this id (the edit dialog then keeps its IEC type).</summary>
         public event AddTag.IsTagUsed _tagformIsTagUsedByID;
         /// <summary>Whether an IEC array tag or its elements are used (asked by the edit dialog before a rename or a new dimension).</summary>
@@ -498,6 +500,7 @@ namespace Ixravik
             frmtagAdd._addTagIsTagNamePresent += new AddTag.AddTagIsTagNamePresent(this.addtag__addTagIsTagNamePresent);
             frmtagAdd._getLadderScreenName += this._tagformGetLadderScreenName;
             frmtagAdd._GETtaginfo += this._tagformGetTagInfo;
+            frmtagAdd._importLogixTags += this._tagformImportTags;
             frmtagAdd.ShowDialog();
         }
         #endregion
