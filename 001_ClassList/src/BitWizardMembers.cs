@@ -637,11 +637,13 @@ namespace ClassList
             ReadFields(pfilestream, typeof(BitWizard));
         }
 
-        /// <summary>Shown inside the frame: the button's on text, else its name.</summary>
+        /// <summary>Shown inside the frame: the off text while a lamp or a button with feedback is simulated off, else the on text.</summary>
         protected override string DisplayText()
         {
-            string text = GetFactoryScreenObjectName();
-            return text != "" ? text : ShapeName;
+            int lang = Math.Min(_bitwizardIndexSimLang, _bitwizardOffTxtChar.Length - 1);
+            bool off = _bwSimulation == "Off" && (_bitwizardFBTag || _shapeID == DrawingObjects.BITLAMP);
+            string text = off && lang >= 0 ? CommonConstants.UShortArrayToString(_bitwizardOffTxtChar[lang]) : "";
+            return text != "" ? text : GetFactoryScreenObjectName();
         }
         #endregion
     }

@@ -142,14 +142,16 @@ namespace ScreenInformation
 				this._screenMDIBitButtonProp.FeedbackTag = List._listOfBoolValues[(int)Convert.ToByte(BoolValues.FALSE)];
 				(this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID = -1;
 			}
-			// The picture-library fields are only set for that style, while FileName and
-			// FileNameOff are always copied across.
+			// The picture-library fields are only set for that style, while FileName (when the
+			// button has one) and FileNameOff are copied across.
 			if (this._screenMDIBitButtonProp.ButtonStyle == "From Picture Library")
 			{
 				this._screenMDIBitButtonProp.FromPictureLibrary = (this._screenMDIObjectList[pIndex] as BitWizard).FileName;
 				this._screenMDIBitButtonProp.FromPictureLibraryOFF = (this._screenMDIObjectList[pIndex] as BitWizard).FileNameOff;
 			}
-			this._screenMDIBitButtonProp.FileName = (this._screenMDIObjectList[pIndex] as BitWizard).FileName;
+			// A button with no image has no file name to give (the property refuses a missing file), as for the lamp.
+			if ((this._screenMDIObjectList[pIndex] as BitWizard).FileName != "")
+				this._screenMDIBitButtonProp.FileName = (this._screenMDIObjectList[pIndex] as BitWizard).FileName;
 			this._screenMDIBitButtonProp.FileNameOff = (this._screenMDIObjectList[pIndex] as BitWizard).FileNameOff;
 			// With simulation "On" only the on-state picture is rebuilt, and "Bitmap" style counts
 			// as well; otherwise only the off picture is rebuilt, and only for user-defined or
@@ -185,6 +187,11 @@ namespace ScreenInformation
 			}
 			// The keyboard layout follows the language chosen for the button so text entry matches
 			// the simulation language.
+			// The button's texts, as the lamp's; a new button keeps the texts its grid shows (On, Off).
+			this._screenMDIBitButtonProp.OnText = GetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OnTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OnTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang);
+			this._screenMDIBitButtonProp.OffText = GetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OffTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OffTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang);
+			SetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OnTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OnTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang, this._screenMDIBitButtonProp.OnText);
+			SetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OffTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OffTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang, this._screenMDIBitButtonProp.OffText);
 			this.SetKeyboardLayout(this._screenMDIBitButtonProp.Language);
 			this._screenMDIObjects.Add(this._screenMDIBitButtonProp);
 			// The shape is marked transparent when either the on or the off background colour

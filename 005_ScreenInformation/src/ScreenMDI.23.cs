@@ -457,6 +457,8 @@ namespace ScreenInformation
 			if (!this._screenMDIBitWizLangChange)
 			{
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextLength[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(pBitButtonProp.OnText.Length);
+				// The characters go to the button too, as a simple button's do.
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitButtonProp.OnText);
 			}
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextMappedFont = pBitButtonProp.OnTextFont;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextBorderStyle = pBitButtonProp.OnTextBorderStyle;
@@ -492,6 +494,8 @@ namespace ScreenInformation
 			if (!this._screenMDIBitWizLangChange)
 			{
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(pBitButtonProp.OffText.Length);
+				// The characters go to the button too, as a simple button's do.
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitButtonProp.OffText);
 			}
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = pBitButtonProp.OffTextFont;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = pBitButtonProp.OffTextBorderStyle;

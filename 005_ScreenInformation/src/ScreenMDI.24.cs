@@ -208,6 +208,8 @@ namespace ScreenInformation
             if (!_screenMDIBitWizLangChange)
             {
                 ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextLength[((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = System.Convert.ToByte(pBitLampProp.OnText.Length);
+                // The characters go to the lamp too, as a button's do.
+                SetWizardText(((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextChar, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextLength, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitLampProp.OnText);
             }
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextMappedFont = pBitLampProp.OnTextFont;
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextBorderStyle = pBitLampProp.OnTextBorderStyle;
@@ -246,6 +248,8 @@ namespace ScreenInformation
             if (!_screenMDIBitWizLangChange)
             {
                 ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextLength[((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = System.Convert.ToByte(pBitLampProp.OffText.Length);
+                // The characters go to the lamp too, as a button's do.
+                SetWizardText(((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitLampProp.OffText);
             }
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = pBitLampProp.OffTextFont;
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = pBitLampProp.OffTextBorderStyle;

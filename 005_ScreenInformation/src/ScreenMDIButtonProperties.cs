@@ -37,6 +37,14 @@ namespace ScreenInformation
             return new string(chText);
         }
 
+        /// <summary>The reverse of GetWizardText: pText becomes the characters and length of the language.</summary>
+        private static void SetWizardText(ushort[][] pTextChars, byte[] pTextLength, int pLanguageIndex, string pText)
+        {
+            pTextChars[pLanguageIndex] = new ushort[pText.Length];
+            CommonConstants.StringToUShortArray(pText, pTextChars[pLanguageIndex]);
+            pTextLength[pLanguageIndex] = Convert.ToByte(pText.Length);
+        }
+
         /// <summary>
         /// Fills _screenMDITagInformation with the bit tags (pBitTags, as GetBitButtonProperties
         /// does) or the register tags, followed by the undefined tags; the feedback or trend tag
@@ -192,6 +200,8 @@ namespace ScreenInformation
 
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            // A new button keeps the text its grid shows (its kind's default), as it keeps the name above.
+            SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
             (this._screenMDIObjectList[pIndex] as Shape).IsShapeTransparent = (objProp.BackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
@@ -255,6 +265,8 @@ namespace ScreenInformation
 
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            // A new button keeps the text its grid shows (its kind's default), as it keeps the name above.
+            SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
             (this._screenMDIObjectList[pIndex] as Shape).IsShapeTransparent = (objProp.BackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
@@ -338,6 +350,9 @@ namespace ScreenInformation
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objLamp.OnTextChar, objLamp.OnTextLength, objLamp.IndexSimLang);
             objProp.OffText = GetWizardText(objLamp.OffTextChar, objLamp.OffTextLength, objLamp.IndexSimLang);
+            // A new lamp keeps the texts its grid shows (On, Off), as it keeps the name above.
+            SetWizardText(objLamp.OnTextChar, objLamp.OnTextLength, objLamp.IndexSimLang, objProp.OnText);
+            SetWizardText(objLamp.OffTextChar, objLamp.OffTextLength, objLamp.IndexSimLang, objProp.OffText);
             objProp.LabelText = GetWizardText(objLamp.LblTextChar, objLamp.LblTextLength, objLamp.IndexSimLang);
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
