@@ -37,6 +37,11 @@ namespace Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
+        static void Mouse(Form f, string pstrMethod, int x, int y)
+        {
+            typeof(Control).GetMethod(pstrMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
         [Fact]
         public void ATurnBitOnTaskOnTheChosenBitTagBecomesAPressTaskOfTheButton()
         {
@@ -73,6 +78,31 @@ namespace Tests
             Assert.Equal(TaskCode.TurnBitOn, TaskManager.GetTaskCode(id));
             Assert.Equal(42, TaskManager.GetTagID1(id));
             Assert.Empty(BitButtonList.PressedTaskIDList);
+        }
+
+        // The designer's bit button, drawn from the screen's menu: the task added in its dialog is the button's at the OK.
+        [Fact]
+        public void ATaskAddedInTheDialogIsTheDrawnButtonsPressTaskWhenOKClosesIt()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                Form form = mdi.MdiChildren[0];
+                DialogDriver.Run(form, "msmiAdvancedBitButton_Click");
+                Mouse(form, "OnMouseDown", 40, 40);
+                Mouse(form, "OnMouseMove", 120, 90);
+                Mouse(form, "OnMouseUp", 120, 90);
+                var service = new EditorService { User = dlg => { Click(dlg, "btnTasksList_AddTask_Click"); Click(dlg, "btnTasksList_OK_Click"); } };
+
+                new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+                Shape button = (Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                Assert.Equal(TaskCode.GotoScreen, TaskManager.GetTaskCode(Assert.Single(button.GetPressTaskIDList())));
+            }
+            finally { mdi.Close(); }
         }
 
         [Fact]

@@ -28,6 +28,9 @@ namespace ScreenInformation
         public static List<int> PressedTaskIDList = new List<int>();
         public static List<int> ReleasedTaskIDList = new List<int>();
 
+        /// <summary>Run when the task dialog closes with OK: the designer gives the lists above to the selected button.</summary>
+        public static Action TasksConfirmed;
+
         /// <summary>Numbers of local and external data logger groups and of logger print tags of the project.</summary>
         public static int iLoggerGroupsCount = 0;
         public static int iLoggerGroupsCountExternal = 0;

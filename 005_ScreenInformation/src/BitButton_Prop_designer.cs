@@ -738,6 +738,8 @@ namespace ScreenInformation
                     for (int k = 0; k < objTasksList.ReleasedTaskIDList.Count; k++)
                         BitButtonList.ReleasedTaskIDList.Add(Convert.ToInt32(objTasksList.ReleasedTaskIDList[k]));
 
+                    // The button takes its tasks now, not at a later grid edit.
+                    BitButtonList.TasksConfirmed?.Invoke();
                 }
 
                 // The value is rebuilt even after a cancel, so the grid shows the current count,

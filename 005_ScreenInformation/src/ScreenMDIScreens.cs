@@ -151,6 +151,8 @@ namespace ScreenInformation
             _screenMDIGetTouchScreenTasksListInfo += ScreenData_GetTouchTasks;
             _screenMDIGetWordButtonTouchScreenTasksListInfo += ScreenData_GetWordButtonTasks;
             _screenMDISetTouchScreenTasksListInfo += (p, n, i, lstPress, lstPressed, lstReleased) => GetScreenData(n).SetTouchScreenTasksListIDList(i, lstPress, lstPressed, lstReleased);
+            // The task dialog's OK applies the grid to the selected button, as a grid edit does.
+            BitButtonList.TasksConfirmed = () => pGridScreenMDI_Properties_PropertyValueChanged(null, null);
             // Grid configuration: the sizes the screens draw their grids in and snap to.
             _screenMDISetGridConfiguration += (p, szAlphanumeric, szTouch) =>
             {
