@@ -75,13 +75,17 @@ namespace ClassList
                     if (iAlarmAction != -1)
                         button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(TaskCode.KeySpecificTask,
                             (byte)new[] { KeyTaskCode.AcknowledgeAlarm, KeyTaskCode.AcknowledgeAllAlarms, KeyTaskCode.NextAlarm, KeyTaskCode.PreviousAlarm }[iAlarmAction]) });
-                    // A simple button presses the task its kind names; its tag and value come from the property grid.
+                    // A simple or go-to button presses the task its kind names; its tag and value (target screen) come from the property grid.
                     int iSimpleAction = Array.IndexOf(new[] { DrawingObjects.SET, DrawingObjects.RESET, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,
-                        DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.HIDEPOPUPSCREEN }, pObject);
+                        DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.HIDEPOPUPSCREEN,
+                        DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN }, pObject);
+                    // A go-to button's task text, as the project reader (Screen.34) gives it, lets its grid offer the target.
+                    if (pObject == DrawingObjects.GOTO || pObject == DrawingObjects.GOTOPOPUPSCREEN)
+                        button.Task = pObject == DrawingObjects.GOTO ? "GoTo Screen" : "Goto Popup Screen";
                     if (iSimpleAction != -1)
                         button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(new[] { TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.ToggleBit,
                             TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.WriteValueToTag, TaskCode.AddaConstValueToTag, TaskCode.SubaConstValueFromTag, TaskCode.AddTagBToTagA,
-                            TaskCode.SubTagBFromTagA, TaskCode.PrintData, TaskCode.HidePopUpScreen }[iSimpleAction]) });
+                            TaskCode.SubTagBFromTagA, TaskCode.PrintData, TaskCode.HidePopUpScreen, TaskCode.GoToScreen, TaskCode.GoToPopUpScreen }[iSimpleAction]) });
                     return button;
             }
         }

@@ -235,6 +235,10 @@ namespace ScreenInformation
 			((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = navigationButtonProperties.BorderColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).ScreenNumber = Convert.ToUInt16(navigationButtonProperties.ScreenNumber);
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).ScreenName = navigationButtonProperties.ScreenName;
+			// The go-to (popup) press task goes to the target; the project keeps the target there (ObjectTasks.xml).
+			foreach (int iTaskID in ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).GetPressTaskIDList())
+				if (TaskManager.GetTaskCode(iTaskID) == TaskCode.GoToScreen || TaskManager.GetTaskCode(iTaskID) == TaskCode.GoToPopUpScreen)
+					TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(iTaskID)].ScreenNumber = Convert.ToUInt16(navigationButtonProperties.ScreenNumber);
 			// IndexSimLang is updated only here, after every length above has been stored under
 			// the old index.
 			for (int i = 0; i < List._listofLanguages.Length; i++)

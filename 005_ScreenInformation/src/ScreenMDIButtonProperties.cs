@@ -248,8 +248,12 @@ namespace ScreenInformation
             objProp.BorderColorValue = (this._screenMDIObjectList[pIndex] as Shape).ShapeLineColor;
             objProp.Simulation = objButton.Simulation;
             objProp.Task = objButton.Task;
-            objProp.ScreenNumber = objButton.ScreenNumber;
-            objProp.ScreenName = objButton.ScreenName;
+            // The target is the screen of the go-to (popup) press task, which the project keeps; the number gives the name.
+            string strTarget = objButton.ScreenName;
+            int iTarget = objButton.GetScreenNumber(ref strTarget);
+            objProp.ScreenNumber = iTarget != -1 ? Convert.ToUInt16(iTarget) : objButton.ScreenNumber;
+            if (iTarget == -1)
+                objProp.ScreenName = objButton.ScreenName;
 
             this.GetNavigationButtonOffTextProperties(objProp, pIndex);
             if (objButton.FBTag && (this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID != -1)
