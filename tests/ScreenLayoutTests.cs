@@ -146,6 +146,26 @@ namespace Tests
             var regrouped = Assert.Single(screen.ScreenShapes.ToArray(), s => s is Group) as Group;
             Assert.Equal(new object[] { a, b }, regrouped.ShapesInGroup.ToArray());
         }
+        [Fact]
+        public void DraggingAGroupsCornerStretchesItsMembersWithItsFrame()
+        {
+            var a = new ClassList.Rectangle(10, 10, 30, 30);
+            var b = new ClassList.Rectangle(40, 50, 60, 70);
+            var screen = ScreenWith(a, b);
+            Select(screen, 0, 1);
+            screen.MakeGroup();
+            CommonConstants.ProductDataInfo.BlSnapToGrid = false;
+            using (var form = new System.Windows.Forms.Form())
+            {
+                screen.OnMouseDown(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 60, 70, 0), form, null);
+                screen.OnMouseMove(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 0, 110, 130, 0), form);
+                screen.OnMouseUp(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 110, 130, 0));
+            }
+
+            Assert.Equal(new System.Drawing.Rectangle(10, 10, 100, 120), Assert.IsType<Group>(Assert.Single(screen.ScreenShapes.ToArray())).Rectangle());
+            Assert.Equal(new Point(50, 50), a.ShapeBR);
+            Assert.Equal(new Point(110, 130), b.ShapeBR);
+        }
             [Fact]
         public void ArrowKeysMoveSeveralSelectedShapesTogetherAndLeaveThemUngrouped()
         {

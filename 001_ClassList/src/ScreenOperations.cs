@@ -255,13 +255,17 @@ namespace ClassList
                 _screenUndoActionStack.PushAction(ActionID.SelectMulti, selected);
         }
 
-        /// <summary>Mouse up: a move or resize is over; the operation goes back to NONE.</summary>
+        /// <summary>Mouse up: a move or resize is over (a resized group's members fill its new frame); the operation goes back to NONE.</summary>
         private void MouseUpForOperation(object sender, MouseEventArgs e)
         {
             if (CommonConstants.DRAWOPERATION == DrawingOperations.MOVING || CommonConstants.DRAWOPERATION == DrawingOperations.RESIZING || CommonConstants.DRAWOPERATION == DrawingOperations.SELECTING)
             {
                 foreach (object index in _screenSelectedShapes)
+                {
+                    if (CommonConstants.DRAWOPERATION == DrawingOperations.RESIZING && _screenShapes[Convert.ToInt32(index)] is Group)
+                        ((Group)_screenShapes[Convert.ToInt32(index)]).AlignShapes();
                     ((Shape)_screenShapes[Convert.ToInt32(index)]).EndMouseOperation();
+                }
                 if (CommonConstants.DRAWOPERATION != DrawingOperations.SELECTING)
                     DirtyFlag = true;
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
