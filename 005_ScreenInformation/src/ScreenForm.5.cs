@@ -15,8 +15,10 @@ namespace ScreenInformation
 {
     public partial class ScreenForm : Form
     {
+        /// <summary>After the screen's properties change (a rename): the title is its name again, as at load.</summary>
         public void SetScreenProperties()
         {
+            this.Text = ScreenName;
         }
 
         private void ScreenForm_Load(object sender, EventArgs e)
