@@ -56,6 +56,7 @@ namespace Tests
             Assert.Equal(2u, errors[1].uiErrorSourceID);
             Assert.Equal((byte)ErrorType.SCREEN_NOT_DEFINED, errors[1].btErrorType);
             Assert.Equal("Main", errors[1].strScreenName);
+            Assert.Equal("Screen9", errors[1].strScreenNotDefined);
         }
 
         [Fact]

@@ -999,7 +999,10 @@ namespace ClassList
             return _shapeID == DrawingObjects.NOOBJECT;
         }
 
-        /// <summary>Target screen of the object's go-to or popup task (or keypad popup), or -1.</summary>
+        /// <summary>
+        /// Target screen of the object's go-to or popup task (or keypad popup), or -1; pScreenName
+        /// becomes the target's name as the grid names a screen by its number ("Screen" and the number).
+        /// </summary>
         public virtual int GetScreenNumber(ref string pScreenName)
         {
             foreach (int id in GetAllTaskID())
@@ -1009,7 +1012,10 @@ namespace ClassList
                     continue;
                 TaskCode code = (TaskCode)TaskManager.TaskManagerTasks[index].TaskCode;
                 if (code == TaskCode.GoToScreen || code == TaskCode.GoToPopUpScreen)
+                {
+                    pScreenName = "Screen" + TaskManager.TaskManagerTasks[index].ScreenNumber;
                     return TaskManager.TaskManagerTasks[index].ScreenNumber;
+                }
             }
             return -1;
         }
