@@ -111,12 +111,17 @@ namespace Tests
         {
             Size alphanumeric = CommonConstants.ProductDataInfo.SzAlphanumericGridSize, touch = CommonConstants.ProductDataInfo.SzTouchGridSize;
             var mdi = Designer();
-            // The dialog as the user fills it: a touch grid 20 wide, OK.
+            // The custom grid released where it opened; the dialog as the user fills it: a touch grid 20 wide, OK.
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in System.Windows.Forms.Application.OpenForms)
-                    if (f is ConfigureGrid)
+                    if (f is CustomGrid)
+                    {
+                        f.GetType().GetMethod("CustomGrid_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, null });
+                        return;
+                    }
+                    else if (f is ConfigureGrid)
                     {
                         timer.Stop();
                         DialogDriver.Get<NumericUpDown>(f, "nudConfigGrid_TouchGridWidth").Value = 20;

@@ -142,6 +142,13 @@ namespace ScreenInformation
 
         private void msmiConfigureGrid_Click(object sender, EventArgs e)
         {
+            // The custom grid first: the mouse sizes the display grid and its release takes the size, as
+            // ConfigureGrid's OK does; ConfigureGrid then shows it with the touch grid.
+            CustomGrid objCustomGrid = new CustomGrid();
+            objCustomGrid.GridWidth = ClassList.CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Width;
+            objCustomGrid.GridHeight = ClassList.CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Height;
+            objCustomGrid.ShowDialog();
+            objConfGrid__configureGridSetConfiguration(new Size(objCustomGrid.GridWidth, objCustomGrid.GridHeight), ClassList.CommonConstants.ProductDataInfo.SzTouchGridSize);
             ConfigureGrid objConfGrid = new ConfigureGrid();
             objConfGrid._configureGridSetConfiguration += objConfGrid__configureGridSetConfiguration;
             objConfGrid.ShowDialog();
