@@ -145,6 +145,9 @@ namespace ScreenInformation
             // The custom grid first: the mouse sizes the display grid and its release takes the size, as
             // ConfigureGrid's OK does; ConfigureGrid then shows it with the touch grid.
             CustomGrid objCustomGrid = new CustomGrid();
+            // Within ConfigureGrid's display grid range (2 to 40), which its spin boxes take.
+            objCustomGrid.MinimumX = objCustomGrid.MinimumY = 2;
+            objCustomGrid.MaximumX = objCustomGrid.MaximumY = 40;
             objCustomGrid.GridWidth = ClassList.CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Width;
             objCustomGrid.GridHeight = ClassList.CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Height;
             objCustomGrid.ShowDialog();
