@@ -249,10 +249,11 @@ namespace ScreenInformation
             objProp.Simulation = objButton.Simulation;
             objProp.Task = objButton.Task;
             // The target is the screen of the go-to (popup) press task, which the project keeps; the number gives the name.
+            // A new button's task has no target yet (0).
             string strTarget = objButton.ScreenName;
             int iTarget = objButton.GetScreenNumber(ref strTarget);
-            objProp.ScreenNumber = iTarget != -1 ? Convert.ToUInt16(iTarget) : objButton.ScreenNumber;
-            if (iTarget == -1)
+            objProp.ScreenNumber = iTarget > 0 ? Convert.ToUInt16(iTarget) : objButton.ScreenNumber;
+            if (iTarget <= 0)
                 objProp.ScreenName = objButton.ScreenName;
 
             this.GetNavigationButtonOffTextProperties(objProp, pIndex);
