@@ -235,6 +235,10 @@ namespace ScreenInformation
 			((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = navigationButtonProperties.BorderColorValue;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).ScreenNumber = Convert.ToUInt16(navigationButtonProperties.ScreenNumber);
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).ScreenName = navigationButtonProperties.ScreenName;
+			// The go-to (popup) press task goes to the target; the project keeps the target there (ObjectTasks.xml).
+			foreach (int iTaskID in ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).GetPressTaskIDList())
+				if (TaskManager.GetTaskCode(iTaskID) == TaskCode.GoToScreen || TaskManager.GetTaskCode(iTaskID) == TaskCode.GoToPopUpScreen)
+					TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(iTaskID)].ScreenNumber = Convert.ToUInt16(navigationButtonProperties.ScreenNumber);
 			// IndexSimLang is updated only here, after every length above has been stored under
 			// the old index.
 			for (int i = 0; i < List._listofLanguages.Length; i++)
@@ -457,6 +461,8 @@ namespace ScreenInformation
 			if (!this._screenMDIBitWizLangChange)
 			{
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextLength[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(pBitButtonProp.OnText.Length);
+				// The characters go to the button too, as a simple button's do.
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitButtonProp.OnText);
 			}
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextMappedFont = pBitButtonProp.OnTextFont;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OnTextBorderStyle = pBitButtonProp.OnTextBorderStyle;
@@ -492,6 +498,8 @@ namespace ScreenInformation
 			if (!this._screenMDIBitWizLangChange)
 			{
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(pBitButtonProp.OffText.Length);
+				// The characters go to the button too, as a simple button's do.
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitButtonProp.OffText);
 			}
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = pBitButtonProp.OffTextFont;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = pBitButtonProp.OffTextBorderStyle;

@@ -37,6 +37,14 @@ namespace ScreenInformation
             return new string(chText);
         }
 
+        /// <summary>The reverse of GetWizardText: pText becomes the characters and length of the language.</summary>
+        private static void SetWizardText(ushort[][] pTextChars, byte[] pTextLength, int pLanguageIndex, string pText)
+        {
+            pTextChars[pLanguageIndex] = new ushort[pText.Length];
+            CommonConstants.StringToUShortArray(pText, pTextChars[pLanguageIndex]);
+            pTextLength[pLanguageIndex] = Convert.ToByte(pText.Length);
+        }
+
         /// <summary>
         /// Fills _screenMDITagInformation with the bit tags (pBitTags, as GetBitButtonProperties
         /// does) or the register tags, followed by the undefined tags; the feedback or trend tag
@@ -192,6 +200,8 @@ namespace ScreenInformation
 
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            // A new button keeps the text its grid shows (its kind's default), as it keeps the name above.
+            SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
             (this._screenMDIObjectList[pIndex] as Shape).IsShapeTransparent = (objProp.BackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
@@ -238,8 +248,13 @@ namespace ScreenInformation
             objProp.BorderColorValue = (this._screenMDIObjectList[pIndex] as Shape).ShapeLineColor;
             objProp.Simulation = objButton.Simulation;
             objProp.Task = objButton.Task;
-            objProp.ScreenNumber = objButton.ScreenNumber;
-            objProp.ScreenName = objButton.ScreenName;
+            // The target is the screen of the go-to (popup) press task, which the project keeps; the number gives the name.
+            // A new button's task has no target yet (0).
+            string strTarget = objButton.ScreenName;
+            int iTarget = objButton.GetScreenNumber(ref strTarget);
+            objProp.ScreenNumber = iTarget > 0 ? Convert.ToUInt16(iTarget) : objButton.ScreenNumber;
+            if (iTarget <= 0)
+                objProp.ScreenName = objButton.ScreenName;
 
             this.GetNavigationButtonOffTextProperties(objProp, pIndex);
             if (objButton.FBTag && (this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID != -1)
@@ -255,6 +270,8 @@ namespace ScreenInformation
 
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            // A new button keeps the text its grid shows (its kind's default), as it keeps the name above.
+            SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
             (this._screenMDIObjectList[pIndex] as Shape).IsShapeTransparent = (objProp.BackgroundColor == Convert.ToString(this.GetSelectedScreenBackgroundColorIndex()));
@@ -338,6 +355,9 @@ namespace ScreenInformation
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objLamp.OnTextChar, objLamp.OnTextLength, objLamp.IndexSimLang);
             objProp.OffText = GetWizardText(objLamp.OffTextChar, objLamp.OffTextLength, objLamp.IndexSimLang);
+            // A new lamp keeps the texts its grid shows (On, Off), as it keeps the name above.
+            SetWizardText(objLamp.OnTextChar, objLamp.OnTextLength, objLamp.IndexSimLang, objProp.OnText);
+            SetWizardText(objLamp.OffTextChar, objLamp.OffTextLength, objLamp.IndexSimLang, objProp.OffText);
             objProp.LabelText = GetWizardText(objLamp.LblTextChar, objLamp.LblTextLength, objLamp.IndexSimLang);
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
