@@ -172,12 +172,13 @@ namespace Ixravik
                 {
                     CommonConstants.ImportTagData objData = CommonConstants.g_Support_IEC_Ladder ? objFile.GetTagInformation_IEC() : objFile.GetTagInformation();
                     bool blIECVariable = objData._TagAddress == "-";
-                    CommonConstants.Prizm3TagStructure objOld = ProjectTags().Find(t => blIECVariable
+                    List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
+                    CommonConstants.Prizm3TagStructure objOld = lstTags.Find(t => blIECVariable
                         ? t._TagName == objData._TagName && t._NodeName == objData._TagNodeName : t._TagAddress == objData._TagAddress);
                     ImportTagErrors eSkip = objData._TagError != (int)ImportTagErrors.NO_ERROR ? (ImportTagErrors)objData._TagError
                         : objOld != null && !pInfo._CreateDuplicates ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
                     string strName = objData._TagName;
-                    for (int iName = 1; eSkip == ImportTagErrors.NO_ERROR && ProjectTags().Exists(t => t != objOld && t._TagName == strName); iName++)
+                    for (int iName = 1; eSkip == ImportTagErrors.NO_ERROR && lstTags.Exists(t => t != objOld && t._TagName == strName); iName++)
                     {
                         if (!pInfo._AutogenerateTagName)
                             eSkip = ImportTagErrors.DUPLICATE_TAG_NAME;

@@ -185,13 +185,13 @@ namespace ScreenInformation
 			{
 				this._screenMDIBitButtonProp.Language = List._listofLanguages[0];
 			}
-			// The keyboard layout follows the language chosen for the button so text entry matches
-			// the simulation language.
 			// The button's texts, as the lamp's; a new button keeps the texts its grid shows (On, Off).
 			this._screenMDIBitButtonProp.OnText = GetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OnTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OnTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang);
 			this._screenMDIBitButtonProp.OffText = GetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OffTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OffTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang);
 			SetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OnTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OnTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang, this._screenMDIBitButtonProp.OnText);
 			SetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OffTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OffTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang, this._screenMDIBitButtonProp.OffText);
+			// The keyboard layout follows the language chosen for the button so text entry matches
+			// the simulation language.
 			this.SetKeyboardLayout(this._screenMDIBitButtonProp.Language);
 			this._screenMDIObjects.Add(this._screenMDIBitButtonProp);
 			// The shape is marked transparent when either the on or the off background colour
