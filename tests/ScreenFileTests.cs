@@ -7,6 +7,9 @@ namespace Tests
 {
     public class ScreenFileTests
     {
+        // A unit that stores pixels (a text unit, 721, stores grid cells), whatever unit a test before chose.
+        public ScreenFileTests() { DialogDriver.InProgramFolder(); }
+
         [Fact]
         public void ObjectsWrittenByTheScreenWriterReadBackTheSame()
         {

@@ -11,6 +11,7 @@ cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit* tests/bin/Deb
 rc=0
 timeout 900 xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -appdomains denied | tee "$out" || rc=$?
 summary=$(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out")
+grep -a "\[FAIL\]" "$out" || true
 rm -f "$out"
 [ -n "$summary" ] || exit $((rc == 0 ? 1 : rc))
 set -- $summary
