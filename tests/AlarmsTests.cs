@@ -80,6 +80,52 @@ namespace Tests
         }
 
         [Fact]
+        public void ADiscreteAlarmKeepsItsTagAndConditionAfterTheProjectIsOpenedAgain()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 545;
+            string file = Path.Combine(Path.GetTempPath(), "discrete_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Discrete" })
+            {
+                Call(main, "LoadProtocolInformation");
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnProjectConfig_256Alarms").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                // Alarm 4: Temp2 > 75, assigned.
+                ProjectTagInformation.AddTag(545, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level1", _NoOfBytes = 2, _TagType = 1 });
+                int iTag = ProjectTagInformation.AddTag(545, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "Temp2", _NoOfBytes = 2, _TagType = 1 });
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 4;
+                    Get<ComboBox>(alarms, "cmbTagList").SelectedItem = "D0002(Temp2)";
+                    Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = 1;
+                    var value = Get<TextBox>(alarms, "txtCompareWithValue");
+                    value.Text = "7";
+                    Call(alarms, "txtCompareWithValue_KeyPress", value, new KeyPressEventArgs('5'));
+                    value.Text = "75";
+                    Run(alarms, "btnAssign_Click");
+                });
+                Assert.Equal(iTag, main.ProjectAlarms.Find(a => a.AlarmNumber == 4).TagId);
+                Assert.True(main.SaveProject(false));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                object[] shown = null;
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var row = Get<DataGridView>((UCNewAlarm)f.Controls[0], "dgAlarmsInfo").Rows[4];
+                    shown = new[] { row.Cells[2].Value, row.Cells[3].Value };
+                });
+                Assert.Equal(new object[] { "Temp2", "Tag D0002 value is > 75" }, shown);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
         {
             InProgramFolder(545);

@@ -23,15 +23,17 @@ namespace ComponentList
         }
 
         /// <summary>
-        /// The tag combo is filled in the same order as TagList, so the selected index gives the
-        /// tag: its ID is the tag the alarm is assigned to and its address is shown as first word.
+        /// The tag combo is filled in the same order as TagList (the discrete kind: as _alarmTagList),
+        /// so the selected index gives the tag: its ID is the tag the alarm is assigned to and its
+        /// address is shown as first word.
         /// </summary>
         private void cmbTagList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            IList tags = _alarmProjectConfigProperties.almType == Convert.ToByte(AlarmType.AlarmVirtualTag) ? (IList)_alarmTagList : TagList;
             int index = cmbTagList.SelectedIndex;
-            if (index < 0 || index >= TagList.Count)
+            if (index < 0 || index >= tags.Count)
                 return;
-            CommonConstants.Prizm3TagStructure tag = (CommonConstants.Prizm3TagStructure)TagList[index];
+            CommonConstants.Prizm3TagStructure tag = (CommonConstants.Prizm3TagStructure)tags[index];
             _AlarmTagId = tag._TagTagID;
             lblFirstWord.Text = tag._TagAddress;
         }
