@@ -218,6 +218,16 @@ namespace ComponentList
         public byte MemoryFull { get { return _memFull; } set { _memFull = value; } }
         public byte LoggingType { get { return _loggingType; } set { _loggingType = value; } }
         public byte MemorySize { get { return _memSize; } set { _memSize = value; } }
+        /// <summary>The size in KB that the memory size list of ProductID offers at MemorySize ("512 KB", "2 MB").</summary>
+        public int MemorySizeKB
+        {
+            get
+            {
+                AddMemSizeAndLogModeItems();
+                string[] strParts = cbDataLogger_MemSize.Items[_memSize].ToString().Split(' ');
+                return Convert.ToInt32(strParts[0]) * (strParts[1] == "MB" ? 1024 : 1);
+            }
+        }
         public List<int> LoggedTags { get { return _LogTags; } set { _LogTags = value; } }
         public int[,] Taglist { get { return _tagList; } set { _tagList = value; } }
         public bool IsDataLoggerSaved

@@ -868,10 +868,11 @@ namespace Ixravik
                 + objStatus._alarmBytes + objStatus._powerOntaskBytes + objStatus._globaltaskBytes + objStatus._loggerBytes;
             objStatus._availableMemory = UnitApplicationMemory();
             // The data memory the data logger is given, in KB: its memory size is an index of the
-            // sizes its list offers (256 KB, 512 KB, 1, 2, 4, 8, 12, 16, 20 MB).
+            // sizes its list offers for the project's unit.
             object objSize;
             if (DataLoggerSettings.TryGetValue("MemorySize", out objSize))
-                objStatus._allotedloggerDataMemory = new[] { 256, 512, 1024, 2048, 4096, 8192, 12288, 16384, 20480 }[Convert.ToInt32(objSize)];
+                using (DataLogger ctlLogger = new DataLogger { ProductID = GetSelectedProductID(), MemorySize = Convert.ToByte(objSize) })
+                    objStatus._allotedloggerDataMemory = ctlLogger.MemorySizeKB;
             // The ladder programs are kept in the unit's application memory too.
             objStatus._availableLadderMemory = objStatus._availableMemory;
             return objStatus;
