@@ -154,5 +154,44 @@ namespace Tests
                 Assert.Contains("<ProductID>721</ProductID>", File.ReadAllText(file));
             }
         }
+
+        [Fact]
+        public void AConvertedProjectsNodeTakesItsProtocolToTheDestinationPortAndItsProductListSelectsTheUnit()
+        {
+            InProgramFolder(545);
+            string folder = Path.Combine(Path.GetTempPath(), "convert_test");
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "Conv_Port" + CommonConstants.ProjectExtension);
+            File.Delete(file);
+            using (var main = new PrizmMDI())
+            {
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node2", _btPort = 2, _strPortName = "COM2" });
+                main.PortProtocolTypes[2] = 2;
+                // To the Prizm 720 (COM1 only); on the Ports page: copy COM2 to COM1, Add.
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 720";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(folder, "Conv_Port");
+                    for (int i = 0; i < 10 && !Get<GroupBox>(frm, "gbxConvertApp_Ports").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Get<ComboBox>(frm, "cmbxConvertAppPorts_CopySrcTag").SelectedItem = "COM2";
+                    Get<ComboBox>(frm, "cmbxConvertAppPorts_ToDest").SelectedItem = "COM1";
+                    Run(frm, "btnConvertAppPorts_AddAction_Click");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                Assert.Equal(new object[] { "Node2", (byte)1 }, new object[] { main.ProjectNodes[0]._strName, main.ProjectNodes[0]._btPort });
+                Assert.Equal(new[] { new KeyValuePair<byte, byte>(1, 2) }, main.PortProtocolTypes);
+                object selected = null;
+                MainWindowDriver.Item(main, "Project>Product list", f => selected = Get<ListBox>(f.Controls[0], "lbxProductList_ProductList").SelectedItem);
+                Assert.Equal("Prizm 720", selected);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
     }
 }

@@ -531,8 +531,7 @@ namespace Ixravik
                     string strNodePortTag = "";
                     lvConvertAppPorts_CopySrcTag.Items.Clear();
                     // Going back to Ports rebuilds the copy-tag list from _lstPortActions, as Next
-                    // does. Here the text is not reset on each pass, so an unmatched action reuses
-                    // the previous item's text.
+                    // does.
                     if (nodeListCom1.Count == 0 && nodeListCom2.Count == 0 && nodeListEth.Count == 0 &&
                         !IsSerialPrinterPresent1 && !IsSerialPrinterPresent2)
                     {
@@ -557,6 +556,8 @@ namespace Ixravik
                                 strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                                 strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                            else
+                                strNodePortTag = PortActionText(_lstPortActions[i]);
 
                             if (strNodePortTag != "" && strNodePortTag != null)
                             {

@@ -78,6 +78,16 @@ namespace Ixravik
                 }
             }
             ProjectNodes = lstNodes;
+            // What is on a port (PortProtocolTypes) goes with it to the action's destination port.
+            Dictionary<byte, byte> dctSourceProtocols = new Dictionary<byte, byte>(PortProtocolTypes);
+            PortProtocolTypes.Clear();
+            foreach (PortActions action in lstActions)
+            {
+                byte btSource, btDest, btProtocol;
+                GetActionPorts(action, out btSource, out btDest);
+                if (dctSourceProtocols.TryGetValue(btSource, out btProtocol))
+                    PortProtocolTypes[btDest] = btProtocol;
+            }
 
             // The project's tags go with it to the project id of the destination unit (SetProduct).
             List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
@@ -85,7 +95,7 @@ namespace Ixravik
                 ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
             CommonConstants.ProductConversionParameters objConversion = new CommonConstants.ProductConversionParameters();
             objConversion.source = ConversionInfo();
-            ModelName = drUnit["ModelName"].ToString();
+            ModelName = drUnit["Product"].ToString();
             SubModelName = drUnit["SubModel"].ToString();
             ProductSeries = drUnit["ProductSeries"].ToString();
             SetProduct(iDestProductID);
