@@ -157,7 +157,6 @@ namespace Ixravik
         public bool bMiscEraseDLMemCheck;
         public bool bMiscFloating;
         public bool bRTCSource;
-        public bool bScreenSaverCheck;
         public bool AlarmStopLog;
         public bool AutoLogOff;
         public string Scantime = "";

@@ -529,7 +529,7 @@ namespace Ixravik
 
         private void btnSetupDL_OK_Click(object sender, EventArgs e)
         {
-            // The dialog stays with the open project, so closing keeps what was entered.
+            // OK only closes the dialog: nothing entered is stored, and the menu opens a new one each time.
             base.Close();
         }
 
