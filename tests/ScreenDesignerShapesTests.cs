@@ -42,6 +42,26 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 29: after the Selector toolbar button a click selects an object and drags it.
+        [Fact]
+        public void TheSelectorThenAClickSelectsAndDragsAnObject()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var rect = Draw(mdi, "msmiRectangle_Click");
+                var tl = rect.ShapeTL;
+                DialogDriver.Run(mdi, "tsbSelector_Click");
+                Form form = mdi.MdiChildren[0];
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 100 : 130, step == "OnMouseDown" ? 100 : 120, 0) });
+                Assert.Equal(new object[] { 0 }, mdi.GetScreenData(CommonConstants.iActiveScreenNumber).SelectedShapes.ToArray());
+                Assert.Equal(new System.Drawing.Point(tl.X + 30, tl.Y + 20), rect.ShapeTL);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void AGotoButtonsTextEditedInTheGridGoesToTheButton()
         {

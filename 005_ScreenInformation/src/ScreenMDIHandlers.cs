@@ -305,7 +305,8 @@ namespace ScreenInformation
             CommonConstants.DRAWOPERATION = DrawingOperations.None;
         }
 
-        private void tsbSelector_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.NoObject); }
+        // The selector draws nothing: the mouse selects again, as after an object is drawn.
+        private void tsbSelector_Click(object sender, EventArgs e) { CommonConstants.DRAWOBJECT = DrawingObjects.NoObject; CommonConstants.DRAWOPERATION = DrawingOperations.NoOperation; }
         private void tsbLine_Click(object sender, EventArgs e) { msmiLine_Click(null, null); }
         private void tsbEllipse_Click(object sender, EventArgs e) { msmiEllipse_Click(null, null); }
         private void tsbRectangle_Click(object sender, EventArgs e) { msmiRectangle_Click(null, null); }
