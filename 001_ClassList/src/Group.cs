@@ -130,6 +130,8 @@ namespace ClassList
 
         public override void Draw(Graphics pG)
         {
+            if (IsPolyGonGroup)
+                Polygon.FillAndClose(pG, this, _groupShapesInGroup);
             foreach (Shape shape in _groupShapesInGroup)
             {
                 if (shape._shapeID == DrawingObjects.GROUP)

@@ -162,13 +162,29 @@ namespace ClassList
 
         public override void Draw(Graphics pG)
         {
-            Point[] points = GetPoints();
-            if (points.Length > 2 && _shapeBrushType == BrushType.Solid)
+            FillAndClose(pG, this, ManyLines);
+            base.Draw(pG);
+        }
+
+        /// <summary>
+        /// Under the lines pLines of a polygon (or of its editing group pShape): their area in
+        /// pShape's fill, as a rectangle is filled, and the edge from the last point to the first.
+        /// </summary>
+        internal static void FillAndClose(Graphics pG, Shape pShape, IList pLines)
+        {
+            if (pLines.Count < 2)
+                return;
+            Point[] points = new Point[pLines.Count + 1];
+            points[0] = ((Shape)pLines[0]).ShapeTL;
+            for (int i = 0; i < pLines.Count; i++)
+                points[i + 1] = ((Shape)pLines[i]).ShapeBR;
+            if (pShape.ShapeBrushType == BrushType.Solid || pShape.ShapeBrushType == BrushType.Hatch)
             {
-                using (Brush fill = new SolidBrush(_shapeFillColor))
+                using (Brush fill = pShape.FillBrush())
                     pG.FillPolygon(fill, points);
             }
-            base.Draw(pG);
+            using (Pen pen = new Pen(((Shape)pLines[0]).ShapeLineColor, ((Shape)pLines[0]).ShapeLineWidth))
+                pG.DrawLine(pen, points[points.Length - 1], points[0]);
         }
     }
 }
