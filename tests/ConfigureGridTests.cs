@@ -53,5 +53,38 @@ namespace Tests
             }
             Assert.False(sent);
         }
+
+        // Issue 29: Draw > Configure Grid, the custom grid released at another size, then Cancel: the grid is as it was.
+        [Fact]
+        public void CancelAfterTheCustomGridKeepsTheOldGrid()
+        {
+            Size before = CommonConstants.ProductDataInfo.SzAlphanumericGridSize;
+            CommonConstants.ProductDataInfo.SzAlphanumericGridSize = new Size(8, 8);
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (f is CustomGrid)
+                    {
+                        ((CustomGrid)f).GridWidth = 20;
+                        f.GetType().GetMethod("CustomGrid_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, null });
+                    }
+                    else if (f is ConfigureGrid) Click(f, "btnConfigGrid_Cancel_Click");
+                    else continue;
+                    return;
+                }
+            };
+            try
+            {
+                mdi.Show();
+                timer.Start();
+                Click(mdi, "msmiConfigureGrid_Click");
+                Assert.Equal(new Size(8, 8), CommonConstants.ProductDataInfo.SzAlphanumericGridSize);
+            }
+            finally { timer.Dispose(); mdi.Close(); CommonConstants.ProductDataInfo.SzAlphanumericGridSize = before; }
+        }
     }
 }

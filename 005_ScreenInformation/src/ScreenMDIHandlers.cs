@@ -143,7 +143,9 @@ namespace ScreenInformation
         private void msmiConfigureGrid_Click(object sender, EventArgs e)
         {
             // The custom grid first: the mouse sizes the display grid and its release takes the size, as
-            // ConfigureGrid's OK does; ConfigureGrid then shows it with the touch grid.
+            // ConfigureGrid's OK does; ConfigureGrid then shows it with the touch grid, and its Cancel
+            // puts the grid back as it was.
+            Size szOldGrid = ClassList.CommonConstants.ProductDataInfo.SzAlphanumericGridSize;
             CustomGrid objCustomGrid = new CustomGrid();
             // Within ConfigureGrid's display grid range (2 to 40), which its spin boxes take.
             objCustomGrid.MinimumX = objCustomGrid.MinimumY = 2;
@@ -154,7 +156,8 @@ namespace ScreenInformation
             objConfGrid__configureGridSetConfiguration(new Size(objCustomGrid.GridWidth, objCustomGrid.GridHeight), ClassList.CommonConstants.ProductDataInfo.SzTouchGridSize);
             ConfigureGrid objConfGrid = new ConfigureGrid();
             objConfGrid._configureGridSetConfiguration += objConfGrid__configureGridSetConfiguration;
-            objConfGrid.ShowDialog();
+            if (objConfGrid.ShowDialog() != DialogResult.OK)
+                objConfGrid__configureGridSetConfiguration(szOldGrid, ClassList.CommonConstants.ProductDataInfo.SzTouchGridSize);
             Refresh();
         }
 
