@@ -257,7 +257,7 @@ namespace ScreenInformation {
 		}
 
 		private void CustomGrid_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
-			this.Dispose();
+			this.Close();
 		}
 
 
