@@ -184,6 +184,30 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 29: a word lamp whose two states show the texts Low and High (in its state browser) draws
+        // High in its second state.
+        [Fact]
+        public void AWordLampDrawsItsSecondStatesText()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var lamp = Assert.IsType<WordWizard>(Draw(mdi, "msmiWordLamp_Click"));
+                var props = Assert.IsType<WordWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                string[] texts = { "Low", "High" };
+                for (int i = 0; i < texts.Length; i++)
+                {
+                    WordWizardList.WordLampStatePropertiesList[i].DisplayText = "Yes";
+                    WordWizardList.WordLampStatePropertiesList[i].StateText = texts[i];
+                }
+                props.CurrentStateNumber = "2";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal("High", typeof(Rectangular).GetMethod("DisplayText", ALL).Invoke(lamp, null));
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 21: a polyline ended with a double-click is held as its line group; the screen's memory
         // sizing takes it back to the polyline and groups it again.
         [Fact]

@@ -206,10 +206,12 @@ namespace ClassList
                     _wwTextLength[state, lang] = Convert.ToByte(_wwTextChar[state][lang] == null ? 0 : _wwTextChar[state][lang].Length);
         }
 
-        /// <summary>Shown inside the frame: the object's name.</summary>
+        /// <summary>Shown inside the frame: the current state's text in the simulated language while the state shows its text, else the object's name.</summary>
         protected override string DisplayText()
         {
-            return ShapeName;
+            int lang = Math.Min(_wwIndexSimLang, _wwTextChar[_wwCurrState].Length - 1);
+            string text = _wwTextCheck[_wwCurrState] && lang >= 0 ? CommonConstants.UShortArrayToString(_wwTextChar[_wwCurrState][lang]) : "";
+            return text != "" ? text : ShapeName;
         }
     }
 }

@@ -72,6 +72,7 @@ namespace ScreenInformation
                     // text keep the defaults from the constructor.
                     if (((WordWizard)_screenMDIObjectList[pIndex]).TextCheck[i])
                     {
+                        objWordLampStateProperties.TextVal[((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang] = CommonConstants.UShortArrayToString(((WordWizard)_screenMDIObjectList[pIndex]).TextChar[i][((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang]);
                         objWordLampStateProperties.StateText = objWordLampStateProperties.TextVal[((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang];
                         objWordLampStateProperties.TextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).TextColor[i], 0], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).TextColor[i], 1], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).TextColor[i], 2]);
                         objWordLampStateProperties.StateFont = ((WordWizard)_screenMDIObjectList[pIndex]).TextMappedFont[i];
@@ -97,10 +98,13 @@ namespace ScreenInformation
                 for (int i = 0; i < _screenMDIWordWizardProp.NumberOfStates; i++)
                 {
                     WordButtonStateProperties objWordButtonStateProperties = new WordButtonStateProperties(((WordWizard)_screenMDIObjectList[pIndex]).LowLimit[i], ((WordWizard)_screenMDIObjectList[pIndex]).HighLimit[i], false);
-                    objWordButtonStateProperties.DisplayText = (((WordWizard)_screenMDIObjectList[pIndex]).TextCheck[i] == Convert.ToBoolean(BoolValues.True)) ? List._listOfBoolValues[Convert.ToByte(BoolValues.True)] : List._listOfBoolValues[Convert.ToByte(BoolValues.False)];
+                    // A button state's Yes/No is its StateText and its text its DisplayText (a lamp
+                    // state's are the other way round).
+                    objWordButtonStateProperties.StateText = (((WordWizard)_screenMDIObjectList[pIndex]).TextCheck[i] == Convert.ToBoolean(BoolValues.True)) ? List._listOfBoolValues[Convert.ToByte(BoolValues.True)] : List._listOfBoolValues[Convert.ToByte(BoolValues.False)];
                     if (((WordWizard)_screenMDIObjectList[pIndex]).TextCheck[i])
                     {
-                        objWordButtonStateProperties.StateText = objWordButtonStateProperties.TextVal[((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang];
+                        objWordButtonStateProperties.TextVal[((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang] = CommonConstants.UShortArrayToString(((WordWizard)_screenMDIObjectList[pIndex]).TextChar[i][((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang]);
+                        objWordButtonStateProperties.DisplayText = objWordButtonStateProperties.TextVal[((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang];
                         objWordButtonStateProperties.TextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).TextColor[i], 0], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).TextColor[i], 1], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).TextColor[i], 2]);
                         objWordButtonStateProperties.StateFont = ((WordWizard)_screenMDIObjectList[pIndex]).TextMappedFont[i];
                     }

@@ -146,13 +146,17 @@ namespace ScreenInformation
                 {
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] =
                         Convert.ToBoolean(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).DisplayText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
-                    // Length, colour and font are set only for states that show text, so states
-                    // without text keep the defaults of the freshly allocated arrays. TextLength
-                    // is not reallocated here and must already cover state and langIndexOfList.
+                    // Text, length, colour and font are set only for states that show text, so
+                    // states without text keep the defaults of the freshly allocated arrays.
+                    // TextLength and TextChar are not reallocated here and must already cover
+                    // state and langIndexOfList.
                     if (((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] == true)
                     {
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList] =
                             Convert.ToByte(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).TextVal[langIndexOfList].Length);
+                        ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList] =
+                            new ushort[((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList]];
+                        CommonConstants.StringToUShortArray(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).TextVal[langIndexOfList], ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList]);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextColor[state] =
                             GetColorIndex(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).TextColorValue);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextMappedFont[state] =
@@ -172,12 +176,16 @@ namespace ScreenInformation
                 else
                 {
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] =
-                        Convert.ToBoolean(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).DisplayText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
-                    // Same rule as for lamps: text fields are set only when DisplayText is Yes.
+                        Convert.ToBoolean(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).StateText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
+                    // Same rule as for lamps: text fields are set only when the state shows its
+                    // text; a button state's Yes/No is its StateText (its DisplayText is the text).
                     if (((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] == true)
                     {
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList] =
                             Convert.ToByte(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).TextVal[langIndexOfList].Length);
+                        ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList] =
+                            new ushort[((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList]];
+                        CommonConstants.StringToUShortArray(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).TextVal[langIndexOfList], ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList]);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextColor[state] =
                             GetColorIndex(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).TextColorValue);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextMappedFont[state] =
