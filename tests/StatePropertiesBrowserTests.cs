@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -56,6 +57,33 @@ namespace Tests
             Assert.Equal(2, WordWizardList.WordButtonStatePropertiesList.Count);
             Assert.Equal(11, WordWizardList.WordButtonStatePropertiesList[1].LowLimit);
             Assert.Equal(11, WordWizardList.WordButtonStatePropertiesList[1].HighLimit);
+        }
+
+        // Issue 29: a drawn word button's browser opened from its grid (the grid entry's EditValue, which the
+        // grid's button runs), Add State, OK: the button has three states.
+        [Fact]
+        public void AStateAddedInADrawnWordButtonsBrowserReachesTheButton()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiWordButton_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 160, 0) });
+                var button = (ClassList.WordWizard)mdi.GetScreenData(ClassList.CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                GridItem root = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                GridItem states = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.PropertyDescriptor.Name == "WordButtonStatePropertiesBrowser");
+                var service = new EditorService { User = dlg => { Click(dlg, "btnCustCollEdForm_AddState_Click"); Click(dlg, "btnCustCollEdForm_OK_Click"); } };
+
+                states.GetType().GetMethod("EditValue").Invoke(states, new object[] { service });
+
+                Assert.Equal(3, button.ComProp.btNoOfStates);
+            }
+            finally { mdi.Close(); }
         }
 
         [Fact]

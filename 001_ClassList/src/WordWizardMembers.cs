@@ -192,6 +192,10 @@ namespace ClassList
             base.Write(pfilestream);
             pfilestream.WriteByte((byte)_shapeID);
             WriteFields(pfilestream, typeof(WordWizard));
+            // The number of states and languages, border and label switch: a structure, which
+            // WriteFields leaves out.
+            byte[] comProp = CommonConstants.RawSerialize(_wwComProp);
+            pfilestream.Write(comProp, 0, comProp.Length);
         }
 
         public override void Read(FileStream pfilestream)
@@ -199,6 +203,9 @@ namespace ClassList
             base.Read(pfilestream);
             _shapeID = (DrawingObjects)pfilestream.ReadByte();
             ReadFields(pfilestream, typeof(WordWizard));
+            byte[] comProp = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(CommonProperties))];
+            pfilestream.Read(comProp, 0, comProp.Length);
+            _wwComProp = (CommonProperties)CommonConstants.RawDeserialize(comProp, typeof(CommonProperties));
             // The text lengths (a two-dimensional array) follow from the texts read.
             _wwTextLength = new byte[MaximumStates, MaximumLanguages];
             for (int state = 0; _wwTextChar != null && state < _wwTextChar.Length && state < MaximumStates; state++)

@@ -735,7 +735,10 @@ namespace ScreenInformation
                 this.UpdateListOfStates(this.WordLampStatePropertiesList.Count);
                 this.CurrentStateNumber = WordWizardList.CurrentState[0];
 
-                this._wwPropWordLampStatePropertiesBrowser = "( Collection )";
+                // The value the editor returned (the state count) is kept: Mono's grid reads the
+                // property back and raises PropertyValueChanged, which takes the states to the
+                // object, only when it reads what it set.
+                this._wwPropWordLampStatePropertiesBrowser = value;
             }
         }
 
@@ -764,7 +767,7 @@ namespace ScreenInformation
                 this.UpdateListOfStates(this.WordButtonStatePropertiesList.Count);
                 this.CurrentStateNumber = WordWizardList.CurrentState[0];
 
-                this._wwPropWordButtonStatePropertiesBrowser = "( Collection )";
+                this._wwPropWordButtonStatePropertiesBrowser = value;
             }
         }
 
