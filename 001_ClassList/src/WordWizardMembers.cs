@@ -192,6 +192,10 @@ namespace ClassList
             base.Write(pfilestream);
             pfilestream.WriteByte((byte)_shapeID);
             WriteFields(pfilestream, typeof(WordWizard));
+            // The number of states and languages, border and label switch: a structure, which
+            // WriteFields leaves out.
+            byte[] comProp = CommonConstants.RawSerialize(_wwComProp);
+            pfilestream.Write(comProp, 0, comProp.Length);
         }
 
         public override void Read(FileStream pfilestream)
@@ -199,6 +203,9 @@ namespace ClassList
             base.Read(pfilestream);
             _shapeID = (DrawingObjects)pfilestream.ReadByte();
             ReadFields(pfilestream, typeof(WordWizard));
+            byte[] comProp = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(CommonProperties))];
+            pfilestream.Read(comProp, 0, comProp.Length);
+            _wwComProp = (CommonProperties)CommonConstants.RawDeserialize(comProp, typeof(CommonProperties));
             // The text lengths (a two-dimensional array) follow from the texts read.
             _wwTextLength = new byte[MaximumStates, MaximumLanguages];
             for (int state = 0; _wwTextChar != null && state < _wwTextChar.Length && state < MaximumStates; state++)
@@ -206,10 +213,12 @@ namespace ClassList
                     _wwTextLength[state, lang] = Convert.ToByte(_wwTextChar[state][lang] == null ? 0 : _wwTextChar[state][lang].Length);
         }
 
-        /// <summary>Shown inside the frame: the object's name.</summary>
+        /// <summary>Shown inside the frame: the current state's text in the simulated language while the state shows its text, else the object's name.</summary>
         protected override string DisplayText()
         {
-            return ShapeName;
+            int lang = Math.Min(_wwIndexSimLang, _wwTextChar[_wwCurrState].Length - 1);
+            string text = _wwTextCheck[_wwCurrState] && lang >= 0 ? CommonConstants.UShortArrayToString(_wwTextChar[_wwCurrState][lang]) : "";
+            return text != "" ? text : ShapeName;
         }
     }
 }
