@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ClassList;
+using ComponentList;
 using Ixravik;
 using Xunit;
 using static Tests.DialogDriver;
@@ -156,6 +157,68 @@ namespace Tests
         }
 
         [Fact]
+        public void TwoNodesEachHoldATagAtTheSameAddress()
+        {
+            string strFile = "Plc2 tags.csv";
+            using (var main = NewMain(7624))
+            {
+                foreach (int iNode in new[] { 1, 2 })
+                    main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC" + iNode, _iNodeId = iNode, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                // X010 on PLC1, then X010 on PLC2: each node has its own registers.
+                foreach (int iNode in new[] { 1, 2 })
+                    Assert.Empty(Item(main, "Tags>Add tag", f =>
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = iNode;
+                        Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 10;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Start" + iNode;
+                        Click(f, "btnAddTag_Ok_Click");
+                    }));
+                // PLC2's tags exported and imported again with "Replace tags": PLC1's tag stays.
+                Assert.Empty(Item(main, "Tags>Export tags", f =>
+                {
+                    var nodes = Get<CheckedListBox>(f, "clbNode");
+                    for (int i = 0; i < nodes.Items.Count; i++)
+                        nodes.SetItemChecked(i, nodes.Items[i].ToString() == "PLC2");
+                    Get<TextBox>(f, "txtFile").Text = strFile;
+                    Click(f, "btnExport_Click");
+                }));
+                Assert.Contains("1 tags imported", Assert.Single(Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Get<CheckBox>(f, "chkBoxImportTags_ReplaceTags").Checked = true;
+                    Click(f, "btImportTagData_Import_Click");
+                })));
+                Assert.Equal(new[] { "Start1 X010 PLC1", "Start2 X010 PLC2" }, Tags().ConvertAll(t => t._TagName + " " + t._TagAddress + " " + t._NodeName).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AnIecArrayAddedInTheTagDatabaseListsItsElements()
+        {
+            using (var main = NewMain(7625, true))
+            {
+                var names = new List<string>();
+                Assert.Empty(Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                    {
+                        Click(f, "TagFormAdd_Click");
+                        foreach (ListViewItem item in Get<ListView>(f, "lvTagForm_TagList").Items)
+                            names.Add(item.SubItems[1].Text);
+                    }
+                    else if (f is AddTag)
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Levels";
+                        Get<TextBox>(f, "text_Dim").Text = "4";
+                        Click(f, "btnAddTag_Ok_Click");
+                    }
+                }));
+                Assert.Equal(new[] { "Levels", "Levels[0]", "Levels[1]", "Levels[2]", "Levels[3]" }, names);
+            }
+        }
+
+        [Fact]
         public void ATagGroupTypedInTheGroupListIsKeptAndListedAgain()
         {
             using (var main = NewMain(7616))
@@ -230,6 +293,14 @@ namespace Tests
                 Assert.Contains("0 tags imported, 1 rows skipped.", strMessage);
                 Assert.Contains("Tag Level is already present, hence it is not imported.", strMessage);
                 Assert.Equal(2, Tags().Count);
+
+                // The imported register can be written as the add tag dialog marks it: the power-on tasks offer it.
+                var ctl = (UCPowerOnTasklistCntrl)Call(main, "NewPowerOnTasks");
+                Show(ctl);
+                var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+                select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, "_tasksListResource").GetString("strAddTagBToTagA"));
+                Assert.Contains("R0000 (Level_00001)", System.Linq.Enumerable.Cast<object>(Get<ComboBox>(ctl, "cmbTasksList_TagA").Items));
+                ctl.FindForm().Close();
             }
         }
 
@@ -278,8 +349,30 @@ namespace Tests
                     Click(f, "btImportTagData_Import_Click");
                 });
 
-                Assert.Contains("0 nodes and 2 tags imported, 0 rows skipped.", Assert.Single(msgs));
-                Assert.Equal(new[] { "Gate BOOL 0 a00000", "Depths INT 3 E00000" }, Tags().ConvertAll(t => t._TagName + " " + t._StratonDataType + " " + t._Dimension + " " + t._TagAddress).ToArray());
+                Assert.Contains("0 nodes and 5 tags imported, 0 rows skipped.", Assert.Single(msgs));
+                Assert.Equal(new[] { "Gate BOOL 0 a00000", "Depths INT 3 E00000", "Depths[0] INT 0 E00000[0]", "Depths[1] INT 0 E00000[1]", "Depths[2] INT 0 E00000[2]" },
+                    Tags().ConvertAll(t => t._TagName + " " + t._StratonDataType + " " + t._Dimension + " " + t._TagAddress).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AnImportedIecTagIsAVariableOfTheIecProject()
+        {
+            // A file with an INT variable the IEC project does not have, as the export writes it.
+            string strFile = "Iec flow.csv";
+            System.IO.File.WriteAllLines(strFile, new[] { "#,,IEC", "#,Version,1", "#,Total Tags,1", "", "@,Node Name,Protocol,Model,Port,Slave ID,Modbus Block Size", "",
+                "$,Tag Name,Tag Type,Prefix,Tag Address,Bytes,Port,Node Name,Native Prefix,Native Address,Native Address Value,Slot Number,Block Type,Block Name,Initial Value,Retentive,Com1 Mapping Address,Com2 Mapping Address,Com3 Mapping Address,String Length,Dimension,Array Tag Info",
+                "1,ImportedFlow,Register,e,-,INT,Unit,FL005,-,-,-,-,0,(Global),5,0,-,-,-,10,0," });
+            using (var main = NewMain(7626, true))
+            {
+                Assert.Contains("1 tags imported", Assert.Single(Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Click(f, "btImportTagData_Import_Click");
+                })));
+
+                uint hGlobal = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "(Global)");
+                Assert.NotEqual(0u, K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGlobal, "ImportedFlow"));
             }
         }
 

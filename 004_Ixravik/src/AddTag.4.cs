@@ -729,7 +729,7 @@ namespace Ixravik
         /// <summary>
         /// This function gets the read write, read only, write only byte value
         /// </summary>
-        private byte GetReadWriteByte(string pstrReadWriteByte)
+        internal static byte GetReadWriteByte(string pstrReadWriteByte)
         {
             byte yReadWriteByte = 0;
 

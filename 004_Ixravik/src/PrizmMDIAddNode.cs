@@ -19,7 +19,7 @@ namespace Ixravik
                     CommonConstants.NodeInfo objNode = ProjectNodes.Find(n => n._btPort == pbtPort);
                     return objNode._strProtocol ?? string.Empty;
                 };
-                frmNode._addNodeIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
+                frmNode._addNodeIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress, pTag);
                 frmNode._addNodeAddTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
                 frmNode.ShowDialog(this);
             }

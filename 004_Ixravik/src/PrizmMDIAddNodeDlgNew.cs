@@ -38,7 +38,7 @@ namespace Ixravik
                 frmNode._addnodeDlgAddNodeInformation += AddProjectNode;
                 frmNode._addNodeUpdateNodeInformation += UpdateProjectNode;
                 frmNode._addnodeDlgIsNodePresent += delegate(string pstrName) { return FindNode(pstrName) >= 0; };
-                frmNode._addNodeIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
+                frmNode._addNodeIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress, pTag);
                 frmNode._addNodeAddTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
                 frmNode._addnodeDlgGetEthernetSettingsInfo += delegate { return ProjectEthernetSettings; };
                 frmNode._isOldToshibaInverterNodePresent += IsOldToshibaInverterPresent;

@@ -37,18 +37,19 @@ namespace Ixravik
             return ProjectTags().Exists(t => t._TagName == pstrName);
         }
 
-        /// <summary>Replaces the tag at pstrPrevAddress by pTag (keeping its id).</summary>
+        /// <summary>Replaces the tag at pstrPrevAddress on pTag's node by pTag (keeping its id); an IEC array gets its element tags.</summary>
         private void UpdateProjectTag(CommonConstants.Prizm3TagStructure pTag, string pstrPrevAddress)
         {
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
-                if (objTag._TagAddress != pstrPrevAddress)
+                if (objTag._TagAddress != pstrPrevAddress || objTag._NodeName != pTag._NodeName)
                     continue;
                 ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
                 pTag._TagTagID = objTag._TagTagID;
                 break;
             }
             AddProjectTag(pTag);
+            UpdateArrayElementTags(pTag);
         }
 
         partial void OpenAddTag(ref bool pblOpened)
@@ -63,8 +64,8 @@ namespace Ixravik
                 frmTag.ModelName = alModels;
                 frmTag.AddTagProjectType = ProjectKind;
                 frmTag.lstTagGroup = ProjectTagGroups;
-                frmTag._addTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
-                frmTag._addTagIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
+                frmTag._addTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => { AddProjectTag(pTag); UpdateArrayElementTags(pTag); };
+                frmTag._addTagIsTagAddPresent += (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress, pTag);
                 frmTag._addTagIsTagNamePresent += IsTagNamePresent;
                 frmTag._addTagUpdateInformation += (pTag, pstrPrevAddress, pstrPrevName) => UpdateProjectTag(pTag, pstrPrevAddress);
                 frmTag._addTagAddGroup += AddProjectTagGroup;

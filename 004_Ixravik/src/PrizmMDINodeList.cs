@@ -344,7 +344,7 @@ namespace Ixravik
                     SpecialPLCFormats[4 + iPort] = pbtIntFour;
                     SpecialPLCFormats[6 + iPort] = pbtFloat8;
                 };
-                if (frmSettings.ShowDialog(this) == DialogResult.OK && !IsTagAddressPresent(frmSettings.TagStructure._TagAddress))
+                if (frmSettings.ShowDialog(this) == DialogResult.OK && !IsTagAddressPresent(frmSettings.TagStructure._TagAddress, frmSettings.TagStructure))
                     AddProjectTag(frmSettings.TagStructure);
             }
         }
@@ -387,11 +387,11 @@ namespace Ixravik
 
         #endregion
 
-        private bool IsTagAddressPresent(string pstrAddress)
+        private bool IsTagAddressPresent(string pstrAddress, CommonConstants.Prizm3TagStructure pTag)
         {
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
-                if (objTag._TagAddress == pstrAddress)
+                if (objTag._TagAddress == pstrAddress && objTag._NodeName == pTag._NodeName)
                     return true;
             }
             return false;

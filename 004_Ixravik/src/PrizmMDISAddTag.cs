@@ -51,7 +51,7 @@ namespace Ixravik
                 frmTag.Protocol = alProtocols;
                 frmTag.ModelName = alModels;
                 frmTag.AddTagProjectType = ProjectKind;
-                SAddTag.AddTagIsTagAddPresent dlgAddressPresent = (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress);
+                SAddTag.AddTagIsTagAddPresent dlgAddressPresent = (pstrAddress, pTag) => IsTagAddressPresent(pstrAddress, pTag);
                 SAddTag.AddTagIsTagNamePresent dlgNamePresent = IsTagNamePresent;
                 frmTag._addTagData += (pTag, pBlock, pblUndefined, piUndefinedID) => AddProjectTag(pTag);
                 frmTag._addTagIsTagAddPresent += dlgAddressPresent;

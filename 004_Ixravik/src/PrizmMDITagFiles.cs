@@ -135,7 +135,7 @@ namespace Ixravik
 
         /// <summary>
         /// Reads the nodes and tags of an exported file into the project as the import dialog's choices say: a tag the
-        /// project has (at the row's address; an IEC variable of the unit, which the export writes without one, by
+        /// project has (at the row's address on its node; an IEC variable of the unit, which the export writes without one, by
         /// its name) is replaced (_CreateDuplicates) or skipped, a tag whose name another has gets a generated name
         /// (_AutogenerateTagName) or is skipped. The rows skipped are written to the import log, which the closing
         /// message shows when asked (_ViewLogFile).
@@ -174,7 +174,7 @@ namespace Ixravik
                     bool blIECVariable = objData._TagAddress == "-";
                     List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
                     CommonConstants.Prizm3TagStructure objOld = lstTags.Find(t => blIECVariable
-                        ? t._TagName == objData._TagName && t._NodeName == objData._TagNodeName : t._TagAddress == objData._TagAddress);
+                        ? t._TagName == objData._TagName && t._NodeName == objData._TagNodeName : t._TagAddress == objData._TagAddress && t._NodeName == objData._TagNodeName);
                     ImportTagErrors eSkip = objData._TagError != (int)ImportTagErrors.NO_ERROR ? (ImportTagErrors)objData._TagError
                         : objOld != null && !pInfo._CreateDuplicates ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
                     string strName = objData._TagName;
@@ -198,6 +198,7 @@ namespace Ixravik
                     objTag._strPrefix = objData._TagPrefix;
                     objTag._NodeName = objData._TagNodeName;
                     objTag._TagType = (byte)(objData._TagType == "Coil" ? 49 : objData._TagType == "bit-addressed register" ? 51 : 50);
+                    objTag._ReadWrite = ReadWriteByte(objTag);
                     objTag._NoOfBytes = (byte)objData._TagBytes;
                     objTag._LowHigh = (byte)objData._LowHigh;
                     objTag._IsRetentiveRegister = objData._IsRetentive;
@@ -212,6 +213,9 @@ namespace Ixravik
                         objTag._StructureName = objTag._StructureObjName = "0";
                         int.TryParse(objData._StringLength, out objTag._StratonDataTypeStringLength);
                         SetIECAddress(objTag, objOld);
+                        // An element tag is part of its array's variable.
+                        if (!(objTag._ArrTagInfo ?? "").Contains(","))
+                            CreateIECVariable(objTag, objData._StratonBlockName);
                     }
                     if (objOld != null)
                     {
@@ -237,6 +241,51 @@ namespace Ixravik
             if (pInfo._ViewLogFile && File.Exists(CommonConstants.strImportLogFileName))
                 strMessage += Environment.NewLine + Environment.NewLine + File.ReadAllText(CommonConstants.strImportLogFileName);
             MessageBox.Show(this, strMessage, ApplicationData.StrProductName);
+        }
+
+        /// <summary>
+        /// The read/write byte the add tag dialog gives a tag (AddTag.GetReadWriteByte of its register's Type1): the row of
+        /// its prefix in the register file of its node, the unit's by the tag dialogs' rule, else its protocol's (of its model).
+        /// </summary>
+        private byte ReadWriteByte(CommonConstants.Prizm3TagStructure pTag)
+        {
+            int iNode = FindNode(pTag._NodeName);
+            string strFilter = "Prefix='" + pTag._strPrefix.Replace("'", "''") + "'";
+            DataSet dsRanges = new DataSet();
+            if (iNode < 0)
+                dsRanges.ReadXml(CommonConstants.IsProductPLC(GetSelectedProductID()) && !CommonConstants.g_Support_IEC_Ladder
+                    ? "MicropLC.xml" : CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID()));
+            else
+            {
+                DataRow[] drPLC = CommonConstants.PLCInformation.Tables["PLCTypes"].Select("PLCName='" + ProjectNodes[iNode]._strProtocol.Replace("'", "''") + "'");
+                if (drPLC.Length == 0)
+                    return 0;
+                dsRanges.ReadXml(drPLC[0]["FileName"].ToString());
+                foreach (DataRow drModel in dsRanges.Tables["ModelInformation"].Select("ModelName='" + ProjectNodes[iNode]._strModel.Replace("'", "''") + "'"))
+                    strFilter += " and ModelNo='" + drModel["ModelNo"] + "'";
+            }
+            DataRow[] drRows = dsRanges.Tables["RegisterInformation"].Select(strFilter);
+            return AddTag.GetReadWriteByte(drRows.Length == 0 ? "" : drRows[0]["Type1"].ToString());
+        }
+
+        /// <summary>
+        /// Makes an IEC variable of the unit read from a file a variable of the IEC project, as the add tag dialog makes one
+        /// (AddTag.AddTagInStratonVMDB): in its block's group, of its type and dimension (the product of its sizes), with its
+        /// initial value.
+        /// </summary>
+        private static void CreateIECVariable(CommonConstants.Prizm3TagStructure pTag, string pstrGroup)
+        {
+            uint hGroup = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrGroup);
+            uint uiDim = 1;
+            foreach (string strSize in (pTag._Dimension ?? "0").Split(','))
+                uiDim *= Convert.ToUInt32(strSize);
+            uint hVar = K5.DBSrv.CreateVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, uint.MaxValue,
+                K5.DBSrv.FindType(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pTag._StratonDataType), uiDim,
+                pTag._StratonDataType == "STRING" ? (uint)pTag._StratonDataTypeStringLength : 0, 0, pTag._TagName.Substring(pTag._TagName.IndexOf('/') + 1));
+            if (hVar == 0)
+                return;
+            K5.DBSrv.SetVarInitValue(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, hVar, pTag._StratonInitialValue);
+            K5.DBSrv.SetProperty(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hVar, 3, pTag._Dimension);
         }
 
         /// <summary>

@@ -18,9 +18,9 @@ namespace Ixravik
             return ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true);
         }
 
-        private CommonConstants.Prizm3TagStructure FindTagByAddress(string pstrAddress)
+        private CommonConstants.Prizm3TagStructure FindTagByAddress(string pstrAddress, string pstrNodeName)
         {
-            return ProjectTags().Find(t => t._TagAddress == pstrAddress);
+            return ProjectTags().Find(t => t._TagAddress == pstrAddress && t._NodeName == pstrNodeName);
         }
 
         /// <summary>Port name of the node a tag belongs to.</summary>
@@ -214,8 +214,22 @@ namespace Ixravik
             frmTags._tagFormAddTagData += delegate(CommonConstants.Prizm3TagStructure pTag, CommonConstants.Prizm3BlockStructure pBlock)
             {
                 AddProjectTag(pTag);
+                UpdateArrayElementTags(pTag);
             };
-            frmTags._tagFormIsTagAddPresent += delegate(string pstrAddress) { return FindTagByAddress(pstrAddress) != null; };
+            frmTags._tagFormIsTagAddPresent += delegate(string pstrAddress, CommonConstants.Prizm3TagStructure pTag) { return FindTagByAddress(pstrAddress, pTag._NodeName) != null; };
+            // The node of the listed tag at an address (a selected row's first): tags of two nodes may share an address.
+            Func<string, string> fnRowNode = delegate(string pstrAddress)
+            {
+                ListView lvTags = (ListView)frmTags.Controls.Find("lvTagForm_TagList", true)[0];
+                ArrayList alRows = new ArrayList(lvTags.SelectedItems);
+                alRows.AddRange(lvTags.Items);
+                foreach (ListViewItem lvi in alRows)
+                {
+                    if (lvi.SubItems[3].Text.Trim('\0') == pstrAddress)
+                        return lvi.SubItems[5].Text;
+                }
+                return null;
+            };
             frmTags._tagformIsTagNamePresent += IsTagNamePresent;
             frmTags._tagformRefreshTag += delegate(ListView pListView)
             {
@@ -236,26 +250,26 @@ namespace Ixravik
             };
             frmTags._tagformDeleteTag += delegate(string pstrAddress, string pstrName)
             {
-                CommonConstants.Prizm3TagStructure objTag = FindTagByAddress(pstrAddress);
+                CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => t._TagAddress == pstrAddress && t._TagName == pstrName);
                 if (objTag != null)
                     ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
             };
             frmTags._tagformIsSystemTag += delegate(string pstrAddress)
             {
-                CommonConstants.Prizm3TagStructure objTag = FindTagByAddress(pstrAddress);
+                CommonConstants.Prizm3TagStructure objTag = FindTagByAddress(pstrAddress, fnRowNode(pstrAddress));
                 return objTag != null && objTag._IsTagSystem;
             };
             frmTags._tagformIsUsedTag += delegate(string pstrAddress)
             {
-                CommonConstants.Prizm3TagStructure objTag = FindTagByAddress(pstrAddress);
+                CommonConstants.Prizm3TagStructure objTag = FindTagByAddress(pstrAddress, fnRowNode(pstrAddress));
                 return objTag != null && IsTagUsed(objTag);
             };
             // The edit dialog changes the tag it is given before it asks whether the new name or address is
             // taken: it gets a copy, and the project's tag changes only through _tagformUpdateTag.
-            frmTags._tagFormEditTag += delegate(string pstrAddress) { return FindTagByAddress(pstrAddress).Copy(); };
+            frmTags._tagFormEditTag += delegate(string pstrAddress) { return FindTagByAddress(pstrAddress, fnRowNode(pstrAddress)).Copy(); };
             frmTags._tagformUpdateTag += delegate(CommonConstants.Prizm3TagStructure pTag, string pstrPrevAddress)
             {
-                CommonConstants.Prizm3TagStructure objOld = FindTagByAddress(pstrPrevAddress);
+                CommonConstants.Prizm3TagStructure objOld = FindTagByAddress(pstrPrevAddress, pTag._NodeName);
                 if (objOld != null)
                 {
                     ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objOld._TagTagID);
@@ -322,7 +336,7 @@ namespace Ixravik
                 lvTags.SelectedIndexChanged += delegate
                 {
                     lvInfo.Items.Clear();
-                    CommonConstants.Prizm3TagStructure objTag = lvTags.SelectedItems.Count == 0 ? null : FindTagByAddress(lvTags.SelectedItems[0].SubItems[3].Text);
+                    CommonConstants.Prizm3TagStructure objTag = lvTags.SelectedItems.Count == 0 ? null : FindTagByAddress(lvTags.SelectedItems[0].SubItems[3].Text, lvTags.SelectedItems[0].SubItems[5].Text);
                     if (objTag != null)
                         ShowTagUse(lvInfo, objTag);
                 };

@@ -77,7 +77,7 @@ namespace Ixravik
         /// Duplicate checks the add and edit dialogs forward to the owner. They return true when
         /// the address or name already exists.
         /// </summary>
-        public delegate bool TagFormIsTagAddPresent(string pstrTagAddress);
+        public delegate bool TagFormIsTagAddPresent(string pstrTagAddress, CommonConstants.Prizm3TagStructure pTagStructure);
         public event TagFormIsTagAddPresent _tagFormIsTagAddPresent;
         public delegate bool TagFormIsTagNamePresent(string pstrTagName);
         public event TagFormIsTagNamePresent _tagformIsTagNamePresent;
@@ -724,7 +724,7 @@ namespace Ixravik
         //This method Handles the Tag Add Event in Add Tag Form for checking duplicate entries
         private bool addtag__addTagIsTagAddPresent(string pstrTagAddress, ClassList.CommonConstants.Prizm3TagStructure pTagStructure)
         {
-            return this._tagFormIsTagAddPresent(pstrTagAddress);
+            return this._tagFormIsTagAddPresent(pstrTagAddress, pTagStructure);
         }
         //This method Handles the Tag Add Event in Add Tag Form for checking duplicate entries
         private bool addtag__addTagIsTagNamePresent(string pstrTagName)
