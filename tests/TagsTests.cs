@@ -209,12 +209,13 @@ namespace Tests
                     else if (f is AddTag)
                     {
                         Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
-                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Levels";
+                        // A name no other test gives a variable: the workbench stand-in keeps one database for the run.
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Tanks";
                         Get<TextBox>(f, "text_Dim").Text = "4";
                         Click(f, "btnAddTag_Ok_Click");
                     }
                 }));
-                Assert.Equal(new[] { "Levels", "Levels[0]", "Levels[1]", "Levels[2]", "Levels[3]" }, names);
+                Assert.Equal(new[] { "Tanks", "Tanks[0]", "Tanks[1]", "Tanks[2]", "Tanks[3]" }, names);
             }
         }
 
