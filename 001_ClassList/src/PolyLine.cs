@@ -41,12 +41,18 @@ namespace ClassList
         /// <summary>The corner points: the start of the first line and the end of every line.</summary>
         public Point[] GetPoints()
         {
-            if (_polyLineManyLines.Count == 0)
+            return PointsOf(_polyLineManyLines);
+        }
+
+        /// <summary>The corner points of the chained lines pLines (a polyline's, or its editing group's).</summary>
+        internal static Point[] PointsOf(IList pLines)
+        {
+            if (pLines.Count == 0)
                 return new Point[0];
-            Point[] points = new Point[_polyLineManyLines.Count + 1];
-            points[0] = ((Line)_polyLineManyLines[0]).ShapeTL;
-            for (int i = 0; i < _polyLineManyLines.Count; i++)
-                points[i + 1] = ((Line)_polyLineManyLines[i]).ShapeBR;
+            Point[] points = new Point[pLines.Count + 1];
+            points[0] = ((Shape)pLines[0]).ShapeTL;
+            for (int i = 0; i < pLines.Count; i++)
+                points[i + 1] = ((Shape)pLines[i]).ShapeBR;
             return points;
         }
 
@@ -174,10 +180,7 @@ namespace ClassList
         {
             if (pLines.Count < 2)
                 return;
-            Point[] points = new Point[pLines.Count + 1];
-            points[0] = ((Shape)pLines[0]).ShapeTL;
-            for (int i = 0; i < pLines.Count; i++)
-                points[i + 1] = ((Shape)pLines[i]).ShapeBR;
+            Point[] points = PointsOf(pLines);
             if (pShape.ShapeBrushType == BrushType.Solid || pShape.ShapeBrushType == BrushType.Hatch)
             {
                 using (Brush fill = pShape.FillBrush())

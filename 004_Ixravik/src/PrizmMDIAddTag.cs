@@ -40,13 +40,11 @@ namespace Ixravik
         /// <summary>Replaces the tag at pstrPrevAddress on pTag's node by pTag (keeping its id); an IEC array gets its element tags.</summary>
         private void UpdateProjectTag(CommonConstants.Prizm3TagStructure pTag, string pstrPrevAddress)
         {
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
+            CommonConstants.Prizm3TagStructure objOld = FindTagByAddress(pstrPrevAddress, pTag._NodeName);
+            if (objOld != null)
             {
-                if (objTag._TagAddress != pstrPrevAddress || objTag._NodeName != pTag._NodeName)
-                    continue;
-                ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
-                pTag._TagTagID = objTag._TagTagID;
-                break;
+                ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objOld._TagTagID);
+                pTag._TagTagID = objOld._TagTagID;
             }
             AddProjectTag(pTag);
             UpdateArrayElementTags(pTag);

@@ -389,12 +389,7 @@ namespace Ixravik
 
         private bool IsTagAddressPresent(string pstrAddress, CommonConstants.Prizm3TagStructure pTag)
         {
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
-            {
-                if (objTag._TagAddress == pstrAddress && objTag._NodeName == pTag._NodeName)
-                    return true;
-            }
-            return false;
+            return FindTagByAddress(pstrAddress, pTag._NodeName) != null;
         }
     }
 }

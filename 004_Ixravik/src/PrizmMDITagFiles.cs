@@ -94,9 +94,7 @@ namespace Ixravik
         private Form NewIOExpTagAddressErrorList()
         {
             DataSet dsRanges = new DataSet();
-            // The unit's registers, by the tag dialogs' rule: a PLC with native ladder has those of MicropLC.xml.
-            string strFile = CommonConstants.IsProductPLC(GetSelectedProductID()) && !CommonConstants.g_Support_IEC_Ladder
-                ? "MicropLC.xml" : CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID());
+            string strFile = UnitRegisterFile();
             if (File.Exists(strFile))
                 dsRanges.ReadXml(strFile);
             ArrayList alErrors = new ArrayList();
@@ -106,6 +104,13 @@ namespace Ixravik
                     alErrors.Add(objTag._TagAddress);
             }
             return new IOExpTagAddressErrorList(alErrors, 0);
+        }
+
+        /// <summary>The unit's register file, by the tag dialogs' rule: a PLC with native ladder has MicropLC.xml.</summary>
+        private string UnitRegisterFile()
+        {
+            return CommonConstants.IsProductPLC(GetSelectedProductID()) && !CommonConstants.g_Support_IEC_Ladder
+                ? "MicropLC.xml" : CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID());
         }
 
         private static bool IsAddressInRanges(DataSet pdsRanges, string pstrAddress)
@@ -253,8 +258,7 @@ namespace Ixravik
             string strFilter = "Prefix='" + pTag._strPrefix.Replace("'", "''") + "'";
             DataSet dsRanges = new DataSet();
             if (iNode < 0)
-                dsRanges.ReadXml(CommonConstants.IsProductPLC(GetSelectedProductID()) && !CommonConstants.g_Support_IEC_Ladder
-                    ? "MicropLC.xml" : CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID()));
+                dsRanges.ReadXml(UnitRegisterFile());
             else
             {
                 DataRow[] drPLC = CommonConstants.PLCInformation.Tables["PLCTypes"].Select("PLCName='" + ProjectNodes[iNode]._strProtocol.Replace("'", "''") + "'");

@@ -216,7 +216,7 @@ namespace Ixravik
                 AddProjectTag(pTag);
                 UpdateArrayElementTags(pTag);
             };
-            frmTags._tagFormIsTagAddPresent += delegate(string pstrAddress, CommonConstants.Prizm3TagStructure pTag) { return FindTagByAddress(pstrAddress, pTag._NodeName) != null; };
+            frmTags._tagFormIsTagAddPresent += IsTagAddressPresent;
             // The node of the listed tag at an address (a selected row's first): tags of two nodes may share an address.
             Func<string, string> fnRowNode = delegate(string pstrAddress)
             {
