@@ -247,5 +247,30 @@ namespace Tests
             Assert.True(group.IsPolyLineGroup);
             Assert.Equal(poly.ManyLines.Cast<Shape>(), group.ShapesInGroup);
         }
+
+        // Issue 33: each Edit > Undo takes away the object its drawing added, each Redo puts one back.
+        [Fact]
+        public void TwoDrawnObjectsAreUndoneOneByOneAndRedoneInTurn()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var rect = Draw(mdi, "msmiRectangle_Click");
+                DialogDriver.Run(mdi, "msmiEllipse_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 220 : 300, step == "OnMouseDown" ? 40 : 100, 0) });
+                var shapes = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes;
+                var ellipse = Assert.IsType<ClassList.Ellipse>(shapes[1]);
+
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Empty(shapes);
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(new object[] { rect, ellipse }, shapes.ToArray());
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -297,7 +297,7 @@ namespace ClassList
                 ((Arc)shape).SetDefaultControlPoints();
             shape.SetTotalSize();
             ArrayList data = new ArrayList();
-            data.Add(index);
+            data.Add(shape);
             _screenUndoActionStack.PushAction(ActionID.Add, data);
             CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
             DirtyFlag = true;
