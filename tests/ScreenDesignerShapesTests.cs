@@ -248,7 +248,7 @@ namespace Tests
             Assert.Equal(poly.ManyLines.Cast<Shape>(), group.ShapesInGroup);
         }
 
-        // Issue 33: each Edit > Undo takes away the object its drawing added, each Redo puts one back.
+        // Issue 33: each Edit > Undo takes away the object its drawing added (also once redone), each Redo puts one back.
         [Fact]
         public void TwoDrawnObjectsAreUndoneOneByOneAndRedoneInTurn()
         {
@@ -269,6 +269,9 @@ namespace Tests
                 DialogDriver.Run(mdi, "msmiRedo_Click");
                 DialogDriver.Run(mdi, "msmiRedo_Click");
                 Assert.Equal(new object[] { rect, ellipse }, shapes.ToArray());
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Empty(shapes);
             }
             finally { mdi.Close(); }
         }

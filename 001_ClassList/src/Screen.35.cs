@@ -981,9 +981,9 @@ namespace ClassList
                 }
             }
 
-            // The same list object is pushed onto the undo stack, so later changes to it also
-            // change the recorded action.
-            if (parrRedoObjectList.Count > 0) _screenUndoActionStack.PushAction(ActionID.Add, parrRedoObjectList);
+            // A copy of the list is pushed onto the undo stack: RedoAction clears the list it
+            // handed in, and the undo of the add takes the shape from this entry.
+            if (parrRedoObjectList.Count > 0) _screenUndoActionStack.PushAction(ActionID.Add, (ArrayList)parrRedoObjectList.Clone());
 
         }
 
