@@ -174,18 +174,16 @@ namespace ClassList
 
         /// <summary>
         /// Under the lines pLines of a polygon (or of its editing group pShape): their area in
-        /// pShape's fill, as a rectangle is filled, and the edge from the last point to the first.
+        /// pShape's fill (its grid shows a fill colour and no pattern, so it is always filled; a
+        /// pattern code is drawn as its hatch), and the edge from the last point to the first.
         /// </summary>
         internal static void FillAndClose(Graphics pG, Shape pShape, IList pLines)
         {
             if (pLines.Count < 2)
                 return;
             Point[] points = PointsOf(pLines);
-            if (pShape.ShapeBrushType == BrushType.Solid || pShape.ShapeBrushType == BrushType.Hatch)
-            {
-                using (Brush fill = pShape.FillBrush())
-                    pG.FillPolygon(fill, points);
-            }
+            using (Brush fill = pShape.FillBrush())
+                pG.FillPolygon(fill, points);
             using (Pen pen = new Pen(((Shape)pLines[0]).ShapeLineColor, ((Shape)pLines[0]).ShapeLineWidth))
                 pG.DrawLine(pen, points[points.Length - 1], points[0]);
         }

@@ -273,7 +273,7 @@ namespace ClassList
                     ControlObjectSize += ((Shape)this._screenShapes[i]).ShapeObjectSize;
                 }
                 else if (((Shape)this._screenShapes[i])._shapeID == DrawingObjects.POLYGON || ((Shape)this._screenShapes[i])._shapeID == DrawingObjects.POLYLINE)
-                    ControlObjectSize += ((Line)this._screenShapes[i]).ShapeObjectSize * ((PolyLine)this._screenShapes[i]).ManyLines.Count;
+                    ControlObjectSize += ((Shape)this._screenShapes[i]).ShapeObjectSize * ((PolyLine)this._screenShapes[i]).ManyLines.Count;
                 else if (((Shape)this._screenShapes[i])._shapeID == DrawingObjects.GROUP)
                 {
                     // A group takes no number of its own: the counter is stepped back so its first

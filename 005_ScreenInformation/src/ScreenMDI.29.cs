@@ -171,9 +171,10 @@ namespace ScreenInformation
                 }
                 _screenMDIPolyLineProp.Flash.Speed = AnimationList._flashAnimListSpeedList[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).FlashSpeed)];
             }
-            // IsPolygon is set only for Polygon ids. It is not set for other polyline shapes, and
-            // no fill values are copied in this method.
+            // IsPolygon and the fill colour are set only for Polygon ids, not for other polyline
+            // shapes.
             if (((Shape)_screenMDIObjectList[pIndex])._shapeID == DrawingObjects.Polygon) _screenMDIPolyLineProp.IsPolygon = true;
+            if (_screenMDIPolyLineProp.IsPolygon) _screenMDIPolyLineProp.FillColorValue = ((Shape)_screenMDIObjectList[pIndex]).ShapeFillColor;
             if (((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)
             {
                 _screenMDIPolyLineProp.ShowHide.TagList = GetTagAddress(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimationTagID) + "( " + GetTagName(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimationTagID) + " )";

@@ -394,6 +394,16 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = false;
 
 
+            // A polyline or polygon itself (not its editing group) takes the line colour on its own
+            // lines, and a polygon its fill colour.
+            if (_screenMDIObjectList[pSelectedObjIndex] is PolyLine)
+            {
+                ((PolyLine)_screenMDIObjectList[pSelectedObjIndex]).SetLineColor(polyLineProp.LineColorValue);
+                if (polyLineProp.IsPolygon)
+                    ((Shape)_screenMDIObjectList[pSelectedObjIndex]).SetFillColor(polyLineProp.FillColorValue);
+                return;
+            }
+
             // The line colour is pushed onto every member shape of the group, because the polyline
             // is drawn from those members.
             for (int iTemp = 0; iTemp < ((Group)(_screenMDIObjectList[pSelectedObjIndex])).ShapesInGroup.Count; iTemp++)
