@@ -417,7 +417,7 @@ namespace ClassList
                             case 90://Polyline
                                 PolyLine poly = new PolyLine();
                                 poly.ev3ScreenObject = nShape;
-                                poly.Read(pFilestream);
+                                poly.ReadXML(pFilestream, pDirPath, objId);
                                 this._screenShapes.Add(poly);
                                 // The polyline is made the only selected shape so that
                                 // Screen_DoubleClick acts on it alone. Clearing the selection
@@ -433,7 +433,7 @@ namespace ClassList
                             case 91://Polygon
                                 Polygon polyg = new Polygon();
                                 polyg.ev3ScreenObject = nShape;
-                                polyg.Read(pFilestream);
+                                polyg.ReadXML(pFilestream, pDirPath, objId);
                                 this._screenShapes.Add(polyg);
                                 // This uses the same select, double-click and clear sequence as
                                 // the polyline, applied to the polygon just added.

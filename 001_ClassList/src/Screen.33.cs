@@ -341,6 +341,16 @@ namespace ClassList
 
             for (int ix = 0; ix < _screenShapes.Count; ix++)
             {
+                // A polygon or polyline group is written as its polygon or polyline, as
+                // WriteScreenObjects writes it: it is broken back into that object first.
+                if (((Shape)_screenShapes[ix])._shapeID == DrawingObjects.GROUP && (((Group)_screenShapes[ix]).IsPolyGonGroup || ((Group)_screenShapes[ix]).IsPolyLineGroup))
+                {
+                    _screenSelectedShapes.Clear();
+                    _screenSelectedShapes.Add(ix);
+                    ((Group)_screenShapes[ix]).IsTempGroup = false;
+                    this.BreakGroup();
+                    ((Shape)_screenShapes[ix]).SetTotalSize();
+                }
 
                 // A group's member shapes are written one by one as separate objects; the group
                 // itself gets no row.

@@ -197,14 +197,14 @@ namespace ClassList
                 return;
             }
             PolyLine poly = group.IsPolyGonGroup ? new Polygon() : new PolyLine();
-            poly.ShapeLineColor = group.ShapesInGroup[0].ShapeLineColor;
+            poly.SetLineColor(group.ShapesInGroup[0].ShapeLineColor);
             poly.ShapeLineWidth = group.ShapesInGroup[0].ShapeLineWidth;
             poly.ManyLines.AddRange(group.ShapesInGroup);
             poly.SetTopLeft(group.ShapeTL.X, group.ShapeTL.Y);
             poly.SetBottomRight(group.ShapeBR.X, group.ShapeBR.Y);
             poly.SetAnimation(group);
             poly.FlashScrollSpeed = group.FlashScrollSpeed;
-            poly.ShapeFillColor = group.ShapeFillColor;
+            poly.SetFillColor(group.ShapeFillColor);
             poly.ShapeBrushType = group.ShapeBrushType;
             poly.ShapeBrushValue = group.ShapeBrushValue;
             poly.ShapePatternColor = group.ShapePatternColor;
