@@ -35,6 +35,10 @@ namespace ClassList
             IsPolyLineGroup = pGroup.IsPolyLineGroup;
             IsTempGroup = pGroup.IsTempGroup;
             _shapeEV3Shape = pGroup._shapeEV3Shape;
+            // A polygon's editing group keeps the polygon's fill.
+            _shapeFillColor = pGroup._shapeFillColor;
+            _shapeBrushValue = pGroup._shapeBrushValue;
+            _shapePatternColor = pGroup._shapePatternColor;
             ShapeName = pGroup.ShapeName;
             SetAnimation(pGroup);
             FitToMembers();

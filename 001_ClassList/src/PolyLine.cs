@@ -30,6 +30,9 @@ namespace ClassList
             _shapeBR = pPolyLine._shapeBR;
             _shapeLineColor = pPolyLine._shapeLineColor;
             _shapeLineWidth = pPolyLine._shapeLineWidth;
+            _shapeFillColor = pPolyLine._shapeFillColor;
+            _shapeBrushValue = pPolyLine._shapeBrushValue;
+            _shapePatternColor = pPolyLine._shapePatternColor;
             ShapeName = pPolyLine.ShapeName;
             foreach (Line line in pPolyLine.ManyLines)
                 _polyLineManyLines.Add(new Line(line));
