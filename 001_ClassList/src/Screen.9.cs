@@ -175,8 +175,8 @@ namespace ClassList
                 {
                     if (lAction.UndoActionID == ActionID.Add)
                     {
-                        // The shape the action added (drawn or redone) is the one taken away, whatever is
-                        // selected now.
+                        // The shape the action added (drawn or redone) is the one taken away,
+                        // whatever is selected now.
                         _screenSelectedShapes.Clear();
                         _screenSelectedShapes.Add(_screenShapes.IndexOf(lAction.ActionData[0]));
                         RedoPushAddAction();
