@@ -193,5 +193,46 @@ namespace Tests
                 MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
         }
+
+        [Fact]
+        public void AConvertedProjectsCOM1NodeTakenToEthernetGetsTheProtocolChosenOnTheNodeConnectivityPage()
+        {
+            InProgramFolder(545);
+            string folder = Path.Combine(Path.GetTempPath(), "convert_test");
+            Directory.CreateDirectory(folder);
+            using (var main = new PrizmMDI())
+            {
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1", _strProtocol = "Omron Host Link", _strModel = "CS1", _btPLCCode = 38 });
+                main.PortProtocolTypes[1] = 2;
+                bool blNodePage = false;
+                // To the Prizm CE545 (Ethernet); on the Ports page: the default COM1 to COM1 deleted, COM1 to Ethernet added.
+                MainWindowDriver.Menu(main, "OpenConvertApplication", frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Model").SelectedItem = "Prizm CE545";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(folder, "Conv_Eth");
+                    for (int i = 0; i < 10 && !Get<GroupBox>(frm, "gbxConvertApp_Ports").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Get<ListView>(frm, "lvConvertAppPorts_CopySrcTag").Items[0].Selected = true;
+                    Run(frm, "btnConvertAppPorts_DelAction_Click");
+                    Get<ComboBox>(frm, "cmbxConvertAppPorts_CopySrcTag").SelectedItem = "COM1";
+                    Get<ComboBox>(frm, "cmbxConvertAppPorts_ToDest").SelectedItem = "Ethernet";
+                    Run(frm, "btnConvertAppPorts_AddAction_Click");
+                    Run(frm, "btnNext_Click");
+                    blNodePage = Get<GroupBox>(frm, "groupBox1").Visible;
+                    Get<ComboBox>(frm, "cmbxConvertAppNode_DestinationProtocol").SelectedItem = "Modbus TCP Client";
+                    Get<ComboBox>(frm, "cmbxConvertAppNode_DestinationModel").SelectedIndex = 0;
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                Assert.True(blNodePage);
+                var node = main.ProjectNodes[0];
+                Assert.Equal(new object[] { "Node1", (byte)3, "Modbus TCP Client", (byte)132, "Modbus TCP Client" },
+                    new object[] { node._strName, node._btPort, node._strProtocol, node._btPLCCode, node._strModel });
+                Assert.Equal(new[] { new KeyValuePair<byte, byte>(3, 2) }, main.PortProtocolTypes);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
     }
 }

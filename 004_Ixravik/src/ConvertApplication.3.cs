@@ -175,7 +175,6 @@ namespace Ixravik
             // 
             // gbxConvertApp_Resolution
             // 
-            this.gbxConvertApp_Resolution.Controls.Add(this.groupBox1);
             this.gbxConvertApp_Resolution.Controls.Add(this.lblConvertAppResolHeight_DestModelLimit);
             this.gbxConvertApp_Resolution.Controls.Add(this.lblConvertAppResolHeight_SourceModel);
             this.gbxConvertApp_Resolution.Controls.Add(this.lblConvertAppResolHeight_SourceModelLimit);
@@ -218,7 +217,7 @@ namespace Ixravik
             this.groupBox4.Controls.Add(this.cmbxConvertAppNode_DestinationModel);
             this.groupBox4.Location = new Point(7, 167);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new Size(135, 51);
+            this.groupBox4.Size = new Size(320, 95);
             this.groupBox4.TabIndex = 12;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Destination Protocol";
@@ -269,7 +268,7 @@ namespace Ixravik
             this.groupBox3.Controls.Add(this.label9);
             this.groupBox3.Location = new Point(9, 54);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new Size(194, 103);
+            this.groupBox3.Size = new Size(320, 103);
             this.groupBox3.TabIndex = 11;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Source Protocol";
@@ -1197,6 +1196,7 @@ namespace Ixravik
             // pnlConvertApp_Panel
             // 
             this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_FunKeys);
+            this.pnlConvertApp_Panel.Controls.Add(this.groupBox1);
             this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_FunKeys2);
             this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_SelectModel);
             this.pnlConvertApp_Panel.Controls.Add(this.gbxConvertApp_Resolution);

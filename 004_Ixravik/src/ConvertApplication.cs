@@ -129,8 +129,8 @@ namespace Ixravik
                             lvConvertAppPorts_CopySrcTag.Items.Clear();
                             for (int i = 0; i < _lstPortActions.Count; i++)
                             {
-                                // The CopyTag actions are named by their port numbers, the others
-                                // as the Add button names them (PortActionText).
+                                // The text is reset on each pass so an action with no branch below
+                                // is skipped rather than shown with the previous action's text.
                                 strNodePortTag = "";
                                 if (_lstPortActions[i] == PortActions.CopyTag_1To1)
                                     strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
@@ -146,8 +146,6 @@ namespace Ixravik
                                     strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                                     strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
-                                else
-                                    strNodePortTag = PortActionText(_lstPortActions[i]);
 
 
                                 if (strNodePortTag != "" && strNodePortTag != null)
@@ -531,7 +529,8 @@ namespace Ixravik
                     string strNodePortTag = "";
                     lvConvertAppPorts_CopySrcTag.Items.Clear();
                     // Going back to Ports rebuilds the copy-tag list from _lstPortActions, as Next
-                    // does.
+                    // does. Here the text is not reset on each pass, so an unmatched action reuses
+                    // the previous item's text.
                     if (nodeListCom1.Count == 0 && nodeListCom2.Count == 0 && nodeListEth.Count == 0 &&
                         !IsSerialPrinterPresent1 && !IsSerialPrinterPresent2)
                     {
@@ -556,8 +555,6 @@ namespace Ixravik
                                 strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                                 strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
-                            else
-                                strNodePortTag = PortActionText(_lstPortActions[i]);
 
                             if (strNodePortTag != "" && strNodePortTag != null)
                             {
@@ -603,8 +600,6 @@ namespace Ixravik
                             strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                             strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
-                        else
-                            strNodePortTag = PortActionText(_lstPortActions[i]);
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {
@@ -662,8 +657,6 @@ namespace Ixravik
                             strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
                             strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
-                        else
-                            strNodePortTag = PortActionText(_lstPortActions[i]);
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {

@@ -192,7 +192,7 @@ namespace Ixravik
             if (cmbxSelectModel_Product.Items.Count > 0)
                 cmbxSelectModel_Product.SelectedIndex = 0;
 
-            // The Ports page lists the port actions (PortActionText), none of the designer's items.
+            // The Ports page lists the port actions, none of the designer's items.
             lvConvertAppPorts_CopySrcTag.Items.Clear();
             gbxConvertApp_SelectModel.Visible = true;
             gbxConvertApp_SelectModel.Dock = DockStyle.Fill;
@@ -301,7 +301,8 @@ namespace Ixravik
 
         /// <summary>
         /// Product data, labels and ports of source and destination, for the pages after Select
-        /// Model; the same-port copy actions are there from the start.
+        /// Model (each Next reads them); the same-port copy actions are there from the start,
+        /// added when Select Model is left, so that one the user deleted stays deleted.
         /// </summary>
         private void LoadSourceDestinationValues()
         {
@@ -344,16 +345,9 @@ namespace Ixravik
 
             foreach (Port port in _lstSourcePort)
             {
-                if (_lstDestPort.Contains(port))
+                if (_lstDestPort.Contains(port) && gbxConvertApp_SelectModel.Visible)
                     AddDefaultActionForPort(port.ToString(), port.ToString());
             }
-        }
-
-        /// <summary>A port action as the Add button writes it: COM1CoybToEth, "Copy Source tag COM1 to Destination Ethernet".</summary>
-        private static string PortActionText(PortActions pAction)
-        {
-            string[] astrPorts = pAction.ToString().Replace("Coyb", "").Replace("Copy", "").Split(new string[] { "To" }, StringSplitOptions.None);
-            return "Copy Source tag " + astrPorts[0] + " to Destination " + (astrPorts[1] == "Eth" ? Port.Ethernet.ToString() : astrPorts[1]);
         }
 
         private static List<Port> GetPorts(ConvertModelInfo pobjInfo)
@@ -386,19 +380,20 @@ namespace Ixravik
         /// </summary>
         private bool ExceedsCommandLimit(string pstrAction)
         {
-            string strDest = pstrAction.EndsWith("COM1") ? "COM1" : pstrAction.EndsWith("COM2") ? "COM2" : "Eth";
-            int iLimit = strDest == "COM1" ? TotalNodesOnCom1 : strDest == "COM2" ? TotalNodesOnCom2 : TotalNodesOnEthernet;
+            byte btSource, btDest, btActionSource, btActionDest;
+            PrizmMDI.GetActionPorts((PortActions)Enum.Parse(typeof(PortActions), pstrAction), out btSource, out btDest);
+            int iLimit = btDest == 1 ? TotalNodesOnCom1 : btDest == 2 ? TotalNodesOnCom2 : TotalNodesOnEthernet;
             if (iLimit <= 0)
                 return false;
             int iNodes = 0;
             foreach (PortActions action in _lstPortActions)
             {
-                string strAction = action.ToString();
-                if (!(strAction.EndsWith(strDest) || (strDest == "Eth" && strAction.EndsWith("Ethernet"))))
+                PrizmMDI.GetActionPorts(action, out btActionSource, out btActionDest);
+                if (btActionDest != btDest)
                     continue;
-                if (strAction.StartsWith("COM1"))
+                if (btActionSource == 1)
                     iNodes += nodeListCom1.Count;
-                else if (strAction.StartsWith("COM2"))
+                else if (btActionSource == 2)
                     iNodes += nodeListCom2.Count;
                 else
                     iNodes += nodeListEth.Count;

@@ -25,7 +25,8 @@ namespace Ixravik
 
     /// <summary>
     /// What the conversion dialog does with the tags of a source port: copy them to which
-    /// destination port.
+    /// destination port. The Add button stores an action by its port names, the pages test it
+    /// by its port numbers (1 COM1, 2 COM2, 3 Ethernet): the two names are one action.
     /// </summary>
     public enum PortActions
     {
@@ -38,13 +39,13 @@ namespace Ixravik
         EthernetCopyToCOM1,
         EthernetCopyToCOM2,
         EthernetCopyToEthernet,
-        CopyTag_1To1,
-        CopyTag_1To2,
-        CopyTag_1To3,
-        CopyTag_2To1,
-        CopyTag_2To2,
-        CopyTag_2To3,
-        CopyTag_3To3
+        CopyTag_1To1 = COM1CoybToCOM1,
+        CopyTag_1To2 = COM1CoybToCOM2,
+        CopyTag_1To3 = COM1CoybToEth,
+        CopyTag_2To1 = COM2CopyToCOM1,
+        CopyTag_2To2 = COM2CopyToCOM2,
+        CopyTag_2To3 = COM2CopyToEth,
+        CopyTag_3To3 = EthernetCopyToEthernet
     }
 
     /// <summary>

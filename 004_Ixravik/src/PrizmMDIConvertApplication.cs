@@ -27,9 +27,9 @@ namespace Ixravik
 
         /// <summary>
         /// Source and destination port of a port action (COM1CoybToCOM2: 1 to 2, CopyTag_2To3:
-        /// 2 to 3).
+        /// 2 to 3; an action's name is either of its two).
         /// </summary>
-        private static void GetActionPorts(PortActions pAction, out byte pbtSource, out byte pbtDest)
+        internal static void GetActionPorts(PortActions pAction, out byte pbtSource, out byte pbtDest)
         {
             string strAction = pAction.ToString();
             if (strAction.StartsWith("CopyTag_"))
@@ -53,7 +53,7 @@ namespace Ixravik
                 return;
 
             // Nodes: those of a port that an action copies go to its destination port; serial
-            // nodes taken to Ethernet get the protocol and model chosen for them.
+            // nodes taken to Ethernet get the protocol (and its PLC code) and model chosen for them.
             List<CommonConstants.NodeInfo> lstNodes = new List<CommonConstants.NodeInfo>();
             List<PortActions> lstActions = pfrmConvert.PortValuesObject != null ? pfrmConvert.PortValuesObject._lstPortActions : new List<PortActions>();
             foreach (CommonConstants.NodeInfo objSourceNode in ProjectNodes)
@@ -72,6 +72,8 @@ namespace Ixravik
                     {
                         objNode._strProtocol = astrDest[0];
                         objNode._strModel = astrDest[1];
+                        foreach (DataRow drPLC in CommonConstants.PLCInformation.Tables["LH7A400PLC"].Select("PLCName='" + astrDest[0].Replace("'", "''") + "'"))
+                            objNode._btPLCCode = Convert.ToByte(drPLC["PLCCode"]);
                     }
                     lstNodes.Add(objNode);
                     break;
