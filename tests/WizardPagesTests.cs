@@ -75,5 +75,37 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheWizardsNodeGetsItsPortsProtocolEntry()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                Call(main, "LoadProtocolInformation");
+                // Protocol FlexiLogics - FL005 clicked in the first page's protocol tree, on its port COM1.
+                Menu(main, "NewProject", f =>
+                {
+                    if (f is NewPrizmProject)
+                    {
+                        TreeView protocols = Get<TreeView>(f, "trvNewproject_SelProtocolTree");
+                        TreeNode model = protocols.Nodes.Cast<TreeNode>().First(n => n.Text == "FlexiLogics").Nodes[0];
+                        Call(f, "trvNewproject_SelProtocolTree_NodeMouseClick", protocols, new TreeNodeMouseClickEventArgs(model, MouseButtons.Left, 1, 0, 0));
+                        Get<TextBox>(f, "txbNewProject_ProjectName").Text = "WizPort1";
+                        Get<CheckBox>(f, "chkbxNewProject_OpenScreenExplorer").Checked = false;
+                    }
+                    Click(f, f is NewPrizmProject ? "btn_NewProject_Ok_Click" : "btnOk_Click");
+                });
+                try
+                {
+                    Assert.Equal("FL005", Assert.Single(main.ProjectNodes)._strModel);
+                    Assert.Equal(new[] { new KeyValuePair<byte, byte>(1, 2) }, main.PortProtocolTypes);
+                }
+                finally
+                {
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                }
+            }
+        }
     }
 }

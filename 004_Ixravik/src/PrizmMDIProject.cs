@@ -353,6 +353,8 @@ namespace Ixravik
                 {
                     objNode._iNodeId = 1;
                     ProjectNodes.Add(objNode);
+                    // Its port's entry, as the add node dialogs record it: 2 a PLC, else its type.
+                    SetPortProtocol(objNode._btPort, objNode._btType);
                 }
                 SetProduct(iProductID);
 
