@@ -64,7 +64,7 @@ namespace Ixravik
             AddItem(mnuTags, "Add &system tag...", true, delegate { bool blOpened = false; OpenSAddTag(ref blOpened); ReportOpened("SAddTag", blOpened); });
             AddItem(mnuTags, "Add tag &group...", true, delegate { ShowTagGroups(); });
             AddItem(mnuTags, "Tag &history...", true, delegate { bool blOpened = false; OpenTagHistory(ref blOpened); ReportOpened("TagHistory", blOpened); });
-            AddItem(mnuTags, "&Export tags...", true, delegate { ShowKept("ExportTag", NewExportTag); });
+            AddItem(mnuTags, "&Export tags...", true, delegate { using (Form frmExport = NewExportTag()) frmExport.ShowDialog(this); });
             AddItem(mnuTags, "&Import tags...", true, delegate { ShowKept("ImportTagData", NewImportTagData); });
             AddItem(mnuTags, "Expansion tag address &errors...", true, delegate { ShowKept("IOExpTagAddressErrorList", NewIOExpTagAddressErrorList); });
 
