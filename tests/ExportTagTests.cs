@@ -71,21 +71,20 @@ namespace Tests
             using (var main = new PrizmMDI())
             {
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _btPort = 1 });
-                // A Selected tags export with Press unchecked, then a node added, then Export tags again with All tags.
+                // A Selected tags export with Press unchecked, then All tags; a node added, then Export tags again.
+                object[] all = null, listed = null;
                 MainWindowDriver.Item(main, "Tags>Export tags", f =>
                 {
                     Get<CheckedListBox>(f, "clbNode").SetItemChecked(0, false);
-                    Get<TextBox>(f, "txtFile").Text = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "export_again");
+                    Get<TextBox>(f, "txtFile").Text = "export_again";
                     MainWindowDriver.Click(f, "btnExport_Click");
+                    Get<RadioButton>(f, "rdbAlltags").Checked = true;
+                    all = new ArrayList(Get<CheckedListBox>(f, "clbNode").CheckedItems).ToArray();
                 });
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Mixer", _btPort = 1 });
-                object[] listed = null;
-                MainWindowDriver.Item(main, "Tags>Export tags", f =>
-                {
-                    Get<RadioButton>(f, "rdbAlltags").Checked = true;
-                    listed = new ArrayList(Get<CheckedListBox>(f, "clbNode").CheckedItems).ToArray();
-                });
-                // Each node once, checked (the list is sorted; Prizm 760 is the unit itself).
+                MainWindowDriver.Item(main, "Tags>Export tags", f => listed = new ArrayList(Get<CheckedListBox>(f, "clbNode").Items).ToArray());
+                // Each node once (the list is sorted; Prizm 760 is the unit itself).
+                Assert.Equal(new object[] { "Press", "Prizm 760" }, all);
                 Assert.Equal(new object[] { "Mixer", "Press", "Prizm 760" }, listed);
                 MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }

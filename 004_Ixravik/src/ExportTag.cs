@@ -448,6 +448,10 @@ namespace Ixravik
 			if (rdbAlltags.Checked)
 			{
 				clbNode.Enabled = false;
+				// A Selected tags export left only its checked nodes in NodeList; the listed nodes are all of them.
+				ArrayList alNodes = new ArrayList(clbNode.Items);
+				_exportTagnodeList.RemoveRange(0, _exportTagnodeList.Count);
+				_exportTagnodeList.AddRange(alNodes);
 				clbNode.Items.Clear();
 				for (int i = 0; i < _exportTagnodeList.Count; i++)
 					clbNode.Items.Add(_exportTagnodeList[i].ToString(), true);
