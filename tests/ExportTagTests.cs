@@ -63,5 +63,31 @@ namespace Tests
                 Assert.Empty(exports);
             }
         }
+
+        [Fact]
+        public void ExportTagsOpenedAgainListsTheProjectsNodesOnceAndAllTagsTakesThemAll()
+        {
+            InProgramFolder();
+            using (var main = new PrizmMDI())
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _btPort = 1 });
+                // A Selected tags export with Press unchecked, then All tags; a node added, then Export tags again.
+                object[] all = null, listed = null;
+                MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                {
+                    Get<CheckedListBox>(f, "clbNode").SetItemChecked(0, false);
+                    Get<TextBox>(f, "txtFile").Text = "export_again";
+                    MainWindowDriver.Click(f, "btnExport_Click");
+                    Get<RadioButton>(f, "rdbAlltags").Checked = true;
+                    all = new ArrayList(Get<CheckedListBox>(f, "clbNode").CheckedItems).ToArray();
+                });
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Mixer", _btPort = 1 });
+                MainWindowDriver.Item(main, "Tags>Export tags", f => listed = new ArrayList(Get<CheckedListBox>(f, "clbNode").Items).ToArray());
+                // Each node once (the list is sorted; Prizm 760 is the unit itself).
+                Assert.Equal(new object[] { "Press", "Prizm 760" }, all);
+                Assert.Equal(new object[] { "Mixer", "Press", "Prizm 760" }, listed);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
     }
 }
