@@ -86,6 +86,97 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // A word lamp drawn in a new screen of the designer (Draw > Display Objects > Word Lamp, a drag).
+        static ClassList.WordWizard DrawWordLamp(ScreenMDI mdi)
+        {
+            DialogDriver.NoProjectTags();
+            mdi.Show();
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            DialogDriver.Run(mdi, "msmiWordLamp_Click");
+            foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 160, 0) });
+            return (ClassList.WordWizard)mdi.GetScreenData(ClassList.CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+        }
+
+        // The selected lamp's state browser, opened from its grid row; each state's text is shown (DisplayText Yes)
+        // and set, then OK.
+        static void EditLampStates(ScreenMDI mdi, params string[] texts)
+        {
+            GridItem root = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedGridItem;
+            while (root.Parent != null) root = root.Parent;
+            GridItem states = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.PropertyDescriptor.Name == "WordLampStatePropertiesBrowser");
+            var service = new EditorService { User = dlg =>
+            {
+                for (int i = 0; i < texts.Length; i++)
+                {
+                    WordWizardList.WordLampStatePropertiesList[i].DisplayText = "Yes";
+                    WordWizardList.WordLampStatePropertiesList[i].StateText = texts[i];
+                }
+                Click(dlg, "btnCustCollEdForm_OK_Click");
+            } };
+            states.GetType().GetMethod("EditValue").Invoke(states, new object[] { service });
+        }
+
+        static string StateText(ClassList.WordWizard lamp, int state)
+        {
+            return ClassList.CommonConstants.UShortArrayToString(lamp.TextChar[state][lamp.IndexSimLang]);
+        }
+
+        // Issue 33: a new word lamp's states start apart, as the browser's Add State adds them.
+        [Fact]
+        public void ANewWordLampsStatesStartApart()
+        {
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                var lamp = DrawWordLamp(mdi);
+
+                Assert.Equal(new ushort[] { 0, 1 }, lamp.LowLimit.Take(2));
+                Assert.Equal(new ushort[] { 0, 1 }, lamp.HighLimit.Take(2));
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 33: state 1's text set in the lamp's browser ("Low"), then changed in a second edit of the same
+        // selected lamp ("Idle"), the number of states unchanged. The designer reloads the grid's object after an
+        // edit only while a screen is selected in its explorer; with none (the explorer built anew), the grid keeps
+        // the object, and Mono's grid raises PropertyValueChanged only for a value other than the one it shows.
+        [Fact]
+        public void ASecondEditOfTheSameLampsStatesReachesTheLamp()
+        {
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                var lamp = DrawWordLamp(mdi);
+                DialogDriver.Get<TreeView>(mdi, "tvScreenMDi_ScrExplorer").SelectedNode = null;
+
+                EditLampStates(mdi, "Low");
+                EditLampStates(mdi, "Idle");
+
+                Assert.Equal("Idle", StateText(lamp, 0));
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 33: Screen > Duplicate: the copy of a word lamp shows its state texts, not the default caption.
+        [Fact]
+        public void ADuplicatedScreensWordLampShowsItsStateTexts()
+        {
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                DrawWordLamp(mdi);
+                EditLampStates(mdi, "Low", "High");
+
+                DialogDriver.Run(mdi, "msmiDuplicate_Click");
+
+                var copy = (ClassList.WordWizard)mdi.GetScreenData(ClassList.CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                Assert.Equal(2, ClassList.CommonConstants.iActiveScreenNumber);
+                Assert.Equal(new[] { "Low", "High" }, new[] { StateText(copy, 0), StateText(copy, 1) });
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void CancelKeepsTheStates()
         {

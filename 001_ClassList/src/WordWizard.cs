@@ -319,10 +319,9 @@ namespace ClassList
                 int len = 0;
                 for (; len < _wwComProp.sNoOfLang; len++)
                 {
-                    // The column count is taken from the source's second dimension minus one, so
-                    // for a 32x9 source only languages 0 to 7 are copied here; slots beyond stay
-                    // at their defaults.
-                    if (len < (pWordWizard.PictAddrStateButton.Length / pWordWizard.PictAddrStateButton.GetLength(0)) - 1)
+                    // The column count is the source's second dimension: its languages (the grid
+                    // sizes it to the object's languages); slots beyond stay at their defaults.
+                    if (len < (pWordWizard.PictAddrStateButton.Length / pWordWizard.PictAddrStateButton.GetLength(0)))
                     {
                         PictAddrStateButton[i, len] = pWordWizard.PictAddrStateButton[i, len];
                         // Caption text is copied only for text-enabled states, and only when the
