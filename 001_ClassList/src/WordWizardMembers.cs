@@ -147,6 +147,8 @@ namespace ClassList
                         CommonConstants.StringToUShortArray(caption, _wwTextChar[state][lang]);
                     }
                 }
+                // Each state starts after the last, as the state browser's Add State adds one: 0..0, 1..1, ...
+                _wwLowLimit[state] = _wwHighLimit[state] = Convert.ToUInt16(state);
                 if (_wwPressTaskID[state] == null) _wwPressTaskID[state] = new int[0];
                 if (_wwPressedTaskID[state] == null) _wwPressedTaskID[state] = new int[0];
                 if (_wwReleaseTaskID[state] == null) _wwReleaseTaskID[state] = new int[0];
@@ -178,6 +180,20 @@ namespace ClassList
         public void IncrementObjectCount(DrawingObjects pShapeID)
         {
             IncrementObjectCount((byte)pShapeID);
+        }
+
+        public override bool IsShapeTobeExport() { return true; }
+
+        /// <summary>
+        /// One export line each, in the row order of the object text import (Screen.37): the label,
+        /// then the texts of each of the 32 states ("TextChar[state]").
+        /// </summary>
+        public override List<string> GetPropertiesNamesContainingText()
+        {
+            List<string> names = new List<string> { "LabelTextChar" };
+            for (int state = 0; state < MaximumStates; state++)
+                names.Add("TextChar[" + state + "]");
+            return names;
         }
 
         /// <summary>The record's object type follows the shape: word lamp 64, word button 63.</summary>
