@@ -80,6 +80,40 @@ namespace Tests
             finally { File.Delete(csv); }
         }
 
+        // Issue 33: Screens > Export texts writes a word lamp's label and state texts (the rows the import reads:
+        // the label, then the 32 states); a state text changed in the CSV comes back to the lamp.
+        [Fact]
+        public void AWordLampsStateTextsGoToTheCsvAndAChangedOneComesBack()
+        {
+            InProgramFolder();
+            var languages = CommonConstants.LanguageIdList;
+            CommonConstants.LanguageIdList = new List<CommonConstants.LanguageInformation> { new CommonConstants.LanguageInformation { LanguageId = 9, LanguageName = "English" } };
+            string csv = Path.GetTempFileName();
+            using (var main = new PrizmMDI())
+            try
+            {
+                var screen = new Screen { ScreenNumber = 1, ScreenName = "Main" };
+                var lamp = new WordWizard(10, 10, 80, 40) { _shapeID = DrawingObjects.WORDLAMP, ObjectID = 4 };
+                lamp.TextChar[0][0] = new ushort[] { 'L', 'o', 'w' };
+                screen.ScreenShapes.Add(lamp);
+                main.ProjectScreens.Add(screen);
+
+                Call(main, "ExportScreenTexts", csv, false);
+                string texts = File.ReadAllText(csv);
+                Assert.Equal(33, File.ReadAllLines(csv).Length);
+                Assert.Contains("\"Main\",\"" + lamp.GetShapeType() + "\",\"4\",TextChar[0],\"Low\"", texts);
+                File.WriteAllText(csv, texts.Replace("\"Low\"", "\"Idle\""), System.Text.Encoding.Unicode);
+                Call(main, "ImportScreenTexts", csv);
+
+                Assert.Equal("Idle", CommonConstants.UShortArrayToString(lamp.TextChar[0][0]));
+            }
+            finally
+            {
+                CommonConstants.LanguageIdList = languages;
+                File.Delete(csv);
+            }
+        }
+
         [Fact]
         public void MultilingualTextsAreExportedPerLanguageAndImportedForTheNamedLanguage()
         {

@@ -1778,7 +1778,7 @@ namespace ClassList
         public const int MaximumCharactersForKeypad = 10;
         public const int MaximumCharactersForKeypadKeys = 10;
         public const int NumberOfLabelsBarGraph = 11;
-        public const int NumberOfStatesWordLamp = 256;
+        public const int NumberOfStatesWordLamp = 32;
     }
 
     /// <summary>Entity names and exception-log headers.</summary>

@@ -562,14 +562,20 @@ namespace ClassList
             return "FHWT_" + pProductID.ToString();
         }
 
-        /// <summary>The texts of property pPropertyName of the shape at pIndex, one per language.</summary>
+        /// <summary>
+        /// The texts of property pPropertyName of the shape at pIndex, one per language; "TextChar[2]"
+        /// names the texts of state 2 of a word lamp or word button.
+        /// </summary>
         private List<string> GetText(DrawingObjects pShapeID, int pIndex, string pPropertyName)
         {
             List<string> texts = new List<string>();
             Shape shape = (Shape)_screenShapes[pIndex];
-            System.Reflection.PropertyInfo property = shape.GetType().GetProperty(pPropertyName);
-            System.Reflection.FieldInfo field = shape.GetType().GetField(pPropertyName);
+            string[] name = pPropertyName.TrimEnd(']').Split('[');
+            System.Reflection.PropertyInfo property = shape.GetType().GetProperty(name[0]);
+            System.Reflection.FieldInfo field = shape.GetType().GetField(name[0]);
             object value = property != null ? property.GetValue(shape, null) : field != null ? field.GetValue(shape) : null;
+            if (value is ushort[][][])
+                value = ((ushort[][][])value)[Convert.ToInt32(name[1])];
             if (value is ushort[][])
             {
                 foreach (ushort[] text in (ushort[][])value)
@@ -582,6 +588,9 @@ namespace ClassList
             }
             else if (value != null)
                 texts.Add(Convert.ToString(value));
+            // A word lamp's or word button's texts are kept for 9 languages; its own languages are the columns.
+            if (shape is WordWizard)
+                texts = texts.GetRange(0, Math.Min(texts.Count, ((WordWizard)shape).ComProp.sNoOfLang));
             return texts;
         }
 
