@@ -460,6 +460,9 @@ namespace ScreenInformation
 
 			RefreshProperties();
 			Refresh();
+			// Under Mono the designer's Refresh leaves its screens (MDI children) unpainted: the
+			// open screens show the edit (e.g. a word lamp's current state) at once.
+			ScreenData_EditAll(null);
 		}
 
 		/// <summary>

@@ -148,8 +148,8 @@ namespace ScreenInformation
                         Convert.ToBoolean(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).DisplayText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
                     // Text, length, colour and font are set only for states that show text, so
                     // states without text keep the defaults of the freshly allocated arrays.
-                    // TextLength and TextChar are not reallocated here and must already cover
-                    // state and langIndexOfList.
+                    // TextLength and the state's TextChar row must already cover state and
+                    // langIndexOfList; the text itself gets a new array of its length.
                     if (((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] == true)
                     {
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList] =
@@ -221,6 +221,7 @@ namespace ScreenInformation
             }
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeIdirectAddressTagID =
                 GetTagID(wordWizardProperty.TagAddress);
+            wordWizardProperty.ResetStatePropertiesBrowsers();
             // This reset has no effect after this point; bLang is local.
             bLang = false;
             // The simulation language index is updated last, after the per-state text lengths

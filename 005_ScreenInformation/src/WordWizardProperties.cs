@@ -149,6 +149,16 @@ namespace ScreenInformation
         }
 
         /// <summary>
+        /// The state browsers show "( Collection )" again once their states reached the object:
+        /// Mono's grid raises PropertyValueChanged only for a value that differs from the shown
+        /// one, so the next browser edit (the same number of states) reaches the object too.
+        /// </summary>
+        public void ResetStatePropertiesBrowsers()
+        {
+            this._wwPropWordLampStatePropertiesBrowser = this._wwPropWordButtonStatePropertiesBrowser = "( Collection )";
+        }
+
+        /// <summary>
         /// Copies this object's state list for the current mode into the shared WordWizardList
         /// list. The shared list is cleared first. The items are added by reference, so edits made
         /// through the shared list reach this object's states.
@@ -737,7 +747,8 @@ namespace ScreenInformation
 
                 // The value the editor returned (the state count) is kept: Mono's grid reads the
                 // property back and raises PropertyValueChanged, which takes the states to the
-                // object, only when it reads what it set.
+                // object, only when it reads what it set (ResetStatePropertiesBrowsers shows
+                // "( Collection )" again after that).
                 this._wwPropWordLampStatePropertiesBrowser = value;
             }
         }
