@@ -62,6 +62,32 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 33: a drawn Set Bit button's Pattern set in the grid is shown again when the button is selected again
+        // (the designer reads the grid's object anew from the button).
+        [Fact]
+        public void ASetBitButtonsPatternShowsWhenItIsSelectedAgain()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiSetBit_Click");
+                Mouse(mdi.MdiChildren[0], "OnMouseDown", 40, 40);
+                Mouse(mdi.MdiChildren[0], "OnMouseMove", 120, 100);
+                Mouse(mdi.MdiChildren[0], "OnMouseUp", 120, 100);
+                var grid = (PropertyGrid)typeof(ScreenMDI).GetField("pGridScreenMDI_Properties", ALL).GetValue(mdi);
+                grid.SelectedObject.GetType().GetProperty("Pattern").SetValue(grid.SelectedObject, "5");
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+
+                mdi.RefreshProperties();
+
+                Assert.Equal("5", grid.SelectedObject.GetType().GetProperty("Pattern").GetValue(grid.SelectedObject));
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void ARoundedRectangleIsFilledWithItsCornersLeftOut()
         {

@@ -107,6 +107,7 @@ namespace ScreenInformation
 
             objProp.BackgroundColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
             objProp.PatternColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.Pattern = objButton.OnTextInfo._txtinfoLblTxtPatternIndex.ToString();
             objProp.TextColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoTxtColIndex);
             objProp.ButtonStyle = this.GetButtonStyle(Convert.ToByte(objButton.ButtonStyle));
             objProp.Font = objButton.OnTextMappedFont;
