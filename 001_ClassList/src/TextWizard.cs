@@ -100,8 +100,15 @@ namespace ClassList
 
         public TextWizard(int startX, int startY, int endX, int endY) : this()
         {
-            // A drawn text gets one text per project language (the designer edits TextChar[IndexSimLang]).
+            // A drawn text gets one text per project language (the designer edits TextChar[IndexSimLang]),
+            // the sample text its grid gives an empty text.
             SetDefaultProperties();
+            for (int i = 0; i < NoOfLanguage; i++)
+            {
+                TextChar[i] = new int["Sample Text".Length];
+                CommonConstants.StringToIntArray("Sample Text", TextChar[i]);
+                LenOfText[i] = Convert.ToByte(TextChar[i].Length);
+            }
             MappedFont = new Font(CommonConstants.strFontName, 9, FontStyle.Regular);
             SetTopLeft(startX, startY);
             SetBottomRight(endX, endY);

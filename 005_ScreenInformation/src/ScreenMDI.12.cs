@@ -773,11 +773,6 @@ namespace ScreenInformation
                 // index must be within the bounds of TextChar.
                 _screenMDITextWizardProp.Text = CommonConstants.IntArrayToString(
                       ((TextWizard)_screenMDIObjectList[pIndex]).TextChar[(int)((TextWizard)_screenMDIObjectList[pIndex]).IndexSimLang]);
-                // A new text keeps the text its grid shows (the grid's Text turns an empty text into
-                // its sample text), as SetTextWizardProperties stores it.
-                ((TextWizard)_screenMDIObjectList[pIndex]).LenOfText[(int)((TextWizard)_screenMDIObjectList[pIndex]).IndexSimLang] = Convert.ToByte(_screenMDITextWizardProp.Text.Length);
-                ((TextWizard)_screenMDIObjectList[pIndex]).TextChar[(int)((TextWizard)_screenMDIObjectList[pIndex]).IndexSimLang] = new int[_screenMDITextWizardProp.Text.Length];
-                CommonConstants.StringToIntArray(_screenMDITextWizardProp.Text, ((TextWizard)_screenMDIObjectList[pIndex]).TextChar[(int)((TextWizard)_screenMDIObjectList[pIndex]).IndexSimLang]);
 
 
                 // Stored colours are indexes into the product colour table, whose columns 0, 1 and
