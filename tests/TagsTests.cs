@@ -193,6 +193,32 @@ namespace Tests
         }
 
         [Fact]
+        public void ReplaceAllRenamesTheTagOfEachNodeAtAnAddressOnce()
+        {
+            using (var main = NewMain(7627))
+            {
+                foreach (int iNode in new[] { 1, 2 })
+                {
+                    main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC" + iNode, _iNodeId = iNode, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                    ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "X010", _TagName = "Pump" + iNode, _NodeName = "PLC" + iNode });
+                }
+                // Tag database, Replace: "Pump" with "Fan", Replace All.
+                var msgs = Item(main, "Tags>Tag database", f =>
+                {
+                    Click(f, "TagFormReplace_Click");
+                    using (var replace = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<ReplaceTag>(System.Windows.Forms.Application.OpenForms)))
+                    {
+                        Get<TextBox>(replace, "tbxFind").Text = "Pump";
+                        Get<TextBox>(replace, "tbxReplace").Text = "Fan";
+                        Click(replace, "btnReplace_Click");
+                    }
+                });
+                Assert.Contains("2 tag(s) renamed.", Assert.Single(msgs));
+                Assert.Equal(new[] { "Fan1 X010 PLC1", "Fan2 X010 PLC2" }, Tags().ConvertAll(t => t._TagName + " " + t._TagAddress + " " + t._NodeName).ToArray());
+            }
+        }
+
+        [Fact]
         public void AnIecArrayAddedInTheTagDatabaseListsItsElements()
         {
             using (var main = NewMain(7625, true))

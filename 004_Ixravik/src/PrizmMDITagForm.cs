@@ -37,7 +37,7 @@ namespace Ixravik
         /// <summary>Whether the project uses the tag anywhere (as Tag history lists its uses).</summary>
         private bool IsTagUsed(CommonConstants.Prizm3TagStructure pTag)
         {
-            return GetTagUsage(pTag._TagAddress).Count > 0;
+            return GetTagUsage(pTag._TagAddress, pTag._NodeName).Count > 0;
         }
 
         private static bool IsTagUsedOnScreen(ClassList.Screen pScreen, CommonConstants.Prizm3TagStructure pTag)
@@ -82,7 +82,7 @@ namespace Ixravik
                     objGroup = objEach;
             }
             string strScreen = "";
-            foreach (CommonConstants.TagUsageInformation objUse in GetTagUsage(pTag._TagAddress))
+            foreach (CommonConstants.TagUsageInformation objUse in GetTagUsage(pTag._TagAddress, pTag._NodeName))
             {
                 string strPlace = strScreen, strObject;
                 switch (objUse.iClassIdentification)
@@ -217,9 +217,12 @@ namespace Ixravik
                 UpdateArrayElementTags(pTag);
             };
             frmTags._tagFormIsTagAddPresent += IsTagAddressPresent;
-            // The node of the listed tag at an address (a selected row's first): tags of two nodes may share an address.
+            // The node of the row the form handles (Delete, Delete All, Replace All), else of the listed tag at an address (a
+            // selected row's first): tags of two nodes may share an address.
             Func<string, string> fnRowNode = delegate(string pstrAddress)
             {
+                if (frmTags.HandledRow != null)
+                    return frmTags.HandledRow.SubItems[5].Text;
                 ListView lvTags = (ListView)frmTags.Controls.Find("lvTagForm_TagList", true)[0];
                 ArrayList alRows = new ArrayList(lvTags.SelectedItems);
                 alRows.AddRange(lvTags.Items);

@@ -50,15 +50,15 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// Uses of the tag at pstrAddress: screens (objects, tasks, keys), power-on and global tasks,
-        /// global keys, alarms, data logger groups and FTP settings.
+        /// Uses of the tag at pstrAddress (on node pstrNodeName, when given: tags of two nodes may share an address):
+        /// screens (objects, tasks, keys), power-on and global tasks, global keys, alarms, data logger groups and FTP settings.
         /// </summary>
-        private ArrayList GetTagUsage(string pstrAddress)
+        private ArrayList GetTagUsage(string pstrAddress, string pstrNodeName = null)
         {
             ArrayList alUsage = new ArrayList();
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
-                if (objTag._TagAddress != pstrAddress)
+                if (objTag._TagAddress != pstrAddress || pstrNodeName != null && objTag._NodeName != pstrNodeName)
                     continue;
                 foreach (ClassList.Screen objScreen in ProjectScreens)
                     objScreen.GetTagUsageInformation(alUsage, objTag._TagTagID);
@@ -108,7 +108,7 @@ namespace Ixravik
                 frmHistory.TagName = objTag._TagName;
                 frmHistory.TagAddress = objTag._TagAddress;
                 frmHistory.TagUsageInformation = GetTagUsage(objTag._TagAddress);
-                frmHistory._tagHistoryRefreshTagUsageInfo += GetTagUsage;
+                frmHistory._tagHistoryRefreshTagUsageInfo += pstrAddress => GetTagUsage(pstrAddress);
                 frmHistory._tagHistoryShowScreen += delegate(int piScreenNumber) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowScreenShape += delegate(int piScreenNumber, int piShapeNumber, string pstrValue) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowScreenTasks += delegate(int piScreenNumber, int piType, int piTaskID) { ShowScreenDesigner(); };

@@ -856,6 +856,7 @@ namespace Ixravik
             bool blTagDeleted = false;
             for (int i = 0; i < lvTagForm_TagList.SelectedItems.Count; i++)
             {
+                HandledRow = lvTagForm_TagList.SelectedItems[i];
                 // '\0' is trimmed from the address so it matches the owner's lookup even when the
                 // stored text is padded with nulls.
                 if (!_tagformIsSystemTag(lvTagForm_TagList.SelectedItems[i].SubItems[3].Text.Trim(new char[] { '\0' })))
@@ -881,6 +882,7 @@ namespace Ixravik
                     MessageBox.Show(lvTagForm_TagList.SelectedItems[i].SubItems[3].Text.Trim(new char[] { '\0' }) + _tagformResource.GetString("strSystemTag"), _tagformResource.GetString("strSystemTagTitle"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
+            HandledRow = null;
 
             // The list is rebuilt only after the loop. Refreshing inside it would rebuild the rows
             // while SelectedItems is still being indexed.
@@ -903,6 +905,7 @@ namespace Ixravik
             {
                 for (int i = 0; i < lvTagForm_TagList.Items.Count; i++)
                 {
+                    HandledRow = lvTagForm_TagList.Items[i];
                     if (!_tagformIsSystemTag(lvTagForm_TagList.Items[i].SubItems[3].Text.Trim(new char[] { '\0' })))
                     {
                         if (!_tagformIsUsedTag(lvTagForm_TagList.Items[i].SubItems[3].Text.Trim(new char[] { '\0' })))
@@ -912,6 +915,7 @@ namespace Ixravik
                         }
                     }
                 }
+                HandledRow = null;
             }
             // No refresh happens when the user declines or every row is a system or used tag.
             if (blTagDeleted)

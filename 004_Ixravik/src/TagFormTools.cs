@@ -12,6 +12,9 @@ namespace Ixravik
         private const int TAGNAME_COLUMN = 1;
         private const int TAGADDRESS_COLUMN = 3;
 
+        /// <summary>The row of the tag list that Delete, Delete All or Replace All handles: the owner's lookups by address take its node.</summary>
+        internal ListViewItem HandledRow;
+
         /// <summary>The tag form that is open, if any.</summary>
         internal static TagForm OpenTagForm
         {
@@ -59,6 +62,7 @@ namespace Ixravik
             int iReplaced = 0;
             foreach (ListViewItem item in lvTagForm_TagList.Items)
             {
+                HandledRow = item;
                 string strName = item.SubItems[TAGNAME_COLUMN].Text;
                 string strAddress = item.SubItems[TAGADDRESS_COLUMN].Text;
                 if (strName.IndexOf(pstrFind, StringComparison.Ordinal) < 0 || _tagformIsSystemTag(strAddress))
@@ -71,6 +75,7 @@ namespace Ixravik
                 _tagformUpdateTag(oTagStruct, strAddress);
                 iReplaced++;
             }
+            HandledRow = null;
             if (iReplaced > 0)
                 _tagformRefreshTag(lvTagForm_TagList);
             return iReplaced;
