@@ -230,10 +230,12 @@ namespace Ixravik
                     AddProjectTag(objTag);
                     iTags++;
                 }
-                // The element tags of an array take its address and their index, as UpdateArrayElementTags gives
-                // them (the file may list them before their array).
+                // The element tags of an array are those of its dimension, at its address and their index, as
+                // UpdateArrayElementTags gives them (the file may list them before their array; a replaced array's
+                // elements beyond its new dimension go).
                 foreach (CommonConstants.Prizm3TagStructure objArray in ProjectTags().FindAll(t => t._Dimension != null && t._Dimension != "0"))
                 {
+                    UpdateArrayElementTags(objArray);
                     foreach (CommonConstants.Prizm3TagStructure objElement in ArrayElementTags(objArray._TagName))
                         objElement._TagAddress = objArray._TagAddress + "[" + objElement._ArrTagInfo.Substring(objArray._TagName.Length + 1) + "]";
                 }
