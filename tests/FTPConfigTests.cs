@@ -1,6 +1,12 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ClassList;
+using Ixravik;
 using Xunit;
+using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
 
 namespace Tests
 {
@@ -66,6 +72,62 @@ namespace Tests
             Assert.Equal(1, read.GetFTPInformation()._btAPN);
             Assert.Equal(apnAddress, read.InDirectAddressAPN);
             Assert.Equal("u", read.GetFTPInformation()._strUsername);
+        }
+
+        // Project, FTP settings: the box of the tag a row takes (after its label, and after its value box where it has one).
+        static ComboBox TagBox(Form pForm, string pstrLabel)
+        {
+            List<Control> lstControls = pForm.Controls[0].Controls.Cast<Control>().ToList();
+            return lstControls.Skip(lstControls.FindIndex(c => c is Label && c.Text == pstrLabel)).OfType<ComboBox>().First();
+        }
+
+        [Fact]
+        public void FtpSettingsTakenFromTagsAreKeptWithTheProject()
+        {
+            InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            foreach (string strTag in new[] { "FtpOn B0001", "FtpState R0002", "FtpHost R0003" })
+                ProjectTagInformation.AddTag(721, new CommonConstants.Prizm3TagStructure { _TagName = strTag.Split(' ')[0], _TagAddress = strTag.Split(' ')[1], _NodeName = "" });
+            string strDir = Path.Combine(Path.GetTempPath(), "ftptags_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            string strFile = Path.Combine(strDir, "Ftp" + CommonConstants.ProjectExtension);
+            var main = new PrizmMDI();
+            main.ProjectFileName = strFile;
+            main.ProjectName = "Ftp";
+            try
+            {
+                // Sending on, enable bit B0001, FTP status R0002, the server address taken from R0003; OK.
+                Assert.Empty(Item(main, "Project>FTP settings", f =>
+                {
+                    ((CheckBox)f.Controls[0].Controls[0]).Checked = true;
+                    TagBox(f, "Enable bit").SelectedItem = "FtpOn (B0001)";
+                    TagBox(f, "FTP status").SelectedItem = "FtpState (R0002)";
+                    TagBox(f, "Server address").SelectedItem = "FtpHost (R0003)";
+                    ((Button)f.AcceptButton).PerformClick();
+                }));
+                // File, Save; Close project; the project opened again.
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(strFile));
+
+                var chosen = new List<object>();
+                Assert.Empty(Item(main, "Project>FTP settings", f => chosen.AddRange(new[] { "Enable bit", "Resend bit", "FTP status", "Server address" }.Select(l => TagBox(f, l).SelectedItem))));
+                Assert.Equal(new object[] { "FtpOn (B0001)", "(no tag)", "FtpState (R0002)", "FtpHost (R0003)" }, chosen);
+                // The tag database's information pane names R0002's use.
+                var uses = new List<string>();
+                Assert.Empty(Item(main, "Tags>Tag database", f =>
+                {
+                    Get<ListView>(f, "lvTagForm_TagList").Items.Cast<ListViewItem>().First(i => i.SubItems[3].Text == "R0002").Selected = true;
+                    uses.AddRange(Get<ListView>(f, "lvTagForm_TagInfo").Items.Cast<ListViewItem>().Select(i => i.Text + ": " + i.SubItems[1].Text));
+                }));
+                Assert.Equal(new[] { "FTP settings: FTP Status" }, uses);
+            }
+            finally
+            {
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(strDir, true);
+            }
         }
 
         [Fact]

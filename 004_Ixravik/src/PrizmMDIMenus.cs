@@ -404,10 +404,14 @@ namespace Ixravik
             ApplicationData.NewProjectConfigureData.nUnitScreenSaverTime = ctlSettings.ScreenSaverTime;
         }
 
-        /// <summary>The FTP settings of the project: one box per text or number of its settings.</summary>
+        /// <summary>
+        /// The FTP settings of the project: one box per text or number of its settings, and the project's tags for the enable and
+        /// resend bits, the five status tags and each setting that can be taken from a tag (its _bt... 1 and its Set...TagID).
+        /// </summary>
         private void ShowFTPSettings()
         {
             CommonConstants.structFTPInfo objFTP = ProjectFTP.GetFTPInformation();
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
             using (Form frmFTP = new Form())
             {
                 frmFTP.Text = "FTP settings - " + ProjectName;
@@ -416,19 +420,60 @@ namespace Ixravik
                 frmFTP.MinimizeBox = frmFTP.MaximizeBox = false;
                 TableLayoutPanel tlp = new TableLayoutPanel();
                 tlp.Dock = DockStyle.Fill;
-                tlp.ColumnCount = 2;
+                tlp.ColumnCount = 3;
                 tlp.AutoScroll = true;
                 CheckBox chkEnable = new CheckBox();
                 chkEnable.Text = "Send files by FTP";
                 chkEnable.AutoSize = true;
                 chkEnable.Checked = objFTP._btFTPConfig == CommonConstants.YES;
                 tlp.Controls.Add(chkEnable);
-                tlp.SetColumnSpan(chkEnable, 2);
-                // The settings the user gives as values (the tag-given ones come from the tags).
-                string[,] aFields = { { "_strGroupNumber", "Group number" }, { "_SourceMedia", "Source media" }, { "_DestinationMedia", "Destination media" },
-                                      { "_strAPN", "APN" }, { "_strUsername", "User name" }, { "_strPassword", "Password" }, { "_strServerAddr", "Server address" },
-                                      { "_strdestPath", "Destination path" }, { "_btFileSendHour", "Send every: hours" }, { "_btFileSendMinute", "minutes" },
-                                      { "_btFileSendSeconds", "seconds" } };
+                tlp.SetColumnSpan(chkEnable, 3);
+                // The tag each tag id field is set to, through its Set...TagID: "(no tag)" or one of the project's tags.
+                Dictionary<string, Action<int>> dctSetTagID = new Dictionary<string, Action<int>> {
+                    { "_tagIDEnableBit", ProjectFTP.SetEnableBitTagID }, { "_tagIDResendBit", ProjectFTP.SetResendBitTagID },
+                    { "_tagIDGrpNumber", ProjectFTP.SetGroupNumberTagID }, { "_tagIDSourceMedia", ProjectFTP.SetSourceMediaTagID },
+                    { "_tagIDDestMedia", ProjectFTP.SetDestinationMediaTagID }, { "_tagIDAPN", ProjectFTP.SetAPNTagID },
+                    { "_tagIDUserName", ProjectFTP.SetUsernameTagID }, { "_tagIDPassword", ProjectFTP.SetPasswordTagID },
+                    { "_tagIDServerAddr", ProjectFTP.SetServerTagID }, { "_tagIDDestPath", ProjectFTP.SetDestPathTagID },
+                    { "_tagIDFileSendAtEvery", ProjectFTP.SetSendFileAtEveryTagID }, { "_tagIDMediaStatus", ProjectFTP.SetMediaStatusTagID },
+                    { "_tagIDNetConnStatus", ProjectFTP.SetNetConnStatusTagID }, { "_tagIDFTPStatus", ProjectFTP.SetFTPStatusTagID },
+                    { "_tagIDFileSendStatus", ProjectFTP.SetFileSendStatusTagID }, { "_tagIDFTPBlkStatus", ProjectFTP.SetFTPBLockStatusTagID } };
+                Dictionary<string, ComboBox> dctTagBoxes = new Dictionary<string, ComboBox>();
+                Func<string, bool, ComboBox> fnTagBox = delegate(string pstrTagIDField, bool pblFromTag)
+                {
+                    ComboBox cmb = new ComboBox();
+                    cmb.DropDownStyle = ComboBoxStyle.DropDownList;
+                    cmb.Width = 200;
+                    cmb.Items.Add("(no tag)");
+                    int iTagID = (int)typeof(CommonConstants.structFTPInfo).GetField(pstrTagIDField).GetValue(objFTP);
+                    foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
+                        cmb.Items.Add(objTag._TagName + " (" + objTag._TagAddress + ")");
+                    cmb.SelectedIndex = pblFromTag ? lstTags.FindIndex(t => t._TagTagID == iTagID) + 1 : 0;
+                    dctTagBoxes[pstrTagIDField] = cmb;
+                    return cmb;
+                };
+                // The bits and status tags, each a tag.
+                string[,] aTagFields = { { "_tagIDEnableBit", "Enable bit" }, { "_tagIDResendBit", "Resend bit" }, { "_tagIDMediaStatus", "Media status" },
+                                         { "_tagIDNetConnStatus", "Network connection status" }, { "_tagIDFTPStatus", "FTP status" },
+                                         { "_tagIDFileSendStatus", "File send status" }, { "_tagIDFTPBlkStatus", "FTP block status" } };
+                for (int i = 0; i < aTagFields.GetLength(0); i++)
+                {
+                    Label lbl = new Label();
+                    lbl.Text = aTagFields[i, 1];
+                    lbl.AutoSize = true;
+                    ComboBox cmb = fnTagBox(aTagFields[i, 0], true);
+                    tlp.Controls.Add(lbl);
+                    tlp.Controls.Add(cmb);
+                    tlp.SetColumnSpan(cmb, 2);
+                }
+                // The settings the user gives as values or takes from a tag (their _bt... field and tag id field; the send
+                // times share one).
+                string[,] aFields = { { "_strGroupNumber", "Group number", "_btGroupNumber", "_tagIDGrpNumber" }, { "_SourceMedia", "Source media", "_btSourceMedia", "_tagIDSourceMedia" },
+                                      { "_DestinationMedia", "Destination media", "_btDestMedia", "_tagIDDestMedia" }, { "_strAPN", "APN", "_btAPN", "_tagIDAPN" },
+                                      { "_strUsername", "User name", "_btUsername", "_tagIDUserName" }, { "_strPassword", "Password", "_btPassword", "_tagIDPassword" },
+                                      { "_strServerAddr", "Server address", "_btServerAddr", "_tagIDServerAddr" }, { "_strdestPath", "Destination path", "_btdestPath", "_tagIDDestPath" },
+                                      { "_btFileSendHour", "Send every: hours", "_btSendFileAtEvery", "_tagIDFileSendAtEvery" }, { "_btFileSendMinute", "minutes", "", "" },
+                                      { "_btFileSendSeconds", "seconds", "", "" } };
                 Dictionary<FieldInfo, TextBox> dctBoxes = new Dictionary<FieldInfo, TextBox>();
                 for (int i = 0; i < aFields.GetLength(0); i++)
                 {
@@ -443,6 +488,10 @@ namespace Ixravik
                         txt.UseSystemPasswordChar = true;
                     tlp.Controls.Add(lbl);
                     tlp.Controls.Add(txt);
+                    if (aFields[i, 2] == "")
+                        tlp.SetColumnSpan(txt, 2);
+                    else
+                        tlp.Controls.Add(fnTagBox(aFields[i, 3], Convert.ToByte(typeof(CommonConstants.structFTPInfo).GetField(aFields[i, 2]).GetValue(objFTP)) == CommonConstants.YES));
                     dctBoxes[fi] = txt;
                 }
                 Button btnOK = new Button();
@@ -456,7 +505,7 @@ namespace Ixravik
                 frmFTP.AcceptButton = btnOK;
                 frmFTP.CancelButton = btnCancel;
                 frmFTP.Controls.Add(tlp);
-                frmFTP.ClientSize = new Size(380, 40 + 30 * (dctBoxes.Count + 2));
+                frmFTP.ClientSize = new Size(600, 40 + 30 * (dctBoxes.Count + aTagFields.GetLength(0) + 2));
                 // Numbers (media, send times) are bytes: OK keeps the dialog open on another entry.
                 frmFTP.FormClosing += delegate(object sender, FormClosingEventArgs e)
                 {
@@ -477,7 +526,15 @@ namespace Ixravik
                     objFTP._btFTPConfig = (byte)(chkEnable.Checked ? CommonConstants.YES : 0);
                     foreach (KeyValuePair<FieldInfo, TextBox> kv in dctBoxes)
                         kv.Key.SetValue(objFTP, kv.Key.FieldType == typeof(byte) ? (object)byte.Parse(kv.Value.Text) : kv.Value.Text);
+                    // A setting with a tag chosen is taken from it.
+                    for (int i = 0; i < aFields.GetLength(0); i++)
+                    {
+                        if (aFields[i, 2] != "")
+                            typeof(CommonConstants.structFTPInfo).GetField(aFields[i, 2]).SetValue(objFTP, (byte)(dctTagBoxes[aFields[i, 3]].SelectedIndex > 0 ? CommonConstants.YES : 0));
+                    }
                     ProjectFTP.SetFTPInformation(objFTP);
+                    foreach (KeyValuePair<string, ComboBox> kv in dctTagBoxes)
+                        dctSetTagID[kv.Key](kv.Value.SelectedIndex > 0 ? lstTags[kv.Value.SelectedIndex - 1]._TagTagID : 0);
                 }
             }
         }
