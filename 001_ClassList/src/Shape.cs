@@ -561,7 +561,7 @@ namespace ClassList
         }
 
         /// <summary>File of the objects of this record type in the screen folder pFolder.</summary>
-        private string ObjectXMLFile(string pFolder)
+        protected virtual string ObjectXMLFile(string pFolder)
         {
             return pFolder + "\\" + Convert.ToString(_shapeEV3Shape._ObjectType) + CommonConstants.objectXMLFileExtension;
         }

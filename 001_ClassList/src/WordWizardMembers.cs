@@ -203,6 +203,12 @@ namespace ClassList
             base.SetTotalSize();
         }
 
+        /// <summary>Word lamps and word buttons share the file of the word button (63.xml), which the screen reader reads for both.</summary>
+        protected override string ObjectXMLFile(string pFolder)
+        {
+            return pFolder + "\\" + Convert.ToString((byte)relayenclosure.wordbutton) + CommonConstants.objectXMLFileExtension;
+        }
+
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
