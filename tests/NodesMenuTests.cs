@@ -97,6 +97,30 @@ namespace Tests
         }
 
         [Fact]
+        public void ASecondNodeGetsInWithTheNameTheUserTypes()
+        {
+            using (var main = NewMain())
+            {
+                main.ProjectNodes.Add(FlexiNode("Node2", 1));   // the node the wizard adds
+                var messages = Menu(main, "OpenAddNodeDlgNew", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 1;
+                    var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocol.SelectedIndex = protocol.FindStringExact("FlexiLogics");
+                    // The user can type in the name box only when it is enabled.
+                    var name = Get<TextBox>(f, "tbxAddNode_Name");
+                    Assert.True(name.Enabled);
+                    name.Text = "Mixer";
+                    Run(f, "btnAddNode_Add_Click");
+                }, false);
+
+                Assert.Empty(messages);
+                Assert.Equal(new[] { "Node2", "Mixer" }, main.ProjectNodes.Select(n => n._strName));
+                Assert.Equal(2, main.ProjectNodes[1]._btPort);
+            }
+        }
+
+        [Fact]
         public void AddNodeByPortAndProtocolTakesTheModelChosenInTheTree()
         {
             using (var main = NewMain())
