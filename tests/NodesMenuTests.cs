@@ -110,6 +110,8 @@ namespace Tests
                     // The user can type in the name box only when it is enabled.
                     var name = Get<TextBox>(f, "tbxAddNode_Name");
                     Assert.True(name.Enabled);
+                    Assert.True(Get<ComboBox>(f, "cmbAddNode_Model").Enabled);
+                    Assert.True(Get<GroupBox>(f, "gbxAddNode_Communication").Enabled);
                     name.Text = "Mixer";
                     Run(f, "btnAddNode_Add_Click");
                 }, false);

@@ -296,9 +296,8 @@ namespace Ixravik
             }
             else
             {
-                // In this branch, string comparisons are exact and case-sensitive. The combo text
-                // must read exactly "COM2", "ExpansionPort[Serial]" or "ExpansionPort[MPI]" to
-                // match, while the product check at the top of the method compares against "Com2".
+                // In this branch, string comparisons are exact and case-sensitive: the combo reads
+                // "Com2", "ExpansionPort[Serial]" or "ExpansionPort[MPI]", as the product checks above compare.
                 if (cmbAddNode_Port.SelectedIndex == 2 && _addNodeNodeInfo._btType != Convert.ToByte(LibNodeType.NT_NORDENO_GEN))
                 {
                     grEthernet.Enabled = true;
@@ -306,7 +305,7 @@ namespace Ixravik
                     _addNodeSelectedPortValue = 5;
                     AddProtocolModels();
                 }
-                else if (cmbAddNode_Port.Text == "COM2" && _addNodeNodeInfo._btType != Convert.ToByte(LibNodeType.NT_NORDENO_GEN))
+                else if (cmbAddNode_Port.Text == "Com2" && _addNodeNodeInfo._btType != Convert.ToByte(LibNodeType.NT_NORDENO_GEN))
                 {
                     grEthernet.Enabled = false;
                     gbxAddNode_Communication.Enabled = true;

@@ -1194,8 +1194,10 @@ namespace Ixravik
                 _addNodeNodeInfo._btType = 1;
                 _addNodestrProtocol = cmbAddNode_Protocol.Text;
                 AddPlcSubModels(cmbAddNode_Protocol.Text, drPLC.Table, drPLC);
-                // As a PLC chosen in the protocol tree: its name, address and timings are entered (SetDefaultValues's IBM Communication disabled them).
+                // As a PLC chosen in the protocol tree: its name, address and timings are entered and its model is chosen
+                // (SetDefaultValues's IBM Communication disabled them).
                 gbxAddNode_NodeInfo.Enabled = true;
+                cmbAddNode_Model.Enabled = true;
             }
             SetCommParameters(cmbAddNode_Protocol.Text);
         }
