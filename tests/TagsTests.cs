@@ -404,6 +404,38 @@ namespace Tests
         }
 
         [Fact]
+        public void AnIecArrayReplacedByAnImportAtASmallerDimensionHasItInTheIecProject()
+        {
+            // The array's row as the export writes it, at dimension 2.
+            string strFile = "Iec meters.csv";
+            System.IO.File.WriteAllLines(strFile, new[] { "#,,IEC", "#,Version,1", "#,Total Tags,1", "", "@,Node Name,Protocol,Model,Port,Slave ID,Modbus Block Size", "",
+                "$,Tag Name,Tag Type,Prefix,Tag Address,Bytes,Port,Node Name,Native Prefix,Native Address,Native Address Value,Slot Number,Block Type,Block Name,Initial Value,Retentive,Com1 Mapping Address,Com2 Mapping Address,Com3 Mapping Address,String Length,Dimension,Array Tag Info",
+                "1,Meters,Register,I,-,UDINT,Unit,FL005,-,-,-,-,0,(Global),0,0,-,-,-,10,2," });
+            using (var main = NewMain(7628, true))
+            {
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "UDINT";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Meters";
+                    Get<TextBox>(f, "text_Dim").Text = "4";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                Assert.Contains("1 tags imported", Assert.Single(Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Get<CheckBox>(f, "chkBoxImportTags_ReplaceTags").Checked = true;
+                    Click(f, "btImportTagData_Import_Click");
+                })));
+
+                uint hGlobal = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "(Global)");
+                uint hType = 0, uiDim = 0, uiLength = 0, uiFlags = 0;
+                K5.DBSrv.GetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGlobal,
+                    K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGlobal, "Meters"), ref hType, ref uiDim, ref uiLength, ref uiFlags);
+                Assert.Equal(2u, uiDim);
+            }
+        }
+
+        [Fact]
         public void AnIecSystemTagIsATagOfTheProject()
         {
             using (var main = NewMain(7614, true))

@@ -220,7 +220,7 @@ namespace Ixravik
                         SetIECAddress(objTag, objOld);
                         // An element tag is part of its array's variable.
                         if (!(objTag._ArrTagInfo ?? "").Contains(","))
-                            CreateIECVariable(objTag, objData._StratonBlockName);
+                            CreateIECVariable(objTag, objData._StratonBlockName, objOld != null);
                     }
                     if (objOld != null)
                     {
@@ -277,17 +277,24 @@ namespace Ixravik
         /// <summary>
         /// Makes an IEC variable of the unit read from a file a variable of the IEC project, as the add tag dialog makes one
         /// (AddTag.AddTagInStratonVMDB): in its block's group, of its type and dimension (the product of its sizes), with its
-        /// initial value.
+        /// initial value. A replaced tag's variable, which the IEC project has, takes them as the Tag database's edit gives
+        /// them (AddTag.EditTaginStratonVMDB: SetVarDesc and the dimension property).
         /// </summary>
-        private static void CreateIECVariable(CommonConstants.Prizm3TagStructure pTag, string pstrGroup)
+        private static void CreateIECVariable(CommonConstants.Prizm3TagStructure pTag, string pstrGroup, bool pblReplaced)
         {
             uint hGroup = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrGroup);
             uint uiDim = 1;
             foreach (string strSize in (pTag._Dimension ?? "0").Split(','))
                 uiDim *= Convert.ToUInt32(strSize);
-            uint hVar = K5.DBSrv.CreateVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, uint.MaxValue,
-                K5.DBSrv.FindType(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pTag._StratonDataType), uiDim,
-                pTag._StratonDataType == "STRING" ? (uint)pTag._StratonDataTypeStringLength : 0, 0, pTag._TagName.Substring(pTag._TagName.IndexOf('/') + 1));
+            uint hType = K5.DBSrv.FindType(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pTag._StratonDataType);
+            uint uiLength = pTag._StratonDataType == "STRING" ? (uint)pTag._StratonDataTypeStringLength : 0;
+            string strName = pTag._TagName.Substring(pTag._TagName.IndexOf('/') + 1);
+            uint hVar = K5.DBSrv.CreateVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, uint.MaxValue, hType, uiDim, uiLength, 0, strName);
+            if (hVar == 0 && pblReplaced)
+            {
+                hVar = K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, strName);
+                K5.DBSrv.SetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, hVar, hType, uiDim, uiLength, 0);
+            }
             if (hVar == 0)
                 return;
             K5.DBSrv.SetVarInitValue(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, hVar, pTag._StratonInitialValue);
