@@ -436,6 +436,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ANodeOfTheFileTheProjectRefusesIsCountedAmongTheSkippedRows()
+        {
+            // Two nodes on COM1 with one protocol, as the export writes them: the file has no node addresses.
+            string strFile = "Two nodes.csv";
+            System.IO.File.WriteAllLines(strFile, new[] { "#,,Native", "#,Version,1", "#,Total Tags,0", "", "@,Node Name,Protocol,Model,Port,Slave ID,Modbus Block Size",
+                "1,PLC1,FlexiLogics,FL005,COM1,0,0", "2,PLC2,FlexiLogics,FL005,COM1,0,0", "", "$,Tag Name,Tag Type,Prefix,Tag Address,Bytes,Port,Node Name" });
+            using (var main = NewMain(7629))
+            {
+                Assert.Contains("1 nodes and 0 tags imported, 1 rows skipped.", Assert.Single(Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Click(f, "btImportTagData_Import_Click");
+                })));
+                Assert.Equal(new[] { "PLC1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
+            }
+        }
+
+        [Fact]
         public void AnIecSystemTagIsATagOfTheProject()
         {
             using (var main = NewMain(7614, true))
