@@ -127,6 +127,28 @@ namespace Tests
         }
 
         [Fact]
+        public void TheResolutionPageOfAConversionToTheCE545ShowsItsScreenSize()
+        {
+            InProgramFolder(760);
+            using (var main = new PrizmMDI())
+            {
+                string size = null;
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 545";
+                    Get<ComboBox>(frm, "cmbxSelectModel_Model").SelectedItem = "Prizm CE545";
+                    ApplicationData.NewProjectConfigureData.strProjectPath = Path.GetTempPath();
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = "Conv_Res";
+                    Run(frm, "btnNext_Click");
+                    if (Get<GroupBox>(frm, "gbxConvertApp_Resolution").Visible)
+                        size = Get<Label>(frm, "lblConvertAppResolution_DestModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_DestModelLimit").Text;
+                    Run(frm, "btnCancel_Click");
+                });
+                Assert.Equal("320 x 240", size);
+            }
+        }
+
+        [Fact]
         public void ConvertingToAUnitWithoutCOM2KeepsTheCOM1NodeAndSavesTheProjectForTheNewUnit()
         {
             InProgramFolder(545);

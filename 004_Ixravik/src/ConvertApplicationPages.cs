@@ -97,12 +97,13 @@ namespace Ixravik
             return null;
         }
 
-        private static DataRow FindModelData(string pstrUnitName)
+        /// <summary>The ModelData row of a unit's series (its PrizmId), as the unit page's relation and the project's product data read it.</summary>
+        private static DataRow FindModelData(string pstrPrizmId)
         {
             DataRow drFound = null;
             foreach (DataRow dr in CommonConstants.dsRecentProjectList.Tables["ModelData"].Rows)
             {
-                if (dr.ItemArray[1].ToString() == pstrUnitName)
+                if (dr.ItemArray[0].ToString() == pstrPrizmId)
                     drFound = dr;
             }
             return drFound;
@@ -127,7 +128,7 @@ namespace Ixravik
             DataRow drUnit = FindUnit(piModelNo);
             if (drUnit == null)
                 return 0;
-            DataRow drModel = FindModelData(drUnit.ItemArray[3].ToString());
+            DataRow drModel = FindModelData(drUnit.ItemArray[0].ToString());
             int iKeys;
             if (drModel != null && int.TryParse(drModel.ItemArray[13].ToString(), out iKeys))
                 return iKeys;
@@ -141,7 +142,7 @@ namespace Ixravik
             pobjData.iProductID = piProductID;
             if (drUnit == null)
                 return;
-            DataRow drModel = FindModelData(drUnit.ItemArray[3].ToString());
+            DataRow drModel = FindModelData(drUnit.ItemArray[0].ToString());
             if (drModel == null)
                 return;
             pobjData.ScreenWidth = Convert.ToSingle(drModel.ItemArray[7].ToString());
