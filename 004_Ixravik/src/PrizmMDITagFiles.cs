@@ -170,14 +170,13 @@ namespace Ixravik
                     objNode._btPort = (byte)(Array.IndexOf(new[] { "COM1", "COM2", "ETHERNET" }, objData._Port.ToUpper()) + 1);
                     objNode._modbusSlaveID = (byte)objData._slaveID;
                     objNode._btModbusBlkSz = (byte)objData._ModbusBlkSz;
-                    ClassList.AddNode eAdded = AddProjectNode(objNode);
-                    if (eAdded == ClassList.AddNode.ADD_SUCCESSFULL)
+                    if (AddProjectNode(objNode) == ClassList.AddNode.ADD_SUCCESSFULL)
                         iNodes++;
                     else
                     {
-                        // A node the project refuses beside its others (AddProjectNode) is a row skipped.
-                        objFile.WriteNodeErrorWarningToLogFile(eAdded == ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT
-                            ? ImportNodeErrorWarning.PROTOCOL_DEFINED_ON_PORT : ImportNodeErrorWarning.WRONG_NODE_INFORMATION, objData._NodeName);
+                        // A node the project refuses beside another node of its port (AddProjectNode: another protocol, or the
+                        // same address, as the file gives none) is a row skipped.
+                        objFile.WriteNodeErrorWarningToLogFile(ImportNodeErrorWarning.PROTOCOL_DEFINED_ON_PORT, objData._NodeName);
                         iSkipped++;
                     }
                 }
