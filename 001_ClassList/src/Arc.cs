@@ -60,6 +60,9 @@ namespace ClassList
         {
             _shapeID = pShapeID;
             _shapeEV3Shape._ObjectType = pObjectType;
+            // The record holds the palette indices of the line and fill colours, which Read takes back.
+            SetLineColor(_shapeLineColor);
+            SetFillColor(_shapeFillColor);
             SetTotalSize();
         }
 
@@ -76,17 +79,28 @@ namespace ClassList
             CopyFieldsFrom(pSource);
         }
 
-        /// <summary>Writes the common data, then this object's own fields.</summary>
+        /// <summary>
+        /// Writes the common data, then the start and end angles: Read puts the handles at these
+        /// angles on the bounds read from the record, which fixed-grid products keep in grid cells.
+        /// </summary>
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
-            WriteFields(pfilestream, typeof(Arc));
+            BinaryWriter writer = new BinaryWriter(pfilestream);
+            writer.Write(StartAngle);
+            writer.Write(StartAngle + SweepAngle);
+            writer.Flush();
         }
 
+        /// <summary>Reads what Write wrote; the line and fill colours come from the record's palette indices.</summary>
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
-            ReadFields(pfilestream, typeof(Arc));
+            BinaryReader reader = new BinaryReader(pfilestream);
+            Angle_1 = reader.ReadSingle();
+            Angle_2 = reader.ReadSingle();
+            _shapeLineColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 0], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 1], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 2]);
+            _shapeFillColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 0], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 1], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 2]);
         }
 
         public override void Draw(Graphics pG)

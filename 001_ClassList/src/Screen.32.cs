@@ -447,7 +447,7 @@ namespace ClassList
                             case 92://Arc
                                 Arc arcObj = new Arc(nShape._TopLeftX, nShape._TopLeftY, nShape._BottomRightX, nShape._BottomRightY);
                                 arcObj.ev3ScreenObject = nShape;
-                                arcObj.Read(pFilestream);
+                                arcObj.ReadXML(pFilestream, pDirPath, objId);
                                 this._screenShapes.Add(arcObj);
                                 break;
                             #endregion
@@ -455,7 +455,7 @@ namespace ClassList
                             case 93: //Pie
                                 Pie pieObj = new Pie(nShape._TopLeftX, nShape._TopLeftY, nShape._BottomRightX, nShape._BottomRightY);
                                 pieObj.ev3ScreenObject = nShape;
-                                pieObj.Read(pFilestream);
+                                pieObj.ReadXML(pFilestream, pDirPath, objId);
                                 this._screenShapes.Add(pieObj);
                                 break;
                             #endregion
