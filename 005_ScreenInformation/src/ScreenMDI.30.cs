@@ -61,6 +61,8 @@ namespace ScreenInformation
 
 			//Common parameter Set Object Size
 			((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeSize = ((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Size;
+			((Shape)_screenMDIObjectList[pSelectedObjIndex]).SetLineColor(((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).LineColorValue);
+			((Shape)_screenMDIObjectList[pSelectedObjIndex]).SetFillColor(((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).FillColorValue);
 
 			// Color property
 			if(((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).ColorSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.True))))

@@ -189,6 +189,9 @@ namespace ScreenInformation
             _screenMDIPieProp.TopLeft = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeTL;
             _screenMDIPieProp.BottomRight = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeBR;
             _screenMDIPieProp.LineColorValue = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeLineColor;
+            // The grid shows a pie's fill colour (FillColor is browsable for a pie only).
+            _screenMDIPieProp.IsPie = true;
+            _screenMDIPieProp.FillColorValue = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeFillColor;
             // The bool becomes byte 0 or 1, which indexes the yes/no display list.
             _screenMDIPieProp.ColorSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)]);
             _screenMDIPieProp.ShowHideSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)]);
@@ -550,6 +553,7 @@ namespace ScreenInformation
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = false;
 
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).SetLineColor(arcProp.LineColorValue);
             ((Arc)(_screenMDIObjectList[pSelectedObjIndex])).Angle_1 = _screenMDIArcProp.FirstAngle;
             ((Arc)(_screenMDIObjectList[pSelectedObjIndex])).Angle_2 = _screenMDIArcProp.SecondAngle;
 
