@@ -136,6 +136,32 @@ namespace ClassList
             return false;
         }
 
+        /// <summary>
+        /// Writes the common data, then the palette indices of the line, fill and pattern colours,
+        /// the brush type and the pattern code, which Read takes back: the grid sets the colours,
+        /// not the record's colour indices.
+        /// </summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            byte[] data = { CommonConstants.GetColorIndex(_shapeLineColor), CommonConstants.GetColorIndex(_shapeFillColor), CommonConstants.GetColorIndex(_shapePatternColor),
+                (byte)_shapeBrushType, Convert.ToByte(_shapeBrushValue is IConvertible ? Convert.ToInt32(_shapeBrushValue) : 0) };
+            pfilestream.Write(data, 0, data.Length);
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            byte[] data = new byte[5];
+            pfilestream.Read(data, 0, data.Length);
+            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
+            _shapeLineColor = Color.FromArgb(colors[data[0], 0], colors[data[0], 1], colors[data[0], 2]);
+            _shapeFillColor = Color.FromArgb(colors[data[1], 0], colors[data[1], 1], colors[data[1], 2]);
+            _shapePatternColor = Color.FromArgb(colors[data[2], 0], colors[data[2], 1], colors[data[2], 2]);
+            _shapeBrushType = (BrushType)data[3];
+            _shapeBrushValue = (int)data[4];
+        }
+
         /// <summary>The text the object shows inside its frame; none unless the kind has one.</summary>
         protected virtual string DisplayText()
         {

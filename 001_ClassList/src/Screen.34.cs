@@ -429,7 +429,8 @@ namespace ClassList
             
             // Types 10 to 13 map to a rectangle, an ellipse, a rounded rectangle and a line; any
             // other type adds nothing. Unlike the wizard readers, savePath is passed on without a
-            // type file name added.
+            // type file name added; dsRectangular holds 10.xml, so the ellipse and the rounded
+            // rectangle read their own object file (11.xml, 12.xml), as the line does.
             if ( pEV3ScreenObject._ObjectType == 10 )
             {
                 Rectangle fillRecWZ = new Rectangle((int)pEV3ScreenObject._TopLeftX, (int)pEV3ScreenObject._TopLeftY,
@@ -443,7 +444,7 @@ namespace ClassList
                 Ellipse fillEllWZ = new Ellipse((int)pEV3ScreenObject._TopLeftX, (int)pEV3ScreenObject._TopLeftY,
                                                  (int)pEV3ScreenObject._BottomRightX, (int)pEV3ScreenObject._BottomRightY);
                 fillEllWZ.ev3ScreenObject = pEV3ScreenObject;
-                fillEllWZ.ReadXML(pFileStream, dsRectangular, savePath, ObjectID);
+                fillEllWZ.ReadXML(pFileStream, savePath, ObjectID);
                 this._screenShapes.Add(fillEllWZ);
             }
             else if ( pEV3ScreenObject._ObjectType == 12 )
@@ -451,7 +452,7 @@ namespace ClassList
                 RoundRect RndRecWZ = new RoundRect((int)pEV3ScreenObject._TopLeftX, (int)pEV3ScreenObject._TopLeftY,
                                                  (int)pEV3ScreenObject._BottomRightX, (int)pEV3ScreenObject._BottomRightY);
                 RndRecWZ.ev3ScreenObject = pEV3ScreenObject;
-                RndRecWZ.ReadXML(pFileStream, dsRectangular, savePath, ObjectID);
+                RndRecWZ.ReadXML(pFileStream, savePath, ObjectID);
                 this._screenShapes.Add(RndRecWZ);
             }
             else if ( pEV3ScreenObject._ObjectType == 13 )
