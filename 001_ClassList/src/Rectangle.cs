@@ -74,12 +74,14 @@ namespace ClassList
         {
             base.Write(pfilestream);
             WriteFields(pfilestream, typeof(Rectangle));
+            WriteBrush(pfilestream);
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(Rectangle));
+            ReadBrush(pfilestream);
         }
 
         public override void Draw(Graphics pG)

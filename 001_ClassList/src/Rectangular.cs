@@ -137,21 +137,19 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Writes the common data, then the palette indices of the line, fill and pattern colours,
-        /// the brush type and the pattern code, which Read takes back: the grid sets the colours,
-        /// not the record's colour indices.
+        /// Writes the palette indices of the line, fill and pattern colours, the brush type and the
+        /// pattern code of a rectangle, ellipse or rounded rectangle, which ReadBrush takes back: the
+        /// grid sets the colours, not the record's colour indices.
         /// </summary>
-        public override void Write(FileStream pfilestream)
+        protected void WriteBrush(FileStream pfilestream)
         {
-            base.Write(pfilestream);
             byte[] data = { CommonConstants.GetColorIndex(_shapeLineColor), CommonConstants.GetColorIndex(_shapeFillColor), CommonConstants.GetColorIndex(_shapePatternColor),
                 (byte)_shapeBrushType, Convert.ToByte(_shapeBrushValue is IConvertible ? Convert.ToInt32(_shapeBrushValue) : 0) };
             pfilestream.Write(data, 0, data.Length);
         }
 
-        public override void Read(FileStream pfilestream)
+        protected void ReadBrush(FileStream pfilestream)
         {
-            base.Read(pfilestream);
             byte[] data = new byte[5];
             pfilestream.Read(data, 0, data.Length);
             int[,] colors = CommonConstants.ProductDataInfo.ColorArray;

@@ -139,6 +139,19 @@ namespace ClassList
       _roundRectObjectCount = ++_roundRectObjectID;
     }
 
+    /// <summary>Writes the common data, then the colours and pattern (WriteBrush).</summary>
+    public override void Write(System.IO.FileStream pfilestream)
+    {
+        base.Write(pfilestream);
+        WriteBrush(pfilestream);
+    }
+
+    public override void Read(System.IO.FileStream pfilestream)
+    {
+        base.Read(pfilestream);
+        ReadBrush(pfilestream);
+    }
+
     public override void Draw(Graphics pGraphics)
     {
       Pen linePen;
