@@ -99,8 +99,8 @@ namespace ClassList
             BinaryReader reader = new BinaryReader(pfilestream);
             Angle_1 = reader.ReadSingle();
             Angle_2 = reader.ReadSingle();
-            _shapeLineColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 0], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 1], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 2]);
-            _shapeFillColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 0], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 1], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 2]);
+            _shapeLineColor = PaletteColor(_shapeEV3Shape._FGColor);
+            _shapeFillColor = PaletteColor(_shapeEV3Shape._BGColor);
         }
 
         public override void Draw(Graphics pG)

@@ -527,14 +527,6 @@ namespace ClassList
             return info;
         }
 
-        private static Color PaletteColor(byte pIndex)
-        {
-            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
-            if (colors == null || pIndex >= colors.GetLength(0))
-                return Color.Black;
-            return Color.FromArgb(colors[pIndex, 0], colors[pIndex, 1], colors[pIndex, 2]);
-        }
-
         /// <summary>Takes the button's settings from the tables WriteXML writes (ObjInfo, LabelInfo, OnTextInfo, OffTextInfo, TextCharInfo, FrameInfo).</summary>
         public override void ReadXML(FileStream pfilestream, System.Data.DataSet pObjectSet, string pFilePath, long pObjID)
         {

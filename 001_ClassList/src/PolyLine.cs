@@ -121,8 +121,8 @@ namespace ClassList
                 pfilestream.Read(two, 0, 2);
                 points[i] = new Point(x, BitConverter.ToInt16(two, 0));
             }
-            _shapeLineColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 0], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 1], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._FGColor, 2]);
-            _shapeFillColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 0], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 1], CommonConstants.ProductDataInfo.ColorArray[_shapeEV3Shape._BGColor, 2]);
+            _shapeLineColor = PaletteColor(_shapeEV3Shape._FGColor);
+            _shapeFillColor = PaletteColor(_shapeEV3Shape._BGColor);
             SetPoints(points);
         }
 

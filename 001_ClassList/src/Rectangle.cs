@@ -23,14 +23,6 @@ namespace ClassList
             BottomRightColor = PaletteColor(pBottomRightColorIndex);
         }
 
-        private static Color PaletteColor(int pIndex)
-        {
-            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
-            if (colors == null || pIndex < 0 || pIndex >= colors.GetLength(0))
-                return Color.Black;
-            return Color.FromArgb(colors[pIndex, 0], colors[pIndex, 1], colors[pIndex, 2]);
-        }
-
         /// <summary>Default colours of rectangles on the screens of product piProductId.</summary>
         public void SetRectangleValues(int piProductId, int piScreenNo)
         {

@@ -136,6 +136,15 @@ namespace ClassList
             return false;
         }
 
+        /// <summary>The colour at pIndex of the product's palette (black outside it).</summary>
+        protected static Color PaletteColor(int pIndex)
+        {
+            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
+            if (colors == null || pIndex < 0 || pIndex >= colors.GetLength(0))
+                return Color.Black;
+            return Color.FromArgb(colors[pIndex, 0], colors[pIndex, 1], colors[pIndex, 2]);
+        }
+
         /// <summary>
         /// Writes the palette indices of the line, fill and pattern colours, the brush type and the
         /// pattern code of a rectangle, ellipse or rounded rectangle, which ReadBrush takes back: the
@@ -152,10 +161,9 @@ namespace ClassList
         {
             byte[] data = new byte[5];
             pfilestream.Read(data, 0, data.Length);
-            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
-            _shapeLineColor = Color.FromArgb(colors[data[0], 0], colors[data[0], 1], colors[data[0], 2]);
-            _shapeFillColor = Color.FromArgb(colors[data[1], 0], colors[data[1], 1], colors[data[1], 2]);
-            _shapePatternColor = Color.FromArgb(colors[data[2], 0], colors[data[2], 1], colors[data[2], 2]);
+            _shapeLineColor = PaletteColor(data[0]);
+            _shapeFillColor = PaletteColor(data[1]);
+            _shapePatternColor = PaletteColor(data[2]);
             _shapeBrushType = (BrushType)data[3];
             _shapeBrushValue = (int)data[4];
         }
