@@ -275,5 +275,33 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 37: after the ellipse is moved in the grid and the move undone, Undo still takes the drawn objects away.
+        [Fact]
+        public void DrawnObjectsAreUndoneAndRedoneAfterAGridEdit()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiRectangle_Click");
+                DialogDriver.Run(mdi, "msmiEllipse_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 220 : 300, step == "OnMouseDown" ? 40 : 100, 0) });
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<RectangularShapeProperties>(grid.SelectedObject).TopLeft = new System.Drawing.Point(620, 160);
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                var shapes = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes;
+
+                for (int i = 0; i < 3; i++)
+                    DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Empty(shapes);
+                for (int i = 0; i < 3; i++)
+                    DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.IsType<ClassList.Rectangle>(shapes[0]);
+                Assert.Equal(new System.Drawing.Point(620, 160), Assert.IsType<ClassList.Ellipse>(shapes[1]).ShapeTL);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

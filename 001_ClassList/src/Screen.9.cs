@@ -176,9 +176,12 @@ namespace ClassList
                     if (lAction.UndoActionID == ActionID.Add)
                     {
                         // The shape the action added (drawn or redone) is the one taken away,
-                        // whatever is selected now.
+                        // whatever is selected now. It is found by its ObjectID, as an undone
+                        // property change puts a copy in its place.
                         _screenSelectedShapes.Clear();
-                        _screenSelectedShapes.Add(_screenShapes.IndexOf(lAction.ActionData[0]));
+                        for (int i = 0; i < _screenShapes.Count; i++)
+                            if (((Shape)_screenShapes[i]).ObjectID == ((Shape)lAction.ActionData[0]).ObjectID)
+                                _screenSelectedShapes.Add(i);
                         RedoPushAddAction();
                         UndoAddAction();
                     }
