@@ -141,10 +141,10 @@ namespace Tests
                     Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = "Conv_Res";
                     Run(frm, "btnNext_Click");
                     if (Get<GroupBox>(frm, "gbxConvertApp_Resolution").Visible)
-                        size = Get<Label>(frm, "lblConvertAppResolution_DestModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_DestModelLimit").Text;
+                        size = Get<Label>(frm, "lblConvertAppResolution_DestModel").Text + " " + Get<Label>(frm, "lblConvertAppResolution_DestModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_DestModelLimit").Text;
                     Run(frm, "btnCancel_Click");
                 });
-                Assert.Equal("320 x 240", size);
+                Assert.Equal("Destination model width resolution 320 x 240", size);
             }
         }
 
@@ -228,18 +228,24 @@ namespace Tests
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1", _strProtocol = "Omron Host Link", _strModel = "CS1", _btPLCCode = 38 });
                 main.PortProtocolTypes[1] = 2;
                 bool blNodePage = false;
-                // To the Prizm CE545 (Ethernet); on the Ports page: the default COM1 to COM1 deleted, COM1 to Ethernet added.
+                string strActions = null;
+                // To the Prizm CE545 (Ethernet); on the Ports page: the default COM1 to COM1 deleted, COM1 to Ethernet added,
+                // Next, Previous and Next again.
                 MainWindowDriver.Menu(main, "OpenConvertApplication", frm =>
                 {
                     Get<ComboBox>(frm, "cmbxSelectModel_Model").SelectedItem = "Prizm CE545";
                     Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(folder, "Conv_Eth");
                     for (int i = 0; i < 10 && !Get<GroupBox>(frm, "gbxConvertApp_Ports").Visible; i++)
                         Run(frm, "btnNext_Click");
+                    strActions = Get<ListView>(frm, "lvConvertAppPorts_CopySrcTag").Items[0].Text;
                     Get<ListView>(frm, "lvConvertAppPorts_CopySrcTag").Items[0].Selected = true;
                     Run(frm, "btnConvertAppPorts_DelAction_Click");
                     Get<ComboBox>(frm, "cmbxConvertAppPorts_CopySrcTag").SelectedItem = "COM1";
                     Get<ComboBox>(frm, "cmbxConvertAppPorts_ToDest").SelectedItem = "Ethernet";
                     Run(frm, "btnConvertAppPorts_AddAction_Click");
+                    Run(frm, "btnNext_Click");
+                    Run(frm, "btnPrevious_Click");
+                    strActions += "; " + Get<ListView>(frm, "lvConvertAppPorts_CopySrcTag").Items[0].Text;
                     Run(frm, "btnNext_Click");
                     blNodePage = Get<GroupBox>(frm, "groupBox1").Visible;
                     Get<ComboBox>(frm, "cmbxConvertAppNode_DestinationProtocol").SelectedItem = "Modbus TCP Client";
@@ -249,6 +255,7 @@ namespace Tests
                     Run(frm, "btnFinish_Click");
                 });
                 Assert.True(blNodePage);
+                Assert.Equal("Copy Source tag COM1 to Destination COM1; Copy Source tag COM1 to Destination Ethernet", strActions);
                 var node = main.ProjectNodes[0];
                 Assert.Equal(new object[] { "Node1", (byte)3, "Modbus TCP Client", (byte)132, "Modbus TCP Client" },
                     new object[] { node._strName, node._btPort, node._strProtocol, node._btPLCCode, node._strModel });

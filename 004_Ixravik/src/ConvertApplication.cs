@@ -129,23 +129,7 @@ namespace Ixravik
                             lvConvertAppPorts_CopySrcTag.Items.Clear();
                             for (int i = 0; i < _lstPortActions.Count; i++)
                             {
-                                // The text is reset on each pass so an action with no branch below
-                                // is skipped rather than shown with the previous action's text.
-                                strNodePortTag = "";
-                                if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
-                                else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
-                                else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
-                                else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
-                                else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
-                                else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
-                                else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                                strNodePortTag = PortActionText(_lstPortActions[i]);
 
 
                                 if (strNodePortTag != "" && strNodePortTag != null)
@@ -529,8 +513,7 @@ namespace Ixravik
                     string strNodePortTag = "";
                     lvConvertAppPorts_CopySrcTag.Items.Clear();
                     // Going back to Ports rebuilds the copy-tag list from _lstPortActions, as Next
-                    // does. Here the text is not reset on each pass, so an unmatched action reuses
-                    // the previous item's text.
+                    // does.
                     if (nodeListCom1.Count == 0 && nodeListCom2.Count == 0 && nodeListEth.Count == 0 &&
                         !IsSerialPrinterPresent1 && !IsSerialPrinterPresent2)
                     {
@@ -541,20 +524,7 @@ namespace Ixravik
                         gbxConvertAppPorts_Select.Enabled = true;
                         for (int i = 0; i < _lstPortActions.Count; i++)
                         {
-                            if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                                strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
-                            else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                                strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
-                            else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                                strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
-                            else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                                strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
-                            else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                                strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
-                            else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                                strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
-                            else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                                strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                            strNodePortTag = PortActionText(_lstPortActions[i]);
 
                             if (strNodePortTag != "" && strNodePortTag != null)
                             {
@@ -586,20 +556,7 @@ namespace Ixravik
 
                     for (int i = 0; i < _lstPortActions.Count; i++)
                     {
-                        if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                        strNodePortTag = PortActionText(_lstPortActions[i]);
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {
@@ -643,20 +600,7 @@ namespace Ixravik
 
                     for (int i = 0; i < _lstPortActions.Count; i++)
                     {
-                        if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
-                        else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                        strNodePortTag = PortActionText(_lstPortActions[i]);
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {

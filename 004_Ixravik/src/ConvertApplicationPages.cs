@@ -310,12 +310,8 @@ namespace Ixravik
             FillProductData(CommonConstants.SourceProductDataInfo, _iConvertAppSourceProductID);
             FillProductData(CommonConstants.DestProductDataInfo, _iConvertAppDestProductID);
 
-            lblConvertAppResolution_SourceModel.Text = objSourceModelInfo.strName;
-            lblConvertAppResolution_DestModel.Text = objDestModelInfo.strName;
             lblConvertAppResolution_SourceModelLimit.Text = CommonConstants.SourceProductDataInfo.ScreenWidth.ToString();
             lblConvertAppResolution_DestModelLimit.Text = CommonConstants.DestProductDataInfo.ScreenWidth.ToString();
-            lblConvertAppResolHeight_SourceModel.Text = objSourceModelInfo.strName;
-            lblConvertAppResolHeight_DestModel.Text = objDestModelInfo.strName;
             lblConvertAppResolHeight_SourceModelLimit.Text = CommonConstants.SourceProductDataInfo.ScreenHeight.ToString();
             lblConvertAppResolHeight_DestModelLimit.Text = CommonConstants.DestProductDataInfo.ScreenHeight.ToString();
             lblConvertAppColor_NoOfSourceColor.Text = CommonConstants.SourceProductDataInfo.DataColorSupported.ToString();
@@ -349,6 +345,15 @@ namespace Ixravik
                 if (_lstDestPort.Contains(port) && gbxConvertApp_SelectModel.Visible)
                     AddDefaultActionForPort(port.ToString(), port.ToString());
             }
+        }
+
+        /// <summary>A port action as the Add button writes it: "Copy Source tag COM1 to Destination Ethernet".</summary>
+        private static string PortActionText(PortActions pAction)
+        {
+            byte btSource, btDest;
+            PrizmMDI.GetActionPorts(pAction, out btSource, out btDest);
+            Port[] aPorts = { Port.COM1, Port.COM2, Port.Ethernet };
+            return "Copy Source tag " + aPorts[btSource - 1] + " to Destination " + aPorts[btDest - 1];
         }
 
         private static List<Port> GetPorts(ConvertModelInfo pobjInfo)

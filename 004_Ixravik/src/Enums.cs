@@ -17,10 +17,7 @@ namespace Ixravik
         Ethernet = 4,
         wifi = 5,
         Port1 = 11,
-        Port2 = 12,
-        Port_1 = 21,
-        Port_2 = 22,
-        Port_3 = 23
+        Port2 = 12
     }
 
     /// <summary>
