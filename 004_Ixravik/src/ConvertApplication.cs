@@ -129,7 +129,23 @@ namespace Ixravik
                             lvConvertAppPorts_CopySrcTag.Items.Clear();
                             for (int i = 0; i < _lstPortActions.Count; i++)
                             {
-                                strNodePortTag = PortActionText(_lstPortActions[i]);
+                                // The text is reset on each pass so an action with no branch below
+                                // is skipped rather than shown with the previous action's text.
+                                strNodePortTag = "";
+                                if (_lstPortActions[i] == PortActions.CopyTag_1To1)
+                                    strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
+                                else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
+                                    strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
+                                else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
+                                    strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
+                                else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
+                                    strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
+                                else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
+                                    strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
+                                else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
+                                    strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
+                                else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
+                                    strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
 
                                 if (strNodePortTag != "" && strNodePortTag != null)
@@ -524,7 +540,20 @@ namespace Ixravik
                         gbxConvertAppPorts_Select.Enabled = true;
                         for (int i = 0; i < _lstPortActions.Count; i++)
                         {
-                            strNodePortTag = PortActionText(_lstPortActions[i]);
+                            if (_lstPortActions[i] == PortActions.CopyTag_1To1)
+                                strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
+                            else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
+                                strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
+                            else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
+                                strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
+                            else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
+                                strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
+                            else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
+                                strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
+                            else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
+                                strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
+                            else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
+                                strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
                             if (strNodePortTag != "" && strNodePortTag != null)
                             {
@@ -556,7 +585,20 @@ namespace Ixravik
 
                     for (int i = 0; i < _lstPortActions.Count; i++)
                     {
-                        strNodePortTag = PortActionText(_lstPortActions[i]);
+                        if (_lstPortActions[i] == PortActions.CopyTag_1To1)
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
+                            strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {
@@ -600,7 +642,20 @@ namespace Ixravik
 
                     for (int i = 0; i < _lstPortActions.Count; i++)
                     {
-                        strNodePortTag = PortActionText(_lstPortActions[i]);
+                        if (_lstPortActions[i] == PortActions.CopyTag_1To1)
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
+                        else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
+                            strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {

@@ -347,15 +347,6 @@ namespace Ixravik
             }
         }
 
-        /// <summary>A port action as the Add button writes it: "Copy Source tag COM1 to Destination Ethernet".</summary>
-        private static string PortActionText(PortActions pAction)
-        {
-            byte btSource, btDest;
-            PrizmMDI.GetActionPorts(pAction, out btSource, out btDest);
-            Port[] aPorts = { Port.COM1, Port.COM2, Port.Ethernet };
-            return "Copy Source tag " + aPorts[btSource - 1] + " to Destination " + aPorts[btDest - 1];
-        }
-
         private static List<Port> GetPorts(ConvertModelInfo pobjInfo)
         {
             List<Port> lstPorts = new List<Port>();
