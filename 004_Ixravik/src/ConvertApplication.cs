@@ -133,19 +133,19 @@ namespace Ixravik
                                 // is skipped rather than shown with the previous action's text.
                                 strNodePortTag = "";
                                 if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
+                                    strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
+                                    strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
+                                    strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
+                                    strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
+                                    strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
+                                    strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
                                 else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                                    strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                                    strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
 
                                 if (strNodePortTag != "" && strNodePortTag != null)
@@ -529,8 +529,7 @@ namespace Ixravik
                     string strNodePortTag = "";
                     lvConvertAppPorts_CopySrcTag.Items.Clear();
                     // Going back to Ports rebuilds the copy-tag list from _lstPortActions, as Next
-                    // does. Here the text is not reset on each pass, so an unmatched action reuses
-                    // the previous item's text.
+                    // does.
                     if (nodeListCom1.Count == 0 && nodeListCom2.Count == 0 && nodeListEth.Count == 0 &&
                         !IsSerialPrinterPresent1 && !IsSerialPrinterPresent2)
                     {
@@ -542,19 +541,19 @@ namespace Ixravik
                         for (int i = 0; i < _lstPortActions.Count; i++)
                         {
                             if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                                strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
+                                strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                                strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
+                                strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                                strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
+                                strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                                strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
+                                strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                                strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
+                                strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                                strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
+                                strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
                             else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                                strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                                strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
                             if (strNodePortTag != "" && strNodePortTag != null)
                             {
@@ -587,19 +586,19 @@ namespace Ixravik
                     for (int i = 0; i < _lstPortActions.Count; i++)
                     {
                         if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {
@@ -644,19 +643,19 @@ namespace Ixravik
                     for (int i = 0; i < _lstPortActions.Count; i++)
                     {
                         if (_lstPortActions[i] == PortActions.CopyTag_1To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_1.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM1.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_1To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_2.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.COM2.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_1To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_1.ToString() + " to Destination " + Port.Port_3.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM1.ToString() + " to Destination " + Port.Ethernet.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_2To1)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_1.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM1.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_2To2)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_2.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.COM2.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_2To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_2.ToString() + " to Destination " + Port.Port_3.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.COM2.ToString() + " to Destination " + Port.Ethernet.ToString();
                         else if (_lstPortActions[i] == PortActions.CopyTag_3To3)
-                            strNodePortTag = "Copy Source tag " + Port.Port_3.ToString() + " to Destination " + Port.Port_3.ToString();
+                            strNodePortTag = "Copy Source tag " + Port.Ethernet.ToString() + " to Destination " + Port.Ethernet.ToString();
 
                         if (strNodePortTag != "" && strNodePortTag != null)
                         {

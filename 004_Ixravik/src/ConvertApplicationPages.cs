@@ -310,12 +310,8 @@ namespace Ixravik
             FillProductData(CommonConstants.SourceProductDataInfo, _iConvertAppSourceProductID);
             FillProductData(CommonConstants.DestProductDataInfo, _iConvertAppDestProductID);
 
-            lblConvertAppResolution_SourceModel.Text = objSourceModelInfo.strName;
-            lblConvertAppResolution_DestModel.Text = objDestModelInfo.strName;
             lblConvertAppResolution_SourceModelLimit.Text = CommonConstants.SourceProductDataInfo.ScreenWidth.ToString();
             lblConvertAppResolution_DestModelLimit.Text = CommonConstants.DestProductDataInfo.ScreenWidth.ToString();
-            lblConvertAppResolHeight_SourceModel.Text = objSourceModelInfo.strName;
-            lblConvertAppResolHeight_DestModel.Text = objDestModelInfo.strName;
             lblConvertAppResolHeight_SourceModelLimit.Text = CommonConstants.SourceProductDataInfo.ScreenHeight.ToString();
             lblConvertAppResolHeight_DestModelLimit.Text = CommonConstants.DestProductDataInfo.ScreenHeight.ToString();
             lblConvertAppColor_NoOfSourceColor.Text = CommonConstants.SourceProductDataInfo.DataColorSupported.ToString();
