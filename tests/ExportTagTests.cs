@@ -89,5 +89,32 @@ namespace Tests
                 MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
         }
+
+        [Fact]
+        public void TheDefaultFiltersExportTheUsedUserTagsAndTheNodesOfTheCheckedNodesOnly()
+        {
+            InProgramFolder(760);
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 7680;
+                foreach (string strNode in new[] { "PLC1", "PLC2" })
+                    main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = strNode, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                // On PLC1 an alarm's tag and an unused one; PLC2 unchecked.
+                int iFeed = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "X020", _TagName = "Feed", _NodeName = "PLC1" });
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "X021", _TagName = "Spare", _NodeName = "PLC1" });
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 1, TagId = iFeed, AlarmText = new[] { "Jam" } });
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                {
+                    var nodes = Get<CheckedListBox>(f, "clbNode");
+                    nodes.SetItemChecked(nodes.Items.IndexOf("PLC2"), false);
+                    Get<TextBox>(f, "txtFile").Text = "Used tags";
+                    MainWindowDriver.Click(f, "btnExport_Click");
+                }));
+                string strFile = System.IO.File.ReadAllText("Used tags.csv");
+                Assert.Contains(",Feed,", strFile);
+                Assert.DoesNotContain("Spare", strFile);
+                Assert.DoesNotContain("PLC2", strFile);
+            }
+        }
     }
 }

@@ -131,6 +131,7 @@ namespace Tests
                 System.IO.File.Delete(strFile);
                 Assert.Empty(Item(main, "Tags>Export tags", f =>
                 {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
                     Get<TextBox>(f, "txtFile").Text = strFile;
                     Click(f, "btnExport_Click");
                 }));

@@ -124,6 +124,7 @@ namespace Tests
                 Assert.Equal(new[] { "Count ", "Speed COM1" }, ports);
                 Assert.Empty(Item(main, "Tags>Export tags", f =>
                 {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
                     Get<TextBox>(f, "txtFile").Text = strFile;
                     Click(f, "btnExport_Click");
                 }));
@@ -176,6 +177,7 @@ namespace Tests
                 // PLC2's tags exported and imported again with "Replace tags": PLC1's tag stays.
                 Assert.Empty(Item(main, "Tags>Export tags", f =>
                 {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
                     var nodes = Get<CheckedListBox>(f, "clbNode");
                     for (int i = 0; i < nodes.Items.Count; i++)
                         nodes.SetItemChecked(i, nodes.Items[i].ToString() == "PLC2");
@@ -298,6 +300,7 @@ namespace Tests
                 Assert.Empty(AddTag(main, "Tags>Add tag", "Level", "Internal Registers"));
                 Assert.Empty(Item(main, "Tags>Export tags", f =>
                 {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
                     Get<TextBox>(f, "txtFile").Text = strFile;
                     Click(f, "btnExport_Click");
                 }));
@@ -364,6 +367,7 @@ namespace Tests
                 }));
                 Assert.Empty(Item(main, "Tags>Export tags", f =>
                 {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
                     Get<TextBox>(f, "txtFile").Text = strFile;
                     Click(f, "btnExport_Click");
                 }));

@@ -55,16 +55,23 @@ namespace Ixravik
         private void ExportTagsToFile(CommonConstants.ExportTagInfo pInfo)
         {
             pInfo._OverWrite = true;
-            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags()
-                .FindAll(t => pInfo._TagId == null || pInfo._TagId.Contains(t._TagTagID));
+            // The dialog's filters: system or user-defined tags, each used (a use on its node) or unused.
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags().FindAll(t =>
+            {
+                bool blUsed = GetTagUsage(t._TagAddress, t._NodeName).Count > 0;
+                return (pInfo._TagId == null || pInfo._TagId.Contains(t._TagTagID)) && (pInfo._AllTags || (t._IsTagSystem
+                    ? pInfo._SystemTags && (blUsed ? pInfo._UsedTags : pInfo._UnusedTags)
+                    : pInfo._UserdefinedTags && (blUsed ? pInfo._UserdefUsedTags : pInfo._UserdefUnusedTags)));
+            });
+            List<CommonConstants.NodeInfo> lstNodes = ProjectNodes.FindAll(n => pInfo._NodeName.Contains(n._strName));
             ImportFileHandler objFile = new ImportFileHandler(pInfo);
             try
             {
                 objFile.TotalTagsTobeExported = lstTags.Count;
                 objFile.WriteExportFileHeader();
                 objFile.CreateNodeHeader();
-                for (int i = 0; i < ProjectNodes.Count; i++)
-                    objFile.WriteNodeInformation(ProjectNodes[i], i + 1, GetSelectedProductID());
+                for (int i = 0; i < lstNodes.Count; i++)
+                    objFile.WriteNodeInformation(lstNodes[i], i + 1, GetSelectedProductID());
                 objFile.CreateTagHeader();
                 for (int i = 0; i < lstTags.Count; i++)
                 {
