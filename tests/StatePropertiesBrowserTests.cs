@@ -133,6 +133,7 @@ namespace Tests
 
                 Assert.Equal(new ushort[] { 0, 1 }, lamp.LowLimit.Take(2));
                 Assert.Equal(new ushort[] { 0, 1 }, lamp.HighLimit.Take(2));
+                Assert.Equal(new[] { "Lamp", "Lamp" }, new[] { StateText(lamp, 0), StateText(lamp, 1) });
             }
             finally { mdi.Close(); }
         }

@@ -57,9 +57,7 @@ namespace ClassList
                 case DrawingObjects.WORDBUTTON:
                 case DrawingObjects.WORDLAMP:
                     // The corners' constructor gives the default states.
-                    WordWizard wizard = new WordWizard(pX, pY, pX, pY);
-                    wizard._shapeID = pObject;
-                    return wizard;
+                    return new WordWizard(pX, pY, pX, pY, pObject);
                 case DrawingObjects.POLYLINE:
                 case DrawingObjects.POLYGON:
                 case DrawingObjects.GROUP:

@@ -142,11 +142,12 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Builds a new shape in the given rectangle with room for 32 states and 9 languages, each
-        /// caption set to "Word Button" and each label set to "Label".
+        /// Builds a new shape of the given kind in the given rectangle with room for 32 states and 9
+        /// languages, each caption set to the kind's default ("Button" or "Lamp") and each label set to "Label".
         /// </summary>
-        public WordWizard(int pStartX, int pStartY, int pEndX, int pEndY)
+        public WordWizard(int pStartX, int pStartY, int pEndX, int pEndY, DrawingObjects pShapeID = DrawingObjects.WORDBUTTON)
         {
+            _shapeID = pShapeID;
             TextChar = new ushort[32][][];
             TextLength = new byte[32, 9];
             _wwLabelTextChar = new ushort[9][];
@@ -201,22 +202,8 @@ namespace ClassList
             _wwTextBottamLeftColor[0] = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255));
             _wwTextBottamRightColor[0] = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255));
             _wwBorderColor[0] = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), (int)CommonConstants.ENM_Colors_168Palette.BLACK));
-            // SetDefaultProperties runs before the caption loop, which writes through
-            // _wwTextLength and _wwTextChar and relies on them being set up by then.
+            // SetDefaultProperties gives every state's caption in every language.
             SetDefaultProperties();
-            int c = 0;
-            for (; c < 32; c++)
-            {
-                i = 0;
-                for (; i < 9; i++)
-                {
-                    _wwTextLength[c, i] = Convert.ToByte(("Word Button").Length);
-
-                    _wwTextChar[c][i] = new ushort[_wwTextLength[c, i]];
-
-                    CommonConstants.StringToUShortArray(("Word Button"), _wwTextChar[c][i]);
-                }
-            }
             CommonConstants.SetTTFFontInfo(ref _wwLabelFont);
             // The face-name array is sized from the length that SetTTFFontInfo placed in
             // _wwLabelFont, so that call has to run first.
