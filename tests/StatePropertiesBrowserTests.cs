@@ -178,6 +178,43 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 37: with the designer's language switched to the project's second one, a multilingual text and a word
+        // lamp show that language's texts, and texts typed in the grid or the lamp's browser there leave the first one's.
+        [Fact]
+        public void InTheSecondLanguageTheGridShowsAndEditsThatLanguagesTexts()
+        {
+            var languages = ClassList.CommonConstants.LanguageIdList;
+            ClassList.CommonConstants.LanguageIdList = new List<ClassList.CommonConstants.LanguageInformation> {
+                new ClassList.CommonConstants.LanguageInformation { LanguageId = 9, LanguageName = "English" },
+                new ClassList.CommonConstants.LanguageInformation { LanguageId = 7, LanguageName = "German" } };
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                var lamp = DrawWordLamp(mdi);
+                DialogDriver.Run(mdi, "msmiMultilingual_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 240 : 390, step == "OnMouseDown" ? 40 : 80, 0) });
+                var text = (ClassList.TextWizard)mdi.GetScreenData(ClassList.CommonConstants.iActiveScreenNumber).ScreenShapes[1];
+                text.TextChar[1] = new int[] { 'H', 'a', 'l', 'l', 'o' };
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+
+                DialogDriver.Get<ToolStripComboBox>(mdi, "tsbCmbx_Language").SelectedIndex = 1;
+                Assert.Equal("Hallo", ((TextWizardProperties)grid.SelectedObject).Text);
+                ((TextWizardProperties)grid.SelectedObject).Text = "Servus";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi, new object[] { null, null });
+                DialogDriver.Run(mdi, "tsbPrev_Click");
+                EditLampStates(mdi, "Aus");
+
+                Assert.Equal(new[] { "Sample Text", "Servus" }, text.TextChar.Select(ClassList.CommonConstants.IntArrayToString));
+                Assert.Equal(new[] { "Lamp", "Aus" }, lamp.TextChar[0].Take(2).Select(ClassList.CommonConstants.UShortArrayToString));
+            }
+            finally
+            {
+                mdi.Close();
+                ClassList.CommonConstants.LanguageIdList = languages;
+            }
+        }
+
         [Fact]
         public void CancelKeepsTheStates()
         {

@@ -35,6 +35,9 @@ namespace ClassList
         public Font MappedFont;
         public CommonConstants.FontInfo FontInformation;
 
+        /// <summary>The designer's language (Screen.SelectedLanguageChange) is the one shown and edited, as for the bit wizard.</summary>
+        public override int LanguageIndex { get { return _shapeLanguageIndex; } set { IndexSimLang = value; _shapeLanguageIndex = value; } }
+
         public ComProp CommonProperty
         {
             get { return _textWizardComProp; }

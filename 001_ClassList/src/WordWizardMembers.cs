@@ -41,6 +41,8 @@ namespace ClassList
         public CommonProperties ComProp { get { return _wwComProp; } set { _wwComProp = value; } }
         public byte CurrState { get { return _wwCurrState; } set { _wwCurrState = value; } }
         public byte IndexSimLang { get { return _wwIndexSimLang; } set { _wwIndexSimLang = value; } }
+        /// <summary>The designer's language (Screen.SelectedLanguageChange) is the one shown and edited, as for the bit wizard.</summary>
+        public override int LanguageIndex { get { return _shapeLanguageIndex; } set { IndexSimLang = (byte)(value & 0xFF); _shapeLanguageIndex = value; } }
         public byte ScreenBackGroundColor { get { return _wwScreenBackGroundColor; } set { _wwScreenBackGroundColor = value; } }
         public bool PicturByteFlag { get { return _wwFlag; } set { _wwFlag = value; } }
         public byte LabelPosition { get { return _wwLblPos; } set { _wwLblPos = value; } }

@@ -35,6 +35,8 @@ namespace ScreenInformation
             _screenMDITagInformation.TrimToSize();
 
             _screenMDIWordWizardProp = new WordWizardProperties(pWordLamp);
+            // The state browser writes its texts in the object's language, the one read back on commit.
+            _screenMDIWordWizardProp.LanguageIndex = ((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang;
             _screenMDIWordWizardProp.UpdateTagBrowserList(_screenMDITagInformation);
 
             // The chained assignment also writes the generated name back onto the shape.
