@@ -142,14 +142,14 @@ namespace ClassList
     /// <summary>Writes the common data, then the colours and pattern (WriteBrush).</summary>
     public override void Write(System.IO.FileStream pfilestream)
     {
-        base.Write(pfilestream);
-        WriteBrush(pfilestream);
+      base.Write(pfilestream);
+      WriteBrush(pfilestream);
     }
 
     public override void Read(System.IO.FileStream pfilestream)
     {
-        base.Read(pfilestream);
-        ReadBrush(pfilestream);
+      base.Read(pfilestream);
+      ReadBrush(pfilestream);
     }
 
     public override void Draw(Graphics pGraphics)

@@ -106,10 +106,11 @@ namespace ClassList
             // A drawn text gets one text per project language (the designer edits TextChar[IndexSimLang]),
             // the sample text its grid gives an empty text.
             SetDefaultProperties();
+            string sampleText = "Sample Text";
             for (int i = 0; i < NoOfLanguage; i++)
             {
-                TextChar[i] = new int["Sample Text".Length];
-                CommonConstants.StringToIntArray("Sample Text", TextChar[i]);
+                TextChar[i] = new int[sampleText.Length];
+                CommonConstants.StringToIntArray(sampleText, TextChar[i]);
                 LenOfText[i] = Convert.ToByte(TextChar[i].Length);
             }
             MappedFont = new Font(CommonConstants.strFontName, 9, FontStyle.Regular);
