@@ -202,8 +202,22 @@ namespace ClassList
             _wwTextBottamLeftColor[0] = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255));
             _wwTextBottamRightColor[0] = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255));
             _wwBorderColor[0] = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), (int)CommonConstants.ENM_Colors_168Palette.BLACK));
-            // SetDefaultProperties gives every state's caption in every language.
+            // SetDefaultProperties runs before the caption loop, which writes through
+            // _wwTextLength and _wwTextChar and relies on them being set up by then.
             SetDefaultProperties();
+            int c = 0;
+            for (; c < 32; c++)
+            {
+                i = 0;
+                for (; i < 9; i++)
+                {
+                    _wwTextLength[c, i] = Convert.ToByte((GetWordWizardStrings(_shapeID)).Length);
+
+                    _wwTextChar[c][i] = new ushort[_wwTextLength[c, i]];
+
+                    CommonConstants.StringToUShortArray((GetWordWizardStrings(_shapeID)), _wwTextChar[c][i]);
+                }
+            }
             CommonConstants.SetTTFFontInfo(ref _wwLabelFont);
             // The face-name array is sized from the length that SetTTFFontInfo placed in
             // _wwLabelFont, so that call has to run first.
