@@ -142,11 +142,12 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Builds a new shape in the given rectangle with room for 32 states and 9 languages, each
-        /// caption set to "Word Button" and each label set to "Label".
+        /// Builds a new shape of the given kind in the given rectangle with room for 32 states and 9
+        /// languages, each caption set to the kind's default ("Button" or "Lamp") and each label set to "Label".
         /// </summary>
-        public WordWizard(int pStartX, int pStartY, int pEndX, int pEndY)
+        public WordWizard(int pStartX, int pStartY, int pEndX, int pEndY, DrawingObjects pShapeID = DrawingObjects.WORDBUTTON)
         {
+            _shapeID = pShapeID;
             TextChar = new ushort[32][][];
             TextLength = new byte[32, 9];
             _wwLabelTextChar = new ushort[9][];
@@ -210,11 +211,11 @@ namespace ClassList
                 i = 0;
                 for (; i < 9; i++)
                 {
-                    _wwTextLength[c, i] = Convert.ToByte(("Word Button").Length);
+                    _wwTextLength[c, i] = Convert.ToByte((GetWordWizardStrings(_shapeID)).Length);
 
                     _wwTextChar[c][i] = new ushort[_wwTextLength[c, i]];
 
-                    CommonConstants.StringToUShortArray(("Word Button"), _wwTextChar[c][i]);
+                    CommonConstants.StringToUShortArray((GetWordWizardStrings(_shapeID)), _wwTextChar[c][i]);
                 }
             }
             CommonConstants.SetTTFFontInfo(ref _wwLabelFont);
