@@ -649,6 +649,7 @@ namespace ClassList
             {
                 if (Convert.ToString(row["ObjID"]) == pObjID.ToString())
                 {
+                    ObjectID = Convert.ToUInt32(pObjID);
                     SetDataText(Convert.ToString(row["Data"]));
                     return;
                 }
