@@ -670,6 +670,7 @@ namespace ClassList
             // This overrides the values set in the flash block above.
             tempGroup.FlashScrollSpeed = ((Shape)this._screenShapes[iCount]).FlashScrollSpeed;
             tempGroup.ShapeFgColor = ((Shape)this._screenShapes[iCount]).ShapeFgColor;
+            tempGroup.ShapeLineColor = ((Shape)this._screenShapes[iCount]).ShapeLineColor;
             tempGroup.ShapeBgColor = ((Shape)this._screenShapes[iCount]).ShapeBgColor;
             tempGroup.ShapeFillColor = ((Shape)this._screenShapes[iCount]).ShapeFillColor;
             tempGroup.ShapeBrushType = ((Shape)this._screenShapes[iCount]).ShapeBrushType;
