@@ -294,7 +294,8 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = polyLineProperties.Pattern;
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = _screenMDIPolyLineProp.Pattern;
             }
-            // The line colour is pushed to every member of the group.
+            // The line colour is kept by the group, which its grid shows, and pushed to every member.
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = polyLineProperties.LineColorValue;
             for (int i = 0; i < ((Group)_screenMDIObjectList[pSelectedObjIndex]).ShapesInGroup.Count; i++) ((Shape)((Group)_screenMDIObjectList[pSelectedObjIndex]).ShapesInGroup[i]).ShapeLineColor = polyLineProperties.LineColorValue;
             CommonConstants.blSimulation = true;
             ((Group)_screenMDIObjectList[pSelectedObjIndex]).AlignShapes();
