@@ -86,5 +86,25 @@ namespace Tests
                 Assert.Equal(new[] { "1", "D0000(Level0)" }, ShownGroup(again));
             }
         }
+
+        [Fact]
+        public void ATagOnlyTheExternalLoggerLogsIsRefusedOnDelete()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9123;
+            using (var main = new PrizmMDI())
+            {
+                int iTag = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0007", _TagName = "ExtLevel", _NoOfBytes = 2, _TagType = 1, _NodeName = Call(main, "UnitNodeName").ToString() });
+                main.ExternalLoggedTags[0] = new System.Collections.Generic.List<int> { iTag };
+                // Tag database: the tag's row selected, Delete, Yes.
+                var shown = Item(main, "Tags>Tag database", f =>
+                {
+                    Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                    Click(f, "TagFormDelete_Click");
+                }, DialogResult.Yes);
+                Assert.Equal(new[] { "Tag in Use: D0007 is used in the project and is not deleted." }, shown);
+                Assert.NotNull(ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, iTag));
+            }
+        }
     }
 }

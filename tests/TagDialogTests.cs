@@ -44,14 +44,18 @@ namespace Tests
                     }));
                 Assert.Equal(new[] { "Lamp0", "Lamp1" }, Tags().ConvertAll(t => t._TagName).ToArray());
 
-                // Lamp0 is shown by a rectangle of the screen Main, Lamp1 raises alarm 3.
+                // Lamp0 is shown by a rectangle of the screen Main and set by a power-on task, Lamp1 raises alarm 3 and is logged.
                 var screen = new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" };
                 screen.ScreenShapes.Add(new ClassList.Rectangle(10, 10, 50, 40) { ShapeName = "Rect1", ShapeDirectAddressTagID = Tags()[0]._TagTagID });
                 main.ProjectScreens.Add(screen);
+                int iTask = TaskManager.AddTask(TaskCode.TurnBitOn, Tags()[0]._TagTagID);
+                main.PowerOnTaskIDs.Add(iTask);
                 main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 3, TagId = Tags()[1]._TagTagID });
+                main.LoggedTags[0] = new List<int> { Tags()[1]._TagTagID };
 
                 var objects = new List<string>();
                 var uses = new List<string>();
+                var columns = new List<string>();
                 Assert.Empty(Item(main, "Tags>Tag database", f =>
                 {
                     foreach (TreeNode node in Get<TreeView>(f, "tvTagExplorer").Nodes[1].Nodes)
@@ -59,13 +63,16 @@ namespace Tests
                     var list = Get<ListView>(f, "lvTagForm_TagList");
                     foreach (ListViewItem item in list.Items)
                     {
+                        // The Alarm, Script and Log columns.
+                        columns.Add(item.SubItems[1].Text + " " + item.SubItems[6].Text + " " + item.SubItems[7].Text + " " + item.SubItems[8].Text);
                         item.Selected = true;
                         uses.AddRange(Get<ListView>(f, "lvTagForm_TagInfo").Items.Cast<ListViewItem>().Select(i => i.Text + "/" + i.SubItems[1].Text));
                         item.Selected = false;
                     }
                 }));
                 Assert.Equal(new[] { "Main/Rect1" }, objects);
-                Assert.Equal(new[] { "Main/Rect1", "Alarms/Alarm 3" }, uses);
+                Assert.Equal(new[] { "Main/Rect1", "Power-on tasks/Task " + iTask, "Alarms/Alarm 3", "Data logger/Group 1" }, uses);
+                Assert.Equal(new[] { "Lamp0 No Yes No", "Lamp1 Yes No Yes" }, columns);
             }
         }
 

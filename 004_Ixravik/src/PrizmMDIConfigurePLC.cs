@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 using ExpansionConfiguration;
@@ -103,10 +104,10 @@ namespace Ixravik
             }
         }
 
-        /// <summary>Whether the data logger logs the tag.</summary>
+        /// <summary>Whether the data logger or the external data logger logs the tag.</summary>
         private bool IsTagLogged(int piTagID)
         {
-            foreach (List<int> lstGroup in LoggedTags.Values)
+            foreach (List<int> lstGroup in LoggedTags.Values.Concat(ExternalLoggedTags.Values))
             {
                 if (lstGroup != null && lstGroup.Contains(piTagID))
                     return true;

@@ -246,7 +246,13 @@ namespace Ixravik
                     lvi.SubItems.Add(objTag._TagAddress);
                     lvi.SubItems.Add(objTag._NoOfBytes.ToString());
                     lvi.SubItems.Add(objTag._NodeName);
-                    lvi.SubItems.Add(IsTagUsed(objTag) ? "Yes" : "No");
+                    // Alarm, Script and Log: whether an alarm, a task (of a screen, key or the project) or a data logger uses the tag.
+                    List<ClassIdentification> lstUses = new List<ClassIdentification>();
+                    foreach (CommonConstants.TagUsageInformation objUse in GetTagUsage(objTag._TagAddress, objTag._NodeName))
+                        lstUses.Add(objUse.iClassIdentification);
+                    lvi.SubItems.Add(lstUses.Contains(ClassIdentification.ALARM) ? "Yes" : "No");
+                    lvi.SubItems.Add(lstUses.Exists(c => c == ClassIdentification.TASKS || c == ClassIdentification.SCREEN_KEY || c == ClassIdentification.APPLIC_KEY) ? "Yes" : "No");
+                    lvi.SubItems.Add(lstUses.Contains(ClassIdentification.DATALOGGER) ? "Yes" : "No");
                     pListView.Items.Add(lvi);
                     iNumber++;
                 }

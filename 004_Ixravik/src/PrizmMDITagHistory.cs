@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 
@@ -75,8 +76,8 @@ namespace Ixravik
                     if (objAlarm.TagId == objTag._TagTagID)
                         alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.ALARM, iEntityId = objAlarm.AlarmNumber });
                 }
-                // Logger groups are numbered from 1 as the data logger lists them.
-                foreach (KeyValuePair<int, List<int>> kvpGroup in LoggedTags)
+                // Logger groups (of the data logger, then of the external data logger) are numbered from 1 as the loggers list them.
+                foreach (KeyValuePair<int, List<int>> kvpGroup in LoggedTags.Concat(ExternalLoggedTags))
                 {
                     if (kvpGroup.Value.Contains(objTag._TagTagID))
                         alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpGroup.Key + 1 });
@@ -107,8 +108,8 @@ namespace Ixravik
             {
                 frmHistory.TagName = objTag._TagName;
                 frmHistory.TagAddress = objTag._TagAddress;
-                frmHistory.TagUsageInformation = GetTagUsage(objTag._TagAddress);
-                frmHistory._tagHistoryRefreshTagUsageInfo += pstrAddress => GetTagUsage(pstrAddress);
+                frmHistory.TagUsageInformation = GetTagUsage(objTag._TagAddress, objTag._NodeName);
+                frmHistory._tagHistoryRefreshTagUsageInfo += pstrAddress => GetTagUsage(pstrAddress, objTag._NodeName);
                 frmHistory._tagHistoryShowScreen += delegate(int piScreenNumber) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowScreenShape += delegate(int piScreenNumber, int piShapeNumber, string pstrValue) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowScreenTasks += delegate(int piScreenNumber, int piType, int piTaskID) { ShowScreenDesigner(); };
@@ -116,14 +117,22 @@ namespace Ixravik
                 frmHistory._tagHistoryRefreshTagUsageInfoIEC += delegate(string pstrName)
                 {
                     CommonConstants.Prizm3TagStructure objNamed = ProjectTags().Find(t => t._TagName == pstrName);
-                    return objNamed == null ? new ArrayList() : GetTagUsage(objNamed._TagAddress);
+                    return objNamed == null ? new ArrayList() : GetTagUsage(objNamed._TagAddress, objNamed._NodeName);
                 };
                 // Each use opens where it is made.
                 frmHistory._tagHistoryShowAppTask += delegate(int piEntity, int piTaskID) { ShowFresh("UCPowerOnTasklistCntrl", "Power-on tasks", NewPowerOnTasks); };
                 frmHistory._tagHistoryShowAppKeyTask += delegate(int piEntity, int piTaskID) { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); };
                 frmHistory._tagHistoryShowScreenKeyTasks += delegate(int piScreenNumber, int piEntity, int piTaskID) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowAlarmInfo += delegate(int piAlarm) { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); };
-                frmHistory._tagHistoryShowDataLoggerInfo += delegate(int piGroup) { ShowFresh("DataLogger", "Data logger", NewDataLogger); };
+                // A group that does not log the tag in the data logger is the external data logger's.
+                frmHistory._tagHistoryShowDataLoggerInfo += delegate(int piGroup)
+                {
+                    List<int> lstGroup;
+                    if (LoggedTags.TryGetValue(piGroup - 1, out lstGroup) && lstGroup.Contains(objTag._TagTagID))
+                        ShowFresh("DataLogger", "Data logger", NewDataLogger);
+                    else
+                        ShowFresh("DataLoggerExternal", "External data logger", NewDataLoggerExternal);
+                };
                 frmHistory.ShowDialog(this);
             }
         }
