@@ -55,15 +55,12 @@ namespace Ixravik
         private void ExportTagsToFile(CommonConstants.ExportTagInfo pInfo)
         {
             pInfo._OverWrite = true;
-            // The dialog's filters: system or user-defined tags, each used (a use on its node) or unused;
+            // The dialog's filters: system or user-defined tags, each used (IsTagUsed: a use on its node) or unused;
             // All, or only the tags checked in the list (_TagId), takes every listed tag.
             List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags().FindAll(t =>
-            {
-                bool blUsed = GetTagUsage(t._TagAddress, t._NodeName).Count > 0;
-                return (pInfo._TagId == null || pInfo._TagId.Contains(t._TagTagID)) && (pInfo._AllTags || pInfo._CheckedExportListTags || (t._IsTagSystem
-                    ? pInfo._SystemTags && (blUsed ? pInfo._UsedTags : pInfo._UnusedTags)
-                    : pInfo._UserdefinedTags && (blUsed ? pInfo._UserdefUsedTags : pInfo._UserdefUnusedTags)));
-            });
+                (pInfo._TagId == null || pInfo._TagId.Contains(t._TagTagID)) && (pInfo._AllTags || pInfo._CheckedExportListTags || (t._IsTagSystem
+                    ? pInfo._SystemTags && (IsTagUsed(t) ? pInfo._UsedTags : pInfo._UnusedTags)
+                    : pInfo._UserdefinedTags && (IsTagUsed(t) ? pInfo._UserdefUsedTags : pInfo._UserdefUnusedTags))));
             List<CommonConstants.NodeInfo> lstNodes = ProjectNodes.FindAll(n => pInfo._NodeName.Contains(n._strName));
             ImportFileHandler objFile = new ImportFileHandler(pInfo);
             try
