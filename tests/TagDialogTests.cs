@@ -52,6 +52,7 @@ namespace Tests
                 main.PowerOnTaskIDs.Add(iTask);
                 main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 3, TagId = Tags()[1]._TagTagID });
                 main.LoggedTags[0] = new List<int> { Tags()[1]._TagTagID };
+                main.ExternalLoggedTags[0] = new List<int> { Tags()[1]._TagTagID };
 
                 var objects = new List<string>();
                 var uses = new List<string>();
@@ -71,20 +72,24 @@ namespace Tests
                     }
                 }));
                 Assert.Equal(new[] { "Main/Rect1" }, objects);
-                Assert.Equal(new[] { "Main/Rect1", "Power-on tasks/Task " + iTask, "Alarms/Alarm 3", "Data logger/Group 1" }, uses);
+                Assert.Equal(new[] { "Main/Rect1", "Power-on tasks/Task " + iTask, "Alarms/Alarm 3", "Data logger/Group 1", "External data logger/Group 1" }, uses);
                 Assert.Equal(new[] { "Lamp0 No Yes No", "Lamp1 Yes No Yes" }, columns);
             }
         }
 
         [Fact]
-        public void TagHistoryListsAPowerOnTaskUsingTheTagAndOpensIt()
+        public void TagHistoryListsAPowerOnTaskAndBothLoggersUsingTheTagAndOpensThem()
         {
             using (var main = NewMain(9612))
             {
                 int iTag = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0005", _TagName = "Start", _TagType = 49 });
                 main.PowerOnTaskIDs.Add(TaskManager.AddTask(TaskCode.TurnBitOn, iTag));
+                // Group 1 of the data logger and of the external data logger log the tag.
+                main.LoggedTags[0] = new List<int> { iTag };
+                main.ExternalLoggedTags[0] = new List<int> { iTag };
 
                 var tasks = new List<string>();
+                var groups = new List<string>();
                 var opened = new List<string>();
                 Assert.Empty(Item(main, "Tags>Tag history", f =>
                 {
@@ -95,6 +100,12 @@ namespace Tests
                         tasks.AddRange(category.Nodes.Cast<TreeNode>().Select(n => n.Text));
                         tree.SelectedNode = category.Nodes[0];
                         Click(f, "tvTagUsage_DoubleClick");
+                        foreach (TreeNode group in tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Data Logger").Nodes)
+                        {
+                            groups.Add(group.Text);
+                            tree.SelectedNode = group;
+                            Click(f, "tvTagUsage_DoubleClick");
+                        }
                     }
                     else if (f.Controls.Count == 1)
                         opened.Add(f.Controls[0].GetType().Name);
@@ -102,7 +113,8 @@ namespace Tests
                         f.DialogResult = DialogResult.OK;
                 }));
                 Assert.Single(tasks);
-                Assert.Equal(new[] { "UCPowerOnTasklistCntrl" }, opened);
+                Assert.Equal(new[] { "Group1", "External data logger Group1" }, groups);
+                Assert.Equal(new[] { "UCPowerOnTasklistCntrl", "DataLogger", "DataLoggerExternal" }, opened);
 
                 // The Tag database's explorer lists the task under Tasks, as the history names it.
                 Assert.Empty(Item(main, "Tags>Tag database", f => tasks = Get<TreeView>(f, "tvTagExplorer").Nodes[2].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList()));

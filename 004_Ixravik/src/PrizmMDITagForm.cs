@@ -110,7 +110,7 @@ namespace Ixravik
                         strObject = "Alarm " + objUse.iEntityId;
                         break;
                     case ClassIdentification.DATALOGGER:
-                        strPlace = "Data logger";
+                        strPlace = objUse.strEntityName ?? "Data logger";
                         strObject = "Group " + objUse.iEntityId;
                         break;
                     default:

@@ -76,11 +76,11 @@ namespace Ixravik
                     if (objAlarm.TagId == objTag._TagTagID)
                         alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.ALARM, iEntityId = objAlarm.AlarmNumber });
                 }
-                // Logger groups (of the data logger, then of the external data logger) are numbered from 1 as the loggers list them.
+                // Logger groups (of the data logger, then of the external data logger, named) are numbered from 1 as the loggers list them.
                 foreach (KeyValuePair<int, List<int>> kvpGroup in LoggedTags.Concat(ExternalLoggedTags))
                 {
                     if (kvpGroup.Value.Contains(objTag._TagTagID))
-                        alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpGroup.Key + 1 });
+                        alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpGroup.Key + 1, strEntityName = ExternalLoggedTags.Contains(kvpGroup) ? "External data logger" : null });
                 }
                 ProjectFTP.GetTagUsageInformation(alUsage, objTag._TagTagID);
             }
@@ -124,11 +124,10 @@ namespace Ixravik
                 frmHistory._tagHistoryShowAppKeyTask += delegate(int piEntity, int piTaskID) { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); };
                 frmHistory._tagHistoryShowScreenKeyTasks += delegate(int piScreenNumber, int piEntity, int piTaskID) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowAlarmInfo += delegate(int piAlarm) { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); };
-                // A group that does not log the tag in the data logger is the external data logger's.
-                frmHistory._tagHistoryShowDataLoggerInfo += delegate(int piGroup)
+                // A use the external data logger makes is named by it.
+                frmHistory._tagHistoryShowDataLoggerInfo += delegate(int piGroup, string pstrLogger)
                 {
-                    List<int> lstGroup;
-                    if (LoggedTags.TryGetValue(piGroup - 1, out lstGroup) && lstGroup.Contains(objTag._TagTagID))
+                    if (pstrLogger == null)
                         ShowFresh("DataLogger", "Data logger", NewDataLogger);
                     else
                         ShowFresh("DataLoggerExternal", "External data logger", NewDataLoggerExternal);

@@ -35,7 +35,7 @@ namespace Ixravik
 		/// </summary>
 		public delegate ArrayList RefreshTagUsageInformation(string pstrTagAddress);
         public delegate ArrayList IECRefreshTagUsageInformation(string pstrTagName);
-		public delegate void ShowDataLoggerInfo(int piGroupNo);
+		public delegate void ShowDataLoggerInfo(int piGroupNo, string pstrLogger);
 		public delegate void ShowAlarmInfo(int piBitNumber);
         public delegate void ShowScreenKeyTask(int piScreenNumber, int pEntityID, int pTaskID);
         public delegate void ShowApplicationKeyTask(int pEntityID, int pTaskID);
@@ -328,8 +328,8 @@ namespace Ixravik
                 else if (lObjTagUsageInfo.iClassIdentification == ClassList.ClassIdentification.DATALOGGER)
                 {
                     // For the start/end time tags entry, iEntityId is -1 and is passed on
-                    // unchanged.
-                    _tagHistoryShowDataLoggerInfo(lObjTagUsageInfo.iEntityId);
+                    // unchanged, with the logger's name (null for the data logger).
+                    _tagHistoryShowDataLoggerInfo(lObjTagUsageInfo.iEntityId, lObjTagUsageInfo.strEntityName);
                 }
                 else if (lObjTagUsageInfo.iClassIdentification == ClassList.ClassIdentification.ALARM)
                 {
@@ -645,8 +645,8 @@ namespace Ixravik
 			else
 			{				
 				// Any other value is a group number appended to the label. Example: 3 gives the
-				// strGroup text followed by "3".
-				tvTagUsage.Nodes[lintTagUsageIndex].Nodes.Add(_tagHistoryResource.GetString("strGroup")+pObjTagUsageInfo.iEntityId.ToString());
+				// strGroup text followed by "3", after the logger's name when the use has one (the external data logger's).
+				tvTagUsage.Nodes[lintTagUsageIndex].Nodes.Add((pObjTagUsageInfo.strEntityName + " " + _tagHistoryResource.GetString("strGroup")+pObjTagUsageInfo.iEntityId.ToString()).TrimStart());
 				tvTagUsage.Nodes[lintTagUsageIndex].Nodes[tvTagUsage.Nodes[lintTagUsageIndex].Nodes.Count-1].Tag = pObjTagUsageInfo;
 			}			
 			//-------DATA LOGGER NODE---------------------END
