@@ -116,5 +116,25 @@ namespace Tests
                 Assert.DoesNotContain("PLC2", strFile);
             }
         }
+
+        [Fact]
+        public void SystemTickedExportsTheUnitsSystemTagsAndUserDefinedOnlyNone()
+        {
+            InProgramFolder(760);
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 7681;
+                foreach (bool blSystem in new[] { true, false })
+                    Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                    {
+                        Get<CheckBox>(f, "chkSystem").Checked = Get<CheckBox>(f, "chkUsed").Checked = Get<CheckBox>(f, "chkUnused").Checked = blSystem;
+                        Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
+                        Get<TextBox>(f, "txtFile").Text = "System tags " + blSystem;
+                        MainWindowDriver.Click(f, "btnExport_Click");
+                    }));
+                Assert.Contains(",Language,", System.IO.File.ReadAllText("System tags True.csv"));
+                Assert.DoesNotContain(",Language,", System.IO.File.ReadAllText("System tags False.csv"));
+            }
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace Ixravik
             frmExport._exportFilePath += delegate(string pstrFile) { CommonConstants.g_ProjectPath = System.IO.Path.GetDirectoryName(pstrFile); };
             frmExport._exportTagGetTagInformation += delegate
             {
-                return new ArrayList(ProjectTags());
+                return new ArrayList(ExportTags());
             };
             frmExport._exportTagGetTagInformation_IEC += delegate(string pstrName)
             {
@@ -33,6 +33,17 @@ namespace Ixravik
             frmExport._exportTagToFile += ExportTagsToFile;
             frmExport._buildStratonProject += BuildIECPrograms;
             return frmExport;
+        }
+
+        /// <summary>The project's tags, user-defined and system, as Export tags lists them: a system tag is the unit's (its node).</summary>
+        private List<CommonConstants.Prizm3TagStructure> ExportTags()
+        {
+            return ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).ConvertAll(t =>
+            {
+                CommonConstants.Prizm3TagStructure objTag = t.Copy();
+                objTag._NodeName = t._IsTagSystem ? UnitNodeName() : t._NodeName;
+                return objTag;
+            });
         }
 
         /// <summary>
@@ -57,7 +68,7 @@ namespace Ixravik
             pInfo._OverWrite = true;
             // The dialog's filters: system or user-defined tags, each used (IsTagUsed: a use on its node) or unused;
             // All, or only the tags checked in the list (_TagId), takes every listed tag.
-            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags().FindAll(t =>
+            List<CommonConstants.Prizm3TagStructure> lstTags = ExportTags().FindAll(t =>
                 (pInfo._TagId == null || pInfo._TagId.Contains(t._TagTagID)) && (pInfo._AllTags || pInfo._CheckedExportListTags || (t._IsTagSystem
                     ? pInfo._SystemTags && (IsTagUsed(t) ? pInfo._UsedTags : pInfo._UnusedTags)
                     : pInfo._UserdefinedTags && (IsTagUsed(t) ? pInfo._UserdefUsedTags : pInfo._UserdefUnusedTags))));
