@@ -440,20 +440,25 @@ namespace Tests
         }
 
         [Fact]
-        public void ANodeOfTheFileTheProjectRefusesIsCountedAmongTheSkippedRows()
+        public void TwoNodesOfOnePortAreImportedEachAtANewAddressWithTheirTagsAndATagOfNoNodeIsSkipped()
         {
-            // Two nodes on COM1 with one protocol, as the export writes them: the file has no node addresses.
+            // Two nodes on COM1 with one protocol, as the export writes them: the file has no node addresses. PLC3 is no node of the file.
             string strFile = "Two nodes.csv";
-            System.IO.File.WriteAllLines(strFile, new[] { "#,,Native", "#,Version,1", "#,Total Tags,0", "", "@,Node Name,Protocol,Model,Port,Slave ID,Modbus Block Size",
-                "1,PLC1,FlexiLogics,FL005,COM1,0,0", "2,PLC2,FlexiLogics,FL005,COM1,0,0", "", "$,Tag Name,Tag Type,Prefix,Tag Address,Bytes,Port,Node Name" });
+            System.IO.File.WriteAllLines(strFile, new[] { "#,,Native", "#,Version,1", "#,Total Tags,3", "", "@,Node Name,Protocol,Model,Port,Slave ID,Modbus Block Size",
+                "1,PLC1,FlexiLogics,FL005,COM1,0,0", "2,PLC2,FlexiLogics,FL005,COM1,0,0", "", "$,Tag Name,Tag Type,Prefix,Tag Address,Bytes,Port,Node Name",
+                "1,Jog1,Coil,X,X001,-,Com1,PLC1", "2,Jog2,Coil,X,X001,-,Com1,PLC2", "3,Jog3,Coil,X,X001,-,Com1,PLC3" });
             using (var main = NewMain(7629))
             {
-                Assert.Contains("1 nodes and 0 tags imported, 1 rows skipped.", Assert.Single(Item(main, "Tags>Import tags", f =>
+                string strMessage = Assert.Single(Item(main, "Tags>Import tags", f =>
                 {
                     Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
                     Click(f, "btImportTagData_Import_Click");
-                })));
-                Assert.Equal(new[] { "PLC1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
+                }));
+                Assert.Contains("2 nodes and 2 tags imported, 1 rows skipped.", strMessage);
+                Assert.Contains("Node added with auto generated address 2", strMessage);
+                Assert.Contains("Tag Jog3 is not imported", strMessage);
+                Assert.Equal(new[] { "PLC1 1", "PLC2 2" }, main.ProjectNodes.ConvertAll(n => n._strName + " " + n._usAddress).ToArray());
+                Assert.Equal(new[] { "Jog1 PLC1", "Jog2 PLC2" }, Tags().ConvertAll(t => t._TagName + " " + t._NodeName).ToArray());
             }
         }
 
