@@ -271,6 +271,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TheUnitPageOpensOnTheUnitOfTheFirstPageAndAUnitChosenThereIsTheProjects()
+        {
+            var messages = new List<string>();
+            // The first page's unit tree: the series pUnit chosen.
+            Action<Form> First(string pUnit) => f =>
+            {
+                TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                units.SelectedNode = units.Nodes.Cast<TreeNode>().First(n => n.Text == pUnit);
+            };
+            // The Prizm 720 on the first page, OK on the unit page.
+            PrizmMDI main = StartNewProject(messages, null, null, null, First("Prizm 720"));
+            try { Assert.Equal(new object[] { 721, "Prizm 720" }, new object[] { main.GetSelectedProductID(), main.SubModelName }); }
+            finally { Close(main); }
+            // The Prizm 760 on the first page, its Prizm 760E chosen on the unit page.
+            main = StartNewProject(messages, "Prizm 760E", null, null, First("Prizm 760"));
+            try { Assert.Equal(new object[] { 762, "Prizm 760E" }, new object[] { main.GetSelectedProductID(), main.SubModelName }); }
+            finally { Close(main); }
+        }
+
+        [Fact]
         public void TheGatewayErrorBitsComeFromTheNodesOfBothPortsAndStayWithTheProject()
         {
             var messages = new List<string>();

@@ -186,7 +186,7 @@ namespace Ixravik
                 // With no series there is no selection chain, and the model and sub-model lists
                 // stay empty.
                 if (this.cmbxProductSeries.Items.Count > 0)
-                    this.cmbxProductSeries.SelectedIndex = 0;
+                    this.cmbxProductSeries.SelectedIndex = Math.Max(0, this.cmbxProductSeries.Items.IndexOf(this.strProductSeries));
             }
             else // For OIL-DS & FlexiSoft
             {
@@ -362,7 +362,7 @@ namespace Ixravik
             // runs cmbxSubModel_SelectedIndexChanged at once, before the rest of this method. That
             // handler points drSel at a UnitInformation row, resets the orientation and sets
             // g_Build_IEC_Ladder. The loops below then point drSel at a ModelData row.
-            this.cmbxSubModel.SelectedIndex = 0;
+            this.cmbxSubModel.SelectedIndex = Math.Max(0, this.cmbxSubModel.Items.IndexOf(this.strSubModelName));
             if (CommonConstants.ProjectHMILadderType == HMILadderType.HMIMAPBuilder.ToString())
             {
                 // There is no break here, so the last ModelData row whose name matches either the
@@ -1037,9 +1037,9 @@ namespace Ixravik
                     }
                 }
             }
-            // Setting index 0 starts the model and sub-model handlers.
+            // Setting the index (the given model's, else 0) starts the model and sub-model handlers.
             if (this.cmbxSelModel.Items.Count > 0)
-                this.cmbxSelModel.SelectedIndex = 0;
+                this.cmbxSelModel.SelectedIndex = Math.Max(0, this.cmbxSelModel.Items.IndexOf(this.strModelName));
         }
     }
 }

@@ -316,13 +316,19 @@ namespace Ixravik
                     return false;
 
                 // The unit chosen in the first page selects the units of its product type in the
-                // second.
+                // second, which opens on that unit.
                 int iProductTypeID = 0;
                 DataRow drUnit = GetUnitRow(frmNew.ProductID);
                 if (drUnit != null && drUnit.Table.Columns.Contains("ProductTypeID"))
                     int.TryParse(drUnit["ProductTypeID"].ToString(), out iProductTypeID);
 
                 NewProjectSelectUnit frmUnit = new NewProjectSelectUnit(iProductTypeID);
+                if (drUnit != null)
+                {
+                    frmUnit.ProductSeries = drUnit["ProductSeries"].ToString();
+                    frmUnit.ModelName = drUnit["Product"].ToString();
+                    frmUnit.SubModelName = drUnit["SubModel"].ToString();
+                }
                 if (frmUnit.ShowDialog(this) != DialogResult.OK)
                     return false;
 
