@@ -303,5 +303,30 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 41: a grid edit undone and redone with nothing selected (a click on an empty spot) comes back.
+        [Fact]
+        public void RedoOfAGridEditWithNothingSelectedPutsTheEditBack()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var fill = Draw(mdi, "msmiRectangle_Click").ShapeFillColor;
+                Assert.IsType<RectangularShapeProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FillColor = "12";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                var green = ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0]).ShapeFillColor;
+                Assert.NotEqual(fill, green);
+                DialogDriver.Run(mdi, "tsbSelector_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 400, 300, 0) });
+                foreach (var (menu, color) in new[] { ("msmiUndo_Click", fill), ("msmiRedo_Click", green), ("msmiUndo_Click", fill) })
+                {
+                    DialogDriver.Run(mdi, menu);
+                    Assert.Equal(color, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0]).ShapeFillColor);
+                }
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

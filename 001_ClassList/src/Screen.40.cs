@@ -505,8 +505,8 @@ namespace ClassList
 					}
 					else if(lcmdAction.UndoActionID == ActionID.PropertyChange)
 					{
-						// PropertyChange runs first, before the stored properties are applied.
-						PropertyChange();
+						// The shapes the entry names are kept for undo first, before the stored properties are applied.
+						PushPropertyChange(larrActionElements, _screenUndoActionStack);
 						UndoPropertyChange(larrActionElements);
 					}
 					else if(lcmdAction.UndoActionID == ActionID.SendToBack)

@@ -368,7 +368,7 @@ namespace ClassList
                     }
                     else if (lAction.UndoActionID == ActionID.PropertyChange)
                     {
-                        RedoPushPropertyChange();
+                        PushPropertyChange(lAction.ActionData, _screenRedoActionStack);
                         UndoPropertyChange(lAction.ActionData); ;
                     }
                     else if (lAction.UndoActionID == ActionID.SendToBack)

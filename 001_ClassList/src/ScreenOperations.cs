@@ -401,17 +401,19 @@ namespace ClassList
             DirtyFlag = true;
         }
 
-        /// <summary>Records the selected shapes as they are now for redo of a property change, as PropertyChange does.</summary>
-        private void RedoPushPropertyChange()
+        /// <summary>Records the shapes a property change entry names (by ObjectID) as they are now on pStack, as PropertyChange does, for the other of undo and redo.</summary>
+        private void PushPropertyChange(ArrayList pActionData, ActionStack pStack)
         {
             ArrayList data = new ArrayList();
-            foreach (object index in _screenSelectedShapes)
-            {
-                Shape objCopy = createObject((Shape)_screenShapes[Convert.ToInt32(index)], false);
-                objCopy.ObjectID = ((Shape)_screenShapes[Convert.ToInt32(index)]).ObjectID;
-                data.Add(objCopy);
-            }
-            _screenRedoActionStack.PushAction(ActionID.PropertyChange, data);
+            foreach (Shape entry in pActionData)
+                for (int index = 0; index < _screenShapes.Count; index++)
+                    if (((Shape)_screenShapes[index]).ObjectID == entry.ObjectID)
+                    {
+                        Shape objCopy = createObject((Shape)_screenShapes[Convert.ToInt32(index)], false);
+                        objCopy.ObjectID = ((Shape)_screenShapes[Convert.ToInt32(index)]).ObjectID;
+                        data.Add(objCopy);
+                    }
+            pStack.PushAction(ActionID.PropertyChange, data);
         }
 
         /// <summary>Puts back the shapes of a property change: the copies PropertyChange took, each in place of the shape of its ObjectID.</summary>
