@@ -35,8 +35,10 @@ namespace ClassList
             IsPolyLineGroup = pGroup.IsPolyLineGroup;
             IsTempGroup = pGroup.IsTempGroup;
             _shapeEV3Shape = pGroup._shapeEV3Shape;
-            // A polygon's editing group keeps the polygon's fill.
+            // A polygon's editing group keeps the polygon's line colour and fill.
+            _shapeLineColor = pGroup._shapeLineColor;
             _shapeFillColor = pGroup._shapeFillColor;
+            _shapeBrushType = pGroup._shapeBrushType;
             _shapeBrushValue = pGroup._shapeBrushValue;
             _shapePatternColor = pGroup._shapePatternColor;
             ShapeName = pGroup.ShapeName;
