@@ -58,6 +58,11 @@ namespace Tests
                     typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 100 : 130, step == "OnMouseDown" ? 100 : 120, 0) });
                 Assert.Equal(new object[] { 0 }, mdi.GetScreenData(CommonConstants.iActiveScreenNumber).SelectedShapes.ToArray());
                 Assert.Equal(new System.Drawing.Point(tl.X + 30, tl.Y + 20), rect.ShapeTL);
+                // Issue 41: a plain click then Undo undoes the drag, not the click.
+                foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 130, 120, 0) });
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Equal(tl, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0]).ShapeTL);
             }
             finally { mdi.Close(); }
         }

@@ -265,6 +265,9 @@ namespace ClassList
                 }
                 if (CommonConstants.DRAWOPERATION != DrawingOperations.SELECTING)
                     DirtyFlag = true;
+                // A click that moved or resized nothing takes back the entry its mouse down pushed.
+                if ((_screenUndoMoving || _screenUndoResize) && x1 == x2 && y1 == y2)
+                    _screenUndoActionStack.PopupAction();
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
                 _screenUndoMoving = false;
                 _screenUndoResize = false;
