@@ -58,6 +58,11 @@ namespace Tests
                     typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 100 : 130, step == "OnMouseDown" ? 100 : 120, 0) });
                 Assert.Equal(new object[] { 0 }, mdi.GetScreenData(CommonConstants.iActiveScreenNumber).SelectedShapes.ToArray());
                 Assert.Equal(new System.Drawing.Point(tl.X + 30, tl.Y + 20), rect.ShapeTL);
+                // Issue 41: a plain click then Undo undoes the drag, not the click.
+                foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 130, 120, 0) });
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Equal(tl, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0]).ShapeTL);
             }
             finally { mdi.Close(); }
         }
@@ -300,6 +305,31 @@ namespace Tests
                     DialogDriver.Run(mdi, "msmiRedo_Click");
                 Assert.IsType<ClassList.Rectangle>(shapes[0]);
                 Assert.Equal(new System.Drawing.Point(620, 160), Assert.IsType<ClassList.Ellipse>(shapes[1]).ShapeTL);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 41: a grid edit undone and redone with nothing selected (a click on an empty spot) comes back.
+        [Fact]
+        public void RedoOfAGridEditWithNothingSelectedPutsTheEditBack()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var fill = Draw(mdi, "msmiRectangle_Click").ShapeFillColor;
+                Assert.IsType<RectangularShapeProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FillColor = "12";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                var green = ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0]).ShapeFillColor;
+                Assert.NotEqual(fill, green);
+                DialogDriver.Run(mdi, "tsbSelector_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 400, 300, 0) });
+                foreach (var (menu, color) in new[] { ("msmiUndo_Click", fill), ("msmiRedo_Click", green), ("msmiUndo_Click", fill) })
+                {
+                    DialogDriver.Run(mdi, menu);
+                    Assert.Equal(color, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0]).ShapeFillColor);
+                }
             }
             finally { mdi.Close(); }
         }
