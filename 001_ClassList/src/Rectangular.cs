@@ -96,13 +96,15 @@ namespace ClassList
 
         /// <summary>
         /// Writes the downloadable picture of the object in language simLanguageNumber: its drawing
-        /// data, one palette index per pixel.
+        /// data, one palette index per pixel. The object's LanguageIndex (the designer's language) is kept.
         /// </summary>
         public virtual void GetDownloadable(FileStream pFileStream, int simLanguageNumber)
         {
+            int languageIndex = LanguageIndex;
             LanguageIndex = simLanguageNumber;
             getDrawData();
             pFileStream.Write(_rectanglePixelArray, 0, _rectanglePixelArray.Length);
+            LanguageIndex = languageIndex;
         }
 
         /// <summary>Picks the index of the current simulation language in the project list.</summary>
