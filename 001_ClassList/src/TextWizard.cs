@@ -35,8 +35,24 @@ namespace ClassList
         public Font MappedFont;
         public CommonConstants.FontInfo FontInformation;
 
-        /// <summary>The designer's language (Screen.SelectedLanguageChange) is the one shown and edited, as for the bit wizard.</summary>
-        public override int LanguageIndex { get { return _shapeLanguageIndex; } set { IndexSimLang = value; _shapeLanguageIndex = value; } }
+        /// <summary>
+        /// The designer's language (Screen.SelectedLanguageChange) is the one shown and edited, as for the bit wizard;
+        /// a language the project gained after the text was drawn gets an empty text, as a new text's are.
+        /// </summary>
+        public override int LanguageIndex
+        {
+            get { return _shapeLanguageIndex; }
+            set
+            {
+                for (; NoOfLanguage < CommonConstants.LanguageIdList.Count; NoOfLanguage++)
+                {
+                    Array.Resize(ref TextChar, NoOfLanguage + 1);
+                    Array.Resize(ref LenOfText, NoOfLanguage + 1);
+                    TextChar[NoOfLanguage] = new int[0];
+                }
+                IndexSimLang = value; _shapeLanguageIndex = value;
+            }
+        }
 
         public ComProp CommonProperty
         {
