@@ -133,7 +133,7 @@ namespace Tests
 
                 Assert.Equal(new ushort[] { 0, 1 }, lamp.LowLimit.Take(2));
                 Assert.Equal(new ushort[] { 0, 1 }, lamp.HighLimit.Take(2));
-                Assert.Equal(new[] { "Lamp", "Lamp" }, new[] { StateText(lamp, 0), StateText(lamp, 1) });
+                Assert.Equal(new[] { "Word Lamp", "Word Lamp" }, new[] { StateText(lamp, 0), StateText(lamp, 1) });
             }
             finally { mdi.Close(); }
         }
@@ -206,7 +206,7 @@ namespace Tests
                 EditLampStates(mdi, "Aus");
 
                 Assert.Equal(new[] { "Sample Text", "Servus" }, text.TextChar.Select(ClassList.CommonConstants.IntArrayToString));
-                Assert.Equal(new[] { "Lamp", "Aus" }, lamp.TextChar[0].Take(2).Select(ClassList.CommonConstants.UShortArrayToString));
+                Assert.Equal(new[] { "Word Lamp", "Aus" }, lamp.TextChar[0].Take(2).Select(ClassList.CommonConstants.UShortArrayToString));
             }
             finally
             {

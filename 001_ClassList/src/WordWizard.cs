@@ -143,7 +143,7 @@ namespace ClassList
 
         /// <summary>
         /// Builds a new shape of the given kind in the given rectangle with room for 32 states and 9
-        /// languages, each caption set to the kind's default ("Button" or "Lamp") and each label set to "Label".
+        /// languages, each caption set to the kind's default ("Word Button" or "Word Lamp") and each label set to "Label".
         /// </summary>
         public WordWizard(int pStartX, int pStartY, int pEndX, int pEndY, DrawingObjects pShapeID = DrawingObjects.WORDBUTTON)
         {

@@ -165,10 +165,10 @@ namespace ClassList
             }
         }
 
-        /// <summary>Default caption of a state: "Button" for word buttons, "Lamp" for word lamps.</summary>
+        /// <summary>Default caption of a state: "Word Button" for word buttons, "Word Lamp" for word lamps.</summary>
         private static string GetWordWizardStrings(DrawingObjects pShapeID)
         {
-            return pShapeID == DrawingObjects.WORDLAMP ? "Lamp" : "Button";
+            return pShapeID == DrawingObjects.WORDLAMP ? CommonConstants.StrWordlamp : CommonConstants.StrWordbutton;
         }
 
         /// <summary>Counts one more object of this kind and names it after the count.</summary>
