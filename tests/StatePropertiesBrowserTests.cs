@@ -215,6 +215,42 @@ namespace Tests
             }
         }
 
+        // Issue 41: after the screen's memory is counted (which draws each language's picture), a multilingual text's
+        // Text typed in the grid in the first language lands in the first language and the second keeps its text.
+        [Fact]
+        public void AfterTheMemoryCountTheGridEditsTheFirstLanguagesText()
+        {
+            var languages = ClassList.CommonConstants.LanguageIdList;
+            ClassList.CommonConstants.LanguageIdList = new List<ClassList.CommonConstants.LanguageInformation> {
+                new ClassList.CommonConstants.LanguageInformation { LanguageId = 9, LanguageName = "English" },
+                new ClassList.CommonConstants.LanguageInformation { LanguageId = 7, LanguageName = "German" } };
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                DialogDriver.NoProjectTags();
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiMultilingual_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 80, 0) });
+                var screen = mdi.GetScreenData(ClassList.CommonConstants.iActiveScreenNumber);
+                var text = (ClassList.TextWizard)screen.ScreenShapes[0];
+                screen.GetScreenMemoryStatus((short)ClassList.CommonConstants.ProductDataInfo.iProductID);
+                DialogDriver.Run(mdi, "tsbPrev_Click");
+
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                ((TextWizardProperties)grid.SelectedObject).Text = "Eins";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi, new object[] { null, null });
+
+                Assert.Equal(new[] { "Eins", "Sample Text" }, text.TextChar.Select(ClassList.CommonConstants.IntArrayToString));
+            }
+            finally
+            {
+                mdi.Close();
+                ClassList.CommonConstants.LanguageIdList = languages;
+            }
+        }
+
         [Fact]
         public void CancelKeepsTheStates()
         {
