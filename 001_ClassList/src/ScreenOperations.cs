@@ -412,8 +412,8 @@ namespace ClassList
                 for (int index = 0; index < _screenShapes.Count; index++)
                     if (((Shape)_screenShapes[index]).ObjectID == entry.ObjectID)
                     {
-                        Shape objCopy = createObject((Shape)_screenShapes[Convert.ToInt32(index)], false);
-                        objCopy.ObjectID = ((Shape)_screenShapes[Convert.ToInt32(index)]).ObjectID;
+                        Shape objCopy = createObject((Shape)_screenShapes[index], false);
+                        objCopy.ObjectID = entry.ObjectID;
                         data.Add(objCopy);
                     }
             pStack.PushAction(ActionID.PropertyChange, data);
