@@ -161,6 +161,7 @@ namespace Tests
                 typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1" });
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node2", _btPort = 2, _strPortName = "COM2" });
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
                 FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
                 {
                     Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 720";
@@ -174,6 +175,7 @@ namespace Tests
                 Assert.Equal(new[] { "Node1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
                 Assert.Equal(file, main.ProjectFileName);
                 Assert.Contains("<ProductID>721</ProductID>", File.ReadAllText(file));
+                Assert.Equal("Screens - Conv_Test", Get<Form>(main, "_screenDesigner").Text);
             }
         }
 

@@ -1037,6 +1037,12 @@ namespace Ixravik
         private void UpdateTitle()
         {
             Text = System.Windows.Forms.Application.ProductName + (_projectOpen ? " - " + ProjectName + " [" + SubModelName + "]" : "");
+            // An open screen designer follows the project's name (Save as, Convert application).
+            if (_screenDesigner != null && !_screenDesigner.IsDisposed)
+            {
+                _screenDesigner.Text = "Screens - " + ProjectName;
+                _screenDesigner.ProjectName = ProjectName;
+            }
         }
 
         #endregion
