@@ -178,6 +178,61 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 45: Screen > Duplicate of a screen with a word lamp and a word button: the copies show, before any
+        // click, what their sources show ("Word Lamp", "Word Button"), not names of their own.
+        [Fact]
+        public void ADuplicatedScreensWordLampAndWordButtonShowWhatTheirSourcesShow()
+        {
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                DrawWordLamp(mdi);
+                DialogDriver.Run(mdi, "msmiWordButton_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 240 : 390, step == "OnMouseDown" ? 40 : 160, 0) });
+
+                DialogDriver.Run(mdi, "msmiDuplicate_Click");
+
+                var copies = mdi.GetScreenData(ClassList.CommonConstants.iActiveScreenNumber).ScreenShapes.ToArray();
+                Assert.Equal(new[] { "Word Lamp", "Word Button" }, copies.Select(c => (string)c.GetType().GetMethod("DisplayText", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, null)));
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 45: a multilingual text drawn while the project had one language, a second one added (the main
+        // application shows the designer again), the designer switched to it: the text shows there what its grid shows.
+        [Fact]
+        public void AMultilingualTextDrawnBeforeASecondLanguageShowsInItWhatItsGridShows()
+        {
+            var languages = ClassList.CommonConstants.LanguageIdList;
+            var english = new ClassList.CommonConstants.LanguageInformation { LanguageId = 9, LanguageName = "English" };
+            ClassList.CommonConstants.LanguageIdList = new List<ClassList.CommonConstants.LanguageInformation> { english };
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                DialogDriver.NoProjectTags();
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiMultilingual_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 80, 0) });
+                var text = (ClassList.TextWizard)mdi.GetScreenData(ClassList.CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                ClassList.CommonConstants.LanguageIdList = new List<ClassList.CommonConstants.LanguageInformation> { english,
+                    new ClassList.CommonConstants.LanguageInformation { LanguageId = 7, LanguageName = "German" } };
+                mdi.ShowScreenMDI();
+
+                DialogDriver.Get<ToolStripComboBox>(mdi, "tsbCmbx_Language").SelectedIndex = 1;
+
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.Equal(((TextWizardProperties)grid.SelectedObject).Text, ClassList.CommonConstants.IntArrayToString(text.TextChar[1]));
+            }
+            finally
+            {
+                mdi.Close();
+                ClassList.CommonConstants.LanguageIdList = languages;
+            }
+        }
+
         // Issue 37: with the designer's language switched to the project's second one, a multilingual text and a word
         // lamp show that language's texts, and texts typed in the grid or the lamp's browser there leave the first one's.
         [Fact]

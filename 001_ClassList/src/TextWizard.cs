@@ -37,7 +37,7 @@ namespace ClassList
 
         /// <summary>
         /// The designer's language (Screen.SelectedLanguageChange) is the one shown and edited, as for the bit wizard;
-        /// a language the project gained after the text was drawn gets an empty text, as a new text's are.
+        /// a language the project gained after the text was drawn gets "Sample Text", as a new text's languages do.
         /// </summary>
         public override int LanguageIndex
         {
@@ -48,7 +48,9 @@ namespace ClassList
                 {
                     Array.Resize(ref TextChar, NoOfLanguage + 1);
                     Array.Resize(ref LenOfText, NoOfLanguage + 1);
-                    TextChar[NoOfLanguage] = new int[0];
+                    TextChar[NoOfLanguage] = new int["Sample Text".Length];
+                    CommonConstants.StringToIntArray("Sample Text", TextChar[NoOfLanguage]);
+                    LenOfText[NoOfLanguage] = Convert.ToByte(TextChar[NoOfLanguage].Length);
                 }
                 IndexSimLang = value; _shapeLanguageIndex = value;
             }

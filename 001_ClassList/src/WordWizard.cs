@@ -481,7 +481,8 @@ namespace ClassList
                 }
             }
             // The object counter for this shape type is raised, so each copy counts as a new
-            // object.
+            // object; the copy keeps its source's name, which it shows while its state shows no text.
+            ShapeName = pWordWizard.ShapeName;
             IncrementObjectCount(ShapeID);
             // The pixel buffer holds one byte per pixel, bounds included: a shape from (0,0) to
             // (10,10) gets 11 * 11 = 121 bytes.
