@@ -63,6 +63,34 @@ namespace Tests
         }
 
         [Fact]
+        public void AFrequencyTagAndAnEndPrintTagAreKeptThroughOkAndReopening()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9124;
+            AddRegister("D0000", "F8A");
+            AddRegister("D0001", "F8B");
+            int iTag = AddRegister("D0002", "F8C");
+            using (var main = new PrizmMDI())
+            {
+                Item(main, "Data logger>Data logger", f =>
+                {
+                    var logger = (DataLogger)f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    Get<ComboBox>(logger, "cbDataLogger_LogMode").SelectedIndex = 3;
+                    Get<ComboBox>(logger, "cbDataLogger_FrequencyTag").SelectedItem = "D0002(F8C)";
+                    Get<ComboBox>(logger, "cbEnd_ss").SelectedItem = "D0001(F8B)";
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+                Assert.Equal(iTag, main.DataLoggerSettings["FrequencyTag"]);
+
+                var again = (DataLogger)Call(main, "NewDataLogger");
+                Show(again);
+                Assert.Equal(new[] { "D0002(F8C)", "D0001(F8B)" }, new[] { Get<ComboBox>(again, "cbDataLogger_FrequencyTag").Text, Get<ComboBox>(again, "cbEnd_ss").Text });
+                again.FindForm().Close();
+            }
+        }
+
+        [Fact]
         public void AnExternalGroupWritingAFileIsKeptAndShownAgain()
         {
             InProgramFolder(545);

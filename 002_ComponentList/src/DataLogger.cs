@@ -42,9 +42,9 @@ namespace ComponentList
         private List<ClassList.CommonConstants.PrintTagsInformation>
                          _PrintTagsInfo = new List<ClassList.CommonConstants.PrintTagsInformation>();
         /// <summary>
-        /// Six entries, one per int.
+        /// Twelve entries, one per int: the start and the end day, month, year, hour, minute and second tags.
         /// </summary>
-        int[] _btTimeTags = new int[6];
+        int[] _btTimeTags = new int[12];
         int _iFrequencyTag;
         bool _isNewPrintPropCreated = false;
         bool _dataLoggerBlTagUsage;
