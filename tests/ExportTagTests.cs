@@ -136,5 +136,28 @@ namespace Tests
                 Assert.DoesNotContain(",Language,", System.IO.File.ReadAllText("System tags False.csv"));
             }
         }
+
+        [Fact]
+        public void ASystemTagAPowerOnTaskWritesIsExportedWithSystemAndUsed()
+        {
+            InProgramFolder(760);
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 7682;
+                // A power-on task writes Language; Carry bit shares its address S0001 and is unused.
+                var language = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).Find(t => t._TagName == "Language");
+                main.PowerOnTaskIDs.Add(TaskManager.AddTask(TaskCode.WriteValueToTag, language._TagTagID));
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                {
+                    Get<CheckBox>(f, "chkSystem").Checked = Get<CheckBox>(f, "chkUsed").Checked = true;
+                    Get<CheckBox>(f, "chkUnused").Checked = false;
+                    Get<TextBox>(f, "txtFile").Text = "Used system tags";
+                    MainWindowDriver.Click(f, "btnExport_Click");
+                }));
+                string strFile = System.IO.File.ReadAllText("Used system tags.csv");
+                Assert.Contains(",Language,", strFile);
+                Assert.DoesNotContain("Carry bit", strFile);
+            }
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace Ixravik
         /// <summary>Whether the project uses the tag anywhere (as Tag history lists its uses).</summary>
         private bool IsTagUsed(CommonConstants.Prizm3TagStructure pTag)
         {
-            return GetTagUsage(pTag._TagAddress, pTag._NodeName).Count > 0;
+            return GetTagUsage(pTag._TagAddress, pTag._NodeName, pTag._TagTagID).Count > 0;
         }
 
         private static bool IsTagUsedOnScreen(ClassList.Screen pScreen, CommonConstants.Prizm3TagStructure pTag)
@@ -82,7 +82,7 @@ namespace Ixravik
                     objGroup = objEach;
             }
             string strScreen = "";
-            foreach (CommonConstants.TagUsageInformation objUse in GetTagUsage(pTag._TagAddress, pTag._NodeName))
+            foreach (CommonConstants.TagUsageInformation objUse in GetTagUsage(pTag._TagAddress, pTag._NodeName, pTag._TagTagID))
             {
                 string strPlace = strScreen, strObject;
                 switch (objUse.iClassIdentification)

@@ -11,10 +11,11 @@ namespace Ixravik
     /// <summary>Where a tag is used (TagHistory); builds together with TagHistory.</summary>
     public partial class PrizmMDI
     {
-        /// <summary>Lets the user pick one of the project's tags; null when there is none or on cancel.</summary>
+        /// <summary>Lets the user pick one of the project's tags (the user's, then the system tags); null when there is none or on cancel.</summary>
         private CommonConstants.Prizm3TagStructure ChooseTag(string pstrTitle)
         {
             List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
+            lstTags.AddRange(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._IsTagSystem));
             if (lstTags.Count == 0)
             {
                 MessageBox.Show(this, "The project has no tags yet: add one with Tags, Add tag.", ApplicationData.StrProductName);
@@ -53,13 +54,14 @@ namespace Ixravik
         /// <summary>
         /// Uses of the tag at pstrAddress (on node pstrNodeName, when given: tags of two nodes may share an address):
         /// screens (objects, tasks, keys), power-on and global tasks, global keys, alarms, data logger groups and FTP settings.
+        /// A system tag is found by its id piTagID (Language and Carry bit share S0001).
         /// </summary>
-        private ArrayList GetTagUsage(string pstrAddress, string pstrNodeName = null)
+        private ArrayList GetTagUsage(string pstrAddress, string pstrNodeName = null, int piTagID = 0)
         {
             ArrayList alUsage = new ArrayList();
-            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true))
             {
-                if (objTag._TagAddress != pstrAddress || pstrNodeName != null && objTag._NodeName != pstrNodeName)
+                if (objTag._IsTagSystem ? objTag._TagTagID != piTagID : objTag._TagAddress != pstrAddress || pstrNodeName != null && objTag._NodeName != pstrNodeName)
                     continue;
                 foreach (ClassList.Screen objScreen in ProjectScreens)
                     objScreen.GetTagUsageInformation(alUsage, objTag._TagTagID);
@@ -108,8 +110,8 @@ namespace Ixravik
             {
                 frmHistory.TagName = objTag._TagName;
                 frmHistory.TagAddress = objTag._TagAddress;
-                frmHistory.TagUsageInformation = GetTagUsage(objTag._TagAddress, objTag._NodeName);
-                frmHistory._tagHistoryRefreshTagUsageInfo += pstrAddress => GetTagUsage(pstrAddress, objTag._NodeName);
+                frmHistory.TagUsageInformation = GetTagUsage(objTag._TagAddress, objTag._NodeName, objTag._TagTagID);
+                frmHistory._tagHistoryRefreshTagUsageInfo += pstrAddress => GetTagUsage(pstrAddress, objTag._NodeName, objTag._TagTagID);
                 frmHistory._tagHistoryShowScreen += delegate(int piScreenNumber) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowScreenShape += delegate(int piScreenNumber, int piShapeNumber, string pstrValue) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowScreenTasks += delegate(int piScreenNumber, int piType, int piTaskID) { ShowScreenDesigner(); };
