@@ -463,6 +463,30 @@ namespace Tests
         }
 
         [Fact]
+        public void SystemTagsExportedAndImportedIntoTheSameProjectAreSkippedByName()
+        {
+            string strFile = "System tags back.csv";
+            using (var main = NewMain(7630))
+            {
+                Assert.Empty(Item(main, "Tags>Export tags", f =>
+                {
+                    Get<CheckBox>(f, "chkSystem").Checked = Get<CheckBox>(f, "chkUsed").Checked = Get<CheckBox>(f, "chkUnused").Checked = true;
+                    Get<TextBox>(f, "txtFile").Text = strFile;
+                    Click(f, "btnExport_Click");
+                }));
+                string strMessage = Assert.Single(Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Click(f, "btImportTagData_Import_Click");
+                }));
+                Assert.Contains("0 tags imported, 2 rows skipped.", strMessage);
+                Assert.Contains("Tag Language is already present, hence it is not imported.", strMessage);
+                Assert.Contains("Tag Carry bit is already present, hence it is not imported.", strMessage);
+                Assert.Empty(Tags());
+            }
+        }
+
+        [Fact]
         public void AnIecSystemTagIsATagOfTheProject()
         {
             using (var main = NewMain(7614, true))

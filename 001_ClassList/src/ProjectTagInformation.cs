@@ -34,6 +34,7 @@ namespace ClassList
             CommonConstants.Prizm3TagStructure tag = new CommonConstants.Prizm3TagStructure();
             tag._TagTagID = pTagID;
             tag._TagAddress = pTagAddress;
+            tag._strPrefix = System.Text.RegularExpressions.Regex.Match(pTagAddress, "^[A-Za-z]*").Value;
             tag._TagName = pTagName;
             tag._TagType = pTagType;
             tag._ReadWrite = (int)CommonConstants.Prizm3TagStructure.enmReadWriteType.rwtReadWrite;
@@ -82,6 +83,7 @@ namespace ClassList
                 return tag;
             tag = new CommonConstants.Prizm3TagStructure();
             tag._TagAddress = pTagAddress;
+            tag._strPrefix = System.Text.RegularExpressions.Regex.Match(pTagAddress, "^[A-Za-z]*").Value;
             tag._TagName = pTagAddress;
             tag._TagType = pTagType;
             tag._ReadWrite = pReadWrite;

@@ -158,8 +158,8 @@ namespace Ixravik
         /// Reads the nodes and tags of an exported file into the project as the import dialog's choices say: a tag the
         /// project has (at the row's address on its node; an IEC variable of the unit, which the export writes without one, by
         /// its name) is replaced (_CreateDuplicates) or skipped, a tag whose name another has gets a generated name
-        /// (_AutogenerateTagName) or is skipped. The rows skipped are written to the import log, which the closing
-        /// message shows when asked (_ViewLogFile).
+        /// (_AutogenerateTagName) or is skipped; a row of the unit at a system tag's address is that system tag, skipped.
+        /// The rows skipped are written to the import log, which the closing message shows when asked (_ViewLogFile).
         /// </summary>
         private void ImportTagsFromFile(CommonConstants.ImportTagInfo pInfo)
         {
@@ -209,7 +209,8 @@ namespace Ixravik
                         ? t._TagName == objData._TagName && t._NodeName == objData._TagNodeName : t._TagAddress == objData._TagAddress && t._NodeName == objData._TagNodeName);
                     ImportTagErrors eSkip = objData._TagError != (int)ImportTagErrors.NO_ERROR ? (ImportTagErrors)objData._TagError
                         : objData._TagNodeName != UnitNodeName() && FindNode(objData._TagNodeName) < 0 ? ImportTagErrors.WRONG_TAG_ADDRESS
-                        : objOld != null && !pInfo._CreateDuplicates ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
+                        : objOld != null && !pInfo._CreateDuplicates || objData._TagNodeName == UnitNodeName() && ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true)
+                            .Exists(t => t._IsTagSystem && t._TagAddress == objData._TagAddress) ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
                     string strName = objData._TagName;
                     for (int iName = 1; eSkip == ImportTagErrors.NO_ERROR && lstTags.Exists(t => t != objOld && t._TagName == strName); iName++)
                     {
