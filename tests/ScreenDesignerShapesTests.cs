@@ -333,5 +333,53 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 45: Draw > Polygon and four clicks at four corners, the fourth a double-click, as the mouse
+        // moves between them: the polygon has the four corners.
+        [Fact]
+        public void APolygonOfFourClicksTheLastADoubleClickHasFourCorners()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                Form form = mdi.MdiChildren[0];
+                DialogDriver.Run(mdi, "msmiPolygon_Click");
+                var corners = new[] { new System.Drawing.Point(40, 40), new System.Drawing.Point(200, 40), new System.Drawing.Point(200, 160), new System.Drawing.Point(40, 160) };
+                foreach (var p in corners)
+                {
+                    typeof(Control).GetMethod("OnMouseMove", ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, 0) });
+                    for (int clicks = 1; clicks <= (p == corners[3] ? 2 : 1); clicks++)
+                    {
+                        typeof(Control).GetMethod("OnMouseDown", ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, p.X, p.Y, 0) });
+                        if (clicks == 2)
+                            typeof(Control).GetMethod("OnDoubleClick", ALL).Invoke(form, new object[] { System.EventArgs.Empty });
+                        typeof(Control).GetMethod("OnMouseUp", ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, p.X, p.Y, 0) });
+                    }
+                }
+                var lines = Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>()) is Group g ? g.ShapesInGroup : null;
+                Assert.Equal(corners, new[] { lines[0].ShapeTL }.Concat(lines.Select(l => l.ShapeBR)));
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 45: Draw > Polygon with nothing drawn, then Screen > New opens the new screen.
+        [Fact]
+        public void ThePolygonToolThenScreenNewOpensTheNewScreen()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiPolygon_Click");
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                Assert.Equal(2, mdi.MdiChildren.Length);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -536,8 +536,8 @@ namespace ClassList
         public virtual void Screen_KeyDown(System.Windows.Forms.KeyEventArgs e)
         {
             // A key press while drawing a polyline or polygon finishes that shape before the key
-            // is handled.
-            if (CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON || CommonConstants.DRAWOBJECT == DrawingObjects.POLYLINE)
+            // is handled; with the tool chosen and nothing drawn yet there is nothing to finish.
+            if (CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON && !_screenNewPolygon || CommonConstants.DRAWOBJECT == DrawingObjects.POLYLINE && !_screenNewPolyline)
             {
                 // Both flags are set so that Screen_DoubleClick keeps the last segments instead of
                 // treating the shape as new.

@@ -117,6 +117,8 @@ namespace ClassList
                 {
                     PolyLine poly = (PolyLine)_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])];
                     List<Point> points = new List<Point>(poly.GetPoints());
+                    // The click fixes the point that followed the mouse and starts the next one.
+                    points[points.Count - 1] = new Point(e.X, e.Y);
                     points.Add(new Point(e.X, e.Y));
                     poly.SetPoints(points.ToArray());
                 }

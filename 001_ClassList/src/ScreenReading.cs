@@ -235,7 +235,9 @@ namespace ClassList
             {
                 CreateTempGroup();
             }
-            if (e.Button == MouseButtons.Left && (pOperation == DrawingOperations.MOVING || pOperation == DrawingOperations.RESIZING || pOperation == DrawingOperations.DRAWING))
+            // While a polyline or polygon is being drawn, its last point follows the mouse also
+            // with no button held: the segment being drawn, which the next click keeps.
+            if ((e.Button == MouseButtons.Left || pOperation == DrawingOperations.DRAWING && (!_screenNewPolygon || !_screenNewPolyline)) && (pOperation == DrawingOperations.MOVING || pOperation == DrawingOperations.RESIZING || pOperation == DrawingOperations.DRAWING))
             {
                 MouseEventArgs relative = new MouseEventArgs(e.Button, e.Clicks, e.X - Prizm3ScreenStructure._TopLeftX, e.Y - Prizm3ScreenStructure._TopLeftY, e.Delta);
                 foreach (object index in _screenSelectedShapes)
