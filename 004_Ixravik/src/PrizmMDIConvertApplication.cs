@@ -44,6 +44,27 @@ namespace Ixravik
             pbtDest = PortOfAction(strAction.Substring(iTo + 2));
         }
 
+        /// <summary>
+        /// The communication settings Add node gives a new node of the node's protocol on its port
+        /// (AddNodeDlgNew.SetCommParameters: tables PLCTypes and PortPLCData).
+        /// </summary>
+        private static void SetDefaultCommParameters(ref CommonConstants.NodeInfo pNode)
+        {
+            foreach (DataRow dr in CommonConstants.PLCInformation.Tables["PLCTypes"].Select("PLCName='" + (pNode._strProtocol ?? "").Replace("'", "''") + "'"))
+            {
+                pNode._btRetryCount = Convert.ToByte(dr["RetryCount"].ToString());
+                pNode._usInterframeDelay = Convert.ToUInt16(dr["InterframeDelay"].ToString());
+                pNode._usResponseTime = Convert.ToUInt16(dr["ResponseTime"].ToString());
+            }
+            foreach (DataRow dr in CommonConstants.PLCInformation.Tables["PortPLCData"].Select("PLCCode='" + pNode._btPLCCode + "' and PortID='" + pNode._btPort + "'"))
+            {
+                pNode._btBaudRate = Convert.ToByte(dr["BaudRate"].ToString());
+                pNode._btParity = Convert.ToByte(dr["Parity"].ToString());
+                pNode._btDataBits = Convert.ToByte(dr["DataBit"].ToString());
+                pNode._btStopBits = Convert.ToByte(dr["StopBit"].ToString());
+            }
+        }
+
         /// <summary>Makes the open project the converted one the wizard describes and saves it.</summary>
         private void ConvertProject(ConvertApplication pfrmConvert)
         {
@@ -75,6 +96,9 @@ namespace Ixravik
                         foreach (DataRow drPLC in CommonConstants.PLCInformation.Tables["LH7A400PLC"].Select("PLCName='" + astrDest[0].Replace("'", "''") + "'"))
                             objNode._btPLCCode = Convert.ToByte(drPLC["PLCCode"]);
                     }
+                    // "Set default" of the Ports page: the protocol's settings on the new port; "Copy" keeps the node's.
+                    if (pfrmConvert.PortValuesObject._blSetDefaultParameters)
+                        SetDefaultCommParameters(ref objNode);
                     lstNodes.Add(objNode);
                     break;
                 }
