@@ -1470,7 +1470,7 @@ namespace ScreenInformation
                 }
                 if (_rddDataType == "Binary")
                     _rddFormat.DecimalPointFromRight = 0;
-                else if (_rddDataType == "Ascii")
+                else if (_rddDataType == "ASCII")
                 {
                     if (Length >= 225)
                         Length = 10;
