@@ -136,5 +136,37 @@ namespace Tests
             Assert.Equal(new object[] { "M0001 (Motor)" }, toggle);
             Assert.Equal(new object[] { "M0001 (Motor)", "Y0001 (Lamp)" }, turnOn);
         }
+            // Issue 45: the number types read as their names, and Long Float on an 8-byte tag is stored as long float (9).
+        [Fact]
+        public void WriteValueToAnEightByteTagOffersLongFloatByNameAndStoresItAsLongFloat()
+        {
+            CommonConstants.g_Support_IEC_Ladder = false;
+            WizardList.RegisterTagInformationList.Clear();
+            WizardList.RegisterTagIDList.Clear();
+            WizardList.RegisterTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagName = "Total", _TagAddress = "D0001", _ReadWrite = 50, _NoOfBytes = 8 });
+            WizardList.RegisterTagIDList.Add(44);
+            BitButtonList.PressTaskIDList.Clear();
+            object[] types = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+                    task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(TouchScreenTasksList)).GetString("strWriteValueToTag"));
+                    Field<ComboBox>(dlg, "cmbTasksList_Tag").SelectedIndex = 0;
+                    var type = Field<ComboBox>(dlg, "cmbTasksList_NumberType");
+                    types = new System.Collections.ArrayList(type.Items).ToArray();
+                    type.SelectedItem = "Long Float";
+                    Click(dlg, "btnTasksList_AddTask_Click");
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Equal(new object[] { "Unsigned", "Signed", "Hexadecimal", "BCD", "Binary", "Long Float" }, types);
+            int id = Assert.Single(BitButtonList.PressTaskIDList);
+            Assert.Equal(9, TaskManager.TaskManagerTasks.Find(t => t.TaskID == id).NumberType);
+        }
     }
 }
