@@ -381,5 +381,45 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 45: the grid's values read as their plain texts, not as the resource keys they come from.
+        [Fact]
+        public void ADrawnRectanglesGridReadsNoFlashAndTheLanguageTag()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiRectangle_Click");
+                var props = Assert.IsType<RectangularShapeProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                Assert.Equal("No Flash", props.Flashs);
+                Assert.Equal("Language", props.InterlockTagName);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // A grid edit as the user makes it, with the message boxes it raises answered (DialogDriver.Run).
+        class Edit
+        {
+            public System.Action Act;
+            void Go(object sender, System.EventArgs e) { Act(); }
+        }
+
+        // Issue 45: a text cut to its limit says that limit.
+        [Fact]
+        public void A160CharacterMultilingualTextIsCutTo150AndItsWarningSaysSo()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiMultilingual_Click");
+                var props = Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                var shown = DialogDriver.Run(new Edit { Act = () => props.Text = new string('A', 160) }, "Go");
+                Assert.Equal(150, props.Text.Length);
+                Assert.Contains("150", Assert.Single(shown));
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
