@@ -48,12 +48,18 @@ namespace ClassList
                 {
                     Array.Resize(ref TextChar, NoOfLanguage + 1);
                     Array.Resize(ref LenOfText, NoOfLanguage + 1);
-                    TextChar[NoOfLanguage] = new int["Sample Text".Length];
-                    CommonConstants.StringToIntArray("Sample Text", TextChar[NoOfLanguage]);
-                    LenOfText[NoOfLanguage] = Convert.ToByte(TextChar[NoOfLanguage].Length);
+                    SetSampleText(NoOfLanguage);
                 }
                 IndexSimLang = value; _shapeLanguageIndex = value;
             }
+        }
+
+        /// <summary>Gives language piLanguage the sample text a new text's languages get.</summary>
+        private void SetSampleText(int piLanguage)
+        {
+            TextChar[piLanguage] = new int["Sample Text".Length];
+            CommonConstants.StringToIntArray("Sample Text", TextChar[piLanguage]);
+            LenOfText[piLanguage] = Convert.ToByte(TextChar[piLanguage].Length);
         }
 
         public ComProp CommonProperty
@@ -124,13 +130,8 @@ namespace ClassList
             // A drawn text gets one text per project language (the designer edits TextChar[IndexSimLang]),
             // the sample text its grid gives an empty text.
             SetDefaultProperties();
-            string sampleText = "Sample Text";
             for (int i = 0; i < NoOfLanguage; i++)
-            {
-                TextChar[i] = new int[sampleText.Length];
-                CommonConstants.StringToIntArray(sampleText, TextChar[i]);
-                LenOfText[i] = Convert.ToByte(TextChar[i].Length);
-            }
+                SetSampleText(i);
             MappedFont = new Font(CommonConstants.strFontName, 9, FontStyle.Regular);
             SetTopLeft(startX, startY);
             SetBottomRight(endX, endY);
