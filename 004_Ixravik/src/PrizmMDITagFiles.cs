@@ -200,6 +200,9 @@ namespace Ixravik
                         iSkipped++;
                     }
                 }
+                // The addresses of the unit's system tags: a row of the unit at one of them is that system tag.
+                List<string> lstSystemAddresses = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true)
+                    .FindAll(t => t._IsTagSystem).ConvertAll(t => t._TagAddress);
                 for (int i = 0; i < objFile.TotalTags; i++)
                 {
                     CommonConstants.ImportTagData objData = CommonConstants.g_Support_IEC_Ladder ? objFile.GetTagInformation_IEC() : objFile.GetTagInformation();
@@ -209,8 +212,7 @@ namespace Ixravik
                         ? t._TagName == objData._TagName && t._NodeName == objData._TagNodeName : t._TagAddress == objData._TagAddress && t._NodeName == objData._TagNodeName);
                     ImportTagErrors eSkip = objData._TagError != (int)ImportTagErrors.NO_ERROR ? (ImportTagErrors)objData._TagError
                         : objData._TagNodeName != UnitNodeName() && FindNode(objData._TagNodeName) < 0 ? ImportTagErrors.WRONG_TAG_ADDRESS
-                        : objOld != null && !pInfo._CreateDuplicates || objData._TagNodeName == UnitNodeName() && ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true)
-                            .Exists(t => t._IsTagSystem && t._TagAddress == objData._TagAddress) ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
+                        : objOld != null && !pInfo._CreateDuplicates || objData._TagNodeName == UnitNodeName() && lstSystemAddresses.Contains(objData._TagAddress) ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
                     string strName = objData._TagName;
                     for (int iName = 1; eSkip == ImportTagErrors.NO_ERROR && lstTags.Exists(t => t != objOld && t._TagName == strName); iName++)
                     {
