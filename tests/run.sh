@@ -8,9 +8,21 @@ out=$(mktemp)
 # The runner runs beside Tests.dll and in its app domain, so the program's folder (Application.StartupPath,
 # where the data files are copied) is tests/bin/Debug, as it is for the program.
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit* tests/bin/Debug/
-rc=0
-timeout 900 xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -appdomains denied | tee "$out" || rc=$?
-summary=$(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out")
+# A native crash in libgdiplus (a font freed twice, seen in some runs) ends a run with no summary and leaves
+# Mono hanging in its crash report, as its finalizers at exit can after the summary. Such a runner, its
+# xvfb-run and Xvfb are killed as a group 30 s after the summary or the crash, and a run with no summary
+# is made once more.
+for attempt in 1 2; do
+  timeout -s KILL 900 xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -appdomains denied > "$out" 2>&1 &
+  pid=$!
+  while kill -0 $pid 2>/dev/null && ! grep -aq "Total: [0-9]\|Native Crash Reporting" "$out"; do sleep 2; done
+  for i in $(seq 30); do kill -0 $pid 2>/dev/null || break; sleep 1; done
+  kill -KILL -- -$pid 2>/dev/null || true
+  rc=0; wait $pid || rc=$?
+  cat "$out"
+  summary=$(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out")
+  [ -z "$summary" ] || break
+done
 grep -a "\[FAIL\]" "$out" || true
 rm -f "$out"
 [ -n "$summary" ] || exit $((rc == 0 ? 1 : rc))
