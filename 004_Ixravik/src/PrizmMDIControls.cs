@@ -240,7 +240,7 @@ namespace Ixravik
         private void SetLoggerTagLists(Control pctlLogger)
         {
             ArrayList arrUserTags = new ArrayList(ProjectTags());
-            arrUserTags.AddRange(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._IsTagSystem));
+            arrUserTags.AddRange(ProjectSystemTags());
             DataLogger ctlLogger = pctlLogger as DataLogger;
             if (ctlLogger != null)
             {

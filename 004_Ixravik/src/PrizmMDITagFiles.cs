@@ -201,8 +201,7 @@ namespace Ixravik
                     }
                 }
                 // The addresses of the unit's system tags: a row of the unit at one of them is that system tag.
-                List<string> lstSystemAddresses = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true)
-                    .FindAll(t => t._IsTagSystem).ConvertAll(t => t._TagAddress);
+                List<string> lstSystemAddresses = ProjectSystemTags().ConvertAll(t => t._TagAddress);
                 for (int i = 0; i < objFile.TotalTags; i++)
                 {
                     CommonConstants.ImportTagData objData = CommonConstants.g_Support_IEC_Ladder ? objFile.GetTagInformation_IEC() : objFile.GetTagInformation();

@@ -18,6 +18,12 @@ namespace Ixravik
             return ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true);
         }
 
+        /// <summary>The unit's system tags the project has (Language, Carry bit, ...).</summary>
+        private List<CommonConstants.Prizm3TagStructure> ProjectSystemTags()
+        {
+            return ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._IsTagSystem);
+        }
+
         private CommonConstants.Prizm3TagStructure FindTagByAddress(string pstrAddress, string pstrNodeName)
         {
             return ProjectTags().Find(t => t._TagAddress == pstrAddress && t._NodeName == pstrNodeName);

@@ -15,7 +15,7 @@ namespace Ixravik
         private CommonConstants.Prizm3TagStructure ChooseTag(string pstrTitle)
         {
             List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTags();
-            lstTags.AddRange(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._IsTagSystem));
+            lstTags.AddRange(ProjectSystemTags());
             if (lstTags.Count == 0)
             {
                 MessageBox.Show(this, "The project has no tags yet: add one with Tags, Add tag.", ApplicationData.StrProductName);
