@@ -136,7 +136,8 @@ namespace Tests
             Assert.Equal(new object[] { "M0001 (Motor)" }, toggle);
             Assert.Equal(new object[] { "M0001 (Motor)", "Y0001 (Lamp)" }, turnOn);
         }
-            // Issue 45: the number types read as their names, and Long Float on an 8-byte tag is stored as long float (9).
+
+        // Issue 45: the number types read as their names, and Long Float on an 8-byte tag is stored as long float (9).
         [Fact]
         public void WriteValueToAnEightByteTagOffersLongFloatByNameAndStoresItAsLongFloat()
         {
