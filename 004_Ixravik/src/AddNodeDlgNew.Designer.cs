@@ -626,7 +626,8 @@ namespace Ixravik
             resources.GetString("cmbAddNode_BaudRate.Items3"),
             resources.GetString("cmbAddNode_BaudRate.Items4"),
                 resources.GetString("cmbAddNode_BaudRate.Items5"),
-            resources.GetString("cmbAddNode_BaudRate.Items6")});
+            resources.GetString("cmbAddNode_BaudRate.Items6"),
+            resources.GetString("cmbAddNode_BaudRate.Items7")});
 
             this.cmbAddNode_BaudRate.Name = "cmbAddNode_BaudRate";
             this.cmbAddNode_BaudRate.SelectedIndexChanged += new System.EventHandler(this.cmbAddNode_BaudRate_SelectedIndexChanged);
