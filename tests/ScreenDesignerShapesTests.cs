@@ -365,6 +365,34 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 49: Draw > Polygon, three clicks and then Return with the mouse elsewhere: the polygon has
+        // the three corners, and the screen lets the mouse go as it moves on to the next click.
+        [Fact]
+        public void APolygonOfThreeClicksEndedByReturnHasThreeCorners()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                Form form = mdi.MdiChildren[0];
+                DialogDriver.Run(mdi, "msmiPolygon_Click");
+                var corners = new[] { new System.Drawing.Point(40, 40), new System.Drawing.Point(200, 40), new System.Drawing.Point(120, 160) };
+                System.Action<string, MouseButtons, int, int> mouse = (step, button, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+                foreach (var p in corners)
+                    foreach (var step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                        mouse(step, step == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, p.X, p.Y);
+                mouse("OnMouseMove", MouseButtons.None, 300, 200);
+                typeof(Control).GetMethod("OnKeyDown", ALL).Invoke(form, new object[] { new KeyEventArgs(Keys.Return) });
+                mouse("OnMouseMove", MouseButtons.None, 310, 210);
+                var lines = Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>()) is Group g ? g.ShapesInGroup : null;
+                Assert.Equal(corners, new[] { lines[0].ShapeTL }.Concat(lines.Select(l => l.ShapeBR)));
+                Assert.False(form.Capture);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 45: Draw > Polygon with nothing drawn, then Screen > New opens the new screen.
         [Fact]
         public void ThePolygonToolThenScreenNewOpensTheNewScreen()

@@ -238,11 +238,14 @@ namespace ClassList
 
             CurrentMouseStatus = MouseStatus.Move;
                 // Captures the mouse so that moves outside the form are still reported while
-                // dragging (the form's own capture: user32's SetCapture is not there under Mono).
+                // dragging (the form's own capture: user32's SetCapture is not there under Mono),
+                // and lets it go on a move with no button held once the shape is ended.
                 if (!_screenNewPolygon || !_screenNewPolyline)
                 {
                     f.Capture = true;
                 }
+                else if (e.Button == MouseButtons.None)
+                    f.Capture = false;
             
             // The drag end point is tracked only for non-right buttons and only when no draw
             // operation is active, which is what the selection rectangle uses.

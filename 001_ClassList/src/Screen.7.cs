@@ -252,15 +252,14 @@ namespace ClassList
             {
                 CommonConstants.DRAWOBJECT = DrawingObjects.NOOBJECT;
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
-                if (_screenNewPolyline == false)
-                {
-                    // The last two segments are dropped because the final click of a polyline adds
-                    // segments that the double-click itself should not keep.
-                    iPolyLineCount = (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as PolyLine).ManyLines.Count;
+                // The last segment, which follows the mouse, is dropped; a double-click (the flag
+                // still false, where a key or a right click sets it) also drops the one its first
+                // click added.
+                iPolyLineCount = (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as PolyLine).ManyLines.Count;
 
-                    (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as PolyLine).ManyLines.RemoveAt(iPolyLineCount - 1);
+                (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as PolyLine).ManyLines.RemoveAt(iPolyLineCount - 1);
+                if (_screenNewPolyline == false)
                     (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as PolyLine).ManyLines.RemoveAt(iPolyLineCount - 2);
-                }
                 _screenNewPolyline = true;
                 // Recurses once with DRAWOBJECT already reset to NOOBJECT, so the call falls
                 // through to the selected-shape branch and converts the finished polyline into its
@@ -275,11 +274,12 @@ namespace ClassList
             {
                 CommonConstants.DRAWOBJECT = DrawingObjects.NOOBJECT;
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
-                // As with the polyline, the two segments added by the closing double-click are
-                // removed before the shape is finished.
+                // As with the polyline, the segment that follows the mouse is removed, and for a
+                // double-click the one its first click added, before the shape is finished.
                 iPolyLineCount = (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as Polygon).ManyLines.Count;
                 (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as Polygon).ManyLines.RemoveAt(iPolyLineCount - 1);
-                (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as Polygon).ManyLines.RemoveAt(iPolyLineCount - 2);
+                if (_screenNewPolygon == false)
+                    (_screenShapes[Convert.ToInt32(_screenSelectedShapes[_screenSelectedShapes.Count - 1])] as Polygon).ManyLines.RemoveAt(iPolyLineCount - 2);
 
                 _screenNewPolygon = true;
                 // Recurses once with DRAWOBJECT reset, so the finished polygon is turned into its
@@ -539,8 +539,8 @@ namespace ClassList
             // is handled; with the tool chosen and nothing drawn yet there is nothing to finish.
             if (CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON && !_screenNewPolygon || CommonConstants.DRAWOBJECT == DrawingObjects.POLYLINE && !_screenNewPolyline)
             {
-                // Both flags are set so that Screen_DoubleClick keeps the last segments instead of
-                // treating the shape as new.
+                // Both flags are set so that Screen_DoubleClick drops only the segment that follows
+                // the mouse, not also the one a double-click's first click adds.
                 _screenNewPolygon = true;
                 _screenNewPolyline = true;
                 Screen_DoubleClick();
