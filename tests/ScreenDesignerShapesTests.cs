@@ -117,6 +117,24 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 49: a hexadecimal write-value button's press task writes its number, 1F as 31.
+        [Fact]
+        public void AHexadecimalWriteValueButtonWritesItsNumber()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiWriteValueToTag_Click"));
+                var props = Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.DataType = new System.Resources.ResourceManager(typeof(ScreenMDI)).GetString("StrHexadecimal");
+                props.hNumber = "1F";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal(31u, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(button.GetPressTaskIDList()[0])].UnsignedNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void ARectanglesPatternIsDrawnAsItsHatch()
         {

@@ -123,8 +123,8 @@ namespace ClassList
         }
 
         /// <summary>
-        /// A button's write task: it writes pValue (a number or its text) as number type
-        /// pNumberType to tag pTagID.
+        /// A button's write task: it writes pValue (a number, taken as it is, or its text in
+        /// the base of number type pNumberType) as number type pNumberType to tag pTagID.
         /// </summary>
         public static void SetWriteValueToTag(int pTagID, string pNumberType, object pValue, int pTaskID)
         {
@@ -141,9 +141,9 @@ namespace ClassList
             else if (task.NumberType == (byte)NumberType.Long_FLOAT)
                 task.FloatNumber_double = Convert.ToDouble(text, System.Globalization.CultureInfo.InvariantCulture);
             else if (task.NumberType == (byte)NumberType.HEXADECIMAL)
-                task.UnsignedNumber = Convert.ToUInt32(text, 16);
+                task.UnsignedNumber = pValue is string ? Convert.ToUInt32(text, 16) : Convert.ToUInt32(pValue);
             else if (task.NumberType == (byte)NumberType.BINARY)
-                task.UnsignedNumber = Convert.ToUInt32(text, 2);
+                task.UnsignedNumber = pValue is string ? Convert.ToUInt32(text, 2) : Convert.ToUInt32(pValue);
             else if (task.NumberType == (byte)NumberType.UNSIGNED || task.NumberType == (byte)NumberType.BCD)
                 task.UnsignedNumber = Convert.ToUInt32(text, System.Globalization.CultureInfo.InvariantCulture);
             else

@@ -496,23 +496,24 @@ namespace ScreenInformation
                 (((Shape)_screenMDIObjectList[pSelectedObjIndex])._shapeID == DrawingObjects.DrawingObjects_InputName) ||
                 (((Shape)_screenMDIObjectList[pSelectedObjIndex])._shapeID == DrawingObjects.DrawingObjects_InputLocale))
             {
-                // Data types are matched against localized resource strings. The 16-bit and 32-bit
-                // labels map to the same code: 0 unsigned, 1 signed, 2 hex, 3 BCD, 4 binary, 5
-                // float.
-                if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrUnsigned")) == 0 || string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strUnsigned32")) == 0)
+                // Data types are matched against localized resource strings. The 16-bit, 32-bit and
+                // byte-tag ("Single", from the grid's own resources) labels map to the same code: 0
+                // unsigned, 1 signed, 2 hex, 3 BCD, 4 binary, 5 float.
+                System.Resources.ResourceManager hButtonResource = new System.Resources.ResourceManager(typeof(SimpleButtonProperties));
+                if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrUnsigned")) == 0 || string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strUnsigned32")) == 0 || string.Compare(hScreenMDIObjects.DataType, hButtonResource.GetString("strUnsigned32ForDataEntry")) == 0 || string.Compare(hScreenMDIObjects.DataType, hButtonResource.GetString("strUnsignedSingle")) == 0)
                 {
                     ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number = hScreenMDIObjects.uiNumber.ToString();
                     // Unsigned and signed values are passed on as their decimal text.
                     ButtonNumber = ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number;
                     hdatatype = 0;
                 }
-                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrSigned")) == 0||string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strSigned32")) == 0)
+                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrSigned")) == 0||string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strSigned32")) == 0 || string.Compare(hScreenMDIObjects.DataType, hButtonResource.GetString("strSignedSingle")) == 0)
                 {
                     ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number = hScreenMDIObjects.iNumber.ToString();
                     ButtonNumber = ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number;
                     hdatatype = 1;
                 }
-                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrHexadecimal")) == 0 || string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strHexadecimal32")) == 0)
+                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrHexadecimal")) == 0 || string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strHexadecimal32")) == 0 || string.Compare(hScreenMDIObjects.DataType, hButtonResource.GetString("strHexadecimalSingle")) == 0)
                 {
                     ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number = hScreenMDIObjects.hNumber;
                     // Hex text is parsed base 16. Example: "1F" gives 31. Invalid digits or values
@@ -520,7 +521,7 @@ namespace ScreenInformation
                     ButtonNumber = Convert.ToUInt32(((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number, 16);
                     hdatatype = 2;
                 }
-                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrBCD")) == 0 || string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strBCD32")) == 0)
+                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrBCD")) == 0 || string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("strBCD32")) == 0 || string.Compare(hScreenMDIObjects.DataType, hButtonResource.GetString("strBCDSingle")) == 0)
                 {
                     ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number = hScreenMDIObjects.BCDNumber.ToString();
                     // BCD digits are read as hex, so each decimal digit fills one nibble. Example:
@@ -528,7 +529,7 @@ namespace ScreenInformation
                     ButtonNumber = Convert.ToUInt32(((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number, 16);
                     hdatatype = 3;
                 }
-                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrBinary")) == 0)
+                else if (string.Compare(hScreenMDIObjects.DataType, _screenMDIResource.GetString("StrBinary")) == 0 || string.Compare(hScreenMDIObjects.DataType, hButtonResource.GetString("strBinarySingle")) == 0)
                 {
                     ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Number = hScreenMDIObjects.bNumber;
                     // Binary text is parsed base 2. Example: "101" gives 5.

@@ -149,37 +149,37 @@ namespace ScreenInformation
             }
 
             // Write value buttons: data type code 0 unsigned, 1 signed, 2 hex, 3 BCD, 4 binary,
-            // 5 float, as SetSimpleButtonProperties stores it.
+            // 5 float, and the value, as the press task (which the screen file keeps) writes them.
             if (((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_InputNumeric) ||
                 ((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_InputName) ||
                 ((this._screenMDIObjectList[pIndex] as Shape)._shapeID == DrawingObjects.DrawingObjects_InputLocale))
             {
-                string strNumber = (objButton.Number == null || objButton.Number == "") ? "0" : objButton.Number;
-                switch (objButton.Datatype)
+                Task objTask = TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(lstPressTaskIDList[0])];
+                switch (objTask.NumberType)
                 {
                     case 0:
                         objProp.DataType = this._screenMDIResource.GetString("StrUnsigned");
-                        objProp.uiNumber = Convert.ToUInt32(strNumber);
+                        objProp.uiNumber = objTask.UnsignedNumber;
                         break;
                     case 1:
                         objProp.DataType = this._screenMDIResource.GetString("StrSigned");
-                        objProp.iNumber = Convert.ToInt32(strNumber);
+                        objProp.iNumber = objTask.SignedNumber;
                         break;
                     case 2:
                         objProp.DataType = this._screenMDIResource.GetString("StrHexadecimal");
-                        objProp.hNumber = strNumber;
+                        objProp.hNumber = objTask.UnsignedNumber.ToString("X");
                         break;
                     case 3:
                         objProp.DataType = this._screenMDIResource.GetString("StrBCD");
-                        objProp.BCDNumber = Convert.ToUInt32(strNumber);
+                        objProp.BCDNumber = Convert.ToUInt32(objTask.UnsignedNumber.ToString("X"));
                         break;
                     case 4:
                         objProp.DataType = this._screenMDIResource.GetString("StrBinary");
-                        objProp.bNumber = strNumber;
+                        objProp.bNumber = CommonConstants.DecimalToBinary(objTask.UnsignedNumber);
                         break;
                     case 5:
                         objProp.DataType = this._screenMDIResource.GetString("strFloat");
-                        objProp.fNumber = Convert.ToSingle(strNumber);
+                        objProp.fNumber = objTask.FloatNumber;
                         break;
                 }
             }
