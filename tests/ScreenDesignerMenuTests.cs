@@ -136,5 +136,22 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 49: an open screen behind another, shown again (as Screen > Open, a compile error's row or a
+        // bookmark do), comes to the front with its properties in the grid.
+        [Fact]
+        public void ShowingAnOpenScreenBehindAnotherBringsItToTheFront()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                mdi.ShowSelectedScreen(1);
+                Assert.Equal(1, ((ScreenForm)mdi.ActiveMdiChild).ScreeenNumber);
+                Assert.Equal(1, Assert.IsType<EditScreenProperties>(Field<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).EditNumber);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -421,5 +421,25 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 49: after a date (its grid loads the panel fonts in the font box), a multilingual text's grid
+        // sets the font boxes without the toolbar sending that font, so its FlashSpeed edit applies.
+        [Fact]
+        public void AMultilingualTextsFlashSpeedAfterADateAppliesFromTheGrid()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiDate_Click");
+                DialogDriver.Run(mdi, "msmiMultilingual_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 200 : 240, 0) });
+                Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FlashSpeed = RectangularShapeList.Flashs[2];
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal(2, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]).FlashSpeed);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

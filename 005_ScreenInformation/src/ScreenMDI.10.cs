@@ -695,12 +695,16 @@ namespace ScreenInformation
 				// repeated selection.
 				_screenMDIOpenScreenList.Add(_screenObjects[scrScreenNumberIndex].ScreeenNumber);
 				_screenMDIOpenScreenListEvent?.Invoke(_screenMDIOpenScreenList);
-				_screenObjects[scrScreenNumberIndex].Focus();
+				_screenObjects[scrScreenNumberIndex].Activate();
 				_screenObjects[scrScreenNumberIndex].Show();
 				// A maximized form is left maximized; any other state is restored to Normal, which
 				// brings it back from minimized.
 				if( _screenObjects[scrScreenNumberIndex].WindowState != FormWindowState.Maximized )
 					_screenObjects[scrScreenNumberIndex].WindowState=FormWindowState.Normal;
+				// Mono's MDI raises no Activated for a child activated from code, so the screen
+				// becomes the active one, with its tree node and grid, here as the handlers do.
+				ClassList.CommonConstants.iActiveScreenNumber = pScreenNumber;
+				screenForm_Activated(_screenObjects[scrScreenNumberIndex], EventArgs.Empty);
 				// 0 means found and shown; -1 means the caller must create the form.
 				return 0;
 			}

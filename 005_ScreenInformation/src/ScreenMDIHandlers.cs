@@ -234,12 +234,13 @@ namespace ScreenInformation
         #region Font, colour and pattern
 
         /// <summary>
-        /// Sends the font the font toolbar shows: its name index is the shape font number.
+        /// Sends the font the font toolbar shows: its name index is the shape font number. A font
+        /// box whose Tag is false is being filled from the selected object's grid, not by the user.
         /// </summary>
         private void ChangeFontFromToolbar()
         {
             int _iScreenNo = CommonConstants.iActiveScreenNumber;
-            if (_iScreenNo == -1 || tsCmbx_FontName.SelectedIndex < 0 || !_screenMDIRefreshProperties)
+            if (_iScreenNo == -1 || tsCmbx_FontName.SelectedIndex < 0 || !_screenMDIRefreshProperties || false.Equals(tsCmbx_FontName.Tag) || false.Equals(tsCmbx_FontSize.Tag))
                 return;
             FontStyle style = FontStyle.Regular;
             if (tsbtn_FontBold.Checked) style |= FontStyle.Bold;
