@@ -134,5 +134,24 @@ namespace Tests
                 Assert.NotNull(ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, iTag));
             }
         }
+
+        [Fact]
+        public void TheDataLoggersFrequencyTagIsRefusedOnDelete()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9125;
+            using (var main = new PrizmMDI())
+            {
+                int iTag = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0008", _TagName = "Rate", _NoOfBytes = 2, _TagType = 1, _NodeName = Call(main, "UnitNodeName").ToString() });
+                main.DataLoggerSettings["FrequencyTag"] = iTag;
+                var shown = Item(main, "Tags>Tag database", f =>
+                {
+                    Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                    Click(f, "TagFormDelete_Click");
+                }, DialogResult.Yes);
+                Assert.Equal(new[] { "Tag in Use: D0008 is used in the project and is not deleted." }, shown);
+                Assert.NotNull(ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, iTag));
+            }
+        }
     }
 }

@@ -658,6 +658,9 @@ namespace ComponentList
 
         private void cbDataLogger_LogMode_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // No mode selected (Mono raises this when the selected Frequency Tag entry is removed
+            // for another group): the group's mode is set when its own settings load.
+            if (cbDataLogger_LogMode.SelectedIndex == -1) return;
             EnableDisableStartEndPrintingTags();
             // Index 1 enables the log start/stop time pickers.
             if (cbDataLogger_LogMode.SelectedIndex == 1)

@@ -1619,6 +1619,12 @@ namespace ComponentList
         /// </summary>
         private void cbDataLogger_LogMode_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // No mode selected (Mono raises this when the selected Frequency Tag entry is removed
+            // for another group): the group's mode is set when its own settings load.
+            if (this.cbDataLogger_LogMode.SelectedIndex == -1)
+            {
+                return;
+            }
             if (this.cbDataLogger_LogMode.SelectedIndex == 1)
             {
                 this.dtpLogStartLogStopEnableDisable(true);

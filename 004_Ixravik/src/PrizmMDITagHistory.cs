@@ -51,9 +51,12 @@ namespace Ixravik
             }
         }
 
+        /// <summary>The loggers' settings that hold a tag, with the entity of the use: the group, or the page, the logger opens on for it.</summary>
+        private static readonly Dictionary<string, int> LoggerSettingTags = new Dictionary<string, int> { { "FrequencyTag", 1 }, { "TimeTags", -1 }, { "MemoryUesdRegTag", 0x33 }, { "DataLogClearBitTag", 0x34 }, { "DeviceSafeRemovelBitTag", 0x35 } };
+
         /// <summary>
         /// Uses of the tag at pstrAddress (on node pstrNodeName, when given: tags of two nodes may share an address):
-        /// screens (objects, tasks, keys), power-on and global tasks, global keys, alarms, data logger groups and FTP settings.
+        /// screens (objects, tasks, keys), power-on and global tasks, global keys, alarms, data logger groups and settings, FTP settings.
         /// A system tag is found by its id piTagID (Language and Carry bit share S0001).
         /// </summary>
         private ArrayList GetTagUsage(string pstrAddress, string pstrNodeName = null, int piTagID = 0)
@@ -83,6 +86,17 @@ namespace Ixravik
                 {
                     if (kvpGroup.Value.Contains(objTag._TagTagID))
                         alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpGroup.Key + 1, strEntityName = ExternalLoggedTags.Contains(kvpGroup) ? "External data logger" : null });
+                }
+                // The tags the loggers' settings hold: the frequency tag group 1's, the print time tags -1 (the start and end
+                // time tags), the external data logger's memory-used register, log-clear and safe-removal bits 0x33 to 0x35 (its general page).
+                foreach (KeyValuePair<string, int> kvpSetting in LoggerSettingTags)
+                {
+                    foreach (Dictionary<string, object> dicSettings in new[] { DataLoggerSettings, ExternalLoggerSettings })
+                    {
+                        object objValue;
+                        if (dicSettings.TryGetValue(kvpSetting.Key, out objValue) && (objValue as int[] ?? new[] { (int)objValue }).Contains(objTag._TagTagID))
+                            alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpSetting.Value, strEntityName = dicSettings == ExternalLoggerSettings ? "External data logger" : null });
+                    }
                 }
                 ProjectFTP.GetTagUsageInformation(alUsage, objTag._TagTagID);
             }
@@ -126,13 +140,13 @@ namespace Ixravik
                 frmHistory._tagHistoryShowAppKeyTask += delegate(int piEntity, int piTaskID) { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); };
                 frmHistory._tagHistoryShowScreenKeyTasks += delegate(int piScreenNumber, int piEntity, int piTaskID) { ShowScreenDesigner(); };
                 frmHistory._tagHistoryShowAlarmInfo += delegate(int piAlarm) { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); };
-                // A use the external data logger makes is named by it.
+                // A use the external data logger makes is named by it; the logger opens on the use's group or page.
                 frmHistory._tagHistoryShowDataLoggerInfo += delegate(int piGroup, string pstrLogger)
                 {
                     if (pstrLogger == null)
-                        ShowFresh("DataLogger", "Data logger", NewDataLogger);
+                        ShowFresh("DataLogger", "Data logger", delegate { ComponentList.DataLogger ctlLogger = (ComponentList.DataLogger)NewDataLogger(); ctlLogger.TagUsage = true; ctlLogger.TagUsageGroupNo = piGroup; return ctlLogger; });
                     else
-                        ShowFresh("DataLoggerExternal", "External data logger", NewDataLoggerExternal);
+                        ShowFresh("DataLoggerExternal", "External data logger", delegate { ComponentList.DataLoggerExternal ctlLogger = (ComponentList.DataLoggerExternal)NewDataLoggerExternal(); ctlLogger.TagUsage = true; ctlLogger.TagUsageGroupNo = piGroup; return ctlLogger; });
                 };
                 frmHistory.ShowDialog(this);
             }
