@@ -398,6 +398,25 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 49: a numerical display's data type picked in the grid is the object's, and the grid reads it back.
+        [Fact]
+        public void ANumericalDisplaysDataTypePickedInTheGridIsTheObjects()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var display = Assert.IsType<RegisterDisplayData>(Draw(mdi, "msmiNumerical_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                string pick = DisplayDataList.RegDataTypeList[(int)NumberType.HEXADECIMAL];
+                Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).DataType = pick;
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal((byte)NumberType.HEXADECIMAL, display.DataType);
+                Assert.Equal(pick, Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).DataType);
+            }
+            finally { mdi.Close(); }
+        }
+
         // A grid edit as the user makes it, with the message boxes it raises answered (DialogDriver.Run).
         class Edit
         {

@@ -294,6 +294,11 @@ namespace ScreenInformation
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFgColor = GetColorIndex(lRegDataEntryProperties.TextColorValue);
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBorder = GetBorderIndex(lRegDataEntryProperties.Border);
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetPrizmFontIndex(lRegDataEntryProperties.Font);
+            for (int i = 0; i < DisplayDataList.RegDataTypeList.Count; i++)
+            {
+                if (lRegDataEntryProperties.DataType == DisplayDataList.RegDataTypeList[i])
+					((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).DataType = Convert.ToByte(i);
+            }
 
             // ASCII fields use a character length. Numeric fields use digit count and decimal
             // places instead, and the fields for the other kind are left unchanged.

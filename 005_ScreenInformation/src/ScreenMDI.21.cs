@@ -227,8 +227,13 @@ namespace ScreenInformation
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFgColor = GetColorIndex(rDispData.TextColorValue);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBorder = GetBorderIndex(rDispData.Border);
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFont = GetPrizmFontIndex(rDispData.Font);
+            for (int i = 0; i < DisplayDataList.RegDataTypeList.Count; i++)
+            {
+                if (rDispData.DataType == DisplayDataList.RegDataTypeList[i])
+                    ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DataType = Convert.ToByte(i);
+            }
             // some numberType does not have   format property
-            if ((((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DataType) != Convert.ToByte((Int32)NumberType.DATETYPE))
+            if ((((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DataType) != Convert.ToByte((Int32)NumberType.ASCII))
             {
                 ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).NumberOfDigits = rDispData.Format.NumberOfDigits;
                 ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DecimalPoint = rDispData.Format.DecimalPointFromRight;
