@@ -417,6 +417,27 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 49: ASCII, picked in a 16-bit tag's list (which has no Float), is a data entry's NumberType ASCII, with its Length.
+        [Fact]
+        public void ADataEntrysAsciiPickedInTheGridIsTheObjectsWithItsLength()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var entry = Assert.IsType<RegisterDataEntry>(Draw(mdi, "msmiNumericalDataEntry_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<RegDataEntryProperties>(grid.SelectedObject);
+                props.DataType = "ASCII";
+                props.Length = 8;
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                Assert.Equal((byte)NumberType.ASCII, entry.DataType);
+                Assert.Equal(8, entry.Length);
+                Assert.Equal("ASCII", Assert.IsType<RegDataEntryProperties>(grid.SelectedObject).DataType);
+            }
+            finally { mdi.Close(); }
+        }
+
         // A grid edit as the user makes it, with the message boxes it raises answered (DialogDriver.Run).
         class Edit
         {

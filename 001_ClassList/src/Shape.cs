@@ -616,8 +616,9 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Saves the object's own data as a row (ObjID, Data) of table ObjInfo in the XML file of
-        /// its record type in folder SavePath; a row of the same object is replaced.
+        /// Saves the object's own data as a row (ObjID, Data, DTgID, IDTgID) of table ObjInfo in
+        /// the XML file of its record type in folder SavePath, with its direct and indirect address
+        /// tag IDs, which Write leaves out; a row of the same object is replaced.
         /// </summary>
         public virtual void WriteXML(FileStream pfilestream, string SavePath)
         {
@@ -628,7 +629,7 @@ namespace ClassList
             if (!set.Tables.Contains("ObjInfo"))
                 set.Tables.Add("ObjInfo");
             System.Data.DataTable table = set.Tables["ObjInfo"];
-            foreach (string column in new string[] { "ObjID", "Data" })
+            foreach (string column in new string[] { "ObjID", "Data", "DTgID", "IDTgID" })
                 if (!table.Columns.Contains(column))
                     table.Columns.Add(column, typeof(string));
             foreach (System.Data.DataRow old in table.Select("ObjID = '" + ObjectID + "'"))
@@ -636,6 +637,8 @@ namespace ClassList
             System.Data.DataRow row = table.NewRow();
             row["ObjID"] = ObjectID.ToString();
             row["Data"] = GetDataText();
+            row["DTgID"] = ShapeDirectAddressTagID.ToString();
+            row["IDTgID"] = ShapeIdirectAddressTagID.ToString();
             table.Rows.Add(row);
             set.WriteXml(file);
         }
@@ -651,6 +654,9 @@ namespace ClassList
                 {
                     ObjectID = Convert.ToUInt32(pObjID);
                     SetDataText(Convert.ToString(row["Data"]));
+                    string value;
+                    if ((value = GetColumn(row, "DTgID")) != "") ShapeDirectAddressTagID = Convert.ToInt32(value);
+                    if ((value = GetColumn(row, "IDTgID")) != "") ShapeIdirectAddressTagID = Convert.ToInt32(value);
                     return;
                 }
             }

@@ -82,5 +82,25 @@ namespace ScreenInformation
             DisplayDataList.RegDataTypeList.Add(_resMgrRegDispObjectProp.GetString("strAsciiNumeric"));
             DisplayDataList.RegDataTypeList.Add(_resMgrRegDispObjectProp.GetString("strScientificNotation"));
         }
+
+        /// <summary>
+        /// The object's DataType is a NumberType (FLOAT 5, ASCII 6). The 32-bit list runs in that
+        /// order; the one-byte and 16-bit lists have no Float entry, so from ASCII on their place
+        /// is one less than the NumberType.
+        /// </summary>
+        public static byte GetNumberType(int pPlace)
+        {
+            if (pPlace >= (int)ClassList.NumberType.FLOAT && !RegDataTypeList.Contains(_resMgrRegDispObjectProp.GetString("strFloat")))
+                return Convert.ToByte(pPlace + 1);
+            return Convert.ToByte(pPlace);
+        }
+
+        /// <summary>The place in RegDataTypeList of NumberType pNumberType: the reverse of GetNumberType.</summary>
+        public static int GetDataTypePlace(byte pNumberType)
+        {
+            if (pNumberType > (byte)ClassList.NumberType.FLOAT && !RegDataTypeList.Contains(_resMgrRegDispObjectProp.GetString("strFloat")))
+                return pNumberType - 1;
+            return pNumberType;
+        }
     }
 }

@@ -840,11 +840,13 @@ namespace ScreenInformation
             }
             DataEntryList.RegTagName = new string[pRegTagBrowserList.Count];
             DataEntryList.RegTagAddress = new string[pRegTagBrowserList.Count];
+            DisplayDataList.RegListTagDataType = new byte[pRegTagBrowserList.Count];
 
             for (int i = 0; i < pRegTagBrowserList.Count; i++)
             {
                 DataEntryList.RegTagName[i] = ((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._TagName;
                 DataEntryList.RegTagAddress[i] = ((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._TagAddress.ToString();
+                DisplayDataList.RegListTagDataType[i] = ((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._NoOfBytes;
             }
             RegTagList = new ArrayList(pRegTagBrowserList);
             RegTagNamesList = new ArrayList(DataEntryList.RegTagName);

@@ -1112,12 +1112,14 @@ namespace ScreenInformation
                 pRegTagBrowserList.AddRange(_supportedTags);
             }
 
-            // RegTagName, RegTagAddress and RegListTagList are parallel arrays: index i in each
-            // refers to the same tag. The TagName and TagAddress setters depend on this alignment.
+            // RegTagName, RegTagAddress, RegListTagList and RegListTagDataType are parallel arrays:
+            // index i in each refers to the same tag. The TagName and TagAddress setters depend on
+            // this alignment.
             DisplayDataList.RegTagName = new string[pRegTagBrowserList.Count];
             DisplayDataList.RegTagAddress = new string[pRegTagBrowserList.Count];
             DisplayDataList.RegListTagBrowserList = pRegTagBrowserList;
             DisplayDataList.RegListTagList = new string[pRegTagBrowserList.Count];
+            DisplayDataList.RegListTagDataType = new byte[pRegTagBrowserList.Count];
 
             //Update Register tag "Tag Name" and tag address browse list editor
             for (int _i = 0; _i < pRegTagBrowserList.Count; _i++)
@@ -1125,6 +1127,7 @@ namespace ScreenInformation
                 DisplayDataList.RegTagName[_i] = ((ClassList.CommonConstants.Prizm3TagStructure)pRegTagBrowserList[_i])._TagName;
                 DisplayDataList.RegTagAddress[_i] = ((ClassList.CommonConstants.Prizm3TagStructure)pRegTagBrowserList[_i])._TagAddress.ToString();
                 DisplayDataList.RegListTagList[_i] = ((ClassList.CommonConstants.Prizm3TagStructure)pRegTagBrowserList[_i])._TagAddress.ToString();
+                DisplayDataList.RegListTagDataType[_i] = ((ClassList.CommonConstants.Prizm3TagStructure)pRegTagBrowserList[_i])._NoOfBytes;
             }
             // RegTagList holds the same list object as the caller's, not a copy.
             RegTagList = pRegTagBrowserList;

@@ -310,9 +310,18 @@ namespace ScreenInformation
             _screenMDIRegDispDataProp.TextColorValue = Color.FromArgb(ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 0], ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 1], ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 2]);
             _screenMDIRegDispDataProp.Border = DisplayDataList.ListofBorders[(_screenMDIObjectList[pIndex] as Shape).ShapeBorder];
             _screenMDIRegDispDataProp.Font = List.ListofPrizmFonts[(_screenMDIObjectList[pIndex] as Shape).ShapeFont];
-            // DataType, FirstOperation and SecondOperation are indexes into fixed display lists,
-            // so a stored value outside those lists throws.
-            _screenMDIRegDispDataProp.DataType = DisplayDataList.RegDataTypeList[((RegisterDisplayData)_screenMDIObjectList[pIndex]).DataType];
+            if ((_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID != -1)
+                _screenMDIRegDispDataProp.TagName = GetTagName((_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
+            else {
+                // The name is looked up for -1 before the first combined tag's ID is written back,
+                // so the sheet shows the -1 lookup while the shape holds the new ID.
+                _screenMDIRegDispDataProp.TagName = GetTagName((_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
+                (_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID = ((Prizm3TagStructure)(_screenMDITagInformation[0]))._TagTagID;
+            }
+            // The tag, set first, gives the data type list; DataType is a NumberType, whose place
+            // in that list GetDataTypePlace gives. FirstOperation and SecondOperation are indexes
+            // into fixed display lists, so a stored value outside those lists throws.
+            _screenMDIRegDispDataProp.DataType = DisplayDataList.RegDataTypeList[DisplayDataList.GetDataTypePlace(((RegisterDisplayData)_screenMDIObjectList[pIndex]).DataType)];
             // LeadingZerosBlank is used directly as an index into _listOfBoolValues, so only 0 and
             // 1 are valid.
             _screenMDIRegDispDataProp.LeadingZerosBlank = List._listOfBoolValues[((RegisterDisplayData)_screenMDIObjectList[pIndex]).LeadingZerosBlank];
@@ -370,15 +379,6 @@ namespace ScreenInformation
                 }
             }
 
-            if ((_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID != -1)
-                _screenMDIRegDispDataProp.TagName = GetTagName((_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
-            else {
-                // The name is looked up for -1 before the first combined tag's ID is written back,
-                // so the sheet shows the -1 lookup while the shape holds the new ID.
-                _screenMDIRegDispDataProp.TagName = GetTagName((_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
-                (_screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID = ((Prizm3TagStructure)(_screenMDITagInformation[0]))._TagTagID;
-            }
-            
             tsCmbx_FontName.Tag = false;
             tsCmbx_FontName.Text = _screenMDIRegDispDataProp.Font; //update the font name in tsCmbx_FontName
             tsCmbx_FontName.Tag = true;

@@ -297,7 +297,7 @@ namespace ScreenInformation
             for (int i = 0; i < DisplayDataList.RegDataTypeList.Count; i++)
             {
                 if (lRegDataEntryProperties.DataType == DisplayDataList.RegDataTypeList[i])
-					((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).DataType = Convert.ToByte(i);
+					((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).DataType = DisplayDataList.GetNumberType(i);
             }
 
             // ASCII fields use a character length. Numeric fields use digit count and decimal

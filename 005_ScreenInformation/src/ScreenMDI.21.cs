@@ -230,7 +230,7 @@ namespace ScreenInformation
             for (int i = 0; i < DisplayDataList.RegDataTypeList.Count; i++)
             {
                 if (rDispData.DataType == DisplayDataList.RegDataTypeList[i])
-                    ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DataType = Convert.ToByte(i);
+                    ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DataType = DisplayDataList.GetNumberType(i);
             }
             // some numberType does not have   format property
             if ((((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).DataType) != Convert.ToByte((Int32)NumberType.ASCII))

@@ -171,8 +171,12 @@ namespace ScreenInformation
             objProp.TextColorValue = GetPaletteColor(objShape.ShapeFgColor);
             objProp.Border = DisplayDataList.ListofBorders[objShape.ShapeBorder];
             objProp.Font = List.ListofPrizmFonts[objShape.ShapeFont];
-            if (objDataEntry.DataType < DisplayDataList.RegDataTypeList.Count)
-                objProp.DataType = DisplayDataList.RegDataTypeList[objDataEntry.DataType];
+            if (objShape.ShapeDirectAddressTagID == -1 && this._screenMDIRegTagInformation.Count > 0)
+                objShape.ShapeIdirectAddressTagID = objShape.ShapeDirectAddressTagID = ((CommonConstants.Prizm3TagStructure)this._screenMDIRegTagInformation[0])._TagTagID;
+            objProp.TagName = this.GetTagName(objShape.ShapeDirectAddressTagID);
+            // The tag, set first, gives the data type list; DataType is a NumberType.
+            if (DisplayDataList.GetDataTypePlace(objDataEntry.DataType) < DisplayDataList.RegDataTypeList.Count)
+                objProp.DataType = DisplayDataList.RegDataTypeList[DisplayDataList.GetDataTypePlace(objDataEntry.DataType)];
             if (objDataEntry.DataType != Convert.ToByte(NumberType.ASCII))
             {
                 objProp.Format.NumberOfDigits = objDataEntry.NumberOfDigits;
@@ -194,10 +198,6 @@ namespace ScreenInformation
                 else
                     objProp.ScreenNumber = objDataEntry.PopUpScreenNumber;
             }
-
-            if (objShape.ShapeDirectAddressTagID == -1 && this._screenMDIRegTagInformation.Count > 0)
-                objShape.ShapeIdirectAddressTagID = objShape.ShapeDirectAddressTagID = ((CommonConstants.Prizm3TagStructure)this._screenMDIRegTagInformation[0])._TagTagID;
-            objProp.TagName = this.GetTagName(objShape.ShapeDirectAddressTagID);
 
             this.tsCmbx_FontName.Tag = false;
             this.tsCmbx_FontName.Text = objProp.Font;
