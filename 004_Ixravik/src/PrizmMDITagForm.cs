@@ -117,7 +117,7 @@ namespace Ixravik
                         break;
                     case ClassIdentification.DATALOGGER:
                         strPlace = objUse.strEntityName ?? "Data logger";
-                        strObject = "Group " + objUse.iEntityId;
+                        strObject = objUse.iEntityId == -1 ? "Start and End Time Tags" : "Group " + objUse.iEntityId;
                         break;
                     default:
                         strPlace = "FTP settings";
