@@ -14,14 +14,25 @@ namespace Tests
         const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
         // Screen > New, then the Draw menu's tool pstrTool and a drag on the screen as the user draws.
-        static Shape Draw(ScreenMDI mdi, string pstrTool)
+        // Screen > New, then the tool pstrTool chosen: the new screen's form.
+        static Form NewScreenWithTool(ScreenMDI mdi, string pstrTool)
         {
             mdi.Show();
             DialogDriver.Run(mdi, "msmiNew_Click");
-            Form form = mdi.MdiChildren[0];
             DialogDriver.Run(mdi, pstrTool);
+            return mdi.MdiChildren[0];
+        }
+
+        // A drag with the left button from (40, piTop) to (190, piBottom).
+        static void Drag(Form form, int piTop, int piBottom)
+        {
             foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 160, 0) });
+                typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? piTop : piBottom, 0) });
+        }
+
+        static Shape Draw(ScreenMDI mdi, string pstrTool)
+        {
+            Drag(NewScreenWithTool(mdi, pstrTool), 40, 160);
             return Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>());
         }
 
@@ -361,10 +372,7 @@ namespace Tests
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
-                mdi.Show();
-                DialogDriver.Run(mdi, "msmiNew_Click");
-                Form form = mdi.MdiChildren[0];
-                DialogDriver.Run(mdi, "msmiPolygon_Click");
+                Form form = NewScreenWithTool(mdi, "msmiPolygon_Click");
                 var corners = new[] { new System.Drawing.Point(40, 40), new System.Drawing.Point(200, 40), new System.Drawing.Point(200, 160), new System.Drawing.Point(40, 160) };
                 foreach (var p in corners)
                 {
@@ -392,10 +400,7 @@ namespace Tests
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
-                mdi.Show();
-                DialogDriver.Run(mdi, "msmiNew_Click");
-                Form form = mdi.MdiChildren[0];
-                DialogDriver.Run(mdi, "msmiPolygon_Click");
+                Form form = NewScreenWithTool(mdi, "msmiPolygon_Click");
                 var corners = new[] { new System.Drawing.Point(40, 40), new System.Drawing.Point(200, 40), new System.Drawing.Point(120, 160) };
                 System.Action<string, MouseButtons, int, int> mouse = (step, button, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
                 foreach (var p in corners)
@@ -519,8 +524,7 @@ namespace Tests
             {
                 Draw(mdi, "msmiDate_Click");
                 DialogDriver.Run(mdi, "msmiMultilingual_Click");
-                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 200 : 240, 0) });
+                Drag(mdi.MdiChildren[0], 200, 240);
                 Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FlashSpeed = RectangularShapeList.Flashs[2];
                 typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
                 Assert.Equal(2, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]).FlashSpeed);

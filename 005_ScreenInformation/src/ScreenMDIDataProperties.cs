@@ -175,8 +175,9 @@ namespace ScreenInformation
                 objShape.ShapeIdirectAddressTagID = objShape.ShapeDirectAddressTagID = ((CommonConstants.Prizm3TagStructure)this._screenMDIRegTagInformation[0])._TagTagID;
             objProp.TagName = this.GetTagName(objShape.ShapeDirectAddressTagID);
             // The tag, set first, gives the data type list; DataType is a NumberType.
-            if (DisplayDataList.GetDataTypePlace(objDataEntry.DataType) < DisplayDataList.RegDataTypeList.Count)
-                objProp.DataType = DisplayDataList.RegDataTypeList[DisplayDataList.GetDataTypePlace(objDataEntry.DataType)];
+            int iDataTypePlace = DisplayDataList.GetDataTypePlace(objDataEntry.DataType);
+            if (iDataTypePlace < DisplayDataList.RegDataTypeList.Count)
+                objProp.DataType = DisplayDataList.RegDataTypeList[iDataTypePlace];
             if (objDataEntry.DataType != Convert.ToByte(NumberType.ASCII))
             {
                 objProp.Format.NumberOfDigits = objDataEntry.NumberOfDigits;
