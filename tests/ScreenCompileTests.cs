@@ -71,5 +71,21 @@ namespace Tests
             Assert.Equal(2u, error.uiErrorSourceID);
             Assert.Equal((byte)ErrorType.SCREEN_NOT_DEFINED, error.btErrorType);
         }
+
+        [Fact]
+        public void ADataEntryAndADisplayOnTheirDefaultSystemTagCompileAndTheWarningsAreListed()
+        {
+            // The designer's default tag: the project's first register tag, the system tag Language.
+            int language = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, false)[0]._TagTagID;
+            var entry = new RegisterDataEntry(10, 10, 60, 30) { ShapeDirectAddressTagID = language };
+            var display = new RegisterDisplayData(10, 50, 60, 70) { ShapeDirectAddressTagID = language };
+            var outside = new ClassList.Rectangle(300, 200, 360, 230);
+
+            var errors = Compile(ScreenWith(entry, display, outside));
+
+            var warning = Assert.Single(errors);
+            Assert.Equal(3u, warning.uiErrorSourceID);
+            Assert.Equal((byte)WarningType.OUTSIDE_SCREEN_BOUNDARY, warning.btWarningType);
+        }
     }
 }

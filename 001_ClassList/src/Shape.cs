@@ -1072,11 +1072,11 @@ namespace ClassList
                 || (ShapeIdirectAddressTagID > 0 && ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, ShapeIdirectAddressTagID) == null);
         }
 
-        /// <summary>The object's tags are all system tags although it needs a user-defined tag.</summary>
+        /// <summary>A button's (BitWizard's) tag is a system tag although it needs a user-defined tag.</summary>
         public virtual bool IsShapeContainNoUserDefineTag()
         {
             CommonConstants.Prizm3TagStructure tag = ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, ShapeDirectAddressTagID);
-            return tag != null && tag._IsTagSystem && (IsShapeTypeisNotAllowedOverlappedobjects() && IsShapeisNotONandOFFText());
+            return tag != null && tag._IsTagSystem && (this is BitWizard && IsShapeisNotONandOFFText());
         }
 
         /// <summary>Objects without texts in the project's languages.</summary>
