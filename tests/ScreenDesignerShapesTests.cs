@@ -489,6 +489,39 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 53: an ASCII data entry's ByteOrder and ClearAsciiBuff and a numerical display's ByteOrder picked in
+        // the grid are the objects', and their grids read them back when each is selected again.
+        [Fact]
+        public void ByteOrderAndClearAsciiBuffPickedInTheGridAreTheObjects()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var entry = Assert.IsType<RegisterDataEntry>(Draw(mdi, "msmiNumericalDataEntry_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var entryProps = Assert.IsType<RegDataEntryProperties>(grid.SelectedObject);
+                entryProps.DataType = "ASCII";
+                entryProps.ByteOrder = "HiByte-LoByte";
+                entryProps.ClearAsciiBuff = "Yes";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                DialogDriver.Run(mdi, "msmiNumerical_Click");
+                Drag(mdi.MdiChildren[0], 200, 240);
+                Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).ByteOrder = "HiByte-LoByte";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                var display = (RegisterDisplayData)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1];
+                Assert.Equal(new object[] { (byte)1, true, (byte)1 }, new object[] { entry.ByteOrder, entry.ClearAsciiBuff, display.ByteOrder });
+                DialogDriver.Run(mdi, "tsbSelector_Click");
+                System.Action<int> click = y => { foreach (var step in new[] { "OnMouseDown", "OnMouseUp" }) typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, y, 0) }); };
+                click(100);
+                entryProps = Assert.IsType<RegDataEntryProperties>(grid.SelectedObject);
+                Assert.Equal(new[] { "HiByte-LoByte", "Yes" }, new[] { entryProps.ByteOrder, entryProps.ClearAsciiBuff });
+                click(220);
+                Assert.Equal("HiByte-LoByte", Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).ByteOrder);
+            }
+            finally { mdi.Close(); }
+        }
+
         // A grid edit as the user makes it, with the message boxes it raises answered (DialogDriver.Run).
         class Edit
         {

@@ -332,6 +332,7 @@ namespace ScreenInformation
             _screenMDIRegDispDataProp.Format.NumberOfDigits = ((RegisterDisplayData)_screenMDIObjectList[pIndex]).NumberOfDigits;
             _screenMDIRegDispDataProp.Format.DecimalPointFromRight= ((RegisterDisplayData)_screenMDIObjectList[pIndex]).DecimalPoint;
             _screenMDIRegDispDataProp.Length = ((RegisterDisplayData)_screenMDIObjectList[pIndex]).Length;
+            _screenMDIRegDispDataProp.ByteOrder = List._listOfByteOrderBoolValues[((RegisterDisplayData)_screenMDIObjectList[pIndex]).ByteOrder];
 
             _screenMDIRegDispDataProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)];
             _screenMDIRegDispDataProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)];

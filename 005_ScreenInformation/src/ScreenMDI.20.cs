@@ -312,6 +312,8 @@ namespace ScreenInformation
             {
 				((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).Length = lRegDataEntryProperties.Length;
             }
+			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).ByteOrder = Convert.ToByte(lRegDataEntryProperties.ByteOrder == List._listOfByteOrderBoolValues[1]);
+			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).ClearAsciiBuff = lRegDataEntryProperties.ClearAsciiBuff == List._listOfBoolValues[1];
 
 			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).FirstOperation = GetOperationIndex(lRegDataEntryProperties.FirstOperation);
 			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).SecondOperation = GetOperationIndex(lRegDataEntryProperties.SecondOperation);

@@ -242,6 +242,7 @@ namespace ScreenInformation
             {
                 ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).Length = rDispData.Length;
             }
+            ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).ByteOrder = Convert.ToByte(rDispData.ByteOrder == List._listOfByteOrderBoolValues[1]);
 
             // The grid holds Yes/No text, while the shape stores the BoolValues byte. Only the
             // exact YES text blanks leading zeros.

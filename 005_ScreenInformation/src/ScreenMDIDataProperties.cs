@@ -185,6 +185,8 @@ namespace ScreenInformation
             }
             else
                 objProp.Length = objDataEntry.Length;
+            objProp.ByteOrder = List._listOfByteOrderBoolValues[objDataEntry.ByteOrder];
+            objProp.ClearAsciiBuff = List._listOfBoolValues[Convert.ToByte(objDataEntry.ClearAsciiBuff)];
             objProp.FirstOperation = DisplayDataList.RegOperationList[objDataEntry.FirstOperation];
             objProp.SecondOperation = DisplayDataList.RegOperationList[objDataEntry.SecondOperation];
 
