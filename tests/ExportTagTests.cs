@@ -138,6 +138,46 @@ namespace Tests
         }
 
         [Fact]
+        public void ANodeExportedAndImportedIntoAnotherProjectHasWhatAddNodeGaveIt()
+        {
+            InProgramFolder(760);
+            CommonConstants.NodeInfo added;
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 7683;
+                // Omron Host Link, its second model, on COM1 through Add node; exported with no tag.
+                MainWindowDriver.Item(main, "Nodes>Add node", f =>
+                {
+                    var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocol.SelectedIndex = protocol.FindStringExact("Omron Host Link");
+                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedIndex = 1;
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
+                    Run(f, "btnAddNode_Add_Click");
+                });
+                added = Assert.Single(main.ProjectNodes);
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                {
+                    Get<TextBox>(f, "txtFile").Text = "Press node";
+                    MainWindowDriver.Click(f, "btnExport_Click");
+                }));
+            }
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 7684;
+                Assert.Contains("1 nodes and 0 tags imported", Assert.Single(MainWindowDriver.Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = "Press node.csv";
+                    MainWindowDriver.Click(f, "btImportTagData_Import_Click");
+                })));
+                var imported = Assert.Single(main.ProjectNodes);
+                System.Func<CommonConstants.NodeInfo, object[]> settings = n => new object[] { n._btPLCCode, n._btPLCModel, n._btType, n._btBaudRate,
+                    n._btParity, n._btDataBits, n._btStopBits, n._btRetryCount, n._usInterframeDelay, n._usResponseTime };
+                Assert.Equal(new byte[] { 38, 2, 1 }, new[] { added._btPLCCode, added._btPLCModel, added._btType });
+                Assert.Equal(settings(added), settings(imported));
+            }
+        }
+
+        [Fact]
         public void ASystemTagAPowerOnTaskWritesIsExportedWithSystemAndUsed()
         {
             InProgramFolder(760);

@@ -186,6 +186,20 @@ namespace Ixravik
                     objNode._btPort = (byte)(Array.IndexOf(new[] { "COM1", "COM2", "ETHERNET" }, objData._Port.ToUpper()) + 1);
                     objNode._modbusSlaveID = (byte)objData._slaveID;
                     objNode._btModbusBlkSz = (byte)objData._ModbusBlkSz;
+                    // What Add node gives a node of its protocol and model (AddNodeDlgNew.SetCommParameters): its PLC code,
+                    // type 1 (2 for a special PLC), its model's number, then its port's default settings.
+                    objNode._btType = 1;
+                    foreach (DataRow drPLC in CommonConstants.PLCInformation.Tables["PLCTypes"].Select("PLCName='" + objNode._strProtocol.Replace("'", "''") + "'"))
+                    {
+                        objNode._btPLCCode = Convert.ToByte(drPLC["PLCCode"].ToString());
+                        if (Convert.ToByte(drPLC["SpecialPLCData"]) == 1)
+                            objNode._btType = 2;
+                        DataSet dsModels = new DataSet();
+                        dsModels.ReadXml(drPLC["FileName"].ToString());
+                        foreach (DataRow drModel in dsModels.Tables["ModelInformation"].Select("ModelName='" + objNode._strModel.Replace("'", "''") + "'"))
+                            objNode._btPLCModel = Convert.ToByte(drModel["ModelNo"].ToString());
+                    }
+                    SetDefaultCommParameters(ref objNode);
                     // The file gives no address: the next one, as the add node dialogs offer it, which the log names.
                     objNode._usAddress = (ushort)(LastNodeAddress() + 1);
                     if (AddProjectNode(objNode) == ClassList.AddNode.ADD_SUCCESSFULL)
