@@ -392,7 +392,7 @@ namespace Tests
         }
 
         // Issue 49: Draw > Polygon, three clicks and then Return with the mouse elsewhere: the polygon has
-        // the three corners, and the screen lets the mouse go as it moves on to the next click.
+        // the three corners, and the screen has let the mouse go.
         [Fact]
         public void APolygonOfThreeClicksEndedByReturnHasThreeCorners()
         {
@@ -412,6 +412,35 @@ namespace Tests
                 var lines = Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>()) is Group g ? g.ShapesInGroup : null;
                 Assert.Equal(corners, new[] { lines[0].ShapeTL }.Concat(lines.Select(l => l.ShapeBR)));
                 Assert.False(form.Capture);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 53: a polyline of three clicks ended by a right click, then a polygon of three clicks ended
+        // by Return: the screen lets the mouse go as each ends, before any move, so a click that comes with
+        // the pointer's first move goes where the pointer is.
+        [Fact]
+        public void APolylineEndedByARightClickAndAPolygonEndedByReturnLetTheMouseGoAtOnce()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiPolyline_Click");
+                System.Action<string, MouseButtons, int, int> mouse = (step, button, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+                foreach (var tool in new[] { "msmiPolyline_Click", "msmiPolygon_Click" })
+                {
+                    DialogDriver.Run(mdi, tool);
+                    foreach (var x in new[] { 40, 200, 120 })
+                        foreach (var step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                            mouse(step, step == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, x, x == 120 ? 160 : 40);
+                    mouse("OnMouseMove", MouseButtons.None, 300, 200);
+                    if (tool == "msmiPolyline_Click")
+                        mouse("OnMouseDown", MouseButtons.Right, 300, 200);
+                    else
+                        typeof(Control).GetMethod("OnKeyDown", ALL).Invoke(form, new object[] { new KeyEventArgs(Keys.Return) });
+                    Assert.False(form.Capture, tool);
+                }
             }
             finally { mdi.Close(); }
         }

@@ -113,7 +113,7 @@ namespace Tests
             screen.SelectedShapes.Add(0);
             CommonConstants.ProductDataInfo.BlSnapToGrid = false;
 
-            screen.Screen_KeyDown(new KeyEventArgs(Keys.Right));
+            screen.Screen_KeyDown(new KeyEventArgs(Keys.Right), null);
             Key(screen, Keys.Right);
             Assert.Equal(new System.Drawing.Point(11, 10), a.ShapeTL);
             Assert.Equal(new System.Drawing.Point(51, 40), a.ShapeBR);

@@ -176,7 +176,7 @@ namespace Tests
             Select(screen, 0, 1);
             CommonConstants.ProductDataInfo.BlSnapToGrid = false;
 
-            screen.Screen_KeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Down));
+            screen.Screen_KeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Down), null);
             screen.Screen_KeyUp(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Down));
 
             Assert.Equal(3, screen.ScreenShapes.Count);

@@ -238,14 +238,12 @@ namespace ClassList
 
             CurrentMouseStatus = MouseStatus.Move;
                 // Captures the mouse so that moves outside the form are still reported while
-                // dragging (the form's own capture: user32's SetCapture is not there under Mono),
-                // and lets it go on a move with no button held once the shape is ended.
+                // dragging (the form's own capture: user32's SetCapture is not there under Mono);
+                // whatever ends the shape lets it go.
                 if (!_screenNewPolygon || !_screenNewPolyline)
                 {
                     f.Capture = true;
                 }
-                else if (e.Button == MouseButtons.None)
-                    f.Capture = false;
             
             // The drag end point is tracked only for non-right buttons and only when no draw
             // operation is active, which is what the selection rectangle uses.
@@ -318,13 +316,13 @@ namespace ClassList
                 if ((CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON) || (CommonConstants.DRAWOBJECT == DrawingObjects.POLYLINE))
                 {
                     // A right click ends the polygon or polyline in progress and completes it like
-                    // a double click.
+                    // a double click, letting the mouse go.
                     if (e.Button == MouseButtons.Right)
                     {
                         _screenNewPolygon = true;
                         _screenNewPolyline = true;
                         //notify group of completion
-                        Screen_DoubleClick();
+                        OnMouseDoubleClick(pForm);
                     }
                 }
                 if (CommonConstants.ProductDataInfo.BlSnapToGrid)

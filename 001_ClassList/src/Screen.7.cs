@@ -533,17 +533,18 @@ namespace ClassList
         /// Moves the selection by one pixel, or by one grid cell when snapping is on, for each
         /// arrow key. Any other key breaks up temporary move groups.
         /// </summary>
-        public virtual void Screen_KeyDown(System.Windows.Forms.KeyEventArgs e)
+        public virtual void Screen_KeyDown(System.Windows.Forms.KeyEventArgs e, Form pForm)
         {
             // A key press while drawing a polyline or polygon finishes that shape before the key
-            // is handled; with the tool chosen and nothing drawn yet there is nothing to finish.
+            // is handled, and the screen window pForm lets the mouse go; with the tool chosen and
+            // nothing drawn yet there is nothing to finish.
             if (CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON && !_screenNewPolygon || CommonConstants.DRAWOBJECT == DrawingObjects.POLYLINE && !_screenNewPolyline)
             {
                 // Both flags are set so that Screen_DoubleClick drops only the segment that follows
                 // the mouse, not also the one a double-click's first click adds.
                 _screenNewPolygon = true;
                 _screenNewPolyline = true;
-                Screen_DoubleClick();
+                OnMouseDoubleClick(pForm);
             }
             if (_screenSelectedShapes.Count <= 0)
                 return;

@@ -104,7 +104,7 @@ namespace ScreenInformation
             _screenMDIGetRedoActionID += (p, n) => GetScreenData(n).GetRedoActionID();
             // Before the grid's values go to the selected objects, the screen keeps them as they were for undo.
             ResetLastSelection += p => GetScreenData(CommonConstants.iActiveScreenNumber).PropertyChange();
-            drp__ScrKeyDown += (p, s, e, n) => GetScreenData(n).Screen_KeyDown(e);
+            drp__ScrKeyDown += (p, s, e, n) => GetScreenData(n).Screen_KeyDown(e, (System.Windows.Forms.Form)s);
             // Layout of the selected objects (Layout menu and toolbar).
             _screenMDIAlign += (p, n, a) => ScreenData_Edit(n, objScreen => objScreen.AlignShapes(a));
             _screenMDIAlignMiddle += (p, n, a) => ScreenData_Edit(n, objScreen => ScreenData_AlignMiddle(objScreen, a));
@@ -130,7 +130,7 @@ namespace ScreenInformation
             _OnRedoClick += (p, n) => ScreenData_Edit(n, objScreen => objScreen.RedoAction());
             _ShapesKeyDown += (p, s, e, n) => ScreenData_Edit(n, objScreen =>
             {
-                objScreen.Screen_KeyDown(e);
+                objScreen.Screen_KeyDown(e, ActiveMdiChild);
                 objScreen.Screen_KeyUp(e);
             });
             _screenMDIGetScreenKeysInfo += ScreenData_GetScreenKeys;
@@ -216,7 +216,7 @@ namespace ScreenInformation
             // Drag and drop of objects between screens, double-click ending a polyline or polygon.
             drp__ScrDragEnter += (p, s, e, n) => GetScreenData(n).Screen_DragEnter(e);
             drp__ScrDragDrop += (p, s, e, n) => GetScreenData(n).Screen_DragDrop(e);
-            drp__ScrDoubleClick += (p, s, e, n) => GetScreenData(n).Screen_DoubleClick();
+            drp__ScrDoubleClick += (p, s, e, n) => GetScreenData(n).OnMouseDoubleClick(s);
             // The designer alone has no data logger: no tag is logged. The main window answers for
             // its project (its handler, added later, gives the list).
             _screenMDIGetLoggerTagIDList += p => new List<int>();
