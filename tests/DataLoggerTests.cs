@@ -143,6 +143,8 @@ namespace Tests
             using (var main = new PrizmMDI())
             {
                 int iTag = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0008", _TagName = "Rate", _NoOfBytes = 2, _TagType = 1, _NodeName = Call(main, "UnitNodeName").ToString() });
+                // Group 1 logs in Frequency Tag mode (3), where the frequency tag takes effect.
+                main.DataLoggerSettings["GetLoggerGrpInfo"] = new System.Collections.Generic.List<CommonConstants.LoggerGroupInfo> { new CommonConstants.LoggerGroupInfo { LoggerMode = 3 } };
                 main.DataLoggerSettings["FrequencyTag"] = iTag;
                 var shown = Item(main, "Tags>Tag database", f =>
                 {
@@ -151,6 +153,76 @@ namespace Tests
                 }, DialogResult.Yes);
                 Assert.Equal(new[] { "Tag in Use: D0008 is used in the project and is not deleted." }, shown);
                 Assert.NotNull(ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, iTag));
+            }
+        }
+
+        [Fact]
+        public void TheFirstTagTheDataLoggerFillsItsDisabledBoxesWithIsDeletedAfterOk()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9126;
+            using (var main = new PrizmMDI())
+            {
+                string strNode = Call(main, "UnitNodeName").ToString();
+                int iFirst = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "First", _NoOfBytes = 2, _TagType = 1, _NodeName = strNode });
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "Logged", _NoOfBytes = 2, _TagType = 1, _NodeName = strNode });
+                // Group 1 logs the second tag on power up; the frequency tag and print time tag boxes stay disabled.
+                Item(main, "Data logger>Data logger", f =>
+                {
+                    var logger = (DataLogger)f.Controls[0];
+                    Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 1;
+                    Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 0;
+                    Run(logger, "lbDataLogger_Groups_Click");
+                    Get<ListBox>(logger, "lbDataLogger_DefinedTags").SelectedItem = "D0001(Logged)";
+                    Run(logger, "btDataLogger_Add_Click");
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+                var shown = Item(main, "Tags>Tag database", f =>
+                {
+                    Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                    Click(f, "TagFormDelete_Click");
+                }, DialogResult.Yes);
+                Assert.DoesNotContain("Tag in Use: D0000 is used in the project and is not deleted.", shown);
+                Assert.Null(ProjectTagInformation.GetTag(CommonConstants.SelectedProjectID, iFirst));
+            }
+        }
+
+        [Fact]
+        public void TheExternalLoggersLoggingBitAndGroupControlBitShowLogYes()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9127;
+            using (var main = new PrizmMDI())
+            {
+                string strNode = Call(main, "UnitNodeName").ToString();
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level", _NoOfBytes = 2, _TagType = 1, _NodeName = strNode });
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "Flow", _NoOfBytes = 2, _TagType = 1, _NodeName = strNode });
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0001", _TagName = "Trig", _TagType = 49, _NodeName = strNode });
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0002", _TagName = "Ctl", _TagType = 49, _NodeName = strNode });
+                // Group 1 logs Level in Event Based mode with Trig as its logging bit; group 2 Flow in Bit Task mode with Ctl as its control bit.
+                Item(main, "Data logger>External data logger", f =>
+                {
+                    var logger = (DataLoggerExternal)f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    Get<ComboBox>(logger, "cbDataLogger_LogMode").SelectedItem = "Event Based";
+                    Get<ComboBox>(logger, "cbDataLogger_LoggingBit").SelectedItem = "M0001 (Trig)";
+                    Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 2;
+                    Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 1;
+                    Run(logger, "lbDataLogger_Groups_Click");
+                    Get<ListBox>(logger, "lbDataLogger_DefinedTags").SelectedItem = "D0001(Flow)";
+                    Run(logger, "btDataLogger_Add_Click");
+                    Get<ComboBox>(logger, "cbDataLogger_LogMode").SelectedItem = "Bit Task";
+                    Get<ComboBox>(logger, "cbGroupControlBit").SelectedItem = "M0002 (Ctl)";
+                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG2";
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+                var columns = new System.Collections.Generic.List<string>();
+                Item(main, "Tags>Tag database", f =>
+                {
+                    foreach (ListViewItem item in Get<ListView>(f, "lvTagForm_TagList").Items)
+                        columns.Add(item.SubItems[1].Text + " " + item.SubItems[8].Text);
+                });
+                Assert.Equal(new[] { "Level Yes", "Flow Yes", "Trig Yes", "Ctl Yes" }, columns);
             }
         }
     }

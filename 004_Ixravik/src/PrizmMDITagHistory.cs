@@ -51,8 +51,42 @@ namespace Ixravik
             }
         }
 
-        /// <summary>The loggers' settings that hold a tag, with the entity of the use: the group, or the page, the logger opens on for it.</summary>
-        private static readonly Dictionary<string, int> LoggerSettingTags = new Dictionary<string, int> { { "FrequencyTag", 1 }, { "TimeTags", -1 }, { "MemoryUesdRegTag", 0x33 }, { "DataLogClearBitTag", 0x34 }, { "DeviceSafeRemovelBitTag", 0x35 } };
+        /// <summary>The external data logger's settings that hold a tag on its general page, with the page the logger opens on for the use.</summary>
+        private static readonly Dictionary<string, int> LoggerSettingTags = new Dictionary<string, int> { { "MemoryUesdRegTag", 0x33 }, { "DataLogClearBitTag", 0x34 }, { "DeviceSafeRemovelBitTag", 0x35 } };
+
+        /// <summary>
+        /// The entities (the group, or the page, the logger opens on) whose use of tag piTagID a logger's settings hold, counted
+        /// only where the logger takes them (the loggers fill the boxes they disable with the first tag too). By the loggers' own
+        /// tests of a group's stored mode: the frequency tag is a use of a group in Frequency Tag mode (3; a PLC's shorter list
+        /// has none), a group's logging bit of a group in Event Based mode (5, or 3 on a PLC) and the external data logger's group
+        /// control bit of a group in Bit Task mode (4, or 2 on a PLC); the start and end time tags are a use -1 while the data
+        /// logger prints (print tags chosen): all of them over more days, the start date's on a single day (PrintDuration 0).
+        /// </summary>
+        private List<int> LoggerSettingUses(Dictionary<string, object> pSettings, int piTagID)
+        {
+            List<int> lstEntities = new List<int>();
+            bool blPLC = CommonConstants.IsProductPLC(GetSelectedProductID());
+            object objValue;
+            IList lstGroups = pSettings.TryGetValue("GetLoggerGrpInfo", out objValue) ? (IList)objValue : new object[0];
+            for (int iGroup = 0; iGroup < lstGroups.Count; iGroup++)
+            {
+                int iMode = (int)lstGroups[iGroup].GetType().GetField("LoggerMode").GetValue(lstGroups[iGroup]);
+                if (iMode == 3 && !blPLC && pSettings.TryGetValue("FrequencyTag", out objValue) && (int)objValue == piTagID)
+                    lstEntities.Add(iGroup + 1);
+                string strBit = iMode == 5 || iMode == 3 && blPLC ? "LoggingBitTagId" : iMode == 4 || iMode == 2 && blPLC ? "GroupControlBitTag" : null;
+                if (strBit != null && pSettings.TryGetValue(strBit, out objValue) && ((int[])objValue)[iGroup] == piTagID)
+                    lstEntities.Add(iGroup + 1);
+            }
+            if (pSettings == DataLoggerSettings && PrintTags.Values.Any(lst => lst.Count > 0) && pSettings.TryGetValue("TimeTags", out objValue)
+                && ((int[])objValue).Take(Equals(pSettings["PrintDuration"], (byte)0) ? 3 : 12).Contains(piTagID))
+                lstEntities.Add(-1);
+            foreach (KeyValuePair<string, int> kvpSetting in LoggerSettingTags)
+            {
+                if (pSettings.TryGetValue(kvpSetting.Key, out objValue) && (int)objValue == piTagID)
+                    lstEntities.Add(kvpSetting.Value);
+            }
+            return lstEntities;
+        }
 
         /// <summary>
         /// Uses of the tag at pstrAddress (on node pstrNodeName, when given: tags of two nodes may share an address):
@@ -87,16 +121,13 @@ namespace Ixravik
                     if (kvpGroup.Value.Contains(objTag._TagTagID))
                         alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpGroup.Key + 1, strEntityName = ExternalLoggedTags.Contains(kvpGroup) ? "External data logger" : null });
                 }
-                // The tags the loggers' settings hold: the frequency tag group 1's, the print time tags -1 (the start and end
-                // time tags), the external data logger's memory-used register, log-clear and safe-removal bits 0x33 to 0x35 (its general page).
-                foreach (KeyValuePair<string, int> kvpSetting in LoggerSettingTags)
+                // The tags the loggers' settings hold where the loggers take them: the frequency tag, logging bits and group control
+                // bits their groups', the print time tags -1 (the start and end time tags), the external data logger's memory-used
+                // register, log-clear and safe-removal bits 0x33 to 0x35 (its general page).
+                foreach (Dictionary<string, object> dicSettings in new[] { DataLoggerSettings, ExternalLoggerSettings })
                 {
-                    foreach (Dictionary<string, object> dicSettings in new[] { DataLoggerSettings, ExternalLoggerSettings })
-                    {
-                        object objValue;
-                        if (dicSettings.TryGetValue(kvpSetting.Key, out objValue) && (objValue as int[] ?? new[] { (int)objValue }).Contains(objTag._TagTagID))
-                            alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = kvpSetting.Value, strEntityName = dicSettings == ExternalLoggerSettings ? "External data logger" : null });
-                    }
+                    foreach (int iEntity in LoggerSettingUses(dicSettings, objTag._TagTagID))
+                        alUsage.Add(new CommonConstants.TagUsageInformation { iClassIdentification = ClassIdentification.DATALOGGER, iEntityId = iEntity, strEntityName = dicSettings == ExternalLoggerSettings ? "External data logger" : null });
                 }
                 ProjectFTP.GetTagUsageInformation(alUsage, objTag._TagTagID);
             }
