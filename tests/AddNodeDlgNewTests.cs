@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 using Ixravik;
 using Xunit;
 using static Tests.DialogDriver;
+using static Tests.MainWindowDriver;
 
 namespace Tests
 {
@@ -59,6 +62,61 @@ namespace Tests
                 Assert.Single(Run(frm, "btnAddNode_Add_Click"));
 
                 Assert.Single(nodes);
+            }
+        }
+
+        // Nodes > Add node, Add node (port and protocol) and Add node (protocol file)'s settings read one baud and parity
+        // order: Omron Host Link on COM1 shows 9600 and Odd in the first two, FlexiLogics 9600 and None in the third, and
+        // 19200 (19.2k) picked in each is kept as one index.
+        [Fact]
+        public void EachNodeDialogShowsItsProtocolsDefaultAndKeeps19200AsOneIndex()
+        {
+            InProgramFolder();
+            using (var main = new PrizmMDI())
+            {
+                var shown = new List<string>();
+                Action<Form, string, string> pick = (f, pstrPrefix, pstrBaud) =>
+                {
+                    var baud = Get<ComboBox>(f, pstrPrefix + "BaudRate");
+                    shown.Add(baud.Text + " " + Get<ComboBox>(f, pstrPrefix + "Parity").Text);
+                    baud.SelectedItem = pstrBaud;
+                };
+                Item(main, "Nodes>Add node...", f =>
+                {
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocols.SelectedIndex = protocols.FindStringExact("Omron Host Link");
+                    pick(f, "cmbAddNode_", "19200");
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
+                    Run(f, "btnAddNode_Add_Click");
+                });
+                Item(main, "Nodes>Add node (port", f =>
+                {
+                    Run(f, "cmbAddNode_Protocol_Click");
+                    var tree = Get<TreeView>(f, "tvAddNode_ProtocolList");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Omron Host Link").Nodes[0];
+                    pick(f, "cmbAddNode_", "19.2k");
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Mixer";
+                    Run(f, "btnAddNode_Add_Click");
+                });
+                Item(main, "Nodes>Add node (protocol", f =>
+                {
+                    if (f is CommSettings)
+                    {
+                        pick(f, "cmb", "19200");
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedItem = "COM2";
+                    Get<RadioButton>(f, "rbtnAddNode_PLC").Checked = true;
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Valve";
+                    Get<TextBox>(f, "tbxAddNode_Addr").Text = "7";
+                    Click(f, "btnAddNode_CommSettings_Click");
+                    Run(f, "btnAddNode_Ok_Click");
+                });
+
+                Assert.Equal(new[] { "9600 Odd", "9600 Odd", "9600 None" }, shown);
+                Assert.Equal(3, main.ProjectNodes.Count);
+                Assert.Single(main.ProjectNodes.Select(n => n._btBaudRate).Distinct());
             }
         }
     }

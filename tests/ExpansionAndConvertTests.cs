@@ -229,8 +229,8 @@ namespace Tests
                 using (var main = new PrizmMDI())
                 {
                     typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
-                    // Omron Host Link on COM1 at 19200 baud, 5 retries (Add node gives it 9600, parity 1, 7 data bits, 2 stop bits, 3 retries).
-                    main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1", _strProtocol = "Omron Host Link", _strModel = "CS1", _btPLCCode = 38, _btBaudRate = 4, _btRetryCount = 5 });
+                    // Omron Host Link on COM1 at 19200 baud, 5 retries (Add node gives it 9600, Odd parity, 7 data bits, 2 stop bits, 3 retries).
+                    main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1", _strProtocol = "Omron Host Link", _strModel = "CS1", _btPLCCode = 38, _btBaudRate = 2, _btRetryCount = 5 });
                     FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
                     {
                         Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 720";
@@ -243,7 +243,7 @@ namespace Tests
                         Run(frm, "btnFinish_Click");
                     });
                     var node = main.ProjectNodes[0];
-                    Assert.Equal(strChoice.Contains("SetDef") ? new byte[] { 3, 1, 0, 1, 3 } : new byte[] { 4, 0, 0, 0, 5 },
+                    Assert.Equal(strChoice.Contains("SetDef") ? new byte[] { 1, 2, 0, 1, 3 } : new byte[] { 2, 0, 0, 0, 5 },
                         new[] { node._btBaudRate, node._btParity, node._btDataBits, node._btStopBits, node._btRetryCount });
                 }
             }

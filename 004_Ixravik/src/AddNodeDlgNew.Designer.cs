@@ -626,8 +626,7 @@ namespace Ixravik
             resources.GetString("cmbAddNode_BaudRate.Items3"),
             resources.GetString("cmbAddNode_BaudRate.Items4"),
                 resources.GetString("cmbAddNode_BaudRate.Items5"),
-            resources.GetString("cmbAddNode_BaudRate.Items6"),
-            resources.GetString("cmbAddNode_BaudRate.Items7")});
+            resources.GetString("cmbAddNode_BaudRate.Items6")});
 
             this.cmbAddNode_BaudRate.Name = "cmbAddNode_BaudRate";
             this.cmbAddNode_BaudRate.SelectedIndexChanged += new System.EventHandler(this.cmbAddNode_BaudRate_SelectedIndexChanged);

@@ -115,11 +115,11 @@ namespace Ixravik
         /// <returns>Bool to show the status</returns>
         private bool IsCommunicationParametersCorrect(byte pbtPlcCode)
         {
-            // Indices 5 and 7 are 38400 and 115200 in the baud list, which reads in the order of
-            // ConstantPath.BAUDRATE, the index the node keeps.
+            // Indices 3 and 5 are 38400 and 115200 in the baud list, which reads in the order of
+            // AddNodeDlg's list and ConstantPath.BAUDRATE, the index the node keeps.
             if (pbtPlcCode == Convert.ToByte(PLCCode.OMRON_NTLink))
             {
-                if (cmbAddNode_BaudRate.SelectedIndex == 5 || cmbAddNode_BaudRate.SelectedIndex == 7)
+                if (cmbAddNode_BaudRate.SelectedIndex == 3 || cmbAddNode_BaudRate.SelectedIndex == 5)
                     return true;
                 else
                 {

@@ -195,7 +195,7 @@ namespace Ixravik
             Port = ConstantPath.RS232FIXED;
             strProtocol = strProtocolPort = ApplicationData.Language.GetString("NoProtocolText");
             strModel = "";
-            strBaudRate = ConstantPath.BAUDRATE[3].ToString();
+            strBaudRate = ConstantPath.BAUDRATE[1].ToString();
             strDataBits = ConstantPath.DATASIZE[1];
             strParity = ConstantPath.PARITYARRAY[0];
             strStopBit = ConstantPath.STOPBITSARRAY[0];

@@ -35,13 +35,14 @@ namespace Ixravik
         public const string PROJECT_MAXCHAR = "45";
         public const string PROJECTPASSWORDMAX = "8";
 
-        // Serial ports.
+        // Serial ports. PARITYARRAY and BAUDRATE read in the order of the node dialogs' lists
+        // (AddNodeDlg), whose index the node keeps.
         public const string RS232FIXED = "RS232 Fixed";
         public const string RS232ANYSTATION = "RS232 Any Station";
         public static readonly string[] DATASIZE = { "7", "8" };
-        public static readonly string[] PARITYARRAY = { "None", "Odd", "Even" };
+        public static readonly string[] PARITYARRAY = { "None", "Even", "Odd" };
         public static readonly string[] STOPBITSARRAY = { "1", "2" };
-        public static readonly List<int> BAUDRATE = new List<int> { 1200, 2400, 4800, 9600, 19200, 38400, 57600, 115200 };
+        public static readonly List<int> BAUDRATE = new List<int> { 4800, 9600, 19200, 38400, 57600, 115200, 187500 };
 
         // Ethernet.
         public const string PORT = "Port";
