@@ -30,6 +30,12 @@ namespace Tests
                 typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? piTop : piBottom, 0) });
         }
 
+        // The grid's values, edited in its selected object, go to the selected objects as the grid's edit event sends them.
+        static void GridEdited(ScreenMDI mdi)
+        {
+            typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+        }
+
         static Shape Draw(ScreenMDI mdi, string pstrTool)
         {
             Drag(NewScreenWithTool(mdi, pstrTool), 40, 160);
@@ -88,7 +94,7 @@ namespace Tests
                 var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiGotoScreen_Click"));
                 var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
                 Assert.IsType<NavigationButtonProperties>(grid.SelectedObject).OnText = "Main";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal("Main", CommonConstants.UShortArrayToString(button.OnTextChar[button.IndexSimLang]));
                 Assert.Equal("Main", Assert.IsType<NavigationButtonProperties>(grid.SelectedObject).OnText);
             }
@@ -120,7 +126,7 @@ namespace Tests
             {
                 var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiSetBit_Click"));
                 Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).OnText = "On";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal("On", CommonConstants.UShortArrayToString(button.OnTextChar[button.IndexSimLang]));
                 Assert.Equal(TaskCode.TurnBitOn, TaskManager.GetTaskCode(button.GetPressTaskIDList()[0]));
                 Assert.NotEqual(-1, TaskManager.GetTagID1(button.GetPressTaskIDList()[0]));
@@ -140,7 +146,7 @@ namespace Tests
                 var props = Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
                 props.DataType = new System.Resources.ResourceManager(typeof(ScreenMDI)).GetString("StrHexadecimal");
                 props.hNumber = "1F";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal(31u, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(button.GetPressTaskIDList()[0])].UnsignedNumber);
             }
             finally { mdi.Close(); }
@@ -232,7 +238,7 @@ namespace Tests
                 var props = Assert.IsType<WordWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
                 Assert.Equal(2, (int)props.NumberOfStates);
                 props.CurrentStateNumber = "2";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal(1, (int)lamp.CurrState);
             }
             finally { mdi.Close(); }
@@ -256,7 +262,7 @@ namespace Tests
                     WordWizardList.WordLampStatePropertiesList[i].StateText = texts[i];
                 }
                 props.CurrentStateNumber = "2";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal("High", typeof(Rectangular).GetMethod("DisplayText", ALL).Invoke(lamp, null));
             }
             finally { mdi.Close(); }
@@ -324,7 +330,7 @@ namespace Tests
                     typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 220 : 300, step == "OnMouseDown" ? 40 : 100, 0) });
                 var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
                 Assert.IsType<RectangularShapeProperties>(grid.SelectedObject).TopLeft = new System.Drawing.Point(620, 160);
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 var shapes = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes;
 
                 for (int i = 0; i < 3; i++)
@@ -348,7 +354,7 @@ namespace Tests
             {
                 var fill = Draw(mdi, "msmiRectangle_Click").ShapeFillColor;
                 Assert.IsType<RectangularShapeProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FillColor = "12";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 var green = ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0]).ShapeFillColor;
                 Assert.NotEqual(fill, green);
                 DialogDriver.Run(mdi, "tsbSelector_Click");
@@ -490,7 +496,7 @@ namespace Tests
                 var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
                 string pick = DisplayDataList.RegDataTypeList[(int)NumberType.HEXADECIMAL];
                 Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).DataType = pick;
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal((byte)NumberType.HEXADECIMAL, display.DataType);
                 Assert.Equal(pick, Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).DataType);
             }
@@ -510,7 +516,7 @@ namespace Tests
                 var props = Assert.IsType<RegDataEntryProperties>(grid.SelectedObject);
                 props.DataType = "ASCII";
                 props.Length = 8;
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal((byte)NumberType.ASCII, entry.DataType);
                 Assert.Equal(8, entry.Length);
                 Assert.Equal("ASCII", Assert.IsType<RegDataEntryProperties>(grid.SelectedObject).DataType);
@@ -533,11 +539,11 @@ namespace Tests
                 entryProps.DataType = "ASCII";
                 entryProps.ByteOrder = "HiByte-LoByte";
                 entryProps.ClearAsciiBuff = "Yes";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 DialogDriver.Run(mdi, "msmiNumerical_Click");
                 Drag(mdi.MdiChildren[0], 200, 240);
                 Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).ByteOrder = "HiByte-LoByte";
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 var display = (RegisterDisplayData)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1];
                 Assert.Equal(new object[] { (byte)1, true, (byte)1 }, new object[] { entry.ByteOrder, entry.ClearAsciiBuff, display.ByteOrder });
                 DialogDriver.Run(mdi, "tsbSelector_Click");
@@ -588,7 +594,7 @@ namespace Tests
                 DialogDriver.Run(mdi, "msmiMultilingual_Click");
                 Drag(mdi.MdiChildren[0], 200, 240);
                 Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FlashSpeed = RectangularShapeList.Flashs[2];
-                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                GridEdited(mdi);
                 Assert.Equal(2, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]).FlashSpeed);
             }
             finally { mdi.Close(); }
