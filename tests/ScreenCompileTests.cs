@@ -87,5 +87,28 @@ namespace Tests
             Assert.Equal(3u, warning.uiErrorSourceID);
             Assert.Equal((byte)WarningType.OUTSIDE_SCREEN_BOUNDARY, warning.btWarningType);
         }
+
+        // Issue 57: Compile in the designer lists the rows after an error its list leaves out (an Open popup button
+        // to no screen), with their counts.
+        [Fact]
+        public void TheDesignersListKeepsTheRowsAfterAnErrorItDoesNotList()
+        {
+            var mdi = new ScreenInformation.ScreenMDI(ProjectType.C1240);
+            mdi.Show();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                screen.ScreenShapes.AddRange(new Shape[] { Button(DrawingObjects.GOTOPOPUPSCREEN, 10, 9), Button(DrawingObjects.GOTO, 60, 9), new ClassList.Rectangle(-30, 100, 30, 130) });
+
+                DialogDriver.Run(mdi, "msmiCompile_Click");
+
+                var rows = DialogDriver.Get<System.Windows.Forms.ListView>(mdi, "lvScreenMDI_ErrorList").Items.Cast<System.Windows.Forms.ListViewItem>();
+                Assert.Equal(new[] { "2", "3" }, rows.Select(r => r.SubItems[1].Text));
+                Assert.StartsWith("1", DialogDriver.Get<System.Windows.Forms.ToolStripButton>(mdi, "tsbScreenMDI_Errors").Text);
+                Assert.StartsWith("1", DialogDriver.Get<System.Windows.Forms.ToolStripButton>(mdi, "tsbScreenMDI_Warnings").Text);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -527,15 +527,14 @@ namespace ScreenInformation
         private void AddErrorsToListView(Int32 pIndex, string pErrorType, string pErrorNo,
             string pScreenNumber, string pScreenName, string pErrorSource, string pErrorDescription, string pErrorHelp)
         {
-            // Items are addressed by pIndex, so pIndex must equal the item's position in the list;
-            // subitems are added in column order.
-            lvScreenMDI_ErrorList.Items.Add(pErrorType, 0);
-            lvScreenMDI_ErrorList.Items[pIndex].SubItems.Add(pErrorNo);
-            lvScreenMDI_ErrorList.Items[pIndex].SubItems.Add(pScreenNumber);
-            lvScreenMDI_ErrorList.Items[pIndex].SubItems.Add(pScreenName);
-            lvScreenMDI_ErrorList.Items[pIndex].SubItems.Add(pErrorSource);
-            lvScreenMDI_ErrorList.Items[pIndex].SubItems.Add(pErrorDescription);
-            lvScreenMDI_ErrorList.Items[pIndex].SubItems.Add(pErrorHelp);
+            // The subitems go to the row just added, in column order.
+            ListViewItem lviRow = lvScreenMDI_ErrorList.Items.Add(pErrorType, 0);
+            lviRow.SubItems.Add(pErrorNo);
+            lviRow.SubItems.Add(pScreenNumber);
+            lviRow.SubItems.Add(pScreenName);
+            lviRow.SubItems.Add(pErrorSource);
+            lviRow.SubItems.Add(pErrorDescription);
+            lviRow.SubItems.Add(pErrorHelp);
         }
 
         /// <summary>
