@@ -524,6 +524,24 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 57: a numerical display switched to ASCII in the grid reads, and keeps, the grid's default Length of 10.
+        [Fact]
+        public void ANumericalDisplaySwitchedToAsciiHasLength10()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var display = Assert.IsType<RegisterDisplayData>(Draw(mdi, "msmiNumerical_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).DataType = "ASCII";
+                GridEdited(mdi);
+                Assert.Equal(10, display.Length);
+                Assert.Equal(10, Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject).Length);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 53: an ASCII data entry's ByteOrder and ClearAsciiBuff and a numerical display's ByteOrder picked in
         // the grid are the objects', and their grids read them back when each is selected again.
         [Fact]

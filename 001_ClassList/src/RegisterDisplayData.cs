@@ -13,7 +13,7 @@ namespace ClassList
         public byte DataType;
         public byte NumberOfDigits = 5;
         public byte DecimalPoint;
-        public byte Length;
+        public byte Length = 10;
         public byte ByteOrder;
         public bool Hidedataflag;
         public byte LeadingZerosBlank;
