@@ -616,9 +616,9 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Saves the object's own data as a row (ObjID, Data, DTgID, IDTgID) of table ObjInfo in
+        /// Saves the object's own data as a row (ObjID, Data, DTgID, IDTgID, Name) of table ObjInfo in
         /// the XML file of its record type in folder SavePath, with its direct and indirect address
-        /// tag IDs, which Write leaves out; a row of the same object is replaced.
+        /// tag IDs and its name, which Write leaves out; a row of the same object is replaced.
         /// </summary>
         public virtual void WriteXML(FileStream pfilestream, string SavePath)
         {
@@ -629,7 +629,7 @@ namespace ClassList
             if (!set.Tables.Contains("ObjInfo"))
                 set.Tables.Add("ObjInfo");
             System.Data.DataTable table = set.Tables["ObjInfo"];
-            foreach (string column in new string[] { "ObjID", "Data", "DTgID", "IDTgID" })
+            foreach (string column in new string[] { "ObjID", "Data", "DTgID", "IDTgID", "Name" })
                 if (!table.Columns.Contains(column))
                     table.Columns.Add(column, typeof(string));
             foreach (System.Data.DataRow old in table.Select("ObjID = '" + ObjectID + "'"))
@@ -639,6 +639,7 @@ namespace ClassList
             row["Data"] = GetDataText();
             row["DTgID"] = ShapeDirectAddressTagID.ToString();
             row["IDTgID"] = ShapeIdirectAddressTagID.ToString();
+            row["Name"] = ShapeName;
             table.Rows.Add(row);
             set.WriteXml(file);
         }
@@ -657,6 +658,7 @@ namespace ClassList
                     string value;
                     if ((value = GetColumn(row, "DTgID")) != "") ShapeDirectAddressTagID = Convert.ToInt32(value);
                     if ((value = GetColumn(row, "IDTgID")) != "") ShapeIdirectAddressTagID = Convert.ToInt32(value);
+                    if ((value = GetColumn(row, "Name")) != "") ShapeName = value;
                     return;
                 }
             }
