@@ -178,6 +178,45 @@ namespace Tests
         }
 
         [Fact]
+        public void ANodeImportedHasItsModelsRegisterLengthTheDownloadFlagAndItsPortsProtocolAsAddNodeGivesThem()
+        {
+            InProgramFolder(760);
+            System.Func<PrizmMDI, object[]> settings = m => new object[] { m.ProjectNodes[0]._btRegLength, m.ProjectNodes[0]._dwnldSerialParams,
+                string.Join(",", m.PortProtocolTypes) };
+            object[] added;
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 7685;
+                // Omron Host Link CQM1H on COM1 through Add node (its download parameters box as it starts), exported.
+                MainWindowDriver.Item(main, "Nodes>Add node", f =>
+                {
+                    var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocol.SelectedIndex = protocol.FindStringExact("Omron Host Link");
+                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedIndex = 1;
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
+                    Run(f, "btnAddNode_Add_Click");
+                });
+                added = settings(main);
+                Assert.Equal(new object[] { (byte)2, (byte)1, "[1, 2]" }, added);
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                {
+                    Get<TextBox>(f, "txtFile").Text = "Press node 2";
+                    MainWindowDriver.Click(f, "btnExport_Click");
+                }));
+            }
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 7686;
+                MainWindowDriver.Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = "Press node 2.csv";
+                    MainWindowDriver.Click(f, "btImportTagData_Import_Click");
+                });
+                Assert.Equal(added, settings(main));
+            }
+        }
+
+        [Fact]
         public void ASystemTagAPowerOnTaskWritesIsExportedWithSystemAndUsed()
         {
             InProgramFolder(760);
