@@ -225,5 +225,51 @@ namespace Tests
                 Assert.Equal(new[] { "Level Yes", "Flow Yes", "Trig Yes", "Ctl Yes" }, columns);
             }
         }
+
+        [Fact]
+        public void TheExternalLoggersBitsPickedBeforeAGroupClickAreKept()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9128;
+            using (var main = new PrizmMDI())
+            {
+                string strNode = Call(main, "UnitNodeName").ToString();
+                AddRegister("D0000", "Level");
+                foreach (string strBit in new[] { "M0001 A", "M0002 B", "M0003 C", "M0004 R" })
+                    ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = strBit.Split(' ')[0], _TagName = strBit.Split(' ')[1], _TagType = 49, _NodeName = strNode });
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0009", _TagName = "M", _NoOfBytes = 2, _TagType = 1, _NodeName = strNode });
+                System.Func<Control, int, string> group = (pLogger, piGroup) =>
+                {
+                    Get<ListBox>(pLogger, "lbDataLogger_Groups").SelectedIndex = piGroup;
+                    Run(pLogger, "lbDataLogger_Groups_Click");
+                    return Get<ComboBox>(pLogger, "cbGroupControlBit").Text;
+                };
+                // Three groups; A picked on group 2 and B on group 3 in Bit Task mode, then C, M and R; group 1, then group 2 clicked.
+                Item(main, "Data logger>External data logger", f =>
+                {
+                    var logger = (DataLoggerExternal)f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 3;
+                    foreach (string strBit in new[] { "M0001 (A)", "M0002 (B)" })
+                    {
+                        group(logger, strBit[4] - '0');
+                        Get<ComboBox>(logger, "cbDataLogger_LogMode").SelectedItem = "Bit Task";
+                        Get<ComboBox>(logger, "cbGroupControlBit").SelectedItem = strBit;
+                    }
+                    Get<ComboBox>(logger, "cbDataLogClearBit").SelectedItem = "M0003 (C)";
+                    Get<ComboBox>(logger, "cbMemoryUsedInKB").SelectedItem = "D0009 (M)";
+                    Get<ComboBox>(logger, "cbDeviceSafeRemoveBit").SelectedItem = "M0004 (R)";
+                    group(logger, 0);
+                    Assert.Equal("M0001 (A)", group(logger, 1));
+                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG1";
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+
+                var again = (DataLoggerExternal)Call(main, "NewDataLoggerExternal");
+                Show(again);
+                Assert.Equal(new[] { "M0001 (A)", "M0002 (B)", "M0003 (C)", "D0009 (M)", "M0004 (R)" }, new[] { group(again, 1), group(again, 2), Get<ComboBox>(again, "cbDataLogClearBit").Text, Get<ComboBox>(again, "cbMemoryUsedInKB").Text, Get<ComboBox>(again, "cbDeviceSafeRemoveBit").Text });
+                again.FindForm().Close();
+            }
+        }
     }
 }

@@ -368,11 +368,11 @@ namespace ComponentList
                 this._dataLogClearBitTags.Clear();
                 this._dataLogClearBitTags.AddRange(newList);
             }
-            // Preselects the first entry so the required-field checks in btDataLogger_Ok_Click
-            // pass whenever a candidate exists.
+            // Preselects the stored tag, else the first entry, so the required-field checks in
+            // btDataLogger_Ok_Click pass whenever a candidate exists.
             if (this.cbDataLogClearBit.Items.Count > 0)
             {
-                this.cbDataLogClearBit.SelectedIndex = 0;
+                this.cbDataLogClearBit.SelectedIndex = this.GetTagIndex(this._dataLogClearBitTags, this._dataLogClearBitTagsId);
             }
         }
 
@@ -551,7 +551,7 @@ namespace ComponentList
             }
             if (this.cbDeviceSafeRemoveBit.Items.Count > 0)
             {
-                this.cbDeviceSafeRemoveBit.SelectedIndex = 0;
+                this.cbDeviceSafeRemoveBit.SelectedIndex = this.GetTagIndex(this._deviceSafeRemovelBitTags, this._deviceSafeRemovelBitTagsId);
             }
         }
 
@@ -678,7 +678,7 @@ namespace ComponentList
             }
             if (this.cbMemoryUsedInKB.Items.Count > 0)
             {
-                this.cbMemoryUsedInKB.SelectedIndex = 0;
+                this.cbMemoryUsedInKB.SelectedIndex = this.GetTagIndex(this._memoryUesdRegTags, this._memoryUesdRegTagsId);
             }
         }
 
@@ -1573,6 +1573,10 @@ namespace ComponentList
 
         private void cbDataLogClearBit_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.cbDataLogClearBit.SelectedIndex > -1)
+            {
+                this._dataLogClearBitTagsId = ((CommonConstants.Prizm3TagStructure) this._dataLogClearBitTags[this.cbDataLogClearBit.SelectedIndex])._TagTagID;
+            }
         }
 
         /// <summary>
@@ -1678,14 +1682,26 @@ namespace ComponentList
 
         private void cbDeviceSafeRemoveBit_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.cbDeviceSafeRemoveBit.SelectedIndex > -1)
+            {
+                this._deviceSafeRemovelBitTagsId = ((CommonConstants.Prizm3TagStructure) this._deviceSafeRemovelBitTags[this.cbDeviceSafeRemoveBit.SelectedIndex])._TagTagID;
+            }
         }
 
         private void cbGroupControlBit_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if ((this.lbDataLogger_Groups.Items.Count > 0) && ((this.lbDataLogger_Groups.SelectedItems.Count > 0) && (this.cbGroupControlBit.SelectedIndex > -1)))
+            {
+                this._groupControlBitTagsId[this.lbDataLogger_Groups.SelectedIndex] = ((CommonConstants.Prizm3TagStructure) this._groupControlBitTags[this.cbGroupControlBit.SelectedIndex])._TagTagID;
+            }
         }
 
         private void cbMemoryUsedInKB_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.cbMemoryUsedInKB.SelectedIndex > -1)
+            {
+                this._memoryUesdRegTagsId = ((CommonConstants.Prizm3TagStructure) this._memoryUesdRegTags[this.cbMemoryUsedInKB.SelectedIndex])._TagTagID;
+            }
         }
 
         /// <summary>
