@@ -142,6 +142,7 @@ namespace Tests
         {
             InProgramFolder(760);
             CommonConstants.NodeInfo added;
+            string addedPorts;
             using (var main = new PrizmMDI())
             {
                 CommonConstants.SelectedProjectID = 7683;
@@ -155,6 +156,7 @@ namespace Tests
                     Run(f, "btnAddNode_Add_Click");
                 });
                 added = Assert.Single(main.ProjectNodes);
+                addedPorts = string.Join(",", main.PortProtocolTypes);
                 Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
                 {
                     Get<TextBox>(f, "txtFile").Text = "Press node";
@@ -171,48 +173,11 @@ namespace Tests
                 })));
                 var imported = Assert.Single(main.ProjectNodes);
                 System.Func<CommonConstants.NodeInfo, object[]> settings = n => new object[] { n._btPLCCode, n._btPLCModel, n._btType, n._btBaudRate,
-                    n._btParity, n._btDataBits, n._btStopBits, n._btRetryCount, n._usInterframeDelay, n._usResponseTime };
-                Assert.Equal(new byte[] { 38, 2, 1 }, new[] { added._btPLCCode, added._btPLCModel, added._btType });
+                    n._btParity, n._btDataBits, n._btStopBits, n._btRetryCount, n._usInterframeDelay, n._usResponseTime, n._btRegLength, n._dwnldSerialParams };
+                Assert.Equal(new byte[] { 38, 2, 1, 2, 1 }, new[] { added._btPLCCode, added._btPLCModel, added._btType, added._btRegLength, added._dwnldSerialParams });
                 Assert.Equal(settings(added), settings(imported));
-            }
-        }
-
-        [Fact]
-        public void ANodeImportedHasItsModelsRegisterLengthTheDownloadFlagAndItsPortsProtocolAsAddNodeGivesThem()
-        {
-            InProgramFolder(760);
-            System.Func<PrizmMDI, object[]> settings = m => new object[] { m.ProjectNodes[0]._btRegLength, m.ProjectNodes[0]._dwnldSerialParams,
-                string.Join(",", m.PortProtocolTypes) };
-            object[] added;
-            using (var main = new PrizmMDI())
-            {
-                CommonConstants.SelectedProjectID = 7685;
-                // Omron Host Link CQM1H on COM1 through Add node (its download parameters box as it starts), exported.
-                MainWindowDriver.Item(main, "Nodes>Add node", f =>
-                {
-                    var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
-                    protocol.SelectedIndex = protocol.FindStringExact("Omron Host Link");
-                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedIndex = 1;
-                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
-                    Run(f, "btnAddNode_Add_Click");
-                });
-                added = settings(main);
-                Assert.Equal(new object[] { (byte)2, (byte)1, "[1, 2]" }, added);
-                Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
-                {
-                    Get<TextBox>(f, "txtFile").Text = "Press node 2";
-                    MainWindowDriver.Click(f, "btnExport_Click");
-                }));
-            }
-            using (var main = new PrizmMDI())
-            {
-                CommonConstants.SelectedProjectID = 7686;
-                MainWindowDriver.Item(main, "Tags>Import tags", f =>
-                {
-                    Get<TextBox>(f, "tbImportTags_FileName").Text = "Press node 2.csv";
-                    MainWindowDriver.Click(f, "btImportTagData_Import_Click");
-                });
-                Assert.Equal(added, settings(main));
+                Assert.Equal("[1, 2]", addedPorts);
+                Assert.Equal(addedPorts, string.Join(",", main.PortProtocolTypes));
             }
         }
 

@@ -51,8 +51,8 @@ namespace Tests
             var header = screen.Prizm3ScreenStructure;
             header.usScreenNumber = 3;
             screen.Prizm3ScreenStructure = header;
-            screen.ScreenShapes.Add(new Line(10, 20, 110, 80));
-            var text = new TextObject(30, 40, 130, 90);
+            screen.ScreenShapes.Add(new Line(10, 20, 110, 80) { ShapeName = "Line" });
+            var text = new TextObject(30, 40, 130, 90) { ShapeName = "Text" };
             screen.ScreenShapes.Add(text);
             foreach (Shape shape in screen.ScreenShapes)
                 shape.SetTotalSize();
@@ -83,34 +83,9 @@ namespace Tests
                         Assert.Equal(before.GetType(), after.GetType());
                         Assert.Equal(before.ShapeTL, after.ShapeTL);
                         Assert.Equal(before.ShapeBR, after.ShapeBR);
+                        Assert.Equal(before.ShapeName, after.ShapeName);
                     }
                     Assert.Equal(text.ShapeFont, ((Shape)read.ScreenShapes[1]).ShapeFont);
-                }
-            }
-            finally { Directory.Delete(dir, true); }
-        }
-            [Fact]
-        public void AnObjectsNameIsKeptThroughTheXmlProjectFolder()
-        {
-            var screen = new Screen();
-            var rectangle = new ClassList.Rectangle(30, 40, 130, 90) { ShapeName = "Rectangle" };
-            rectangle.SetTotalSize();
-            screen.ScreenShapes.Add(rectangle);
-            var objectHeader = new DataSet();
-            var table = objectHeader.Tables.Add("ObjectHeader");
-            foreach (string column in new[] { "ScrnObjSz", "ObjType", "AdjByte", "TLX", "TLY", "BRX", "BRY", "ObjNo", "NoOfChainedObj",
-                "Thickness", "BGClr", "FGClr", "FlshScrollSpd", "ZLvl", "Brdr", "Animation", "ColrAnimation", "ObjID" })
-                table.Columns.Add(column);
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            try
-            {
-                using (var fs = new FileStream(Path.Combine(dir, "proj.prj"), FileMode.Create))
-                {
-                    screen.WriteScreenObjectsXML(fs, (short)CommonConstants.ProductDataInfo.iProductID, objectHeader, new DataSet());
-                    var read = new Screen();
-                    read.ReadScreenObjectsXML(fs, 1, (short)CommonConstants.ProductDataInfo.iProductID, table, new DataSet(), new DataSet());
-                    Assert.Equal("Rectangle", ((Shape)Assert.Single(read.ScreenShapes.ToArray(), s => s is ClassList.Rectangle)).ShapeName);
                 }
             }
             finally { Directory.Delete(dir, true); }
