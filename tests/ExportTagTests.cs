@@ -146,12 +146,11 @@ namespace Tests
             using (var main = new PrizmMDI())
             {
                 CommonConstants.SelectedProjectID = 7683;
-                // Omron Host Link, its second model, on COM1 through Add node; exported with no tag.
+                // Omron Host Link, the model it lists first, on COM1 through Add node; exported with no tag.
                 MainWindowDriver.Item(main, "Nodes>Add node", f =>
                 {
                     var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
                     protocol.SelectedIndex = protocol.FindStringExact("Omron Host Link");
-                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedIndex = 1;
                     Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
                     Run(f, "btnAddNode_Add_Click");
                 });
@@ -174,7 +173,7 @@ namespace Tests
                 var imported = Assert.Single(main.ProjectNodes);
                 System.Func<CommonConstants.NodeInfo, object[]> settings = n => new object[] { n._btPLCCode, n._btPLCModel, n._btType, n._btBaudRate,
                     n._btParity, n._btDataBits, n._btStopBits, n._btRetryCount, n._usInterframeDelay, n._usResponseTime, n._btRegLength, n._dwnldSerialParams };
-                Assert.Equal(new byte[] { 38, 2, 1, 2, 1 }, new[] { added._btPLCCode, added._btPLCModel, added._btType, added._btRegLength, added._dwnldSerialParams });
+                Assert.Equal(new byte[] { 38, 1, 1, 2, 1 }, new[] { added._btPLCCode, added._btPLCModel, added._btType, added._btRegLength, added._dwnldSerialParams });
                 Assert.Equal(settings(added), settings(imported));
                 Assert.Equal("[1, 2]", addedPorts);
                 Assert.Equal(addedPorts, string.Join(",", main.PortProtocolTypes));

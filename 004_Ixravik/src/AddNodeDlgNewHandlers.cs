@@ -1200,6 +1200,9 @@ namespace Ixravik
                 cmbAddNode_Model.Enabled = true;
             }
             SetCommParameters(cmbAddNode_Protocol.Text);
+            // The model listed first was chosen before its PLC's file was read: its register length, as the protocol tree gives it.
+            if (_addNodestrProtocol == cmbAddNode_Protocol.Text)
+                CalculateRegisterLength(_addNodeNodeInfo._btPLCModel);
         }
 
         private void cmbAddNode_Model_SelectedIndexChanged(object sender, EventArgs e)
