@@ -35,6 +35,17 @@ namespace Tests
             Click(dlg, "btnTasksList_AddTask_Click");
         }
 
+        static void AddWriteValue(LocalKeys dlg, string pstrNumberType, string pstrNumber)
+        {
+            var res = new System.Resources.ResourceManager(typeof(LocalKeys));
+            var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+            task.SelectedIndex = task.FindStringExact(res.GetString("strWriteValueToTag"));
+            var type = Field<ComboBox>(dlg, "cmbTasksList_NumberType");
+            type.SelectedIndex = type.FindStringExact(res.GetString(pstrNumberType));
+            Field<TextBox>(dlg, "tbxTasksList_Number").Text = pstrNumber;
+            Click(dlg, "btnTasksList_AddTask_Click");
+        }
+
         // Opens the dialog the way tsmiScreenMDI_LocalKeys_Click does and lets the user act in it.
         static LocalKeys Open(List<GlobalKeys> keys, Action<LocalKeys> user)
         {
@@ -43,10 +54,10 @@ namespace Tests
                 ScreenNamesList = new List<string> { "Main", "Alarms" },
                 ScreenNumbersList = new List<int> { 1, 3 },
                 ScreenKeysList = keys,
-                RegisterTagInformationList = new ArrayList(),
+                RegisterTagInformationList = new ArrayList { new CommonConstants.Prizm3TagStructure { _TagName = "Level", _TagAddress = "R0001", _ReadWrite = 50 } },
                 BitTagInformationList = new ArrayList(),
                 InternalTwoByteTagInformationList = new ArrayList(),
-                RegisterTagIDList = new ArrayList(),
+                RegisterTagIDList = new ArrayList { 70 },
                 BitTagIDList = new ArrayList(),
                 InternalTwoByteTagIDList = new ArrayList()
             };
@@ -80,6 +91,30 @@ namespace Tests
             Assert.Equal(TaskCode.GoToScreen, TaskManager.GetTaskCode(id));
             Assert.Equal(3, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(id)].ScreenNumber);
             Assert.Equal(0, f1.SecondKeyNumber);
+        }
+
+        [Fact]
+        public void WriteValuesOfUnsignedAndBCDTypesKeepTheirNumbersAfterOk()
+        {
+            var dlg = Open(new List<GlobalKeys>(), d =>
+            {
+                PressKey(d, "F1Key");
+                AddWriteValue(d, "strUnsigned", "7");
+                AddWriteValue(d, "strBCD", "12");
+                Click(d, "btnTasksList_OK_Click");
+            });
+
+            var rows = new List<string>();
+            Open(dlg.ScreenKeysList, d =>
+            {
+                PressKey(d, "F1Key");
+                foreach (object row in Field<ListBox>(d, "lbxTasksList_PressTask").Items)
+                    rows.Add(row.ToString());
+                Click(d, "btnTasksList_OK_Click");
+            });
+            Assert.Equal(2, rows.Count);
+            Assert.Contains(" 7 ", rows[0]);
+            Assert.Contains(" 12 ", rows[1]);
         }
     }
 }

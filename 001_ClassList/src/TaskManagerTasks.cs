@@ -226,9 +226,9 @@ namespace ClassList
             else if (pValue is double)
                 pTask.FloatNumber_double = (double)pValue;
             else if (pValue is uint)
-                pTask.UnsignedNumber = (uint)pValue;
+                pTask.SignedNumber = (int)(pTask.UnsignedNumber = (uint)pValue);
             else if (pValue != null)
-                pTask.SignedNumber = Convert.ToInt32(pValue);
+                pTask.UnsignedNumber = (uint)(pTask.SignedNumber = Convert.ToInt32(pValue));
         }
 
         private static void SetControl(Task pTask, object[] pArgs, int pFirst)
