@@ -169,5 +169,53 @@ namespace Tests
             int id = Assert.Single(BitButtonList.PressTaskIDList);
             Assert.Equal(9, TaskManager.TaskManagerTasks.Find(t => t.TaskID == id).NumberType);
         }
+
+        static void Registers()
+        {
+            CommonConstants.g_Support_IEC_Ladder = false;
+            WizardList.RegisterTagInformationList.Clear();
+            WizardList.RegisterTagIDList.Clear();
+            for (int i = 1; i <= 4; i++)
+            {
+                WizardList.RegisterTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 90 + i, _TagName = "Reg" + i, _TagAddress = "R000" + i, _ReadWrite = 50, _TagType = 50, _NoOfBytes = 2 });
+                WizardList.RegisterTagIDList.Add(90 + i);
+            }
+            BitButtonList.PressTaskIDList.Clear();
+        }
+
+        static void Choose(Form dlg, string pstrTask)
+        {
+            var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+            task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(TouchScreenTasksList)).GetString(pstrTask));
+        }
+
+        // Issue 64: a copy and a swap of two registers are not refused as of different types.
+        [Fact]
+        public void ACopyAndASwapOfTwoRegistersAreAdded()
+        {
+            Registers();
+            var shown = new System.Collections.Generic.List<string>();
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    foreach (string strTask in new[] { "strCopyTagBToTagA", "strSwapTagAAndTagB" })
+                    {
+                        Choose(dlg, strTask);
+                        Field<ComboBox>(dlg, "cmbTasksList_TagA").SelectedIndex = 0;
+                        Field<ComboBox>(dlg, "cmbTasksList_TagB").SelectedIndex = 1;
+                        shown.AddRange(DialogDriver.Run(dlg, "btnTasksList_AddTask_Click"));
+                    }
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Empty(shown);
+            Assert.Equal(2, BitButtonList.PressTaskIDList.Count);
+            Assert.Equal(TaskCode.CopyTagBToTagA, TaskManager.GetTaskCode(BitButtonList.PressTaskIDList[0]));
+            Assert.Equal(TaskCode.SwapTagAandTagBBoth, TaskManager.GetTaskCode(BitButtonList.PressTaskIDList[1]));
+        }
     }
 }

@@ -452,16 +452,16 @@ namespace ScreenInformation
                     break;
             }
 
-            //following condition is to restrict swap operation between 
+            //following condition is to allow swap operation only between 
             //read value(0-49) and write value(0-51) 
             //write value(0-51) and write value(0-51)
             //align value(0-50) and align value(0-50)
             if ((l_first_var_type == 49 || l_first_var_type == 51) && (l_second_var_type == 49 || l_second_var_type == 51))
-                return false;
+                return true;
             else if (l_first_var_type == 50 && l_second_var_type == 50)
-                return false;
+                return true;
 
-            return true;
+            return false;
         }
 		#endregion
 
@@ -494,17 +494,17 @@ namespace ScreenInformation
 				}
 			}
 
-			//following condition is to restrict copy operation between 
+			//following condition is to allow copy operation only between 
 			//read value(0-49) and write value(0-51) 
 			//write value(0-51) and write value(0-51)
 			//align value(0-50) and align value(0-50)
 
             if ((l_first_var_type == 49 || l_first_var_type == 51) && (l_second_var_type == 49 || l_second_var_type == 51))
-                return false;
+                return true;
             else if (l_first_var_type == 50 && l_second_var_type == 50)
-                return false;
+                return true;
 
-			return true;
+			return false;
 
 		}
 		#endregion
