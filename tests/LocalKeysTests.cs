@@ -79,6 +79,11 @@ namespace Tests
                 PressKey(d, "F2Key");
                 Assert.Empty(Field<ListBox>(d, "lbxTasksList_PressTask").Items);
                 AddGotoScreen(d, 0);
+                var task = Field<ComboBox>(d, "cmbTasksList_SelectTask");
+                task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(LocalKeys)).GetString("strCopyPLCToPrizm"));
+                Field<ComboBox>(d, "cmbTasksList_CopyBlockTagA").SelectedIndex = 0;
+                Field<ComboBox>(d, "cmbTasksList_CopyBlockTagB").SelectedIndex = 0;
+                Click(d, "btnTasksList_AddTask_Click");
                 PressKey(d, "F1Key");
                 Assert.Single(Field<ListBox>(d, "lbxTasksList_PressTask").Items);
                 Click(d, "btnTasksList_OK_Click");
@@ -91,6 +96,11 @@ namespace Tests
             Assert.Equal(TaskCode.GoToScreen, TaskManager.GetTaskCode(id));
             Assert.Equal(3, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(id)].ScreenNumber);
             Assert.Equal(0, f1.SecondKeyNumber);
+            // The designer hands the keys to the screen (ScreenMDIScreens): a block copy is kept as itself (issue 64).
+            var screen = new ClassList.Screen();
+            screen.SetScreenKeysList(dlg.ScreenKeysList);
+            GlobalKeys f2 = screen.ScreenKeys.Find(k => k.FirstKeyNumber == (byte)KeysPress.GlobalKeys.F2);
+            Assert.Equal(TaskCode.CopyPLCToPrizm, TaskManager.GetTaskCode(f2.PressTaskIDList[1]));
         }
 
         [Fact]

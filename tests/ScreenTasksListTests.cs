@@ -110,5 +110,43 @@ namespace Tests
             Assert.Empty(EditScreenPropertiesList._editScrBeforeShowingTaskIDList);
             Assert.Equal(new[] { existing }, EditScreenPropertiesList._editScrAfterHidingTaskIDList.ToArray());
         }
+
+        // Issue 64: both block copies (a PLC node's tags) are added.
+        [Fact]
+        public void BothBlockCopiesAreAddedAsBeforeShowingTasks()
+        {
+            ScreensOfTheProject();
+            CommonConstants.g_Support_IEC_Ladder = false;
+            EditScreenPropertiesList._editScrRegisterTagInformationList.Clear();
+            EditScreenPropertiesList._editScrRegisterTagIDList.Clear();
+            EditScreenPropertiesList._editScrRegisterTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 81, _TagName = "Level", _TagAddress = "D0001", _NodeID = 1, _ReadWrite = 50, _NoOfBytes = 2 });
+            EditScreenPropertiesList._editScrRegisterTagIDList.Add(81);
+            EditScreenPropertiesList._editScrRegisterTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 82, _TagName = "Count", _TagAddress = "R0001", _ReadWrite = 50, _NoOfBytes = 2 });
+            EditScreenPropertiesList._editScrRegisterTagIDList.Add(82);
+            var res = new System.Resources.ResourceManager(typeof(ScreenTasksList));
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    foreach (string strTask in new[] { "strCopyPLCToPrizm", "strCopyPrizmBlockToPrizmOrPLCBlock" })
+                    {
+                        var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+                        task.SelectedIndex = task.FindStringExact(res.GetString(strTask));
+                        Field<ComboBox>(dlg, "cmbTasksList_CopyBlockTagA").SelectedIndex = 0;
+                        Field<ComboBox>(dlg, "cmbTasksList_CopyBlockTagB").SelectedIndex = 0;
+                        Field<NumericUpDown>(dlg, "nudTasksList_CopyBlockBlockSize").Value = 2;
+                        Click(dlg, "btnTasksList_AddTask_Click");
+                    }
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new TaskListEditor().EditValue(null, service, "0 Tasks");
+
+            var ids = EditScreenPropertiesList._editScrBeforeShowingTaskIDList;
+            Assert.Equal(2, ids.Count);
+            Assert.Equal(TaskCode.CopyPLCToPrizm, TaskManager.GetTaskCode(ids[0]));
+            Assert.Equal(TaskCode.CopyPrizmToPLC, TaskManager.GetTaskCode(ids[1]));
+        }
     }
 }

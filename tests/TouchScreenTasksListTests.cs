@@ -189,6 +189,31 @@ namespace Tests
             task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(TouchScreenTasksList)).GetString(pstrTask));
         }
 
+        // Issue 64: a stored Copy PLC block is listed as itself, and a Key task is added.
+        [Fact]
+        public void AStoredPLCBlockCopyIsListedAsItselfAndAKeyTaskIsAdded()
+        {
+            Registers();
+            BitButtonList.PressTaskIDList.Add(TaskManager.AddTask(TaskCode.CopyPLCToPrizm, 91, 92, (short)2));
+            string row = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    row = (string)Field<ListBox>(dlg, "lbxTasksList_PressTask").Items[0];
+                    Choose(dlg, "strKeysSpecificTask");
+                    Click(dlg, "btnTasksList_AddTask_Click");
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "1 Tasks");
+
+            Assert.StartsWith("Copy Prizm/PLC Block Reg2 of 2 to Prizm Block", row);
+            Assert.Equal(2, BitButtonList.PressTaskIDList.Count);
+            Assert.Equal(TaskCode.KeySpecificTask, TaskManager.GetTaskCode(BitButtonList.PressTaskIDList[1]));
+        }
+
         // Issue 64: a copy and a swap of two registers are not refused as of different types.
         [Fact]
         public void ACopyAndASwapOfTwoRegistersAreAdded()

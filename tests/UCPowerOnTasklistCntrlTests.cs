@@ -87,5 +87,19 @@ namespace Tests
             Assert.Equal(52, task.EnableTag);
             ctl.FindForm().Close();
         }
+
+        // Issue 64: a stored swap of two registers is listed as a swap when the tasks open again.
+        [Fact]
+        public void AStoredSwapOfTwoRegistersIsListedAsASwap()
+        {
+            var ctl = NewControl(new List<int> { TaskManager.AddTask(TaskCode.SwapTagAandTagBBoth, 53, 54) }, new List<int>(), new List<List<int>>());
+            ctl.RegisterTagInformationList = new ArrayList { BitTag(53, "Level", "R0003"), BitTag(54, "Limit", "R0004") };
+            ctl.RegisterTagIDList = new ArrayList { 53, 54 };
+            Show(ctl);
+
+            string row = (string)Get<ListBox>(ctl, "lbxTasksList_PowerOnTask").Items[0];
+            Assert.StartsWith(Get<System.Resources.ResourceManager>(ctl, "_tasksListResource").GetString("strSwapTag"), row);
+            ctl.FindForm().Close();
+        }
     }
 }

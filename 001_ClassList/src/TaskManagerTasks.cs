@@ -302,8 +302,6 @@ namespace ClassList
                     if (pArgs.Length > 0) task.Tag1 = Convert.ToInt32(pArgs[0]);
                     if (pArgs.Length > 1) task.DownloadTime = Convert.ToUInt32(pArgs[1]);
                     break;
-                case TaskCode.CopyRecipeToPLCBlock:
-                case TaskCode.CopyPLCBlockToRecipe:
                 case TaskCode.CopyPrizmToPLC:
                 case TaskCode.CopyPLCToPrizm:
                     if (pArgs.Length > 0) task.Tag1 = Convert.ToInt32(pArgs[0]);
@@ -477,8 +475,6 @@ namespace ClassList
                     break;
                 case TaskCode.CopyPrizmToPLC:
                 case TaskCode.CopyPLCToPrizm:
-                case TaskCode.CopyRecipeToPLCBlock:
-                case TaskCode.CopyPLCBlockToRecipe:
                     body.Write(pTask.TagADirectAddBytes, 0, 6);
                     body.Write(pTask.TagBDirectAddBytes, 0, 6);
                     body.Write(BitConverter.GetBytes(pTask.NumberOfBlocks), 0, 2);

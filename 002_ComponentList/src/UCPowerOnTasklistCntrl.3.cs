@@ -152,8 +152,8 @@ namespace ComponentList
                             GetRegisterConstantTagAddress(TaskManager.TaskManagerTasks[_index].Tag1);
                         break;
                     case TaskCode.chSwapBitToAnotherBit:
-                        // Both operands go through GetRegBitTagAddress because each side of the
-                        // swap is a bit.
+                        // Both operands go through GetRegBitTagAddress, which looks them up in
+                        // the register and bit tag list.
                         _msg = _tasksListResource.GetString("strSwapTag") + GetRegBitTagAddress(TaskManager.TaskManagerTasks[_index].Tag1) + _tasksListResource.GetString("strAndTag") +
                             GetRegBitTagAddress(TaskManager.TaskManagerTasks[_index].Tag2);
                         break;
