@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassList;
@@ -115,6 +116,20 @@ namespace Tests
             var again = Open<UCPowerOnTasklistCntrl>(main, "NewPowerOnTasks");
             Assert.Equal(1, Get<ListBox>(again, "lbxTasksList_PowerOnTask").Items.Count);
             again.FindForm().Close();
+        }
+
+        // Issue 64: Keys > Global keys is offered for a unit with function keys (Prizm 720) only.
+        [Fact]
+        public void GlobalKeysAreOfferedForThePrizm720AndNotForThe545()
+        {
+            foreach (int iProductID in new[] { 721, 545 })
+            {
+                PrizmMDI main = NewProject(iProductID);
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                MainWindowDriver.Call(main, "UpdateMenuState");
+                var keys = (ToolStripMenuItem)main.MainMenuStrip.Items.Cast<ToolStripItem>().First(m => m.Text == "&Keys");
+                Assert.Equal(iProductID == 721, keys.DropDownItems[0].Enabled);
+            }
         }
     }
 }

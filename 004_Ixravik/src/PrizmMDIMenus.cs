@@ -20,6 +20,8 @@ namespace Ixravik
         private MenuStrip _menuMain;
         /// <summary>Items that need an open project.</summary>
         private readonly List<ToolStripMenuItem> _projectMenuItems = new List<ToolStripMenuItem>();
+        /// <summary>Keys > Global keys: offered for a unit with function keys.</summary>
+        private ToolStripMenuItem _mnuGlobalKeys;
         /// <summary>Dialogs and controls of the open project, by menu item.</summary>
         private readonly Dictionary<string, object> _keptDialogs = new Dictionary<string, object>();
         private ScreenInformation.ScreenMDI _screenDesigner;
@@ -80,7 +82,7 @@ namespace Ixravik
             AddItem(mnuImport, "&Import...", true, delegate { ShowKept("import", delegate { return new import(); }); });
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
-            AddItem(mnuKeys, "&Global keys...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
+            _mnuGlobalKeys = AddItem(mnuKeys, "&Global keys...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
             AddItem(mnuKeys, "&Local keys...", true, delegate { ShowForScreen("UCLocalKeys", "Local keys of ", NewLocalKeys); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
@@ -176,6 +178,7 @@ namespace Ixravik
         {
             foreach (ToolStripMenuItem mnuItem in _projectMenuItems)
                 mnuItem.Enabled = _projectOpen;
+            _mnuGlobalKeys.Enabled = _projectOpen && CommonConstants.IsProductSupportsFunctionKeys(CommonConstants.ProductDataInfo.iProductID);
         }
 
         private void OpenProjectFromFile()
