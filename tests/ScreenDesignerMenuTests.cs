@@ -124,14 +124,20 @@ namespace Tests
             try
             {
                 DialogDriver.Run(mdi, "msmiNew_Click");
+                // Issue 72: the screen deleted is the open one, with a numerical display drawn on it and selected.
+                DialogDriver.Run(mdi, "msmiNumerical_Click");
+                Form form = mdi.ScreenObjects.Find(f => f.ScreeenNumber == 2);
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 160, 0) });
+                Assert.Single(mdi.GetScreenData(2).SelectedShapes.Cast<int>());
                 var tree = Field<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
-                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
 
                 var shown = DialogDriver.Run(mdi, "msmiDeleteScreen_Click", DialogResult.Yes);
 
-                Assert.NotEmpty(shown);
+                Assert.Single(shown);
                 var left = Assert.Single(mdi.ScreenInformationList);
-                Assert.Equal(2, left.usScrNumber);
+                Assert.Equal(1, left.usScrNumber);
                 Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
             }
             finally { mdi.Close(); }

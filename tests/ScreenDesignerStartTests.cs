@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassList;
@@ -31,6 +32,41 @@ namespace Tests
                 Assert.True(mdi.IsMdiContainer);
             }
             finally { mdi.Close(); }
+        }
+
+        // Issue 72: View > Toolbars > Button Wizard Toolbar hides and shows that toolbar.
+        [Fact]
+        public void TheButtonWizardToolbarFollowsItsViewItem()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var item = (ToolStripMenuItem)Field(mdi, "msmiButtonWizardToolbar");
+                var toolbar = (ToolStrip)Field(mdi, "tsSimpleButtonsProperties");
+                item.Checked = false;
+                Assert.False(toolbar.Visible);
+                item.Checked = true;
+                Assert.True(toolbar.Visible);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 72: the designer as its own program (ScreenMDI.Main) ends at Screen > Exit.
+        [Fact]
+        public void TheDesignerOnItsOwnEndsAtExit()
+        {
+            ScreenMDI mdi = null;
+            var program = new System.Threading.Thread(() => typeof(ScreenMDI).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null)) { IsBackground = true };
+            program.SetApartmentState(System.Threading.ApartmentState.STA);
+            program.Start();
+            for (int i = 0; i < 300 && mdi == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                mdi = System.Windows.Forms.Application.OpenForms.OfType<ScreenMDI>().FirstOrDefault(f => f.Visible);
+            }
+            mdi.Invoke((MethodInvoker)(() => DialogDriver.Run(mdi, "msmiExit_Click")));
+            Assert.True(program.Join(20000));
         }
     }
 }

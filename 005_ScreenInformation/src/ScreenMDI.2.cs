@@ -220,8 +220,11 @@ namespace ScreenInformation
 			// Main is needed because Windows Forms expects a single-threaded apartment for the
 			// clipboard, drag and drop and common dialogs. Removing it can make those features
 			// fail at run time.
-			Application.Run(new ScreenMDI(ProjectType.C1240));
+			Application.Run(new ScreenMDI(ProjectType.C1240) { _screenMDIIsApplication = true });
 		}
+
+		// Set when the designer is its own program: closing its window then ends the program.
+		private bool _screenMDIIsApplication;
 
 		#endregion --- [ MAIN PROGRAM ] ---
 	}

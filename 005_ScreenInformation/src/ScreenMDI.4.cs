@@ -241,9 +241,9 @@ namespace ScreenInformation
             for (int i = 0; i < _screenObjects.Count; i++)
                 arrScreenNumber.SetValue(_screenObjects[i].ScreeenNumber, i);
             _screenMDICloseScreens?.Invoke(_screenMDIProjectID, arrScreenNumber);
-            // The close is cancelled and the form is only hidden, so the form and its floating
-            // tool windows stay alive for reuse.
-            e.Cancel = true;
+            // Hosted, the close is cancelled and the form is only hidden, so the form and its
+            // floating tool windows stay alive for reuse; on its own, the program ends.
+            e.Cancel = !_screenMDIIsApplication;
 		    // Each tool window's hidden state is saved only when all nine exist, so
 		    // ShowHideFloaties can restore just those that were visible.
 		    if (floaty != null && floaty1 != null && floatytsFile != null && floatytsSimpleButtonsProperties != null && floatytsDraw != null &&
@@ -1121,6 +1121,9 @@ namespace ScreenInformation
                 _screenMDIObjectList = _screenMDIGetObjectList(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
                 _screenMDISelectedObjList = _screenMDIGetSelectedObjList(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
             }
+            else
+                // A deleted screen's objects are no longer selected.
+                _screenMDISelectedObjList = new System.Collections.ArrayList();
         }
         /// <summary>
         /// Gets the objects list.
@@ -1133,6 +1136,9 @@ namespace ScreenInformation
                 _screenMDIObjectList = _screenMDIGetObjectList(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
                 _screenMDISelectedObjList = _screenMDIGetSelectedObjList(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
             }
+            else
+                // A deleted screen's objects are no longer selected.
+                _screenMDISelectedObjList = new System.Collections.ArrayList();
         }
 
     }

@@ -28,7 +28,7 @@ namespace ScreenInformation
         private void tsbScreenExplorer_Click(object sender, EventArgs e) { msmiScreenExplorer_Click(null, null); }
         private void tsbBookmark_Click(object sender, EventArgs e) { msmiaddBookmark_Click(null, null); }
         private void msmiShowErrorDialogToolStripMenuItem_Click(object sender, EventArgs e) { msmiErrorList_Click(null, null); }
-        private void msmiButtonWizardToolbar_CheckedChanged(object sender, EventArgs e) { buttonWizardsToolStripMenuItem_CheckedChanged(sender, e); }
+        private void msmiButtonWizardToolbar_CheckedChanged(object sender, EventArgs e) { buttonWizardsToolStripMenuItem.Checked = msmiButtonWizardToolbar.Checked; }
 
         /// <summary>
         /// Clears the bookmarks of every screen, the way msmiClearBookmark_Click clears one.
