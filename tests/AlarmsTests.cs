@@ -126,6 +126,83 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAlarmComparedWithATagOfANodeKeepsThatTagAfterTheProjectIsOpenedAgain()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5451;
+            string file = Path.Combine(Path.GetTempPath(), "comparetag_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Compare" })
+            {
+                Call(main, "LoadProtocolInformation");
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnProjectConfig_256Alarms").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                // Two PLC nodes on COM1 (Add node (protocol file), addresses 1 and 2), each with D0001 to D0003 from Add tag.
+                foreach (int iNode in new[] { 1, 2 })
+                {
+                    Item(main, "Nodes>Add node (protocol", f =>
+                    {
+                        if (f is CommSettings)
+                            f.DialogResult = DialogResult.OK;
+                        else
+                        {
+                            Get<RadioButton>(f, "rbtnAddNode_PLC").Checked = true;
+                            Get<TextBox>(f, "tbxAddNode_Name").Text = "PLC" + iNode;
+                            Get<TextBox>(f, "tbxAddNode_Addr").Text = iNode.ToString();
+                            Run(f, "btnAddNode_Ok_Click");
+                        }
+                    });
+                    foreach (string strName in new[] { "Level", "Setpoint", "Limit" })
+                        Assert.Empty(Item(main, "Tags>Add tag", f =>
+                        {
+                            Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = iNode;
+                            Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Data Registers";
+                            Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = System.Array.IndexOf(new[] { "Level", "Setpoint", "Limit" }, strName) + 1;
+                            Get<TextBox>(f, "tbxAddTag_TagName").Text = strName + (iNode == 1 ? "" : "2");
+                            Click(f, "btnAddTag_Ok_Click");
+                        }));
+                }
+                // Alarm 1: Level > tag Limit, alarm 2: Level < tag Setpoint.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    foreach (string strTag in new[] { "D0003(Limit)", "D0002(Setpoint)" })
+                    {
+                        Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = strTag == "D0003(Limit)" ? 1 : 2;
+                        Get<ComboBox>(alarms, "cmbTagList").SelectedItem = "D0001(Level)";
+                        Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = strTag == "D0003(Limit)" ? 1 : 0;
+                        Get<RadioButton>(alarms, "rbtnComparewithTag").Checked = true;
+                        Get<ComboBox>(alarms, "cmbComparewithTag").SelectedItem = strTag;
+                        Run(alarms, "btnAssign_Click");
+                    }
+                });
+                // Alarms opened again, and after save and reopen: each alarm's compare-with-tag box and condition.
+                for (int iPass = 0; iPass < 2; iPass++)
+                {
+                    var shown = new System.Collections.Generic.List<object>();
+                    Item(main, "Alarms>Alarms", f =>
+                    {
+                        var alarms = (UCNewAlarm)f.Controls[0];
+                        foreach (int iAlarm in new[] { 1, 2 })
+                        {
+                            Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = iAlarm;
+                            shown.Add(Get<ComboBox>(alarms, "cmbComparewithTag").Text);
+                            shown.Add(Get<DataGridView>(alarms, "dgAlarmsInfo").Rows[iAlarm].Cells[3].Value);
+                        }
+                    });
+                    Assert.Equal(new object[] { "D0003(Limit)", "Tag D0001 value is > TagD0003 value", "D0002(Setpoint)", "Tag D0001 value is < Tag D0002 Value" }, shown);
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                }
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
         {
             InProgramFolder(545);

@@ -4,8 +4,9 @@ namespace ClassList
 {
     /// <summary>
     /// Address bytes of the project's tags as screen objects, tasks and alarms store them: the
-    /// direct address is the node (COM port, node address word) followed by the register number
-    /// and bit; the indirect address is the node ID followed by the same.
+    /// direct address is the node (COM port, node address word) followed by the tag's register
+    /// number (_TagValue) and bit; the indirect address is the node ID followed by the tag's type,
+    /// its register type (_RegNo) and bit.
     /// </summary>
     [Serializable]
     public class TagManager
@@ -25,8 +26,8 @@ namespace ClassList
             bytes[0] = (byte)pCom;
             bytes[1] = (byte)(pNodeAddress & 0xFF);
             bytes[2] = (byte)((pNodeAddress >> 8) & 0xFF);
-            bytes[3] = (byte)(tag._RegNo & 0xFF);
-            bytes[4] = (byte)((tag._RegNo >> 8) & 0xFF);
+            bytes[3] = (byte)(tag._TagValue & 0xFF);
+            bytes[4] = (byte)((tag._TagValue >> 8) & 0xFF);
             bytes[5] = tag._BitNumber;
             return bytes;
         }
@@ -46,11 +47,11 @@ namespace ClassList
             return bytes;
         }
 
-        /// <summary>ID of the tag of node pNodeID at register pRegNo, bit pBitNumber; -1 when there is none.</summary>
+        /// <summary>ID of the tag of node pNodeID at register number pRegNo (its _TagValue), bit pBitNumber; -1 when there is none.</summary>
         public int GetDirectAddressTagID(int pNodeID, int pRegNo, int pBitNumber)
         {
             foreach (CommonConstants.Prizm3TagStructure tag in ProjectTagInformation.GetTagInformationByNode(CommonConstants.SelectedProjectID, pNodeID))
-                if (tag._RegNo == pRegNo && tag._BitNumber == pBitNumber)
+                if (tag._TagValue == pRegNo && tag._BitNumber == pBitNumber)
                     return tag._TagTagID;
             return -1;
         }

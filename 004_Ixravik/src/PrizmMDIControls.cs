@@ -519,7 +519,8 @@ namespace Ixravik
             UCNewAlarm ctlAlarms = new UCNewAlarm();
             ctlAlarms._alarmDataInfo += delegate { return ProjectAlarms; };
             ctlAlarms._tagManagerInfo += delegate { return new TagManager(); };
-            ctlAlarms._nodeManagerInfo += delegate { return new NodeManager(); };
+            // The project's nodes, each with its id (a tag's _NodeID) and address.
+            ctlAlarms._nodeManagerInfo += delegate { return new NodeManager(ProjectNodes.ConvertAll(n => new Node(n) { NodeID = n._iNodeId, NodeAddress = n._usAddress })); };
             ctlAlarms._addAlarmData += delegate(CommonConstants.AlarmInfo pAlarm)
             {
                 if (FindAlarm(pAlarm.AlarmNumber) >= 0)
