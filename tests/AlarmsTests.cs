@@ -14,13 +14,15 @@ namespace Tests
     public class AlarmsTests
     {
         [Fact]
-        public void AnAssignedWordsAlarmWithItsTextIsKeptAndShownAgain()
+        public void AnAssignedWordsAlarmWithItsTextAndHistoryIsKeptAndShownAgain()
         {
             InProgramFolder(545);
             CommonConstants.SelectedProjectID = 9111;
-            using (var main = new PrizmMDI())
+            string file = Path.Combine(Path.GetTempPath(), "words_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Words" })
             {
-                // A new project's alarms are 16 words (almType 1); word 1 holds the alarms 16 to 31.
+                // A new project's alarms are 16 words (almType 1); word 1 holds the alarms 16 to 31. Alarm 17 has
+                // history with acknowledge, 18 history without acknowledge, 19 no history.
                 Item(main, "Alarms>Alarms", f =>
                 {
                     var alarms = (UCNewAlarm)f.Controls[0];
@@ -28,22 +30,44 @@ namespace Tests
                     Get<ComboBox>(alarms, "cmbAlarmWord").SelectedIndex = 1;
                     Run(alarms, "btnAssign_Click");
                     var grid = Get<DataGridView>(alarms, "dgAlarmsInfo");
-                    grid.CurrentCell = grid[1, 17];
-                    Get<TextBox>(alarms, "txtAlarmText").Text = "Motor hot";
-                    Get<NumericUpDown>(alarms, "nudAlarmSeverity").Value = 3;
-                    Run(alarms, "btnAccept_Click");
+                    foreach (int iAlarm in new[] { 17, 18, 19 })
+                    {
+                        grid.CurrentCell = grid[1, iAlarm];
+                        Get<TextBox>(alarms, "txtAlarmText").Text = "Motor hot";
+                        Get<NumericUpDown>(alarms, "nudAlarmSeverity").Value = 3;
+                        Get<CheckBox>(alarms, "chkbxHistory").Checked = iAlarm != 19;
+                        Get<RadioButton>(alarms, iAlarm == 17 ? "rbtnHistWithAck" : "rbtnHistWithoutAck").Checked = true;
+                        Run(alarms, "btnAccept_Click");
+                    }
                 });
                 Assert.Equal(16, main.ProjectAlarms.Count);
                 var alarm = main.ProjectAlarms.Find(a => a.AlarmNumber == 17);
                 Assert.Equal(new object[] { "Motor hot", 3, 1, 1 }, new object[] { alarm.AlarmText[0], alarm.Severity, (int)alarm.GroupNumber, (int)alarm.IsAlarmAssign });
 
-                // The panel made again from the project shows the alarm in its row.
-                var again = (UCNewAlarm)Call(main, "NewAlarms");
-                Show(again);
-                var row = Get<DataGridView>(again, "dgAlarmsInfo").Rows[17];
-                Assert.Equal(new object[] { "Yes", "Motor hot", 3 }, new[] { row.Cells["AlarmAssign"].Value, row.Cells["AlarmText"].Value, row.Cells["Severity"].Value });
-                again.FindForm().Close();
+                // The panel made again from the project, and after save and reopen, shows the alarms in their rows
+                // and each one's history setting when its row is entered.
+                for (int iPass = 0; iPass < 2; iPass++)
+                {
+                    var again = (UCNewAlarm)Call(main, "NewAlarms");
+                    Show(again);
+                    var grid = Get<DataGridView>(again, "dgAlarmsInfo");
+                    var row = grid.Rows[17];
+                    Assert.Equal(new object[] { "Yes", "Motor hot", 3 }, new[] { row.Cells["AlarmAssign"].Value, row.Cells["AlarmText"].Value, row.Cells["Severity"].Value });
+                    var shown = new System.Collections.Generic.List<string>();
+                    foreach (int iAlarm in new[] { 17, 18, 19 })
+                    {
+                        grid.CurrentCell = grid[1, iAlarm];
+                        shown.Add(grid.Rows[iAlarm].Cells["History"].Value + " " + Get<CheckBox>(again, "chkbxHistory").Checked + " " + Get<RadioButton>(again, "rbtnHistWithAck").Checked);
+                    }
+                    Assert.Equal(new[] { "Yes True True", "Yes True False", "No False False" }, shown);
+                    again.FindForm().Close();
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                }
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
+            File.Delete(file);
         }
 
         [Fact]

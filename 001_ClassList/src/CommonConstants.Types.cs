@@ -1253,9 +1253,9 @@ namespace ClassList
 
 		public static class AlarmAttriButes
 		{
-			public const int eAttribWithAck = 0;
-			public const int eAttribWithoutAck = 1;
-			public const int eAttribNoHistory = 2;
+			public const int eAttribWithAck = 1;
+			public const int eAttribWithoutAck = 2;
+			public const int eAttribNoHistory = 0;
 		}
 
 		public static class AlarmAutoAknowledge
