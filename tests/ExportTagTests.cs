@@ -181,6 +181,114 @@ namespace Tests
         }
 
         [Fact]
+        public void TagsImportedIntoAnotherProjectAreTheTagsAddTagGaveThem()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 5452;
+                MainWindowDriver.Call(main, "LoadProtocolInformation");
+                // A FlexiLogics node PLC1 (Add node (protocol file), COM1) with D0001 Level and D0003 Limit; R0020 Count and R0010 bit 3
+                // of the unit.
+                MainWindowDriver.Item(main, "Nodes>Add node (protocol", f =>
+                {
+                    if (f is CommSettings)
+                        f.DialogResult = DialogResult.OK;
+                    else
+                    {
+                        Get<RadioButton>(f, "rbtnAddNode_PLC").Checked = true;
+                        Get<TextBox>(f, "tbxAddNode_Name").Text = "PLC1";
+                        Get<TextBox>(f, "tbxAddNode_Addr").Text = "1";
+                        Run(f, "btnAddNode_Ok_Click");
+                    }
+                });
+                foreach (object[] tag in new[] { new object[] { "Level", 1, 1 }, new object[] { "Limit", 1, 3 }, new object[] { "Count", 0, 20 }, new object[] { "Bit3", 0, 10 } })
+                    Assert.Empty(MainWindowDriver.Item(main, "Tags>Add tag", f =>
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = (int)tag[1];
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = (int)tag[1] == 0 ? "Internal Registers" : "Data Registers";
+                        Get<RadioButton>(f, "rbtnAddTag_CoilOrBitAddRegister").Checked = tag[0] == "Bit3";
+                        Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = (int)tag[2];
+                        if (tag[0] == "Bit3")
+                            Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = 3;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = (string)tag[0];
+                        MainWindowDriver.Click(f, "btnAddTag_Ok_Click");
+                    }));
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
+                    Get<TextBox>(f, "txtFile").Text = "Added tags";
+                    MainWindowDriver.Click(f, "btnExport_Click");
+                }));
+            }
+            using (var main = new PrizmMDI())
+            {
+                CommonConstants.SelectedProjectID = 5453;
+                MainWindowDriver.Call(main, "LoadProtocolInformation");
+                Assert.Contains("1 nodes and 4 tags imported", Assert.Single(MainWindowDriver.Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = "Added tags.csv";
+                    MainWindowDriver.Click(f, "btImportTagData_Import_Click");
+                })));
+                // Exported again, the bit tag has its bit once.
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
+                {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
+                    Get<TextBox>(f, "txtFile").Text = "Imported tags";
+                    MainWindowDriver.Click(f, "btnExport_Click");
+                }));
+                Assert.Contains("4,Bit3,bit-addressed register,R,R0010_03,-,Unit,Prizm 545", System.IO.File.ReadAllLines("Imported tags.csv"));
+
+                // Count opens in Edit with its name, node, register type and register; a rename alone is kept.
+                object[] shown = null;
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                    {
+                        foreach (ListViewItem item in Get<ListView>(f, "lvTagForm_TagList").Items)
+                            item.Selected = item.SubItems[1].Text == "Count";
+                        MainWindowDriver.Click(f, "TagFormEdit_Click");
+                    }
+                    else if (f is AddTag)
+                    {
+                        shown = new object[] { Get<TextBox>(f, "tbxAddTag_TagName").Text, Get<ComboBox>(f, "cmbAddTag_NodeName").Text,
+                            Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").Text, (int)Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value };
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Count9";
+                        MainWindowDriver.Click(f, "btnAddTag_Ok_Click");
+                    }
+                }));
+                Assert.Equal(new object[] { "Count", "[ Prizm 545 ] IBM", "Internal Registers", 20 }, shown);
+                Assert.Contains("Count9 R0020", ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true).ConvertAll(t => t._TagName + " " + t._TagAddress));
+
+                // Alarm 1 of the discrete kind, Level > tag Limit, shows Limit when Alarms is opened again.
+                MainWindowDriver.Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnProjectConfig_256Alarms").Checked = true;
+                    MainWindowDriver.Click(f, "btnOk_Click");
+                });
+                MainWindowDriver.Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (ComponentList.UCNewAlarm)f.Controls[0];
+                    Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 1;
+                    Get<ComboBox>(alarms, "cmbTagList").SelectedItem = "D0001(Level)";
+                    Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = 1;
+                    Get<RadioButton>(alarms, "rbtnComparewithTag").Checked = true;
+                    Get<ComboBox>(alarms, "cmbComparewithTag").SelectedItem = "D0003(Limit)";
+                    Run(alarms, "btnAssign_Click");
+                });
+                string strCompare = null;
+                MainWindowDriver.Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (ComponentList.UCNewAlarm)f.Controls[0];
+                    Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 1;
+                    strCompare = Get<ComboBox>(alarms, "cmbComparewithTag").Text;
+                });
+                Assert.Equal("D0003(Limit)", strCompare);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
+
+        [Fact]
         public void ASystemTagAPowerOnTaskWritesIsExportedWithSystemAndUsed()
         {
             InProgramFolder(760);
