@@ -36,6 +36,21 @@ namespace Tests
             typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
         }
 
+        // The register tags RegB (D0002) and RegC (D0003) in the designer's project, as Tags > Add tag adds them.
+        static void RegisterTags(int piProjectID)
+        {
+            ProjectTagInformation.AddTag(piProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(piProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0003", _TagName = "RegC", _NoOfBytes = 2, _TagType = 1 });
+        }
+
+        // The selector tool and a click at (x, y): the object there is selected and its grid loaded again.
+        static void Click(ScreenMDI mdi, int x, int y)
+        {
+            DialogDriver.Run(mdi, "tsbSelector_Click");
+            foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
         static Shape Draw(ScreenMDI mdi, string pstrTool)
         {
             Drag(NewScreenWithTool(mdi, pstrTool), 40, 160);
@@ -614,6 +629,42 @@ namespace Tests
                 Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FlashSpeed = RectangularShapeList.Flashs[2];
                 GridEdited(mdi);
                 Assert.Equal(2, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]).FlashSpeed);
+            }
+            finally { mdi.Close(); }
+        }
+
+
+        // Issue 65: a multiple bar graph of three bars, bar 1 on RegB in colour 12 and bar 2 on RegC in colour 9, each
+        // set in the grid with its bar chosen: its grid shows them when it is selected again.
+        [Fact]
+        public void AMultipleBarGraphsBarsKeepTheirTagsAndColours()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var graph = Assert.IsType<BarGraph>(Draw(mdi, "msmiMultipleBargraph_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                System.Func<MultiBarGraph> props = () => Assert.IsType<MultiBarGraph>(grid.SelectedObject);
+                props().NoofBars = 3;
+                GridEdited(mdi);
+                foreach (var (bar, tag, color) in new[] { (0, "RegB", "12"), (1, "RegC", "9") })
+                {
+                    props().Bar = BarList._barlist[bar];
+                    GridEdited(mdi);
+                    props().TagName = tag;
+                    props().BarFillColor = color;
+                    GridEdited(mdi);
+                }
+                Click(mdi, 100, 100);
+                Click(mdi, 100, 100);
+                props().Bar = BarList._barlist[0];
+                GridEdited(mdi);
+                Assert.Equal(new[] { "RegB", "12" }, new[] { props().TagName, props().BarFillColor });
+                props().Bar = BarList._barlist[1];
+                GridEdited(mdi);
+                Assert.Equal(new[] { "RegC", "9" }, new[] { props().TagName, props().BarFillColor });
             }
             finally { mdi.Close(); }
         }

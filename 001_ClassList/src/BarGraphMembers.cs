@@ -69,7 +69,8 @@ namespace ClassList
             _bargraphLabelTextChar = new ushort[MaximumLanguages][];
             _bargraphLblCharOfFaceName = new short[0];
             _bargraphLblMappedFont = SystemFonts.DefaultFont;
-            if (_bargraphLableText == null) _bargraphLableText = "";
+            // The grid's label text takes no empty text; "Bar graph" is the one it shows for a text too long.
+            if (_bargraphLableText == null) _bargraphLableText = "Bar graph";
             if (_bargraphLableFontFace == null) _bargraphLableFontFace = "";
             _bargraphMinValY = 0;
             _bargraphMaxValY = 100;

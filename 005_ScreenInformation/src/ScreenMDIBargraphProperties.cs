@@ -172,8 +172,13 @@ namespace ScreenInformation
                 objBargraph.MaxValYaxis = objProp.fMaximumDisplayRange;
             }
 
-            // The grid shows one bar at a time; its settings go to that bar's slot.
-            objBargraph.Bar = objProp.Bar;
+            // The grid shows one bar at a time; its settings go to that bar's slot. A bar newly chosen
+            // is first shown with its own settings, as a trend's newly chosen pen is (getsetTag).
+            if (objBargraph.Bar != objProp.Bar)
+            {
+                objBargraph.Bar = objProp.Bar;
+                this.getset(pSelectedObjIndex);
+            }
             int iBar = Array.IndexOf(BarList._barlist, objProp.Bar);
             if (iBar >= 0)
             {
