@@ -668,5 +668,38 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 65: a new real-time trend's first pen takes RegB and colour 12 from the grid, and two pens are then
+        // taken; a historical trend's first pen takes RegC.
+        [Fact]
+        public void ANewTrendsFirstPenTakesItsTagAndColourAndTwoPensAreTaken()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var trend = Assert.IsType<Trend>(Draw(mdi, "msmiRealTimeTrend_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                props.TagName = "RegB";
+                props.TagColor = "12";
+                GridEdited(mdi);
+                Assert.Equal(12, trend.TagColorIndex[0]);
+                props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                Assert.Equal(new[] { "RegB", "12" }, new[] { props.TagName, props.TagColor });
+                props.NoofTags = 2;
+                GridEdited(mdi);
+                Assert.Equal(2, trend.NoofTags);
+
+                DialogDriver.Run(mdi, "msmiHistoricalTrend_Click");
+                Drag(mdi.MdiChildren[0], 200, 300);
+                var history = Assert.IsType<HistoricalTrendProperties>(grid.SelectedObject);
+                history.TagName = "RegC";
+                GridEdited(mdi);
+                Assert.Equal("RegC", Assert.IsType<HistoricalTrendProperties>(grid.SelectedObject).TagName);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

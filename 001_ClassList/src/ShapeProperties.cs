@@ -189,7 +189,8 @@ namespace ClassList
         public byte ShowGrid = 1;
         public byte ShowScale = 1;
         public byte ShowValueScale = 1;
-        public string Tag = "";
+        /// <summary>The pen the grid shows (its TagList._taglist entry); a new trend shows its first pen.</summary>
+        public string Tag = "Tag 1";
         public uint SpanTime;
         public byte[] TagColorIndex = new byte[8];
         public double _trendHighLimitValue = 100;
