@@ -701,5 +701,30 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 65: a meter on RegC with major division 8 and needle colour 12 set in the grid shows them when it is
+        // selected again.
+        [Fact]
+        public void AMetersTagDivisionsAndNeedleColourSetInTheGridAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiMeter_Click");
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<SpeedoMeterProperties>(grid.SelectedObject);
+                props.TagName = "RegC";
+                props.Divisions.MajorDivision = 8;
+                props.NeedleColor = "12";
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 100);
+                props = Assert.IsType<SpeedoMeterProperties>(grid.SelectedObject);
+                Assert.Equal(new object[] { "RegC", (byte)8, "12" }, new object[] { props.TagName, props.Divisions.MajorDivision, props.NeedleColor });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

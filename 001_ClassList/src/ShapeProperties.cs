@@ -78,6 +78,10 @@ namespace ClassList
     {
         /// <summary>Palette index of each colour patch (range band) of the meter.</summary>
         public int[] IndexOfColorPatch = new int[4];
+        /// <summary>Major and minor divisions of the scale and palette index of the needle.</summary>
+        public byte MajorDivision = 5;
+        public byte MinorDivision = 5;
+        public int NeedleColor;
     }
 
     public partial class AsciiKeypad

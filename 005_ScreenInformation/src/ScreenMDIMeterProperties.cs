@@ -22,6 +22,7 @@ namespace ScreenInformation
             this.LoadTagAndUndefinedTagInformation(false);
 
             SpeedoMeterProperties objProp = new SpeedoMeterProperties();
+            objProp.UpdateTagBrowserList(this._screenMDITagInformation, this._screenMDIRegTagInformation);
             objProp.Name = objShape.ShapeName = this.GetShapeName(Convert.ToByte(objShape._shapeID));
             objProp.Id = objShape.ObjectID.ToString();
             objProp.TopLeft = objShape.ShapeTL;
@@ -35,6 +36,18 @@ namespace ScreenInformation
                 objProp.MeterColorValue = GetPaletteColor(objAnalogMeter.CommonInfo._btIndexOfFgColor);
                 iLanguage = objAnalogMeter.IndexOfSimulation;
                 objProp.LabelText = GetWizardText(objAnalogMeter.LabelTextChar, objAnalogMeter.LabelTextLength, iLanguage);
+                if (objShape.ShapeIdirectAddressTagID != -1)
+                    objProp.TagName = this.GetTagName(objShape.ShapeIdirectAddressTagID);
+                else
+                {
+                    // When no tag is stored, the first register or undefined tag is shown, and its ID
+                    // is found again by name.
+                    objProp.TagName = this.GetTagName(((CommonConstants.Prizm3TagStructure)this._screenMDITagInformation[0])._TagTagID);
+                    objShape.ShapeIdirectAddressTagID = this.GetTagIdByname(objProp.TagName);
+                }
+                objProp.Divisions.MajorDivision = objAnalogMeter.MajorDivision;
+                objProp.Divisions.MinorDivision = objAnalogMeter.MinorDivision;
+                objProp.NeedleColorValue = GetPaletteColor(objAnalogMeter.NeedleColor);
 
                 // The bands keep their colours; their ranges split the display range evenly.
                 MeterValue.ColorPatchPropertiesList.Clear();
@@ -89,6 +102,10 @@ namespace ScreenInformation
                 commonInfo._btIndexOfFgColor = this.GetColorIndex(objProp.MeterColorValue);
                 objAnalogMeter.CommonInfo = commonInfo;
                 objAnalogMeter.IndexOfSimulation = iLanguage;
+                objShape.ShapeIdirectAddressTagID = this.GetTagID(objProp.TagAddress);
+                objAnalogMeter.MajorDivision = objProp.Divisions.MajorDivision;
+                objAnalogMeter.MinorDivision = objProp.Divisions.MinorDivision;
+                objAnalogMeter.NeedleColor = this.GetColorIndex(objProp.NeedleColorValue);
 
                 if (objAnalogMeter.IndexOfColorPatch.Length != objProp.ColorPatchPropertiesList.Count)
                     objAnalogMeter.IndexOfColorPatch = new int[objProp.ColorPatchPropertiesList.Count];
