@@ -726,5 +726,51 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 65: a bit lamp and a meter on RegC with major division 8 and needle colour 12, drawn in a project's
+        // designer, come back after File > Save, Close project and the start page's recent project: the lamp a lamp
+        // (object type 62, which the screen reader reads as a lamp), the meter with its tag, division and colour.
+        [Fact]
+        public void ABitLampAndAMeterComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Line" + CommonConstants.ProjectExtension), ProjectName = "Line" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Assert.IsType<BitWizard>(Draw(mdi, "msmiBitLamp_Click"));
+                DialogDriver.Run(mdi, "msmiMeter_Click");
+                Drag(mdi.MdiChildren[0], 200, 300);
+                var meter = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                meter.TagName = "RegC";
+                meter.Divisions.MajorDivision = 8;
+                meter.NeedleColor = "12";
+                GridEdited(mdi);
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+
+                Assert.Equal(DrawingObjects.BITLAMP, Assert.IsType<BitWizard>(main.ProjectScreens[0].ScreenShapes[0])._shapeID);
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 100, 250);
+                meter = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                Assert.Equal(new object[] { "RegC", (byte)8, "12" }, new object[] { meter.TagName, meter.Divisions.MajorDivision, meter.NeedleColor });
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -220,9 +220,10 @@ namespace ClassList
             return chars;
         }
 
-        /// <summary>One slot per project language for the on, off and label texts.</summary>
+        /// <summary>One slot per project language for the on, off and label texts; the record's object type follows the shape: bit lamp 62, bit button 61.</summary>
         public void SetDefaultProperties()
         {
+            _shapeEV3Shape._ObjectType = Convert.ToByte(_shapeID == DrawingObjects.BITLAMP ? 62 : 61);
             int languages = CommonConstants.LanguageIdList == null ? 1 : Math.Max(1, CommonConstants.LanguageIdList.Count);
             SetLanguageSlots(languages);
             if (_bitwizardIndexSimLang >= languages)

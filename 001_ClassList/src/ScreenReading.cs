@@ -13,10 +13,10 @@ namespace ClassList
     /// </summary>
     public partial class Screen
     {
-        /// <summary>Bit buttons and bit lamps (object type 61).</summary>
+        /// <summary>Bit buttons (object type 61) and bit lamps (62).</summary>
         private void ReadBitWizardObjectInfo(FileStream pFileStream, Shape.EV3Shape pEV3ScreenObject)
         {
-            if (pEV3ScreenObject._ObjectType == 61)
+            if (pEV3ScreenObject._ObjectType == 61 || pEV3ScreenObject._ObjectType == 62)
             {
                 BitWizard bitWizard = new BitWizard(pEV3ScreenObject._TopLeftX, pEV3ScreenObject._TopLeftY, pEV3ScreenObject._BottomRightX, pEV3ScreenObject._BottomRightY);
                 bitWizard.ev3ScreenObject = pEV3ScreenObject;
