@@ -36,6 +36,21 @@ namespace Tests
             typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
         }
 
+        // The register tags RegB (D0002) and RegC (D0003) in the designer's project, as Tags > Add tag adds them.
+        static void RegisterTags(int piProjectID)
+        {
+            ProjectTagInformation.AddTag(piProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(piProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0003", _TagName = "RegC", _NoOfBytes = 2, _TagType = 1 });
+        }
+
+        // The selector tool and a click at (x, y): the object there is selected and its grid loaded again.
+        static void Click(ScreenMDI mdi, int x, int y)
+        {
+            DialogDriver.Run(mdi, "tsbSelector_Click");
+            foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
         static Shape Draw(ScreenMDI mdi, string pstrTool)
         {
             Drag(NewScreenWithTool(mdi, pstrTool), 40, 160);
@@ -616,6 +631,146 @@ namespace Tests
                 Assert.Equal(2, ((Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]).FlashSpeed);
             }
             finally { mdi.Close(); }
+        }
+
+
+        // Issue 65: a multiple bar graph of three bars, bar 1 on RegB in colour 12 and bar 2 on RegC in colour 9, each
+        // set in the grid with its bar chosen: its grid shows them when it is selected again.
+        [Fact]
+        public void AMultipleBarGraphsBarsKeepTheirTagsAndColours()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var graph = Assert.IsType<BarGraph>(Draw(mdi, "msmiMultipleBargraph_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                System.Func<MultiBarGraph> props = () => Assert.IsType<MultiBarGraph>(grid.SelectedObject);
+                props().NoofBars = 3;
+                GridEdited(mdi);
+                foreach (var (bar, tag, color) in new[] { (0, "RegB", "12"), (1, "RegC", "9") })
+                {
+                    props().Bar = BarList._barlist[bar];
+                    GridEdited(mdi);
+                    props().TagName = tag;
+                    props().BarFillColor = color;
+                    GridEdited(mdi);
+                }
+                Click(mdi, 100, 100);
+                Click(mdi, 100, 100);
+                props().Bar = BarList._barlist[0];
+                GridEdited(mdi);
+                Assert.Equal(new[] { "RegB", "12" }, new[] { props().TagName, props().BarFillColor });
+                props().Bar = BarList._barlist[1];
+                GridEdited(mdi);
+                Assert.Equal(new[] { "RegC", "9" }, new[] { props().TagName, props().BarFillColor });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 65: a new real-time trend's first pen takes RegB and colour 12 from the grid, and two pens are then
+        // taken; a historical trend's first pen takes RegC.
+        [Fact]
+        public void ANewTrendsFirstPenTakesItsTagAndColourAndTwoPensAreTaken()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var trend = Assert.IsType<Trend>(Draw(mdi, "msmiRealTimeTrend_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                props.TagName = "RegB";
+                props.TagColor = "12";
+                GridEdited(mdi);
+                Assert.Equal(12, trend.TagColorIndex[0]);
+                props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                Assert.Equal(new[] { "RegB", "12" }, new[] { props.TagName, props.TagColor });
+                props.NoofTags = 2;
+                GridEdited(mdi);
+                Assert.Equal(2, trend.NoofTags);
+
+                DialogDriver.Run(mdi, "msmiHistoricalTrend_Click");
+                Drag(mdi.MdiChildren[0], 200, 300);
+                var history = Assert.IsType<HistoricalTrendProperties>(grid.SelectedObject);
+                history.TagName = "RegC";
+                GridEdited(mdi);
+                Assert.Equal("RegC", Assert.IsType<HistoricalTrendProperties>(grid.SelectedObject).TagName);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 65: a meter on RegC with major division 8 and needle colour 12 set in the grid shows them when it is
+        // selected again.
+        [Fact]
+        public void AMetersTagDivisionsAndNeedleColourSetInTheGridAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiMeter_Click");
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<SpeedoMeterProperties>(grid.SelectedObject);
+                props.TagName = "RegC";
+                props.Divisions.MajorDivision = 8;
+                props.NeedleColor = "12";
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 100);
+                props = Assert.IsType<SpeedoMeterProperties>(grid.SelectedObject);
+                Assert.Equal(new object[] { "RegC", (byte)8, "12" }, new object[] { props.TagName, props.Divisions.MajorDivision, props.NeedleColor });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 65: a bit lamp and a meter on RegC with major division 8 and needle colour 12, drawn in a project's
+        // designer, come back after File > Save, Close project and the start page's recent project: the lamp a lamp
+        // (object type 62, which the screen reader reads as a lamp), the meter with its tag, division and colour.
+        [Fact]
+        public void ABitLampAndAMeterComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Line" + CommonConstants.ProjectExtension), ProjectName = "Line" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Assert.IsType<BitWizard>(Draw(mdi, "msmiBitLamp_Click"));
+                DialogDriver.Run(mdi, "msmiMeter_Click");
+                Drag(mdi.MdiChildren[0], 200, 300);
+                var meter = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                meter.TagName = "RegC";
+                meter.Divisions.MajorDivision = 8;
+                meter.NeedleColor = "12";
+                GridEdited(mdi);
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+
+                Assert.Equal(DrawingObjects.BITLAMP, Assert.IsType<BitWizard>(main.ProjectScreens[0].ScreenShapes[0])._shapeID);
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 100, 250);
+                meter = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                Assert.Equal(new object[] { "RegC", (byte)8, "12" }, new object[] { meter.TagName, meter.Divisions.MajorDivision, meter.NeedleColor });
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

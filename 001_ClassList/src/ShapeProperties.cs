@@ -78,6 +78,10 @@ namespace ClassList
     {
         /// <summary>Palette index of each colour patch (range band) of the meter.</summary>
         public int[] IndexOfColorPatch = new int[4];
+        /// <summary>Major and minor divisions of the scale and palette index of the needle.</summary>
+        public byte MajorDivision = 5;
+        public byte MinorDivision = 5;
+        public int NeedleColor;
     }
 
     public partial class AsciiKeypad
@@ -189,7 +193,8 @@ namespace ClassList
         public byte ShowGrid = 1;
         public byte ShowScale = 1;
         public byte ShowValueScale = 1;
-        public string Tag = "";
+        /// <summary>The pen the grid shows (its TagList._taglist entry); a new trend shows its first pen.</summary>
+        public string Tag = "Tag 1";
         public uint SpanTime;
         public byte[] TagColorIndex = new byte[8];
         public double _trendHighLimitValue = 100;
