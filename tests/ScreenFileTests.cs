@@ -1,6 +1,11 @@
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using ClassList;
+using ScreenInformation;
+using Screen = ClassList.Screen;
 using Xunit;
 
 namespace Tests
@@ -118,6 +123,60 @@ namespace Tests
                 Assert.Contains(read.ScreenShapes.ToArray(), s => s is ClassList.Ellipse);
             }
             finally { File.Delete(path); }
+        }
+
+        // Draws each tool's object in the designer's new screen, one below the other, and has pSet edit its grid.
+        static void DrawAndSet(ScreenMDI mdi, string[] pTools, System.Action<int, object> pSet)
+        {
+            Form form = mdi.MdiChildren[0];
+            for (int i = 0; i < pTools.Length; i++)
+            {
+                DialogDriver.Run(mdi, pTools[i]);
+                Click(form, 20, 20 + i * 90, 200, 80 + i * 90);
+                pSet(i, DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                MainWindowDriver.Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+            }
+        }
+
+        // Presses the mouse at (x, y) and lets it go at (x2, y2) in the screen's window.
+        static void Click(Form form, int x, int y, int x2, int y2)
+        {
+            foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? x : x2, step == "OnMouseDown" ? y : y2, 0) });
+        }
+
+        static Color Palette(int i)
+        {
+            int[,] c = CommonConstants.ProductDataInfo.ColorArray;
+            return Color.FromArgb(c[i, 0], c[i, 1], c[i, 2]);
+        }
+
+        // Issue 65: an alarm window's BackColor and a date's and a time's FontColor set in the grid show again when
+        // each is selected again, after the others.
+        [Fact]
+        public void GridColoursOfAnAlarmADateAndATimeShowWhenSelectedAgain()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DrawAndSet(mdi, new[] { "msmiAlarm_Click", "msmiDate_Click", "msmiTime_Click" }, (i, p) =>
+                {
+                    if (p is AlarmWindowProperties) ((AlarmWindowProperties)p).BackColorValue = Palette(5);
+                    else if (p is DateProperties) ((DateProperties)p).FontColorValue = Palette(12);
+                    else ((TimeProperties)p).FontColorValue = Palette(12);
+                });
+                for (int i = 0; i < 3; i++)
+                {
+                    Click(mdi.MdiChildren[0], 100, 50 + i * 90, 100, 50 + i * 90);
+                    object p = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
+                    Color shown = p is AlarmWindowProperties ? ((AlarmWindowProperties)p).BackColorValue
+                        : p is DateProperties ? ((DateProperties)p).FontColorValue : ((TimeProperties)p).FontColorValue;
+                    Assert.Equal(Palette(i == 0 ? 5 : 12).ToArgb(), shown.ToArgb());
+                }
+            }
+            finally { mdi.Close(); }
         }
     }
 }

@@ -122,9 +122,9 @@ namespace ClassList
         public int ShapeObjectSize { get { return _shapeObjectSize; } set { _shapeObjectSize = value; } }
         public int ShapeLineWidth { get { return _shapeLineWidth; } set { _shapeLineWidth = value; } }
         public virtual Color ShapeLineColor { get { return _shapeLineColor; } set { _shapeLineColor = value; } }
-        public virtual Color ShapeFillColor { get { return _shapeFillColor; } set { _shapeFillColor = value; } }
+        public virtual Color ShapeFillColor { get { return _shapeFillColor; } set { _shapeFillColor = value; _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(value); } }
         public virtual Color ShapePatternColor { get { return _shapePatternColor; } set { _shapePatternColor = value; } }
-        public virtual Color ShapeTextColor { get { return _shapeTextColor; } set { _shapeTextColor = value; } }
+        public virtual Color ShapeTextColor { get { return _shapeTextColor; } set { _shapeTextColor = value; _shapeEV3Shape._FGColor = CommonConstants.GetColorIndex(value); } }
         public BrushType ShapeBrushType { get { return _shapeBrushType; } set { _shapeBrushType = value; } }
         public object ShapeBrushValue { get { return _shapeBrushValue; } set { _shapeBrushValue = value; } }
         /// <summary>Font index of the object, kept in the record's thickness byte.</summary>
