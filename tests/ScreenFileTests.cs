@@ -22,6 +22,9 @@ namespace Tests
             var screen = new Screen();
             screen.ScreenShapes.Add(new Line(10, 20, 110, 80));
             screen.ScreenShapes.Add(new ClassList.Rectangle(30, 40, 130, 90));
+            // Issue 65: a bar graph's FillColor and a message's TextColor, as their grids set them.
+            screen.ScreenShapes.Add(new SingleBargraph(150, 20, 190, 120) { ShapeFillColor = Palette(12) });
+            screen.ScreenShapes.Add(new TextWizard(200, 20, 300, 60) { CommonProperty = new TextWizard.ComProp { _yTextCol = 12 } });
             string path = Path.GetTempFileName();
             try
             {
@@ -30,10 +33,12 @@ namespace Tests
 
                 var read = new Screen();
                 using (var fs = new FileStream(path, FileMode.Open))
-                    read.ReadScreenObjects(fs, 2, product);
+                    read.ReadScreenObjects(fs, 4, product);
 
-                Assert.Equal(2, read.ScreenShapes.Count);
-                for (int i = 0; i < 2; i++)
+                Assert.Equal(4, read.ScreenShapes.Count);
+                Assert.Equal(Palette(12).ToArgb(), ((Shape)read.ScreenShapes[2]).ShapeFillColor.ToArgb());
+                Assert.Equal(12, ((TextWizard)read.ScreenShapes[3]).CommonProperty._yTextCol);
+                for (int i = 0; i < 4; i++)
                 {
                     var before = (Shape)screen.ScreenShapes[i];
                     var after = (Shape)read.ScreenShapes[i];

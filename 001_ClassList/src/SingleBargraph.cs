@@ -63,16 +63,18 @@ namespace ClassList
             CopyFieldsFrom(pSource);
         }
 
-        /// <summary>Writes the common data, then this object's own fields.</summary>
+        /// <summary>Writes the common data, the colours (WriteBrush), then this object's own fields.</summary>
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
+            WriteBrush(pfilestream);
             WriteFields(pfilestream, typeof(SingleBargraph));
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
+            ReadBrush(pfilestream);
             ReadFields(pfilestream, typeof(SingleBargraph));
         }
 

@@ -153,12 +153,18 @@ namespace ClassList
         {
             base.Write(pfilestream);
             WriteFields(pfilestream, typeof(TextWizard));
+            // The colours and border: a structure, which WriteFields leaves out.
+            byte[] comProp = CommonConstants.RawSerialize(_textWizardComProp);
+            pfilestream.Write(comProp, 0, comProp.Length);
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(TextWizard));
+            byte[] comProp = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(ComProp))];
+            pfilestream.Read(comProp, 0, comProp.Length);
+            _textWizardComProp = (ComProp)CommonConstants.RawDeserialize(comProp, typeof(ComProp));
         }
     }
 }
