@@ -20,11 +20,15 @@ namespace Tests
         {
             short product = (short)CommonConstants.ProductDataInfo.iProductID;
             var screen = new Screen();
-            screen.ScreenShapes.Add(new Line(10, 20, 110, 80));
+            // Issues 65 and 70: a line's LineColor, a bar graph's FillColor, a message's colours, border and font and a
+            // text's FontColor and BackgroundColor, as their grids set them.
+            screen.ScreenShapes.Add(new Line(10, 20, 110, 80) { ShapeLineColor = Palette(12) });
             screen.ScreenShapes.Add(new ClassList.Rectangle(30, 40, 130, 90));
-            // Issue 65: a bar graph's FillColor and a message's TextColor, as their grids set them.
             screen.ScreenShapes.Add(new SingleBargraph(150, 20, 190, 120) { ShapeFillColor = Palette(12) });
-            screen.ScreenShapes.Add(new TextWizard(200, 20, 300, 60) { CommonProperty = new TextWizard.ComProp { _yTextCol = 12 } });
+            var comProp = new TextWizard.ComProp { _yTextCol = 12, _yBgCol = 5, _bBorder = 1, _yBorderCol = 9 };
+            var font = new Font(FontFamily.GenericSerif, 14, FontStyle.Bold);
+            screen.ScreenShapes.Add(new TextWizard(200, 20, 300, 60) { CommonProperty = comProp, MappedFont = font });
+            screen.ScreenShapes.Add(new TextObject(200, 80, 300, 100) { ShapeTextColor = Palette(12), ShapeFillColor = Palette(5) });
             string path = Path.GetTempFileName();
             try
             {
@@ -33,12 +37,16 @@ namespace Tests
 
                 var read = new Screen();
                 using (var fs = new FileStream(path, FileMode.Open))
-                    read.ReadScreenObjects(fs, 4, product);
+                    read.ReadScreenObjects(fs, 5, product);
 
-                Assert.Equal(4, read.ScreenShapes.Count);
+                Assert.Equal(5, read.ScreenShapes.Count);
+                Assert.Equal(Palette(12).ToArgb(), ((Shape)read.ScreenShapes[0]).ShapeLineColor.ToArgb());
                 Assert.Equal(Palette(12).ToArgb(), ((Shape)read.ScreenShapes[2]).ShapeFillColor.ToArgb());
-                Assert.Equal(12, ((TextWizard)read.ScreenShapes[3]).CommonProperty._yTextCol);
-                for (int i = 0; i < 4; i++)
+                var message = (TextWizard)read.ScreenShapes[3];
+                Assert.Equal(comProp, message.CommonProperty);
+                Assert.Equal(new object[] { font.Name, font.Size, font.Style }, new object[] { message.MappedFont.Name, message.MappedFont.Size, message.MappedFont.Style });
+                Assert.Equal(new[] { Palette(12).ToArgb(), Palette(5).ToArgb() }, new[] { ((Shape)read.ScreenShapes[4]).ShapeTextColor.ToArgb(), ((Shape)read.ScreenShapes[4]).ShapeFillColor.ToArgb() });
+                for (int i = 0; i < 5; i++)
                 {
                     var before = (Shape)screen.ScreenShapes[i];
                     var after = (Shape)read.ScreenShapes[i];

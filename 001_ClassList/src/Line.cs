@@ -51,6 +51,20 @@ namespace ClassList
             SetAnimation(pLine);
         }
 
+        /// <summary>Writes the common data, then the palette index of the line colour (the grid sets the colour, not the record's index).</summary>
+        public override void Write(FileStream pfilestream)
+        {
+            base.Write(pfilestream);
+            pfilestream.WriteByte(GetColorIndex(_shapeLineColor));
+        }
+
+        public override void Read(FileStream pfilestream)
+        {
+            base.Read(pfilestream);
+            int index = pfilestream.ReadByte();
+            _shapeLineColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[index, 0], CommonConstants.ProductDataInfo.ColorArray[index, 1], CommonConstants.ProductDataInfo.ColorArray[index, 2]);
+        }
+
         public override void Draw(Graphics pG)
         {
             using (Pen pen = new Pen(_shapeLineColor, _shapeLineWidth))

@@ -115,10 +115,13 @@ namespace ClassList
             WriteFields(pfilestream, typeof(TextObject));
         }
 
+        /// <summary>Reads what Write wrote; the text and background colours come from the record's palette indices.</summary>
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(TextObject));
+            _shapeTextColor = PaletteColor(_shapeEV3Shape._FGColor);
+            _shapeFillColor = PaletteColor(_shapeEV3Shape._BGColor);
         }
     }
 }

@@ -148,14 +148,22 @@ namespace ClassList
 
         public override List<string> GetPropertiesNamesContainingText() { return new List<string> { "TextChar" }; }
 
-        /// <summary>Writes the common data, then this object's own fields.</summary>
+        /// <summary>Writes the common data, then this object's own fields; the font as its face name and font information.</summary>
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
+            if (MappedFont != null)
+            {
+                CommonConstants.ConvertFontToLogFont(MappedFont, new CommonConstants.LOGFONT(), ref FontInformation);
+                CharOfFaceName = new short[FontInformation._fLenOfFaceName];
+                CommonConstants.StringToShortArray(MappedFont.Name, CharOfFaceName);
+            }
             WriteFields(pfilestream, typeof(TextWizard));
-            // The colours and border: a structure, which WriteFields leaves out.
+            // The colours and border, and the font information: structures, which WriteFields leaves out.
             byte[] comProp = CommonConstants.RawSerialize(_textWizardComProp);
             pfilestream.Write(comProp, 0, comProp.Length);
+            byte[] fontInfo = CommonConstants.RawSerialize(FontInformation);
+            pfilestream.Write(fontInfo, 0, fontInfo.Length);
         }
 
         public override void Read(FileStream pfilestream)
@@ -165,6 +173,11 @@ namespace ClassList
             byte[] comProp = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(ComProp))];
             pfilestream.Read(comProp, 0, comProp.Length);
             _textWizardComProp = (ComProp)CommonConstants.RawDeserialize(comProp, typeof(ComProp));
+            byte[] fontInfo = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(CommonConstants.FontInfo))];
+            pfilestream.Read(fontInfo, 0, fontInfo.Length);
+            FontInformation = (CommonConstants.FontInfo)CommonConstants.RawDeserialize(fontInfo, typeof(CommonConstants.FontInfo));
+            if (CharOfFaceName.Length > 0)
+                MappedFont = CommonConstants.ConvertLogFontToFont(new CommonConstants.LOGFONT(), ref FontInformation, CharOfFaceName);
         }
     }
 }
