@@ -966,7 +966,7 @@ namespace Ixravik
             float fUsed = 0;
             foreach (GwyContolWordInfo objWord in GatewayControlWords)
                 fUsed += 2;
-            using (Gwy_MemUsage frmGwy = new Gwy_MemUsage(UnitTagMemory() - fUsed, fUsed))
+            using (Gwy_MemUsage frmGwy = new Gwy_MemUsage(UnitTagMemory(), fUsed))
                 frmGwy.ShowDialog(this);
         }
 
