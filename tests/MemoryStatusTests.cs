@@ -37,6 +37,38 @@ namespace Tests
         }
 
         [Fact]
+        public void AnIecProjectsVariablesAreCountedByTheirTypesBytes()
+        {
+            InProgramFolder(920);
+            using (var main = new PrizmMDI())
+            {
+                IECProject(main);
+                CommonConstants.SelectedProjectID = 6801;
+                // Tags > Add tag, one variable of each type (names no other test gives a variable); the DINT is retentive.
+                foreach (string strType in new[] { "BOOL", "INT", "REAL", "DINT", "UINT" })
+                    Assert.Empty(Item(main, "Tags>Add tag", f =>
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = strType;
+                        Get<RadioButton>(f, "rbtnAddTag_Retentive").Checked = strType == "DINT";
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Mem" + strType;
+                        Click(f, "btnAddTag_Ok_Click");
+                    }));
+                var rows = new List<string>();
+                string used = null;
+                Item(main, "Memory>Variable memory usage", f =>
+                {
+                    foreach (ListViewItem item in Get<ListView>(f, "listView1").Items)
+                        rows.Add(item.SubItems[1].Text + " " + item.SubItems[2].Text + " " + item.SubItems[3].Text);
+                    used = Get<Label>(f, "labelBytes2").Text;
+                });
+                Assert.Equal(new[] { "BOOL 1 0", "INT 1 2", "REAL 1 4", "DINT 1 4", "UINT 1 2" }, rows);
+                Assert.Equal("12 bytes", used);
+                Item(main, "Memory>Memory status", f => used = Get<Label>(f, "lb_Used_Bytes").Text);
+                Assert.Equal("12", used);
+            }
+        }
+
+        [Fact]
         public void TheDataLoggersTagsAndMemoryAreCountedForAUnitWithTheDataLogger()
         {
             // The Prizm 760 (1 MB) logs a tag of 4 bytes in group 1; its logger is given 512 KB (second size).
@@ -44,7 +76,7 @@ namespace Tests
             CommonConstants.SelectedProjectID = 760;
             using (var main = new PrizmMDI())
             {
-                int iTag = ProjectTagInformation.AddTag(760, new CommonConstants.Prizm3TagStructure { _TagName = "Flow", _TagAddress = "D0001", _LengthPart1 = 4 });
+                int iTag = ProjectTagInformation.AddTag(760, new CommonConstants.Prizm3TagStructure { _TagName = "Flow", _TagAddress = "D0001", _NoOfBytes = 4 });
                 main.LoggedTags[0] = new List<int> { iTag };
                 main.DataLoggerSettings["MemorySize"] = (byte)1;
                 string[] shown = null;

@@ -812,10 +812,10 @@ namespace Ixravik
 
         #region Memory
 
-        /// <summary>Bytes a tag takes in the unit: its length, at least the two bytes of a register.</summary>
+        /// <summary>Bytes a tag takes in the unit, as the tag dialog gives them.</summary>
         private static int TagBytes(CommonConstants.Prizm3TagStructure pTag)
         {
-            return Math.Max(2, pTag._LengthPart1 + pTag._LengthPart2);
+            return pTag._NoOfBytes;
         }
 
         /// <summary>Tag memory of the unit (column TagMemory of its UnitInformation row).</summary>
@@ -945,7 +945,7 @@ namespace Ixravik
             int iUsed = 0;
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
-                string strType = string.IsNullOrEmpty(objTag._DataTypePart1) ? "Register" : objTag._DataTypePart1;
+                string strType = string.IsNullOrEmpty(objTag._StratonDataType) ? "Register" : objTag._StratonDataType;
                 CommonConstants.memStatusVarInfo objInfo;
                 if (!dctTypes.TryGetValue(strType, out objInfo))
                 {
