@@ -63,6 +63,41 @@ namespace Tests
         }
 
         [Fact]
+        public void AnIecProjectOpenedAgainHasItsProgramsAndTagsVariablesInTheIecDatabase()
+        {
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "iecvars_" + System.Guid.NewGuid().ToString("N"))).FullName;
+            string file = System.IO.Path.Combine(dir, "Vars" + CommonConstants.ProjectExtension);
+            using (var main = NewMain(920))
+            {
+                IECProject(main);
+                main.ProjectFileName = file;
+                main.ProjectName = "Vars";
+                NewProgram(main, "VarsMain", 0, "rdBtnMain");
+                // Tags > Add tag: a global INT, a retentive DINT (names no other test gives a variable).
+                foreach (string strType in new[] { "INT", "DINT" })
+                    Assert.Empty(Item(main, "Tags>Add tag", f =>
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = strType;
+                        Get<RadioButton>(f, "rbtnAddTag_Retentive").Checked = strType == "DINT";
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Reopened" + strType;
+                        Click(f, "btnAddTag_Ok_Click");
+                    }));
+                Assert.True(main.SaveProject(false));
+                // Closed, the project's IEC database goes; opened, it is made again.
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                uint hGlobal = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "(Global)");
+                uint hRetain = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "(Retain)");
+                Assert.NotEqual(0u, K5Program("VarsMain"));
+                Assert.NotEqual(0u, K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGlobal, "ReopenedINT"));
+                Assert.NotEqual(0u, K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hRetain, "ReopenedDINT"));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            System.IO.Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void AChildSfcIsOfferedItsParentAndCounted()
         {
             using (var main = NewMain())

@@ -663,6 +663,12 @@ namespace Ixravik
                     foreach (CommonConstants.LadderScreenInfo objBlock in LadderBlocks)
                         objBlock.ListChannelInfo = new ArrayList();
                 }
+                // The IEC variables of the unit's tags (an array's element tags are part of its variable), in their groups
+                // as Tags > Add tag makes them: a local one in its program's, else (Global) or (Retain).
+                if (CommonConstants.g_Support_IEC_Ladder)
+                    foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags().FindAll(t => t._NodeName == UnitNodeName() && !(t._ArrTagInfo ?? "").Contains(",")))
+                        CreateIECVariable(objTag, objTag._TagName.Contains("/") ? objTag._TagName.Remove(objTag._TagName.IndexOf('/'))
+                            : objTag._StratonBlockType == 1 ? CommonConstants.strGroupName_Retain : CommonConstants.strGroupName_Global, false);
                 // The PLC and its expansion modules (ConfigurePLC).
                 foreach (CommonConstants.PlcModuleHeaderInfo objHeader in ReadRecords<CommonConstants.PlcModuleHeaderInfo>(ds, "PlcHeader"))
                     PlcHeaderInfo = objHeader;
