@@ -103,6 +103,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ANodesRegisterTagOpensInEditAsItsNodesRegisterAndIsRenamedAndMovedOnIt()
+        {
+            using (var main = NewMain(7631))
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _iNodeId = 1, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Data Registers";
+                    Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 1;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Speed";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                // The edit dialog shows D0001 as PLC1's data register; renamed and moved to D0005 it stays one.
+                string strShown = null;
+                Assert.Empty(EditFirstTag(main, f =>
+                {
+                    strShown = Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex + " " + Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").Text + " " + Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Speed2";
+                    Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 5;
+                }));
+                Assert.Equal("1 Data Registers 1", strShown);
+                var tag = Assert.Single(Tags());
+                Assert.Equal("Speed2 D0005 2 PLC1", tag._TagName + " " + tag._TagAddress + " " + tag._NoOfBytes + " " + tag._NodeName);
+            }
+        }
+
+        [Fact]
         public void ATagOnANodeIsListedAndExportedWithTheNodesPortAndImportedOntoItAgain()
         {
             string strFile = "Plc1 tags.csv";

@@ -303,7 +303,7 @@ namespace Ixravik
 				// name empty.
 				if (rows.Length == 1)
 				{
-					string modelFileName = rows[rows.Length - 1].ItemArray[1].ToString();
+					string modelFileName = rows[rows.Length - 1]["FileName"].ToString();
 					dsRanges = new DataSet();
 					dsRanges.ReadXml(modelFileName);
 

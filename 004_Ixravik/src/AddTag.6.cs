@@ -197,6 +197,7 @@ namespace Ixravik
                         // start is 2, and "]" is at index 5, so the length is 2, which yields
                         // "N1". If "[" is not at index 0, the length no longer matches the name.
                         _addTagTagStructure._NodeName = cmbAddTag_NodeName.Text.Substring(cmbAddTag_NodeName.Text.IndexOf("[") + 2, cmbAddTag_NodeName.Text.IndexOf("]") - 3);
+                        _addTagTagStructure._PLCCode = _addTagPlcCode;
                         _addTagTagStructure._TagName = tbxAddTag_TagName.Text.Trim();
                         nTagName = tbxAddTag_TagName.Text.Trim();
                         // The tag selection dialog reads this value back as the name to preselect
