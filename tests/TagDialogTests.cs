@@ -78,6 +78,45 @@ namespace Tests
         }
 
         [Fact]
+        public void ABitOfARegisterIsListedWithItsBitAndOpensInEditWithIt()
+        {
+            using (var main = NewMain(9621))
+            {
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Internal Registers";
+                    Get<RadioButton>(f, "rbtnAddTag_CoilOrBitAddRegister").Checked = true;
+                    Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 10;
+                    Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = 3;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Door";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                // The Tag database lists R0010 bit 3 with its bit; Edit opens it there, and a rename keeps it.
+                string strRow = null, strShown = null;
+                Assert.Empty(Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                    {
+                        ListViewItem item = Get<ListView>(f, "lvTagForm_TagList").Items[0];
+                        strRow = item.SubItems[3].Text;
+                        item.Selected = true;
+                        Click(f, "TagFormEdit_Click");
+                    }
+                    else
+                    {
+                        strShown = Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").Text + " " + Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value + " " + Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value + " " + Get<TextBox>(f, "tbxAddTag_TagName").Text;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Door2";
+                        Click(f, "btnAddTag_Ok_Click");
+                    }
+                }));
+                Assert.Equal("R0010_03", strRow);
+                Assert.Equal("Internal Registers 10 3 Door", strShown);
+                var tag = Assert.Single(Tags());
+                Assert.Equal("Door2 R0010 3", tag._TagName + " " + tag._TagAddress + " " + tag._BitNumber);
+            }
+        }
+
+        [Fact]
         public void TagHistoryListsAPowerOnTaskAndBothLoggersUsingTheTagAndOpensThem()
         {
             using (var main = NewMain(9612))

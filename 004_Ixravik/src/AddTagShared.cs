@@ -189,6 +189,18 @@ namespace Ixravik
                 {
                     this.cmbAddTag_RegisterCoilType.Items.Remove("Retentive Registers");
                 }
+                // The prefix and suffix of each listed register type, in the list's order (SAddTag's
+                // SetPLCGeneralInfo): the edit of a bit tag reads its register number with its type's.
+                this._addTagListPLCGeneralInfo.Clear();
+                DataRow[] drModel = iNode == 0 || strFile.Trim().Length == 0 ? new DataRow[0] : this._addTagDataSet.Tables["ModelInformation"].Select("ModelName='" + this._addTagModelName[iNode].ToString().Replace("'", "''") + "'");
+                foreach(string strType in this.cmbAddTag_RegisterCoilType.Items)
+                {
+                    foreach(DataRow dr in this._addTagDataSet.Tables["RegisterInformation"].Select("Name1='" + strType.Replace("'", "''") + "'" + (drModel.Length == 0 ? "" : " and ModelNo='" + drModel[0]["ModelNo"] + "'")))
+                    {
+                        this._addTagListPLCGeneralInfo.Add(new CommonConstants.PLCGeneralInfo { _Prefix = dr["Prefix"].ToString(), _Suffix = dr.Table.Columns.Contains("Suffix") ? dr["Suffix"].ToString() : "" });
+                        break;
+                    }
+                }
                 // For product 0x7d1 together with PLC code 0xba, almost every control and label is
                 // disabled; otherwise the labels and the tag type choice are enabled.
                 bool blAllLocked = (CommonConstants.ProductDataInfo.iProductID == 0x7d1) && (this.GetPLCCode_FromPlcName(this._addTagProtocol[iNode].ToString()) == 0xba);

@@ -24,9 +24,22 @@ namespace Ixravik
             return ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).FindAll(t => t._IsTagSystem);
         }
 
+        /// <summary>
+        /// A tag's address as the tag dialog keeps it: a bit of a register (or any tag with a bit) with
+        /// "_" and its bit in two digits (R0010_03), as the dialog's address label shows it.
+        /// </summary>
+        private static string TagAddressText(CommonConstants.Prizm3TagStructure pTag)
+        {
+            return pTag._BitNumber != 0 || pTag._TagType == 51 ? pTag._TagAddress + "_" + pTag._BitNumber.ToString("00") : pTag._TagAddress;
+        }
+
+        /// <summary>
+        /// The node's tag at an address as the tag database lists it (a bit tag's with its bit), else its first
+        /// tag at that register (the edit dialog asks for a bit tag's register by its address alone).
+        /// </summary>
         private CommonConstants.Prizm3TagStructure FindTagByAddress(string pstrAddress, string pstrNodeName)
         {
-            return ProjectTags().Find(t => t._TagAddress == pstrAddress && t._NodeName == pstrNodeName);
+            return ProjectTags().Find(t => TagAddressText(t) == pstrAddress && t._NodeName == pstrNodeName) ?? ProjectTags().Find(t => t._TagAddress == pstrAddress && t._NodeName == pstrNodeName);
         }
 
         /// <summary>Port name of the node a tag belongs to.</summary>
@@ -249,7 +262,7 @@ namespace Ixravik
                     ListViewItem lvi = new ListViewItem(iNumber.ToString());
                     lvi.SubItems.Add(objTag._TagName);
                     lvi.SubItems.Add(NodePortName(objTag._NodeID));
-                    lvi.SubItems.Add(objTag._TagAddress);
+                    lvi.SubItems.Add(TagAddressText(objTag));
                     lvi.SubItems.Add(objTag._NoOfBytes.ToString());
                     lvi.SubItems.Add(objTag._NodeName);
                     // Alarm, Script and Log: whether an alarm, a task (of a screen, key or the project) or a data logger uses the tag.
@@ -265,7 +278,7 @@ namespace Ixravik
             };
             frmTags._tagformDeleteTag += delegate(string pstrAddress, string pstrName)
             {
-                CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => t._TagAddress == pstrAddress && t._TagName == pstrName);
+                CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => TagAddressText(t) == pstrAddress && t._TagName == pstrName);
                 if (objTag != null)
                     ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
             };
