@@ -82,16 +82,19 @@ namespace Tests
         {
             using (var main = NewMain(9621))
             {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _iNodeId = 1, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
                 Assert.Empty(Item(main, "Tags>Add tag", f =>
                 {
-                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Internal Registers";
+                    Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Data Registers";
+                    Assert.True(Get<RadioButton>(f, "rbtnAddTag_CoilOrBitAddRegister").Enabled);
                     Get<RadioButton>(f, "rbtnAddTag_CoilOrBitAddRegister").Checked = true;
                     Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 10;
                     Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = 3;
                     Get<TextBox>(f, "tbxAddTag_TagName").Text = "Door";
                     Click(f, "btnAddTag_Ok_Click");
                 }));
-                // The Tag database lists R0010 bit 3 with its bit; Edit opens it there, and a rename keeps it.
+                // The Tag database lists PLC1's D0010 bit 3 with its bit; Edit opens it there, and a rename keeps it.
                 string strRow = null, strShown = null;
                 Assert.Empty(Item(main, "Tags>Tag database", f =>
                 {
@@ -109,10 +112,10 @@ namespace Tests
                         Click(f, "btnAddTag_Ok_Click");
                     }
                 }));
-                Assert.Equal("R0010_03", strRow);
-                Assert.Equal("Internal Registers 10 3 Door", strShown);
+                Assert.Equal("D0010_03", strRow);
+                Assert.Equal("Data Registers 10 3 Door", strShown);
                 var tag = Assert.Single(Tags());
-                Assert.Equal("Door2 R0010 3", tag._TagName + " " + tag._TagAddress + " " + tag._BitNumber);
+                Assert.Equal("Door2 D0010 3", tag._TagName + " " + tag._TagAddress + " " + tag._BitNumber);
             }
         }
 
