@@ -57,13 +57,14 @@ namespace Tests
         public void TheDesignerOnItsOwnEndsAtExit()
         {
             ScreenMDI mdi = null;
+            var before = System.Windows.Forms.Application.OpenForms.OfType<ScreenMDI>().ToList();
             var program = new System.Threading.Thread(() => typeof(ScreenMDI).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null)) { IsBackground = true };
             program.SetApartmentState(System.Threading.ApartmentState.STA);
             program.Start();
             for (int i = 0; i < 300 && mdi == null; i++)
             {
                 System.Threading.Thread.Sleep(100);
-                mdi = System.Windows.Forms.Application.OpenForms.OfType<ScreenMDI>().FirstOrDefault(f => f.Visible);
+                mdi = System.Windows.Forms.Application.OpenForms.OfType<ScreenMDI>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
             }
             mdi.Invoke((MethodInvoker)(() => DialogDriver.Run(mdi, "msmiExit_Click")));
             Assert.True(program.Join(20000));
