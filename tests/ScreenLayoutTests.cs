@@ -117,6 +117,28 @@ namespace Tests
             Assert.Equal(new object[] { c, a, b }, screen.ScreenShapes.ToArray());
         }
 
+        // Issue 71: a grid edit undone keeps the ellipse's level, so Bring to front of another and its Undo leave the order.
+        [Fact]
+        public void UndoOfAGridEditAndOfBringToFrontKeepTheOtherShapesInTheirOrder()
+        {
+            var a = new ClassList.Rectangle(0, 0, 10, 10) { ObjectID = 1 };
+            var c = new ClassList.Rectangle(0, 0, 30, 30) { ObjectID = 3 };
+            var screen = ScreenWith(a, new ClassList.Ellipse(0, 0, 20, 20) { ObjectID = 2 }, c);
+            Select(screen, 1);
+            screen.PropertyChange();
+            ((Shape)screen.ScreenShapes[1]).ShapeLineColor = Color.Red;
+            screen.UndoAction();
+            var e = screen.ScreenShapes[1];
+
+            Select(screen, 0);
+            screen.MoveToFront();
+            Assert.Equal(new object[] { e, c, a }, screen.ScreenShapes.ToArray());
+            screen.UndoAction();
+            Assert.Equal(new object[] { a, e, c }, screen.ScreenShapes.ToArray());
+            screen.RedoAction();
+            Assert.Equal(new object[] { e, c, a }, screen.ScreenShapes.ToArray());
+        }
+
         [Fact]
         public void GroupingMakesOneShapeOfTheSelectionAndBreakingGivesTheShapesBack()
         {

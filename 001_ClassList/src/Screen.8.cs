@@ -427,8 +427,9 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Takes the target level from pLocation and pushes no undo action. Shapes from pLocation
-        /// up to, but not including, the last index are raised by one.
+        /// Takes the target level from pLocation (levels run from 1, so the selection gets
+        /// pLocation + 1) and pushes no undo action. Shapes from pLocation up to, but not
+        /// including, the last index are raised by one.
         /// </summary>
         public void SendToBackFunction(int pLocation)
         {
@@ -438,7 +439,7 @@ namespace ClassList
                 int indx = pLocation;
                 for (int i = indx; i < _screenShapes.Count - 1; i++)
                     ((Shape)_screenShapes[i])._shapeZLevel++;
-                ((Shape)_screenShapes[(int)_screenSelectedShapes[0]])._shapeZLevel = indx;
+                ((Shape)_screenShapes[(int)_screenSelectedShapes[0]])._shapeZLevel = indx + 1;
                 DirtyFlag = true;
                 ArrangeZOrder();
             }

@@ -421,13 +421,16 @@ namespace ClassList
             pStack.PushAction(ActionID.PropertyChange, data);
         }
 
-        /// <summary>Puts back the shapes of a property change: the copies PropertyChange took, each in place of the shape of its ObjectID.</summary>
+        /// <summary>Puts back the shapes of a property change, each in place of the shape of its ObjectID and at its z-level, so the next z-order step keeps the order.</summary>
         private void UndoPropertyChange(ArrayList pActionData)
         {
             foreach (Shape objCopy in pActionData)
                 for (int i = 0; i < _screenShapes.Count; i++)
                     if (((Shape)_screenShapes[i]).ObjectID == objCopy.ObjectID)
+                    {
+                        objCopy._shapeZLevel = ((Shape)_screenShapes[i])._shapeZLevel;
                         _screenShapes[i] = objCopy;
+                    }
             DirtyFlag = true;
         }
         #endregion
