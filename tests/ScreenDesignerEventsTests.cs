@@ -124,6 +124,35 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 71: Undo and Redo of a Go to's grid edit copy no task; the button gets its own task back.
+        [Fact]
+        public void UndoAndRedoOfAGotosGridEditMakeNoTasks()
+        {
+            var mdi = Designer();
+            try
+            {
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var button = new BitWizard(10, 10, 50, 40) { _shapeID = DrawingObjects.GOTO, ObjectID = 7 };
+                button.SetDefaultProperties();
+                int task = TaskManager.AddTask(TaskCode.GoToScreen, 2);
+                button.SetTouchScreenTasksListIDList(new List<int> { task }, new List<int>(), new List<int>());
+                screen.ScreenShapes.Add(button);
+                screen.SelectedShapes.Add(0);
+                screen.PropertyChange();
+                button.OnTextBorderStyle = RectBorderStyle.Raised;
+                int tasks = TaskManager.TaskManagerTasks.Count;
+
+                for (int i = 0; i < 2; i++)
+                {
+                    screen.UndoAction();
+                    screen.RedoAction();
+                }
+                Assert.Equal(tasks, TaskManager.TaskManagerTasks.Count);
+                Assert.Equal(new List<int> { task }, ((Shape)screen.ScreenShapes[0]).GetPressTaskIDList());
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void TheGridTakesTheSizesConfigured()
         {

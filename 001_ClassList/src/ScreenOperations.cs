@@ -406,18 +406,15 @@ namespace ClassList
             DirtyFlag = true;
         }
 
-        /// <summary>Records the shapes a property change entry names (by ObjectID) as they are now on pStack, as PropertyChange does, for the other of undo and redo.</summary>
+        /// <summary>Records the shapes a property change entry names (by ObjectID) on pStack, for the other of undo and redo: the shapes themselves,
+        /// which UndoPropertyChange takes off the screen, so a button keeps its own tasks and no task is copied.</summary>
         private void PushPropertyChange(ArrayList pActionData, ActionStack pStack)
         {
             ArrayList data = new ArrayList();
             foreach (Shape entry in pActionData)
                 for (int index = 0; index < _screenShapes.Count; index++)
                     if (((Shape)_screenShapes[index]).ObjectID == entry.ObjectID)
-                    {
-                        Shape objCopy = createObject((Shape)_screenShapes[index], false);
-                        objCopy.ObjectID = entry.ObjectID;
-                        data.Add(objCopy);
-                    }
+                        data.Add(_screenShapes[index]);
             pStack.PushAction(ActionID.PropertyChange, data);
         }
 
