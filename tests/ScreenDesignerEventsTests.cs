@@ -153,6 +153,37 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 71: a Go to copied and pasted (through the clipboard) has its fonts, so the screen's XML writer saves it.
+        [Fact]
+        public void APastedGotoIsWrittenWithTheScreen()
+        {
+            var mdi = Designer();
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            try
+            {
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var button = new BitWizard(10, 10, 50, 40) { _shapeID = DrawingObjects.GOTO, ObjectID = 7 };
+                button.SetDefaultProperties();
+                screen.ScreenShapes.Add(button);
+                screen.SelectedShapes.Add(0);
+                screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.C));
+                screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.V));
+                foreach (Shape shape in screen.ScreenShapes)
+                    shape.SetTotalSize();
+
+                var objectHeader = new System.Data.DataSet();
+                var table = objectHeader.Tables.Add("ObjectHeader");
+                foreach (string column in new[] { "ScrnObjSz", "ObjType", "AdjByte", "TLX", "TLY", "BRX", "BRY", "ObjNo", "NoOfChainedObj",
+                    "Thickness", "BGClr", "FGClr", "FlshScrollSpd", "ZLvl", "Brdr", "Animation", "ColrAnimation", "ObjID" })
+                    table.Columns.Add(column);
+                System.IO.Directory.CreateDirectory(dir);
+                using (var fs = new System.IO.FileStream(System.IO.Path.Combine(dir, "proj.prj"), System.IO.FileMode.Create))
+                    screen.WriteScreenObjectsXML(fs, (short)CommonConstants.ProductDataInfo.iProductID, objectHeader, new System.Data.DataSet());
+                Assert.Equal(2, table.Rows.Count);
+            }
+            finally { mdi.Close(); if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true); }
+        }
+
         [Fact]
         public void TheGridTakesTheSizesConfigured()
         {

@@ -171,6 +171,13 @@ namespace ClassList
         public BitWizard(BitWizard pSource) : this()
         {
             CopyFieldsFrom(pSource);
+            // A button through the clipboard has no fonts (they are not serialized): it gets them from its face names, as the file reader does.
+            if (_bwLabelTextMappedFont == null)
+            {
+                _bwLabelTextMappedFont = FontOf(null, _bwLblCharOfFaceName, null, null);
+                _bwOnTextMappedFont = FontOf(null, _bwOnTextCharOfFaceName, null, null);
+                _bwOffTextMappedFont = FontOf(null, _bwOffTextCharOfFaceName, null, null);
+            }
             _bitwizardPressTaskID = CopyTasks(pSource._bitwizardPressTaskID);
             _bitwizardPressedTaskID = CopyTasks(pSource._bitwizardPressedTaskID);
             _bitwizardReleaseTaskID = CopyTasks(pSource._bitwizardReleaseTaskID);
@@ -494,7 +501,7 @@ namespace ClassList
 
         private static string Text(System.Data.DataRow pRow, string pColumn)
         {
-            return pRow.Table.Columns.Contains(pColumn) && pRow[pColumn] != DBNull.Value ? Convert.ToString(pRow[pColumn]) : "";
+            return pRow != null && pRow.Table.Columns.Contains(pColumn) && pRow[pColumn] != DBNull.Value ? Convert.ToString(pRow[pColumn]) : "";
         }
 
         private static byte Byte(System.Data.DataRow pRow, string pColumn)
