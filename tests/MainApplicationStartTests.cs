@@ -87,7 +87,8 @@ namespace Tests
                     Assert.False(string.IsNullOrEmpty(node._strModel));
                 var items = Get<List<ToolStripMenuItem>>(main, "_projectMenuItems");
                 Assert.NotEmpty(items);
-                Assert.All(items, item => Assert.True(item.Enabled, item.Text));
+                // Global keys only for a unit with function keys (issue 64).
+                Assert.All(items, item => Assert.True(item.Enabled || item.Text == "&Global keys...", item.Text));
             }
             finally
             {
