@@ -376,6 +376,8 @@ namespace Ixravik
         /// <summary>The project's title, author, password and description, as the user edits them.</summary>
         private void ShowInformation()
         {
+            // Made afresh each time, so it shows what the project holds now (Project configuration sets the author too).
+            ForgetKept("Information");
             Information ctlInfo = (Information)ShowControl("Information", "Project information", delegate { return NewInformation(); });
             ctlInfo.GetProjectInformation();
             ProjectTitle = ctlInfo.ProjectTitle;
