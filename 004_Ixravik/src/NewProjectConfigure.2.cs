@@ -2754,6 +2754,7 @@ namespace Ixravik
                 tbxProjectName.Text = ApplicationData.NewProjectConfigureData.strNewProjectName;
                 tbxProjAuthor.Text = ApplicationData.NewProjectConfigureData.strProjAuthor;
                 tbxProjPsswd.Text = ApplicationData.NewProjectConfigureData.strProjPassword;
+                rtbxProjectDescription.Text = ApplicationData.NewProjectConfigureData.strProjectDescription;
 
                 if (ApplicationData.AccessLevelData.OpenFrom == string.Empty)
                 {
