@@ -2807,7 +2807,7 @@ namespace Ixravik
 
                 #region Alarm
 
-                chbxAlarmLogText.Checked = ApplicationData.bAlarmLogChecked;
+                chbxAlarmLogText.Checked = ApplicationData.NewProjectConfigureData.bAlarmLogChecked;
 
                 tbxAlarmScanTime.Text = ApplicationData.NewProjectConfigureData.Scantime;
                 if (ApplicationData.NewProjectConfigureData.AlarmStopLog == true)
@@ -5023,12 +5023,11 @@ namespace Ixravik
 
             #region Alarm
 
-            // Both branches store the same values. bAlarmLogChecked in the project data is set to
-            // false either way.
+            // Both branches store the same values.
             if (!ApplicationData.bAlarmLogChecked)
             {
                 ApplicationData.bAlarmLogsave = false;
-                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = false;
+                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = chbxAlarmLogText.Checked;
                 ApplicationData.NewProjectConfigureData.strAlarmLog = ApplicationData.MDIProjectManagerInstance.txbAlarmLog.Text;
                 ApplicationData.NewProjectConfigureData.Scantime = tbxAlarmScanTime.Text;
                 ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll = rbtnAutoAckAll.Checked;
@@ -5036,7 +5035,7 @@ namespace Ixravik
             else
             {
                 ApplicationData.bAlarmLogsave = false;
-                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = false;
+                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = chbxAlarmLogText.Checked;
                 ApplicationData.NewProjectConfigureData.strAlarmLog = ApplicationData.MDIProjectManagerInstance.txbAlarmLog.Text;
                 ApplicationData.NewProjectConfigureData.Scantime = tbxAlarmScanTime.Text;
                 ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll = rbtnAutoAckAll.Checked;
