@@ -2863,6 +2863,13 @@ namespace Ixravik
 
                 #endregion
 
+                #region Screen Explorer
+                // As the save wrote it to the explorer data; nothing written yet: the box's default.
+                bool blExplorer;
+                if (bool.TryParse(ApplicationData.ExplorerData.Value, out blExplorer))
+                    chbxScreenExplorer.Checked = blExplorer;
+                #endregion
+
                 #region RTC
                 // bRTCSource is applied first. The sync-source branch below can then clear or
                 // override it, and the fallback branch does not touch the local-source button.

@@ -20,6 +20,7 @@ namespace Ixravik
             AccelerateScanTime = 0;
             DataLoggerEraseMemory = 0;
             TagNameDownload = 1;
+            ApplicationData.ExplorerData = new SettingValue();
         }
 
         partial void OpenProjectConfigure(ref bool pblOpened)

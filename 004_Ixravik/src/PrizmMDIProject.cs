@@ -562,6 +562,7 @@ namespace Ixravik
                 WriteRecords(ds, "PlcIOConfig", System.Linq.Enumerable.Cast<ExpansionConfiguration.IOConfigurationSetting>(PlcIOConfig));
                 WriteRecords(ds, "PlcExpansionSlots", new CommonConstants.ExpansionSlotsCheckBox[] { PlcExpansionSlots });
                 WriteRecords(ds, "ProjectConfigure", new NewProjectData[] { ApplicationData.NewProjectConfigureData });
+                WriteRecords(ds, "ExplorerData", new SettingValue[] { ApplicationData.ExplorerData });
                 WriteRecords(ds, "GatewayControlWord", GatewayControlWords);
                 WriteRecords(ds, "GatewayErrorBit", new CommonConstants.GwyErrorBitInfo[] { GatewayErrorBit });
                 DataTable dtSetupMenu = ds.Tables.Add("SetupMenu");
@@ -697,6 +698,8 @@ namespace Ixravik
                 // The project settings (NewProjectConfigure) and the download options they give.
                 foreach (NewProjectData objConfigure in ReadRecords<NewProjectData>(ds, "ProjectConfigure"))
                     ApplicationData.NewProjectConfigureData = objConfigure;
+                foreach (SettingValue objExplorer in ReadRecords<SettingValue>(ds, "ExplorerData"))
+                    ApplicationData.ExplorerData = objExplorer;
                 AccelerateScanTime = Convert.ToByte(ApplicationData.NewProjectConfigureData.bAccelerateScantime);
                 DataLoggerEraseMemory = Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscEraseDLMemCheck);
                 TagNameDownload = Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscDwnldTagCheck);
