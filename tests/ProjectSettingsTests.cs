@@ -203,6 +203,66 @@ namespace Tests
         }
 
         [Fact]
+        public void ProjectConfigurationShowsWhatItKeptAgainAndProjectInformationLeavesIt()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages);
+            string file = main.ProjectFileName;
+            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW" };
+            // Project configuration as it shows (author, description, log alarm text, RTC local clock, Open Screen
+            // Explorer, float format low word first), then pSet and OK.
+            Func<Action<Form>, object[]> configure = pSet =>
+            {
+                object[] shown = null;
+                messages.AddRange(Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f =>
+                        {
+                            shown = names.Select(n => Get<Control>(f, n)).Select(c => c is CheckBox ? ((CheckBox)c).Checked : c is RadioButton ? ((RadioButton)c).Checked : (object)c.Text).ToArray();
+                            pSet?.Invoke(f);
+                            Click(f, "btnOk_Click");
+                        } },
+                }, delegate { Call(main, "ShowProjectConfiguration"); }));
+                return shown;
+            };
+            object[] set = { "AuthCfg2", "Second line", true, true, false, true };
+            // Project information: the author it shows, another typed before it is closed.
+            string author = null;
+            Func<string, List<string>> information = pAuthor => ClickMenu(main, "Project", "Project information", new Dictionary<string, Action<Form>>
+            {
+                { "Form", f => { TextBox box = Get<TextBox>(f.Controls[0], "txtInformation_Author"); author = box.Text; box.Text = pAuthor ?? author; f.Close(); } },
+            });
+            try
+            {
+                messages.AddRange(information("AuthInfo"));
+                configure(f =>
+                {
+                    Get<TextBox>(f, "tbxProjAuthor").Text = "AuthCfg2";
+                    Get<RichTextBox>(f, "rtbxProjectDescription").Text = "Second line";
+                    Get<CheckBox>(f, "chbxAlarmLogText").Checked = true;
+                    Get<RadioButton>(f, "rdbtnRTCLocalSource").Checked = true;
+                    Get<CheckBox>(f, "chbxScreenExplorer").Checked = false;
+                    Get<RadioButton>(f, "rbtnMiscLWHW").Checked = true;
+                });
+                // Project information, opened again and closed: it shows the author just set and keeps it.
+                messages.AddRange(information(null));
+                Assert.Equal("AuthCfg2", author);
+                Assert.Equal(new[] { "AuthCfg2", "Second line" }, new[] { main.ProjectAuthor, main.ProjectDescription });
+                // Shown again as set, and its OK with no change keeps them; so after save and reopen.
+                Assert.Equal(set, configure(null));
+                SaveCloseOpen(main);
+                Assert.Equal(set, configure(null));
+                Assert.Equal("Second line", main.ProjectDescription);
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AnalogChannelsAppliedAreShownAgainAndAUnitWithoutAnalogSaysSo()
         {
             var messages = new List<string>();

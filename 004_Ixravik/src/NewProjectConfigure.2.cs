@@ -2872,7 +2872,7 @@ namespace Ixravik
 
                 #region RTC
                 // bRTCSource is applied first. The sync-source branch below can then clear or
-                // override it, and the fallback branch does not touch the local-source button.
+                // override it; the fallback branch reads from the PLC only when it is not set.
                 rdbtnRTCLocalSource.Checked = ApplicationData.NewProjectConfigureData.bRTCSource;
 
                 try
@@ -2929,7 +2929,7 @@ namespace Ixravik
                 }
                 else
                 {
-                    rdbtnRTCRdFrmPLC.Checked = true;
+                    rdbtnRTCRdFrmPLC.Checked = !rdbtnRTCLocalSource.Checked;
                     rdbtnRTCSynHMIinPLC.Checked = false;
                     rdbtnRTCSynPLCinHMI.Checked = false;
                 }
