@@ -422,12 +422,14 @@ namespace Tests
             string file = main.ProjectFileName;
             try
             {
-                // Project, Unit settings: screen saver on after 120 seconds typed in its box, the window closed.
+                // Project, Unit settings: screen saver on after 120 seconds typed in its box, float format low word
+                // first, the window closed.
                 messages = ClickMenu(main, "Project", "Unit settings", new Dictionary<string, Action<Form>>
                 {
                     { "Form", f =>
                         {
                             Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked = true;
+                            Get<RadioButton>(f.Controls[0], "rbtnPrizmSettings_LowWordHighWord").Checked = true;
                             TextBox time = Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time");
                             time.Focus();
                             time.Text = "120";
@@ -442,11 +444,22 @@ namespace Tests
                 Assert.False(main.Horizontal);
                 Assert.Equal(new[] { 240, 320 }, new[] { Convert.ToInt32(CommonConstants.ProductDataInfo.ScreenWidth), Convert.ToInt32(CommonConstants.ProductDataInfo.ScreenHeight) });
                 object[] shown = null;
-                ClickMenu(main, "Project", "Unit settings", new Dictionary<string, Action<Form>>
+                var unit = new Dictionary<string, Action<Form>>
                 {
-                    { "Form", f => { shown = new object[] { Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked, Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time").Text }; f.Close(); } },
-                });
-                Assert.Equal(new object[] { true, "120" }, shown);
+                    { "Form", f => { shown = new object[] { Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked, Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time").Text,
+                        Get<RadioButton>(f.Controls[0], "rbtnPrizmSettings_LowWordHighWord").Checked }; f.Close(); } },
+                };
+                ClickMenu(main, "Project", "Unit settings", unit);
+                Assert.Equal(new object[] { true, "120", true }, shown);
+                // Project configuration shows the same float format; high word first chosen there is Unit settings' too.
+                bool lowFirst = false;
+                Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f => { lowFirst = Get<RadioButton>(f, "rbtnMiscLWHW").Checked; Get<RadioButton>(f, "rbtnMiscHWLW").Checked = true; Click(f, "btnOk_Click"); } },
+                }, delegate { Call(main, "ShowProjectConfiguration"); });
+                Assert.True(lowFirst);
+                ClickMenu(main, "Project", "Unit settings", unit);
+                Assert.Equal(new object[] { true, "120", false }, shown);
             }
             finally
             {

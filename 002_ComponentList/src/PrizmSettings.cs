@@ -12,8 +12,8 @@ namespace ComponentList
 {
     /// <summary>
     /// User control that gathers screen saver and float word order choices and exposes them as
-    /// properties, updated by its control event handlers; the screen saver ones are also set, to
-    /// show a project's settings again.
+    /// properties, updated by its control event handlers; the screen saver and float format ones are
+    /// also set, to show a project's settings again.
     /// </summary>
     public class PrizmSettings : System.Windows.Forms.UserControl
     {
@@ -336,6 +336,8 @@ namespace ComponentList
         public bool LowWordHighWordFloatFormat
         {
             get { return _LowWordHighWordFloatFormat; }
+            // Both buttons and both fields, as their handlers would leave them (a button already checked raises none).
+            set { _LowWordHighWordFloatFormat = rbtnPrizmSettings_LowWordHighWord.Checked = value; _HighWordLowWordFloatFormat = rbtnPrizmSettings_HighWordLowWord.Checked = !value; }
         }
 
         #endregion

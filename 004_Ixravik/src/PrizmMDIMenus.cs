@@ -386,14 +386,17 @@ namespace Ixravik
             ApplicationData.NewProjectConfigureData.strProjectDescription = ProjectDescription = ctlInfo.Description;
         }
 
-        /// <summary>The unit settings of the project (its screen saver), as the user edits them.</summary>
+        /// <summary>The unit settings of the project (its screen saver and float format), as the user edits them.</summary>
         private void ShowUnitSettings()
         {
+            // Made afresh each time: Project configuration sets the float format too.
+            ForgetKept("PrizmSettings");
             PrizmSettings ctlSettings = (PrizmSettings)ShowControl("PrizmSettings", "Unit settings", delegate
             {
                 PrizmSettings ctlNew = new PrizmSettings();
                 ctlNew.EnableScreenSaver = ApplicationData.NewProjectConfigureData.bUnitScreenSaver;
                 ctlNew.ScreenSaverTime = ApplicationData.NewProjectConfigureData.nUnitScreenSaverTime;
+                ctlNew.LowWordHighWordFloatFormat = ApplicationData.NewProjectConfigureData.bMiscFloating;
                 // The time box takes its entry when it is left: closing the window leaves it too.
                 ctlNew.ParentChanged += delegate
                 {
@@ -404,6 +407,7 @@ namespace Ixravik
             });
             ApplicationData.NewProjectConfigureData.bUnitScreenSaver = ctlSettings.EnableScreenSaver;
             ApplicationData.NewProjectConfigureData.nUnitScreenSaverTime = ctlSettings.ScreenSaverTime;
+            ApplicationData.NewProjectConfigureData.bMiscFloating = ctlSettings.LowWordHighWordFloatFormat;
         }
 
         /// <summary>
