@@ -60,6 +60,18 @@ namespace Tests
                     Assert.Equal("Plant7", main.ProjectName);
                     var designer = Get<Form>(main, "_screenDesigner");
                     Assert.True(designer != null && designer.Visible);
+                    // File, New project again, its first page cancelled: Plant7 stays open, File, Save enabled.
+                    Assert.Empty(Item(main, "File>New project", f => Click(f, "btn_NewProject_Cancel_Click")));
+                    Assert.Equal(new object[] { true, "Plant7" }, new object[] { main.IsProjectOpen, main.ProjectName });
+                    Assert.True(main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "&Save").Enabled);
+                    // Finished, it gives the new project, once Plant7's changes were offered for saving (not saved).
+                    List<string> asked = Item(main, "File>New project", f =>
+                    {
+                        if (f is NewPrizmProject) Get<TextBox>(f, "txbNewProject_ProjectName").Text = "Plant8";
+                        Click(f, f is NewPrizmProject ? "btn_NewProject_Ok_Click" : "btnOk_Click");
+                    }, DialogResult.No);
+                    Assert.Contains("Save the changes of project Plant7", Assert.Single(asked));
+                    Assert.Equal("Plant8", main.ProjectName);
                 }
                 finally
                 {

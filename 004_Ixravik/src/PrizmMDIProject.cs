@@ -304,8 +304,6 @@ namespace Ixravik
         /// </summary>
         public bool NewProject()
         {
-            if (!CloseProject())
-                return false;
             ApplicationData.ClickNewFlag = true;
             ApplicationData.ClickNewMenu = true;
             try
@@ -329,8 +327,16 @@ namespace Ixravik
                     frmUnit.ModelName = drUnit["Product"].ToString();
                     frmUnit.SubModelName = drUnit["SubModel"].ToString();
                 }
+                bool blIECLadder = CommonConstants.g_Support_IEC_Ladder;
                 if (frmUnit.ShowDialog(this) != DialogResult.OK)
                     return false;
+                // The open project is closed only now that the wizard has finished, so a cancelled wizard leaves it
+                // open; it is closed (and saved, if asked) with its own ladder language, the new one with the unit page's.
+                bool blNewIECLadder = CommonConstants.g_Support_IEC_Ladder;
+                CommonConstants.g_Support_IEC_Ladder = blIECLadder;
+                if (!CloseProject())
+                    return false;
+                CommonConstants.g_Support_IEC_Ladder = blNewIECLadder;
 
                 int iProductID = CommonConstants.GetProductID_FromModelName(frmUnit.SubModelName);
                 if (iProductID == 0)
