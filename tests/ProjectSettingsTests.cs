@@ -203,6 +203,66 @@ namespace Tests
         }
 
         [Fact]
+        public void ProjectConfigurationShowsWhatItKeptAgainAndProjectInformationLeavesIt()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages);
+            string file = main.ProjectFileName;
+            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW" };
+            // Project configuration as it shows (author, description, log alarm text, RTC local clock, Open Screen
+            // Explorer, float format low word first), then pSet and OK.
+            Func<Action<Form>, object[]> configure = pSet =>
+            {
+                object[] shown = null;
+                messages.AddRange(Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f =>
+                        {
+                            shown = names.Select(n => Get<Control>(f, n)).Select(c => c is CheckBox ? ((CheckBox)c).Checked : c is RadioButton ? ((RadioButton)c).Checked : (object)c.Text).ToArray();
+                            pSet?.Invoke(f);
+                            Click(f, "btnOk_Click");
+                        } },
+                }, delegate { Call(main, "ShowProjectConfiguration"); }));
+                return shown;
+            };
+            object[] set = { "AuthCfg2", "Second line", true, true, false, true };
+            // Project information: the author it shows, another typed before it is closed.
+            string author = null;
+            Func<string, List<string>> information = pAuthor => ClickMenu(main, "Project", "Project information", new Dictionary<string, Action<Form>>
+            {
+                { "Form", f => { TextBox box = Get<TextBox>(f.Controls[0], "txtInformation_Author"); author = box.Text; box.Text = pAuthor ?? author; f.Close(); } },
+            });
+            try
+            {
+                messages.AddRange(information("AuthInfo"));
+                configure(f =>
+                {
+                    Get<TextBox>(f, "tbxProjAuthor").Text = "AuthCfg2";
+                    Get<RichTextBox>(f, "rtbxProjectDescription").Text = "Second line";
+                    Get<CheckBox>(f, "chbxAlarmLogText").Checked = true;
+                    Get<RadioButton>(f, "rdbtnRTCLocalSource").Checked = true;
+                    Get<CheckBox>(f, "chbxScreenExplorer").Checked = false;
+                    Get<RadioButton>(f, "rbtnMiscLWHW").Checked = true;
+                });
+                // Project information, opened again and closed: it shows the author just set and keeps it.
+                messages.AddRange(information(null));
+                Assert.Equal("AuthCfg2", author);
+                Assert.Equal(new[] { "AuthCfg2", "Second line" }, new[] { main.ProjectAuthor, main.ProjectDescription });
+                // Shown again as set, and its OK with no change keeps them; so after save and reopen.
+                Assert.Equal(set, configure(null));
+                SaveCloseOpen(main);
+                Assert.Equal(set, configure(null));
+                Assert.Equal("Second line", main.ProjectDescription);
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AnalogChannelsAppliedAreShownAgainAndAUnitWithoutAnalogSaysSo()
         {
             var messages = new List<string>();
@@ -362,12 +422,14 @@ namespace Tests
             string file = main.ProjectFileName;
             try
             {
-                // Project, Unit settings: screen saver on after 120 seconds typed in its box, the window closed.
+                // Project, Unit settings: screen saver on after 120 seconds typed in its box, float format low word
+                // first, the window closed.
                 messages = ClickMenu(main, "Project", "Unit settings", new Dictionary<string, Action<Form>>
                 {
                     { "Form", f =>
                         {
                             Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked = true;
+                            Get<RadioButton>(f.Controls[0], "rbtnPrizmSettings_LowWordHighWord").Checked = true;
                             TextBox time = Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time");
                             time.Focus();
                             time.Text = "120";
@@ -382,11 +444,22 @@ namespace Tests
                 Assert.False(main.Horizontal);
                 Assert.Equal(new[] { 240, 320 }, new[] { Convert.ToInt32(CommonConstants.ProductDataInfo.ScreenWidth), Convert.ToInt32(CommonConstants.ProductDataInfo.ScreenHeight) });
                 object[] shown = null;
-                ClickMenu(main, "Project", "Unit settings", new Dictionary<string, Action<Form>>
+                var unit = new Dictionary<string, Action<Form>>
                 {
-                    { "Form", f => { shown = new object[] { Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked, Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time").Text }; f.Close(); } },
-                });
-                Assert.Equal(new object[] { true, "120" }, shown);
+                    { "Form", f => { shown = new object[] { Get<CheckBox>(f.Controls[0], "cbxPrizmSettings_EnableScreenSave").Checked, Get<TextBox>(f.Controls[0], "tbxPrizmSettings_Time").Text,
+                        Get<RadioButton>(f.Controls[0], "rbtnPrizmSettings_LowWordHighWord").Checked }; f.Close(); } },
+                };
+                ClickMenu(main, "Project", "Unit settings", unit);
+                Assert.Equal(new object[] { true, "120", true }, shown);
+                // Project configuration shows the same float format; high word first chosen there is Unit settings' too.
+                bool lowFirst = false;
+                Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f => { lowFirst = Get<RadioButton>(f, "rbtnMiscLWHW").Checked; Get<RadioButton>(f, "rbtnMiscHWLW").Checked = true; Click(f, "btnOk_Click"); } },
+                }, delegate { Call(main, "ShowProjectConfiguration"); });
+                Assert.True(lowFirst);
+                ClickMenu(main, "Project", "Unit settings", unit);
+                Assert.Equal(new object[] { true, "120", false }, shown);
             }
             finally
             {

@@ -2754,6 +2754,7 @@ namespace Ixravik
                 tbxProjectName.Text = ApplicationData.NewProjectConfigureData.strNewProjectName;
                 tbxProjAuthor.Text = ApplicationData.NewProjectConfigureData.strProjAuthor;
                 tbxProjPsswd.Text = ApplicationData.NewProjectConfigureData.strProjPassword;
+                rtbxProjectDescription.Text = ApplicationData.NewProjectConfigureData.strProjectDescription;
 
                 if (ApplicationData.AccessLevelData.OpenFrom == string.Empty)
                 {
@@ -2806,7 +2807,7 @@ namespace Ixravik
 
                 #region Alarm
 
-                chbxAlarmLogText.Checked = ApplicationData.bAlarmLogChecked;
+                chbxAlarmLogText.Checked = ApplicationData.NewProjectConfigureData.bAlarmLogChecked;
 
                 tbxAlarmScanTime.Text = ApplicationData.NewProjectConfigureData.Scantime;
                 if (ApplicationData.NewProjectConfigureData.AlarmStopLog == true)
@@ -2862,9 +2863,16 @@ namespace Ixravik
 
                 #endregion
 
+                #region Screen Explorer
+                // As the save wrote it to the explorer data; nothing written yet: the box's default.
+                bool blExplorer;
+                if (bool.TryParse(ApplicationData.ExplorerData.Value, out blExplorer))
+                    chbxScreenExplorer.Checked = blExplorer;
+                #endregion
+
                 #region RTC
                 // bRTCSource is applied first. The sync-source branch below can then clear or
-                // override it, and the fallback branch does not touch the local-source button.
+                // override it; the fallback branch reads from the PLC only when it is not set.
                 rdbtnRTCLocalSource.Checked = ApplicationData.NewProjectConfigureData.bRTCSource;
 
                 try
@@ -2921,7 +2929,7 @@ namespace Ixravik
                 }
                 else
                 {
-                    rdbtnRTCRdFrmPLC.Checked = true;
+                    rdbtnRTCRdFrmPLC.Checked = !rdbtnRTCLocalSource.Checked;
                     rdbtnRTCSynHMIinPLC.Checked = false;
                     rdbtnRTCSynPLCinHMI.Checked = false;
                 }
@@ -5022,12 +5030,11 @@ namespace Ixravik
 
             #region Alarm
 
-            // Both branches store the same values. bAlarmLogChecked in the project data is set to
-            // false either way.
+            // Both branches store the same values.
             if (!ApplicationData.bAlarmLogChecked)
             {
                 ApplicationData.bAlarmLogsave = false;
-                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = false;
+                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = chbxAlarmLogText.Checked;
                 ApplicationData.NewProjectConfigureData.strAlarmLog = ApplicationData.MDIProjectManagerInstance.txbAlarmLog.Text;
                 ApplicationData.NewProjectConfigureData.Scantime = tbxAlarmScanTime.Text;
                 ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll = rbtnAutoAckAll.Checked;
@@ -5035,7 +5042,7 @@ namespace Ixravik
             else
             {
                 ApplicationData.bAlarmLogsave = false;
-                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = false;
+                ApplicationData.NewProjectConfigureData.bAlarmLogChecked = chbxAlarmLogText.Checked;
                 ApplicationData.NewProjectConfigureData.strAlarmLog = ApplicationData.MDIProjectManagerInstance.txbAlarmLog.Text;
                 ApplicationData.NewProjectConfigureData.Scantime = tbxAlarmScanTime.Text;
                 ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll = rbtnAutoAckAll.Checked;

@@ -379,6 +379,8 @@ namespace Ixravik
         /// <summary>The project's title, author, password and description, as the user edits them.</summary>
         private void ShowInformation()
         {
+            // Made afresh each time, so it shows what the project holds now (Project configuration sets the author too).
+            ForgetKept("Information");
             Information ctlInfo = (Information)ShowControl("Information", "Project information", delegate { return NewInformation(); });
             ctlInfo.GetProjectInformation();
             ProjectTitle = ctlInfo.ProjectTitle;
@@ -387,14 +389,17 @@ namespace Ixravik
             ApplicationData.NewProjectConfigureData.strProjectDescription = ProjectDescription = ctlInfo.Description;
         }
 
-        /// <summary>The unit settings of the project (its screen saver), as the user edits them.</summary>
+        /// <summary>The unit settings of the project (its screen saver and float format), as the user edits them.</summary>
         private void ShowUnitSettings()
         {
+            // Made afresh each time: Project configuration sets the float format too.
+            ForgetKept("PrizmSettings");
             PrizmSettings ctlSettings = (PrizmSettings)ShowControl("PrizmSettings", "Unit settings", delegate
             {
                 PrizmSettings ctlNew = new PrizmSettings();
                 ctlNew.EnableScreenSaver = ApplicationData.NewProjectConfigureData.bUnitScreenSaver;
                 ctlNew.ScreenSaverTime = ApplicationData.NewProjectConfigureData.nUnitScreenSaverTime;
+                ctlNew.LowWordHighWordFloatFormat = ApplicationData.NewProjectConfigureData.bMiscFloating;
                 // The time box takes its entry when it is left: closing the window leaves it too.
                 ctlNew.ParentChanged += delegate
                 {
@@ -405,6 +410,7 @@ namespace Ixravik
             });
             ApplicationData.NewProjectConfigureData.bUnitScreenSaver = ctlSettings.EnableScreenSaver;
             ApplicationData.NewProjectConfigureData.nUnitScreenSaverTime = ctlSettings.ScreenSaverTime;
+            ApplicationData.NewProjectConfigureData.bMiscFloating = ctlSettings.LowWordHighWordFloatFormat;
         }
 
         /// <summary>

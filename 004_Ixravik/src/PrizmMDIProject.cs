@@ -304,8 +304,6 @@ namespace Ixravik
         /// </summary>
         public bool NewProject()
         {
-            if (!CloseProject())
-                return false;
             ApplicationData.ClickNewFlag = true;
             ApplicationData.ClickNewMenu = true;
             try
@@ -329,8 +327,16 @@ namespace Ixravik
                     frmUnit.ModelName = drUnit["Product"].ToString();
                     frmUnit.SubModelName = drUnit["SubModel"].ToString();
                 }
+                bool blIECLadder = CommonConstants.g_Support_IEC_Ladder;
                 if (frmUnit.ShowDialog(this) != DialogResult.OK)
                     return false;
+                // The open project is closed only now that the wizard has finished, so a cancelled wizard leaves it
+                // open; it is closed (and saved, if asked) with its own ladder language, the new one with the unit page's.
+                bool blNewIECLadder = CommonConstants.g_Support_IEC_Ladder;
+                CommonConstants.g_Support_IEC_Ladder = blIECLadder;
+                if (!CloseProject())
+                    return false;
+                CommonConstants.g_Support_IEC_Ladder = blNewIECLadder;
 
                 int iProductID = CommonConstants.GetProductID_FromModelName(frmUnit.SubModelName);
                 if (iProductID == 0)
@@ -562,6 +568,7 @@ namespace Ixravik
                 WriteRecords(ds, "PlcIOConfig", System.Linq.Enumerable.Cast<ExpansionConfiguration.IOConfigurationSetting>(PlcIOConfig));
                 WriteRecords(ds, "PlcExpansionSlots", new CommonConstants.ExpansionSlotsCheckBox[] { PlcExpansionSlots });
                 WriteRecords(ds, "ProjectConfigure", new NewProjectData[] { ApplicationData.NewProjectConfigureData });
+                WriteRecords(ds, "ExplorerData", new SettingValue[] { ApplicationData.ExplorerData });
                 WriteRecords(ds, "GatewayControlWord", GatewayControlWords);
                 WriteRecords(ds, "GatewayErrorBit", new CommonConstants.GwyErrorBitInfo[] { GatewayErrorBit });
                 DataTable dtSetupMenu = ds.Tables.Add("SetupMenu");
@@ -703,6 +710,8 @@ namespace Ixravik
                 // The project settings (NewProjectConfigure) and the download options they give.
                 foreach (NewProjectData objConfigure in ReadRecords<NewProjectData>(ds, "ProjectConfigure"))
                     ApplicationData.NewProjectConfigureData = objConfigure;
+                foreach (SettingValue objExplorer in ReadRecords<SettingValue>(ds, "ExplorerData"))
+                    ApplicationData.ExplorerData = objExplorer;
                 AccelerateScanTime = Convert.ToByte(ApplicationData.NewProjectConfigureData.bAccelerateScantime);
                 DataLoggerEraseMemory = Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscEraseDLMemCheck);
                 TagNameDownload = Convert.ToByte(ApplicationData.NewProjectConfigureData.bMiscDwnldTagCheck);
