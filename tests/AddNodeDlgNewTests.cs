@@ -65,6 +65,27 @@ namespace Tests
             }
         }
 
+        // Nodes > Add node's Serial Printer (type 0) leaves the interframe delay, response time-out and retry boxes empty:
+        // Add gives the printer its free port (COM2) with no message on them.
+        [Fact]
+        public void AddNodeAddsASerialPrinterOnAFreePort()
+        {
+            InProgramFolder();
+            using (var main = new PrizmMDI())
+            {
+                var messages = Item(main, "Nodes>Add node...", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 1;
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocols.SelectedIndex = protocols.FindStringExact("Serial Printer");
+                    Click(f, "btnAddNode_Add_Click");
+                });
+
+                Assert.Empty(messages);
+                Assert.Equal(new byte[] { 2 }, main.PortProtocolTypes.Keys);
+            }
+        }
+
         // Nodes > Add node, Add node (port and protocol) and Add node (protocol file)'s settings read one baud and parity
         // order: Omron Host Link on COM1 shows 9600 and Odd in the first two, FlexiLogics 9600 and None in the third, and
         // 19200 (19.2k) picked in each is kept as one index.

@@ -792,18 +792,25 @@ namespace Ixravik
         /// These validators are called with null sender and event arguments, so none of them may
         /// read s or e. Each failing one shows its own message and clears _addNodeDlgblAddNode, so
         /// one click can raise several messages. The name check runs first so that
-        /// _addNodeStrNodeName is current before PLC Specific Settings reads it.
+        /// _addNodeStrNodeName is current before PLC Specific Settings reads it. Serial Printer and
+        /// IBM Communication (type 0) leave the timing boxes empty (SetDefaultValuesForIBMSerial),
+        /// so only the other protocols check them.
         /// </summary>
         private void AddNodeInfoValidating()
         {
+            bool blTimings = _addNodeNodeInfo._btType != 0;
             tbxAddNode_Name_Validating(null, null);
             tbxAddNode_Address_Validating(null, null);
-            tbcAddNode_InterframeDelay_Validating(null, null);
+            if (blTimings)
+                tbcAddNode_InterframeDelay_Validating(null, null);
             //added for Ethernet for 3-validating OF PLCPort,PowerOnCommtime
             tbxAddNode_PlcPort_Validating(null, null);
             tbxAddNode_PowerOnPLCCommTime_Validating(null, null);
-            tbxAddNode_ResponseTimeOut_Validating(null, null);
-            tbxAddNode_RetryCount_Validating(null, null);
+            if (blTimings)
+            {
+                tbxAddNode_ResponseTimeOut_Validating(null, null);
+                tbxAddNode_RetryCount_Validating(null, null);
+            }
         }
 
         private void EnableDisableNodeInformation(string pText)
