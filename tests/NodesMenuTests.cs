@@ -235,6 +235,33 @@ namespace Tests
             }
         }
 
+        // A node renamed in Node information takes its tags along: the Tag database lists them on the new name, and
+        // Tags > Add tag refuses a second tag at their address on it.
+        [Fact]
+        public void ARenamedNodesTagsTakeItsNewName()
+        {
+            using (var main = NewMain())
+            {
+                main.ProjectNodes.Add(FlexiNode("Press", 1));
+                Action<Form> add = f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
+                    Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 12;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Speed" + main.ProjectNodes[0]._strName;
+                    MainWindowDriver.Click(f, "btnAddTag_Ok_Click");
+                };
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Add tag", add));
+
+                Menu(main, "ShowNodeInformation", f => Get<TextBox>(f.Controls.OfType<ComponentList.NodeInformation>().Single(), "tbxNodeInformation_Name").Text = "Press2");
+
+                string node = null;
+                MainWindowDriver.Item(main, "Tags>Tag database", f => node = Get<ListView>(f, "lvTagForm_TagList").Items[0].SubItems[5].Text);
+                Assert.Equal("Press2", node);
+                Assert.Single(MainWindowDriver.Item(main, "Tags>Add tag", add));
+                Assert.Single(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            }
+        }
+
         [Fact]
         public void TheProjectRefusesANodeThatClashesWithAnother()
         {

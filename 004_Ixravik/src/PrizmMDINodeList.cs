@@ -52,7 +52,7 @@ namespace Ixravik
             return result;
         }
 
-        /// <summary>Replaces the node named pstrPrevName.</summary>
+        /// <summary>Replaces the node named pstrPrevName; its tags take its new name.</summary>
         public ClassList.AddNode UpdateProjectNode(string pstrPrevName, CommonConstants.NodeInfo pNode)
         {
             int iIndex = FindNode(pstrPrevName);
@@ -63,6 +63,11 @@ namespace Ixravik
                 return result;
             pNode._iNodeId = ProjectNodes[iIndex]._iNodeId;
             ProjectNodes[iIndex] = pNode;
+            foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
+            {
+                if (objTag._NodeName == pstrPrevName)
+                    objTag._NodeName = pNode._strName;
+            }
             return result;
         }
 
