@@ -55,11 +55,30 @@ namespace Tests
                 }
             };
             timer.Start();
-            try { main.GetType().GetMethod(pMethod, ALL).Invoke(main, pArgs); }
+            try
+            {
+                if (pMethod.Contains(">"))
+                    NodeEntry(main, pMethod).PerformClick();
+                else
+                    main.GetType().GetMethod(pMethod, ALL).Invoke(main, pArgs);
+            }
             finally { timer.Stop(); timer.Dispose(); }
             if (failure != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             return messages;
+        }
+
+        // The entry of a node ("Node information>Press") the Nodes menu lists when the user opens it (with a project open).
+        static ToolStripItem NodeEntry(PrizmMDI main, string pPath)
+        {
+            main.GetType().GetField("_projectOpen", ALL).SetValue(main, true);
+            main.GetType().GetMethod("UpdateMenuState", ALL).Invoke(main, null);
+            var nodes = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "&Nodes");
+            nodes.ShowDropDown();
+            nodes.HideDropDown();
+            string[] parts = pPath.Split('>');
+            var item = nodes.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.Replace("&", "") == parts[0]);
+            return ((ToolStripMenuItem)item).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == parts[1] + "...");
         }
 
         static CommonConstants.NodeInfo FlexiNode(string pName, ushort pAddress)
@@ -83,9 +102,9 @@ namespace Tests
                     Get<TextBox>(f, "tbxAddNode_Name").Text = "Press" + main.ProjectNodes.Count;
                     Run(f, "btnAddNode_Add_Click");
                 };
-                Assert.Empty(Menu(main, "OpenAddNodeDlgNew", add, false));
+                Assert.Empty(Menu(main, "OpenAddNodeDlgNew", add, false, null));
                 Assert.Equal(new[] { "Node 0", "1" }, new[] { name, address });
-                Assert.Empty(Menu(main, "OpenAddNodeDlgNew", add, false));
+                Assert.Empty(Menu(main, "OpenAddNodeDlgNew", add, false, null));
 
                 // The second opening proposed from the project's nodes: the next name and address.
                 Assert.Equal(new[] { "Node 1", "2" }, new[] { name, address });
@@ -114,7 +133,7 @@ namespace Tests
                     Assert.True(Get<GroupBox>(f, "gbxAddNode_Communication").Enabled);
                     name.Text = "Mixer";
                     Run(f, "btnAddNode_Add_Click");
-                }, false);
+                }, false, null);
 
                 Assert.Empty(messages);
                 Assert.Equal(new[] { "Node2", "Mixer" }, main.ProjectNodes.Select(n => n._strName));
@@ -192,6 +211,35 @@ namespace Tests
             }
         }
 
+        // Nodes > Edit node opens the add node dialog in its edit mode on the node picked, with that node's settings;
+        // its Update (UpdateProjectNode) keeps a changed baud rate, parity and retry count in that node.
+        [Fact]
+        public void EditNodeOpensThePickedNodeAndUpdatesIt()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "OH1", _strProtocol = "Omron Host Link", _strModel = "CS1", _strPortName = "COM2", _btPort = 2, _usAddress = 5, _btPLCCode = 38, _btType = 1, _btBaudRate = 1, _btParity = 2, _btRetryCount = 3, _usResponseTime = 500, _usInterframeDelay = 10 });
+                main.AddProjectNode(FlexiNode("FL1", 2));
+                string shown = null;
+                var messages = Menu(main, "Edit node>OH1", f =>
+                {
+                    shown = string.Join(" ", new[] { "tbxAddNode_Name", "tbxAddNode_Address", "tbxAddNode_RetryCount" }.Select(c => Get<TextBox>(f, c).Text))
+                        + " " + string.Join(" ", new[] { "cmbAddNode_Port", "cmbAddNode_Protocol", "cmbAddNode_BaudRate", "cmbAddNode_Parity" }.Select(c => Get<ComboBox>(f, c).Text));
+                    Get<ComboBox>(f, "cmbAddNode_BaudRate").SelectedItem = "19200";
+                    Get<ComboBox>(f, "cmbAddNode_Parity").SelectedItem = "Even";
+                    Get<TextBox>(f, "tbxAddNode_RetryCount").Text = "4";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                });
+
+                Assert.Empty(messages);
+                Assert.Equal("OH1 5 3 Com2 Omron Host Link 9600 Odd", shown);
+                Assert.Equal(2, main.ProjectNodes.Count);
+                var node = main.ProjectNodes[0];
+                // 19200 and Even as the node keeps them: indices of the dialog's lists.
+                Assert.Equal(new object[] { "OH1", (byte)2, (ushort)5, (byte)4, (byte)2, (byte)1 }, new object[] { node._strName, node._btPort, node._usAddress, node._btRetryCount, node._btBaudRate, node._btParity });
+            }
+        }
+
         [Fact]
         public void TheUniversalSerialDriverIsKeptForItsPort()
         {
@@ -224,12 +272,15 @@ namespace Tests
                     Get<TextBox>(ctl, "tbxNodeInformation_Name").Text = pName;
                 };
 
-                Assert.Empty(Menu(main, "ShowNodeInformation", rename("Mixer2")));
+                // Each node is picked in turn from the Nodes menu's list.
+                Assert.Empty(Menu(main, "Node information>Press", rename("Press2")));
+                Assert.Equal("Press@1 FlexiLogics", shown);
+                Assert.Empty(Menu(main, "Node information>Mixer", rename("Mixer2")));
                 Assert.Equal("Mixer@2 FlexiLogics", shown);
-                Assert.Equal("Mixer2", main.ProjectNodes[1]._strName);
+                Assert.Equal(new[] { "Press2", "Mixer2" }, main.ProjectNodes.Select(n => n._strName));
 
                 // A name another node has is refused; the node keeps its name.
-                Assert.Single(Menu(main, "ShowNodeInformation", rename("Press")));
+                Assert.Single(Menu(main, "Node information>Mixer2", rename("Press2")));
                 Assert.Equal("Mixer2@2 FlexiLogics", shown);
                 Assert.Equal("Mixer2", main.ProjectNodes[1]._strName);
             }
@@ -252,7 +303,7 @@ namespace Tests
                 };
                 Assert.Empty(MainWindowDriver.Item(main, "Tags>Add tag", add));
 
-                Menu(main, "ShowNodeInformation", f => Get<TextBox>(f.Controls.OfType<ComponentList.NodeInformation>().Single(), "tbxNodeInformation_Name").Text = "Press2");
+                Menu(main, "Node information>Press", f => Get<TextBox>(f.Controls.OfType<ComponentList.NodeInformation>().Single(), "tbxNodeInformation_Name").Text = "Press2");
 
                 string node = null;
                 MainWindowDriver.Item(main, "Tags>Tag database", f => node = Get<ListView>(f, "lvTagForm_TagList").Items[0].SubItems[5].Text);

@@ -29,11 +29,16 @@ namespace Ixravik
             }
         }
 
-        partial void OpenAddNodeDlgNew(ref bool pblOpened)
+        /// <summary>Adds a node, or (pstrEditNode, Nodes > Edit node) edits the node of that name: its Update replaces it.</summary>
+        partial void OpenAddNodeDlgNew(ref bool pblOpened, string pstrEditNode)
         {
             pblOpened = true;
             using (AddNodeDlgNew frmNode = new AddNodeDlgNew())
             {
+                int iEditNode = FindNode(pstrEditNode);
+                frmNode.EditNode = iEditNode >= 0;
+                if (frmNode.EditNode)
+                    frmNode.NodeInfo = ProjectNodes[iEditNode];
                 frmNode.ProductID = CommonConstants.ProductDataInfo.iProductID;
                 frmNode._addnodeDlgAddNodeInformation += AddProjectNode;
                 frmNode._addNodeUpdateNodeInformation += UpdateProjectNode;

@@ -51,12 +51,25 @@ namespace Ixravik
             AddItem(mnuProject, "&FTP settings...", true, delegate { ShowFTPSettings(); });
 
             ToolStripMenuItem mnuNodes = AddMenu("&Nodes");
-            AddItem(mnuNodes, "&Add node...", true, delegate { bool blOpened = false; OpenAddNodeDlgNew(ref blOpened); ReportOpened("AddNodeDlgNew", blOpened); });
+            AddItem(mnuNodes, "&Add node...", true, delegate { bool blOpened = false; OpenAddNodeDlgNew(ref blOpened, null); ReportOpened("AddNodeDlgNew", blOpened); });
             AddItem(mnuNodes, "Add node (&port and protocol)...", true, delegate { bool blOpened = false; OpenAddNodeDlg(ref blOpened); ReportOpened("AddNodeDlg", blOpened); });
             AddItem(mnuNodes, "Add node (protocol &file)...", true, delegate { bool blOpened = false; OpenAddNode(ref blOpened); ReportOpened("AddNode", blOpened); });
             AddItem(mnuNodes, "&PLC settings...", true, delegate { OpenPlcSettings(); });
             AddItem(mnuNodes, "&Universal serial driver...", true, delegate { OpenUniversalSerialDriver(); });
-            AddItem(mnuNodes, "Node &information...", true, delegate { ShowNodeInformation(); });
+            ToolStripMenuItem mnuNodeInformation = AddItem(mnuNodes, "Node &information", true, delegate { ShowNodeInformation(null); });
+            ToolStripMenuItem mnuEditNode = AddItem(mnuNodes, "&Edit node", true, delegate { ShowNodeInformation(null); });
+            // Both list the project's nodes (as the menu opens), each entry opening its node.
+            mnuNodes.DropDownOpening += delegate
+            {
+                mnuNodeInformation.DropDownItems.Clear();
+                mnuEditNode.DropDownItems.Clear();
+                foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
+                {
+                    string strName = objNode._strName;
+                    AddItem(mnuNodeInformation, strName + "...", false, delegate { _projectChanged = true; ShowNodeInformation(strName); });
+                    AddItem(mnuEditNode, strName + "...", false, delegate { _projectChanged = true; bool blOpened = false; OpenAddNodeDlgNew(ref blOpened, strName); ReportOpened("AddNodeDlgNew", blOpened); });
+                }
+            };
 
             ToolStripMenuItem mnuTags = AddMenu("&Tags");
             AddItem(mnuTags, "&Tag database...", true, delegate { bool blOpened = false; OpenTagForm(ref blOpened); ReportOpened("TagForm", blOpened); });
@@ -1297,7 +1310,7 @@ namespace Ixravik
         #region Dialogs in files of their own
 
         partial void OpenSetupMenu(ref bool pblOpened);
-        partial void OpenAddNodeDlgNew(ref bool pblOpened);
+        partial void OpenAddNodeDlgNew(ref bool pblOpened, string pstrEditNode);
         partial void OpenAddNodeDlg(ref bool pblOpened);
         partial void OpenAddNode(ref bool pblOpened);
         partial void OpenTagForm(ref bool pblOpened);

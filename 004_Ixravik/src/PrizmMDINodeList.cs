@@ -100,8 +100,11 @@ namespace Ixravik
         /// </summary>
         public Dictionary<byte, byte> PortProtocolTypes = new Dictionary<byte, byte>();
 
-        /// <summary>Float, int, four-byte int and eight-byte float formats; even indices COM1, odd COM2.</summary>
-        public List<byte> SpecialPLCFormats = new List<byte>(new byte[8]);
+        /// <summary>
+        /// Float, int, four-byte int and eight-byte float formats; even indices COM1, odd COM2. Nine
+        /// entries: the add node dialog's edit mode reads COM2's eight-byte float format at 8.
+        /// </summary>
+        public List<byte> SpecialPLCFormats = new List<byte>(new byte[9]);
 
         /// <summary>Broadcast settings of the serial ports and their force command flags.</summary>
         public Dictionary<byte, CommonConstants.BroadcastSettings> PortBroadcastSettings = new Dictionary<byte, CommonConstants.BroadcastSettings>();
@@ -120,7 +123,7 @@ namespace Ixravik
         private void ResetNodeHardware()
         {
             PortProtocolTypes.Clear();
-            SpecialPLCFormats = new List<byte>(new byte[8]);
+            SpecialPLCFormats = new List<byte>(new byte[9]);
             PortBroadcastSettings.Clear();
             PortBroadcastFlags.Clear();
             PrinterPorts.Clear();
@@ -369,10 +372,11 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// Node information (Nodes menu): the node added last; a name or address changed there is
-        /// kept when the project takes it.
+        /// Node information (Nodes menu): the node named pstrName (an entry of the menu's node list;
+        /// the menu item itself only tells a project without nodes to add one); a name or address
+        /// changed there is kept when the project takes it.
         /// </summary>
-        private void ShowNodeInformation()
+        private void ShowNodeInformation(string pstrName)
         {
             NodeInformation ctlNode = Kept("NodeInformation", () => new NodeInformation());
             if (ProjectNodes.Count == 0)
@@ -380,7 +384,9 @@ namespace Ixravik
                 MessageBox.Show(this, "The project has no node: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            CommonConstants.NodeInfo objNode = ProjectNodes[ProjectNodes.Count - 1];
+            if (FindNode(pstrName) < 0)
+                return;
+            CommonConstants.NodeInfo objNode = ProjectNodes[FindNode(pstrName)];
             string strName = objNode._strName;
             ctlNode.SetNodeInformation(objNode);
             ShowControl("NodeInformation", "Node information", () => ctlNode);
