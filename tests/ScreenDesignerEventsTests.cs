@@ -184,6 +184,27 @@ namespace Tests
             finally { mdi.Close(); if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true); }
         }
 
+        // Issue 71: an ellipse drawn, its LineColor edited in the grid and the edit undone is as transparent as it was.
+        [Fact]
+        public void UndoOfAnEllipsesLineColorKeepsItsTransparency()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiEllipse_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 160, 0) });
+                var shapes = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes;
+                bool transparent = ((Shape)shapes[0]).IsShapeTransparent;
+                Assert.IsType<RectangularShapeProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).LineColor = "12";
+                Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Equal(transparent, ((Shape)shapes[0]).IsShapeTransparent);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void TheGridTakesTheSizesConfigured()
         {

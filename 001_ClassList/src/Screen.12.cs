@@ -479,9 +479,12 @@ namespace ClassList
                 {
                     objId = ((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])]).ObjectID;
                     // A copy of each selected shape is pushed as the undo snapshot. The ObjectID
-                    // is restored on the copy so undo can match it to the live shape.
+                    // is restored on the copy so undo can match it to the live shape, and so is the
+                    // background index (an ellipse's copy takes it from its fill colour), from which
+                    // the grid sets the shape's transparency.
                     TemporaryShape = (Shape)createObject((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])], false);
                     TemporaryShape.ObjectID = objId;
+                    TemporaryShape.ShapeBgColor = ((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])]).ShapeBgColor;
                     localArrayPropertyChangesList.Add(TemporaryShape);
                 }
                 _screenUndoActionStack.PushAction(ActionID.PropertyChange, localArrayPropertyChangesList);
