@@ -13,8 +13,8 @@ namespace Tests
         static Gwy_ControlWord Open(List<GwyContolWordInfo> pWords)
         {
             var plc = new GwyMapping_PLCInfo();
-            plc.listNodes_Source.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _btPort = 1, _btPLCCode = 1, _usAddress = 1 });
-            plc.listNodes_Dest.Add(new CommonConstants.NodeInfo { _strName = "Drive", _strProtocol = "FlexiLogics", _btPort = 2, _btPLCCode = 1, _usAddress = 2 });
+            plc.listNodes_Source.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _btPort = 1, _btPLCCode = 187, _usAddress = 1 });
+            plc.listNodes_Dest.Add(new CommonConstants.NodeInfo { _strName = "Drive", _strProtocol = "FlexiLogics", _btPort = 2, _btPLCCode = 187, _usAddress = 2 });
             var frm = new Gwy_ControlWord(plc, pWords);
             Show(frm);
             return frm;
@@ -24,7 +24,7 @@ namespace Tests
         {
             return new List<GwyContolWordInfo>
             {
-                new GwyContolWordInfo { iComPort = 1, iPlc_Code = 1, iNodeAddress = 1, strAddress = "D0010", strPrefix = "D" },
+                new GwyContolWordInfo { iComPort = 1, iPlc_Code = 187, iNodeAddress = 1, strAddress = "D0010", strPrefix = "D" },
                 new GwyContolWordInfo(),
             };
         }

@@ -83,7 +83,7 @@ namespace Tests
 
         static CommonConstants.NodeInfo FlexiNode(string pName, ushort pAddress)
         {
-            return new CommonConstants.NodeInfo { _strName = pName, _strProtocol = "FlexiLogics", _strModel = "FL005", _strPortName = "Com 1", _btPort = 1, _usAddress = pAddress, _btPLCCode = 1, _btType = 1 };
+            return new CommonConstants.NodeInfo { _strName = pName, _strProtocol = "FlexiLogics", _strModel = "FL005", _strPortName = "Com 1", _btPort = 1, _usAddress = pAddress, _btPLCCode = 187, _btType = 1 };
         }
 
         [Fact]
@@ -205,9 +205,41 @@ namespace Tests
                 Assert.Equal(300, node._btSpecialData2 | node._btSpecialData3 << 8);
                 Assert.Equal(1, main.SpecialPLCFormats[0]);
 
-                decimal shown = 0;
-                Menu(main, "OpenPlcSettings", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value);
-                Assert.Equal(300, shown);
+                // Opened again, the FlexiLogics dialog starts at its default register's address 19; the format is kept.
+                string shown = null;
+                Menu(main, "OpenPlcSettings", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked);
+                Assert.Equal("19 True", shown);
+            }
+        }
+
+        // A FlexiLogics node added by Nodes > Add node (protocol file) gets the PLC code (187) Nodes > PLC settings knows
+        // FlexiLogics by: the dialog shows FlexiLogics's command and register texts, its registers and their ranges.
+        [Fact]
+        public void PlcSettingsOfAnAddedFlexiLogicsNodeAreFlexiLogicsOnes()
+        {
+            using (var main = NewMain())
+            {
+                Menu(main, "OpenAddNode", f =>
+                {
+                    Get<RadioButton>(f, "rbtnAddNode_PLC").Checked = true;
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
+                    Get<TextBox>(f, "tbxAddNode_Addr").Text = "1";
+                    Run(f, "btnAddNode_Ok_Click");
+                }, false);
+                string shown = null;
+                Assert.Empty(Menu(main, "OpenPlcSettings", f =>
+                {
+                    var type = Get<ComboBox>(f, "cmbPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_Type");
+                    type.SelectedIndex = 1;
+                    shown = string.Join(" | ", Get<GroupBox>(f, "gbxPlcSpecificSetting_ModbusCommand").Text, Get<GroupBox>(f, "gbxPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd").Text,
+                        string.Join(",", type.Items.Cast<object>()), Get<ComboBox>(f, "cmbPlcSetting_DefltComRegisterType").Text, Get<Label>(f, "lblPlcSetting_DefltComRegister_Lim").Text,
+                        Get<Label>(f, "lblPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_lim").Text);
+                    Run(f, "btnPlcSpecificSetting_Ok_Click");
+                }));
+                var tag = Assert.Single(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                Assert.Equal("R0019 Press", tag._TagAddress + " " + tag._NodeName);   // OK's field tag: the default register at 19
+                Assert.Equal("FlexiLogics Command | FlexiLogics Register Start Address | Input Coils,Output Coils,Input Registers,Output Registers,Internal Coils,Internal Registers"
+                    + " | Internal Registers | [0000-4095] | [000-255]", shown);
             }
         }
 

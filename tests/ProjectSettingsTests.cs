@@ -359,8 +359,8 @@ namespace Tests
             try
             {
                 // A node on COM1 (the gateway's source) and one on COM2 (its destination).
-                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 1, _btPLCCode = 1, _usAddress = 1, _btRegLength = (byte)'4' });
-                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Drive", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 2, _btPLCCode = 1, _usAddress = 2, _btRegLength = (byte)'4' });
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 1, _btPLCCode = 187, _usAddress = 1, _btRegLength = (byte)'4' });
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Drive", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 2, _btPLCCode = 187, _usAddress = 2, _btRegLength = (byte)'4' });
                 List<string> com1 = null, com2 = null, types = new List<string>();
                 Action<Form> address = f =>
                 {

@@ -1817,10 +1817,10 @@ namespace ClassList
         public const string strNodeEthernet = "Ethernet";
     }
 
-    /// <summary>PLC protocol code of a node (_btPLCCode, the PLCCode column of the PLCTypes table): FlexiLogics 1 as ModelInformation.xml gives it; 0x5A the Prizm PLC and 0x64 the Modbus slave (AddNodeDlg), 179 the Mitsubishi Q series (AddTag.2), 132 Modbus TCP/IP (PlcSettings).</summary>
+    /// <summary>PLC protocol code of a node (_btPLCCode, the PLCCode column of the PLCTypes table): FlexiLogics 187 (the PLC settings and add node dialogs); 0x5A the Prizm PLC and 0x64 the Modbus slave (AddNodeDlg), 179 the Mitsubishi Q series (AddTag.2), 132 Modbus TCP/IP (PlcSettings).</summary>
     public enum PLCCode : byte
     {
-        FLEXILOGICS = 1,
+        FLEXILOGICS = 187,
         IBMComputer = 2,
         SIEMENSUSSAL = 3,
         MODBUS_TCP_IP = 62,
