@@ -137,6 +137,40 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 70: a text object and a multilingual text drawn from the Draw menu, Edit > Copy and Paste: the copies
+        // are added and selected with no message, and the screens switch after it.
+        [Fact]
+        public void PastedTextsAreAddedAndTheScreensSwitchAfterIt()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                foreach (var draw in new[] { "msmiText_Click", "msmiMultilingual_Click" })
+                {
+                    int y = draw == "msmiText_Click" ? 40 : 120;
+                    DialogDriver.Run(mdi, draw);
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? y : y + 40, 0) });
+                }
+                DialogDriver.Run(mdi, "msmiSelectAll_Click");
+
+                var shown = DialogDriver.Run(mdi, "msmiCopy_Click");
+                shown.AddRange(DialogDriver.Run(mdi, "msmiPaste_Click"));
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                var tree = Field<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                shown.AddRange(DialogDriver.Run(mdi, "tvScreenMDi_ScrExplorer_DoubleClick"));
+
+                Assert.Empty(shown);
+                Assert.Equal(1, ((ScreenForm)mdi.ActiveMdiChild).ScreeenNumber);
+                Assert.Equal(new[] { DrawingObjects.TEXTOBJECT, DrawingObjects.TEXTWIZARD, DrawingObjects.TEXTWIZARD, DrawingObjects.TEXTOBJECT },
+                    screen.ScreenShapes.Cast<Shape>().Select(s => s._shapeID).ToArray());
+                Assert.Equal(((TextWizard)screen.ScreenShapes[1]).MappedFont, ((TextWizard)screen.ScreenShapes[2]).MappedFont);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 49: an open screen behind another, shown again (as Screen > Open, a compile error's row or a
         // bookmark do), comes to the front with its properties in the grid.
         [Fact]

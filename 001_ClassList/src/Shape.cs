@@ -1168,9 +1168,9 @@ namespace ClassList
 
         #region Object kind queries
         /// <summary>
-        /// Objects that may not overlap others: buttons and lamps, data objects, texts, trends,
-        /// keypads and alarms (the screen readers give every other such object the screen colour
-        /// as a BitWizard).
+        /// Objects that may not overlap others: buttons and lamps, data objects, trends and keypads
+        /// (the screen readers and the paste give every other such object the screen colour as a
+        /// BitWizard).
         /// </summary>
         public bool IsShapeTypeisNotAllowedOverlappedobjects()
         {
@@ -1186,10 +1186,7 @@ namespace ClassList
                 case DrawingObjects.ASCIIKEYPAD:
                 case DrawingObjects.DATAENTRYCOIL:
                 case DrawingObjects.DATAENTRYREGISTER:
-                case DrawingObjects.TEXTWIZARD:
-                case DrawingObjects.TEXTOBJECT:
                 case DrawingObjects.DISPLAYDATAREGISTERTEXT:
-                case DrawingObjects.ALARM:
                     return true;
                 default:
                     return false;

@@ -31,7 +31,6 @@ namespace ClassList
         public byte TextAlignment;
         public bool _bwFlag;
         public short[] CharOfFaceName = new short[0];
-        [NonSerialized]
         public Font MappedFont;
         public CommonConstants.FontInfo FontInformation;
 
