@@ -121,6 +121,25 @@ namespace Tests
             screen.UndoAction();
             Assert.Equal(new System.Drawing.Point(10, 10), a.ShapeTL);
         }
+        // Issue 70: a pie of 30 to 200 degrees, copied and pasted one gap down and right, keeps its angles.
+        [Fact]
+        public void APastedPieKeepsItsAngles()
+        {
+            var pie = new Pie(10, 10, 90, 50) { Angle_1 = 30, Angle_2 = 200 };
+            var screen = ScreenWith(pie);
+            screen.SelectedShapes.Add(0);
+            Shape.MAX_WINDOW_SIZE_X = 800;
+            Shape.MAX_WINDOW_SIZE_Y = 600;
+
+            Key(screen, Keys.Control | Keys.C);
+            Key(screen, Keys.Control | Keys.V);
+
+            var pasted = Assert.IsType<Pie>(screen.ScreenShapes[1]);
+            Assert.True(pasted.ShapeTL.X > 10);
+            Assert.Equal(30, pasted.StartAngle, 1);
+            Assert.Equal(200, pasted.StartAngle + pasted.SweepAngle, 1);
+        }
+
             [Fact]
         public void APastedGroupLandsOneGapDownAndRightWithItsMembers()
         {

@@ -13,11 +13,14 @@ namespace ClassList
         /// <summary>
         /// Start (1) and end (2) handles of the arc, in screen coordinates; the arc runs
         /// clockwise from the direction of the first to that of the second, seen from the centre.
+        /// They are kept from the top-left corner, so they move with the shape (a move, a paste,
+        /// an undo) and it keeps its angles.
         /// </summary>
-        public float ControlX1;
-        public float ControlY1;
-        public float ControlX2;
-        public float ControlY2;
+        public float ControlX1 { get { return ShapeTL.X + _arcHandleX1; } set { _arcHandleX1 = value - ShapeTL.X; } }
+        public float ControlY1 { get { return ShapeTL.Y + _arcHandleY1; } set { _arcHandleY1 = value - ShapeTL.Y; } }
+        public float ControlX2 { get { return ShapeTL.X + _arcHandleX2; } set { _arcHandleX2 = value - ShapeTL.X; } }
+        public float ControlY2 { get { return ShapeTL.Y + _arcHandleY2; } set { _arcHandleY2 = value - ShapeTL.Y; } }
+        private float _arcHandleX1, _arcHandleY1, _arcHandleX2, _arcHandleY2;
 
         /// <summary>Angle in degrees of a handle seen from the centre of the bounds.</summary>
         private float HandleAngle(float pX, float pY)
