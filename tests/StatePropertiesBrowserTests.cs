@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -120,6 +121,37 @@ namespace Tests
         static string StateText(ClassList.WordWizard lamp, int state)
         {
             return ClassList.CommonConstants.UShortArrayToString(lamp.TextChar[state][lamp.IndexSimLang]);
+        }
+
+        // Issue 70: in a drawn word lamp's state browser, DisplayText Yes shows the state's text colour and font; the
+        // colour set there (12) reaches the lamp on OK.
+        [Fact]
+        public void AWordLampStatesTextColourIsShownWithItsTextAndKept()
+        {
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            try
+            {
+                var lamp = DrawWordLamp(mdi);
+                GridItem root = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                GridItem states = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.PropertyDescriptor.Name == "WordLampStatePropertiesBrowser");
+                string[] shown = null;
+                var service = new EditorService { User = dlg =>
+                {
+                    var state = WordWizardList.WordLampStatePropertiesList[0];
+                    state.DisplayText = "Yes";
+                    var props = TypeDescriptor.GetProperties(state, new Attribute[] { BrowsableAttribute.Yes }).Cast<PropertyDescriptor>().Where(p => p.IsBrowsable);
+                    shown = props.Select(p => p.Name).ToArray();
+                    props.SingleOrDefault(p => p.Name == "StateTextColor")?.SetValue(state, "12");
+                    Click(dlg, "btnCustCollEdForm_OK_Click");
+                } };
+                states.GetType().GetMethod("EditValue").Invoke(states, new object[] { service });
+
+                Assert.Contains("StateTextColor", shown);
+                Assert.Contains("StateFont", shown);
+                Assert.Equal(12, lamp.TextColor[0]);
+            }
+            finally { mdi.Close(); }
         }
 
         // Issue 33: a new word lamp's states start apart, as the browser's Add State adds them.

@@ -631,8 +631,8 @@ namespace ScreenInformation
         {
             int cShowHideIndex;
             // The text option is compared as strings with the list entry at position
-            // BoolValues.No.
-            if (Convert.ToString(_wlsPropGlobalizedProps[_pIndex].GetValue(this)) == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.No))))
+            // BoolValues.Yes.
+            if (Convert.ToString(_wlsPropGlobalizedProps[_pIndex].GetValue(this)) == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.Yes))))
             {
                 // A style not listed here changes nothing in this branch.
                 switch (StateButtonStyle)
