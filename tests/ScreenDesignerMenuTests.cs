@@ -80,6 +80,26 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 70: Layout > Line Width > Single Line gives the selected line a single line's width.
+        [Fact]
+        public void LayoutLineWidthSingleLineSetsTheSelectedLinesWidth()
+        {
+            var line = new Line(10, 5, 30, 25) { ShapeLineWidth = 3 };
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, line);
+            try
+            {
+                var layout = Field<ToolStripMenuItem>(mdi, "msmiLayout");
+                layout.ShowDropDown();
+                var width = layout.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Line Width");
+                width.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Single Line").PerformClick();
+                layout.HideDropDown();
+
+                Assert.Equal(1, line.ShapeLineWidth);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void AlignMiddleHorizontalCentresTheShapeOnTheScreensWidth()
         {

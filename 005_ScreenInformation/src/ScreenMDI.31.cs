@@ -171,6 +171,8 @@ namespace ScreenInformation
 			this.msmiLayout = new System.Windows.Forms.ToolStripMenuItem();
 			this.msmiPattern = new System.Windows.Forms.ToolStripMenuItem();
 			this.msmiLinePatternFileColSeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.msmiLineWidth = new System.Windows.Forms.ToolStripMenuItem();
+			this.tsmiSingleLine = new System.Windows.Forms.ToolStripMenuItem();
 			this.msmiLineColour = new System.Windows.Forms.ToolStripMenuItem();
 			this.msmiFillColor = new System.Windows.Forms.ToolStripMenuItem();
 			this.msmiTextColor = new System.Windows.Forms.ToolStripMenuItem();
@@ -1668,6 +1670,7 @@ namespace ScreenInformation
 			this.msmiLayout.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 																								 this.msmiPattern,
 																								 this.msmiLinePatternFileColSeparator,
+																								 this.msmiLineWidth,
 																								 this.msmiLineColour,
 																								 this.msmiFillColor,
 																								 this.msmiTextColor,
@@ -1700,6 +1703,20 @@ namespace ScreenInformation
 			// 
 			this.msmiLinePatternFileColSeparator.Name = "msmiLinePatternFileColSeparator";
 			resources.ApplyResources(this.msmiLinePatternFileColSeparator, "msmiLinePatternFileColSeparator");
+			// 
+			// msmiLineWidth
+			// 
+			this.msmiLineWidth.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+																								 this.tsmiSingleLine});
+			this.msmiLineWidth.Name = "msmiLineWidth";
+			resources.ApplyResources(this.msmiLineWidth, "msmiLineWidth");
+			this.msmiLineWidth.Paint += new System.Windows.Forms.PaintEventHandler(this.msmiLineWidth_Paint);
+			// 
+			// tsmiSingleLine
+			// 
+			this.tsmiSingleLine.Name = "tsmiSingleLine";
+			resources.ApplyResources(this.tsmiSingleLine, "tsmiSingleLine");
+			this.tsmiSingleLine.Click += new System.EventHandler(this.tsmiSingleLine_Click);
 			// 
 			// msmiLineColour
 			// 

@@ -155,6 +155,8 @@ namespace ScreenInformation
         private System.Windows.Forms.ToolStripMenuItem msmiLayout;
         private System.Windows.Forms.ToolStripMenuItem msmiPattern;
         private System.Windows.Forms.ToolStripSeparator msmiLinePatternFileColSeparator;
+        private System.Windows.Forms.ToolStripMenuItem msmiLineWidth;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSingleLine;
         private System.Windows.Forms.ToolStripMenuItem msmiLineColour;
         private System.Windows.Forms.ToolStripMenuItem msmiFillColor;
         private System.Windows.Forms.ToolStripMenuItem msmiTextColor;
