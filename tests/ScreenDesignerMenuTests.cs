@@ -191,6 +191,28 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 70: an Open popup button with no target, as the screen reader gives it back (its ScreenNumber the screen
+        // it is on), is selected with no message and its grid keeps "no target" (0).
+        [Fact]
+        public void AReopenedPopupButtonWithNoTargetIsSelectedWithNoMessage()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiOpenPopupScreen_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 60 : 160, step == "OnMouseDown" ? 60 : 110, 0) });
+                ((BitWizard)screen.ScreenShapes[0]).ScreenNumber = (ushort)screen.ScreenNumber;
+
+                var shown = DialogDriver.Run(mdi, "msmiSelectAll_Click");
+
+                Assert.Empty(shown);
+                Assert.Equal(0, Assert.IsType<NavigationButtonProperties>(Field<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).ScreenNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 49: an open screen behind another, shown again (as Screen > Open, a compile error's row or a
         // bookmark do), comes to the front with its properties in the grid.
         [Fact]

@@ -251,10 +251,11 @@ namespace ScreenInformation
             objProp.Simulation = objButton.Simulation;
             objProp.Task = objButton.Task;
             // The target is the screen of the go-to (popup) press task, which the project keeps; the number gives the name.
-            // A new button's task has no target yet (0).
+            // A new button's task has no target yet (0), which a reopened one keeps: its own ScreenNumber is then the
+            // screen it is on (the screen readers give it that).
             string strTarget = objButton.ScreenName;
             int iTarget = objButton.GetScreenNumber(ref strTarget);
-            objProp.ScreenNumber = iTarget > 0 ? Convert.ToUInt16(iTarget) : objButton.ScreenNumber;
+            objProp.ScreenNumber = iTarget >= 0 ? Convert.ToUInt16(iTarget) : objButton.ScreenNumber;
             if (iTarget <= 0)
                 objProp.ScreenName = objButton.ScreenName;
 
