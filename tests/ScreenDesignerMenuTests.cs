@@ -80,6 +80,26 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 70: Layout > Line Width > Single Line gives the selected line a single line's width.
+        [Fact]
+        public void LayoutLineWidthSingleLineSetsTheSelectedLinesWidth()
+        {
+            var line = new Line(10, 5, 30, 25) { ShapeLineWidth = 3 };
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, line);
+            try
+            {
+                var layout = Field<ToolStripMenuItem>(mdi, "msmiLayout");
+                layout.ShowDropDown();
+                var width = layout.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Line Width");
+                width.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Single Line").PerformClick();
+                layout.HideDropDown();
+
+                Assert.Equal(1, line.ShapeLineWidth);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void AlignMiddleHorizontalCentresTheShapeOnTheScreensWidth()
         {
@@ -139,6 +159,62 @@ namespace Tests
                 var left = Assert.Single(mdi.ScreenInformationList);
                 Assert.Equal(1, left.usScrNumber);
                 Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 70: a text object and a multilingual text drawn from the Draw menu, Edit > Copy and Paste: the copies
+        // are added and selected with no message, and the screens switch after it.
+        [Fact]
+        public void PastedTextsAreAddedAndTheScreensSwitchAfterIt()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                foreach (var draw in new[] { "msmiText_Click", "msmiMultilingual_Click" })
+                {
+                    int y = draw == "msmiText_Click" ? 40 : 120;
+                    DialogDriver.Run(mdi, draw);
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? y : y + 40, 0) });
+                }
+                DialogDriver.Run(mdi, "msmiSelectAll_Click");
+
+                var shown = DialogDriver.Run(mdi, "msmiCopy_Click");
+                shown.AddRange(DialogDriver.Run(mdi, "msmiPaste_Click"));
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                var tree = Field<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                shown.AddRange(DialogDriver.Run(mdi, "tvScreenMDi_ScrExplorer_DoubleClick"));
+
+                Assert.Empty(shown);
+                Assert.Equal(1, ((ScreenForm)mdi.ActiveMdiChild).ScreeenNumber);
+                Assert.Equal(new[] { DrawingObjects.TEXTOBJECT, DrawingObjects.TEXTWIZARD, DrawingObjects.TEXTWIZARD, DrawingObjects.TEXTOBJECT },
+                    screen.ScreenShapes.Cast<Shape>().Select(s => s._shapeID).ToArray());
+                Assert.Equal(((TextWizard)screen.ScreenShapes[1]).MappedFont, ((TextWizard)screen.ScreenShapes[2]).MappedFont);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 70: an Open popup button with no target, as the screen reader gives it back (its ScreenNumber the screen
+        // it is on), is selected with no message and its grid keeps "no target" (0).
+        [Fact]
+        public void AReopenedPopupButtonWithNoTargetIsSelectedWithNoMessage()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiOpenPopupScreen_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 60 : 160, step == "OnMouseDown" ? 60 : 110, 0) });
+                ((BitWizard)screen.ScreenShapes[0]).ScreenNumber = (ushort)screen.ScreenNumber;
+
+                var shown = DialogDriver.Run(mdi, "msmiSelectAll_Click");
+
+                Assert.Empty(shown);
+                Assert.Equal(0, Assert.IsType<NavigationButtonProperties>(Field<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).ScreenNumber);
             }
             finally { mdi.Close(); }
         }
