@@ -36,9 +36,11 @@ namespace Tests
             typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
         }
 
-        // The register tags RegB (D0002) and RegC (D0003) in the designer's project, as Tags > Add tag adds them.
+        // The register tags RegB (D0002) and RegC (D0003) in the designer's project, as Tags > Add tag adds them, in a
+        // program just started: the grids' shared tag list as it starts (another test may have left it empty).
         static void RegisterTags(int piProjectID)
         {
+            typeof(SimpleList).TypeInitializer.Invoke(null, null);
             ProjectTagInformation.AddTag(piProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
             ProjectTagInformation.AddTag(piProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0003", _TagName = "RegC", _NoOfBytes = 2, _TagType = 1 });
         }
