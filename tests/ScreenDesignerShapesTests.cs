@@ -636,8 +636,9 @@ namespace Tests
         }
 
 
-        // Issue 65: a multiple bar graph of three bars, bar 1 on RegB in colour 12 and bar 2 on RegC in colour 9, each
-        // set in the grid with its bar chosen: its grid shows them when it is selected again.
+        // Issue 65: a multiple bar graph of three bars, bar 1 on RegB in colour 12 with maximum 500 and bar 2 on RegC in
+        // colour 9 with maximum 300, each set in the grid with its bar chosen, and the axis's maximum 500: its grid shows
+        // them when it is selected again, in the fields it shows for unsigned and then signed data.
         [Fact]
         public void AMultipleBarGraphsBarsKeepTheirTagsAndColours()
         {
@@ -651,22 +652,34 @@ namespace Tests
                 System.Func<MultiBarGraph> props = () => Assert.IsType<MultiBarGraph>(grid.SelectedObject);
                 props().NoofBars = 3;
                 GridEdited(mdi);
-                foreach (var (bar, tag, color) in new[] { (0, "RegB", "12"), (1, "RegC", "9") })
+                foreach (var (bar, tag, color, max) in new[] { (0, "RegB", "12", 500u), (1, "RegC", "9", 300u) })
                 {
                     props().Bar = BarList._barlist[bar];
                     GridEdited(mdi);
                     props().TagName = tag;
                     props().BarFillColor = color;
+                    props().uiMaxTagValue = max;
+                    props().uiMaximumDisplayRange = 500;
                     GridEdited(mdi);
                 }
                 Click(mdi, 100, 100);
                 Click(mdi, 100, 100);
                 props().Bar = BarList._barlist[0];
                 GridEdited(mdi);
-                Assert.Equal(new[] { "RegB", "12" }, new[] { props().TagName, props().BarFillColor });
+                Assert.Equal(new[] { "RegB", "12", "500", "500" }, new[] { props().TagName, props().BarFillColor, props().uiMaxTagValue.ToString(), props().uiMaximumDisplayRange.ToString() });
                 props().Bar = BarList._barlist[1];
                 GridEdited(mdi);
-                Assert.Equal(new[] { "RegC", "9" }, new[] { props().TagName, props().BarFillColor });
+                Assert.Equal(new[] { "RegC", "9", "300" }, new[] { props().TagName, props().BarFillColor, props().uiMaxTagValue.ToString() });
+
+                // The maximum and a minimum below 0 of a signed graph, in the grid's signed fields.
+                props().DataTypes = BarList._DataType[1];
+                props().iMinimumDisplayRange = -50;
+                props().iMinTagValue = -50;
+                props().iMaxTagValue = 500;
+                GridEdited(mdi);
+                Click(mdi, 100, 100);
+                Click(mdi, 100, 100);
+                Assert.Equal(new[] { -50, 500, -50, 500 }, new[] { props().iMinTagValue, props().iMaxTagValue, props().iMinimumDisplayRange, props().iMaximumDisplayRange });
             }
             finally { mdi.Close(); }
         }

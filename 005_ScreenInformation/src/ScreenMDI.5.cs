@@ -201,7 +201,7 @@ namespace ScreenInformation
                 // Only the min/max pair that matches DataType is written; the pairs for the other
                 // data types keep their previous panel values. A DataType outside these four
                 // writes no range.
-                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.DWORD))
+                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
                 {
                     _screenMDIMultiBargraph.uiMaxTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[0]);
                     _screenMDIMultiBargraph.uiMinTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[0]);
@@ -217,9 +217,9 @@ namespace ScreenInformation
                     _screenMDIMultiBargraph.fMaxTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[0]);
                     _screenMDIMultiBargraph.fMinTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[0]);
                 }
-                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
+                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.HEX))
                 {
-                    // WORD limits are shown as hexadecimal text, for example 255 becomes "FF".
+                    // HEX limits are shown as hexadecimal text, for example 255 becomes "FF".
                     _screenMDIMultiBargraph.hMaxTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[0]);
                     _screenMDIMultiBargraph.hMinTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[0]);
                 }
@@ -249,7 +249,7 @@ namespace ScreenInformation
                 _screenMDIMultiBargraph.LabelXColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[1], 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[1], 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[1], 2]);
                 _screenMDIMultiBargraph.XaxisText = ((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXaxis[1][((ClassList.BarGraph)_screenMDIObjectList[i]).SimulationIndex];
 
-                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.DWORD))
+                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
                 {
                     _screenMDIMultiBargraph.uiMaxTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[1]);
                     _screenMDIMultiBargraph.uiMinTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[1]);
@@ -265,7 +265,7 @@ namespace ScreenInformation
                     _screenMDIMultiBargraph.fMaxTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[1]);
                     _screenMDIMultiBargraph.fMinTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[1]);
                 }
-                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
+                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.HEX))
                 {
                     _screenMDIMultiBargraph.hMaxTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[1]);
                     _screenMDIMultiBargraph.hMinTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[1]);
@@ -290,7 +290,7 @@ namespace ScreenInformation
                 _screenMDIMultiBargraph.LabelXColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[2], 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[2], 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[2], 2]);
                 _screenMDIMultiBargraph.XaxisText = ((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXaxis[2][((ClassList.BarGraph)_screenMDIObjectList[i]).SimulationIndex];
 
-                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.DWORD))
+                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
                 {
                     _screenMDIMultiBargraph.uiMaxTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[2]);
                     _screenMDIMultiBargraph.uiMinTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[2]);
@@ -306,7 +306,7 @@ namespace ScreenInformation
                     _screenMDIMultiBargraph.fMaxTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[2]);
                     _screenMDIMultiBargraph.fMinTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[2]);
                 }
-                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
+                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.HEX))
                 {
                     _screenMDIMultiBargraph.hMaxTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[2]);
                     _screenMDIMultiBargraph.hMinTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[2]);
@@ -330,7 +330,7 @@ namespace ScreenInformation
                 _screenMDIMultiBargraph.LabelXColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[3], 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[3], 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXColor[3], 2]);
                 _screenMDIMultiBargraph.XaxisText = ((ClassList.BarGraph)_screenMDIObjectList[i]).LabelXaxis[3][((ClassList.BarGraph)_screenMDIObjectList[i]).SimulationIndex];
 
-                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.DWORD))
+                if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
                 {
                     _screenMDIMultiBargraph.uiMaxTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[3]);
                     _screenMDIMultiBargraph.uiMinTagValue = Convert.ToUInt32(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[3]);
@@ -346,7 +346,7 @@ namespace ScreenInformation
                     _screenMDIMultiBargraph.fMaxTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[3]);
                     _screenMDIMultiBargraph.fMinTagValue = Convert.ToSingle(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[3]);
                 }
-                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.WORD))
+                else if (((ClassList.BarGraph)_screenMDIObjectList[i]).DataType == Convert.ToByte(ClassList.DataType.HEX))
                 {
                     _screenMDIMultiBargraph.hMaxTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MaxTagVal[3]);
                     _screenMDIMultiBargraph.hMinTagValue = Conversion.Hex(((ClassList.BarGraph)_screenMDIObjectList[i]).MinTagVal[3]);

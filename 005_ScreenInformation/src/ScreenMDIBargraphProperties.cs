@@ -8,8 +8,8 @@ namespace ScreenInformation
     /// <summary>
     /// Multi bar graphs between their BarGraph shape and the property grid: the graph settings
     /// here, the settings of the selected bar through getset (load) and its reverse (store).
-    /// Data type codes are those getset reads: DWORD unsigned, SWORD signed, WORD hexadecimal,
-    /// REAL32 float.
+    /// Data type codes are read as the grid shows their fields (MultiBarGraph): WORD unsigned (ui),
+    /// SWORD signed (i), HEX hexadecimal (h), REAL32 float (f).
     /// </summary>
     public partial class ScreenMDI : Form
     {
@@ -61,7 +61,7 @@ namespace ScreenInformation
             this._screenMDIMultiBargraph.AxisLabelBackgroundColorValue = GetPaletteColor(objBargraph.AxisLabelBackgroundColor);
 
             // The display range is shown in the form of the data type.
-            if (objBargraph.DataType == Convert.ToByte(DataType.DWORD))
+            if (objBargraph.DataType == Convert.ToByte(DataType.WORD))
             {
                 this._screenMDIMultiBargraph.uiMinimumDisplayRange = Convert.ToUInt64(objBargraph.MinValYaxis);
                 this._screenMDIMultiBargraph.uiMaximumDisplayRange = Convert.ToUInt64(objBargraph.MaxValYaxis);
@@ -71,7 +71,7 @@ namespace ScreenInformation
                 this._screenMDIMultiBargraph.iMinimumDisplayRange = Convert.ToInt32(objBargraph.MinValYaxis);
                 this._screenMDIMultiBargraph.iMaximumDisplayRange = Convert.ToInt32(objBargraph.MaxValYaxis);
             }
-            else if (objBargraph.DataType == Convert.ToByte(DataType.WORD))
+            else if (objBargraph.DataType == Convert.ToByte(DataType.HEX))
             {
                 this._screenMDIMultiBargraph.hMinimumDisplayRange = Microsoft.VisualBasic.Conversion.Hex(Convert.ToInt64(objBargraph.MinValYaxis));
                 this._screenMDIMultiBargraph.hMaximumDisplayRange = Microsoft.VisualBasic.Conversion.Hex(Convert.ToInt64(objBargraph.MaxValYaxis));
@@ -151,7 +151,7 @@ namespace ScreenInformation
             objBargraph.AxisLabelTextColor = Convert.ToByte(this.GetColorIndex(objProp.AxisLabelTextColorValue));
             objBargraph.AxisLabelBackgroundColor = Convert.ToByte(this.GetColorIndex(objProp.AxisLabelBackgroundColorValue));
 
-            if (objBargraph.DataType == Convert.ToByte(DataType.DWORD))
+            if (objBargraph.DataType == Convert.ToByte(DataType.WORD))
             {
                 objBargraph.MinValYaxis = objProp.uiMinimumDisplayRange;
                 objBargraph.MaxValYaxis = objProp.uiMaximumDisplayRange;
@@ -161,7 +161,7 @@ namespace ScreenInformation
                 objBargraph.MinValYaxis = objProp.iMinimumDisplayRange;
                 objBargraph.MaxValYaxis = objProp.iMaximumDisplayRange;
             }
-            else if (objBargraph.DataType == Convert.ToByte(DataType.WORD))
+            else if (objBargraph.DataType == Convert.ToByte(DataType.HEX))
             {
                 objBargraph.MinValYaxis = Convert.ToInt64(objProp.hMinimumDisplayRange, 16);
                 objBargraph.MaxValYaxis = Convert.ToInt64(objProp.hMaximumDisplayRange, 16);
@@ -189,7 +189,7 @@ namespace ScreenInformation
                 objBargraph.LabelXaxis[iBar][objBargraph.SimulationIndex] = objProp.XaxisText;
                 objBargraph.XaxisTextCheck[iBar] = GetYesNoIndex(objProp.XaxisTextCheck);
                 objBargraph.Tagid[iBar] = this.GetTagID(objProp.TagAddress);
-                if (objBargraph.DataType == Convert.ToByte(DataType.DWORD))
+                if (objBargraph.DataType == Convert.ToByte(DataType.WORD))
                 {
                     objBargraph.MaxTagVal[iBar] = objProp.uiMaxTagValue;
                     objBargraph.MinTagVal[iBar] = objProp.uiMinTagValue;
@@ -204,7 +204,7 @@ namespace ScreenInformation
                     objBargraph.MaxTagVal[iBar] = objProp.fMaxTagValue;
                     objBargraph.MinTagVal[iBar] = objProp.fMinTagValue;
                 }
-                else if (objBargraph.DataType == Convert.ToByte(DataType.WORD))
+                else if (objBargraph.DataType == Convert.ToByte(DataType.HEX))
                 {
                     objBargraph.MaxTagVal[iBar] = Convert.ToInt64(objProp.hMaxTagValue, 16);
                     objBargraph.MinTagVal[iBar] = Convert.ToInt64(objProp.hMinTagValue, 16);
