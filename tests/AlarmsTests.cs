@@ -188,15 +188,15 @@ namespace Tests
                             Click(f, "btnAddTag_Ok_Click");
                         }));
                 }
-                // Alarm 1: Level > tag Limit, alarm 2: Level < tag Setpoint.
+                // Alarm 1: Level > tag Limit, alarm 2: Level < tag Setpoint, alarm 3: Level2 > tag Limit2 (the second node's).
                 Item(main, "Alarms>Alarms", f =>
                 {
                     var alarms = (UCNewAlarm)f.Controls[0];
-                    foreach (string strTag in new[] { "D0003(Limit)", "D0002(Setpoint)" })
+                    foreach (string strTag in new[] { "D0003(Limit)", "D0002(Setpoint)", "D0003(Limit2)" })
                     {
-                        Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = strTag == "D0003(Limit)" ? 1 : 2;
-                        Get<ComboBox>(alarms, "cmbTagList").SelectedItem = "D0001(Level)";
-                        Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = strTag == "D0003(Limit)" ? 1 : 0;
+                        Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = strTag == "D0003(Limit)" ? 1 : strTag == "D0002(Setpoint)" ? 2 : 3;
+                        Get<ComboBox>(alarms, "cmbTagList").SelectedItem = strTag == "D0003(Limit2)" ? "D0001(Level2)" : "D0001(Level)";
+                        Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = strTag == "D0002(Setpoint)" ? 0 : 1;
                         Get<RadioButton>(alarms, "rbtnComparewithTag").Checked = true;
                         Get<ComboBox>(alarms, "cmbComparewithTag").SelectedItem = strTag;
                         Run(alarms, "btnAssign_Click");
@@ -209,14 +209,14 @@ namespace Tests
                     Item(main, "Alarms>Alarms", f =>
                     {
                         var alarms = (UCNewAlarm)f.Controls[0];
-                        foreach (int iAlarm in new[] { 1, 2 })
+                        foreach (int iAlarm in new[] { 1, 2, 3 })
                         {
                             Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = iAlarm;
                             shown.Add(Get<ComboBox>(alarms, "cmbComparewithTag").Text);
                             shown.Add(Get<DataGridView>(alarms, "dgAlarmsInfo").Rows[iAlarm].Cells[3].Value);
                         }
                     });
-                    Assert.Equal(new object[] { "D0003(Limit)", "Tag D0001 value is > TagD0003 value", "D0002(Setpoint)", "Tag D0001 value is < Tag D0002 Value" }, shown);
+                    Assert.Equal(new object[] { "D0003(Limit)", "Tag D0001 value is > TagD0003 value", "D0002(Setpoint)", "Tag D0001 value is < Tag D0002 Value", "D0003(Limit2)", "Tag D0001 value is > TagD0003 value" }, shown);
                     Assert.True(main.SaveProject(false));
                     Menu(main, "CloseProject", f => { }, DialogResult.No);
                     Assert.True(main.OpenProject(file));

@@ -284,11 +284,9 @@ namespace ComponentList
                         int intTagID = 0;
                         for (int index = 0; index < _alarmTagList.Count; index++)
                         {
-                            // This is a prefix match on the combo text. The first tag in
-                            // _alarmTagList whose address begins the text wins, and the loop stops
-                            // there. If no tag matches, both address fields keep their previous
-                            // values.
-                            if (cmbComparewithTag.Text.StartsWith(_alarmTagList[index]._TagAddress))
+                            // The combo is filled in the order of _alarmTagList, so the selected
+                            // index gives the tag (nodes' tags may share an address).
+                            if (index == cmbComparewithTag.SelectedIndex)
                             {
                                 intTagID = _alarmTagList[index]._TagTagID;
                                 intNodeID = objTagManager.GetNodeID(intTagID);
