@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using ClassList;
 using Ixravik;
+using ScreenInformation;
 using Xunit;
 using static Tests.DialogDriver;
 using static Tests.MainWindowDriver;
@@ -11,6 +12,57 @@ namespace Tests
     // D10: the HTML page of a screen (ScreensClass: Screen.GenerateHTMLPages).
     public class ScreensClassTests
     {
+        // The grid's screen properties of the designer's active screen, as the grid shows them.
+        static EditScreenProperties Properties(ScreenMDI designer)
+        {
+            designer.RefreshProperties();
+            return Get<EditScreenProperties>(designer, "_screenMDIScrProp");
+        }
+
+        // The grid's values (set by pEdit) taken as the grid's change does.
+        static void Edit(ScreenMDI designer, System.Action<EditScreenProperties> pEdit)
+        {
+            pEdit(Properties(designer));
+            Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+        }
+
+        // Issue 69: in the designer of a 545 (320x240) project a popup at 20,30 of 150x100, a new popup left as it is
+        // and a base screen with password 3 and bookmark Yes; File, Save, the project closed and opened again: the
+        // designer lists them so.
+        [Fact]
+        public void PopupsAndAScreensPasswordAndBookmarkComeBackAfterSaveAndReopen()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 545;
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "Pop" + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Pop" })
+            try
+            {
+                main.GetType().GetField("_projectOpen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true);
+                Call(main, "SetProduct", 545);
+                Call(main, "ShowScreenDesigner");
+                var designer = Get<ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "msmiNew_Click");
+                Edit(designer, p => { p.Password = 3; p.Bookmark = "Yes"; });
+                Run(designer, "tsbNewPopUpScreen_Click");
+                Edit(designer, p => { p.TopLeft = new System.Drawing.Point(20, 30); p.Size = new System.Drawing.Size(150, 100); });
+                Run(designer, "tsbNewPopUpScreen_Click");
+                var before = designer.ScreenInformationList[2];
+                Assert.True(main.SaveProject(false));
+                Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                Call(main, "ShowScreenDesigner");
+                var screens = Get<ScreenMDI>(main, "_screenDesigner").ScreenInformationList;
+                Assert.Equal(new[] { "0 0 0 320 240 3 1", "1 20 30 150 100 0 0", string.Join(" ", 1, before.sTopLeftX, before.sTopLeftY, before.sWidth, before.sHeight, 0, 0) },
+                    screens.ConvertAll(s => string.Join(" ", s.btScrType, s.sTopLeftX, s.sTopLeftY, s.sWidth, s.sHeight, s.sPassword, s.btBookmarks)).ToArray());
+                Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
         [Fact]
         public void APageHoldsTheTextsAndLinksGotoButtonsToTheTargetPage()
         {

@@ -1280,10 +1280,24 @@ namespace Ixravik
                 CommonConstants.ScreenInfo objRecord = new CommonConstants.ScreenInfo();
                 objRecord.strScrName = objScreen.ScreenName;
                 objRecord.usScrNumber = objScreen.ScreenNumber;
-                objRecord.sWidth = (ushort)CommonConstants.ProductDataInfo.ScreenWidth;
-                objRecord.sHeight = (ushort)CommonConstants.ProductDataInfo.ScreenHeight;
-                objRecord.btBGColor = objScreen.Prizm3ScreenStructure._ScreenBgColorIndex;
-                objRecord.btScrType = objScreen is LadderScreen ? (int)ClassList.ScreenType.Ladder : (int)ClassList.ScreenType.Base;
+                ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
+                objRecord.btBGColor = objHeader._ScreenBgColorIndex;
+                objRecord.btScrType = objScreen is LadderScreen ? (int)ClassList.ScreenType.Ladder : objHeader._BasePopupType;
+                // As the designer keeps them: a popup its own position and size, the others the unit's size.
+                if (objRecord.btScrType == (int)ClassList.ScreenType.Popup)
+                {
+                    objRecord.sTopLeftX = objHeader._TopLeftX;
+                    objRecord.sTopLeftY = objHeader._TopLeftY;
+                    objRecord.sWidth = (ushort)Math.Max(0, objHeader._BottomRightX - objHeader._TopLeftX);
+                    objRecord.sHeight = (ushort)Math.Max(0, objHeader._BottomRightY - objHeader._TopLeftY);
+                }
+                else
+                {
+                    objRecord.sWidth = (ushort)CommonConstants.ProductDataInfo.ScreenWidth;
+                    objRecord.sHeight = (ushort)CommonConstants.ProductDataInfo.ScreenHeight;
+                }
+                objRecord.sPassword = objScreen.Password;
+                objRecord.btBookmarks = objScreen.Bookmark;
                 objRecord.strDescription = objScreen.ScreenDescription;
                 objRecord.btNewlyCreatedScreen = Convert.ToByte(true);
                 _screenDesigner.ScreenInformationList.Add(objRecord);

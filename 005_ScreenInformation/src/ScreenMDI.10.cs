@@ -650,14 +650,16 @@ namespace ScreenInformation
 						else
 							scrNo = GetScreenIndex(Convert.ToUInt16(counter));
 
-						// GetScreenIndex must find that screen; -1 here would fail on the list
-						// access.
-						tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes.Add(ManageStringLengthOfScreenNumber(ScreenInformationList[scrNo].usScrNumber) + _screenMDIResource.GetString("strColon") + ScreenInformationList[scrNo].strScrName.ToString());
-						tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes.Count) - 1].Tag = ScreenInformationList[scrNo].strScrName.ToString();
-						// Nodes[0] is the child just added, since each bookmarked node gets
-						// exactly one.
-						tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes[0].ImageIndex = 2;
-						tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes[0].SelectedImageIndex = 2;
+						// No child when that screen is not in the list (as AssociatedImageToNode).
+						if (scrNo != -1)
+						{
+							tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes.Add(ManageStringLengthOfScreenNumber(ScreenInformationList[scrNo].usScrNumber) + _screenMDIResource.GetString("strColon") + ScreenInformationList[scrNo].strScrName.ToString());
+							tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes.Count) - 1].Tag = ScreenInformationList[scrNo].strScrName.ToString();
+							// Nodes[0] is the child just added, since each bookmarked node gets
+							// exactly one.
+							tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes[0].ImageIndex = 2;
+							tvScreenMDi_ScrExplorer.Nodes[0].Nodes[(tvScreenMDi_ScrExplorer.Nodes[0].Nodes.Count) - 1].Nodes[0].SelectedImageIndex = 2;
+						}
 					}
 				}
 			}
