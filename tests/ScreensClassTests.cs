@@ -27,8 +27,8 @@ namespace Tests
         }
 
         // Issue 69: in the designer of a 545 (320x240) project a popup at 20,30 of 150x100, a new popup left as it is
-        // and a base screen with password 3 and bookmark Yes; File, Save, the project closed and opened again: the
-        // designer lists them so.
+        // (its size fits the unit) and a base screen with password 3 and bookmark Yes; File, Save, the project closed
+        // and opened again: the designer lists them so.
         [Fact]
         public void PopupsAndAScreensPasswordAndBookmarkComeBackAfterSaveAndReopen()
         {
@@ -48,15 +48,19 @@ namespace Tests
                 Edit(designer, p => { p.Password = 3; p.Bookmark = "Yes"; });
                 Run(designer, "tsbNewPopUpScreen_Click");
                 Edit(designer, p => { p.TopLeft = new System.Drawing.Point(20, 30); p.Size = new System.Drawing.Size(150, 100); });
+                // The new popup's size fits the unit; a top left that would put it past the edge is refused.
                 Run(designer, "tsbNewPopUpScreen_Click");
-                var before = designer.ScreenInformationList[2];
+                var grid = Properties(designer);
+                Assert.Equal(new System.Drawing.Size(160, 120), grid.Size);
+                grid.TopLeft = new System.Drawing.Point(300, 200);
+                Assert.Equal(new System.Drawing.Point(0, 0), grid.TopLeft);
                 Assert.True(main.SaveProject(false));
                 Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
                 Assert.True(main.OpenProject(file));
 
                 Call(main, "ShowScreenDesigner");
                 var screens = Get<ScreenMDI>(main, "_screenDesigner").ScreenInformationList;
-                Assert.Equal(new[] { "0 0 0 320 240 3 1", "1 20 30 150 100 0 0", string.Join(" ", 1, before.sTopLeftX, before.sTopLeftY, before.sWidth, before.sHeight, 0, 0) },
+                Assert.Equal(new[] { "0 0 0 320 240 3 1", "1 20 30 150 100 0 0", "1 0 0 160 120 0 0" },
                     screens.ConvertAll(s => string.Join(" ", s.btScrType, s.sTopLeftX, s.sTopLeftY, s.sWidth, s.sHeight, s.sPassword, s.btBookmarks)).ToArray());
                 Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
             }
