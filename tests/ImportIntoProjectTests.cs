@@ -45,7 +45,7 @@ namespace Tests
             return new CommonConstants.ScreenInfo { usScrNumber = (ushort)number, strScrName = name, sWidth = 320, sHeight = 240 };
         }
 
-        // The source project: screen "Start" (3) with a line and two before-showing tasks, saved by the main window.
+        // The source project: screen "Start" (3) with a line, a text and two before-showing tasks, saved by the main window.
         static string SaveSourceProject(out List<int> tasks)
         {
             string dir = Path.Combine(Path.GetTempPath(), "import_src_" + Guid.NewGuid().ToString("N"));
@@ -55,6 +55,7 @@ namespace Tests
             {
                 ClassList.Screen start = Designer(source).GetScreenData(3);
                 start.ScreenShapes.Add(new Line(10, 20, 110, 80));
+                start.ScreenShapes.Add(new TextObject(10, 90, 80, 110) { ObjectID = 2, TextObjectText = "Pump running" });
                 tasks = new List<int> { TaskManager.AddTask(TaskCode.GoToScreen, 7), TaskManager.AddTask(TaskCode.Delay, 0, 500u) };
                 start.BeforeShowingTaskIDList.AddRange(tasks);
                 Assert.True(source.SaveProject(false));
@@ -84,13 +85,17 @@ namespace Tests
             foreach (Form f in Application.OpenForms) yield return f;
         }
 
+        // Issue 69: the open project has a screen "Start" (3) too; the imported one gets a free number and name, and
+        // Screens > Import texts from CSV reaches the texts of each.
         [Fact]
-        public void AScreenOfTheOtherProjectComesWithItsObjectsAndTasksUnderAFreeNumber()
+        public void AScreenOfTheOtherProjectComesWithItsObjectsAndTasksUnderAFreeNumberAndName()
         {
             InProgramFolder(545);
             List<int> tasks;
             string file = SaveSourceProject(out tasks);
-            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj"), Info(3, "Home")))
+            string csv = Path.GetTempFileName();
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj"), Info(3, "Start")))
+            try
             {
                 WithDialog<ImportScreen>(() => Call(main, "ImportScreensFrom", file), frm =>
                 {
@@ -100,14 +105,23 @@ namespace Tests
                     Run(frm, "btnImport_Click");
                 });
                 var screens = Designer(main).ScreenInformationList;
-                Assert.Equal(new[] { "Home", "Start" }, screens.ConvertAll(s => s.strScrName).ToArray());
+                Assert.Equal(new[] { "Start", "Screen4" }, screens.ConvertAll(s => s.strScrName).ToArray());
                 Assert.Equal(4, screens[1].usScrNumber);
                 ClassList.Screen imported = Designer(main).GetScreenData(4);
-                Assert.IsType<Line>(Assert.Single(imported.ScreenShapes.ToArray()));
+                Assert.IsType<Line>(imported.ScreenShapes[0]);
                 Assert.Equal(2, imported.BeforeShowingTaskIDList.Count);
                 Assert.Equal(TaskCode.Delay, TaskManager.GetTaskCode(imported.BeforeShowingTaskIDList[1]));
+
+                var own = new TextObject(10, 10, 80, 30) { ObjectID = 2, TextObjectText = "Door open" };
+                Designer(main).GetScreenData(3).ScreenShapes.Add(own);
+                Call(main, "ExportScreenTexts", csv, false);
+                File.WriteAllText(csv, File.ReadAllText(csv).Replace("running", "stopped").Replace("open", "shut"), System.Text.Encoding.Unicode);
+                Call(main, "ImportScreenTexts", csv);
+                Assert.Equal("Door shut", own.TextObjectText);
+                Assert.Equal("Pump stopped", ((TextObject)imported.ScreenShapes[1]).TextObjectText);
                 Designer(main).Close();
             }
+            finally { File.Delete(csv); }
         }
 
         [Fact]

@@ -218,8 +218,9 @@ namespace Ixravik
         /// <summary>
         /// Puts the chosen screens of the other project (and the template screens they use) into
         /// the screen designer of the open project. A screen whose number is taken gets the next
-        /// free number of its range; its tags come along as chosen (internal tags, PLC tags,
-        /// expansion tags), where the open project has none at their address.
+        /// free number of its range, one whose name is taken a new screen's name; its tags come
+        /// along as chosen (internal tags, PLC tags, expansion tags), where the open project has
+        /// none at their address.
         /// </summary>
         private void ImportScreens(string pstrProjectFile, SortedDictionary<int, ClassList.Screen> pdicScreens, List<CommonConstants.ScreenInfo> plstInfo,
             ArrayList palScreens, ArrayList palTemplates, bool pblInternalTags, bool pblPLCTags, bool pblExpansionTags)
@@ -245,10 +246,15 @@ namespace Ixravik
                     while (_screenDesigner.ScreenInformationList.Exists(s => s.usScrNumber == iNew))
                         iNew++;
                     objInfo.usScrNumber = (ushort)iNew;
+                    // A name a screen has already: the name a new screen of that number gets.
+                    string strName = objInfo.strScrName;
+                    if (_screenDesigner.ScreenInformationList.Exists(s => s.strScrName == strName))
+                        objInfo.strScrName = _screenDesigner.GetDefaultNewScreenName(iNew);
                     // As the designer's own new screens: its Screen Explorer and next numbers count it.
                     objInfo.btNewlyCreatedScreen = Convert.ToByte(true);
                     ClassList.Screen objScreen = pdicScreens[iNumber];
                     objScreen.ScreenNumber = (ushort)iNew;
+                    objScreen.ScreenName = objInfo.strScrName;
                     _screenDesigner.SetScreenData(objScreen);
                     ProjectScreens.Add(objScreen);
                     int iIndex = 0;

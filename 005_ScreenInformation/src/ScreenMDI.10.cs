@@ -477,7 +477,7 @@ namespace ScreenInformation
 		/// </summary>
 		/// <param name="pScreenNumber">screen Number for which the name has to be allocated</param>
 		/// <returns>the screen name which is not yet used</returns>
-		private string GetDefaultNewScreenName(int pScreenNumber)
+		public string GetDefaultNewScreenName(int pScreenNumber)
 		{
 			//variable to run the loop from 0 to _screenMDIScreenList.Count
 			int iIterator = 0;
