@@ -437,6 +437,10 @@ namespace Ixravik
                             CommonConstants.ProductDataInfo.ScreenHeight = iWidth;
                         }
                         CommonConstants.ProductDataInfo.ScreenColumns = (ushort)(CommonConstants.ProductDataInfo.ScreenWidth / CommonConstants.FixedGridWidth);
+                        // A new popup is half the unit's width and height, as the products' popup sizes are
+                        // (400x240 of 800x480, 240x136 of 480x272, 160x120 of 320x240).
+                        CommonConstants.ProductDataInfo.iPopUpScreenWidth = (int)CommonConstants.ProductDataInfo.ScreenWidth / 2;
+                        CommonConstants.ProductDataInfo.iPopUpScreenHeight = (int)CommonConstants.ProductDataInfo.ScreenHeight / 2;
                     }
                     break;
                 }

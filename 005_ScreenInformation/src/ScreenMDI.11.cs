@@ -194,9 +194,8 @@ namespace ScreenInformation
 			InstantiateScreenFormEvents(objChildForm);
             objChildForm.ScreenProductHeight = CommonConstants.ProductDataInfo.iPopUpScreenHeight;
             objChildForm.ScreenProductWidth = CommonConstants.ProductDataInfo.iPopUpScreenWidth;
-            // The popup's own default size, which the form took for the product.
-            objScreenInfo.sHeight = objChildForm.PopUpScreenHeight;
-            objScreenInfo.sWidth = objChildForm.PopUpScreenWidth;
+            objScreenInfo.sHeight = Convert.ToUInt16(CommonConstants.ProductDataInfo.iPopUpScreenHeight);
+            objScreenInfo.sWidth = Convert.ToUInt16( CommonConstants.ProductDataInfo.iPopUpScreenWidth);
 			// The form and the screen record get the same number; the name is derived from that
 			// number, so the number must be set first.
 			objChildForm.ScreeenNumber = objScreenInfo.usScrNumber = Convert.ToUInt16(GetDefaultNewScreenNumber(ClassList.ScreenType.PopUpScreen));
