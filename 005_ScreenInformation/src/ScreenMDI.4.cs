@@ -1121,9 +1121,6 @@ namespace ScreenInformation
                 _screenMDIObjectList = _screenMDIGetObjectList(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
                 _screenMDISelectedObjList = _screenMDIGetSelectedObjList(_screenMDIProjectID, Convert.ToInt32(ScreenInformationList[index].usScrNumber));
             }
-            else
-                // A deleted screen's objects are no longer selected.
-                _screenMDISelectedObjList = new System.Collections.ArrayList();
         }
         /// <summary>
         /// Gets the objects list.
