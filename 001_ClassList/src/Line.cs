@@ -61,8 +61,7 @@ namespace ClassList
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
-            int index = pfilestream.ReadByte();
-            _shapeLineColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[index, 0], CommonConstants.ProductDataInfo.ColorArray[index, 1], CommonConstants.ProductDataInfo.ColorArray[index, 2]);
+            _shapeLineColor = PaletteColor(pfilestream.ReadByte());
         }
 
         public override void Draw(Graphics pG)

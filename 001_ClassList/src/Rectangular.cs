@@ -138,15 +138,6 @@ namespace ClassList
             return false;
         }
 
-        /// <summary>The colour at pIndex of the product's palette (black outside it).</summary>
-        protected static Color PaletteColor(int pIndex)
-        {
-            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
-            if (colors == null || pIndex < 0 || pIndex >= colors.GetLength(0))
-                return Color.Black;
-            return Color.FromArgb(colors[pIndex, 0], colors[pIndex, 1], colors[pIndex, 2]);
-        }
-
         /// <summary>
         /// Writes the palette indices of the line, fill and pattern colours, the brush type and the
         /// pattern code of a rectangle, ellipse or rounded rectangle, which ReadBrush takes back: the

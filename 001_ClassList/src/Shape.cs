@@ -758,6 +758,15 @@ namespace ClassList
         /// enums, strings, colours, points and (jagged) arrays of these. ReadFields reads them back
         /// in the same order.
         /// </summary>
+        /// <summary>The colour at pIndex of the product's palette (black outside it).</summary>
+        protected static Color PaletteColor(int pIndex)
+        {
+            int[,] colors = CommonConstants.ProductDataInfo.ColorArray;
+            if (colors == null || pIndex < 0 || pIndex >= colors.GetLength(0))
+                return Color.Black;
+            return Color.FromArgb(colors[pIndex, 0], colors[pIndex, 1], colors[pIndex, 2]);
+        }
+
         protected void WriteFields(FileStream pFileStream, Type pType)
         {
             BinaryWriter writer = new BinaryWriter(pFileStream);

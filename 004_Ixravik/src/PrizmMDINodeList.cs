@@ -384,9 +384,10 @@ namespace Ixravik
                 MessageBox.Show(this, "The project has no node: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (FindNode(pstrName) < 0)
+            int iNode = FindNode(pstrName);
+            if (iNode < 0)
                 return;
-            CommonConstants.NodeInfo objNode = ProjectNodes[FindNode(pstrName)];
+            CommonConstants.NodeInfo objNode = ProjectNodes[iNode];
             string strName = objNode._strName;
             ctlNode.SetNodeInformation(objNode);
             ShowControl("NodeInformation", "Node information", () => ctlNode);
