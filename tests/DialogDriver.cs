@@ -19,7 +19,7 @@ namespace Tests
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             if (!ClassList.CommonConstants.PLCInformation.Tables.Contains("PLCTypes"))
                 ClassList.CommonConstants.PLCInformation.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModelInformation.xml"));
-            ClassList.CommonConstants.ProductDataInfo.iProductID = piProductID;
+            ClassList.CommonConstants.ProductDataInfo.iProductID = ClassList.CommonConstants.ProductIdentifier = piProductID;
             ClassList.CommonConstants.g_Support_IEC_Ladder = false;
             NoProjectTags();
         }
