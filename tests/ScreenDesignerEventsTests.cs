@@ -124,28 +124,32 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 71: Undo and Redo of a Go to's grid edit copy no task; the button gets its own task back.
+        // Issue 71: a Go to drawn on a second screen, its target edited in the grid, then Edit > Undo and Redo step by step:
+        // no task is added, the button keeps its own task, Undo brings back the old target and Redo the new one.
         [Fact]
         public void UndoAndRedoOfAGotosGridEditMakeNoTasks()
         {
             var mdi = Designer();
             try
             {
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiGotoScreen_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.ActiveMdiChild, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 190, step == "OnMouseDown" ? 40 : 160, 0) });
                 var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
-                var button = new BitWizard(10, 10, 50, 40) { _shapeID = DrawingObjects.GOTO, ObjectID = 7 };
-                button.SetDefaultProperties();
-                int task = TaskManager.AddTask(TaskCode.GoToScreen, 2);
-                button.SetTouchScreenTasksListIDList(new List<int> { task }, new List<int>(), new List<int>());
-                screen.ScreenShapes.Add(button);
-                screen.SelectedShapes.Add(0);
-                screen.PropertyChange();
-                button.OnTextBorderStyle = RectBorderStyle.Raised;
-                int tasks = TaskManager.TaskManagerTasks.Count;
+                int task = ((Shape)screen.ScreenShapes[0]).GetPressTaskIDList()[0], tasks = TaskManager.TaskManagerTasks.Count;
+                System.Func<int> target = () => TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(task)].ScreenNumber;
+                int before = target();
+                Assert.IsType<NavigationButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).ScreenNumber = 1;
+                Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                Assert.Equal(1, target());
 
                 for (int i = 0; i < 2; i++)
                 {
-                    screen.UndoAction();
-                    screen.RedoAction();
+                    DialogDriver.Run(mdi, "msmiUndo_Click");
+                    Assert.Equal(before, target());
+                    DialogDriver.Run(mdi, "msmiRedo_Click");
+                    Assert.Equal(1, target());
                 }
                 Assert.Equal(tasks, TaskManager.TaskManagerTasks.Count);
                 Assert.Equal(new List<int> { task }, ((Shape)screen.ScreenShapes[0]).GetPressTaskIDList());

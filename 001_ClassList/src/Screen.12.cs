@@ -478,14 +478,25 @@ namespace ClassList
                 for (int i = 0; i < _screenSelectedShapes.Count; i++)
                 {
                     objId = ((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])]).ObjectID;
+                    Shape shape = (Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])];
+                    int tasks = TaskManager.TaskManagerTasks.Count;
                     // A copy of each selected shape is pushed as the undo snapshot. The ObjectID
                     // is restored on the copy so undo can match it to the live shape, and so is the
                     // background index (an ellipse's copy takes it from its fill colour), from which
-                    // the grid sets the shape's transparency.
+                    // the grid sets the shape's transparency. A button's copy gives back the task copies
+                    // its constructor made and keeps the shape's own tasks; the snapshot holds clones of
+                    // the shape's tasks, which undo and redo exchange with the list's (a grid edit changes
+                    // a Go to's target or a button's tag in its task).
                     TemporaryShape = (Shape)createObject((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])], false);
                     TemporaryShape.ObjectID = objId;
                     TemporaryShape.ShapeBgColor = ((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])]).ShapeBgColor;
+                    if (TemporaryShape is BitWizard)
+                    {
+                        TaskManager.TaskManagerTasks.RemoveRange(tasks, TaskManager.TaskManagerTasks.Count - tasks);
+                        TemporaryShape.SetTouchScreenTasksListIDList(shape.GetPressTaskIDList(), shape.GetPressedTaskIDList(), shape.GetReleasedTaskIDList());
+                    }
                     localArrayPropertyChangesList.Add(TemporaryShape);
+                    localArrayPropertyChangesList.AddRange(TaskManager.TaskManagerTasks.FindAll(t => shape.GetAllTaskID().Contains(t.TaskID)).ConvertAll(t => t.Clone()));
                 }
                 _screenUndoActionStack.PushAction(ActionID.PropertyChange, localArrayPropertyChangesList);
             }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ClassList
@@ -406,28 +407,33 @@ namespace ClassList
             DirtyFlag = true;
         }
 
-        /// <summary>Records the shapes a property change entry names (by ObjectID) on pStack, for the other of undo and redo: the shapes themselves,
-        /// which UndoPropertyChange takes off the screen, so a button keeps its own tasks and no task is copied.</summary>
+        /// <summary>Records the shapes and tasks a property change entry names (by ObjectID, by TaskID) on pStack, for the other of undo and redo: the shapes
+        /// and tasks themselves, which UndoPropertyChange takes off the screen and the task list, so a button keeps its own tasks and no task is copied.</summary>
         private void PushPropertyChange(ArrayList pActionData, ActionStack pStack)
         {
             ArrayList data = new ArrayList();
-            foreach (Shape entry in pActionData)
+            foreach (Shape entry in pActionData.OfType<Shape>())
                 for (int index = 0; index < _screenShapes.Count; index++)
                     if (((Shape)_screenShapes[index]).ObjectID == entry.ObjectID)
                         data.Add(_screenShapes[index]);
+            foreach (Task task in pActionData.OfType<Task>())
+                data.Add(TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(task.TaskID)]);
             pStack.PushAction(ActionID.PropertyChange, data);
         }
 
-        /// <summary>Puts back the shapes of a property change, each in place of the shape of its ObjectID and at its z-level, so the next z-order step keeps the order.</summary>
+        /// <summary>Puts back the shapes of a property change, each in place of the shape of its ObjectID and at its z-level, so the next z-order step keeps the order,
+        /// and its tasks, each in place of the task of its TaskID.</summary>
         private void UndoPropertyChange(ArrayList pActionData)
         {
-            foreach (Shape objCopy in pActionData)
+            foreach (Shape objCopy in pActionData.OfType<Shape>())
                 for (int i = 0; i < _screenShapes.Count; i++)
                     if (((Shape)_screenShapes[i]).ObjectID == objCopy.ObjectID)
                     {
                         objCopy._shapeZLevel = ((Shape)_screenShapes[i])._shapeZLevel;
                         _screenShapes[i] = objCopy;
                     }
+            foreach (Task task in pActionData.OfType<Task>())
+                TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(task.TaskID)] = task;
             DirtyFlag = true;
         }
         #endregion
