@@ -139,6 +139,26 @@ namespace Tests
             Assert.Equal(new object[] { e, c, a }, screen.ScreenShapes.ToArray());
         }
 
+        // Issue 71: Redo of Send to back and of Bring to front moves only the shapes between the shape's two places, so each Undo and Redo keeps the others' order.
+        [Fact]
+        public void RedoOfSendToBackAndOfBringToFrontKeepTheOtherShapesInTheirOrder()
+        {
+            var a = new ClassList.Rectangle(0, 0, 10, 10);
+            var b = new ClassList.Rectangle(0, 0, 20, 20);
+            var c = new ClassList.Rectangle(0, 0, 30, 30);
+            var d = new ClassList.Rectangle(0, 0, 40, 40);
+            var screen = ScreenWith(a, b, c, d);
+            Select(screen, 1);
+            screen.SendToBack();
+            for (int i = 0; i < 2; i++) { screen.UndoAction(); screen.RedoAction(); }
+            Assert.Equal(new object[] { b, a, c, d }, screen.ScreenShapes.ToArray());
+
+            Select(screen, 2);
+            screen.MoveToFront();
+            for (int i = 0; i < 2; i++) { screen.UndoAction(); screen.RedoAction(); }
+            Assert.Equal(new object[] { b, a, d, c }, screen.ScreenShapes.ToArray());
+        }
+
         [Fact]
         public void GroupingMakesOneShapeOfTheSelectionAndBreakingGivesTheShapesBack()
         {

@@ -429,7 +429,7 @@ namespace ClassList
         /// <summary>
         /// Takes the target level from pLocation (levels run from 1, so the selection gets
         /// pLocation + 1) and pushes no undo action. Shapes from pLocation up to, but not
-        /// including, the last index are raised by one.
+        /// including, the selection are raised by one.
         /// </summary>
         public void SendToBackFunction(int pLocation)
         {
@@ -437,7 +437,7 @@ namespace ClassList
             if (pLocation < _screenShapes.Count)
             {
                 int indx = pLocation;
-                for (int i = indx; i < _screenShapes.Count - 1; i++)
+                for (int i = indx; i < (int)_screenSelectedShapes[0]; i++)
                     ((Shape)_screenShapes[i])._shapeZLevel++;
                 ((Shape)_screenShapes[(int)_screenSelectedShapes[0]])._shapeZLevel = indx + 1;
                 DirtyFlag = true;
@@ -486,8 +486,8 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Shapes from pLocation down to index 1 are lowered by one, and the selection gets level
-        /// pLocation + 1; index 0 is never lowered. No undo action is pushed.
+        /// Shapes from pLocation down to, but not including, the selection are lowered by one, and
+        /// the selection gets level pLocation + 1. No undo action is pushed.
         /// </summary>
         public void MoveToFrontFunction(int pLocation)
         {
@@ -495,7 +495,7 @@ namespace ClassList
             if (pLocation <= _screenShapes.Count - 1)
             {
                 int indx = pLocation;
-                for (int i = indx; i > 0; i--)
+                for (int i = indx; i > (int)_screenSelectedShapes[0]; i--)
                     ((Shape)_screenShapes[i])._shapeZLevel--;
                 ((Shape)_screenShapes[(int)_screenSelectedShapes[0]])._shapeZLevel = pLocation + 1;
                 DirtyFlag = true;
