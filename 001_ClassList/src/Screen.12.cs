@@ -489,14 +489,15 @@ namespace ClassList
                     // a Go to's target or a button's tag in its task).
                     TemporaryShape = (Shape)createObject((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])], false);
                     TemporaryShape.ObjectID = objId;
-                    TemporaryShape.ShapeBgColor = ((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])]).ShapeBgColor;
+                    TemporaryShape.ShapeBgColor = shape.ShapeBgColor;
                     if (TemporaryShape is BitWizard)
                     {
                         TaskManager.TaskManagerTasks.RemoveRange(tasks, TaskManager.TaskManagerTasks.Count - tasks);
                         TemporaryShape.SetTouchScreenTasksListIDList(shape.GetPressTaskIDList(), shape.GetPressedTaskIDList(), shape.GetReleasedTaskIDList());
                     }
                     localArrayPropertyChangesList.Add(TemporaryShape);
-                    localArrayPropertyChangesList.AddRange(TaskManager.TaskManagerTasks.FindAll(t => shape.GetAllTaskID().Contains(t.TaskID)).ConvertAll(t => t.Clone()));
+                    System.Collections.ArrayList taskIDs = shape.GetAllTaskID();
+                    localArrayPropertyChangesList.AddRange(TaskManager.TaskManagerTasks.FindAll(t => taskIDs.Contains(t.TaskID)).ConvertAll(t => t.Clone()));
                 }
                 _screenUndoActionStack.PushAction(ActionID.PropertyChange, localArrayPropertyChangesList);
             }
