@@ -63,8 +63,8 @@ namespace Tests
                 });
                 Assert.Equal(new[] { "BOOL 1 0", "INT 1 2", "REAL 1 4", "DINT 1 4", "UINT 1 2" }, rows);
                 Assert.Equal("12 bytes", used);
-                Item(main, "Memory>Memory status", f => used = Get<Label>(f, "lb_Used_Bytes").Text);
-                Assert.Equal("12", used);
+                Item(main, "Memory>Memory status", f => used = Get<Label>(f, "lb_Used_Bytes").Text + " " + Get<Label>(f, "lb_Used_Bytes_R").Text);
+                Assert.Equal("12 4", used);
             }
         }
 

@@ -853,7 +853,8 @@ namespace Ixravik
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
                 uiUsed += (uint)TagBytes(objTag);
-                if (objTag._IsRetentiveRegister != 0)
+                // A retentive register, or an IEC variable of (Retain) (block type 1, as the open reads it).
+                if (objTag._IsRetentiveRegister != 0 || objTag._StratonBlockType == 1)
                     uiRetainUsed += (uint)TagBytes(objTag);
             }
             uint uiTotal = (uint)UnitTagMemory();
