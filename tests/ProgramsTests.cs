@@ -104,6 +104,8 @@ namespace Tests
             {
                 NewProgram(main, "Sequence1", 4, "rdBtnMain");
                 object parents = null;
+                // Nothing sets the style the dialog starts with: it opens on Power Up (0); the child runs as its parent, Main.
+                CommonConstants.m_gBlockType = 0;
                 Menu(main, "ShowNewProgram", f =>
                 {
                     Get<ListBox>(f, "lstBoxLadderConfig").SelectedIndex = 4;
@@ -115,6 +117,8 @@ namespace Tests
                 Assert.Contains("Sequence1", ((ArrayList)parents).Cast<string>());
                 Assert.Equal(1, main.GetSFC_ChildNumber("Sequence1"));
                 Assert.Equal(0, main.GetSFC_ChildNumber("Step1Child"));
+                CommonConstants.m_gBlockType = 1;
+                Assert.Contains("Step1Child", main.ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, 1).ToArray());
             }
         }
 

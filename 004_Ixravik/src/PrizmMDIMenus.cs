@@ -1163,7 +1163,13 @@ namespace Ixravik
         {
             uint hParent = 0;
             if (piIECBlockType == (int)IECBlockType.SFC_SUB)
+            {
                 hParent = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrSfcParent);
+                // A child SFC runs with its parent: it takes the parent's execution style (block type).
+                for (int iType = 0; iType <= 16; iType++)
+                    if (ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, iType).Contains(pstrSfcParent))
+                        piBlockType = iType;
+            }
             uint hProgram = 0;
             if (GetBlockNames().IndexOf(pstrName) < 0)
                 hProgram = K5.DBSrv.CreateProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, ProgramLanguage(piIECBlockType),
