@@ -380,6 +380,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AnIecTagDeletedInTheTagDatabaseCanBeAddedAgainUnderItsName()
+        {
+            using (var main = NewMain(7632, true))
+            {
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Deleted3", "INT"));
+                Item(main, "Tags>Tag database", f =>
+                {
+                    Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                    Click(f, "TagFormDelete_Click");
+                }, DialogResult.Yes);
+                Assert.Empty(Tags());
+
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Deleted3", "INT"));
+                Assert.Single(Tags());
+            }
+        }
+
+        [Fact]
         public void AnIecProjectsExportIsImportedBackWithItsTypesAndDimensions()
         {
             string strFile = "Iec levels.csv";

@@ -281,6 +281,14 @@ namespace Ixravik
                 CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => TagAddressText(t) == pstrAddress && t._TagName == pstrName);
                 if (objTag != null)
                     ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
+                // An IEC tag's variable goes with it, from its group as the open makes it: its program's, (Retain) or (Global).
+                if (objTag != null && CommonConstants.g_Support_IEC_Ladder && objTag._NodeName == UnitNodeName())
+                {
+                    uint hGroup = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, objTag._TagName.Contains("/") ? objTag._TagName.Remove(objTag._TagName.IndexOf('/'))
+                        : objTag._StratonBlockType == 1 ? CommonConstants.strGroupName_Retain : CommonConstants.strGroupName_Global);
+                    K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient,
+                        CommonConstants.g_hDBProject, hGroup, objTag._TagName.Substring(objTag._TagName.IndexOf('/') + 1)));
+                }
             };
             frmTags._tagformIsSystemTag += delegate(string pstrAddress)
             {
