@@ -566,6 +566,9 @@ namespace Ixravik
                 WritePrinterDialogs(ds);
                 WriteRecords(ds, "Language", CommonConstants.LanguageIdList);
                 WriteRecords(ds, "LadderBlock", LadderBlocks);
+                // The open sheets write their programs first (ScreenForm.SaveProgram, as a sheet closing does).
+                if (CommonConstants.g_Support_IEC_Ladder && _screenDesigner != null && !_screenDesigner.IsDisposed)
+                    _screenDesigner.ScreenObjects.FindAll(f => f.Type == ScreenType.LogicSheet).ForEach(f => f.SaveProgram());
                 WritePrograms(ds);
                 WriteRecords(ds, "PlcHeader", new CommonConstants.PlcModuleHeaderInfo[] { PlcHeaderInfo });
                 WriteRecords(ds, "PlcModule", System.Linq.Enumerable.Cast<CommonConstants.PlcModuleInfo>(PlcModuleList));
