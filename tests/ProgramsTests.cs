@@ -98,6 +98,44 @@ namespace Tests
         }
 
         [Fact]
+        public void WhatTheSheetsHoldIsSavedWithTheProjectAndComesBackAfterReopen()
+        {
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sheets_" + System.Guid.NewGuid().ToString("N"))).FullName;
+            string file = System.IO.Path.Combine(dir, "Sheets" + CommonConstants.ProjectExtension);
+            using (var main = NewMain(920))
+            {
+                IECProject(main);
+                main.ProjectFileName = file;
+                main.ProjectName = "Sheets";
+                NewProgram(main, "SheetLD", 0, "rdBtnMain");
+                NewProgram(main, "SheetST", 2, "rdBtnMain");
+                System.Func<string, ScreenInformation.ScreenForm> fnSheet = name =>
+                {
+                    var mdi = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                    mdi.ShowSelectedScreen(main.ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, name));
+                    return mdi.ScreenObjects.Single(s => s.ScreenName == name);
+                };
+                // Typed into both sheets; the LD sheet is closed, the ST sheet left open at File > Save.
+                Call(main, "ShowScreenDesigner");
+                fnSheet("SheetLD").m_Ctrl.Controls.OfType<TextBox>().Single().Text = "|--[Start]--(Run)";
+                fnSheet("SheetST").m_Ctrl.Controls.OfType<TextBox>().Single().Text = "Level := 1;";
+                fnSheet("SheetLD").Close();
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                // Opened again, saved again with no sheet opened, and opened once more.
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                Call(main, "ShowScreenDesigner");
+                Assert.Equal("|--[Start]--(Run)", fnSheet("SheetLD").m_Ctrl.GetText().Trim());
+                Assert.Equal("Level := 1;", fnSheet("SheetST").m_Ctrl.GetText().Trim());
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            System.IO.Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void AChildSfcIsOfferedItsParentAndCounted()
         {
             using (var main = NewMain())

@@ -762,13 +762,13 @@ namespace Ixravik
 
         /// <summary>
         /// The programs of the project as Programs, New program made them (name, block type, IEC
-        /// type from the K5 program's language, parent of an SFC child) and the channels of the
-        /// hardware interrupt programs.
+        /// type from the K5 program's language, parent of an SFC child, the texts of its source and
+        /// local definitions files) and the channels of the hardware interrupt programs.
         /// </summary>
         private void WritePrograms(DataSet pDataSet)
         {
             DataTable dtPrograms = pDataSet.Tables.Add("Program");
-            foreach (string strColumn in new string[] { "Name", "BlockType", "IECBlockType", "SfcParent" })
+            foreach (string strColumn in new string[] { "Name", "BlockType", "IECBlockType", "SfcParent", "Source", "Locals" })
                 dtPrograms.Columns.Add(strColumn);
             DataTable dtChannels = pDataSet.Tables.Add("ProgramChannel");
             foreach (string strColumn in new string[] { "Program", "Channel", "RisingEdge", "FallingEdge" })
@@ -795,7 +795,9 @@ namespace Ixravik
                 }
                 IECBlockType eIECType = dwLanguage == LD_LANGUAGE ? IECBlockType.LADDER : dwLanguage == FBD_LANGUAGE ? IECBlockType.FBD
                     : dwLanguage == SFC_LANGUAGE ? (hParent != 0 ? IECBlockType.SFC_SUB : IECBlockType.SFC_MAIN) : IECBlockType.ST;
-                dtPrograms.Rows.Add(strName, iBlockType.ToString(), ((int)eIECType).ToString(), strParent);
+                string strSource = ProgramFile(hProgram, false), strLocals = ProgramFile(hProgram, true);
+                dtPrograms.Rows.Add(strName, iBlockType.ToString(), ((int)eIECType).ToString(), strParent,
+                    File.Exists(strSource) ? File.ReadAllText(strSource) : "", File.Exists(strLocals) ? File.ReadAllText(strLocals) : "");
                 CommonConstants.LadderScreenInfo objInfo = new CommonConstants.LadderScreenInfo();
                 ProjectApplication.GetLadderInfo(CommonConstants.SelectedProjectID, ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, strName), ref objInfo);
                 foreach (CommonConstants.HWChannel_ConfigInfo objChannel in objInfo.ListChannelInfo)
@@ -803,12 +805,21 @@ namespace Ixravik
             }
         }
 
-        /// <summary>The programs of a project file made again, as New program makes them, with their interrupt channels.</summary>
+        /// <summary>
+        /// The programs of a project file made again, as New program makes them, with their files (before a
+        /// sheet reads them) and their interrupt channels.
+        /// </summary>
         private void ReadPrograms(DataSet pDataSet)
         {
             foreach (DataRow drProgram in pDataSet.Tables["Program"].Rows)
-                AddProgram(drProgram["Name"].ToString(), Convert.ToInt32(drProgram["BlockType"].ToString()),
-                    Convert.ToInt32(drProgram["IECBlockType"].ToString()), drProgram["SfcParent"].ToString());
+            {
+                if (!AddProgram(drProgram["Name"].ToString(), Convert.ToInt32(drProgram["BlockType"].ToString()),
+                    Convert.ToInt32(drProgram["IECBlockType"].ToString()), drProgram["SfcParent"].ToString()) || !drProgram.Table.Columns.Contains("Source"))
+                    continue;
+                uint hProgram = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, drProgram["Name"].ToString());
+                File.WriteAllText(ProgramFile(hProgram, false), drProgram["Source"].ToString());
+                File.WriteAllText(ProgramFile(hProgram, true), drProgram.Table.Columns.Contains("Locals") ? drProgram["Locals"].ToString() : "");
+            }
             if (pDataSet.Tables["ProgramChannel"] == null)
                 return;
             foreach (DataRow drChannel in pDataSet.Tables["ProgramChannel"].Rows)
@@ -823,6 +834,17 @@ namespace Ixravik
                 objInfo.ListChannelInfo.Add(objChannel);
                 ProjectApplication.SetLadderInfo(CommonConstants.SelectedProjectID, iScreen, objInfo);
             }
+        }
+
+        /// <summary>Path of the source file of a program of the IEC database (pblLocals: of its local definitions file).</summary>
+        private static string ProgramFile(uint phProgram, bool pblLocals)
+        {
+            System.Text.StringBuilder sbPath = new System.Text.StringBuilder(261);
+            if (pblLocals)
+                K5.DBSrv.GetEqvPath(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, 0, phProgram, sbPath);
+            else
+                K5.DBSrv.GetProgramPath(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, phProgram, sbPath);
+            return sbPath.ToString();
         }
 
         /// <summary>
