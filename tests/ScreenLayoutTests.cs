@@ -208,6 +208,32 @@ namespace Tests
             Assert.Equal(new Point(50, 50), a.ShapeBR);
             Assert.Equal(new Point(110, 130), b.ShapeBR);
         }
+        // Issue 77: a group moved with the mouse, the move undone and redone step by step: its members go with its frame each time.
+        [Fact]
+        public void UndoAndRedoOfAGroupsMoveMoveItsMembers()
+        {
+            var a = new ClassList.Rectangle(10, 10, 30, 30);
+            var b = new ClassList.Rectangle(40, 50, 60, 70);
+            var screen = ScreenWith(a, b);
+            Select(screen, 0, 1);
+            screen.MakeGroup();
+            bool snap = CommonConstants.ProductDataInfo.BlSnapToGrid;
+            CommonConstants.ProductDataInfo.BlSnapToGrid = false;
+            using (var form = new System.Windows.Forms.Form())
+            {
+                screen.OnMouseDown(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 20, 20, 0), form, null);
+                screen.OnMouseMove(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 0, 50, 40, 0), form);
+                screen.OnMouseUp(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 50, 40, 0));
+            }
+            CommonConstants.ProductDataInfo.BlSnapToGrid = snap;
+            for (int i = 0; i < 2; i++)
+            {
+                screen.UndoAction();
+                Assert.Equal(new[] { new Point(10, 10), new Point(60, 70) }, new[] { a.ShapeTL, b.ShapeBR });
+                screen.RedoAction();
+                Assert.Equal(new[] { new Point(40, 30), new Point(90, 90) }, new[] { a.ShapeTL, b.ShapeBR });
+            }
+        }
             [Fact]
         public void ArrowKeysMoveSeveralSelectedShapesTogetherAndLeaveThemUngrouped()
         {

@@ -157,6 +157,13 @@ namespace ClassList
                 {
                     ((Rectangular)this._screenShapes[Convert.ToInt32(parrObjectList[i])]).ShapeTL = (Point)parrObjectList[i + 1];
                     ((Rectangular)this._screenShapes[Convert.ToInt32(parrObjectList[i])]).ShapeBR = (Point)parrObjectList[i + 2];
+                    // A group's members follow its corners, as in the undo of a layout step.
+                    if (((Shape)_screenShapes[Convert.ToInt32(parrObjectList[i])])._shapeID == DrawingObjects.GROUP)
+                    {
+                        if (((Group)_screenShapes[Convert.ToInt32(parrObjectList[i])]).IsPolyGonGroup || ((Group)_screenShapes[Convert.ToInt32(parrObjectList[i])]).IsPolyLineGroup)
+                            CommonConstants.blSimulation = true;
+                        ((Group)_screenShapes[Convert.ToInt32(parrObjectList[i])]).AlignShapes();
+                    }
                 }
             }
         }
