@@ -157,6 +157,55 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Presses the mouse at (x, y) in the screen's window and lets it go at (x2, y2).
+        static void Drag(ScreenMDI mdi, int x, int y, int x2, int y2)
+        {
+            foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                typeof(Control).GetMethod(step, ALL).Invoke(mdi.ActiveMdiChild, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? x : x2, step == "OnMouseDown" ? y : y2, 0) });
+        }
+
+        // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
+        // the group keeps its name and its own members, which come back to their places each time.
+        [Fact]
+        public void UndoAndRedoOfAGroupsWidthEditAndResizeKeepItsNameAndMembers()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                Drag(mdi, 40, 40, 100, 90);
+                DialogDriver.Run(mdi, "msmiEllipse_Click");
+                Drag(mdi, 120, 60, 190, 130);
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var members = screen.ScreenShapes.ToArray();
+                screen.SelectedShapes.Add(0);
+                DialogDriver.Run(mdi, "msmiMakeGroup_Click");
+                Call(mdi, "RefreshProperties");
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                string name = ((GroupProperties)grid.SelectedObject).Name;
+                System.Func<object[]> places = () => ((Group)screen.ScreenShapes[0]).ShapesInGroup.Select(m => (object)m.Rectangle()).ToArray();
+                var before = places();
+                foreach (System.Action edit in new System.Action[] {
+                    () => { ((GroupProperties)grid.SelectedObject).Size = new Size(50, 90); Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null); },
+                    () => Drag(mdi, 190, 130, 227, 153) })
+                {
+                    edit();
+                    var after = places();
+                    for (int i = 0; i < 2; i++)
+                    {
+                        DialogDriver.Run(mdi, "msmiUndo_Click");
+                        Assert.Equal(before, places());
+                        Assert.Equal(name, ((GroupProperties)grid.SelectedObject).Name);
+                        Assert.Equal(members, ((Group)screen.ScreenShapes[0]).ShapesInGroup.ToArray());
+                        DialogDriver.Run(mdi, "msmiRedo_Click");
+                        Assert.Equal(after, places());
+                    }
+                    DialogDriver.Run(mdi, "msmiUndo_Click");
+                }
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 71: a Go to copied and pasted (through the clipboard) has its fonts, so the screen's XML writer saves it.
         [Fact]
         public void APastedGotoIsWrittenWithTheScreen()

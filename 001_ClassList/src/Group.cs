@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 
 namespace ClassList
 {
@@ -14,6 +15,8 @@ namespace ClassList
     public partial class Group : Rectangular
     {
         private List<Shape> _groupShapesInGroup = new List<Shape>();
+        /// <summary>The members' corners (top-left, bottom-right of each) that AlignShapes fits into the group's bounds.</summary>
+        private List<Point> _groupPlaces = new List<Point>();
 
         public bool IsPolyGonGroup { get; set; }
         public bool IsPolyLineGroup { get; set; }
@@ -88,22 +91,48 @@ namespace ClassList
 
         /// <summary>
         /// Fits the members into the group's bounds, after the group was moved, resized or
-        /// aligned: each member keeps its place and size relative to the group.
+        /// aligned: each member keeps its place and size relative to the group. The members are
+        /// fitted from their places (their corners when they were last placed otherwise than by
+        /// fitting), so a resize undone or redone puts them back exactly.
         /// </summary>
         public void AlignShapes()
         {
             if (_groupShapesInGroup.Count == 0)
                 return;
-            System.Drawing.Rectangle members = _groupShapesInGroup[0].Rectangle();
-            foreach (Shape shape in _groupShapesInGroup)
-                members = System.Drawing.Rectangle.Union(members, shape.Rectangle());
-            foreach (Shape shape in _groupShapesInGroup)
+            List<Point> fitted = Fit(Places(), ShapeTL, ShapeBR);
+            for (int i = 0; i < _groupShapesInGroup.Count; i++)
             {
-                shape.SetTopLeft(Fit(shape.ShapeTL.X, members.Left, members.Width, ShapeTL.X, ShapeBR.X), Fit(shape.ShapeTL.Y, members.Top, members.Height, ShapeTL.Y, ShapeBR.Y));
-                shape.SetBottomRight(Fit(shape.ShapeBR.X, members.Left, members.Width, ShapeTL.X, ShapeBR.X), Fit(shape.ShapeBR.Y, members.Top, members.Height, ShapeTL.Y, ShapeBR.Y));
-                if (shape is Group)
-                    ((Group)shape).AlignShapes();
+                _groupShapesInGroup[i].SetTopLeft(fitted[2 * i].X, fitted[2 * i].Y);
+                _groupShapesInGroup[i].SetBottomRight(fitted[2 * i + 1].X, fitted[2 * i + 1].Y);
+                if (_groupShapesInGroup[i] is Group)
+                    ((Group)_groupShapesInGroup[i]).AlignShapes();
             }
+        }
+
+        /// <summary>The members' places, taken again from their corners when these are not their places fitted into the rectangle they span.</summary>
+        private List<Point> Places()
+        {
+            List<Point> corners = new List<Point>();
+            foreach (Shape shape in _groupShapesInGroup)
+                corners.AddRange(new[] { shape.ShapeTL, shape.ShapeBR });
+            if (corners.Count > 0 && (_groupPlaces.Count != corners.Count || !Fit(_groupPlaces, new Point(corners.Min(p => p.X), corners.Min(p => p.Y)), new Point(corners.Max(p => p.X), corners.Max(p => p.Y))).SequenceEqual(corners)))
+                _groupPlaces = corners;
+            return _groupPlaces;
+        }
+
+        /// <summary>Makes this copy of pGroup (an undo snapshot) hold pGroup's own members, their places and its name.</summary>
+        public void KeepMembersOf(Group pGroup)
+        {
+            _groupShapesInGroup = new List<Shape>(pGroup._groupShapesInGroup);
+            _groupPlaces = pGroup.Places();
+            ObjectCount = pGroup.ObjectCount;
+        }
+
+        /// <summary>The corners pPlaces, fitted from the rectangle they span into pTL-pBR.</summary>
+        private static List<Point> Fit(List<Point> pPlaces, Point pTL, Point pBR)
+        {
+            int left = pPlaces.Min(p => p.X), top = pPlaces.Min(p => p.Y), width = pPlaces.Max(p => p.X) - left, height = pPlaces.Max(p => p.Y) - top;
+            return pPlaces.ConvertAll(p => new Point(Fit(p.X, left, width, pTL.X, pBR.X), Fit(p.Y, top, height, pTL.Y, pBR.Y)));
         }
 
         private static int Fit(int pValue, int pFrom, int pFromSize, int pTo, int pToEnd)

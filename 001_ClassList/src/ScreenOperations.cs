@@ -421,8 +421,8 @@ namespace ClassList
             pStack.PushAction(ActionID.PropertyChange, data);
         }
 
-        /// <summary>Puts back the shapes of a property change, each in place of the shape of its ObjectID and at its z-level, so the next z-order step keeps the order,
-        /// and its tasks, each in place of the task of its TaskID.</summary>
+        /// <summary>Puts back the shapes of a property change, each in place of the shape of its ObjectID and at its z-level, so the next z-order step keeps the order
+        /// (a group's members, which it shares with the shape it replaces, fitted into its bounds), and its tasks, each in place of the task of its TaskID.</summary>
         private void UndoPropertyChange(ArrayList pActionData)
         {
             foreach (Shape objCopy in pActionData.OfType<Shape>())
@@ -431,6 +431,8 @@ namespace ClassList
                     {
                         objCopy._shapeZLevel = ((Shape)_screenShapes[i])._shapeZLevel;
                         _screenShapes[i] = objCopy;
+                        if (objCopy is Group)
+                            ((Group)objCopy).AlignShapes();
                     }
             foreach (Task task in pActionData.OfType<Task>())
                 TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(task.TaskID)] = task;

@@ -24,6 +24,7 @@ namespace ClassList
                 }
                 return _shapeKindCount;
             }
+            protected set { _shapeKindCount = value; }
         }
 
         /// <summary>The adjusting byte of the object's record, as the button property grids carry it (text).</summary>
