@@ -1,6 +1,7 @@
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassList;
@@ -116,9 +117,19 @@ namespace Tests
             screen.ScreenShapes.Add(new Line(10, 20, 110, 80));
             screen.ScreenShapes.Add(new ClassList.Rectangle(30, 40, 130, 90));
             screen.ScreenShapes.Add(new ClassList.Ellipse(200, 40, 230, 90));
+            screen.ScreenShapes.Add(new ClassList.Rectangle(30, 140, 130, 190));
+            screen.ScreenShapes.Add(new ClassList.Ellipse(200, 140, 230, 190));
+            screen.ScreenShapes.Add(new ClassList.Rectangle(300, 140, 330, 190));
             screen.SelectedShapes.Add(0);
             screen.SelectedShapes.Add(1);
             screen.MakeGroup();
+            // Issue 77: a second group, and an object after both.
+            screen.SelectedShapes.Clear();
+            screen.SelectedShapes.Add(1);
+            screen.SelectedShapes.Add(2);
+            screen.MakeGroup();
+            screen.ScreenShapes.Add(screen.ScreenShapes[1]);
+            screen.ScreenShapes.RemoveAt(1);
             string path = Path.GetTempFileName();
             try
             {
@@ -127,13 +138,15 @@ namespace Tests
 
                 var read = new Screen();
                 using (var fs = new FileStream(path, FileMode.Open))
-                    read.ReadScreenObjects(fs, 3, product);
+                    read.ReadScreenObjects(fs, 6, product);
 
-                Assert.Equal(2, read.ScreenShapes.Count);
-                var group = Assert.Single(read.ScreenShapes.ToArray(), s => s is Group) as Group;
+                Assert.Equal(4, read.ScreenShapes.Count);
+                var group = read.ScreenShapes[1] as Group;
                 Assert.Equal(2, group.ShapesInGroup.Count);
                 Assert.Contains(group.ShapesInGroup, s => s is Line);
                 Assert.Contains(read.ScreenShapes.ToArray(), s => s is ClassList.Ellipse);
+                // Each object has a level of its own, in list order.
+                Assert.Equal(new[] { 1, 2, 3, 4 }, read.ScreenShapes.ToArray().Select(s => ((Shape)s)._shapeZLevel));
             }
             finally { File.Delete(path); }
         }

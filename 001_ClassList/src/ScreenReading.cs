@@ -129,8 +129,10 @@ namespace ClassList
                 for (int k = members.Count - 1; k >= 0; k--)
                     _screenShapes.RemoveAt((int)members[k]);
                 _screenShapes.Insert(first, group);
-                group._shapeZLevel = first + 1;
             }
+            // Each member had a level of its own: the objects take levels 1..n in list order.
+            for (int i = 0; i < _screenShapes.Count; i++)
+                ((Shape)_screenShapes[i])._shapeZLevel = i + 1;
         }
 
         /// <summary>
