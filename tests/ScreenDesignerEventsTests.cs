@@ -206,6 +206,26 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 77: a data entry's DataType edited in the grid and undone, the entry clicked to select it again: Redo gives the edit back.
+        [Fact]
+        public void RedoAfterAClickOnTheObjectGivesItsGridEditBack()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiNumericalDataEntry_Click");
+                Drag(mdi, 40, 40, 160, 90);
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                ((RegDataEntryProperties)grid.SelectedObject).DataType = DisplayDataList.RegDataTypeList[1];
+                Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Drag(mdi, 60, 60, 60, 60);
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(DisplayDataList.RegDataTypeList[1], ((RegDataEntryProperties)grid.SelectedObject).DataType);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 71: a Go to copied and pasted (through the clipboard) has its fonts, so the screen's XML writer saves it.
         [Fact]
         public void APastedGotoIsWrittenWithTheScreen()

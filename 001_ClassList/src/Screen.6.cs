@@ -307,8 +307,9 @@ namespace ClassList
             Shape.MAX_WINDOW_SIZE_Y = System.Convert.ToInt32(pForm.AutoScrollMinSize.Height / CommonConstants.ZoomFactor) > System.Convert.ToInt32(pForm.Size.Height / CommonConstants.ZoomFactor) ? System.Convert.ToInt32(pForm.AutoScrollMinSize.Height / CommonConstants.ZoomFactor) : System.Convert.ToInt32(pForm.Size.Height / CommonConstants.ZoomFactor) - 35;
 
             CurrentMouseStatus = MouseStatus.Down;
-            // Any new mouse action invalidates the redo history.
-            _screenRedoActionStack.Clear();
+            // Any new mouse action invalidates the redo history; a click that moves nothing gets it back (MouseUpForOperation).
+            _screenRedoKept = _screenRedoActionStack;
+            _screenRedoActionStack = new ActionStack();
             
             int iX = 0, iY = 0;
             if ((CommonConstants.DRAWOPERATION == DrawingOperations.DRAWING))

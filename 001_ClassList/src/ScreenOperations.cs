@@ -255,6 +255,9 @@ namespace ClassList
                 _screenUndoActionStack.PushAction(ActionID.SelectMulti, selected);
         }
 
+        /// <summary>The redo history as the last mouse down found it.</summary>
+        private ActionStack _screenRedoKept = new ActionStack();
+
         /// <summary>Mouse up: a move or resize is over (a resized group's members fill its new frame); the operation goes back to NONE.</summary>
         private void MouseUpForOperation(object sender, MouseEventArgs e)
         {
@@ -268,9 +271,12 @@ namespace ClassList
                 }
                 if (CommonConstants.DRAWOPERATION != DrawingOperations.SELECTING)
                     DirtyFlag = true;
-                // A click that moved or resized nothing takes back the entry its mouse down pushed.
+                // A click that moved or resized nothing takes back the entry its mouse down pushed, and leaves the redo history as it was.
                 if ((_screenUndoMoving || _screenUndoResize) && x1 == x2 && y1 == y2)
+                {
                     _screenUndoActionStack.PopupAction();
+                    _screenRedoActionStack = _screenRedoKept;
+                }
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
                 _screenUndoMoving = false;
                 _screenUndoResize = false;
