@@ -255,6 +255,9 @@ namespace ClassList
                 _screenUndoActionStack.PushAction(ActionID.SelectMulti, selected);
         }
 
+        /// <summary>The redo history as the last mouse down found it.</summary>
+        private ActionStack _screenRedoKept = new ActionStack();
+
         /// <summary>Mouse up: a move or resize is over (a resized group's members fill its new frame); the operation goes back to NONE.</summary>
         private void MouseUpForOperation(object sender, MouseEventArgs e)
         {
@@ -268,9 +271,12 @@ namespace ClassList
                 }
                 if (CommonConstants.DRAWOPERATION != DrawingOperations.SELECTING)
                     DirtyFlag = true;
-                // A click that moved or resized nothing takes back the entry its mouse down pushed.
+                // A click that moved or resized nothing takes back the entry its mouse down pushed, and leaves the redo history as it was.
                 if ((_screenUndoMoving || _screenUndoResize) && x1 == x2 && y1 == y2)
+                {
                     _screenUndoActionStack.PopupAction();
+                    _screenRedoActionStack = _screenRedoKept;
+                }
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
                 _screenUndoMoving = false;
                 _screenUndoResize = false;
@@ -421,8 +427,8 @@ namespace ClassList
             pStack.PushAction(ActionID.PropertyChange, data);
         }
 
-        /// <summary>Puts back the shapes of a property change, each in place of the shape of its ObjectID and at its z-level, so the next z-order step keeps the order,
-        /// and its tasks, each in place of the task of its TaskID.</summary>
+        /// <summary>Puts back the shapes of a property change, each in place of the shape of its ObjectID and at its z-level, so the next z-order step keeps the order
+        /// (a group's members, which it shares with the shape it replaces, fitted into its bounds), and its tasks, each in place of the task of its TaskID.</summary>
         private void UndoPropertyChange(ArrayList pActionData)
         {
             foreach (Shape objCopy in pActionData.OfType<Shape>())
@@ -431,6 +437,8 @@ namespace ClassList
                     {
                         objCopy._shapeZLevel = ((Shape)_screenShapes[i])._shapeZLevel;
                         _screenShapes[i] = objCopy;
+                        if (objCopy is Group)
+                            ((Group)objCopy).AlignShapes();
                     }
             foreach (Task task in pActionData.OfType<Task>())
                 TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(task.TaskID)] = task;
