@@ -162,7 +162,13 @@ namespace ClassList
 		/// <summary>Fills a LOGFONT and the font info from a font.</summary>
 		public static void ConvertFontToLogFont(Font pFont, LOGFONT pLogFont, ref FontInfo pFontInfo)
 		{
-			pFont.ToLogFont(pLogFont);
+			// The LOGFONT's own fields, the reverse of LOGFONT.ToFont (Mono's Font.ToLogFont takes only a LOGFONT of its own).
+			pLogFont.lfHeight = -(int)Math.Round(pFont.GetHeight());
+			pLogFont.lfWeight = pFont.Bold ? 700 : 400;
+			pLogFont.lfItalic = (byte)(pFont.Italic ? 1 : 0);
+			pLogFont.lfUnderline = (byte)(pFont.Underline ? 1 : 0);
+			pLogFont.lfStrikeOut = (byte)(pFont.Strikeout ? 1 : 0);
+			pLogFont.lfFaceName = pFont.Name;
 			pFontInfo._fPtSzForFont = (int)Math.Round(pFont.SizeInPoints);
 			pFontInfo._fFontHeight = pLogFont.lfHeight;
 			pFontInfo._fFontWidth = pLogFont.lfWidth;

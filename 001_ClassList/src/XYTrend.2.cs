@@ -548,9 +548,9 @@ namespace ClassList
                         for (int i = 0; i < dAnimRow.Length; i++)
                         {
                             _xyPlotStyle = Convert.ToByte(dAnimRow[i]["Styl"]);
-                            // The new-style fields are only applied when the style is 1. For any
-                            // other style, this row is read but ignored.
-                            if (_xyPlotStyle == 1)
+                            // The row's fields are applied to a plot of either style the designer
+                            // draws (1 or 2), as WriteXML writes them for both.
+                            if (_xyPlotStyle != 0)
                             {
                                 _xyLineWidth = Convert.ToByte(dAnimRow[i]["LnWi"]);
                                 LineColorIndex[0] = Convert.ToByte(dAnimRow[i]["LnColrIndex"]);
@@ -580,7 +580,7 @@ namespace ClassList
 
                 if (dSet.Tables.Contains("PntAttribNEw"))
                 {
-                    if (_xyPlotStyle == 1)
+                    if (_xyPlotStyle != 0)
                     {
                         dataTable6 = dSet.Tables["PntAttribNEw"];
 

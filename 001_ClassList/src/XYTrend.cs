@@ -332,6 +332,8 @@ namespace ClassList
             _xyPlotHighLimitTagType = pB._xyPlotHighLimitTagType;
             _xyPlotLowLimitTagType = pB._xyPlotLowLimitTagType;
             _xyPlotX_axisTagLowLimit = pB._xyPlotX_axisTagLowLimit;
+            _xyPlotX_axisTagHighLimit = pB._xyPlotX_axisTagHighLimit; _xyPlotY_axisTagLowLimit = pB._xyPlotY_axisTagLowLimit; _xyPlotY_axisTagHighLimit = pB._xyPlotY_axisTagHighLimit;
+            _xyStartCoilTagID = pB._xyStartCoilTagID; _xyStopCoilTagID = pB._xyStopCoilTagID;
 
             // These assignments share the source's arrays by reference. They replace the clones
             // made above, so the X and Y axis label buffers are common to both plots after

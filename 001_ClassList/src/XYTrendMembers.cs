@@ -133,7 +133,7 @@ namespace ClassList
         public short[] _xyPlotLblCharOfFaceName = new short[0];
         public CommonConstants.FontInfo _xyPlotLblFontInfo;
         public CommonConstants.FontInfo _XYPlotLblFontInfo;
-        public CommonConstants.LOGFONT _xyPlotLblLogFont;
+        public CommonConstants.LOGFONT _xyPlotLblLogFont = new CommonConstants.LOGFONT();
         public bool _xyPlotLblConvertToLogFont;
         [NonSerialized]
         public Font _xyPlotLblMappedFont;
@@ -158,7 +158,7 @@ namespace ClassList
         public byte[,] _Reference_Line_Label_Text_Length = new byte[0, 0];
         public short[] _Reference_Line_Label_CharOfFaceName = new short[0];
         public CommonConstants.FontInfo _Reference_Line_Label_FontInfo;
-        public CommonConstants.LOGFONT _Reference_Line_Label_LogFont;
+        public CommonConstants.LOGFONT _Reference_Line_Label_LogFont = new CommonConstants.LOGFONT();
         [NonSerialized]
         public Font _Reference_Line_Label_MappedFont;
         public short[] _xyLabelCharOfFaceName = new short[0];
@@ -277,6 +277,13 @@ namespace ClassList
             ty1 += font.Height;
         }
 
+        /// <summary>Draws the plot with its own methods: its background and border, then its label.</summary>
+        public override void Draw(Graphics pG)
+        {
+            DrawBorder(pG);
+            DrawObjectLabel(pG);
+        }
+
         /// <summary>Writes the common data, then the plot's own settings.</summary>
         public override void Write(FileStream pfilestream)
         {
@@ -296,13 +303,20 @@ namespace ClassList
         {
             _shapeID = DrawingObjects.XYTREND;
             _shapeEV3Shape._ObjectType = 97;
+            // Every address buffer, as the copy constructor copies them: six bytes, three per reference line.
             for (int i = 0; i < _xyPlotstTagAddr.Length; i++)
             {
-                _xyPlotstTagAddr[i]._xyPlotDirectTagAddr = new byte[6];
-                _xyPlotstTagAddr[i]._xyPlotIndirectTagAddr = new byte[6];
+                object entry = new TagAddr();
+                foreach (System.Reflection.FieldInfo field in typeof(TagAddr).GetFields())
+                    field.SetValue(entry, field.FieldType == typeof(byte[]) ? (object)new byte[6] : new[] { new byte[6], new byte[6], new byte[6] });
+                _xyPlotstTagAddr[i] = (TagAddr)entry;
             }
             SetDefaultProperties();
             SetTotalSize();
+            // A plot is drawn with its border (DrawBorder outlines a border value of 1) and its label
+            // (DrawObjectLabel draws it while ShapeDrawFlag is set).
+            _shapeEV3Shape._Border = 1;
+            ShapeDrawFlag = true;
         }
 
         public XYTrend(int startX, int startY, int endX, int endY) : this()
@@ -311,12 +325,39 @@ namespace ClassList
             SetBottomRight(endX, endY);
         }
 
-        /// <summary>One X/Y tag pair, one label slot per project language, limits 0 to 100.</summary>
+        /// <summary>
+        /// One X/Y tag pair and one point; the three reference lines of three points the grid falls back to
+        /// (NoofRefLine, NoofPointinRefLine), with no tags, as the screen's XML and the copy constructor read them; a label
+        /// slot per project language, at least the nine the copy constructor copies; limits 0 to 100.
+        /// </summary>
         private void SetDefaultProperties()
         {
             int languages = CommonConstants.LanguageIdList == null ? 1 : Math.Max(1, CommonConstants.LanguageIdList.Count);
             _trendNoofLang = Convert.ToInt16(languages);
+            languages = Math.Max(9, languages);
+            _xyNoofRefLine = 3;
+            _xyNoofPointinRefLine = new byte[] { 3, 3, 3 };
+            _xyPlotRefLineType = new byte[3];
+            _RefLineColorIndexxxx = new byte[3];
+            _xyReferenceLineControlFeatureShowForAll = new byte[3];
+            _ReflinetrendTagid = new int[3];
+            _ReflinetrendTagidY = new int[3];
+            _reference_line_control_tagID = new int[3];
+            _reference_line_control_feature_tagID = new int[][] { new[] { -1 }, new[] { -1 }, new[] { -1 } };
+            _tempReflineTagid_X = new double[][] { new double[] { -1, -1, -1 }, new double[] { -1, -1, -1 }, new double[] { -1, -1, -1 } };
+            _tempReflineTagid_Y = new double[][] { new double[] { -1, -1, -1 }, new double[] { -1, -1, -1 }, new double[] { -1, -1, -1 } };
+            _tempRefLineHighLimitValue_X = new double[][] { new double[3], new double[3], new double[3] };
+            _tempRefLineHighLimitValue_Y = new double[][] { new double[3], new double[3], new double[3] };
+            _xyReferenceLineMaximumX_temp_pointer = new byte[][] { new byte[3], new byte[3], new byte[3] };
+            _xyReferenceLineMaximumY_temp_pointer = new byte[][] { new byte[3], new byte[3], new byte[3] };
+            _Reference_Line_Label_Text_Length = new byte[languages, 3];
+            _Reference_Line_label_TextChar = new ushort[languages][][];
+            for (int i = 0; i < languages; i++)
+                _Reference_Line_label_TextChar[i] = new ushort[][] { new ushort[0], new ushort[0], new ushort[0] };
             _trendNoofTags = 1;
+            // The grid's least number of points (NoofPlotPoint_NewStyle): the screen's XML then holds the
+            // point table every XY plot written after this one reads.
+            _NoOfPointNewStyle = 1;
             for (int i = 0; i < _trendTagid.Length; i++)
             {
                 _trendTagid[i] = -1;

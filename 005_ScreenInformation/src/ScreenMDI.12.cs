@@ -304,6 +304,14 @@ namespace ScreenInformation
 
                     #endregion
 
+                    case DrawingObjects.XYTREND:
+                        EnableDisableFontToolbar(false, false, false, false,
+                            false, false, false, false, false, false);
+                        lblProperties.Text = CommonConstants.StrXYPlot + " " + _screenMDIResource.GetString("strProperties");
+                        floaty.Text = lblProperties.Text;
+                        GetXYPlotProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+
                     #region For Bargraph
 
                     case DrawingObjects.SingleBargraph:

@@ -396,6 +396,9 @@ namespace ScreenInformation
 					case ClassList.DrawingObjects.HISTORICAL_TREND:	// 26
 						SetHistoricalTrendProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
+					case ClassList.DrawingObjects.XYTREND:
+						SetXYPlotProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
+
 					case ClassList.DrawingObjects.SINGLE_LEVEL_BARGRAPH:	// 9
 						SetSingleBargraphProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 

@@ -1,0 +1,193 @@
+using ClassList;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ScreenInformation
+{
+    /// <summary>
+    /// XY plots between their shape (ClassList.XYTrend) and the XY plot property grid objects:
+    /// xyPlotProperties for a Style 1 plot, xyPlotPropertiesNEwStyle for a Style 2 plot. Both
+    /// grids name their members alike, so one Get and one Set serve both.
+    /// </summary>
+    public partial class ScreenMDI : Form
+    {
+        // The grid's limit fields of each data type (TagList._DataType order: unsigned, signed, hex, BCD, float).
+        private static readonly string[][] XYPlotLimitNames = {
+            new[] { "uiMinValue_X", "iMinValue_X", "hMinValue_X", "bMinValue_X", "fMinValue_X" },
+            new[] { "uiMaxValue_X", "iMaxValue", "hMaxValue_X", "bMaxValue_X", "fMaxValue_X" },
+            new[] { "uiMinValue_Y", "iMinValue_Y", "hMinValue_Y", "bMinValue_Y", "fMinValue_Y" },
+            new[] { "uiMaxValue_Y", "iMaxValueY", "hMaxValue_Y", "bMaxValue_Y", "fMaxValue_Y" } };
+
+        /// <summary>A limit of the data type into the grid's field for it; hex and BCD fields take hex text.</summary>
+        private static void SetXYPlotLimit(object pProp, int pLimit, int pDataType, double pValue)
+        {
+            var info = pProp.GetType().GetProperty(XYPlotLimitNames[pLimit][pDataType]);
+            info.SetValue(pProp, info.PropertyType == typeof(string) ? Microsoft.VisualBasic.Conversion.Hex((long)pValue) : Convert.ChangeType(pValue, info.PropertyType));
+        }
+
+        private static double GetXYPlotLimit(object pProp, int pLimit, int pDataType)
+        {
+            object value = pProp.GetType().GetProperty(XYPlotLimitNames[pLimit][pDataType]).GetValue(pProp);
+            return value is string ? Convert.ToInt64((string)value, 16) : Convert.ToDouble(value);
+        }
+
+        private string GetBitTagName(int pTagID)
+        {
+            foreach (CommonConstants.Prizm3TagStructure tag in this._screenMDIBitTagInformation)
+                if (tag._TagTagID == pTagID)
+                    return tag._TagName;
+            return null;
+        }
+
+        private int GetBitTagID(string pTagName)
+        {
+            foreach (CommonConstants.Prizm3TagStructure tag in this._screenMDIBitTagInformation)
+                if (tag._TagName == pTagName)
+                    return tag._TagTagID;
+            return -1;
+        }
+
+        /// <summary>XY plots: loads the grid object of the plot's style from the shape at pIndex.</summary>
+        private void GetXYPlotProperties(int pIndex)
+        {
+            XYTrend xy = (XYTrend)this._screenMDIObjectList[pIndex];
+            this.LoadTagAndUndefinedTagInformation(false);
+            dynamic prop;
+            if (xy.Style == 2)
+            {
+                var p2 = new xyPlotPropertiesNEwStyle();
+                p2._isUndefinedTagPresent += this.tempObjBBProp__isUndefinedTagPresent;
+                p2._addUndefinedTag += this.tempObjBBProp__addUndefinedTag;
+                prop = p2;
+            }
+            else
+            {
+                var p1 = new xyPlotProperties();
+                p1._isUndefinedTagPresent += this.tempObjBBProp__isUndefinedTagPresent;
+                p1._addUndefinedTag += this.tempObjBBProp__addUndefinedTag;
+                prop = p1;
+            }
+            prop.UpdateTagBrowserList(this._screenMDITagInformation, this._screenMDIRegTagInformation);
+            prop.UpdateTagBrowserListBitTag(this._screenMDIBitTagInformation, this._screenMDIBitTagInformation);
+
+            prop.Name = xy.ShapeName = this.GetShapeName(Convert.ToByte(xy._shapeID));
+            prop.Id = xy.ObjectID.ToString();
+            prop.TopLeft = xy.ShapeTL;
+            prop.BottomRight = xy.ShapeBR;
+            prop.Size = xy.ShapeSize;
+
+            // The tags first: their size decides the data types and ranges the grid accepts.
+            if (xy.Tagid[0] != -1) prop.TagName = this.GetTagName(xy.Tagid[0]);
+            if (xy.Tagid_Y[0] != -1) prop.TagName_Y = this.GetTagName(xy.Tagid_Y[0]);
+            byte[] dataTypes = { xy._xyPlotstProperties._trendDataType, xy._xyPlotstProperties._trendDataTypeY };
+            prop.DataTypesx_axis = TagList._DataType[Math.Min(dataTypes[0], (byte)4)];
+            prop.DataTypesy_axis = TagList._DataType[Math.Min(dataTypes[1], (byte)4)];
+            prop.xyPlotMinimum_X = TagList._Min[xy._xyPlotX_axisTagLowLimit == 1 ? 1 : 0];
+            prop.xyPlotMaximum_X = TagList._Max[xy._xyPlotX_axisTagHighLimit == 1 ? 1 : 0];
+            prop.xyPlotMinimum_Y = TagList._Min[xy._xyPlotY_axisTagLowLimit == 1 ? 1 : 0];
+            prop.xyPlotMaximum_Y = TagList._Max[xy._xyPlotY_axisTagHighLimit == 1 ? 1 : 0];
+            // Each maximum before its minimum: the grid refuses a minimum above the maximum it holds.
+            SetXYPlotLimit(prop, 1, Math.Min(dataTypes[0], (byte)4), xy._xyPlotHighLimitValue_X);
+            SetXYPlotLimit(prop, 0, Math.Min(dataTypes[0], (byte)4), xy._xyPlotLowLimitValue_X);
+            SetXYPlotLimit(prop, 3, Math.Min(dataTypes[1], (byte)4), xy._xyPlotHighLimitValue_Y);
+            SetXYPlotLimit(prop, 2, Math.Min(dataTypes[1], (byte)4), xy._xyPlotLowLimitValue_Y);
+            if (xy.LowLimitTagid != -1) prop.MinName_X = this.GetTagName(xy.LowLimitTagid);
+            if (xy.HighLimitTagid != -1) prop.MaxName_X = this.GetTagName(xy.HighLimitTagid);
+            if (xy.LowLimitTagidY != -1) prop.MinName_Y = this.GetTagName(xy.LowLimitTagidY);
+            if (xy.HighLimitTagidY != -1) prop.MaxName_Y = this.GetTagName(xy.HighLimitTagidY);
+
+            prop.xyPlotBgColorIndexValue = GetPaletteColor(xy.ShapeBgColor);
+            prop.GridColorValue = GetPaletteColor(xy._xyPlotstProperties._trendGridColorIndex);
+            prop.ErrorMessageColorValue = GetPaletteColor(xy._xyPlotstProperties._trendErrTxtColorIndex);
+            prop.LabelColorValue = GetPaletteColor(xy._trendLblColorIndex);
+            prop.NoofPlotPoint_NewStyle = xy.NoofPlotPoint_NEwStyle;
+            prop.ShowGrid = GetYesNoText(xy._trendGrid);
+            prop.NoofXGrids = xy._xyPlotstProperties._trendMajorDivX;
+            prop.NoofYGrids = xy._xyPlotstProperties._trendMajorDivY;
+            prop.ShowLabel = GetYesNoText(xy._xyPlotObjlabelCheck);
+            prop.LabelFont = xy._xyPlotLblMappedFont;
+            List.UpdateLanguageList(CommonConstants.LanguageIdList);
+            int iLanguage = xy.SimulationIndex < List._listofLanguages.Length ? xy.SimulationIndex : 0;
+            prop.Language = List._listofLanguages[iLanguage];
+            // The grid refuses an empty label and reads none: a plot with no label shows the grid's own text.
+            string[] labels = { GetWizardText(xy.LabelTextChar, xy.LabelTextLength, iLanguage),
+                GetWizardText(xy.LabelTextCharX_axis, xy.LabelTextLengthX_axis, iLanguage), GetWizardText(xy.LabelTextCharY_axis, xy.LabelTextLengthY_axis, iLanguage) };
+            prop.LabelText = labels[0] == "" ? "Label" : labels[0];
+            prop.LabelTextX_Axis = labels[1] == "" ? "X-Label" : labels[1];
+            prop.LabelTextY_Axis = labels[2] == "" ? "Y-Label" : labels[2];
+            // The reference line label the grid shows: its font, and the grid's own text (the plot keeps no reference lines).
+            prop.Reference_Line_Label_Font = xy.Reference_Line_Label_MappedFont;
+            prop.Reference_Line_Label_Text = "RLabel";
+            if (xy.Style == 2)
+                prop.LineColorValue = GetPaletteColor(xy.LineColorIndex[0]);
+            else
+            {
+                prop.TagColorValue = GetPaletteColor(xy._trendTagColorIndex[0]);
+                string strStart = GetBitTagName(xy.StratCoilTagID), strStop = GetBitTagName(xy.StopCoilTagID);
+                if (strStart != null) prop.Start_TagName = strStart;
+                if (strStop != null) prop.Stop_TagName = strStop;
+            }
+            this.SetKeyboardLayout(prop.Language);
+            this._screenMDIObjects.Add(prop);
+        }
+
+        /// <summary>XY plots: stores the grid object into the shape, the reverse of GetXYPlotProperties.</summary>
+        private void SetXYPlotProperties(int pSelectedObjIndex, int pPropertyGridObjectIndex)
+        {
+            dynamic prop = this._screenMDIObjects[pPropertyGridObjectIndex];
+            XYTrend xy = (XYTrend)this._screenMDIObjectList[pSelectedObjIndex];
+            xy.ShapeName = prop.Name;
+            Point ptBottomRight = prop.BottomRight;
+            Size objSize = prop.Size;
+            this.SetRectangularBounds(pSelectedObjIndex, prop.TopLeft, ref ptBottomRight, ref objSize);
+            prop.BottomRight = ptBottomRight;
+            prop.Size = objSize;
+
+            xy.Tagid[0] = this.GetTagID((string)prop.TagAddress);
+            xy.Tagid_Y[0] = this.GetTagID((string)prop.TagAddress_Y);
+            int iTypeX = Math.Max(0, Array.IndexOf(TagList._DataType, (string)prop.DataTypesx_axis));
+            int iTypeY = Math.Max(0, Array.IndexOf(TagList._DataType, (string)prop.DataTypesy_axis));
+            xy._xyPlotstProperties._trendDataType = (byte)iTypeX;
+            xy._xyPlotstProperties._trendDataTypeY = (byte)iTypeY;
+            xy._xyPlotX_axisTagLowLimit = (byte)(prop.xyPlotMinimum_X == TagList._Min[1] ? 1 : 0);
+            xy._xyPlotX_axisTagHighLimit = (byte)(prop.xyPlotMaximum_X == TagList._Max[1] ? 1 : 0);
+            xy._xyPlotY_axisTagLowLimit = (byte)(prop.xyPlotMinimum_Y == TagList._Min[1] ? 1 : 0);
+            xy._xyPlotY_axisTagHighLimit = (byte)(prop.xyPlotMaximum_Y == TagList._Max[1] ? 1 : 0);
+            xy._xyPlotLowLimitValue_X = GetXYPlotLimit(prop, 0, iTypeX);
+            xy._xyPlotHighLimitValue_X = GetXYPlotLimit(prop, 1, iTypeX);
+            xy._xyPlotLowLimitValue_Y = GetXYPlotLimit(prop, 2, iTypeY);
+            xy._xyPlotHighLimitValue_Y = GetXYPlotLimit(prop, 3, iTypeY);
+            xy.LowLimitTagid = xy._xyPlotX_axisTagLowLimit == 1 ? this.GetTagID((string)prop.MinAddress_X) : -1;
+            xy.HighLimitTagid = xy._xyPlotX_axisTagHighLimit == 1 ? this.GetTagID((string)prop.MaxAddress_X) : -1;
+            xy.LowLimitTagidY = xy._xyPlotY_axisTagLowLimit == 1 ? this.GetTagID((string)prop.MinAddress_Y) : -1;
+            xy.HighLimitTagidY = xy._xyPlotY_axisTagHighLimit == 1 ? this.GetTagID((string)prop.MaxAddress_Y) : -1;
+
+            xy.ShapeBgColor = this.GetColorIndex(prop.xyPlotBgColorIndexValue);
+            xy._xyPlotstProperties._trendGridColorIndex = this.GetColorIndex(prop.GridColorValue);
+            xy._xyPlotstProperties._trendErrTxtColorIndex = this.GetColorIndex(prop.ErrorMessageColorValue);
+            xy._trendLblColorIndex = this.GetColorIndex(prop.LabelColorValue);
+            xy.NoofPlotPoint_NEwStyle = (byte)prop.NoofPlotPoint_NewStyle;
+            xy._trendGrid = (byte)(prop.ShowGrid == List._listOfBoolValues[1] ? 1 : 0);
+            xy._xyPlotstProperties._trendMajorDivX = prop.NoofXGrids;
+            xy._xyPlotstProperties._trendMajorDivY = prop.NoofYGrids;
+            xy._xyPlotObjlabelCheck = (byte)(prop.ShowLabel == List._listOfBoolValues[1] ? 1 : 0);
+            if (prop.LabelFont != null) xy._xyPlotLblMappedFont = prop.LabelFont;
+            xy.Reference_Line_Label_MappedFont = prop.Reference_Line_Label_Font;
+            this.SetKeyboardLayout(prop.Language);
+            int iLanguage = Math.Max(0, Array.IndexOf(List._listofLanguages, (string)prop.Language));
+            xy.SimulationIndex = (byte)iLanguage;
+            SetWizardText(xy.LabelTextChar, xy.LabelTextLength, iLanguage, (string)prop.LabelText);
+            SetWizardText(xy.LabelTextCharX_axis, xy.LabelTextLengthX_axis, iLanguage, (string)prop.LabelTextX_Axis);
+            SetWizardText(xy.LabelTextCharY_axis, xy.LabelTextLengthY_axis, iLanguage, (string)prop.LabelTextY_Axis);
+            if (xy.Style == 2)
+                xy.LineColorIndex[0] = this.GetColorIndex(prop.LineColorValue);
+            else
+            {
+                xy._trendTagColorIndex[0] = this.GetColorIndex(prop.TagColorValue);
+                xy.StratCoilTagID = GetBitTagID((string)prop.Start_TagName);
+                xy.StopCoilTagID = GetBitTagID((string)prop.Stop_TagName);
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassList;
+using ScreenInformation;
+using Xunit;
+
+namespace Tests
+{
+    // Issue 78: an XY plot drawn from the screen's right-click XY Plot > Style 1 or Style 2 shows its XY plot grid,
+    // whose edits reach the plot and come back when it is selected again, copied and pasted, and after Undo.
+    public class ScreenDesignerXYPlotTests
+    {
+        const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static object Grid(ScreenMDI mdi)
+        {
+            return DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
+        }
+
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click", typeof(xyPlotProperties))]
+        [InlineData("style2ToolStripMenuItem_Click", typeof(xyPlotPropertiesNEwStyle))]
+        public void AnXYPlotsGridEditsAreKept(string pstrStyle, System.Type pGrid)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0003", _TagName = "RegC", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "B0001", _TagName = "BitA", _NoOfBytes = 0, _TagType = 0 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                Form form = mdi.MdiChildren[0];
+                DialogDriver.Run(form, pstrStyle);
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 220, step == "OnMouseDown" ? 20 : 180, 0) });
+                dynamic grid = Grid(mdi);
+                Assert.IsType(pGrid, (object)grid);
+                grid.TagName = "RegB";
+                grid.TagName_Y = "RegC";
+                grid.DataTypesx_axis = TagList._DataType[1];
+                grid.iMaxValue = 50;
+                grid.iMinValue_X = 10;
+                grid.GridColor = "12";
+                grid.xyPlotBgColorIndex = CommonConstants.GetColorIndex(System.Drawing.Color.White).ToString();
+                grid.ShowLabel = List._listOfBoolValues[1];
+                grid.LabelText = "XY";
+                if (pGrid == typeof(xyPlotProperties)) grid.Start_TagName = "BitA";
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                var shown = DialogDriver.Run(mdi, "msmiCopy_Click");
+                foreach (var step in new[] { "msmiPaste_Click", "msmiUndo_Click" })
+                {
+                    shown.AddRange(DialogDriver.Run(mdi, step));
+                    mdi.RefreshProperties();
+                    grid = Grid(mdi);
+                    Assert.Equal(new object[] { "RegB", "RegC", 50, 10, "12", "BitA" }, new object[] { grid.TagName, grid.TagName_Y, grid.iMaxValue, grid.iMinValue_X, grid.GridColor,
+                        pGrid == typeof(xyPlotProperties) ? grid.Start_TagName : "BitA" });
+                }
+                Assert.Empty(shown);
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                // Drawn with its own methods: the border around its background, its label at the top.
+                using (var bitmap = new System.Drawing.Bitmap(240, 200))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(bitmap)) xy.Draw(g);
+                    var white = System.Drawing.Color.White.ToArgb();
+                    Assert.Equal(new[] { false, true, false }, new[] { bitmap.GetPixel(20, 100).ToArgb() == white, bitmap.GetPixel(100, 100).ToArgb() == white,
+                        Enumerable.Range(21, 20).All(x => Enumerable.Range(21, 10).All(y => bitmap.GetPixel(x, y).ToArgb() == white)) });
+                }
+            }
+            finally { mdi.Close(); }
+        }
+    }
+}
