@@ -20,7 +20,7 @@ namespace Tests
 
         [Theory]
         [InlineData("msmiText_Click", typeof(TextObject), "TextObjectProperties")]
-        [InlineData("msmiMessage_Click", typeof(TextWizard), "TextWizardProperties")]
+        [InlineData("msmiMessage_Click", typeof(RegisterTextDisplayData), "RegisterTextDisplayDataProperties")]
         [InlineData("msmiMeter_Click", typeof(AnalogMeter), "SpeedoMeterProperties")]
         [InlineData("msmiRealTimeTrend_Click", typeof(Trend), "TrendProperties")]
         [InlineData("msmiHistoricalTrend_Click", typeof(HistoricalTrend), "HistoricalTrendProperties")]
@@ -58,6 +58,31 @@ namespace Tests
                 var grid = (PropertyGrid)typeof(ScreenMDI).GetField("pGridScreenMDI_Properties", ALL).GetValue(mdi);
                 Assert.Equal(pstrProperties, grid.SelectedObject.GetType().Name);
                 Assert.Empty(shown);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 81: a drawn message display starts with the Ranges dialog's first range, so the dialog's Add adds after it.
+        [Fact]
+        public void AMessageDisplaysRangesTakeAdd()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiMessage_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    Mouse(mdi.MdiChildren[0], step, step == "OnMouseDown" ? 40 : 160, step == "OnMouseDown" ? 40 : 100);
+                using (var dlg = new RegisterTextRange { RangeList = new System.Collections.ArrayList(DisplayDataList.RegRangeLimitsList), TextList = new System.Collections.ArrayList(DisplayDataList.RegRangeTextList), TagIndexType = 2 })
+                {
+                    Assert.Empty(DialogDriver.Show(dlg));
+                    DialogDriver.Run(dlg, "btnRegTextRange_Add_Click");
+                    Assert.Empty(DialogDriver.Run(dlg, "btnRegTextRange_Add_Click"));
+                    var rows = DialogDriver.Get<DataGridView>(dlg, "dGridViewRegTextRange").Rows.Cast<DataGridViewRow>();
+                    Assert.Equal(new[] { "0-100", "101-200", "201-300" }, rows.Select(r => r.Cells[0].Value + "-" + r.Cells[1].Value));
+                }
             }
             finally { mdi.Close(); }
         }

@@ -69,7 +69,7 @@ namespace ClassList
         TextWizard = TEXTWIZARD,
         TEXT_WIZARD = TEXTWIZARD,
         MultilingualText = TEXTWIZARD,
-        KMessageObject = TEXTWIZARD,
+        KMessageObject = DISPLAYDATAREGISTERTEXT, // the message display (Data Display > Message)
         BITMAP = 11,
         Bitmap = BITMAP,
         Picture = BITMAP,

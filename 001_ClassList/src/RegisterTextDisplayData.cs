@@ -49,8 +49,14 @@ namespace ClassList
         {
             return Text.Length > 0 && Text[0] != null ? System.Text.Encoding.ASCII.GetString(Text[0]) : "";
         }
+        /// <summary>A new display starts with the Ranges dialog's own first range (0 to 100, "On"), so its Add has a last range.</summary>
         public RegisterTextDisplayData() : base(DrawingObjects.DISPLAYDATAREGISTERTEXT, 6)
         {
+            TotalNoOfPairsOfRangeAndTexts = 1;
+            Text = new byte[][] { System.Text.Encoding.ASCII.GetBytes("On") };
+            LowLimit = new uint[] { 0 };
+            HighLimit = new uint[] { 100 };
+            SetTextDisplayDataProperties();
         }
 
         public RegisterTextDisplayData(int startX, int startY, int endX, int endY) : this()
