@@ -61,6 +61,15 @@ namespace Tests
                 }
                 Assert.Empty(shown);
                 var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                // The screen's XML keeps the style and the tag colour, line colour and start coil of its row (style 0, or 1 for Style 2).
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xy" + System.Guid.NewGuid());
+                System.IO.Directory.CreateDirectory(folder);
+                xy.WriteXML(null, folder);
+                var read = new XYTrend();
+                read.ReadXML(null, folder, (int)xy.ObjectID);
+                System.IO.Directory.Delete(folder, true);
+                Assert.Equal(new object[] { pGrid == typeof(xyPlotProperties) ? 0 : 1, xy._trendTagColorIndex[0], xy.LineColorIndex[0], xy.StratCoilTagID },
+                    new object[] { (int)read.Style, read._trendTagColorIndex[0], read.LineColorIndex[0], read.StratCoilTagID });
                 // Drawn with its own methods: the border around its background, its label at the top.
                 using (var bitmap = new System.Drawing.Bitmap(240, 200))
                 {

@@ -48,8 +48,8 @@ namespace ClassList
                 case DrawingObjects.TREND: return new Trend(pX, pY, pX, pY);
                 case DrawingObjects.HISTORICALTRENDS: return new HistoricalTrend(pX, pY, pX, pY);
                 case DrawingObjects.XYTREND:
-                    // Draw > XY Plot > Style 1 or Style 2 (ScreenForm) picks the plot's style, 1 or 2.
-                    return new XYTrend(pX, pY, pX, pY) { Style = (byte)(CommonConstants._XYSTYLE2 ? 2 : 1) };
+                    // Draw > XY Plot > Style 1 or Style 2 (ScreenForm) picks the plot's style: 0, or 1 for the new style.
+                    return new XYTrend(pX, pY, pX, pY) { Style = (byte)(CommonConstants._XYSTYLE2 ? 1 : 0) };
                 case DrawingObjects.ALARM: return new NewAlarmWindow(pX, pY, pX, pY);
                 case DrawingObjects.KEYPAD: return new Keypad(pX, pY, pX, pY);
                 case DrawingObjects.ASCIIKEYPAD: return new AsciiKeypad(pX, pY, pX, pY);

@@ -549,8 +549,8 @@ namespace ClassList
                         {
                             _xyPlotStyle = Convert.ToByte(dAnimRow[i]["Styl"]);
                             // The row's fields are applied to a plot of either style the designer
-                            // draws (1 or 2), as WriteXML writes them for both.
-                            if (_xyPlotStyle != 0)
+                            // draws (0, or 1 for the new style), as WriteXML writes them for both.
+                            if (_xyPlotStyle <= 1)
                             {
                                 _xyLineWidth = Convert.ToByte(dAnimRow[i]["LnWi"]);
                                 LineColorIndex[0] = Convert.ToByte(dAnimRow[i]["LnColrIndex"]);
@@ -580,7 +580,7 @@ namespace ClassList
 
                 if (dSet.Tables.Contains("PntAttribNEw"))
                 {
-                    if (_xyPlotStyle != 0)
+                    if (_xyPlotStyle == 1)
                     {
                         dataTable6 = dSet.Tables["PntAttribNEw"];
 

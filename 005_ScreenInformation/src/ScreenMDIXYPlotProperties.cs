@@ -54,7 +54,7 @@ namespace ScreenInformation
             XYTrend xy = (XYTrend)this._screenMDIObjectList[pIndex];
             this.LoadTagAndUndefinedTagInformation(false);
             dynamic prop;
-            if (xy.Style == 2)
+            if (xy.Style == 1)
             {
                 var p2 = new xyPlotPropertiesNEwStyle();
                 p2._isUndefinedTagPresent += this.tempObjBBProp__isUndefinedTagPresent;
@@ -119,7 +119,7 @@ namespace ScreenInformation
             // The reference line label the grid shows: its font, and the grid's own text (the plot keeps no reference lines).
             prop.Reference_Line_Label_Font = xy.Reference_Line_Label_MappedFont;
             prop.Reference_Line_Label_Text = "RLabel";
-            if (xy.Style == 2)
+            if (xy.Style == 1)
                 prop.LineColorValue = GetPaletteColor(xy.LineColorIndex[0]);
             else
             {
@@ -180,7 +180,7 @@ namespace ScreenInformation
             SetWizardText(xy.LabelTextChar, xy.LabelTextLength, iLanguage, (string)prop.LabelText);
             SetWizardText(xy.LabelTextCharX_axis, xy.LabelTextLengthX_axis, iLanguage, (string)prop.LabelTextX_Axis);
             SetWizardText(xy.LabelTextCharY_axis, xy.LabelTextLengthY_axis, iLanguage, (string)prop.LabelTextY_Axis);
-            if (xy.Style == 2)
+            if (xy.Style == 1)
                 xy.LineColorIndex[0] = this.GetColorIndex(prop.LineColorValue);
             else
             {
