@@ -49,6 +49,7 @@ namespace Tests
                 grid.ShowLabel = List._listOfBoolValues[1];
                 grid.LabelText = "XY";
                 if (pGrid == typeof(xyPlotProperties)) grid.Start_TagName = "BitA";
+                else grid.XYPointStyle = xyPlotTypeList._PointStyle[2];
                 typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
                 var shown = DialogDriver.Run(mdi, "msmiCopy_Click");
                 foreach (var step in new[] { "msmiPaste_Click", "msmiUndo_Click" })
@@ -58,6 +59,7 @@ namespace Tests
                     grid = Grid(mdi);
                     Assert.Equal(new object[] { "RegB", "RegC", 50, 10, "12", "BitA" }, new object[] { grid.TagName, grid.TagName_Y, grid.iMaxValue, grid.iMinValue_X, grid.GridColor,
                         pGrid == typeof(xyPlotProperties) ? grid.Start_TagName : "BitA" });
+                    if (pGrid != typeof(xyPlotProperties)) Assert.Equal(xyPlotTypeList._PointStyle[2], grid.XYPointStyle);
                 }
                 Assert.Empty(shown);
                 var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);

@@ -119,8 +119,16 @@ namespace ScreenInformation
             // The reference line label the grid shows: its font, and the grid's own text (the plot keeps no reference lines).
             prop.Reference_Line_Label_Font = xy.Reference_Line_Label_MappedFont;
             prop.Reference_Line_Label_Text = "RLabel";
+            prop.Retain_Data = GetYesNoText(xy.RetainData);
+            // The new style's lists keep the plot's values as their positions in xyPlotTypeList's lists.
             if (xy.Style == 1)
+            {
                 prop.LineColorValue = GetPaletteColor(xy.LineColorIndex[0]);
+                prop.NewPointRadious = xyPlotTypeList._NewPointRadious[Math.Min(xy.NewPointRadious, (byte)2)];
+                prop.LineWidthProp = xyPlotTypeList._NewPointRadious[Math.Min(xy.LineWidth, (byte)2)];
+                prop.Action_after_memoryisfull = xyPlotTypeList._actionFroMemory[Math.Min(xy.ActionAftMemoryFull_NewStyle, (byte)1)];
+                prop.XYPointStyle = xyPlotTypeList._PointStyle[Math.Min(xy.PointStyleNEw, (byte)2)];
+            }
             else
             {
                 prop.TagColorValue = GetPaletteColor(xy._trendTagColorIndex[0]);
@@ -180,8 +188,15 @@ namespace ScreenInformation
             SetWizardText(xy.LabelTextChar, xy.LabelTextLength, iLanguage, (string)prop.LabelText);
             SetWizardText(xy.LabelTextCharX_axis, xy.LabelTextLengthX_axis, iLanguage, (string)prop.LabelTextX_Axis);
             SetWizardText(xy.LabelTextCharY_axis, xy.LabelTextLengthY_axis, iLanguage, (string)prop.LabelTextY_Axis);
+            xy.RetainData = (byte)(prop.Retain_Data == List._listOfBoolValues[1] ? 1 : 0);
             if (xy.Style == 1)
+            {
                 xy.LineColorIndex[0] = this.GetColorIndex(prop.LineColorValue);
+                xy.NewPointRadious = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._NewPointRadious, (string)prop.NewPointRadious));
+                xy.LineWidth = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._NewPointRadious, (string)prop.LineWidthProp));
+                xy.ActionAftMemoryFull_NewStyle = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._actionFroMemory, (string)prop.Action_after_memoryisfull));
+                xy.PointStyleNEw = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._PointStyle, (string)prop.XYPointStyle));
+            }
             else
             {
                 xy._trendTagColorIndex[0] = this.GetColorIndex(prop.TagColorValue);
