@@ -227,6 +227,51 @@ namespace Tests
         }
 
         [Fact]
+        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopen()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5452;
+            string file = Path.Combine(Path.GetTempPath(), "ackall_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "AckAll" })
+            {
+                Call(main, "LoadProtocolInformation");
+                int iAck = ProjectTagInformation.AddTag(5452, new CommonConstants.Prizm3TagStructure { _TagAddress = "Y005", _TagName = "AckAll", _NoOfBytes = 0 });
+                // Word 0 assigned with acknowledge per alarm; then Project configuration, Acknowledge all, OK.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    Get<ComboBox>(alarms, "cmbTagList").SelectedIndex = 0;
+                    Run(alarms, "btnAssign_Click");
+                });
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnAutoAckAll").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                // Alarms: Y005 to acknowledge all, alarm 1 accepted.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    var all = Get<ComboBox>(alarms, "cmbAckAllAlarmOnTag");
+                    all.SelectedIndex = all.FindString("Y005");
+                    Get<DataGridView>(alarms, "dgAlarmsInfo").CurrentCell = Get<DataGridView>(alarms, "dgAlarmsInfo")[1, 1];
+                    Run(alarms, "btnAccept_Click");
+                });
+                Assert.True(main.SaveProject(false));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                // After reopen the panel shows Y005, and the alarms keep it.
+                string shown = null;
+                Item(main, "Alarms>Alarms", f => shown = Get<ComboBox>((UCNewAlarm)f.Controls[0], "cmbAckAllAlarmOnTag").Text);
+                Assert.StartsWith("Y005", shown);
+                Assert.All(main.ProjectAlarms, a => Assert.Equal(iAck, a.AutoAckTagId));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
         {
             InProgramFolder(545);

@@ -42,6 +42,10 @@ namespace Ixravik
                 ProjectAuthor = objData.strProjAuthor;
                 ProjectPassword = objData.strProjPassword;
                 ProjectDescription = objData.strProjectDescription;
+                // Acknowledge all: every alarm is acknowledged by the one tag, as a project made with it has them
+                // (the alarm panel reads that tag from the first alarm).
+                if (objData.bAutoAcknowledgementAll)
+                    ProjectAlarms.ForEach(a => a.AutoAck = CommonConstants.AlarmAutoAknowledge.eForce);
             }
             frmConfigure.Dispose();
         }
