@@ -272,6 +272,34 @@ namespace Tests
         }
 
         [Fact]
+        public void TheAlarmScanTimeOutsideItsRangeIsRefusedAndANewProjectsLiesInIt()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                Call(main, "LoadProtocolInformation");
+                Assert.InRange(((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime, 1, 60);
+                // Project configuration, Alarm page: each time typed and the box left, then OK.
+                var refused = new System.Collections.Generic.List<bool>();
+                var messages = Item(main, "Project>Project configuration", f =>
+                {
+                    var box = Get<TextBox>(f, "tbxAlarmScanTime");
+                    foreach (string strTime in new[] { "abc", "0", "99", "7" })
+                    {
+                        box.Text = strTime;
+                        var e = new System.ComponentModel.CancelEventArgs();
+                        Call(box, "OnValidating", e);
+                        refused.Add(e.Cancel);
+                    }
+                    Click(f, "btnOk_Click");
+                });
+                Assert.Equal(new[] { true, true, true, false }, refused);
+                Assert.Equal(new[] { ": Range is 1-60 Milliseconds", ": Range is 1-60 Milliseconds", ": Range is 1-60 Milliseconds" }, messages);
+                Assert.Equal(7, ((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime);
+            }
+        }
+
+        [Fact]
         public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
         {
             InProgramFolder(545);

@@ -159,7 +159,7 @@ namespace Ixravik
         public bool bRTCSource;
         public bool AlarmStopLog;
         public bool AutoLogOff;
-        public string Scantime = "";
+        public string Scantime = ConstantPath.MINALARMSCANTIME.ToString();
         public string Hour = "";
         public string Minute = "";
         public string Second = "";

@@ -1662,6 +1662,7 @@ namespace Ixravik
             // 
             resources.ApplyResources(this.tbxAlarmScanTime, "tbxAlarmScanTime");
             this.tbxAlarmScanTime.Name = "tbxAlarmScanTime";
+            this.tbxAlarmScanTime.Validating += new System.ComponentModel.CancelEventHandler(this.tbxAlarmScanTime_Validating);
             // 
             // lblAlarmScanTime
             // 
@@ -4159,7 +4160,8 @@ namespace Ixravik
 
         private void tbxAlarmScanTime_Validating(object sender, CancelEventArgs e)
         {
-            if (Convert.ToInt32(tbxAlarmScanTime.Text) < ConstantPath.MINALARMSCANTIME || Convert.ToInt32(tbxAlarmScanTime.Text) > ConstantPath.MAXALARMSCANTIME)
+            int iScanTime;
+            if (!int.TryParse(tbxAlarmScanTime.Text, out iScanTime) || iScanTime < ConstantPath.MINALARMSCANTIME || iScanTime > ConstantPath.MAXALARMSCANTIME)
             {
                 e.Cancel = true;
                 MessageBox.Show(ApplicationData.Language.GetString("RangeIs") + " " + ConstantPath.MINALARMSCANTIME + ApplicationData.Language.GetString("HiphenText") + ConstantPath.MAXALARMSCANTIME + " " + ApplicationData.Language.GetString("MillisecTextCaps"));
