@@ -300,6 +300,39 @@ namespace Tests
         }
 
         [Fact]
+        public void TheAlarmPrintersCancelLeavesItsSettingsAsTheyWereAlsoInTheSavedFile()
+        {
+            InProgramFolder(545);
+            string file = Path.Combine(Path.GetTempPath(), "almprinter_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Printer" })
+            {
+                System.Func<string> shown = () =>
+                {
+                    string strShown = null;
+                    Item(main, "Alarms>Setup alarms printer", f => strShown = Get<RadioButton>(f, "rbtnAlarmsPrinter_USB").Checked + " " + Get<NumericUpDown>(f, "nbtnAlarmsPrinter_Gap").Value + " " + Get<ListBox>(f, "lbxAlarmsPrinter_Selected").Items.Count);
+                    return strShown;
+                };
+                string before = shown();
+                // USB, gap 5 and a field added, then Cancel.
+                Item(main, "Alarms>Setup alarms printer", f =>
+                {
+                    Get<RadioButton>(f, "rbtnAlarmsPrinter_USB").Checked = true;
+                    Get<NumericUpDown>(f, "nbtnAlarmsPrinter_Gap").Value = 5;
+                    Get<ListBox>(f, "lbxAlarmsPrinter_From").SelectedIndex = 0;
+                    Click(f, "btnAlarmsPrinter_Select_Click");
+                    Click(f, "btnAlarmsPrinter_Cancel_Click");
+                });
+                Assert.Equal(before, shown());
+                Assert.True(main.SaveProject(false));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                Assert.Equal(before, shown());
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
         {
             InProgramFolder(545);

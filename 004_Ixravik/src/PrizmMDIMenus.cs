@@ -111,7 +111,15 @@ namespace Ixravik
             ToolStripMenuItem mnuAlarms = AddMenu("A&larms");
             AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); });
             AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { using (Form frmParameters = NewAlarmParameters()) frmParameters.ShowDialog(this); });
-            AddItem(mnuAlarms, "&Setup alarms printer...", true, delegate { ShowKept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); }); });
+            AddItem(mnuAlarms, "&Setup alarms printer...", true, delegate
+            {
+                // Cancel (or closing it) leaves the settings as they were before it opened.
+                Dictionary<string, string> dicBefore = new Dictionary<string, string>();
+                GetControlValues(Kept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); }), dicBefore);
+                SetupAlarmsPrinter frmPrinter = ShowKept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); });
+                if (frmPrinter.DialogResult != DialogResult.OK)
+                    SetControlValues(frmPrinter, dicBefore);
+            });
             AddItem(mnuAlarms, "Printer p&ort...", true, delegate { ShowControl("PrinterPortSetup", "Printer port", delegate { return new PrinterPortSetup(); }); });
 
             ToolStripMenuItem mnuEmail = AddMenu("&E-mail");
