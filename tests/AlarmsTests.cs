@@ -227,7 +227,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopen()
+        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopenAndSetParametersOpens()
         {
             InProgramFolder(545);
             CommonConstants.SelectedProjectID = 5452;
@@ -248,15 +248,24 @@ namespace Tests
                     Get<RadioButton>(f, "rbtnAutoAckAll").Checked = true;
                     Click(f, "btnOk_Click");
                 });
-                // Alarms: Y005 to acknowledge all, alarm 1 accepted.
+                // Alarms: Y005 to acknowledge all, alarm 1 accepted; Set Parameters opens the alarm parameters.
+                string parameters = null;
                 Item(main, "Alarms>Alarms", f =>
                 {
+                    if (f is AlarmParameters)
+                    {
+                        parameters = f.Text;
+                        return;
+                    }
                     var alarms = (UCNewAlarm)f.Controls[0];
                     var all = Get<ComboBox>(alarms, "cmbAckAllAlarmOnTag");
                     all.SelectedIndex = all.FindString("Y005");
                     Get<DataGridView>(alarms, "dgAlarmsInfo").CurrentCell = Get<DataGridView>(alarms, "dgAlarmsInfo")[1, 1];
                     Run(alarms, "btnAccept_Click");
+                    if (Get<Button>(alarms, "btnUCNewAlarm_SetParameters").Enabled)
+                        Call(alarms, "btnUCNewAlarm_SetParameters_Click_1", alarms, System.EventArgs.Empty);
                 });
+                Assert.Equal("Alarm Parameters", parameters);
                 Assert.True(main.SaveProject(false));
                 Menu(main, "CloseProject", f => { }, DialogResult.No);
                 Assert.True(main.OpenProject(file));

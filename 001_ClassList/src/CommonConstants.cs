@@ -232,7 +232,8 @@ namespace ClassList
 		public static int ProductIdentifier;
 		public static int SelectedProjectID;
 		public static int ProjectReadVersion;
-		public static int ProjectCurrentVersion;
+		// The project format this program writes: the newest the readers know (Screen.32 tells projects below 93 apart).
+		public static int ProjectCurrentVersion = 93;
 		public static bool ModelConversion;
 		public static DataSet dsRecentProjectList = CreateRecentProjectList();
 		public static DataSet PLCInformation = new DataSet();
