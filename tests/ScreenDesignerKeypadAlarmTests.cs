@@ -103,6 +103,59 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        [Fact]
+        public void AlarmTextWidthSetInTheColumnEditorIsKeptAfterReselectAndInTheSavedObject()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var alarm = Assert.IsType<NewAlarmWindow>(Draw(mdi, "msmiAlarm_Click"));
+                var grid = (PropertyGrid)Field(mdi, "pGridScreenMDI_Properties");
+                // The column editor on the alarm text column: pWidth typed (null: none) and the box left, then OK;
+                // returns the width it showed.
+                Func<string, string> edit = pWidth =>
+                {
+                    string shown = null;
+                    var service = new EditorService
+                    {
+                        User = dialog =>
+                        {
+                            ((ListBox)Field(dialog, "lbxAlarmSequenceBrowser_TextOptionsSelected")).SelectedIndex = 1;
+                            var box = (TextBox)Field(dialog, "txtAlarmSequenceBrowser_TextLength");
+                            shown = box.Text;
+                            if (pWidth != null) box.Text = pWidth;
+                            dialog.GetType().GetMethod("txtAlarmSequenceBrowser_TextLength_Leave", ALL).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                            dialog.GetType().GetMethod("btnAlarmSequenceBrowser_Ok_Click", ALL).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        }
+                    };
+                    object properties = grid.SelectedObject;
+                    var descriptor = System.ComponentModel.TypeDescriptor.GetProperties(properties)["SequenceIDs"];
+                    descriptor.SetValue(properties, ((UITypeEditor)descriptor.GetEditor(typeof(UITypeEditor))).EditValue(null, service, descriptor.GetValue(properties)));
+                    typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+                    return shown;
+                };
+                edit("120");
+                // Reselected: a click beside it, then on it.
+                Form form = mdi.MdiChildren[0];
+                foreach (int x in new[] { 300, 100 })
+                {
+                    Mouse(form, "OnMouseDown", x, 80);
+                    Mouse(form, "OnMouseUp", x, 80);
+                }
+                Assert.Equal("120", edit(null));
+
+                // The object as it is saved and read again.
+                string strFile = System.IO.Path.GetTempFileName();
+                using (var fs = new System.IO.FileStream(strFile, System.IO.FileMode.Create)) alarm.Write(fs);
+                var read = new NewAlarmWindow();
+                using (var fs = new System.IO.FileStream(strFile, System.IO.FileMode.Open)) read.Read(fs);
+                System.IO.File.Delete(strFile);
+                Assert.Equal(120, read.NoOfPixels);
+            }
+            finally { mdi.Close(); }
+        }
+
         // The alarm action buttons are drawn with the tools of the screen's right-click Draw menu (ScreenForm's handlers);
         // ScreenMDI's main menu/toolbar items of the same names are "Reserved; performs no action" in the first commit.
         [Theory]

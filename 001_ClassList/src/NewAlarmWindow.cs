@@ -17,6 +17,8 @@ namespace ClassList
         /// <summary>Ids of the columns shown, in order, and the length of each column.</summary>
         public byte[] SequenceID = new byte[0];
         public byte[] LengthOfColumn = new byte[0];
+        /// <summary>Width in pixels of the alarm text column, as the column editor gives it (units other than 4020/4030).</summary>
+        public ushort NoOfPixels;
 
         /// <summary>Reads an alarm window of a Prizm project file: the same layout as Read.</summary>
         public void Read_Prizm(FileStream pFileStream)

@@ -95,6 +95,10 @@ namespace ScreenInformation
             set { _alarmWindowLengthOfColumn = value; }
         }
 
+        /// <summary>Width in pixels of the alarm text column (the column editor's NoOfPixels).</summary>
+        [Browsable(false)]
+        public ushort NoOfPixels { get; set; }
+
         [Category("Layout"), MergableProperty(false), GlobalizedCategoryDescriptor("dscBottomRight"),
         Browsable(false)]
         public Point BottomRight
@@ -178,7 +182,8 @@ namespace ScreenInformation
 
     /// <summary>
     /// Opens the alarm sequence browser on the columns of the alarm list being edited; the value
-    /// returned holds the chosen column ids followed by their lengths.
+    /// returned holds the chosen column ids followed by their lengths; the alarm text's width in
+    /// pixels goes back in the list's entry (NoOfPixels), which the designer gives the object.
     /// </summary>
     public class AlarmSequenceEditor : UITypeEditor
     {
@@ -196,9 +201,13 @@ namespace ScreenInformation
                 browser.WindowFormEdService = editorService;
                 browser.SequenceID = (byte[])AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs.Clone();
                 browser.LengthOfColumn = (byte[])AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn.Clone();
+                browser.NoOfPixels = AlarmValue.AlarmWindowPropertiesList[0].NoOfPixels;
                 editorService.ShowDialog(browser);
                 if (browser.ifOKCliked)
+                {
                     value = browser.SequenceID;
+                    AlarmValue.AlarmWindowPropertiesList[0].NoOfPixels = browser.NoOfPixels;
+                }
             }
             return value;
         }

@@ -93,6 +93,7 @@ namespace ScreenInformation
             // from the shape's.
             AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs = new byte[((NewAlarmWindow)_screenMDIObjectList[pIndex]).SequenceID.Length];
             AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn = new byte[((NewAlarmWindow)_screenMDIObjectList[pIndex]).LengthOfColumn.Length];
+            AlarmValue.AlarmWindowPropertiesList[0].NoOfPixels = ((NewAlarmWindow)_screenMDIObjectList[pIndex]).NoOfPixels;
 
             // The loop is bounded by SequenceID, so LengthOfColumn must be at least as long as
             // SequenceID.

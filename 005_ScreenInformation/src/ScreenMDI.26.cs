@@ -107,9 +107,12 @@ namespace ScreenInformation
 
             // The shared AlarmWindowPropertiesList is rebuilt to hold exactly one entry, which
             // mirrors the column layout just written to the shape. Any earlier entries are
-            // discarded. This runs whether or not SequenceIDs was supplied.
+            // discarded. This runs whether or not SequenceIDs was supplied. The entry held the
+            // object's alarm text width, or the one the column editor gave it.
+            ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).NoOfPixels = AlarmValue.AlarmWindowPropertiesList[0].NoOfPixels;
             AlarmValue.AlarmWindowPropertiesList.Clear();
             AlarmValue.AlarmWindowPropertiesList.Add(new AlarmWindowProperties());
+            AlarmValue.AlarmWindowPropertiesList[0].NoOfPixels = ((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).NoOfPixels;
             AlarmValue.AlarmWindowPropertiesList[0].SequenceIDs = new byte[((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SequenceID.Length];
             AlarmValue.AlarmWindowPropertiesList[0].LengthOfColumn = new byte[((ClassList.NewAlarmWindow)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LengthOfColumn.Length];
 
