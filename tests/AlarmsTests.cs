@@ -318,10 +318,17 @@ namespace Tests
                 System.Func<string> shown = () =>
                 {
                     string strShown = null;
-                    Item(main, "Alarms>Setup alarms printer", f => strShown = Get<RadioButton>(f, "rbtnAlarmsPrinter_USB").Checked + " " + Get<NumericUpDown>(f, "nbtnAlarmsPrinter_Gap").Value + " " + Get<ListBox>(f, "lbxAlarmsPrinter_Selected").Items.Count);
+                    Item(main, "Alarms>Setup alarms printer", f => strShown = Get<RadioButton>(f, "rbtnAlarmsPrinter_LPT1").Checked + " " + Get<RadioButton>(f, "rbtnAlarmsPrinter_USB").Checked + " " + Get<NumericUpDown>(f, "nbtnAlarmsPrinter_Gap").Value + " " + Get<ListBox>(f, "lbxAlarmsPrinter_Selected").Items.Count);
                     return strShown;
                 };
+                // LPT1, OK.
+                Item(main, "Alarms>Setup alarms printer", f =>
+                {
+                    Get<RadioButton>(f, "rbtnAlarmsPrinter_LPT1").Checked = true;
+                    Get<Button>(f, "btnAlarmsPrinter_OK").PerformClick();
+                });
                 string before = shown();
+                Assert.Equal("True False 0 0", before);
                 // USB, gap 5 and a field added, then Cancel.
                 Item(main, "Alarms>Setup alarms printer", f =>
                 {

@@ -113,11 +113,13 @@ namespace Ixravik
             AddItem(mnuAlarms, "Alarm &parameters...", true, delegate { using (Form frmParameters = NewAlarmParameters()) frmParameters.ShowDialog(this); });
             AddItem(mnuAlarms, "&Setup alarms printer...", true, delegate
             {
-                // Cancel (or closing it) leaves the settings as they were before it opened.
+                // Cancel (or closing it) leaves the settings as they were before it opened; the result of its
+                // last showing, which Mono keeps, is cleared first.
+                SetupAlarmsPrinter frmPrinter = Kept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); });
                 Dictionary<string, string> dicBefore = new Dictionary<string, string>();
-                GetControlValues(Kept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); }), dicBefore);
-                SetupAlarmsPrinter frmPrinter = ShowKept("SetupAlarmsPrinter", delegate { return new SetupAlarmsPrinter(); });
-                if (frmPrinter.DialogResult != DialogResult.OK)
+                GetControlValues(frmPrinter, dicBefore);
+                frmPrinter.DialogResult = DialogResult.None;
+                if (ShowKept("SetupAlarmsPrinter", delegate { return frmPrinter; }).DialogResult != DialogResult.OK)
                     SetControlValues(frmPrinter, dicBefore);
             });
             AddItem(mnuAlarms, "Printer p&ort...", true, delegate { ShowControl("PrinterPortSetup", "Printer port", delegate { return new PrinterPortSetup(); }); });
