@@ -227,6 +227,128 @@ namespace Tests
         }
 
         [Fact]
+        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopenAndSetParametersOpens()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5452;
+            string file = Path.Combine(Path.GetTempPath(), "ackall_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "AckAll" })
+            {
+                Call(main, "LoadProtocolInformation");
+                int iAck = ProjectTagInformation.AddTag(5452, new CommonConstants.Prizm3TagStructure { _TagAddress = "Y005", _TagName = "AckAll", _NoOfBytes = 0 });
+                // Word 0 assigned with acknowledge per alarm; then Project configuration, Acknowledge all, OK.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    Get<ComboBox>(alarms, "cmbTagList").SelectedIndex = 0;
+                    Run(alarms, "btnAssign_Click");
+                });
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnAutoAckAll").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                // Alarms: Y005 to acknowledge all, alarm 1 accepted; Set Parameters opens the alarm parameters.
+                string parameters = null;
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    if (f is AlarmParameters)
+                    {
+                        parameters = f.Text;
+                        return;
+                    }
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    var all = Get<ComboBox>(alarms, "cmbAckAllAlarmOnTag");
+                    all.SelectedIndex = all.FindString("Y005");
+                    Get<DataGridView>(alarms, "dgAlarmsInfo").CurrentCell = Get<DataGridView>(alarms, "dgAlarmsInfo")[1, 1];
+                    Run(alarms, "btnAccept_Click");
+                    if (Get<Button>(alarms, "btnUCNewAlarm_SetParameters").Enabled)
+                        Call(alarms, "btnUCNewAlarm_SetParameters_Click_1", alarms, System.EventArgs.Empty);
+                });
+                Assert.Equal("Alarm Parameters", parameters);
+                Assert.True(main.SaveProject(false));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                // After reopen the panel shows Y005, and the alarms keep it.
+                string shown = null;
+                Item(main, "Alarms>Alarms", f => shown = Get<ComboBox>((UCNewAlarm)f.Controls[0], "cmbAckAllAlarmOnTag").Text);
+                Assert.StartsWith("Y005", shown);
+                Assert.All(main.ProjectAlarms, a => Assert.Equal(iAck, a.AutoAckTagId));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void TheAlarmScanTimeOutsideItsRangeIsRefusedAndANewProjectsLiesInIt()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                Call(main, "LoadProtocolInformation");
+                Assert.InRange(((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime, 1, 60);
+                // Project configuration, Alarm page: each time typed and the box left, then OK.
+                var refused = new System.Collections.Generic.List<bool>();
+                var messages = Item(main, "Project>Project configuration", f =>
+                {
+                    var box = Get<TextBox>(f, "tbxAlarmScanTime");
+                    foreach (string strTime in new[] { "abc", "0", "99", "7" })
+                    {
+                        box.Text = strTime;
+                        var e = new System.ComponentModel.CancelEventArgs();
+                        Call(box, "OnValidating", e);
+                        refused.Add(e.Cancel);
+                    }
+                    Click(f, "btnOk_Click");
+                });
+                Assert.Equal(new[] { true, true, true, false }, refused);
+                Assert.Equal(new[] { ": Range is 1-60 Milliseconds", ": Range is 1-60 Milliseconds", ": Range is 1-60 Milliseconds" }, messages);
+                Assert.Equal(7, ((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime);
+            }
+        }
+
+        [Fact]
+        public void TheAlarmPrintersCancelLeavesItsSettingsAsTheyWereAlsoInTheSavedFile()
+        {
+            InProgramFolder(545);
+            string file = Path.Combine(Path.GetTempPath(), "almprinter_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Printer" })
+            {
+                System.Func<string> shown = () =>
+                {
+                    string strShown = null;
+                    Item(main, "Alarms>Setup alarms printer", f => strShown = Get<RadioButton>(f, "rbtnAlarmsPrinter_LPT1").Checked + " " + Get<RadioButton>(f, "rbtnAlarmsPrinter_USB").Checked + " " + Get<NumericUpDown>(f, "nbtnAlarmsPrinter_Gap").Value + " " + Get<ListBox>(f, "lbxAlarmsPrinter_Selected").Items.Count);
+                    return strShown;
+                };
+                // LPT1, OK.
+                Item(main, "Alarms>Setup alarms printer", f =>
+                {
+                    Get<RadioButton>(f, "rbtnAlarmsPrinter_LPT1").Checked = true;
+                    Get<Button>(f, "btnAlarmsPrinter_OK").PerformClick();
+                });
+                string before = shown();
+                Assert.Equal("True False 0 0", before);
+                // USB, gap 5 and a field added, then Cancel.
+                Item(main, "Alarms>Setup alarms printer", f =>
+                {
+                    Get<RadioButton>(f, "rbtnAlarmsPrinter_USB").Checked = true;
+                    Get<NumericUpDown>(f, "nbtnAlarmsPrinter_Gap").Value = 5;
+                    Get<ListBox>(f, "lbxAlarmsPrinter_From").SelectedIndex = 0;
+                    Click(f, "btnAlarmsPrinter_Select_Click");
+                    Click(f, "btnAlarmsPrinter_Cancel_Click");
+                });
+                Assert.Equal(before, shown());
+                Assert.True(main.SaveProject(false));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                Assert.Equal(before, shown());
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ExportedAlarmsComeBackOnImportAndLinesThatCannotBeReadAreLogged()
         {
             InProgramFolder(545);
