@@ -81,6 +81,36 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 82: Rename (F2) of the second screen's node in the Screen Explorer, the name typed in its box: the host
+        // gets the screen's old name (the node's Tag) and the node is labelled as the explorer labels it; a blank name
+        // leaves the node as it was.
+        [Fact]
+        public void RenameInTheScreenExplorerRenamesTheScreenAndABlankNameIsCancelled()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                string strOld = null;
+                mdi._screenMDIRenameScreen += (p, o, n) => strOld = o;
+                var tree = DialogDriver.Get<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                TreeNode node = tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                foreach (string strName in new[] { " ", "Gamma" })
+                {
+                    DialogDriver.Run(mdi, "cmSMDI_Rename_Click");
+                    DialogDriver.Get<TextBox>(tree, "edit_text_box").Text = strName;
+                    DialogDriver.Run(tree, "LabelEditFinished");
+                    if (strOld == null)
+                        Assert.Equal("00002:Screen2", node.Text);
+                }
+
+                Assert.Equal("Screen2", strOld);
+                Assert.Equal("00002:Gamma", node.Text);
+                Assert.Equal("Gamma", mdi.ScreenInformationList[1].strScrName);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void AScreensTasksAreShownAgainWhenItIsReopened()
         {

@@ -641,10 +641,11 @@ namespace ScreenInformation
             try
             {
                 int iFormIndex = -1;
-                // Label is null when the edit is cancelled, and blank labels are ignored, so the
-                // old name stays.
+                // Label is null when the edit is cancelled; the edit is cancelled here too, so a
+                // blank or taken name leaves the node as it was and a new name labels it below.
                 if (e.Label != null)
                 {
+                    e.CancelEdit = true;
                     if (e.Label.Trim() != "")
                     {
                         // A name that already exists cancels the edit so two screens never share a
@@ -659,12 +660,13 @@ namespace ScreenInformation
                         else
                         {
                             //Call Rename Screen event
-                            this._screenMDIRenameScreen.Invoke(this._screenMDIProjectID, e.Node.Text, e.Label.Trim());                            
+                            string strOldName = e.Node.Tag.ToString();
+                            this._screenMDIRenameScreen.Invoke(this._screenMDIProjectID, strOldName, e.Label.Trim());                            
                             for (int iCtr = 0; iCtr < this._screenMDIScreenInfoList.Count; iCtr++)
                             {
-                                // Records are matched by the old node text, which must equal the
-                                // stored screen name.
-                                if (_screenMDIScreenInfoList[iCtr].strScrName == e.Node.Text)
+                                // Records are matched by the old name, the node's Tag (its text
+                                // carries the number too).
+                                if (_screenMDIScreenInfoList[iCtr].strScrName == strOldName)
                                 {
                                     // Only the open form of the active screen gets its caption
                                     // updated here.
@@ -673,7 +675,7 @@ namespace ScreenInformation
                                         iFormIndex = GetScreenFormIndex(ClassList.CommonConstants.iActiveScreenNumber);
                                         if (iFormIndex != -1)
                                         {
-                                            ScreenObjects[iFormIndex].Text = e.Label.Trim();
+                                            ScreenObjects[iFormIndex].Text = ScreenObjects[iFormIndex].ScreenName = e.Label.Trim();
                                             ScreenObjects[iFormIndex].Refresh();
                                         }
                                     }
@@ -688,6 +690,9 @@ namespace ScreenInformation
 
                                     this.ScreenInformationList.RemoveAt(iCtr);
                                     this.ScreenInformationList.Insert(iCtr, Info);
+                                    // The node is labelled as the explorer labels it.
+                                    e.Node.Tag = Info.strScrName;
+                                    e.Node.Text = ManageStringLengthOfScreenNumber(Info.usScrNumber) + _screenMDIResource.GetString("strColon") + Info.strScrName;
                                 }
                             }
 
