@@ -42,6 +42,11 @@ namespace Tests
             var mdi = DesignerWith(out screen, rect);
             try
             {
+                // Issue 82: as the grid stores a description and Bookmark Yes in the screen's record.
+                var info = mdi.ScreenInformationList[0];
+                info.strDescription = "Pumps";
+                info.btBookmarks = 1;
+                mdi.ScreenInformationList[0] = info;
                 DialogDriver.Run(mdi, "msmiDuplicate_Click");
 
                 Assert.Equal(2, mdi.ScreenInformationList.Count);
@@ -51,6 +56,8 @@ namespace Tests
                 Assert.NotSame(rect, copy);
                 Assert.Equal(rect.ShapeTL, copy.ShapeTL);
                 Assert.Equal(rect.ShapeBR, copy.ShapeBR);
+                Assert.Equal("Pumps", mdi.GetScreenData(number).ScreenDescription);
+                Assert.Equal(1, mdi.GetScreenData(number).Bookmark);
             }
             finally { mdi.Close(); }
         }

@@ -510,8 +510,9 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// Duplicate: the screen before pIndex is copied under the new name and number, with a
-        /// copy of each of its shapes (through the shape's copy constructor, as paste copies).
+        /// Duplicate: the screen before pIndex is copied under the new name and number, with its
+        /// description, password and bookmark and a copy of each of its shapes (through the shape's
+        /// copy constructor, as paste copies).
         /// </summary>
         private void ScreenData_DuplicateScreen(int pProjectID, string pScreenName, int pScreenNumber, int pIndex)
         {
@@ -521,6 +522,10 @@ namespace ScreenInformation
             objInfo.strScrName = pScreenName;
             ScreenData_InsertScreen(pProjectID, objInfo);
             ClassList.Screen objScreen = GetScreenData(pScreenNumber);
+            // The copy's data takes the description, password and bookmark of its record too.
+            objScreen.ScreenDescription = objInfo.strDescription;
+            objScreen.Password = (short)objInfo.sPassword;
+            objScreen.Bookmark = (byte)objInfo.btBookmarks;
             foreach (Shape objShape in objSource.ScreenShapes)
             {
                 System.Reflection.ConstructorInfo copy = objShape.GetType().GetConstructor(new System.Type[] { objShape.GetType() });
