@@ -121,6 +121,42 @@ namespace Tests
             screen.UndoAction();
             Assert.Equal(new System.Drawing.Point(10, 10), a.ShapeTL);
         }
+        // Issue 82: a rectangle selected by a click moves one pixel on Right, a clicked line one grid step on Down with
+        // snap on, from where each is (not by the distance from the click).
+        [Fact]
+        public void ArrowKeysMoveAClickedRectangleAndLineFromWhereTheyAre()
+        {
+            var rect = new ClassList.Rectangle(41, 43, 81, 73);
+            var line = new Line(100, 100, 140, 120);
+            var screen = ScreenWith(rect, line);
+            System.Action<int, int, Keys> clickAndKey = (x, y, key) =>
+            {
+                using (var form = new Form())
+                    screen.OnMouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0), form, null);
+                screen.OnMouseUp(null, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                screen.Screen_KeyDown(new KeyEventArgs(key), null);
+                Key(screen, key);
+            };
+            bool blSnap = CommonConstants.ProductDataInfo.BlSnapToGrid;
+            var grid = CommonConstants.ProductDataInfo.SzAlphanumericGridSize;
+            try
+            {
+                CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
+                CommonConstants.ProductDataInfo.BlSnapToGrid = false;
+                clickAndKey(60, 60, Keys.Right);
+                Assert.Equal(new System.Drawing.Point(42, 43), rect.ShapeTL);
+                CommonConstants.ProductDataInfo.BlSnapToGrid = true;
+                CommonConstants.ProductDataInfo.SzAlphanumericGridSize = new System.Drawing.Size(8, 8);
+                clickAndKey(120, 110, Keys.Down);
+                Assert.Equal(new System.Drawing.Point(100, 108), line.ShapeTL);
+                Assert.Equal(new System.Drawing.Point(140, 128), line.ShapeBR);
+            }
+            finally
+            {
+                CommonConstants.ProductDataInfo.BlSnapToGrid = blSnap;
+                CommonConstants.ProductDataInfo.SzAlphanumericGridSize = grid;
+            }
+        }
         // Issue 70: a pie of 30 to 200 degrees, copied and pasted one gap down and right, keeps its angles.
         [Fact]
         public void APastedPieKeepsItsAngles()

@@ -9,7 +9,6 @@ namespace ClassList
     [Serializable]
     public partial class Line : Shape
     {
-        public int x1, y1;
         public int LineStartXIndirectAddressTagID { get; set; } = -1;
         public int LineStartYIndirectAddressTagID { get; set; } = -1;
         public int LineEndXIndirectAddressTagID { get; set; } = -1;

@@ -19,7 +19,6 @@ namespace ClassList
         /// shapes' SetlangaugeText use them); a new object's texts are in the project's languages.
         /// </summary>
         protected int[] _rectangleLangID = LanguageIDs(CommonConstants.LanguageIdList);
-        public int x1, y1;
 
         public Rectangular()
         {

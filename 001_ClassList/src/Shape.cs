@@ -375,6 +375,13 @@ namespace ClassList
             _shapeStartBR = _shapeBR;
         }
 
+        /// <summary>
+        /// The start of a move by an arrow key (Screen_KeyDown sets x1, then y1, to the top-left
+        /// corner): a move (handle 0) from there and from where the shape is, as OnMouseMove reads it.
+        /// </summary>
+        public int x1 { get { return _shapeMouseStart.X; } set { StartMouseOperation(0, value, _shapeMouseStart.Y); } }
+        public int y1 { get { return _shapeMouseStart.Y; } set { _shapeMouseStart.Y = value; } }
+
         public void EndMouseOperation()
         {
             _shapeMouseHandle = 0;
