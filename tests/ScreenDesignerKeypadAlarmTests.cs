@@ -66,6 +66,31 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        static void GridEdited(ScreenMDI mdi)
+        {
+            typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+        }
+
+        // Issue 83: a drawn numerical data entry takes Keypad Yes in the grid (its keypad press task is linked to its
+        // screen and object); with no keypad screen, Compile's row names the keypad screen, not the entry's.
+        [Fact]
+        public void ADrawnDataEntryTakesKeypadYesAndCompileNamesItsKeypadScreen()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var entry = Assert.IsType<RegisterDataEntry>(Draw(mdi, "msmiNumericalDataEntry_Click"));
+                ((RegDataEntryProperties)((PropertyGrid)Field(mdi, "pGridScreenMDI_Properties")).SelectedObject).Keypad = ScreenInformation.List._listOfBoolValues[1];
+                GridEdited(mdi);
+
+                Assert.True(entry.Keypad);
+                var errors = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).Compile(mdi.ScreenInformationList[0]).Cast<CommonConstants.ErrorInfo>();
+                Assert.Equal("Screen0", errors.Single(e => e.btErrorType == (byte)ErrorType.SCREEN_NOT_DEFINED).strScreenNotDefined);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void ColumnAddedInTheColumnEditorOfANewAlarmWindowIsKept()
         {

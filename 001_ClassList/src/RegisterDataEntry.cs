@@ -64,9 +64,10 @@ namespace ClassList
             return Keypad;
         }
 
-        /// <summary>The keypad popup screen the entry opens.</summary>
+        /// <summary>The keypad popup screen the entry opens; pScreenName becomes its name as the grid names it.</summary>
         public override int GetScreenNumber(ref string pScreenName)
         {
+            pScreenName = "Screen" + PopUpScreenNumber;
             return PopUpScreenNumber;
         }
 

@@ -34,7 +34,11 @@ namespace ClassList
                 case DrawingObjects.TEXTWIZARD: return new TextWizard(pX, pY, pX, pY);
                 case DrawingObjects.BITMAP: return new Picture(pX, pY, pX, pY);
                 case DrawingObjects.ADVANCEDPICTURE: return new AdvancedPicture(pX, pY, pX, pY);
-                case DrawingObjects.DATAENTRYREGISTER: return new RegisterDataEntry(pX, pY, pX, pY);
+                case DrawingObjects.DATAENTRYREGISTER:
+                    // The keypad press task the grid's Keypad Yes links to the screen and object, as the factory screens give it.
+                    RegisterDataEntry dataEntry = new RegisterDataEntry(pX, pY, pX, pY);
+                    dataEntry.SetTasksForFactoryScreenObject(dataEntry.PopUpScreenNumber, ScreenNumber, dataEntry.ObjectNumber);
+                    return dataEntry;
                 case DrawingObjects.DATAENTRYCOIL: return new CoilDataEntry(pX, pY, pX, pY);
                 case DrawingObjects.DISPLAYDATAREGISTER: return new RegisterDisplayData(pX, pY, pX, pY);
                 case DrawingObjects.DISPLAYDATACOIL: return new CoilDisplayData(pX, pY, pX, pY);
