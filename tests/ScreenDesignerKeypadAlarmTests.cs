@@ -91,6 +91,25 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB.
+        [Fact]
+        public void ABitEntryTakesAProjectBitTag()
+        {
+            DialogDriver.NoProjectTags();
+            int iBitB = ProjectTagInformation.AddTag(8301, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0002", _TagName = "BitB", _TagType = (byte)CommonConstants.TagType.COIL, _ReadWrite = 50 });
+            var mdi = new ScreenMDI(ProjectType.C1240) { ProjectID = 8301 };
+            try
+            {
+                mdi.Show();
+                var grid = (PropertyGrid)Field(mdi, "pGridScreenMDI_Properties");
+                var entry = Assert.IsType<CoilDataEntry>(Draw(mdi, "msmiBitDataEntry_Click"));
+                ((CoilDataEntryProperties)grid.SelectedObject).TagName = "BitB";
+                GridEdited(mdi);
+                Assert.Equal(iBitB, entry.ShapeDirectAddressTagID);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
+
         [Fact]
         public void ColumnAddedInTheColumnEditorOfANewAlarmWindowIsKept()
         {

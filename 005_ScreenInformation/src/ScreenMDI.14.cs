@@ -49,6 +49,8 @@ namespace ScreenInformation
                     _screenMDICoilDataEntProp.ScreenNumbersList.Add(ScreenInformationList[screenCount].usScrNumber);
                 }
             }
+            // The grid's bit tags (TagName looks names up there) and keypad screens, as the bit display's reader gives its grid.
+            _screenMDICoilDataEntProp.UpdateTagBrowserList(_screenMDIBitTagInformation, _screenMDITagInformation);
              // The name is written both to the shape and to the property sheet, so the two stay
              // equal. Coil data entry names carry no object count; the count goes into Id instead.
              _screenMDICoilDataEntProp.Name = ((Shape)_screenMDIObjectList[pIndex]).ShapeName = 
