@@ -37,12 +37,13 @@ namespace Tests
 
         static object Field(object o, string name) { return o.GetType().GetField(name, ALL).GetValue(o); }
 
-        static Shape Draw(ScreenMDI mdi, string pstrTool)
+        // With pblScreenMenu, the tool of the screen's right-click Draw menu (ScreenForm's handler).
+        static Shape Draw(ScreenMDI mdi, string pstrTool, bool pblScreenMenu = false)
         {
             DialogDriver.Run(mdi, "msmiNew_Click");
             ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
-            Form form = mdi.MdiChildren[0];
-            DialogDriver.Run(mdi, pstrTool);
+            Form form = mdi.ActiveMdiChild;
+            DialogDriver.Run(pblScreenMenu ? (object)form : mdi, pstrTool);
             Mouse(form, "OnMouseDown", 40, 40);
             Mouse(form, "OnMouseMove", 200, 120);
             Mouse(form, "OnMouseUp", 200, 120);
@@ -91,11 +92,13 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB.
+        // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
+        // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
         [Fact]
-        public void ABitEntryTakesAProjectBitTag()
+        public void ABitEntryTakesAProjectBitTagAndAWriteValueButtonATwoByteValue()
         {
             DialogDriver.NoProjectTags();
+            ProjectTagInformation.AddTag(8301, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1, _ReadWrite = 50 });
             int iBitB = ProjectTagInformation.AddTag(8301, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0002", _TagName = "BitB", _TagType = (byte)CommonConstants.TagType.COIL, _ReadWrite = 50 });
             var mdi = new ScreenMDI(ProjectType.C1240) { ProjectID = 8301 };
             try
@@ -106,6 +109,12 @@ namespace Tests
                 ((CoilDataEntryProperties)grid.SelectedObject).TagName = "BitB";
                 GridEdited(mdi);
                 Assert.Equal(iBitB, entry.ShapeDirectAddressTagID);
+
+                Draw(mdi, "msmiWriteValueToTag_Click", true);
+                var button = (SimpleButtonProperties)grid.SelectedObject;
+                button.TagName = "RegA";
+                button.uiNumber = 1234;
+                Assert.Equal(1234u, button.uiNumber);
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }

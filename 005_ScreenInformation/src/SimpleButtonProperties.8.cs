@@ -426,11 +426,14 @@ namespace ScreenInformation
 
               SimpleList._simpleListTagName = new string[pArrayList.Count];
               SimpleList._simpleListTagAddress = new string[pArrayList.Count];
+              SimpleList._simpleListTagDataType = new byte[pArrayList.Count];
 
               for (int i = 0; i < pArrayList.Count; i++)
               {
                   SimpleList._simpleListTagName[i] = ((ClassList.CommonConstants.Prizm3TagStructure)pArrayList[i])._TagName;
                   SimpleList._simpleListTagAddress[i] = ((ClassList.CommonConstants.Prizm3TagStructure)pArrayList[i])._TagAddress.ToString();
+                  // The tag's size in bytes, which TagName reads at the name's index for the data types it offers.
+                  SimpleList._simpleListTagDataType[i] = ((ClassList.CommonConstants.Prizm3TagStructure)pArrayList[i])._NoOfBytes;
                   // Entries are appended here and this list is not cleared in this method, so
                   // repeated calls add to it.
                   _sblstPrizm3TagStructure.Add(((ClassList.CommonConstants.Prizm3TagStructure)pArrayList[i]));
