@@ -119,6 +119,26 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
+        // Issue 83: a password keypad (Draw > Keypad) copied and pasted is added as a copy with its colour.
+        [Fact]
+        public void APasswordKeypadIsCopiedAndPasted()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var keypad = Assert.IsType<KeypadPassword>(Draw(mdi, "msmiKeypad_Click"));
+                keypad.ShapeBgColor = 5;
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+
+                var copy = Assert.IsType<KeypadPassword>(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]);
+                Assert.NotSame(keypad, copy);
+                Assert.Equal(5, copy.ShapeBgColor);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void ColumnAddedInTheColumnEditorOfANewAlarmWindowIsKept()
         {

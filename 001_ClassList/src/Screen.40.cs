@@ -133,6 +133,7 @@ namespace ClassList
     || (pShape._shapeID == DrawingObjects.ASCIIKEYPAD)
     || (pShape._shapeID == DrawingObjects.CUSTOMKEYPAD)
     || (pShape._shapeID == DrawingObjects.KEYPADWITHTAG)
+    || (pShape._shapeID == DrawingObjects.KEYPADPASSWORD)
     || (pShape._shapeID == DrawingObjects.HISTORICALTRENDS)
     || (pShape._shapeID == DrawingObjects.ACKNOWLEDGE_ALARM) || (pShape._shapeID == DrawingObjects.ACKNOWLEDGE_ALL_ALARMS)
     || (pShape._shapeID == DrawingObjects.NEXT_ALARM) || (pShape._shapeID == DrawingObjects.PREV_ALARM)
@@ -274,6 +275,8 @@ namespace ClassList
      lShape = new CustomKeypad(((CustomKeypad)pShape));
     else if (pShape._shapeID == DrawingObjects.KEYPADWITHTAG)
      lShape = new KeypadWithTag(((KeypadWithTag)pShape));
+    else if (pShape._shapeID == DrawingObjects.KEYPADPASSWORD)
+     lShape = new KeypadPassword(((KeypadPassword)pShape));
 				else if (pShape._shapeID == DrawingObjects.GROUP)
 				{
 					lShape = new Group(((Group)pShape));
