@@ -37,12 +37,13 @@ namespace Tests
 
         static object Field(object o, string name) { return o.GetType().GetField(name, ALL).GetValue(o); }
 
-        static Shape Draw(ScreenMDI mdi, string pstrTool)
+        // With pblScreenMenu, the tool of the screen's right-click Draw menu (ScreenForm's handler).
+        static Shape Draw(ScreenMDI mdi, string pstrTool, bool pblScreenMenu = false)
         {
             DialogDriver.Run(mdi, "msmiNew_Click");
             ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
-            Form form = mdi.MdiChildren[0];
-            DialogDriver.Run(mdi, pstrTool);
+            Form form = mdi.ActiveMdiChild;
+            DialogDriver.Run(pblScreenMenu ? (object)form : mdi, pstrTool);
             Mouse(form, "OnMouseDown", 40, 40);
             Mouse(form, "OnMouseMove", 200, 120);
             Mouse(form, "OnMouseUp", 200, 120);
@@ -62,6 +63,78 @@ namespace Tests
                 Assert.All(keypad.KeysInformation, k => Assert.NotNull(k));
                 var grid = (PropertyGrid)Field(mdi, "pGridScreenMDI_Properties");
                 Assert.Equal("AsciiKeypadProperties", grid.SelectedObject.GetType().Name);
+            }
+            finally { mdi.Close(); }
+        }
+
+        static void GridEdited(ScreenMDI mdi)
+        {
+            typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+        }
+
+        // Issue 83: a drawn numerical data entry takes Keypad Yes in the grid (its keypad press task is linked to its
+        // screen and object); with no keypad screen, Compile's row names the keypad screen, not the entry's.
+        [Fact]
+        public void ADrawnDataEntryTakesKeypadYesAndCompileNamesItsKeypadScreen()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var entry = Assert.IsType<RegisterDataEntry>(Draw(mdi, "msmiNumericalDataEntry_Click"));
+                ((RegDataEntryProperties)((PropertyGrid)Field(mdi, "pGridScreenMDI_Properties")).SelectedObject).Keypad = ScreenInformation.List._listOfBoolValues[1];
+                GridEdited(mdi);
+
+                Assert.True(entry.Keypad);
+                var errors = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).Compile(mdi.ScreenInformationList[0]).Cast<CommonConstants.ErrorInfo>();
+                Assert.Equal("Screen0", errors.Single(e => e.btErrorType == (byte)ErrorType.SCREEN_NOT_DEFINED).strScreenNotDefined);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
+        // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
+        [Fact]
+        public void ABitEntryTakesAProjectBitTagAndAWriteValueButtonATwoByteValue()
+        {
+            DialogDriver.NoProjectTags();
+            ProjectTagInformation.AddTag(8301, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1, _ReadWrite = 50 });
+            int iBitB = ProjectTagInformation.AddTag(8301, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0002", _TagName = "BitB", _TagType = (byte)CommonConstants.TagType.COIL, _ReadWrite = 50 });
+            var mdi = new ScreenMDI(ProjectType.C1240) { ProjectID = 8301 };
+            try
+            {
+                mdi.Show();
+                var grid = (PropertyGrid)Field(mdi, "pGridScreenMDI_Properties");
+                var entry = Assert.IsType<CoilDataEntry>(Draw(mdi, "msmiBitDataEntry_Click"));
+                ((CoilDataEntryProperties)grid.SelectedObject).TagName = "BitB";
+                GridEdited(mdi);
+                Assert.Equal(iBitB, entry.ShapeDirectAddressTagID);
+
+                Draw(mdi, "msmiWriteValueToTag_Click", true);
+                var button = (SimpleButtonProperties)grid.SelectedObject;
+                button.TagName = "RegA";
+                button.uiNumber = 1234;
+                Assert.Equal(1234u, button.uiNumber);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
+
+        // Issue 83: a password keypad (Draw > Keypad) copied and pasted is added as a copy with its colour.
+        [Fact]
+        public void APasswordKeypadIsCopiedAndPasted()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var keypad = Assert.IsType<KeypadPassword>(Draw(mdi, "msmiKeypad_Click"));
+                keypad.ShapeBgColor = 5;
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+
+                var copy = Assert.IsType<KeypadPassword>(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]);
+                Assert.NotSame(keypad, copy);
+                Assert.Equal(5, copy.ShapeBgColor);
             }
             finally { mdi.Close(); }
         }
