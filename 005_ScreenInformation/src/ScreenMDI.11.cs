@@ -661,7 +661,7 @@ namespace ScreenInformation
                         {
                             //Call Rename Screen event
                             string strOldName = e.Node.Tag.ToString();
-                            this._screenMDIRenameScreen.Invoke(this._screenMDIProjectID, strOldName, e.Label.Trim());                            
+                            this._screenMDIRenameScreen?.Invoke(this._screenMDIProjectID, strOldName, e.Label.Trim());                            
                             for (int iCtr = 0; iCtr < this._screenMDIScreenInfoList.Count; iCtr++)
                             {
                                 // Records are matched by the old name, the node's Tag (its text
