@@ -59,6 +59,31 @@ namespace Tests
             return Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>());
         }
 
+        // Colour piIndex of the product's palette, as the grids' colour boxes give it.
+        static System.Drawing.Color Palette(int piIndex)
+        {
+            int[,] c = CommonConstants.ProductDataInfo.ColorArray;
+            return System.Drawing.Color.FromArgb(c[piIndex, 0], c[piIndex, 1], c[piIndex, 2]);
+        }
+
+        // The object drawn on a white page.
+        static System.Drawing.Bitmap Drawn(Shape pShape)
+        {
+            var bitmap = new System.Drawing.Bitmap(320, 320);
+            using (var g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                g.Clear(System.Drawing.Color.White);
+                pShape.Draw(g);
+            }
+            return bitmap;
+        }
+
+        // The rows of the page that hold a pixel of colour pColor.
+        static int Rows(System.Drawing.Bitmap pPage, System.Drawing.Color pColor)
+        {
+            return Enumerable.Range(0, pPage.Height).Count(y => Enumerable.Range(0, pPage.Width).Any(x => pPage.GetPixel(x, y).ToArgb() == pColor.ToArgb()));
+        }
+
         [Fact]
         public void ADraggedPieSweepsFromItsFirstToItsSecondAngle()
         {
@@ -786,6 +811,32 @@ namespace Tests
                 main.Dispose();
                 Directory.Delete(dir, true);
             }
+        }
+
+        // Issue 76: a multilingual text given text colour 12, background 5, a border in colour 9 and a 20 pt font in its
+        // grid is drawn in them.
+        [Fact]
+        public void AMultilingualTextIsDrawnInItsGridsColoursAndFont()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape text = Draw(mdi, "msmiMessage_Click");
+                var props = Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TextColorValue = Palette(12);
+                props.BackgroundColorValue = Palette(5);
+                props.Border = "Yes";
+                props.BorderColorValue = Palette(9);
+                props.Font = new System.Drawing.Font("DejaVu Sans", 20f);
+                GridEdited(mdi);
+                using (var page = Drawn(text))
+                {
+                    Assert.Equal(new[] { Palette(9).ToArgb(), Palette(5).ToArgb() }, new[] { page.GetPixel(40, 150).ToArgb(), page.GetPixel(185, 155).ToArgb() });
+                    Assert.True(Rows(page, Palette(12)) > 15);
+                }
+            }
+            finally { mdi.Close(); }
         }
     }
 }

@@ -167,6 +167,12 @@ namespace ClassList
             return "";
         }
 
+        /// <summary>The font the object's text is drawn in; the kinds with a font of their own give it.</summary>
+        protected virtual Font DisplayFont()
+        {
+            return SystemFonts.DefaultFont;
+        }
+
         /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
         public override void Draw(Graphics pG)
         {
@@ -184,7 +190,7 @@ namespace ClassList
             string text = DisplayText();
             if (!string.IsNullOrEmpty(text))
                 using (Brush brush = new SolidBrush(_shapeTextColor))
-                    pG.DrawString(text, SystemFonts.DefaultFont, brush, rect);
+                    pG.DrawString(text, DisplayFont(), brush, rect);
             SetReadKeyPadCoordinate();
         }
     }

@@ -117,6 +117,20 @@ namespace ClassList
                 chars[i] = (char)TextChar[lang][i];
             return new string(chars);
         }
+
+        /// <summary>Drawn in the colours its grid sets (CommonProperty: text, background, and the border's when it has one) and in its font.</summary>
+        public override void Draw(Graphics pG)
+        {
+            _shapeTextColor = PaletteColor(_textWizardComProp._yTextCol);
+            _shapeFillColor = PaletteColor(_textWizardComProp._yBgCol);
+            _shapeLineColor = PaletteColor(_textWizardComProp._bBorder != 0 ? _textWizardComProp._yBorderCol : _textWizardComProp._yBgCol);
+            base.Draw(pG);
+        }
+
+        protected override Font DisplayFont()
+        {
+            return MappedFont ?? base.DisplayFont();
+        }
         public TextWizard()
         {
             _shapeID = DrawingObjects.TEXTWIZARD;
