@@ -60,10 +60,13 @@ namespace ClassList
             WriteFields(pfilestream, typeof(NewAlarmWindow));
         }
 
+        /// <summary>Reads what Write wrote; the text and background colours come from the record's palette indices.</summary>
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(NewAlarmWindow));
+            _shapeTextColor = PaletteColor(_shapeEV3Shape._FGColor);
+            _shapeFillColor = PaletteColor(_shapeEV3Shape._BGColor);
         }
 
         /// <summary>Shown inside the frame: the object's name.</summary>
