@@ -838,5 +838,25 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 76: a bar graph given fill colour 12 in its grid is drawn with its bar in it.
+        [Fact]
+        public void ABarGraphsBarIsDrawnInItsGridsFillColour()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiBarGraph_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 260, step == "OnMouseDown" ? 20 : 260, 0) });
+                Shape graph = Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>());
+                Assert.IsType<SingleBargraphPropeties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FillColor = "12";
+                GridEdited(mdi);
+                using (var page = Drawn(graph))
+                    Assert.True(Rows(page, Palette(12)) > 5);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -78,7 +78,7 @@ namespace ClassList
             ReadFields(pfilestream, typeof(SingleBargraph));
         }
 
-        /// <summary>Drawn by the multi bar graph's own drawing, as one bar in this graph's direction.</summary>
+        /// <summary>Drawn by the multi bar graph's own drawing, as one bar in this graph's direction and fill colour.</summary>
         public override void Draw(Graphics pG)
         {
             if (_singleBargraphView == null)
@@ -86,6 +86,7 @@ namespace ClassList
             _singleBargraphView.SetTopLeft(_shapeTL.X, _shapeTL.Y);
             _singleBargraphView.SetBottomRight(_shapeBR.X, _shapeBR.Y);
             _singleBargraphView.Style = _singleBargraphStyles[Direction];
+            _singleBargraphView.FillColorIndex[0] = CommonConstants.GetColorIndex(_shapeFillColor);
             _singleBargraphView.Draw(pG);
             SetReadKeyPadCoordinate();
         }
