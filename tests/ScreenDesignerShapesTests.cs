@@ -78,10 +78,11 @@ namespace Tests
             return bitmap;
         }
 
-        // The rows of the page that hold a pixel of colour pColor.
+        // The rows of the page that hold a pixel of colour pColor (or, smoothing a text, next to it).
         static int Rows(System.Drawing.Bitmap pPage, System.Drawing.Color pColor)
         {
-            return Enumerable.Range(0, pPage.Height).Count(y => Enumerable.Range(0, pPage.Width).Any(x => pPage.GetPixel(x, y).ToArgb() == pColor.ToArgb()));
+            System.Func<System.Drawing.Color, bool> near = c => System.Math.Abs(c.R - pColor.R) + System.Math.Abs(c.G - pColor.G) + System.Math.Abs(c.B - pColor.B) < 16;
+            return Enumerable.Range(0, pPage.Height).Count(y => Enumerable.Range(0, pPage.Width).Any(x => near(pPage.GetPixel(x, y))));
         }
 
         [Fact]
@@ -855,6 +856,36 @@ namespace Tests
                 GridEdited(mdi);
                 using (var page = Drawn(graph))
                     Assert.True(Rows(page, Palette(12)) > 5);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 76: a Go to given text colour 12 and background 5, and a Toggle Bit button given pattern 3 in colour 9, in
+        // their grids are drawn in them.
+        [Fact]
+        public void AGotoAndAToggleButtonAreDrawnInTheirGridsColoursAndPattern()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape go = Draw(mdi, "msmiGotoScreen_Click");
+                var props = Assert.IsType<NavigationButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TextColor = "12";
+                props.BackgroundColor = "5";
+                GridEdited(mdi);
+                using (var page = Drawn(go))
+                    Assert.Equal(new[] { Palette(5).ToArgb(), 1 }, new[] { page.GetPixel(45, 155).ToArgb(), System.Math.Sign(Rows(page, Palette(12))) });
+
+                DialogDriver.Run(mdi, "msmiToggleBit_Click");
+                Drag(mdi.MdiChildren[0], 200, 300);
+                Shape toggle = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last();
+                var toggleProps = Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                toggleProps.Pattern = "3";
+                toggleProps.PatternColor = "9";
+                GridEdited(mdi);
+                using (var page = Drawn(toggle))
+                    Assert.True(Rows(page, Palette(9)) > 30);
             }
             finally { mdi.Close(); }
         }

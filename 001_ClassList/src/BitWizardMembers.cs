@@ -637,13 +637,31 @@ namespace ClassList
             ReadFields(pfilestream, typeof(BitWizard));
         }
 
+        /// <summary>Whether the off text is shown: a lamp's or a button's with feedback while it is simulated off.</summary>
+        private bool ShowsOffText { get { return _bwSimulation == "Off" && (_bitwizardFBTag || _shapeID == DrawingObjects.BITLAMP); } }
+
         /// <summary>Shown inside the frame: the off text while a lamp or a button with feedback is simulated off, else the on text.</summary>
         protected override string DisplayText()
         {
             int lang = Math.Min(_bitwizardIndexSimLang, _bitwizardOffTxtChar.Length - 1);
-            bool off = _bwSimulation == "Off" && (_bitwizardFBTag || _shapeID == DrawingObjects.BITLAMP);
-            string text = off && lang >= 0 ? CommonConstants.UShortArrayToString(_bitwizardOffTxtChar[lang]) : "";
+            string text = ShowsOffText && lang >= 0 ? CommonConstants.UShortArrayToString(_bitwizardOffTxtChar[lang]) : "";
             return text != "" ? text : GetFactoryScreenObjectName();
+        }
+
+        /// <summary>Drawn in the text, background and pattern colours, the pattern and the font its grid sets for the text it shows.</summary>
+        public override void Draw(Graphics pG)
+        {
+            TextInfo info = ShowsOffText ? _bwOffTextInfo : _bwOnTextInfo;
+            _shapeTextColor = PaletteColor(info._txtinfoTxtColIndex);
+            _shapeFillColor = PaletteColor(info._txtinfoLblTxtBgColIndex);
+            _shapePatternColor = PaletteColor(info._txtinfoLblTxtPatternColIndex);
+            _shapeBrushValue = (int)info._txtinfoLblTxtPatternIndex;
+            base.Draw(pG);
+        }
+
+        protected override Font DisplayFont()
+        {
+            return (ShowsOffText ? _bwOffTextMappedFont : _bwOnTextMappedFont) ?? base.DisplayFont();
         }
         #endregion
     }
