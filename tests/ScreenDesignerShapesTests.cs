@@ -889,5 +889,49 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 76: a numerical display given text colour 12, background 5, the 20 x 28 font and 1 decimal, an ASCII data
+        // entry of Length 6 and a bit display given text colour 12 and the 10 x 14 font, in their grids, are drawn in them
+        // and with their masks.
+        [Fact]
+        public void DisplaysAndEntriesAreDrawnInTheirGridsColoursFontAndMask()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape display = Draw(mdi, "msmiNumerical_Click");
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject);
+                props.TextColorValue = Palette(12);
+                props.BackgroundColorValue = Palette(5);
+                props.Font = "20 x 28";
+                props.Format.DecimalPointFromRight = 1;
+                GridEdited(mdi);
+                using (var page = Drawn(display))
+                    Assert.Equal(new[] { Palette(5).ToArgb(), 1 }, new[] { page.GetPixel(185, 155).ToArgb(), Rows(page, Palette(12)) / 15 });
+
+                DialogDriver.Run(mdi, "msmiNumericalDataEntry_Click");
+                Drag(mdi.MdiChildren[0], 170, 200);
+                Shape entry = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last();
+                var entryProps = Assert.IsType<RegDataEntryProperties>(grid.SelectedObject);
+                entryProps.DataType = "ASCII";
+                entryProps.Length = 6;
+                GridEdited(mdi);
+                System.Func<Shape, object> text = s => typeof(Rectangular).GetMethod("DisplayText", ALL).Invoke(s, null);
+                Assert.Equal(new[] { "####.#", "######" }, new[] { text(display), text(entry) });
+
+                DialogDriver.Run(mdi, "msmiBitData_Click");
+                Drag(mdi.MdiChildren[0], 210, 300);
+                Shape bit = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last();
+                var bitProps = Assert.IsType<CoilDisplayDataProperties>(grid.SelectedObject);
+                bitProps.TextColorValue = Palette(12);
+                bitProps.Font = "10 x 14";
+                GridEdited(mdi);
+                using (var page = Drawn(bit))
+                    Assert.InRange(Rows(page, Palette(12)), 10, 20);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -40,6 +40,36 @@ namespace ClassList
         /// <summary>The text the object shows inside its frame.</summary>
         protected abstract override string DisplayText();
 
+        /// <summary>A value's mask: pLength characters for ASCII, else pDigits digits with the decimal point pDecimalPoint digits from the right.</summary>
+        protected static string Mask(byte pDataType, byte pDigits, byte pDecimalPoint, byte pLength)
+        {
+            if (pDataType == (byte)NumberType.ASCII)
+                return new string('#', Math.Max(1, (int)pLength));
+            string digits = new string('#', Math.Max(1, (int)pDigits));
+            return pDecimalPoint > 0 ? digits.Insert(Math.Max(0, digits.Length - pDecimalPoint), ".") : digits;
+        }
+
+        /// <summary>
+        /// Size in pixels of each product font, in the order the grids list them: 5 x 7, 10 x 14, 20 x 28 and 7 x 14 (sizes
+        /// whose capitals are 7, 14, 28 and 14 pixels high), then 12 to 90 pt at 96 dpi.
+        /// </summary>
+        private static readonly int[] FontHeights = { 10, 20, 40, 20, 16, 19, 24, 29, 40, 56, 67, 83, 96, 120 };
+        private static readonly Font[] Fonts = new Font[FontHeights.Length];
+
+        /// <summary>Drawn in the text and background colours and the product font its grid sets: the record's palette indices and font.</summary>
+        public override void Draw(Graphics pG)
+        {
+            _shapeTextColor = PaletteColor(_shapeEV3Shape._FGColor);
+            _shapeFillColor = PaletteColor(_shapeEV3Shape._BGColor);
+            base.Draw(pG);
+        }
+
+        protected override Font DisplayFont()
+        {
+            int font = Math.Min((int)ShapeFont, FontHeights.Length - 1);
+            return Fonts[font] ?? (Fonts[font] = new Font(CommonConstants.strFontName, FontHeights[font], GraphicsUnit.Pixel));
+        }
+
         /// <summary>Writes the common data, then the fields every data object has.</summary>
         public override void Write(FileStream pfilestream)
         {

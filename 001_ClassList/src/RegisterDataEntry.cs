@@ -72,7 +72,7 @@ namespace ClassList
 
         protected override string DisplayText()
         {
-            return new string('#', Math.Max(1, (int)NumberOfDigits));
+            return Mask(DataType, NumberOfDigits, DecimalPoint, Length);
         }
         public RegisterDataEntry() : base(DrawingObjects.DATAENTRYREGISTER, 3)
         {

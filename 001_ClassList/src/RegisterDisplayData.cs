@@ -20,7 +20,7 @@ namespace ClassList
 
         protected override string DisplayText()
         {
-            return new string('#', Math.Max(1, (int)NumberOfDigits));
+            return Mask(DataType, NumberOfDigits, DecimalPoint, Length);
         }
         public RegisterDisplayData() : base(DrawingObjects.DISPLAYDATAREGISTER, 5)
         {
