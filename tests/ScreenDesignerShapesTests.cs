@@ -933,5 +933,29 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 76: a multilingual text given a bold font in its grid keeps it when the grid fills the font toolbar and
+        // when it is selected again; a toolbar Bold click on an italic one makes it bold italic.
+        [Fact]
+        public void AMultilingualTextsFontKeepsItsStyleThroughTheFontToolbar()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var text = Assert.IsType<TextWizard>(Draw(mdi, "msmiMessage_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<TextWizardProperties>(grid.SelectedObject).Font = new System.Drawing.Font("DejaVu Sans", 12f, System.Drawing.FontStyle.Bold);
+                GridEdited(mdi);
+                Click(mdi, 100, 100);
+                Assert.Equal(new object[] { "DejaVu Sans", 12f, System.Drawing.FontStyle.Bold }, new object[] { text.MappedFont.Name, text.MappedFont.Size, Assert.IsType<TextWizardProperties>(grid.SelectedObject).Font.Style });
+
+                Assert.IsType<TextWizardProperties>(grid.SelectedObject).Font = new System.Drawing.Font("DejaVu Sans", 12f, System.Drawing.FontStyle.Italic);
+                GridEdited(mdi);
+                DialogDriver.Run(mdi, "tsbtn_FontBold_Click");
+                Assert.Equal(System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, text.MappedFont.Style);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

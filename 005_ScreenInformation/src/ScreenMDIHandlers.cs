@@ -236,8 +236,11 @@ namespace ScreenInformation
         /// <summary>
         /// Sends the font the font toolbar shows: its name index is the shape font number. A font
         /// box whose Tag is false is being filled from the selected object's grid, not by the user.
+        /// A selected multilingual text's font changes only in what was picked: the face in the name
+        /// box, the size in the size box (pBox) or the style a B/I/U click toggles (pStyle); boxes
+        /// that show its face and size, as its grid fills them, leave it as it is.
         /// </summary>
-        private void ChangeFontFromToolbar()
+        private void ChangeFontFromToolbar(ToolStripComboBox pBox, FontStyle pStyle)
         {
             int _iScreenNo = CommonConstants.iActiveScreenNumber;
             if (_iScreenNo == -1 || tsCmbx_FontName.SelectedIndex < 0 || !_screenMDIRefreshProperties || false.Equals(tsCmbx_FontName.Tag) || false.Equals(tsCmbx_FontSize.Tag))
@@ -249,16 +252,26 @@ namespace ScreenInformation
             float size = 8f;
             float.TryParse(tsCmbx_FontSize.Text, out size);
             Font objFont = new Font(tsCmbx_FontName.Text, size > 0 ? size : 8f, style);
+            GetObjectsList();
+            Font own = _screenMDISelectedObjList.Count > 0 && _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])] is TextWizard ? ((TextWizard)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])]).MappedFont : null;
+            if (own != null)
+            {
+                string name = pBox == tsCmbx_FontName ? tsCmbx_FontName.Text : own.Name;
+                size = pBox == tsCmbx_FontSize && Math.Round(size) != Math.Round(own.Size) ? objFont.Size : own.Size;
+                if (name == own.Name && size == own.Size && pStyle == FontStyle.Regular)
+                    return;
+                objFont = new Font(name, size, own.Style ^ pStyle);
+            }
             _screenMDIChangeFont?.Invoke(_screenMDIProjectID, objFont, Convert.ToByte(tsCmbx_FontName.SelectedIndex));
             Refresh();
             RefreshProperties();
         }
 
-        private void tsCmbx_FontName_SelectedIndexChanged(object sender, EventArgs e) { ChangeFontFromToolbar(); }
-        private void tsCmbx_FontSize_SelectedIndexChanged(object sender, EventArgs e) { ChangeFontFromToolbar(); }
-        private void tsbtn_FontBold_Click(object sender, EventArgs e) { tsbtn_FontBold.Checked = !tsbtn_FontBold.Checked; ChangeFontFromToolbar(); }
-        private void tsbtn_FontItalic_Click(object sender, EventArgs e) { tsbtn_FontItalic.Checked = !tsbtn_FontItalic.Checked; ChangeFontFromToolbar(); }
-        private void tsbtn_FontUnderline_Click(object sender, EventArgs e) { tsbtn_FontUnderline.Checked = !tsbtn_FontUnderline.Checked; ChangeFontFromToolbar(); }
+        private void tsCmbx_FontName_SelectedIndexChanged(object sender, EventArgs e) { ChangeFontFromToolbar(tsCmbx_FontName, FontStyle.Regular); }
+        private void tsCmbx_FontSize_SelectedIndexChanged(object sender, EventArgs e) { ChangeFontFromToolbar(tsCmbx_FontSize, FontStyle.Regular); }
+        private void tsbtn_FontBold_Click(object sender, EventArgs e) { tsbtn_FontBold.Checked = !tsbtn_FontBold.Checked; ChangeFontFromToolbar(null, FontStyle.Bold); }
+        private void tsbtn_FontItalic_Click(object sender, EventArgs e) { tsbtn_FontItalic.Checked = !tsbtn_FontItalic.Checked; ChangeFontFromToolbar(null, FontStyle.Italic); }
+        private void tsbtn_FontUnderline_Click(object sender, EventArgs e) { tsbtn_FontUnderline.Checked = !tsbtn_FontUnderline.Checked; ChangeFontFromToolbar(null, FontStyle.Underline); }
 
         /// <summary>
         /// Line and fill colour follow tssbtn_FontColor_Click: the colour dialog gives an index
