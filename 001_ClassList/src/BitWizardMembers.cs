@@ -79,11 +79,8 @@ namespace ClassList
         private byte _bitwizardAdjByte;
         private byte _bitwizardNoOfLanguage = 1;
         private bool _bitwizardFBTag;
-        [NonSerialized]
         private Font _bwOnTextMappedFont;
-        [NonSerialized]
         private Font _bwOffTextMappedFont;
-        [NonSerialized]
         private Font _bwLabelTextMappedFont;
         private ArrayList _bwScreenNotDefinedList = new ArrayList();
         private RectBorderStyle _bwOffTextBorder3DStyle;
@@ -171,13 +168,6 @@ namespace ClassList
         public BitWizard(BitWizard pSource) : this()
         {
             CopyFieldsFrom(pSource);
-            // A button through the clipboard has no fonts (they are not serialized): it gets them from its face names, as the file reader does.
-            if (_bwLabelTextMappedFont == null)
-            {
-                _bwLabelTextMappedFont = FontOf(null, _bwLblCharOfFaceName, null, null);
-                _bwOnTextMappedFont = FontOf(null, _bwOnTextCharOfFaceName, null, null);
-                _bwOffTextMappedFont = FontOf(null, _bwOffTextCharOfFaceName, null, null);
-            }
             _bitwizardPressTaskID = CopyTasks(pSource._bitwizardPressTaskID);
             _bitwizardPressedTaskID = CopyTasks(pSource._bitwizardPressedTaskID);
             _bitwizardReleaseTaskID = CopyTasks(pSource._bitwizardReleaseTaskID);
@@ -212,9 +202,10 @@ namespace ClassList
         public short PopUpScreenRight { get { return _bwPopUpScreenRight; } set { _bwPopUpScreenRight = value; } }
         public short PtBottomRtX { get { return _bwPtBottomRtX; } set { _bwPtBottomRtX = value; } }
         public short PtBottomRtY { get { return _bwPtBottomRtY; } set { _bwPtBottomRtY = value; } }
-        public short[] OnTextCharOfFaceName { get { return _bwOnTextCharOfFaceName; } set { _bwOnTextCharOfFaceName = value; } }
-        public short[] OffTextCharOfFaceName { get { return _bwOffTextCharOfFaceName; } set { _bwOffTextCharOfFaceName = value; } }
-        public short[] LblCharOfFaceName { get { return _bwLblCharOfFaceName; } set { _bwLblCharOfFaceName = value; } }
+        /// <summary>Face names of the on, off and label fonts, as the project file keeps them: those of the fonts the button has.</summary>
+        public short[] OnTextCharOfFaceName { get { return _bwOnTextMappedFont == null ? _bwOnTextCharOfFaceName : ShortText(_bwOnTextMappedFont.Name); } set { _bwOnTextCharOfFaceName = value; } }
+        public short[] OffTextCharOfFaceName { get { return _bwOffTextMappedFont == null ? _bwOffTextCharOfFaceName : ShortText(_bwOffTextMappedFont.Name); } set { _bwOffTextCharOfFaceName = value; } }
+        public short[] LblCharOfFaceName { get { return _bwLabelTextMappedFont == null ? _bwLblCharOfFaceName : ShortText(_bwLabelTextMappedFont.Name); } set { _bwLblCharOfFaceName = value; } }
         public CommonConstants.FontInfo OnTextFontInfo { get { return _bwOnTextFontInfo; } set { _bwOnTextFontInfo = value; } }
         #endregion
 
