@@ -957,5 +957,48 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 76: a multiple bar graph of 3 bars showing Bar3, and a real-time and a historical trend of 4 pens showing
+        // Tag 4, cut to 2 bars or pens in their grids, show their first bar or pen, also when selected again, with no error.
+        [Fact]
+        public void ABarOrPenPastTheNewCountFallsBackToTheFirst()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                { shown.Add(f.Text); f.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                System.Action<string, object> edit = (name, value) => { grid.SelectedObject.GetType().GetProperty(name).SetValue(grid.SelectedObject, value); GridEdited(mdi); };
+                Draw(mdi, "msmiMultipleBargraph_Click");
+                edit("NoofBars", 3);
+                edit("Bar", "Bar3");
+                edit("NoofBars", 2);
+                Click(mdi, 100, 100);
+                var shows = new System.Collections.Generic.List<object> { Assert.IsType<MultiBarGraph>(grid.SelectedObject).Bar };
+                foreach (var (tool, top) in new[] { ("msmiRealTimeTrend_Click", 200), ("msmiHistoricalTrend_Click", 320) })
+                {
+                    DialogDriver.Run(mdi, tool);
+                    Drag(mdi.MdiChildren[0], top, top + 100);
+                    edit("NoofTags", (byte)4);
+                    edit("Tag", TagList._taglist[3]);
+                    edit("NoofTags", (byte)2);
+                    Click(mdi, 100, 100);
+                    Click(mdi, 100, top + 50);
+                    shows.Add(grid.SelectedObject.GetType().GetProperty("Tag").GetValue(grid.SelectedObject));
+                }
+                Assert.Equal(new object[] { "Bar1", TagList._taglist[0], TagList._taglist[0] }, shows.ToArray());
+                Assert.Empty(shown);
+            }
+            finally { timer.Dispose(); mdi.Close(); }
+        }
     }
 }

@@ -1102,6 +1102,9 @@ namespace ScreenInformation
                 TagList._taglist = new string[value];
                 for (int i = 0; i < value; i++)
                     TagList._taglist[i] = TagList._taglistBackup[i];
+                // A pen past the new count falls back to the first.
+                if (Array.IndexOf(TagList._taglist, _hisTrendTag) < 0)
+                    _hisTrendTag = TagList._taglist[0];
             }
         }
 

@@ -173,7 +173,10 @@ namespace ScreenInformation
             }
 
             // The grid shows one bar at a time; its settings go to that bar's slot. A bar newly chosen
-            // is first shown with its own settings, as a trend's newly chosen pen is (getsetTag).
+            // is first shown with its own settings, as a trend's newly chosen pen is (getsetTag); a bar
+            // past a cut number of bars falls back to the first.
+            if (Array.IndexOf(BarList._barlist, objProp.Bar) < 0)
+                objProp.Bar = BarList._barlist[0];
             if (objBargraph.Bar != objProp.Bar)
             {
                 objBargraph.Bar = objProp.Bar;

@@ -242,6 +242,9 @@ using ComponentList;
                 TagList._taglist = new string[value];
                 for (int iCount = 0; iCount < value; iCount++)
                     TagList._taglist[iCount] = TagList._taglistBackup[iCount];
+                // A pen past the new count falls back to the first.
+                if (Array.IndexOf(TagList._taglist, _trendTag) < 0)
+                    _trendTag = TagList._taglist[0];
             }
         }
 
