@@ -59,6 +59,32 @@ namespace Tests
             return Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>());
         }
 
+        // Colour piIndex of the product's palette, as the grids' colour boxes give it.
+        static System.Drawing.Color Palette(int piIndex)
+        {
+            int[,] c = CommonConstants.ProductDataInfo.ColorArray;
+            return System.Drawing.Color.FromArgb(c[piIndex, 0], c[piIndex, 1], c[piIndex, 2]);
+        }
+
+        // The object drawn on a white page.
+        static System.Drawing.Bitmap Drawn(Shape pShape)
+        {
+            var bitmap = new System.Drawing.Bitmap(320, 320);
+            using (var g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                g.Clear(System.Drawing.Color.White);
+                pShape.Draw(g);
+            }
+            return bitmap;
+        }
+
+        // The rows of the page that hold a pixel of colour pColor (or, smoothing a text, next to it).
+        static int Rows(System.Drawing.Bitmap pPage, System.Drawing.Color pColor)
+        {
+            System.Func<System.Drawing.Color, bool> near = c => System.Math.Abs(c.R - pColor.R) + System.Math.Abs(c.G - pColor.G) + System.Math.Abs(c.B - pColor.B) < 16;
+            return Enumerable.Range(0, pPage.Height).Count(y => Enumerable.Range(0, pPage.Width).Any(x => near(pPage.GetPixel(x, y))));
+        }
+
         [Fact]
         public void ADraggedPieSweepsFromItsFirstToItsSecondAngle()
         {
@@ -786,6 +812,193 @@ namespace Tests
                 main.Dispose();
                 Directory.Delete(dir, true);
             }
+        }
+
+        // Issue 76: a multilingual text given text colour 12, background 5, a border in colour 9 and a 20 pt font in its
+        // grid is drawn in them.
+        [Fact]
+        public void AMultilingualTextIsDrawnInItsGridsColoursAndFont()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape text = Draw(mdi, "msmiMessage_Click");
+                var props = Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TextColorValue = Palette(12);
+                props.BackgroundColorValue = Palette(5);
+                props.Border = "Yes";
+                props.BorderColorValue = Palette(9);
+                props.Font = new System.Drawing.Font("DejaVu Sans", 20f);
+                GridEdited(mdi);
+                using (var page = Drawn(text))
+                {
+                    Assert.Equal(new[] { Palette(9).ToArgb(), Palette(5).ToArgb() }, new[] { page.GetPixel(40, 150).ToArgb(), page.GetPixel(185, 155).ToArgb() });
+                    Assert.True(Rows(page, Palette(12)) > 15);
+                }
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 76: a bar graph given fill colour 12 in its grid is drawn with its bar in it.
+        [Fact]
+        public void ABarGraphsBarIsDrawnInItsGridsFillColour()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiBarGraph_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 260, step == "OnMouseDown" ? 20 : 260, 0) });
+                Shape graph = Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>());
+                Assert.IsType<SingleBargraphPropeties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject).FillColor = "12";
+                GridEdited(mdi);
+                using (var page = Drawn(graph))
+                    Assert.True(Rows(page, Palette(12)) > 5);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 76: a Go to given text colour 12 and background 5, and a Toggle Bit button given pattern 3 in colour 9, in
+        // their grids are drawn in them.
+        [Fact]
+        public void AGotoAndAToggleButtonAreDrawnInTheirGridsColoursAndPattern()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape go = Draw(mdi, "msmiGotoScreen_Click");
+                var props = Assert.IsType<NavigationButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TextColor = "12";
+                props.BackgroundColor = "5";
+                GridEdited(mdi);
+                using (var page = Drawn(go))
+                    Assert.Equal(new[] { Palette(5).ToArgb(), 1 }, new[] { page.GetPixel(45, 155).ToArgb(), System.Math.Sign(Rows(page, Palette(12))) });
+
+                DialogDriver.Run(mdi, "msmiToggleBit_Click");
+                Drag(mdi.MdiChildren[0], 200, 300);
+                Shape toggle = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last();
+                var toggleProps = Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                toggleProps.Pattern = "3";
+                toggleProps.PatternColor = "9";
+                GridEdited(mdi);
+                using (var page = Drawn(toggle))
+                    Assert.True(Rows(page, Palette(9)) > 30);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 76: a numerical display given text colour 12, background 5, the 20 x 28 font and 1 decimal, an ASCII data
+        // entry of Length 6 and a bit display given text colour 12 and the 10 x 14 font, in their grids, are drawn in them
+        // and with their masks.
+        [Fact]
+        public void DisplaysAndEntriesAreDrawnInTheirGridsColoursFontAndMask()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape display = Draw(mdi, "msmiNumerical_Click");
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<RegisterDisplayDataProperties>(grid.SelectedObject);
+                props.TextColorValue = Palette(12);
+                props.BackgroundColorValue = Palette(5);
+                props.Font = "20 x 28";
+                props.Format.DecimalPointFromRight = 1;
+                GridEdited(mdi);
+                using (var page = Drawn(display))
+                    Assert.Equal(new[] { Palette(5).ToArgb(), 1 }, new[] { page.GetPixel(185, 155).ToArgb(), Rows(page, Palette(12)) / 15 });
+
+                DialogDriver.Run(mdi, "msmiNumericalDataEntry_Click");
+                Drag(mdi.MdiChildren[0], 170, 200);
+                Shape entry = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last();
+                var entryProps = Assert.IsType<RegDataEntryProperties>(grid.SelectedObject);
+                entryProps.DataType = "ASCII";
+                entryProps.Length = 6;
+                GridEdited(mdi);
+                System.Func<Shape, object> text = s => typeof(Rectangular).GetMethod("DisplayText", ALL).Invoke(s, null);
+                Assert.Equal(new[] { "####.#", "######" }, new[] { text(display), text(entry) });
+
+                DialogDriver.Run(mdi, "msmiBitData_Click");
+                Drag(mdi.MdiChildren[0], 210, 300);
+                Shape bit = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last();
+                var bitProps = Assert.IsType<CoilDisplayDataProperties>(grid.SelectedObject);
+                bitProps.TextColorValue = Palette(12);
+                bitProps.Font = "10 x 14";
+                GridEdited(mdi);
+                using (var page = Drawn(bit))
+                    Assert.InRange(Rows(page, Palette(12)), 10, 20);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 76: a multilingual text given a bold font in its grid keeps it when the grid fills the font toolbar and
+        // when it is selected again; a toolbar Bold click on an italic one makes it bold italic.
+        [Fact]
+        public void AMultilingualTextsFontKeepsItsStyleThroughTheFontToolbar()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var text = Assert.IsType<TextWizard>(Draw(mdi, "msmiMessage_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<TextWizardProperties>(grid.SelectedObject).Font = new System.Drawing.Font("DejaVu Sans", 12f, System.Drawing.FontStyle.Bold);
+                GridEdited(mdi);
+                Click(mdi, 100, 100);
+                Assert.Equal(new object[] { "DejaVu Sans", 12f, System.Drawing.FontStyle.Bold }, new object[] { text.MappedFont.Name, text.MappedFont.Size, Assert.IsType<TextWizardProperties>(grid.SelectedObject).Font.Style });
+
+                Assert.IsType<TextWizardProperties>(grid.SelectedObject).Font = new System.Drawing.Font("DejaVu Sans", 12f, System.Drawing.FontStyle.Italic);
+                GridEdited(mdi);
+                DialogDriver.Run(mdi, "tsbtn_FontBold_Click");
+                Assert.Equal(System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, text.MappedFont.Style);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 76: a multiple bar graph of 3 bars showing Bar3, and a real-time and a historical trend of 4 pens showing
+        // Tag 4, cut to 2 bars or pens in their grids, show their first bar or pen, also when selected again, with no error.
+        [Fact]
+        public void ABarOrPenPastTheNewCountFallsBackToTheFirst()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                { shown.Add(f.Text); f.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                System.Action<string, object> edit = (name, value) => { grid.SelectedObject.GetType().GetProperty(name).SetValue(grid.SelectedObject, value); GridEdited(mdi); };
+                Draw(mdi, "msmiMultipleBargraph_Click");
+                edit("NoofBars", 3);
+                edit("Bar", "Bar3");
+                edit("NoofBars", 2);
+                Click(mdi, 100, 100);
+                var shows = new System.Collections.Generic.List<object> { Assert.IsType<MultiBarGraph>(grid.SelectedObject).Bar };
+                foreach (var (tool, top) in new[] { ("msmiRealTimeTrend_Click", 200), ("msmiHistoricalTrend_Click", 320) })
+                {
+                    DialogDriver.Run(mdi, tool);
+                    Drag(mdi.MdiChildren[0], top, top + 100);
+                    edit("NoofTags", (byte)4);
+                    edit("Tag", TagList._taglist[3]);
+                    edit("NoofTags", (byte)2);
+                    Click(mdi, 100, 100);
+                    Click(mdi, 100, top + 50);
+                    shows.Add(grid.SelectedObject.GetType().GetProperty("Tag").GetValue(grid.SelectedObject));
+                }
+                Assert.Equal(new object[] { "Bar1", TagList._taglist[0], TagList._taglist[0] }, shows.ToArray());
+                Assert.Empty(shown);
+            }
+            finally { timer.Dispose(); mdi.Close(); }
         }
     }
 }

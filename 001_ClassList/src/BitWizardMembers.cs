@@ -79,11 +79,8 @@ namespace ClassList
         private byte _bitwizardAdjByte;
         private byte _bitwizardNoOfLanguage = 1;
         private bool _bitwizardFBTag;
-        [NonSerialized]
         private Font _bwOnTextMappedFont;
-        [NonSerialized]
         private Font _bwOffTextMappedFont;
-        [NonSerialized]
         private Font _bwLabelTextMappedFont;
         private ArrayList _bwScreenNotDefinedList = new ArrayList();
         private RectBorderStyle _bwOffTextBorder3DStyle;
@@ -171,13 +168,6 @@ namespace ClassList
         public BitWizard(BitWizard pSource) : this()
         {
             CopyFieldsFrom(pSource);
-            // A button through the clipboard has no fonts (they are not serialized): it gets them from its face names, as the file reader does.
-            if (_bwLabelTextMappedFont == null)
-            {
-                _bwLabelTextMappedFont = FontOf(null, _bwLblCharOfFaceName, null, null);
-                _bwOnTextMappedFont = FontOf(null, _bwOnTextCharOfFaceName, null, null);
-                _bwOffTextMappedFont = FontOf(null, _bwOffTextCharOfFaceName, null, null);
-            }
             _bitwizardPressTaskID = CopyTasks(pSource._bitwizardPressTaskID);
             _bitwizardPressedTaskID = CopyTasks(pSource._bitwizardPressedTaskID);
             _bitwizardReleaseTaskID = CopyTasks(pSource._bitwizardReleaseTaskID);
@@ -212,9 +202,10 @@ namespace ClassList
         public short PopUpScreenRight { get { return _bwPopUpScreenRight; } set { _bwPopUpScreenRight = value; } }
         public short PtBottomRtX { get { return _bwPtBottomRtX; } set { _bwPtBottomRtX = value; } }
         public short PtBottomRtY { get { return _bwPtBottomRtY; } set { _bwPtBottomRtY = value; } }
-        public short[] OnTextCharOfFaceName { get { return _bwOnTextCharOfFaceName; } set { _bwOnTextCharOfFaceName = value; } }
-        public short[] OffTextCharOfFaceName { get { return _bwOffTextCharOfFaceName; } set { _bwOffTextCharOfFaceName = value; } }
-        public short[] LblCharOfFaceName { get { return _bwLblCharOfFaceName; } set { _bwLblCharOfFaceName = value; } }
+        /// <summary>Face names of the on, off and label fonts, as the project file keeps them: those of the fonts the button has.</summary>
+        public short[] OnTextCharOfFaceName { get { return _bwOnTextMappedFont == null ? _bwOnTextCharOfFaceName : ShortText(_bwOnTextMappedFont.Name); } set { _bwOnTextCharOfFaceName = value; } }
+        public short[] OffTextCharOfFaceName { get { return _bwOffTextMappedFont == null ? _bwOffTextCharOfFaceName : ShortText(_bwOffTextMappedFont.Name); } set { _bwOffTextCharOfFaceName = value; } }
+        public short[] LblCharOfFaceName { get { return _bwLabelTextMappedFont == null ? _bwLblCharOfFaceName : ShortText(_bwLabelTextMappedFont.Name); } set { _bwLblCharOfFaceName = value; } }
         public CommonConstants.FontInfo OnTextFontInfo { get { return _bwOnTextFontInfo; } set { _bwOnTextFontInfo = value; } }
         #endregion
 
@@ -637,13 +628,31 @@ namespace ClassList
             ReadFields(pfilestream, typeof(BitWizard));
         }
 
+        /// <summary>Whether the off text is shown: a lamp's or a button's with feedback while it is simulated off.</summary>
+        private bool ShowsOffText { get { return _bwSimulation == "Off" && (_bitwizardFBTag || _shapeID == DrawingObjects.BITLAMP); } }
+
         /// <summary>Shown inside the frame: the off text while a lamp or a button with feedback is simulated off, else the on text.</summary>
         protected override string DisplayText()
         {
             int lang = Math.Min(_bitwizardIndexSimLang, _bitwizardOffTxtChar.Length - 1);
-            bool off = _bwSimulation == "Off" && (_bitwizardFBTag || _shapeID == DrawingObjects.BITLAMP);
-            string text = off && lang >= 0 ? CommonConstants.UShortArrayToString(_bitwizardOffTxtChar[lang]) : "";
+            string text = ShowsOffText && lang >= 0 ? CommonConstants.UShortArrayToString(_bitwizardOffTxtChar[lang]) : "";
             return text != "" ? text : GetFactoryScreenObjectName();
+        }
+
+        /// <summary>Drawn in the text, background and pattern colours, the pattern and the font its grid sets for the text it shows.</summary>
+        public override void Draw(Graphics pG)
+        {
+            TextInfo info = ShowsOffText ? _bwOffTextInfo : _bwOnTextInfo;
+            _shapeTextColor = PaletteColor(info._txtinfoTxtColIndex);
+            _shapeFillColor = PaletteColor(info._txtinfoLblTxtBgColIndex);
+            _shapePatternColor = PaletteColor(info._txtinfoLblTxtPatternColIndex);
+            _shapeBrushValue = (int)info._txtinfoLblTxtPatternIndex;
+            base.Draw(pG);
+        }
+
+        protected override Font DisplayFont()
+        {
+            return (ShowsOffText ? _bwOffTextMappedFont : _bwOnTextMappedFont) ?? base.DisplayFont();
         }
         #endregion
     }
