@@ -823,7 +823,7 @@ namespace Tests
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
-                Shape text = Draw(mdi, "msmiMessage_Click");
+                Shape text = Draw(mdi, "msmiMultilingual_Click");
                 var props = Assert.IsType<TextWizardProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
                 props.TextColorValue = Palette(12);
                 props.BackgroundColorValue = Palette(5);
@@ -890,6 +890,24 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // A drawn numerical display, multilingual text and Go to, whose grids have not set their colours, are drawn
+        // black on white, not black on black.
+        [Theory]
+        [InlineData("msmiNumerical_Click")]
+        [InlineData("msmiMultilingual_Click")]
+        [InlineData("msmiGotoScreen_Click")]
+        public void ADrawnObjectStartsBlackOnWhite(string pstrTool)
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), Drawn(shape).GetPixel(shape.ShapeBR.X - 3, shape.ShapeBR.Y - 3).ToArgb());
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 76: a numerical display given text colour 12, background 5, the 20 x 28 font and 1 decimal, an ASCII data
         // entry of Length 6 and a bit display given text colour 12 and the 10 x 14 font, in their grids, are drawn in them
         // and with their masks.
@@ -943,7 +961,7 @@ namespace Tests
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
-                var text = Assert.IsType<TextWizard>(Draw(mdi, "msmiMessage_Click"));
+                var text = Assert.IsType<TextWizard>(Draw(mdi, "msmiMultilingual_Click"));
                 var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
                 Assert.IsType<TextWizardProperties>(grid.SelectedObject).Font = new System.Drawing.Font("DejaVu Sans", 12f, System.Drawing.FontStyle.Bold);
                 GridEdited(mdi);

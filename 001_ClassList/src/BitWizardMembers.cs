@@ -155,6 +155,8 @@ namespace ClassList
             _bwOnTextMappedFont = _bwOffTextMappedFont = _bwLabelTextMappedFont = SystemFonts.DefaultFont;
             _shapeID = DrawingObjects.BITBUTTON;
             _shapeEV3Shape._ObjectType = 61;
+            // A new button shows black (0) text on white until its grid sets its colours.
+            _bwOnTextInfo._txtinfoLblTxtBgColIndex = _bwOffTextInfo._txtinfoLblTxtBgColIndex = CommonConstants.GetColorIndex(Color.White);
             SetTotalSize();
         }
 

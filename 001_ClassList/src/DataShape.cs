@@ -20,6 +20,8 @@ namespace ClassList
         {
             _shapeID = pShapeID;
             _shapeEV3Shape._ObjectType = pObjectType;
+            // Black (0) on white, as the factory screens' data objects are drawn; a grid edit or the record read sets them.
+            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(Color.White);
             SetTotalSize();
         }
 

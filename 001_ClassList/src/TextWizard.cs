@@ -146,6 +146,7 @@ namespace ClassList
             for (int i = 0; i < NoOfLanguage; i++)
                 SetSampleText(i);
             MappedFont = new Font(CommonConstants.strFontName, 9, FontStyle.Regular);
+            _textWizardComProp._yBgCol = CommonConstants.GetColorIndex(Color.White);
             SetTopLeft(startX, startY);
             SetBottomRight(endX, endY);
         }
