@@ -240,6 +240,7 @@ namespace Tests
         [Fact]
         public void RedoAfterAClickOnTheObjectGivesItsGridEditBack()
         {
+            DialogDriver.NoProjectTags();
             var mdi = Designer();
             try
             {

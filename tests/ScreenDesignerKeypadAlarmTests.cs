@@ -77,6 +77,7 @@ namespace Tests
         [Fact]
         public void ADrawnDataEntryTakesKeypadYesAndCompileNamesItsKeypadScreen()
         {
+            DialogDriver.NoProjectTags();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
