@@ -194,6 +194,27 @@ namespace Tests
                 typeof(Control).GetMethod(step, ALL).Invoke(mdi.ActiveMdiChild, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? x : x2, step == "OnMouseDown" ? y : y2, 0) });
         }
 
+        // Issue 82 (tried in the program): the Right arrow on the screen's window, as the window gets the key, moves the
+        // rectangle drawn there by 1 pixel; the designer took it as a move of the focus to its next control.
+        [Fact]
+        public void TheRightArrowOnTheScreensWindowMovesTheDrawnRectangle()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                Drag(mdi, 40, 40, 100, 90);
+                var rect = (Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                Point tl = rect.ShapeTL;
+                Form form = mdi.ActiveMdiChild;
+                var msg = Message.Create(form.Handle, 0x100, (System.IntPtr)Keys.Right, System.IntPtr.Zero);
+                if (form.PreProcessControlMessage(ref msg) != PreProcessControlState.MessageProcessed)
+                    typeof(Form).GetMethod("WndProc", ALL).Invoke(form, new object[] { msg });
+                Assert.Equal(new Point(tl.X + 1, tl.Y), rect.ShapeTL);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
         // the group keeps its name and its own members, which come back to their places each time.
         [Fact]

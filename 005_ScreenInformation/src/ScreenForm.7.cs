@@ -629,6 +629,15 @@ namespace ScreenInformation
             _screenScreenKeyDown?.Invoke(sender, e, _screenNumber);
         }
 
+        /// <summary>
+        /// The arrow keys reach ScreenForm_KeyDown (they move the selection) instead of moving the
+        /// focus to the designer's next control.
+        /// </summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
+        }
+
         private void ScreenForm_DoubleClick(object sender, System.EventArgs e)
         {
             _screenScreenDoubleClick?.Invoke(sender, e, _screenNumber);

@@ -104,7 +104,8 @@ namespace ScreenInformation
             _screenMDIGetRedoActionID += (p, n) => GetScreenData(n).GetRedoActionID();
             // Before the grid's values go to the selected objects, the screen keeps them as they were for undo.
             ResetLastSelection += p => GetScreenData(CommonConstants.iActiveScreenNumber).PropertyChange();
-            drp__ScrKeyDown += (p, s, e, n) => GetScreenData(n).Screen_KeyDown(e, (System.Windows.Forms.Form)s);
+            // A key (an arrow moves the selection) is drawn at once: the screen's key-up, which would repaint it, is kept for ladder editing.
+            drp__ScrKeyDown += (p, s, e, n) => ScreenData_Edit(n, objScreen => objScreen.Screen_KeyDown(e, (System.Windows.Forms.Form)s));
             // Layout of the selected objects (Layout menu and toolbar).
             _screenMDIAlign += (p, n, a) => ScreenData_Edit(n, objScreen => objScreen.AlignShapes(a));
             _screenMDIAlignMiddle += (p, n, a) => ScreenData_Edit(n, objScreen => ScreenData_AlignMiddle(objScreen, a));
