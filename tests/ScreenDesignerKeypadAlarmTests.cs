@@ -92,6 +92,25 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 83 (tried in the program): with two popup screens, a data entry's grid offers both as its keypad screen
+        // (its lists were handed to the grid before the popups were added to them, so no keypad screen could be picked).
+        [Fact]
+        public void ADataEntrysGridOffersThePopupScreensAsItsKeypad()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                Draw(mdi, "msmiNumericalDataEntry_Click");
+                var prop = ((PropertyGrid)Field(mdi, "pGridScreenMDI_Properties")).SelectedObject;
+                var numbers = System.ComponentModel.TypeDescriptor.GetProperties(prop)["ScreenNumber"].Converter.GetStandardValues(null);
+                Assert.Equal(new ushort[] { 65001, 65002 }, numbers.Cast<ushort>());
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
         // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
         [Fact]

@@ -149,8 +149,8 @@ namespace ScreenInformation
             this.LoadDisplayDataTagInformation();
 
             RegDataEntryProperties objProp = new RegDataEntryProperties();
-            objProp.UpdateList(this._screenMDIRegTagInformation, this._screenMDIBitTagInformation);
-            // The keypad screens offered are the popup screens of the project.
+            // The keypad screens offered are the popup screens of the project; UpdateList, after
+            // them, hands them to the grid's ScreenName and ScreenNumber lists.
             objProp.ScreenNamesList.Clear();
             objProp.ScreenNumbersList.Clear();
             for (int i = 0; i < this.ScreenInformationList.Count; i++)
@@ -161,6 +161,7 @@ namespace ScreenInformation
                     objProp.ScreenNumbersList.Add(this.ScreenInformationList[i].usScrNumber);
                 }
             }
+            objProp.UpdateList(this._screenMDIRegTagInformation, this._screenMDIBitTagInformation);
 
             objProp.Name = objShape.ShapeName = this.GetShapeName(Convert.ToByte(objShape._shapeID));
             objProp.Id = objDataEntry.ObjectCount.ToString();
