@@ -342,7 +342,24 @@ namespace Tests
             };
             // The Prizm 720 on the first page, OK on the unit page.
             PrizmMDI main = StartNewProject(messages, null, null, null, First("Prizm 720"));
-            try { Assert.Equal(new object[] { 721, "Prizm 720" }, new object[] { main.GetSelectedProductID(), main.SubModelName }); }
+            try
+            {
+                Assert.Equal(new object[] { 721, "Prizm 720" }, new object[] { main.GetSelectedProductID(), main.SubModelName });
+                // File, New project: Vertical chosen on the unit page (the turned picture is not shipped), then Cancel leaves
+                // the open project horizontal.
+                bool chosen = false;
+                Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "NewPrizmProject", f => Click(f, "btn_NewProject_Ok_Click") },
+                    { "NewProjectSelectUnit", f =>
+                        {
+                            try { Get<RadioButton>(f, "rbtnvertical").Checked = true; } catch (FileNotFoundException) { }
+                            chosen = CommonConstants._isProductVertical;
+                            Click(f, "btnCancel_Click");
+                        } },
+                }, delegate { Assert.False(main.NewProject()); });
+                Assert.Equal(new[] { true, true, true, false }, new[] { chosen, main.IsProjectOpen, main.Horizontal, CommonConstants._isProductVertical });
+            }
             finally { Close(main); }
             // The Prizm 760 on the first page, its Prizm 760E chosen on the unit page.
             main = StartNewProject(messages, "Prizm 760E", null, null, First("Prizm 760"));

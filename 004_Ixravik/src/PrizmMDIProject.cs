@@ -327,16 +327,17 @@ namespace Ixravik
                     frmUnit.ModelName = drUnit["Product"].ToString();
                     frmUnit.SubModelName = drUnit["SubModel"].ToString();
                 }
-                bool blIECLadder = CommonConstants.g_Support_IEC_Ladder;
-                if (frmUnit.ShowDialog(this) != DialogResult.OK)
-                    return false;
+                bool blIECLadder = CommonConstants.g_Support_IEC_Ladder, blVertical = CommonConstants._isProductVertical;
+                bool blFinished = frmUnit.ShowDialog(this) == DialogResult.OK;
                 // The open project is closed only now that the wizard has finished, so a cancelled wizard leaves it
-                // open; it is closed (and saved, if asked) with its own ladder language, the new one with the unit page's.
-                bool blNewIECLadder = CommonConstants.g_Support_IEC_Ladder;
+                // open; it is closed (and saved, if asked) with its own ladder language and orientation, the new one with the unit page's.
+                bool blNewIECLadder = CommonConstants.g_Support_IEC_Ladder, blNewVertical = CommonConstants._isProductVertical;
                 CommonConstants.g_Support_IEC_Ladder = blIECLadder;
-                if (!CloseProject())
+                CommonConstants._isProductVertical = blVertical;
+                if (!blFinished || !CloseProject())
                     return false;
                 CommonConstants.g_Support_IEC_Ladder = blNewIECLadder;
+                CommonConstants._isProductVertical = blNewVertical;
 
                 int iProductID = CommonConstants.GetProductID_FromModelName(frmUnit.SubModelName);
                 if (iProductID == 0)
