@@ -266,28 +266,46 @@ namespace Tests
         public void AnalogChannelsAppliedAreShownAgainAndAUnitWithoutAnalogSaysSo()
         {
             var messages = new List<string>();
-            PrizmMDI main = StartNewProject(messages, "Prizm CE545");
+            string title = null, wizardTitle = null;
+            // The wizard's first page: the CE545 chosen, its analog link opens the same window.
+            PrizmMDI main = StartNewProject(messages, "Prizm CE545", null, null, f =>
+            {
+                TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                units.SelectedNode = units.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "Prizm CE545");
+                Answering(new Dictionary<string, Action<Form>>
+                {
+                    { "AnalogConfiguration", a => { wizardTitle = a.Text; Click(a, "btn_NewProject_AnalogConfig_Cancel_Click"); } },
+                }, delegate { Call(f, "linkLabel1_LinkClicked", f, new LinkLabelLinkClickedEventArgs(null)); });
+            });
+            string file = main.ProjectFileName;
             try
             {
                 Assert.Equal(1545, main.GetSelectedProductID());
-                // Project, Analog configuration: input channel 1 enabled, 0-10 V on register 10, applied, OK.
+                // Project, Analog configuration: input channel 1 enabled, 0-10 V on register 300, output 0-10 V on register
+                // 999, applied, OK; kept after save and reopen.
                 messages = Answering(new Dictionary<string, Action<Form>>
                 {
                     { "AnalogConfiguration", f =>
                         {
-                            Get<CheckBox>(f, "chbx_NewProject_AnalogConfig_EnableAnalogInput").Checked = true;
-                            TreeView tv = Get<TreeView>(f, "tv_NewProject_AnalogConfig_InputChannelType");
-                            foreach (TreeNode node in tv.Nodes)
-                                if (node.Text == "Voltage") tv.SelectedNode = node.Nodes[0];
-                            Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_InputValue").Value = 10;
-                            Click(f, "btn_NewProject_AnalogConfig_ApplyInputConfig_Click");
+                            title = f.Text;
+                            foreach (string put in new[] { "Input", "Output" })
+                            {
+                                Get<CheckBox>(f, "chbx_NewProject_AnalogConfig_EnableAnalog" + put).Checked = true;
+                                TreeView tv = Get<TreeView>(f, "tv_NewProject_AnalogConfig_" + put + "ChannelType");
+                                foreach (TreeNode node in tv.Nodes)
+                                    if (node.Text == "Voltage") tv.SelectedNode = node.Nodes[0];
+                                Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_" + put + "Value").Value = put == "Input" ? 300 : 999;
+                                Click(f, "btn_NewProject_AnalogConfig_Apply" + put + "Config_Click");
+                            }
                             Click(f, "btn_NewProject_AnalogConfig_OK_Click");
                         } },
                 }, delegate { Call(main, "ShowAnalogConfiguration"); });
                 Assert.Empty(messages);
+                Assert.Equal(new[] { "Analog Configuration [Prizm CE545]", "Analog Configuration [Prizm CE545]" }, new[] { wizardTitle, title });
+                SaveCloseOpen(main);
                 Assert.True(main.AnalogInputEnable);
                 Assert.Equal((byte)'V', main.AnalogInputList[0].InputChannelTypeChar);
-                Assert.Equal(10, main.AnalogInputList[0].InputDataRegister2Value);
+                Assert.Equal(new[] { 300, 999 }, new int[] { main.AnalogInputList[0].InputDataRegister2Value, main.AnalogOutputList[0].OutputDataRegister2Value });
 
                 // The next opening shows the channel as it was applied; Cancel keeps the project's channels.
                 string type = null;
@@ -308,12 +326,13 @@ namespace Tests
                 Assert.Empty(messages);
                 Assert.True(enabled);
                 Assert.Equal("0-10 V", type);
-                Assert.Equal(10, register);
-                Assert.Equal(10, main.AnalogInputList[0].InputDataRegister2Value);
+                Assert.Equal(300, register);
+                Assert.Equal(300, main.AnalogInputList[0].InputDataRegister2Value);
             }
             finally
             {
                 Close(main);
+                File.Delete(file);
             }
 
             // A unit without analog channels (Prizm 545): the item says so instead of showing nothing.

@@ -518,8 +518,7 @@ namespace Ixravik
             analogInputConfiguration.InputChannelIndex = analogInputConfiguration.InputChannelTypeIndex;
             analogInputConfiguration.InputChannelNo = index3;
             analogInputConfiguration.InputChannelDependentTypeIndex = System.Convert.ToByte(this.tv_NewProject_AnalogConfig_InputChannelType.SelectedNode.Index);
-            // Convert.ToByte throws OverflowException for box values above 255.
-            analogInputConfiguration.InputDataRegister2Value = System.Convert.ToByte(this.nud_NewProject_AnalogConfig_InputValue.Value);
+            analogInputConfiguration.InputDataRegister2Value = System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_InputValue.Value);
             if (this.tbx_NewProject_AnalogConfig_InputRegister2Index.Text == this._AnalogConfigPropMessage.GetString("D"))
             {
                 analogInputConfiguration.InputDataRegister2TypeIndex = (byte)0;
@@ -725,7 +724,7 @@ namespace Ixravik
                 analogOutputConfiguration.OutputChannelIndex = analogOutputConfiguration.OutputChannelTypeIndex;
                 analogOutputConfiguration.OutputChannelNo = index3;
                 analogOutputConfiguration.OutputChannelDependentTypeIndex = System.Convert.ToByte(this.tv_NewProject_AnalogConfig_OutputChannelType.SelectedNode.Index);
-                analogOutputConfiguration.OutputDataRegister2Value = System.Convert.ToByte(this.nud_NewProject_AnalogConfig_OutputValue.Value);
+                analogOutputConfiguration.OutputDataRegister2Value = System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_OutputValue.Value);
                 if (this.tbx_NewProject_AnalogConfig_OutputRegister2Index.Text == this._AnalogConfigPropMessage.GetString("D"))
                 {
                     analogOutputConfiguration.OutputDataRegister2TypeIndex = (byte)0;

@@ -317,7 +317,7 @@ namespace Ixravik
             frmAnalog.Flag = AnalogInputList.Count == 0 && AnalogOutputList.Count == 0;
             frmAnalog.ShowConfiguration(new List<CommonConstants.AnalogInputConfiguration>(AnalogInputList),
                 new List<CommonConstants.AnalogOutputConfiguration>(AnalogOutputList), AnalogInputEnable, AnalogOutputEnable);
-            frmAnalog.Text = "Analog configuration [" + SubModelName + "]";
+            frmAnalog.Text = "Analog Configuration [" + SubModelName + "]";
             frmAnalog.ShowDialog(this);
             if (frmAnalog.Finish)
             {
