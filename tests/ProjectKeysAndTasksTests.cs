@@ -45,11 +45,24 @@ namespace Tests
             PrizmMDI main = NewProject(721);
             var ctl = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
             AddTurnBitOn(ctl, "_gkResource", "Y0007");
+            // F3, Two Keys Together, F4 (issue 80): both keys are marked and the task is the pair's.
+            Func<UCGlobalKeys720, Button[]> pair = c =>
+            {
+                Button f3 = Get<Button>(c, "btnGK_Prizm720_F3"), f4 = Get<Button>(c, "btnGK_Prizm720_F4");
+                Run(c, "btnGK_Key1_Click", DialogResult.OK, f3);
+                Get<RadioButton>(c, "rbtnGK_2SimultaneousKeys").PerformClick();
+                Run(c, "btnGK_Key1_Click", DialogResult.OK, f4);
+                return new[] { f3, f4 };
+            };
+            Assert.All(pair(ctl), b => Assert.Equal(System.Drawing.Color.White, b.BackColor));
+            AddTurnBitOn(ctl, "_gkResource", "Y0007");
             ctl.FindForm().Close();
 
-            var key = Assert.Single(main.ProjectGlobalKeys);
-            Assert.Equal(TaskCode.Set, TaskManager.GetTaskCode(Assert.Single(key.PressTaskIDList)));
+            Assert.Equal(new[] { "1+0", "3+4" }, main.ProjectGlobalKeys.Select(k => k.FirstKeyNumber + "+" + k.SecondKeyNumber));
+            Assert.Equal(TaskCode.Set, TaskManager.GetTaskCode(Assert.Single(main.ProjectGlobalKeys[0].PressTaskIDList)));
             var again = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
+            Assert.Equal(1, Get<ListBox>(again, "lbxTasksList_PressTask").Items.Count);
+            pair(again);
             Assert.Equal(1, Get<ListBox>(again, "lbxTasksList_PressTask").Items.Count);
             again.FindForm().Close();
         }

@@ -279,7 +279,7 @@ namespace ComponentList
             {
                 case 688:
                 case 721:
-                    _oBtn = GetNextSelectedButtonFor2SimultaneousKeys(panelGK_NQ5, pbtn);
+                    _oBtn = GetNextSelectedButtonFor2SimultaneousKeys(panelGK_Prizm720, pbtn);
                     _oBtn.BackColor = System.Drawing.Color.White;
                     _oBtn.ForeColor = SystemColors.ActiveCaption;
                     _gkQueue.Enqueue(_oBtn);
