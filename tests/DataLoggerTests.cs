@@ -115,6 +115,25 @@ namespace Tests
             }
         }
 
+        // Issue 80: one of two groups without tags; OK warns of a group without tags.
+        [Fact]
+        public void TheExternalLoggersOkWarnsOfAGroupWithoutTags()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9129;
+            AddRegister("D0000", "Level0");
+            using (var main = new PrizmMDI())
+            {
+                var shown = Item(main, "Data logger>External data logger", f =>
+                {
+                    AddGroupWithFirstTag(f.Controls[0]);
+                    Get<NumericUpDown>(f.Controls[0], "nudDataLogger_NoofGroups").Value = 2;
+                    Call(f.Controls[0], "btDataLogger_Ok_Click", f, System.EventArgs.Empty);
+                });
+                Assert.Contains("Warning: A group has no tags to log.", shown);
+            }
+        }
+
         [Fact]
         public void ATagOnlyTheExternalLoggerLogsIsRefusedOnDelete()
         {

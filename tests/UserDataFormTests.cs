@@ -25,6 +25,9 @@ namespace Tests
         {
             using (var frm = NewUserDialog())
             {
+                // The password boxes show masks (issue 80).
+                foreach (string box in new[] { "tbxUserInfo_ChangePass", "tbxUserInfo_Password", "tbxUserInfo_ReenterPass" })
+                    Assert.Equal('*', Get<TextBox>(frm, box).PasswordChar);
                 Get<TextBox>(frm, "tbxUserInfo_Name").Text = "Operator";
                 Get<TextBox>(frm, "tbxUserInfo_Password").Text = "1234";
                 Get<TextBox>(frm, "tbxUserInfo_ReenterPass").Text = "1234";
