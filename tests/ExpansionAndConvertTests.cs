@@ -175,6 +175,7 @@ namespace Tests
                 Assert.Equal(new[] { "Node1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
                 Assert.Equal(file, main.ProjectFileName);
                 Assert.Contains("<ProductID>721</ProductID>", File.ReadAllText(file));
+                Assert.True(Get<ToolStripMenuItem>(main, "_mnuGlobalKeys").Enabled);
                 Assert.Equal("Screens - Conv_Test", Get<Form>(main, "_screenDesigner").Text);
             }
         }

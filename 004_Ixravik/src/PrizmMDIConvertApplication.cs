@@ -125,6 +125,8 @@ namespace Ixravik
             SubModelName = drUnit["SubModel"].ToString();
             ProductSeries = drUnit["ProductSeries"].ToString();
             SetProduct(iDestProductID);
+            // The menus follow the new unit.
+            UpdateMenuState();
             foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
                 ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
             objConversion.destination = ConversionInfo();
