@@ -101,6 +101,24 @@ namespace Tests
                 finally { Directory.Delete("HIO", true); }
                 Assert.Equal("FPEA0400L Upgrade", module);
                 Assert.Equal("Slot 1 (module 8) received FPEA0400L_1.05.abs (300 bytes).", report);
+
+                // Converted to the Prizm 545 (no expansion slots), Configure PLC shows the 545's tabs (issue 86).
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 545";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(Path.GetTempPath(), "Conv_Slots");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                FromMenu<ConfigurePLC>(main, "OpenConfigurePLC", new object[] { false }, frm =>
+                {
+                    tabs = Get<TabControl>(frm, "PLC_ConfigTabControl").TabPages.Count;
+                    Run(frm, "buttonOK_Click");
+                });
+                Assert.Equal(1, tabs);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
         }
 

@@ -125,8 +125,11 @@ namespace Ixravik
             SubModelName = drUnit["SubModel"].ToString();
             ProductSeries = drUnit["ProductSeries"].ToString();
             SetProduct(iDestProductID);
-            // The menus follow the new unit.
+            // The menus follow the new unit, and so do the expansion modules: a unit of other slots starts with none
+            // (Configure PLC makes its slots).
             UpdateMenuState();
+            if (PlcModuleList.Count != GetExpansionSlotCount())
+                ResetPlcConfiguration();
             foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
                 ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
             objConversion.destination = ConversionInfo();
