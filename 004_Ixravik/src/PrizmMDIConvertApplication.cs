@@ -180,7 +180,8 @@ namespace Ixravik
                 {
                     objScreen._getLoggedTagID += getLoggedTags;
                     objScreen._getHistoricaltagId += getLoggerTagCount;
-                    objScreen.ConvertApplication(pfrmConvert.ScalingType == 2 ? pConversion : objKeepSize, new List<int>());
+                    // A popup is fitted to the new unit whatever the objects' scaling.
+                    objScreen.ConvertApplication(pfrmConvert.ScalingType == 2 || objScreen.ScreenType == Convert.ToByte(ScreenType.Popup).ToString() ? pConversion : objKeepSize, new List<int>());
                     objScreen._getLoggedTagID -= getLoggedTags;
                     objScreen._getHistoricaltagId -= getLoggerTagCount;
                     for (int i = objScreen.ScreenShapes.Count - 1; pfrmConvert.ScalingType == 1 && i >= 0; i--)
