@@ -144,26 +144,33 @@ namespace Tests
             }
         }
 
+        // A vertical 760's page shows both units turned (issue 86).
         [Fact]
         public void TheResolutionPageOfAConversionToTheCE545ShowsItsScreenSize()
         {
-            InProgramFolder(760);
-            using (var main = new PrizmMDI())
+            foreach (bool vertical in new[] { false, true })
             {
-                string size = null;
-                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                InProgramFolder(760);
+                using (var main = new PrizmMDI { Horizontal = !vertical })
                 {
-                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 545";
-                    Get<ComboBox>(frm, "cmbxSelectModel_Model").SelectedItem = "Prizm CE545";
-                    ApplicationData.NewProjectConfigureData.strProjectPath = Path.GetTempPath();
-                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = "Conv_Res";
-                    Run(frm, "btnNext_Click");
-                    if (Get<GroupBox>(frm, "gbxConvertApp_Resolution").Visible)
-                        size = Get<Label>(frm, "lblConvertAppResolution_DestModel").Text + " " + Get<Label>(frm, "lblConvertAppResolution_DestModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_DestModelLimit").Text;
-                    Run(frm, "btnCancel_Click");
-                });
-                Assert.Equal("Destination model width resolution 320 x 240", size);
+                    MainWindowDriver.Call(main, "SetProduct", 760);
+                    string size = null;
+                    FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                    {
+                        Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 545";
+                        Get<ComboBox>(frm, "cmbxSelectModel_Model").SelectedItem = "Prizm CE545";
+                        ApplicationData.NewProjectConfigureData.strProjectPath = Path.GetTempPath();
+                        Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = "Conv_Res";
+                        Run(frm, "btnNext_Click");
+                        if (Get<GroupBox>(frm, "gbxConvertApp_Resolution").Visible)
+                            size = Get<Label>(frm, "lblConvertAppResolution_SourceModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_SourceModelLimit").Text + ", " +
+                                Get<Label>(frm, "lblConvertAppResolution_DestModel").Text + " " + Get<Label>(frm, "lblConvertAppResolution_DestModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_DestModelLimit").Text;
+                        Run(frm, "btnCancel_Click");
+                    });
+                    Assert.Equal(vertical ? "480 x 800, Destination model width resolution 240 x 320" : "800 x 480, Destination model width resolution 320 x 240", size);
+                }
             }
+            CommonConstants._isProductVertical = false;
         }
 
         [Fact]

@@ -145,8 +145,9 @@ namespace Ixravik
             DataRow drModel = FindModelData(drUnit.ItemArray[0].ToString());
             if (drModel == null)
                 return;
-            pobjData.ScreenWidth = Convert.ToSingle(drModel.ItemArray[7].ToString());
-            pobjData.ScreenHeight = Convert.ToSingle(drModel.ItemArray[8].ToString());
+            // A vertical project's unit: its own width and height, turned.
+            pobjData.ScreenWidth = Convert.ToSingle(drModel.ItemArray[CommonConstants._isProductVertical ? 8 : 7].ToString());
+            pobjData.ScreenHeight = Convert.ToSingle(drModel.ItemArray[CommonConstants._isProductVertical ? 7 : 8].ToString());
             int iColors;
             if (int.TryParse(drModel.ItemArray[4].ToString(), out iColors))
                 pobjData.DataColorSupported = iColors;
