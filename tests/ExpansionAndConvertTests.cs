@@ -186,6 +186,20 @@ namespace Tests
                 typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1" });
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node2", _btPort = 2, _strPortName = "COM2" });
+                // Issue 86: a 200x150 popup at 10,10 made in the designer, saved and opened again; the designer open
+                // during the conversion; Keep same size (the default).
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "tsbNewPopUpScreen_Click");
+                designer.RefreshProperties();
+                var grid = Get<ScreenInformation.EditScreenProperties>(designer, "_screenMDIScrProp");
+                grid.TopLeft = new System.Drawing.Point(10, 10);
+                grid.Size = new System.Drawing.Size(200, 150);
+                MainWindowDriver.Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                main.ProjectFileName = Path.Combine(folder, "Conv_Src" + CommonConstants.ProjectExtension);
+                Assert.True(main.SaveProject(false));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(Path.Combine(folder, "Conv_Src" + CommonConstants.ProjectExtension)));
                 MainWindowDriver.Call(main, "ShowScreenDesigner");
                 FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
                 {
@@ -201,7 +215,17 @@ namespace Tests
                 Assert.Equal(file, main.ProjectFileName);
                 Assert.Contains("<ProductID>721</ProductID>", File.ReadAllText(file));
                 Assert.True(Get<ToolStripMenuItem>(main, "_mnuGlobalKeys").Enabled);
-                Assert.Equal("Screens - Conv_Test", Get<Form>(main, "_screenDesigner").Text);
+                // Opened again, the designer has the 720's sizes: the popup fits it, and a new popup is half the unit.
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "tsbNewPopUpScreen_Click");
+                var popups = designer.ScreenInformationList;
+                Assert.True(popups[0].sTopLeftX + popups[0].sWidth <= 240 && popups[0].sTopLeftY + popups[0].sHeight <= 64, "popup outside the 720");
+                Assert.Equal("0 0 120 32", string.Join(" ", popups[1].sTopLeftX, popups[1].sTopLeftY, popups[1].sWidth, popups[1].sHeight));
+                Assert.StartsWith("Screens - Conv_Test", designer.Text);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
         }
 

@@ -133,6 +133,12 @@ namespace Ixravik
             foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
                 ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
             objConversion.destination = ConversionInfo();
+            // An open screen designer keeps the old unit's sizes in its screen records, which the save takes: its
+            // screens stay the project's, and it is closed, as closing a project closes it.
+            ProjectScreens.AddRange(ProjectScreenList().FindAll(s => !ProjectScreens.Contains(s)));
+            if (_screenDesigner != null && !_screenDesigner.IsDisposed)
+                _screenDesigner.Close();
+            _screenDesigner = null;
             ConvertScreens(pfrmConvert, objConversion);
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[0] = ProductSeries;
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[1] = ModelName;

@@ -1057,7 +1057,7 @@ namespace Ixravik
         private void UpdateTitle()
         {
             Text = System.Windows.Forms.Application.ProductName + (_projectOpen ? " - " + ProjectName + " [" + SubModelName + "]" : "");
-            // An open screen designer follows the project's name (Save as, Convert application).
+            // An open screen designer follows the project's name (Save as).
             if (_screenDesigner != null && !_screenDesigner.IsDisposed)
             {
                 _screenDesigner.Text = "Screens - " + ProjectName;
