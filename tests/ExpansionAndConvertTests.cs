@@ -101,6 +101,24 @@ namespace Tests
                 finally { Directory.Delete("HIO", true); }
                 Assert.Equal("FPEA0400L Upgrade", module);
                 Assert.Equal("Slot 1 (module 8) received FPEA0400L_1.05.abs (300 bytes).", report);
+
+                // Converted to the Prizm 545 (no expansion slots), Configure PLC shows the 545's tabs (issue 86).
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 545";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(Path.GetTempPath(), "Conv_Slots");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                FromMenu<ConfigurePLC>(main, "OpenConfigurePLC", new object[] { false }, frm =>
+                {
+                    tabs = Get<TabControl>(frm, "PLC_ConfigTabControl").TabPages.Count;
+                    Run(frm, "buttonOK_Click");
+                });
+                Assert.Equal(1, tabs);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
         }
 
@@ -126,26 +144,33 @@ namespace Tests
             }
         }
 
+        // A vertical 760's page shows both units turned (issue 86).
         [Fact]
         public void TheResolutionPageOfAConversionToTheCE545ShowsItsScreenSize()
         {
-            InProgramFolder(760);
-            using (var main = new PrizmMDI())
+            foreach (bool vertical in new[] { false, true })
             {
-                string size = null;
-                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                InProgramFolder(760);
+                using (var main = new PrizmMDI { Horizontal = !vertical })
                 {
-                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 545";
-                    Get<ComboBox>(frm, "cmbxSelectModel_Model").SelectedItem = "Prizm CE545";
-                    ApplicationData.NewProjectConfigureData.strProjectPath = Path.GetTempPath();
-                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = "Conv_Res";
-                    Run(frm, "btnNext_Click");
-                    if (Get<GroupBox>(frm, "gbxConvertApp_Resolution").Visible)
-                        size = Get<Label>(frm, "lblConvertAppResolution_DestModel").Text + " " + Get<Label>(frm, "lblConvertAppResolution_DestModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_DestModelLimit").Text;
-                    Run(frm, "btnCancel_Click");
-                });
-                Assert.Equal("Destination model width resolution 320 x 240", size);
+                    MainWindowDriver.Call(main, "SetProduct", 760);
+                    string size = null;
+                    FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                    {
+                        Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 545";
+                        Get<ComboBox>(frm, "cmbxSelectModel_Model").SelectedItem = "Prizm CE545";
+                        ApplicationData.NewProjectConfigureData.strProjectPath = Path.GetTempPath();
+                        Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = "Conv_Res";
+                        Run(frm, "btnNext_Click");
+                        if (Get<GroupBox>(frm, "gbxConvertApp_Resolution").Visible)
+                            size = Get<Label>(frm, "lblConvertAppResolution_SourceModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_SourceModelLimit").Text + ", " +
+                                Get<Label>(frm, "lblConvertAppResolution_DestModel").Text + " " + Get<Label>(frm, "lblConvertAppResolution_DestModelLimit").Text + " x " + Get<Label>(frm, "lblConvertAppResolHeight_DestModelLimit").Text;
+                        Run(frm, "btnCancel_Click");
+                    });
+                    Assert.Equal(vertical ? "480 x 800, Destination model width resolution 240 x 320" : "800 x 480, Destination model width resolution 320 x 240", size);
+                }
             }
+            CommonConstants._isProductVertical = false;
         }
 
         [Fact]
@@ -161,6 +186,20 @@ namespace Tests
                 typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1" });
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node2", _btPort = 2, _strPortName = "COM2" });
+                // Issue 86: a 200x150 popup at 10,10 made in the designer, saved and opened again; the designer open
+                // during the conversion; Keep same size (the default).
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "tsbNewPopUpScreen_Click");
+                designer.RefreshProperties();
+                var grid = Get<ScreenInformation.EditScreenProperties>(designer, "_screenMDIScrProp");
+                grid.TopLeft = new System.Drawing.Point(10, 10);
+                grid.Size = new System.Drawing.Size(200, 150);
+                MainWindowDriver.Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                main.ProjectFileName = Path.Combine(folder, "Conv_Src" + CommonConstants.ProjectExtension);
+                Assert.True(main.SaveProject(false));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(Path.Combine(folder, "Conv_Src" + CommonConstants.ProjectExtension)));
                 MainWindowDriver.Call(main, "ShowScreenDesigner");
                 FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
                 {
@@ -175,7 +214,18 @@ namespace Tests
                 Assert.Equal(new[] { "Node1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
                 Assert.Equal(file, main.ProjectFileName);
                 Assert.Contains("<ProductID>721</ProductID>", File.ReadAllText(file));
-                Assert.Equal("Screens - Conv_Test", Get<Form>(main, "_screenDesigner").Text);
+                Assert.True(Get<ToolStripMenuItem>(main, "_mnuGlobalKeys").Enabled);
+                // Opened again, the designer has the 720's sizes: the popup fits it, and a new popup is half the unit.
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "tsbNewPopUpScreen_Click");
+                var popups = designer.ScreenInformationList;
+                Assert.True(popups[0].sTopLeftX + popups[0].sWidth <= 240 && popups[0].sTopLeftY + popups[0].sHeight <= 64, "popup outside the 720");
+                Assert.Equal("0 0 120 32", string.Join(" ", popups[1].sTopLeftX, popups[1].sTopLeftY, popups[1].sWidth, popups[1].sHeight));
+                Assert.StartsWith("Screens - Conv_Test", designer.Text);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
         }
 

@@ -125,9 +125,20 @@ namespace Ixravik
             SubModelName = drUnit["SubModel"].ToString();
             ProductSeries = drUnit["ProductSeries"].ToString();
             SetProduct(iDestProductID);
+            // The menus follow the new unit, and so do the expansion modules: a unit of other slots starts with none
+            // (Configure PLC makes its slots).
+            UpdateMenuState();
+            if (PlcModuleList.Count != GetExpansionSlotCount())
+                ResetPlcConfiguration();
             foreach (CommonConstants.Prizm3TagStructure objTag in lstTags)
                 ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
             objConversion.destination = ConversionInfo();
+            // An open screen designer keeps the old unit's sizes in its screen records, which the save takes: its
+            // screens stay the project's, and it is closed, as closing a project closes it.
+            ProjectScreens.AddRange(ProjectScreenList().FindAll(s => !ProjectScreens.Contains(s)));
+            if (_screenDesigner != null && !_screenDesigner.IsDisposed)
+                _screenDesigner.Close();
+            _screenDesigner = null;
             ConvertScreens(pfrmConvert, objConversion);
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[0] = ProductSeries;
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[1] = ModelName;
@@ -175,7 +186,8 @@ namespace Ixravik
                 {
                     objScreen._getLoggedTagID += getLoggedTags;
                     objScreen._getHistoricaltagId += getLoggerTagCount;
-                    objScreen.ConvertApplication(pfrmConvert.ScalingType == 2 ? pConversion : objKeepSize, new List<int>());
+                    // A popup is fitted to the new unit whatever the objects' scaling.
+                    objScreen.ConvertApplication(pfrmConvert.ScalingType == 2 || objScreen.ScreenType == Convert.ToByte(ScreenType.Popup).ToString() ? pConversion : objKeepSize, new List<int>());
                     objScreen._getLoggedTagID -= getLoggedTags;
                     objScreen._getHistoricaltagId -= getLoggerTagCount;
                     for (int i = objScreen.ScreenShapes.Count - 1; pfrmConvert.ScalingType == 1 && i >= 0; i--)
