@@ -65,24 +65,52 @@ namespace Tests
             }
         }
 
-        // Nodes > Add node's Serial Printer (type 0) leaves the interframe delay, response time-out and retry boxes empty:
-        // Add gives the printer its free port (COM2) with no message on them.
+        // Nodes > Add node's Serial Printer on a free port (COM2) is set up as its protocol tree entry sets it up: Add is left
+        // to the Port Settings link, whose OK makes the printer the port's (its entry 1 and its settings). Add node opens
+        // again on it, and a node on that port is refused.
         [Fact]
-        public void AddNodeAddsASerialPrinterOnAFreePort()
+        public void AddNodeSetsUpASerialPrinterOnAFreePort()
         {
             InProgramFolder();
             using (var main = new PrizmMDI())
             {
+                Action<Form, string> choose = (f, pstrProtocol) =>
+                {
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocols.SelectedIndex = protocols.FindStringExact(pstrProtocol);
+                };
                 var messages = Item(main, "Nodes>Add node...", f =>
                 {
+                    if (f is PortSettings)
+                    {
+                        Get<ComboBox>(f, "cmbBaudRate").SelectedItem = "19200";
+                        Click(f, "btnOK_Click");
+                        return;
+                    }
                     Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 1;
-                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
-                    protocols.SelectedIndex = protocols.FindStringExact("Serial Printer");
+                    choose(f, "Serial Printer");
+                    Assert.False(Get<Button>(f, "btnAddNode_Add").Enabled);
+                    Click(f, "llAddNode_PortSettings_Click");
+                    // A PLC chosen then shows its communication settings again, and Add.
+                    choose(f, "FlexiLogics");
+                    Assert.True(Get<GroupBox>(f, "gbxAddNode_Communication").Visible && !Get<LinkLabel>(f, "llAddNode_PortSettings").Visible && Get<Button>(f, "btnAddNode_Add").Enabled);
+                });
+                Assert.Empty(messages);
+                Assert.Equal("[2, 1]", string.Join(",", main.PortProtocolTypes));
+                Assert.Equal(2, main.PrinterPorts[Port.Port2]._btBaudRate);
+
+                string shown = null;
+                messages = Item(main, "Nodes>Add node...", f =>
+                {
+                    var link = Get<LinkLabel>(f, "llAddNode_PortSettings");   // shown whole: Mono draws no text taller than its label
+                    shown = Get<ComboBox>(f, "cmbAddNode_Port").Text + " " + Get<ComboBox>(f, "cmbAddNode_Protocol").Text + " " + (link.Visible && link.PreferredSize.Height <= link.Height);
+                    choose(f, "Omron Host Link");
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
                     Click(f, "btnAddNode_Add_Click");
                 });
-
-                Assert.Empty(messages);
-                Assert.Equal(new byte[] { 2 }, main.PortProtocolTypes.Keys);
+                Assert.Equal("Com2 Serial Printer True", shown);
+                Assert.Contains("Another protocol is already used on this port.", Assert.Single(messages));
+                Assert.Empty(main.ProjectNodes);
             }
         }
 

@@ -172,8 +172,9 @@ namespace Ixravik
             // This is the same printer check as the edit path in Load.
             if (btType == Convert.ToByte(1) || btIBMCommunicationAdded == Convert.ToByte(1))
             {
-                tvAddNode_ProtocolList.SelectedNode = tvAddNode_ProtocolList.Nodes[1];
-                tvAddNode_ProtocolList_AfterSelect(tvAddNode_ProtocolList, new TreeViewEventArgs(tvAddNode_ProtocolList.Nodes[1]));
+                // The printer's port with Serial Printer chosen (this dialog's tree lists no printer).
+                cmbAddNode_Port.SelectedIndex = btType == Convert.ToByte(1) ? 0 : 1;
+                cmbAddNode_Protocol.SelectedItem = _addnodeResMgr.GetString("strSerialPrinter");
                 if (btType == Convert.ToByte(1))
                 {
                     checkBox5.Checked = true;
@@ -1205,11 +1206,21 @@ namespace Ixravik
                 // (SetDefaultValues's IBM Communication disabled them).
                 gbxAddNode_NodeInfo.Enabled = true;
                 cmbAddNode_Model.Enabled = true;
+                // It leaves Serial Printer's state as the tree's PLC entries do: the communication settings, not the link; Add.
+                gbxAddNode_Communication.Visible = btnAddNode_Add.Enabled = true;
+                llAddNode_PortSettings.Visible = false;
             }
             SetCommParameters(cmbAddNode_Protocol.Text);
             // The model listed first was chosen before its PLC's file was read: its register length, as the protocol tree gives it.
             if (_addNodestrProtocol == cmbAddNode_Protocol.Text)
                 CalculateRegisterLength(_addNodeNodeInfo._btPLCModel);
+            // Serial Printer takes the state its protocol tree entry gives (type 1, the Port Settings link, which sets it up
+            // on the port chosen: the COM box GetPort reads; Add and Apply left to the link).
+            if (cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strSerialPrinter"))
+            {
+                (cmbAddNode_Port.SelectedIndex == 0 ? checkBox5 : checkBox4).Checked = true;
+                tvAddNode_ProtocolList_AfterSelect(tvAddNode_ProtocolList, new TreeViewEventArgs(new TreeNode(cmbAddNode_Protocol.Text) { Tag = 0 }));
+            }
         }
 
         private void cmbAddNode_Model_SelectedIndexChanged(object sender, EventArgs e)

@@ -41,7 +41,8 @@ namespace Ixravik
         /// <summary>Adds a node to the open project; the result says why it was refused.</summary>
         public ClassList.AddNode AddProjectNode(CommonConstants.NodeInfo pNode)
         {
-            ClassList.AddNode result = CheckNode(pNode, -1);
+            // A port with a serial printer (its protocol entry 1) is taken.
+            ClassList.AddNode result = GetPortProtocol(pNode._btPort) == 1 ? ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT : CheckNode(pNode, -1);
             if (result != ClassList.AddNode.ADD_SUCCESSFULL)
                 return result;
             int iNextID = 1;
