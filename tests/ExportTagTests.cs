@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 using Ixravik;
@@ -137,24 +138,30 @@ namespace Tests
             }
         }
 
+        // A FlexiLogics node (COM2) and then an Omron Host Link node (COM1) added in one Add node dialog, exported and
+        // imported into another project: each imported node has what Add node gave it, FlexiLogics its special data 20.
         [Fact]
-        public void ANodeExportedAndImportedIntoAnotherProjectHasWhatAddNodeGaveIt()
+        public void NodesExportedAndImportedIntoAnotherProjectHaveWhatAddNodeGaveThem()
         {
             InProgramFolder(760);
-            CommonConstants.NodeInfo added;
+            List<CommonConstants.NodeInfo> added;
             string addedPorts;
             using (var main = new PrizmMDI())
             {
                 CommonConstants.SelectedProjectID = 7683;
-                // Omron Host Link, the model it lists first, on COM1 through Add node; exported with no tag.
+                // Each protocol's first model, through Add node; exported with no tag.
                 MainWindowDriver.Item(main, "Nodes>Add node", f =>
                 {
-                    var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
-                    protocol.SelectedIndex = protocol.FindStringExact("Omron Host Link");
-                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
-                    Run(f, "btnAddNode_Add_Click");
+                    foreach (string[] node in new[] { new[] { "FlexiLogics", "Mixer" }, new[] { "Omron Host Link", "Press" } })
+                    {
+                        Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = node[1] == "Mixer" ? 1 : 0;
+                        var protocol = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                        protocol.SelectedIndex = protocol.FindStringExact(node[0]);
+                        Get<TextBox>(f, "tbxAddNode_Name").Text = node[1];
+                        Run(f, "btnAddNode_Add_Click");
+                    }
                 });
-                added = Assert.Single(main.ProjectNodes);
+                added = main.ProjectNodes.ToList();
                 addedPorts = string.Join(",", main.PortProtocolTypes);
                 Assert.Empty(MainWindowDriver.Item(main, "Tags>Export tags", f =>
                 {
@@ -165,17 +172,17 @@ namespace Tests
             using (var main = new PrizmMDI())
             {
                 CommonConstants.SelectedProjectID = 7684;
-                Assert.Contains("1 nodes and 0 tags imported", Assert.Single(MainWindowDriver.Item(main, "Tags>Import tags", f =>
+                Assert.Contains("2 nodes and 0 tags imported", Assert.Single(MainWindowDriver.Item(main, "Tags>Import tags", f =>
                 {
                     Get<TextBox>(f, "tbImportTags_FileName").Text = "Press node.csv";
                     MainWindowDriver.Click(f, "btImportTagData_Import_Click");
                 })));
-                var imported = Assert.Single(main.ProjectNodes);
-                System.Func<CommonConstants.NodeInfo, object[]> settings = n => new object[] { n._btPLCCode, n._btPLCModel, n._btType, n._btBaudRate,
-                    n._btParity, n._btDataBits, n._btStopBits, n._btRetryCount, n._usInterframeDelay, n._usResponseTime, n._btRegLength, n._dwnldSerialParams };
-                Assert.Equal(new byte[] { 38, 1, 1, 2, 1 }, new[] { added._btPLCCode, added._btPLCModel, added._btType, added._btRegLength, added._dwnldSerialParams });
-                Assert.Equal(settings(added), settings(imported));
-                Assert.Equal("[1, 2]", addedPorts);
+                System.Func<CommonConstants.NodeInfo, string> settings = n => string.Join(" ", new object[] { n._strName, n._btPLCCode, n._btPLCModel, n._btType, n._btBaudRate,
+                    n._btParity, n._btDataBits, n._btStopBits, n._btRetryCount, n._usInterframeDelay, n._usResponseTime, n._btRegLength, n._dwnldSerialParams, n._btSpecialData2 });
+                Assert.Equal(new byte[] { 38, 1, 1, 2, 1, 0 }, new[] { added[1]._btPLCCode, added[1]._btPLCModel, added[1]._btType, added[1]._btRegLength, added[1]._dwnldSerialParams, added[1]._btSpecialData2 });
+                Assert.Equal(new byte[] { 187, 20 }, new[] { added[0]._btPLCCode, added[0]._btSpecialData2 });
+                Assert.Equal(added.Select(settings), main.ProjectNodes.Select(settings));
+                Assert.Equal("[2, 2],[1, 2]", addedPorts);
                 Assert.Equal(addedPorts, string.Join(",", main.PortProtocolTypes));
             }
         }

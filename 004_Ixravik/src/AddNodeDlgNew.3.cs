@@ -773,6 +773,8 @@ namespace Ixravik
             //Changes for GE90_PNC
             if (_addNodeNodeInfo._btPLCCode == 9 || _addNodeNodeInfo._btPLCCode == 67 || _addNodeNodeInfo._btPLCCode == 187)
                 _addNodeNodeInfo._btSpecialData2 = 20;
+            else
+                _addNodeNodeInfo._btSpecialData2 = 0;   // the record is the dialog's one for every Add: not a node added before's 20
 
             if (_addNodeExptype == Convert.ToByte(ClassList.ExpansionType.RW_SW))
             {

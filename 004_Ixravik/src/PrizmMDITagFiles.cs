@@ -205,6 +205,9 @@ namespace Ixravik
                         }
                     }
                     SetDefaultCommParameters(ref objNode);
+                    // As FillNodeStructure gives codes 9, 67 and 187.
+                    if (objNode._btPLCCode == 9 || objNode._btPLCCode == 67 || objNode._btPLCCode == 187)
+                        objNode._btSpecialData2 = 20;
                     // The file gives no address: the next one, as the add node dialogs offer it, which the log names.
                     objNode._usAddress = (ushort)(LastNodeAddress() + 1);
                     if (AddProjectNode(objNode) == ClassList.AddNode.ADD_SUCCESSFULL)
