@@ -230,16 +230,21 @@ namespace Tests
                 Assert.Empty(Menu(main, "OpenPlcSettings", f =>
                 {
                     var type = Get<ComboBox>(f, "cmbPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_Type");
-                    type.SelectedIndex = 1;
+                    type.SelectedIndex = 3;
+                    Label limit = Get<Label>(f, "lblPlcSetting_DefltComRegister_Lim"), startLimit = Get<Label>(f, "lblPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_lim");
                     shown = string.Join(" | ", Get<GroupBox>(f, "gbxPlcSpecificSetting_ModbusCommand").Text, Get<GroupBox>(f, "gbxPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd").Text,
-                        string.Join(",", type.Items.Cast<object>()), Get<ComboBox>(f, "cmbPlcSetting_DefltComRegisterType").Text, Get<Label>(f, "lblPlcSetting_DefltComRegister_Lim").Text,
-                        Get<Label>(f, "lblPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_lim").Text);
+                        string.Join(",", type.Items.Cast<object>()), Get<ComboBox>(f, "cmbPlcSetting_DefltComRegisterType").Text, limit.Text, startLimit.Text);
+                    // The ranges and the Force box's text are shown whole: each in its group, as wide (and high) as its text.
+                    var force = Get<CheckBox>(f, "cbxPlcSpecificSetting_ModbusCommand_Force");
+                    Assert.True(Get<GroupBox>(f, "gbxPlcSetting_DfltComReg").Bounds.Contains(limit.Bounds) && limit.PreferredWidth <= limit.Width && startLimit.PreferredWidth <= startLimit.Width);
+                    Assert.True(TextRenderer.MeasureText(force.Text, force.Font, new System.Drawing.Size(force.Width - 20, 1000), TextFormatFlags.WordBreak).Height <= force.Height && force.Right <= force.Parent.Width);
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
                 }));
                 var tag = Assert.Single(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
-                Assert.Equal("R0019 Press", tag._TagAddress + " " + tag._NodeName);   // OK's field tag: the default register at 19
+                // OK's field tag: the default register at 19, with its node's PLC code.
+                Assert.Equal("R0019 Press 187 PLC Tag R0019 for COM1 Press", tag._TagAddress + " " + tag._NodeName + " " + tag._PLCCode + " " + tag._TagName);
                 Assert.Equal("FlexiLogics Command | FlexiLogics Register Start Address | Input Coils,Output Coils,Input Registers,Output Registers,Internal Coils,Internal Registers"
-                    + " | Internal Registers | [0000-4095] | [000-255]", shown);
+                    + " | Internal Registers | [0000-4095] | [000-015]", shown);
             }
         }
 

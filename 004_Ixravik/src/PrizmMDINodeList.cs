@@ -81,7 +81,8 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// A tag a dialog adds goes into the project's tags with the id and port of the node it names
+        /// A tag a dialog adds goes into the project's tags with the id and port of the node it names, and its
+        /// PLC code when the dialog gave none (PLC settings' field tag)
         /// (the unit itself, no node of the project: node id 0, com id 0), as a copy: the add dialogs go
         /// on to change the tag they gave for the next tag they add.
         /// </summary>
@@ -90,6 +91,8 @@ namespace Ixravik
             int iNode = FindNode(pTag._NodeName);
             pTag._NodeID = iNode < 0 ? 0 : ProjectNodes[iNode]._iNodeId;
             pTag._ComID = iNode < 0 ? 0 : ProjectNodes[iNode]._btPort;
+            if (iNode >= 0 && pTag._PLCCode == 0)
+                pTag._PLCCode = ProjectNodes[iNode]._btPLCCode;
             ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag.Copy());
         }
 
