@@ -164,11 +164,14 @@ namespace Tests
             }
         }
 
+        // Its FlexiLogics node is added on COM1 with the port's protocol entry; at its address, or on COM2 beside an
+        // Omron Host Link node, the next is refused with the other dialogs' messages.
         [Fact]
         public void AddNodeByProtocolFileReadsProtocolsXml()
         {
             using (var main = NewMain())
             {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "OH1", _strProtocol = "Omron Host Link", _strPortName = "Com2", _btPort = 2, _usAddress = 5, _btPLCCode = 38 });
                 var messages = Menu(main, "OpenAddNode", f =>
                 {
                     Assert.Contains("FlexiLogics", Get<ComboBox>(f, "cmbAddNode_Protocol").Items.Cast<object>().Select(o => o.ToString()));
@@ -179,11 +182,20 @@ namespace Tests
                     Get<TextBox>(f, "tbxAddNode_Name").Text = "Valve";
                     Get<TextBox>(f, "tbxAddNode_Addr").Text = "7";
                     Run(f, "btnAddNode_Ok_Click");
+                    foreach (string strPort in new[] { "COM1", "COM2" })
+                    {
+                        Get<ComboBox>(f, "cmbAddNode_Port").SelectedItem = strPort;
+                        Get<TextBox>(f, "tbxAddNode_Name").Text = "Pump";
+                        Get<TextBox>(f, "tbxAddNode_Addr").Text = "7";
+                        MainWindowDriver.Click(f, "btnAddNode_Ok_Click");
+                    }
                 }, false);
 
-                Assert.Empty(messages);
-                var node = Assert.Single(main.ProjectNodes);
+                Assert.Equal(new[] { "A node with this address is already on this port.", "Another protocol is already used on this port." }, messages.Select(m => m.Substring(m.IndexOf(": ") + 2)));
+                Assert.Equal(2, main.ProjectNodes.Count);
+                var node = main.ProjectNodes[1];
                 Assert.Equal(new object[] { "Valve", (ushort)7, "COM1", "FlexiLogics", (byte)3 }, new object[] { node._strName, node._usAddress, node._strPortName, node._strProtocol, node._btRetryCount });
+                Assert.Equal(2, main.PortProtocolTypes[1]);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using ClassList;
 
 namespace Ixravik
@@ -11,7 +12,17 @@ namespace Ixravik
             pblOpened = true;
             using (AddNode frmNode = new AddNode())
             {
-                frmNode._addnodeAddNodeInformation += AddProjectNode;
+                // The dialog answers a full project, a name present and an added node; a taken address and another
+                // protocol on the port are answered here as the other dialogs answer them. An added node's port is a PLC's (2).
+                frmNode._addnodeAddNodeInformation += delegate(CommonConstants.NodeInfo pNode)
+                {
+                    ClassList.AddNode result = AddProjectNode(pNode);
+                    if (result == ClassList.AddNode.NODE_IPADDR_PRESENT || result == ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT)
+                        MessageBox.Show(this, new System.Resources.ResourceManager(typeof(AddNodeDlgNew)).GetString(result == ClassList.AddNode.NODE_IPADDR_PRESENT ? "strNodeAddPresent" : "strDifferentProtocolOnPort"), ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else if (result == ClassList.AddNode.ADD_SUCCESSFULL)
+                        SetPortProtocol(pNode._btPort, 2);
+                    return result;
+                };
                 frmNode._addnodeUpdateNodeInformation += UpdateProjectNode;
                 frmNode._addnodeIsPortAssignNode += delegate(string pstrPort) { return ProjectNodes.Exists(n => n._strPortName == pstrPort); };
                 frmNode._addnodeProtocolName += delegate(byte pbtPort)
