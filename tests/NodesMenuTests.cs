@@ -199,28 +199,48 @@ namespace Tests
             }
         }
 
+        // Nodes > PLC settings lists the project's nodes, each entry opening its node's settings (a Modbus TCP node's too),
+        // as Edit node's PLC Settings button does.
         [Fact]
         public void PlcSettingsAreKeptInTheNodeAndShownAgain()
         {
             using (var main = NewMain())
             {
-                Assert.Single(Menu(main, "OpenPlcSettings", f => { }));   // no node yet: told to add one
-                main.ProjectNodes.Add(FlexiNode("Press", 1));
-
-                Menu(main, "OpenPlcSettings", f =>
+                Assert.Single(Menu(main, "OpenPlcSettings", f => { }, new object[] { null }));   // no node yet: told to add one
+                main.AddProjectNode(FlexiNode("Press", 1));
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "Tcp", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btType = 1 });
+                Action<Form> set300 = f =>
                 {
                     Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value = 300;
                     Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked = true;
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
-                });
+                };
+
+                Menu(main, "PLC settings>Press", set300);
                 var node = main.ProjectNodes[0];
                 Assert.Equal(300, node._btSpecialData2 | node._btSpecialData3 << 8);
                 Assert.Equal(1, main.SpecialPLCFormats[0]);
 
                 // Opened again, the FlexiLogics dialog starts at its default register's address 19; the format is kept.
                 string shown = null;
-                Menu(main, "OpenPlcSettings", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked);
+                Menu(main, "PLC settings>Press", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked);
                 Assert.Equal("19 True", shown);
+
+                // The Modbus TCP node's address, set from the menu, is shown by Edit node's button, whose OK keeps its own.
+                Menu(main, "PLC settings>Tcp", set300);
+                Menu(main, "Edit node>Tcp", f =>
+                {
+                    if (!(f is PlcSettings))
+                        MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                    else if ((shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value.ToString()) == "300")
+                    {
+                        Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value = 400;
+                        Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    }
+                });
+                Assert.Equal("300", shown);
+                node = main.ProjectNodes[1];
+                Assert.Equal(400, node._btSpecialData2 | node._btSpecialData3 << 8);
             }
         }
 
@@ -239,7 +259,7 @@ namespace Tests
                     Run(f, "btnAddNode_Ok_Click");
                 }, false);
                 string shown = null;
-                Assert.Empty(Menu(main, "OpenPlcSettings", f =>
+                Assert.Empty(Menu(main, "PLC settings>Press", f =>
                 {
                     var type = Get<ComboBox>(f, "cmbPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_Type");
                     type.SelectedIndex = 3;
@@ -385,7 +405,7 @@ namespace Tests
             using (var main = NewMain())
             {
                 main.ProjectNodes.Add(FlexiNode("Press", 0));
-                Menu(main, "OpenPlcSettings", f =>
+                Menu(main, "PLC settings>Press", f =>
                 {
                     Get<CheckBox>(f, "cbxPlcSpecificSetting_BroadcastSettingForCom1_BroadcastNode").Checked = true;
                     Get<TextBox>(f, "tbxPlcSpecificSetting_BroadcastSettingForCom1_PzmRegStartAdd_D").Text = "40";

@@ -308,8 +308,9 @@ namespace Ixravik
         {
             List<byte> lstFormats = new List<byte>();
             // Both the code picked now and the stored code are checked, so this works before a
-            // node exists and while editing.
-            if (_addnodebtPLCCode == 9 || _addnodebtPLCCode == 0x43 || _addNodeNodeInfo._btPLCCode  == 9 || _addNodeNodeInfo._btPLCCode == 0x43)
+            // node exists and while editing; the codes are those EditNodeInformation enables the button for.
+            byte[] btCodes = { 9, 0x43, 132, 180, 181, 187, 158 };
+            if (Array.IndexOf(btCodes, _addnodebtPLCCode) >= 0 || Array.IndexOf(btCodes, _addNodeNodeInfo._btPLCCode) >= 0)
             {
                 #region HANDLE STANDARD PLCs
 
@@ -324,6 +325,9 @@ namespace Ixravik
                 objPlcSettings.NodeName = _addNodeStrNodeName;
                 objPlcSettings.NodePort = cmbAddNode_Port.Text.Trim();
                 objPlcSettings.NodePLCCode = _addNodeNodeInfo._btPLCCode;
+                // Its register file, as Nodes > PLC settings gives it (the dialog reads the ranges from it).
+                objPlcSettings.ProtoCallName = _addNodeNodeInfo._strProtocol;
+                objPlcSettings.ModelName = _addNodeNodeInfo._strModel;
                 // The list holds eight format bytes, with even indices for port 1 and odd indices
                 // for other ports, in the order float, int, four-byte int, eight-byte float. It
                 // must have at least eight entries.

@@ -56,18 +56,20 @@ namespace Ixravik
             AddItem(mnuNodes, "&Add node...", true, delegate { bool blOpened = false; OpenAddNodeDlgNew(ref blOpened, null); ReportOpened("AddNodeDlgNew", blOpened); });
             AddItem(mnuNodes, "Add node (&port and protocol)...", true, delegate { bool blOpened = false; OpenAddNodeDlg(ref blOpened); ReportOpened("AddNodeDlg", blOpened); });
             AddItem(mnuNodes, "Add node (protocol &file)...", true, delegate { bool blOpened = false; OpenAddNode(ref blOpened); ReportOpened("AddNode", blOpened); });
-            AddItem(mnuNodes, "&PLC settings...", true, delegate { OpenPlcSettings(); });
+            ToolStripMenuItem mnuPlcSettings = AddItem(mnuNodes, "&PLC settings", true, delegate { OpenPlcSettings(null); });
             AddItem(mnuNodes, "&Universal serial driver...", true, delegate { OpenUniversalSerialDriver(); });
             ToolStripMenuItem mnuNodeInformation = AddItem(mnuNodes, "Node &information", true, delegate { ShowNodeInformation(null); });
             ToolStripMenuItem mnuEditNode = AddItem(mnuNodes, "&Edit node", true, delegate { ShowNodeInformation(null); });
-            // Both list the project's nodes (as the menu opens), each entry opening its node.
+            // These list the project's nodes (as the menu opens), each entry opening its node.
             mnuNodes.DropDownOpening += delegate
             {
                 mnuNodeInformation.DropDownItems.Clear();
                 mnuEditNode.DropDownItems.Clear();
+                mnuPlcSettings.DropDownItems.Clear();
                 foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
                 {
                     string strName = objNode._strName;
+                    AddItem(mnuPlcSettings, strName + "...", false, delegate { _projectChanged = true; OpenPlcSettings(strName); });
                     AddItem(mnuNodeInformation, strName + "...", false, delegate { _projectChanged = true; ShowNodeInformation(strName); });
                     AddItem(mnuEditNode, strName + "...", false, delegate { _projectChanged = true; bool blOpened = false; OpenAddNodeDlgNew(ref blOpened, strName); ReportOpened("AddNodeDlgNew", blOpened); });
                 }

@@ -307,16 +307,18 @@ namespace Ixravik
         #region Menu items of the nodes
 
         /// <summary>
-        /// PLC settings (Nodes menu) of the first node of the project on a serial port, as the add
-        /// node dialog's PLC specific settings button gives them: its special PLC data, the formats
-        /// of its port and the port's broadcast settings; the field tag it makes joins the tags.
+        /// PLC settings (Nodes menu) of the node named pstrName (an entry of the menu's node list; the
+        /// menu item itself only tells a project without nodes to add one), as the add node dialog's
+        /// PLC specific settings button gives them: its special PLC data, the formats of its port
+        /// (COM1's for COM1, COM2's for any other port) and the port's broadcast settings; the field tag it makes joins the tags.
         /// </summary>
-        private void OpenPlcSettings()
+        private void OpenPlcSettings(string pstrName)
         {
-            int iIndex = ProjectNodes.FindIndex(n => n._btPort == 1 || n._btPort == 2);
+            int iIndex = FindNode(pstrName);
             if (iIndex < 0)
             {
-                MessageBox.Show(this, "The project has no node on a serial port: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (ProjectNodes.Count == 0)
+                    MessageBox.Show(this, "The project has no node: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             CommonConstants.NodeInfo objNode = ProjectNodes[iIndex];
