@@ -309,17 +309,20 @@ namespace Tests
             }
         }
 
+        // The driver goes to the port of the project's Universal Serial Driver node (as the wizard adds it), COM2 here.
         [Fact]
         public void TheUniversalSerialDriverIsKeptForItsPort()
         {
             using (var main = NewMain())
             {
+                main.AddProjectNode(FlexiNode("Press", 1));
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "Usd", _strProtocol = "Universal Serial Driver", _strPortName = "COM2", _btPort = 2, _usAddress = 1 });
                 Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
                 var driver = main.SerialDrivers.UniversalSerialDriver;
                 Assert.NotNull(driver);
-                Assert.Equal(new object[] { (byte)1 }, main.SerialDrivers.SerialDriverPortList.ToArray());
+                Assert.Equal(new object[] { (byte)2 }, main.SerialDrivers.SerialDriverPortList.ToArray());
 
-                // Opened again it edits the same driver, which stays the one driver of COM1.
+                // Opened again it edits the same driver, which stays the one driver of COM2.
                 Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
                 Assert.Same(driver, main.SerialDrivers.UniversalSerialDriver);
                 Assert.Single(main.SerialDrivers.SerialDriverList);

@@ -363,12 +363,16 @@ namespace Ixravik
             }
         }
 
-        /// <summary>The universal serial driver of the project (Nodes menu); OK keeps it for its port (COM1 when none has one yet).</summary>
+        /// <summary>
+        /// The universal serial driver of the project (Nodes menu); OK keeps it for its port: a new one for the port of
+        /// the project's Universal Serial Driver node (COM1 when it has none).
+        /// </summary>
         private void OpenUniversalSerialDriver()
         {
             CommonConstants.UniversalSerialDriver objDriver = SerialDrivers.UniversalSerialDriver ?? new CommonConstants.UniversalSerialDriver();
             int iDriver = SerialDrivers.SerialDriverList.IndexOf(objDriver);
-            byte btPort = iDriver >= 0 && iDriver < SerialDrivers.SerialDriverPortList.Count ? (byte)SerialDrivers.SerialDriverPortList[iDriver] : (byte)1;
+            int iNode = ProjectNodes.FindIndex(n => n._strProtocol == new System.Resources.ResourceManager(typeof(AddNodeDlgNew)).GetString("strUniversalSerialDriver"));
+            byte btPort = iDriver >= 0 && iDriver < SerialDrivers.SerialDriverPortList.Count ? (byte)SerialDrivers.SerialDriverPortList[iDriver] : iNode >= 0 ? ProjectNodes[iNode]._btPort : (byte)1;
             using (UniversalSerialDriverSettings frmDriver = new UniversalSerialDriverSettings(objDriver))
             {
                 frmDriver.UpdateFlag = SerialDrivers.UniversalSerialDriver != null;
