@@ -164,11 +164,14 @@ namespace Tests
             }
         }
 
+        // Its FlexiLogics node is added on COM1 with the port's protocol entry; at its address, or on COM2 beside an
+        // Omron Host Link node, the next is refused with the other dialogs' messages.
         [Fact]
         public void AddNodeByProtocolFileReadsProtocolsXml()
         {
             using (var main = NewMain())
             {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "OH1", _strProtocol = "Omron Host Link", _strPortName = "Com2", _btPort = 2, _usAddress = 5, _btPLCCode = 38 });
                 var messages = Menu(main, "OpenAddNode", f =>
                 {
                     Assert.Contains("FlexiLogics", Get<ComboBox>(f, "cmbAddNode_Protocol").Items.Cast<object>().Select(o => o.ToString()));
@@ -179,36 +182,65 @@ namespace Tests
                     Get<TextBox>(f, "tbxAddNode_Name").Text = "Valve";
                     Get<TextBox>(f, "tbxAddNode_Addr").Text = "7";
                     Run(f, "btnAddNode_Ok_Click");
+                    foreach (string strPort in new[] { "COM1", "COM2" })
+                    {
+                        Get<ComboBox>(f, "cmbAddNode_Port").SelectedItem = strPort;
+                        Get<TextBox>(f, "tbxAddNode_Name").Text = "Pump";
+                        Get<TextBox>(f, "tbxAddNode_Addr").Text = "7";
+                        MainWindowDriver.Click(f, "btnAddNode_Ok_Click");
+                    }
                 }, false);
 
-                Assert.Empty(messages);
-                var node = Assert.Single(main.ProjectNodes);
+                Assert.Equal(new[] { "A node with this address is already on this port.", "Another protocol is already used on this port." }, messages.Select(m => m.Substring(m.IndexOf(": ") + 2)));
+                Assert.Equal(2, main.ProjectNodes.Count);
+                var node = main.ProjectNodes[1];
                 Assert.Equal(new object[] { "Valve", (ushort)7, "COM1", "FlexiLogics", (byte)3 }, new object[] { node._strName, node._usAddress, node._strPortName, node._strProtocol, node._btRetryCount });
+                Assert.Equal(2, main.PortProtocolTypes[1]);
             }
         }
 
+        // Nodes > PLC settings lists the project's nodes, each entry opening its node's settings (a Modbus TCP node's too),
+        // as Edit node's PLC Settings button does.
         [Fact]
         public void PlcSettingsAreKeptInTheNodeAndShownAgain()
         {
             using (var main = NewMain())
             {
-                Assert.Single(Menu(main, "OpenPlcSettings", f => { }));   // no node yet: told to add one
-                main.ProjectNodes.Add(FlexiNode("Press", 1));
-
-                Menu(main, "OpenPlcSettings", f =>
+                Assert.Single(Menu(main, "OpenPlcSettings", f => { }, new object[] { null }));   // no node yet: told to add one
+                main.AddProjectNode(FlexiNode("Press", 1));
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "Tcp", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btType = 1 });
+                Action<Form> set300 = f =>
                 {
                     Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value = 300;
                     Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked = true;
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
-                });
+                };
+
+                Menu(main, "PLC settings>Press", set300);
                 var node = main.ProjectNodes[0];
                 Assert.Equal(300, node._btSpecialData2 | node._btSpecialData3 << 8);
                 Assert.Equal(1, main.SpecialPLCFormats[0]);
 
                 // Opened again, the FlexiLogics dialog starts at its default register's address 19; the format is kept.
                 string shown = null;
-                Menu(main, "OpenPlcSettings", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked);
+                Menu(main, "PLC settings>Press", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked);
                 Assert.Equal("19 True", shown);
+
+                // The Modbus TCP node's address, set from the menu, is shown by Edit node's button, whose OK keeps its own.
+                Menu(main, "PLC settings>Tcp", set300);
+                Menu(main, "Edit node>Tcp", f =>
+                {
+                    if (!(f is PlcSettings))
+                        MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                    else if ((shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value.ToString()) == "300")
+                    {
+                        Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value = 400;
+                        Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    }
+                });
+                Assert.Equal("300", shown);
+                node = main.ProjectNodes[1];
+                Assert.Equal(400, node._btSpecialData2 | node._btSpecialData3 << 8);
             }
         }
 
@@ -227,19 +259,24 @@ namespace Tests
                     Run(f, "btnAddNode_Ok_Click");
                 }, false);
                 string shown = null;
-                Assert.Empty(Menu(main, "OpenPlcSettings", f =>
+                Assert.Empty(Menu(main, "PLC settings>Press", f =>
                 {
                     var type = Get<ComboBox>(f, "cmbPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_Type");
-                    type.SelectedIndex = 1;
+                    type.SelectedIndex = 3;
+                    Label limit = Get<Label>(f, "lblPlcSetting_DefltComRegister_Lim"), startLimit = Get<Label>(f, "lblPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_lim");
                     shown = string.Join(" | ", Get<GroupBox>(f, "gbxPlcSpecificSetting_ModbusCommand").Text, Get<GroupBox>(f, "gbxPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd").Text,
-                        string.Join(",", type.Items.Cast<object>()), Get<ComboBox>(f, "cmbPlcSetting_DefltComRegisterType").Text, Get<Label>(f, "lblPlcSetting_DefltComRegister_Lim").Text,
-                        Get<Label>(f, "lblPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_lim").Text);
+                        string.Join(",", type.Items.Cast<object>()), Get<ComboBox>(f, "cmbPlcSetting_DefltComRegisterType").Text, limit.Text, startLimit.Text);
+                    // The ranges and the Force box's text are shown whole: each in its group, as wide (and high) as its text.
+                    var force = Get<CheckBox>(f, "cbxPlcSpecificSetting_ModbusCommand_Force");
+                    Assert.True(Get<GroupBox>(f, "gbxPlcSetting_DfltComReg").Bounds.Contains(limit.Bounds) && limit.PreferredWidth <= limit.Width && startLimit.PreferredWidth <= startLimit.Width);
+                    Assert.True(TextRenderer.MeasureText(force.Text, force.Font, new System.Drawing.Size(force.Width - 20, 1000), TextFormatFlags.WordBreak).Height <= force.Height && force.Right <= force.Parent.Width);
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
                 }));
                 var tag = Assert.Single(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
-                Assert.Equal("R0019 Press", tag._TagAddress + " " + tag._NodeName);   // OK's field tag: the default register at 19
+                // OK's field tag: the default register at 19, with its node's PLC code.
+                Assert.Equal("R0019 Press 187 PLC Tag R0019 for COM1 Press", tag._TagAddress + " " + tag._NodeName + " " + tag._PLCCode + " " + tag._TagName);
                 Assert.Equal("FlexiLogics Command | FlexiLogics Register Start Address | Input Coils,Output Coils,Input Registers,Output Registers,Internal Coils,Internal Registers"
-                    + " | Internal Registers | [0000-4095] | [000-255]", shown);
+                    + " | Internal Registers | [0000-4095] | [000-015]", shown);
             }
         }
 
@@ -272,17 +309,20 @@ namespace Tests
             }
         }
 
+        // The driver goes to the port of the project's Universal Serial Driver node (as the wizard adds it), COM2 here.
         [Fact]
         public void TheUniversalSerialDriverIsKeptForItsPort()
         {
             using (var main = NewMain())
             {
+                main.AddProjectNode(FlexiNode("Press", 1));
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "Usd", _strProtocol = "Universal Serial Driver", _strPortName = "COM2", _btPort = 2, _usAddress = 1 });
                 Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
                 var driver = main.SerialDrivers.UniversalSerialDriver;
                 Assert.NotNull(driver);
-                Assert.Equal(new object[] { (byte)1 }, main.SerialDrivers.SerialDriverPortList.ToArray());
+                Assert.Equal(new object[] { (byte)2 }, main.SerialDrivers.SerialDriverPortList.ToArray());
 
-                // Opened again it edits the same driver, which stays the one driver of COM1.
+                // Opened again it edits the same driver, which stays the one driver of COM2.
                 Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
                 Assert.Same(driver, main.SerialDrivers.UniversalSerialDriver);
                 Assert.Single(main.SerialDrivers.SerialDriverList);
@@ -368,7 +408,7 @@ namespace Tests
             using (var main = NewMain())
             {
                 main.ProjectNodes.Add(FlexiNode("Press", 0));
-                Menu(main, "OpenPlcSettings", f =>
+                Menu(main, "PLC settings>Press", f =>
                 {
                     Get<CheckBox>(f, "cbxPlcSpecificSetting_BroadcastSettingForCom1_BroadcastNode").Checked = true;
                     Get<TextBox>(f, "tbxPlcSpecificSetting_BroadcastSettingForCom1_PzmRegStartAdd_D").Text = "40";

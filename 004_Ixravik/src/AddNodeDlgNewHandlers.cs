@@ -172,8 +172,9 @@ namespace Ixravik
             // This is the same printer check as the edit path in Load.
             if (btType == Convert.ToByte(1) || btIBMCommunicationAdded == Convert.ToByte(1))
             {
-                tvAddNode_ProtocolList.SelectedNode = tvAddNode_ProtocolList.Nodes[1];
-                tvAddNode_ProtocolList_AfterSelect(tvAddNode_ProtocolList, new TreeViewEventArgs(tvAddNode_ProtocolList.Nodes[1]));
+                // The printer's port with Serial Printer chosen (this dialog's tree lists no printer).
+                cmbAddNode_Port.SelectedIndex = btType == Convert.ToByte(1) ? 0 : 1;
+                cmbAddNode_Protocol.SelectedItem = _addnodeResMgr.GetString("strSerialPrinter");
                 if (btType == Convert.ToByte(1))
                 {
                     checkBox5.Checked = true;
@@ -307,8 +308,9 @@ namespace Ixravik
         {
             List<byte> lstFormats = new List<byte>();
             // Both the code picked now and the stored code are checked, so this works before a
-            // node exists and while editing.
-            if (_addnodebtPLCCode == 9 || _addnodebtPLCCode == 0x43 || _addNodeNodeInfo._btPLCCode  == 9 || _addNodeNodeInfo._btPLCCode == 0x43)
+            // node exists and while editing; the codes are those EditNodeInformation enables the button for.
+            byte[] btCodes = { 9, 0x43, 132, 180, 181, 187, 158 };
+            if (Array.IndexOf(btCodes, _addnodebtPLCCode) >= 0 || Array.IndexOf(btCodes, _addNodeNodeInfo._btPLCCode) >= 0)
             {
                 #region HANDLE STANDARD PLCs
 
@@ -323,6 +325,9 @@ namespace Ixravik
                 objPlcSettings.NodeName = _addNodeStrNodeName;
                 objPlcSettings.NodePort = cmbAddNode_Port.Text.Trim();
                 objPlcSettings.NodePLCCode = _addNodeNodeInfo._btPLCCode;
+                // Its register file, as Nodes > PLC settings gives it (the dialog reads the ranges from it).
+                objPlcSettings.ProtoCallName = _addNodeNodeInfo._strProtocol;
+                objPlcSettings.ModelName = _addNodeNodeInfo._strModel;
                 // The list holds eight format bytes, with even indices for port 1 and odd indices
                 // for other ports, in the order float, int, four-byte int, eight-byte float. It
                 // must have at least eight entries.
@@ -1205,11 +1210,21 @@ namespace Ixravik
                 // (SetDefaultValues's IBM Communication disabled them).
                 gbxAddNode_NodeInfo.Enabled = true;
                 cmbAddNode_Model.Enabled = true;
+                // It leaves Serial Printer's state as the tree's PLC entries do: the communication settings, not the link; Add.
+                gbxAddNode_Communication.Visible = btnAddNode_Add.Enabled = true;
+                llAddNode_PortSettings.Visible = false;
             }
             SetCommParameters(cmbAddNode_Protocol.Text);
             // The model listed first was chosen before its PLC's file was read: its register length, as the protocol tree gives it.
             if (_addNodestrProtocol == cmbAddNode_Protocol.Text)
                 CalculateRegisterLength(_addNodeNodeInfo._btPLCModel);
+            // Serial Printer takes the state its protocol tree entry gives (type 1, the Port Settings link, which sets it up
+            // on the port chosen: the COM box GetPort reads; Add and Apply left to the link).
+            if (cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strSerialPrinter"))
+            {
+                (cmbAddNode_Port.SelectedIndex == 0 ? checkBox5 : checkBox4).Checked = true;
+                tvAddNode_ProtocolList_AfterSelect(tvAddNode_ProtocolList, new TreeViewEventArgs(new TreeNode(cmbAddNode_Protocol.Text) { Tag = 0 }));
+            }
         }
 
         private void cmbAddNode_Model_SelectedIndexChanged(object sender, EventArgs e)

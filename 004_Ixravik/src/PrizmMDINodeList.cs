@@ -41,7 +41,8 @@ namespace Ixravik
         /// <summary>Adds a node to the open project; the result says why it was refused.</summary>
         public ClassList.AddNode AddProjectNode(CommonConstants.NodeInfo pNode)
         {
-            ClassList.AddNode result = CheckNode(pNode, -1);
+            // A port with a serial printer (its protocol entry 1) is taken.
+            ClassList.AddNode result = GetPortProtocol(pNode._btPort) == 1 ? ClassList.AddNode.DIFFERENT_PROTOCOL_ON_PORT : CheckNode(pNode, -1);
             if (result != ClassList.AddNode.ADD_SUCCESSFULL)
                 return result;
             int iNextID = 1;
@@ -80,7 +81,8 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// A tag a dialog adds goes into the project's tags with the id and port of the node it names
+        /// A tag a dialog adds goes into the project's tags with the id and port of the node it names, and its
+        /// PLC code when the dialog gave none (PLC settings' field tag)
         /// (the unit itself, no node of the project: node id 0, com id 0), as a copy: the add dialogs go
         /// on to change the tag they gave for the next tag they add.
         /// </summary>
@@ -89,6 +91,8 @@ namespace Ixravik
             int iNode = FindNode(pTag._NodeName);
             pTag._NodeID = iNode < 0 ? 0 : ProjectNodes[iNode]._iNodeId;
             pTag._ComID = iNode < 0 ? 0 : ProjectNodes[iNode]._btPort;
+            if (iNode >= 0 && pTag._PLCCode == 0)
+                pTag._PLCCode = ProjectNodes[iNode]._btPLCCode;
             ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, pTag.Copy());
         }
 
@@ -303,16 +307,18 @@ namespace Ixravik
         #region Menu items of the nodes
 
         /// <summary>
-        /// PLC settings (Nodes menu) of the first node of the project on a serial port, as the add
-        /// node dialog's PLC specific settings button gives them: its special PLC data, the formats
-        /// of its port and the port's broadcast settings; the field tag it makes joins the tags.
+        /// PLC settings (Nodes menu) of the node named pstrName (an entry of the menu's node list; the
+        /// menu item itself only tells a project without nodes to add one), as the add node dialog's
+        /// PLC specific settings button gives them: its special PLC data, the formats of its port
+        /// (COM1's for COM1, COM2's for any other port) and the port's broadcast settings; the field tag it makes joins the tags.
         /// </summary>
-        private void OpenPlcSettings()
+        private void OpenPlcSettings(string pstrName)
         {
-            int iIndex = ProjectNodes.FindIndex(n => n._btPort == 1 || n._btPort == 2);
+            int iIndex = FindNode(pstrName);
             if (iIndex < 0)
             {
-                MessageBox.Show(this, "The project has no node on a serial port: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (ProjectNodes.Count == 0)
+                    MessageBox.Show(this, "The project has no node: add a node first.", ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             CommonConstants.NodeInfo objNode = ProjectNodes[iIndex];
@@ -357,12 +363,16 @@ namespace Ixravik
             }
         }
 
-        /// <summary>The universal serial driver of the project (Nodes menu); OK keeps it for its port (COM1 when none has one yet).</summary>
+        /// <summary>
+        /// The universal serial driver of the project (Nodes menu); OK keeps it for its port: a new one for the port of
+        /// the project's Universal Serial Driver node (COM1 when it has none).
+        /// </summary>
         private void OpenUniversalSerialDriver()
         {
             CommonConstants.UniversalSerialDriver objDriver = SerialDrivers.UniversalSerialDriver ?? new CommonConstants.UniversalSerialDriver();
             int iDriver = SerialDrivers.SerialDriverList.IndexOf(objDriver);
-            byte btPort = iDriver >= 0 && iDriver < SerialDrivers.SerialDriverPortList.Count ? (byte)SerialDrivers.SerialDriverPortList[iDriver] : (byte)1;
+            int iNode = ProjectNodes.FindIndex(n => n._strProtocol == new System.Resources.ResourceManager(typeof(AddNodeDlgNew)).GetString("strUniversalSerialDriver"));
+            byte btPort = iDriver >= 0 && iDriver < SerialDrivers.SerialDriverPortList.Count ? (byte)SerialDrivers.SerialDriverPortList[iDriver] : iNode >= 0 ? ProjectNodes[iNode]._btPort : (byte)1;
             using (UniversalSerialDriverSettings frmDriver = new UniversalSerialDriverSettings(objDriver))
             {
                 frmDriver.UpdateFlag = SerialDrivers.UniversalSerialDriver != null;
