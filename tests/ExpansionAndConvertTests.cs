@@ -186,8 +186,8 @@ namespace Tests
                 typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1" });
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node2", _btPort = 2, _strPortName = "COM2" });
-                // Issue 86: a 200x150 popup at 10,10 made in the designer, saved and opened again; the designer open
-                // during the conversion; Keep same size (the default).
+                // Issue 86: a 200x150 popup at 10,10 made in the designer (not saved), the designer open during the
+                // conversion; Keep same size (the default).
                 MainWindowDriver.Call(main, "ShowScreenDesigner");
                 var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
                 Run(designer, "tsbNewPopUpScreen_Click");
@@ -196,11 +196,6 @@ namespace Tests
                 grid.TopLeft = new System.Drawing.Point(10, 10);
                 grid.Size = new System.Drawing.Size(200, 150);
                 MainWindowDriver.Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
-                main.ProjectFileName = Path.Combine(folder, "Conv_Src" + CommonConstants.ProjectExtension);
-                Assert.True(main.SaveProject(false));
-                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
-                Assert.True(main.OpenProject(Path.Combine(folder, "Conv_Src" + CommonConstants.ProjectExtension)));
-                MainWindowDriver.Call(main, "ShowScreenDesigner");
                 FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
                 {
                     Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 720";

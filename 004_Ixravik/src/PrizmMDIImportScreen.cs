@@ -72,6 +72,9 @@ namespace Ixravik
                 objHeader._BottomRightX = (short)(objInfo.sTopLeftX + objInfo.sWidth);
                 objHeader._BottomRightY = (short)(objInfo.sTopLeftY + objInfo.sHeight);
                 objScreen.Prizm3ScreenStructure = objHeader;
+                // Its type as a loaded screen has it (unshifted), which the conversion's popup fitting reads.
+                objScreen.IsEV3 = false;
+                objScreen.ScreenType = objInfo.btScrType.ToString();
                 if (!lstScreens.Contains(objScreen))
                     lstScreens.Add(objScreen);
             }
