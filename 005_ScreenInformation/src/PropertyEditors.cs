@@ -244,8 +244,10 @@ namespace ScreenInformation
                 dlg.WindowFormEdService = edSvc;
                 dlg.RangeList = new ArrayList(DisplayDataList.RegRangeLimitsList);
                 dlg.TextList = new ArrayList(DisplayDataList.RegRangeTextList);
-                if (DisplayDataList.RegListTagDataType.Length > 0)
-                    dlg.TagIndexType = DisplayDataList.RegListTagDataType[0];
+                // The limits take the size (1, 2 or 4 bytes) of the display's own tag.
+                RegisterTextDisplayDataProperties display = context.Instance as RegisterTextDisplayDataProperties;
+                if (display != null && display.TagIndex >= 0 && display.TagIndex < RegisterTextDisplayDataProperties.RegTagList.Count)
+                    dlg.TagIndexType = ((ClassList.CommonConstants.Prizm3TagStructure)RegisterTextDisplayDataProperties.RegTagList[display.TagIndex])._NoOfBytes;
                 edSvc.ShowDialog(dlg);
                 if (dlg.OK)
                 {
