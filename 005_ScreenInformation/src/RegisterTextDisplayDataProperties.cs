@@ -960,10 +960,9 @@ using ComponentList;
             get { return _rtddRange; }
             set
             {
-                // Convert.ToInt32 of a null _rtddRange is 0, but a non-numeric string throws
-                // FormatException. The new value is kept only while the range text list count
-                // differs from the current value.
-                if (!DisplayDataList.RegRangeTextList.Count.Equals(Convert.ToInt32(_rtddRange)))
+                // The current value reads "N Ranges" (null counts as 0). The new value is kept
+                // only while the range text list count differs from the current value.
+                if (!DisplayDataList.RegRangeTextList.Count.Equals(Convert.ToInt32(_rtddRange?.Replace(DisplayDataList.RegRange, ""))))
                     _rtddRange = value;
             }
         }
