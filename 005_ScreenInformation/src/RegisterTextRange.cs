@@ -570,6 +570,8 @@ namespace ScreenInformation
                 dGridViewRegTextRange.Rows[i].Cells[1].Value = Convert.ToUInt32(((CommonConstants.Range)RangeList[i]).iHighLimit);
                 dGridViewRegTextRange.Rows[i].Cells[2].Value = Convert.ToString(TextList[i]);
             }
+            // Mono's grid begins the edit of the first row as it is added, before its values are set.
+            dGridViewRegTextRange.RefreshEdit();
         }
 
         private bool IsNumber(char[] pCellValue)
