@@ -87,6 +87,73 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // The grid's editor service: shows a property editor's dialog to Use, as a user uses it.
+        class Editing : System.ComponentModel.ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
+        {
+            public object Instance { get; set; }
+            public System.Action<Form> Use;
+            public System.ComponentModel.IContainer Container { get { return null; } }
+            public System.ComponentModel.PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public bool OnComponentChanging() { return true; }
+            public void OnComponentChanged() { }
+            public object GetService(System.Type t) { return this; }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control c) { }
+            public DialogResult ShowDialog(Form f) { Use(f); return DialogResult.OK; }
+        }
+
+        // Runs pAction answering the message boxes it raises, as DialogDriver.Run does; returns their texts.
+        static System.Collections.Generic.List<string> Answered(System.Action pAction)
+        {
+            return (System.Collections.Generic.List<string>)typeof(DialogDriver).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { DialogResult.OK, pAction });
+        }
+
+        // Issue 81: the grid's Ranges of a message display on a 2-byte tag, used twice: Add, an overlapping limit
+        // refused, Close; Add, texts typed in the cells, Close. The grid shows the 3 ranges and the display keeps them.
+        [Fact]
+        public void AMessageDisplaysRangesAreSetInItsGrid()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiMessage_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    Mouse(mdi.MdiChildren[0], step, step == "OnMouseDown" ? 40 : 160, step == "OnMouseDown" ? 40 : 100);
+                var display = (RegisterTextDisplayDataProperties)((PropertyGrid)typeof(ScreenMDI).GetField("pGridScreenMDI_Properties", ALL).GetValue(mdi)).SelectedObject;
+                display.TagName = "RegB";
+                var shown = new System.Collections.Generic.List<string>();
+                var sessions = new System.Collections.Generic.Queue<string[]>(new[] { new[] { "0 0 150" }, new[] { "2 0 Low", "2 1 Mid", "2 2 High" } });
+                var editing = new Editing { Instance = display, Use = f =>
+                {
+                    shown.AddRange(DialogDriver.Show(f));
+                    var cells = DialogDriver.Get<DataGridView>(f, "dGridViewRegTextRange");
+                    shown.AddRange(DialogDriver.Run(f, "btnRegTextRange_Add_Click"));
+                    foreach (var typed in sessions.Dequeue().Select(x => x.Split(' ')))
+                        shown.AddRange(Answered(delegate
+                        {
+                            cells.CurrentCell = cells[int.Parse(typed[0]), int.Parse(typed[1])];
+                            cells.BeginEdit(true);
+                            cells.EditingControl.Text = typed[2];
+                        }));
+                    shown.AddRange(DialogDriver.Run(f, "btnRegTextRange_Close_Click"));
+                } };
+                new RegTextRangeEditor().EditValue(editing, editing, display.Ranges);
+                display.Ranges = (string)new RegTextRangeEditor().EditValue(editing, editing, display.Ranges);
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+
+                Assert.Equal(new[] { "Warning: The number lies within a range already defined." }, shown);
+                Assert.Equal("3 Ranges", display.Ranges);
+                var shape = (RegisterTextDisplayData)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                Assert.Equal(new[] { "0-100 Low", "101-200 Mid", "201-300 High" }, Enumerable.Range(0, shape.TotalNoOfPairsOfRangeAndTexts).Select(i => shape.LowLimit[i] + "-" + shape.HighLimit[i] + " " + System.Text.Encoding.ASCII.GetString(shape.Text[i], 0, shape.LenOfText[i])));
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
+
         // Issue 33: a drawn Set Bit button's Pattern set in the grid is shown again when the button is selected again
         // (the designer reads the grid's object anew from the button).
         [Fact]

@@ -509,8 +509,8 @@ namespace ScreenInformation
                         {
                             MessageBox.Show(_rtrResource.GetString("strASCIICharError"), _rtrResource.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             dGridViewRegTextRange.CancelEdit();
-                            // Unlike the limit columns, the Text column sets e.Cancel, which keeps
-                            // the current cell from changing until a valid text is entered.
+                            // e.Cancel (set for the limits below too) keeps the current cell from
+                            // changing until a valid text is entered.
                             e.Cancel = true;
                             // As with the limits, TextList is put back to the committed text in
                             // case RowLeave stored the rejected one.
@@ -521,6 +521,8 @@ namespace ScreenInformation
                     }
                     break;
             }
+            // A refused limit is kept too: Mono's grid stores the value it read before this check unless it is cancelled.
+            e.Cancel |= !validate;
         }
 
         private bool isNumberConvertible(string pinputNumber, int pNoOfBytes)
@@ -559,6 +561,8 @@ namespace ScreenInformation
             // This rebuilds the grid wholly from the lists. TextList must hold at least as many
             // entries as RangeList, since entry i of each fills row i. Alignment is not applied
             // here; callers that keep the dialog open run GetRowAligned afterwards.
+            // A refused edit is ended first: Mono's grid would keep a cell of a removed row as current.
+            dGridViewRegTextRange.EndEdit();
             dGridViewRegTextRange.Rows.Clear();
             for (int i = 0; i < RangeList.Count; i++)
             {
