@@ -1178,9 +1178,7 @@ namespace Ixravik
             {
                 hParent = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, pstrSfcParent);
                 // A child SFC runs with its parent: it takes the parent's execution style (block type).
-                for (int iType = 0; iType <= 16; iType++)
-                    if (ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, iType).Contains(pstrSfcParent))
-                        piBlockType = iType;
+                piBlockType = BlockTypeOf(pstrSfcParent, piBlockType);
             }
             uint hProgram = 0;
             if (GetBlockNames().IndexOf(pstrName) < 0)

@@ -777,12 +777,7 @@ namespace Ixravik
             foreach (CommonConstants.LadderScreenInfo objBlock in LadderBlocks)
             {
                 string strName = objBlock.LadderBlockName;
-                int iBlockType = 0;
-                for (int iType = 0; iType <= 16; iType++)
-                {
-                    if (ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, iType).Contains(strName))
-                        iBlockType = iType;
-                }
+                int iBlockType = BlockTypeOf(strName, 0);
                 uint dwSection = 0, dwLanguage = 0, hParent = 0;
                 uint hProgram = K5.DBSrv.FindProgram(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, strName);
                 if (hProgram != 0)
@@ -835,6 +830,16 @@ namespace Ixravik
                 objInfo.ListChannelInfo.Add(objChannel);
                 ProjectApplication.SetLadderInfo(CommonConstants.SelectedProjectID, iScreen, objInfo);
             }
+        }
+
+        /// <summary>The block type (execution style, 0 to 16) whose list holds the program pstrName; piNone when none does.</summary>
+        private int BlockTypeOf(string pstrName, int piNone)
+        {
+            int iBlockType = piNone;
+            for (int iType = 0; iType <= 16; iType++)
+                if (ProjectApplication.GetBlockList(CommonConstants.SelectedProjectID, iType).Contains(pstrName))
+                    iBlockType = iType;
+            return iBlockType;
         }
 
         /// <summary>Path of the source file of a program of the IEC database (pblLocals: of its local definitions file).</summary>
