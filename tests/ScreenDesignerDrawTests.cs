@@ -193,5 +193,72 @@ namespace Tests
                 Assert.NotEqual(System.Drawing.Color.Red.ToArgb(), bitmap.GetPixel(1, 1).ToArgb());
             }
         }
+
+        // Issue 95: Screen > New in a designer with the register tag RegB; pstrTool (the designer's, or the screen's for an
+        // XY plot's style) and a drag from (40, 40) to (200, 120) draw the object returned.
+        static ScreenMDI NewScreen()
+        {
+            DialogDriver.NoProjectTags();
+            ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID = 0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            mdi.Show();
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            return mdi;
+        }
+
+        static Shape Draw(ScreenMDI mdi, string pstrTool, int x = 40)
+        {
+            DialogDriver.Run(pstrTool.StartsWith("style") ? (object)mdi.MdiChildren[0] : mdi, pstrTool);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                Mouse(mdi.MdiChildren[0], step, step == "OnMouseDown" ? x : x + 160, step == "OnMouseDown" ? 40 : 120);
+            return mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last();
+        }
+
+        static dynamic Grid(ScreenMDI mdi)
+        {
+            return DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
+        }
+
+        static void Edited(ScreenMDI mdi)
+        {
+            typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+        }
+
+        static System.Drawing.Color Palette(int piIndex)
+        {
+            int[,] c = CommonConstants.ProductDataInfo.ColorArray;
+            return System.Drawing.Color.FromArgb(c[piIndex, 0], c[piIndex, 1], c[piIndex, 2]);
+        }
+
+        // The pixels of colour pColor where pShape is drawn on a white page.
+        static int Pixels(Shape pShape, System.Drawing.Color pColor)
+        {
+            using (var page = new System.Drawing.Bitmap(400, 200))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(page))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    pShape.Draw(g);
+                }
+                return Enumerable.Range(0, 400 * 200).Count(i => page.GetPixel(i % 400, i / 400).ToArgb() == pColor.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ABarGraphShowsItsRangeAndDrawsItsBarInItsFillColour()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape graph = Draw(mdi, "msmiBarGraph_Click");
+                var bar = Grid(mdi);
+                var shown = ((System.ComponentModel.ICustomTypeDescriptor)bar).GetProperties().Cast<System.ComponentModel.PropertyDescriptor>().Where(d => d.IsBrowsable).ToDictionary(d => d.Name, d => d.GetValue(bar));
+                Assert.Equal(new object[] { "Number", 0u, "Number", 100u }, new[] { "SingleBargraphMinimum", "uiMinPercentage", "SingleBargraphMaximum", "uiMaxPercentage" }.Select(n => shown[n]));
+                bar.FillColor = "12";
+                Edited(mdi);
+                Assert.InRange(Pixels(graph, Palette(12)), 3000, 7000);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

@@ -15,11 +15,6 @@ namespace ClassList
         public byte PatternColorIndex;
         public byte DataType;
         public byte Direction;
-        /// <summary>The multi bar graph that draws this graph as its one bar.</summary>
-        [NonSerialized, NotInScreenFile]
-        private BarGraph _singleBargraphView;
-        /// <summary>Bar graph style of each direction (left to right, right to left, bottom to top, top to bottom).</summary>
-        private static readonly byte[] _singleBargraphStyles = { 2, 3, 0, 1 };
 
         /// <summary>The brightness bar of the factory screens: white bar on the screen colour.</summary>
         public void SetBrightnessCntrlBarGraphColor()
@@ -78,16 +73,24 @@ namespace ClassList
             ReadFields(pfilestream, typeof(SingleBargraph));
         }
 
-        /// <summary>Drawn by the multi bar graph's own drawing, as one bar in this graph's direction and fill colour.</summary>
+        /// <summary>
+        /// The frame in the line colour and the bar in the fill colour, grown from the side its direction starts at
+        /// (left to right, right to left, bottom to top, top to bottom) to the middle of its range, the value the designer
+        /// shows it at: a bar of any size, not the multi bar graph's axes, which leave no room for the bar in a small box.
+        /// </summary>
         public override void Draw(Graphics pG)
         {
-            if (_singleBargraphView == null)
-                _singleBargraphView = new BarGraph(_shapeTL.X, _shapeTL.Y, _shapeBR.X, _shapeBR.Y);
-            _singleBargraphView.SetTopLeft(_shapeTL.X, _shapeTL.Y);
-            _singleBargraphView.SetBottomRight(_shapeBR.X, _shapeBR.Y);
-            _singleBargraphView.Style = _singleBargraphStyles[Direction];
-            _singleBargraphView.FillColorIndex[0] = CommonConstants.GetColorIndex(_shapeFillColor);
-            _singleBargraphView.Draw(pG);
+            System.Drawing.Rectangle rect = Rectangle(), bar = rect;
+            _shapeWidth = rect.Width;
+            _shapeHeight = rect.Height;
+            _shapeSize = rect.Size;
+            if (Direction < 2) bar.Width /= 2; else bar.Height /= 2;
+            if (Direction == 1) bar.X = rect.Right - bar.Width;
+            if (Direction == 2) bar.Y = rect.Bottom - bar.Height;
+            using (Brush fill = new SolidBrush(_shapeFillColor))
+                pG.FillRectangle(fill, bar);
+            using (Pen pen = new Pen(_shapeLineColor, _shapeLineWidth))
+                pG.DrawRectangle(pen, rect);
             SetReadKeyPadCoordinate();
         }
     }

@@ -211,6 +211,13 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID = GetTagIdByname(_screenMDISingleBargraph.TagName);
             }
 
+            // A limit is a number (the typed minimum and maximum below) unless a limit tag is set.
+            SingleBargraph objBargraph = (SingleBargraph)_screenMDIObjectList[pIndex];
+            _screenMDISingleBargraph.SingleBargraphMinimum = ListValue._Min[objBargraph.LowLimitTagid == -1 ? 0 : 1];
+            _screenMDISingleBargraph.SingleBargraphMaximum = ListValue._Max[objBargraph.HighLimitTagid == -1 ? 0 : 1];
+            if (objBargraph.LowLimitTagid != -1) _screenMDISingleBargraph.MinName = GetTagName(objBargraph.LowLimitTagid);
+            if (objBargraph.HighLimitTagid != -1) _screenMDISingleBargraph.MaxName = GetTagName(objBargraph.HighLimitTagid);
+
             // Only the minimum and maximum pair that matches the data type is filled. The other
             // pairs keep their defaults.
             if (((SingleBargraph)_screenMDIObjectList[pIndex]).DataType == Convert.ToByte(DataType.Unsigned))

@@ -180,6 +180,8 @@ namespace ScreenInformation
                 objBargraph.MaxPercentage = Convert.ToInt32(objProp.hMaxPercentage, 16);
                 objBargraph.MinPercentage = Convert.ToInt32(objProp.hMinPercentage, 16);
             }
+            objBargraph.LowLimitTagid = objProp.SingleBargraphMinimum == ListValue._Min[1] ? this.GetTagIdByname(objProp.MinName) : -1;
+            objBargraph.HighLimitTagid = objProp.SingleBargraphMaximum == ListValue._Max[1] ? this.GetTagIdByname(objProp.MaxName) : -1;
             objShape.ShapeLineColor = objProp.LineColorValue;
             objShape.ShapeFillColor = objProp.FillColorValue;
             objBargraph.PatternColorIndex = this.GetColorIndex(objProp.FillPatternColorValue);
