@@ -260,5 +260,22 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        [Fact]
+        public void ADateIsDrawnInTheFontItsGridSets()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape date = Draw(mdi, "msmiDate_Click");
+                Grid(mdi).FontColor = "12";
+                Edited(mdi);
+                int small = Pixels(date, Palette(12));
+                Grid(mdi).Font = "20 x 28";
+                Edited(mdi);
+                Assert.True(Pixels(date, Palette(12)) > 2 * small);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

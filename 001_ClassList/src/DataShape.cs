@@ -51,13 +51,6 @@ namespace ClassList
             return pDecimalPoint > 0 ? digits.Insert(Math.Max(0, digits.Length - pDecimalPoint), ".") : digits;
         }
 
-        /// <summary>
-        /// Size in pixels of each product font, in the order the grids list them: 5 x 7, 10 x 14, 20 x 28 and 7 x 14 (sizes
-        /// whose capitals are 7, 14, 28 and 14 pixels high), then 12 to 90 pt at 96 dpi.
-        /// </summary>
-        private static readonly int[] FontHeights = { 10, 20, 40, 20, 16, 19, 24, 29, 40, 56, 67, 83, 96, 120 };
-        private static readonly Font[] Fonts = new Font[FontHeights.Length];
-
         /// <summary>Drawn in the text and background colours and the product font its grid sets: the record's palette indices and font.</summary>
         public override void Draw(Graphics pG)
         {
@@ -68,8 +61,7 @@ namespace ClassList
 
         protected override Font DisplayFont()
         {
-            int font = Math.Min((int)ShapeFont, FontHeights.Length - 1);
-            return Fonts[font] ?? (Fonts[font] = new Font(CommonConstants.strFontName, FontHeights[font], GraphicsUnit.Pixel));
+            return ProductFont();
         }
 
         /// <summary>Writes the common data, then the fields every data object has.</summary>

@@ -76,5 +76,11 @@ namespace ClassList
         {
             return ShapeName;
         }
+
+        /// <summary>Drawn in the product font its grid sets (ShapeFont), as the data objects are.</summary>
+        protected override Font DisplayFont()
+        {
+            return ProductFont();
+        }
     }
 }

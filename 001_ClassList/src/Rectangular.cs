@@ -172,6 +172,20 @@ namespace ClassList
             return SystemFonts.DefaultFont;
         }
 
+        /// <summary>
+        /// Size in pixels of each product font, in the order the grids list them: 5 x 7, 10 x 14, 20 x 28 and 7 x 14 (sizes
+        /// whose capitals are 7, 14, 28 and 14 pixels high), then 12 to 90 pt at 96 dpi.
+        /// </summary>
+        private static readonly int[] FontHeights = { 10, 20, 40, 20, 16, 19, 24, 29, 40, 56, 67, 83, 96, 120 };
+        private static readonly Font[] Fonts = new Font[FontHeights.Length];
+
+        /// <summary>The product font of the object's ShapeFont, in the order the grids list them (a date's, a data object's).</summary>
+        protected Font ProductFont()
+        {
+            int font = Math.Min((int)ShapeFont, FontHeights.Length - 1);
+            return Fonts[font] ?? (Fonts[font] = new Font(CommonConstants.strFontName, FontHeights[font], GraphicsUnit.Pixel));
+        }
+
         /// <summary>Draws the frame and, inside it, the text the object shows.</summary>
         public override void Draw(Graphics pG)
         {
