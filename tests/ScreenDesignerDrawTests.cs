@@ -277,5 +277,23 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // A new date, time, alarm window and XY plot, with their grids applied, are drawn on white (no black inside).
+        [Theory]
+        [InlineData("msmiDate_Click")]
+        [InlineData("msmiTime_Click")]
+        [InlineData("msmiAlarm_Click")]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        public void ANewDateTimeAlarmWindowOrXYPlotStartsOnWhite(string pstrTool)
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                Edited(mdi);
+                Assert.InRange(Pixels(shape, System.Drawing.Color.Black), 1, 2000);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

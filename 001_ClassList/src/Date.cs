@@ -22,6 +22,8 @@ namespace ClassList
         {
             _shapeID = DrawingObjects.DATE;
             _shapeEV3Shape._ObjectType = 8;
+            // Black (0) on white, as a drawn data object starts; a grid edit or the record read sets them.
+            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(Color.White);
             SetTotalSize();
         }
 

@@ -36,6 +36,8 @@ namespace ClassList
         {
             _shapeID = DrawingObjects.ALARM;
             _shapeEV3Shape._ObjectType = 16;
+            // Black (0) on white, as a drawn data object starts; a grid edit or the record read sets them.
+            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(Color.White);
             SetTotalSize();
             // A new window shows the alarm number (id 0, fixed length 3) and the alarm text
             // (id 2, 10 characters), the lengths the column editor gives these columns.

@@ -328,7 +328,7 @@ namespace ClassList
         /// <summary>
         /// One X/Y tag pair and one point; the three reference lines of three points the grid falls back to
         /// (NoofRefLine, NoofPointinRefLine), with no tags, as the screen's XML and the copy constructor read them; a label
-        /// slot per project language, at least the nine the copy constructor copies; limits 0 to 100.
+        /// slot per project language, at least the nine the copy constructor copies; limits 0 to 100; a white background.
         /// </summary>
         private void SetDefaultProperties()
         {
@@ -380,6 +380,8 @@ namespace ClassList
             _xyPlotLowLimitValue_X = _xyPlotLowLimitValue_Y = 0;
             _xyPlotHighLimitValue_X = _xyPlotHighLimitValue_Y = 100;
             _xyPlotLblMappedFont = _Reference_Line_Label_MappedFont = SystemFonts.DefaultFont;
+            // A white background (the grid's xyPlotBgColorIndex), as the other objects start black on white.
+            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(Color.White);
         }
     }
 }
