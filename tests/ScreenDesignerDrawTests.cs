@@ -295,5 +295,27 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // A word lamp's or word button's first state, shown with its text (pstrShowsText Yes), given a green background and
+        // text colour 9 in its state browser.
+        [Theory]
+        [InlineData("msmiWordLamp_Click", "WordLampStatePropertiesList", "DisplayText")]
+        [InlineData("msmiWordButton_Click", "WordButtonStatePropertiesList", "StateText")]
+        public void AWordObjectIsDrawnInItsStatesColours(string pstrTool, string pstrStates, string pstrShowsText)
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                dynamic state = ((System.Collections.IList)typeof(WordWizardList).GetField(pstrStates).GetValue(null))[0];
+                ((object)state).GetType().GetProperty(pstrShowsText).SetValue(state, "Yes");
+                state.TextBackgroundColorValue = Palette(12);
+                state.TextColorValue = Palette(9);
+                Edited(mdi);
+                Assert.InRange(Pixels(shape, Palette(12)), 8000, 14000);
+                Assert.NotEqual(0, Pixels(shape, Palette(9)));
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

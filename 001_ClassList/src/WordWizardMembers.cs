@@ -151,6 +151,8 @@ namespace ClassList
                 }
                 // Each state starts after the last, as the state browser's Add State adds one: 0..0, 1..1, ...
                 _wwLowLimit[state] = _wwHighLimit[state] = Convert.ToUInt16(state);
+                // Black (0) text on white, as the other objects start.
+                _wwTextBGColor[state] = CommonConstants.GetColorIndex(Color.White);
                 if (_wwPressTaskID[state] == null) _wwPressTaskID[state] = new int[0];
                 if (_wwPressedTaskID[state] == null) _wwPressedTaskID[state] = new int[0];
                 if (_wwReleaseTaskID[state] == null) _wwReleaseTaskID[state] = new int[0];
@@ -243,6 +245,14 @@ namespace ClassList
             int lang = Math.Min(_wwIndexSimLang, _wwTextChar[_wwCurrState].Length - 1);
             string text = _wwTextCheck[_wwCurrState] && lang >= 0 ? CommonConstants.UShortArrayToString(_wwTextChar[_wwCurrState][lang]) : "";
             return text != "" ? text : ShapeName;
+        }
+
+        /// <summary>Drawn in the text and background colours its state browser sets for its current state.</summary>
+        public override void Draw(Graphics pG)
+        {
+            _shapeTextColor = PaletteColor(_wwTextCol[_wwCurrState]);
+            _shapeFillColor = PaletteColor(_wwTextBGColor[_wwCurrState]);
+            base.Draw(pG);
         }
     }
 }
