@@ -317,5 +317,32 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        [Fact]
+        public void AGroupedRectangleAndEllipseAreDrawnInTheirFills()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                foreach (var drawn in new[] { "msmiRectangle_Click 12", "msmiEllipse_Click 9" }.Select(t => t.Split(' ')))
+                {
+                    Draw(mdi, drawn[0], drawn[1] == "12" ? 10 : 200);
+                    Grid(mdi).FillColor = drawn[1];
+                    Edited(mdi);
+                }
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                screen.SelectedShapes.Add(0);
+                DialogDriver.Run(mdi, "msmiMakeGroup_Click");
+                Shape group = Assert.IsType<Group>(Assert.Single(screen.ScreenShapes));
+                Assert.True(Pixels(group, Palette(12)) > 8000 && Pixels(group, Palette(9)) > 7000);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
+
+        [Fact]
+        public void ANewRoundedRectangleIsSeenOnWhite()
+        {
+            Assert.NotEqual(0, Pixels(new RoundRect(40, 40, 200, 120), System.Drawing.Color.Black));
+        }
     }
 }

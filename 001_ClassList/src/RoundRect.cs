@@ -132,6 +132,9 @@ namespace ClassList
       index = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26));
       _shapeFillColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[index, 0], CommonConstants.ProductDataInfo.ColorArray[index, 1], CommonConstants.ProductDataInfo.ColorArray[index, 2]);
       _rectangleFillPattern = 0;
+      // A drawn one has its border, in its line colour (Draw outlines it in the fill colour without one, so a new
+      // one, white, was not seen on a white screen).
+      _shapeEV3Shape._Border = 1;
 
       _shapeEV3Shape._ObjectType = Convert.ToByte(EV3ScreenObjectType.RoundedRectangle);
       _shapeEV3Shape._ScreenObjectSize = Convert.ToByte((Marshal.SizeOf(_shapeEV3Shape)+ ShapeIndirectAddressTag.Length - 4 + 4));

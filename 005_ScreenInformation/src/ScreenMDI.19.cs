@@ -511,10 +511,10 @@ namespace ScreenInformation
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFillColor = pRectangularObject.FillColorValue;
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = pRectangularObject.LineColorValue;
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapePatternColor = pRectangularObject.PatternColorValue;
-			// Pattern 0 means no hatch; any other pattern value selects a hatch brush with that
-			// pattern.
+			// Pattern 0 means no hatch, a plain fill in the fill colour (as a new shape is drawn); any
+			// other pattern value selects a hatch brush with that pattern.
 			if (Convert.ToByte(pRectangularObject.Pattern) == 0)
-				((ClassList.Shape)((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = ClassList.BrushType.Blank;
+				((ClassList.Shape)((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = ClassList.BrushType.Solid;
 			else
 				((ClassList.Shape)((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = ClassList.BrushType.Hatch;
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = pRectangularObject.Pattern;
