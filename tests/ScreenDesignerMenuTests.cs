@@ -242,5 +242,31 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 94: a grid edit undone, empty space and then the object clicked: Redo gives the edit back;
+        // an edit undone and a new edit made: Redo is off and the new value stays.
+        [Fact]
+        public void RedoEndsAtANewEditNotAtAClick()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, new ClassList.Rectangle(40, 40, 100, 90));
+            System.Action<Color> edit = c => { screen.PropertyChange(); ((Shape)screen.ScreenShapes[0]).ShapeLineColor = c; };
+            try
+            {
+                edit(Color.Red);
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                foreach (int at in new[] { 300, 60 })
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, at, at, 0) });
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(Color.Red, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
+
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                edit(Color.Blue);
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(Color.Blue, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

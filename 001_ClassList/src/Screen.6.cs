@@ -307,13 +307,12 @@ namespace ClassList
             Shape.MAX_WINDOW_SIZE_Y = System.Convert.ToInt32(pForm.AutoScrollMinSize.Height / CommonConstants.ZoomFactor) > System.Convert.ToInt32(pForm.Size.Height / CommonConstants.ZoomFactor) ? System.Convert.ToInt32(pForm.AutoScrollMinSize.Height / CommonConstants.ZoomFactor) : System.Convert.ToInt32(pForm.Size.Height / CommonConstants.ZoomFactor) - 35;
 
             CurrentMouseStatus = MouseStatus.Down;
-            // Any new mouse action invalidates the redo history; a click that moves nothing gets it back (MouseUpForOperation).
-            _screenRedoKept = _screenRedoActionStack;
-            _screenRedoActionStack = new ActionStack();
             
             int iX = 0, iY = 0;
             if ((CommonConstants.DRAWOPERATION == DrawingOperations.DRAWING))
             {
+                // A shape drawn is a new change: it ends the redo history (a move or resize ends it at mouse up, a click that changes nothing keeps it).
+                _screenRedoActionStack.Clear();
                 if ((CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON) || (CommonConstants.DRAWOBJECT == DrawingObjects.POLYLINE))
                 {
                     // A right click ends the polygon or polyline in progress and completes it like

@@ -261,9 +261,6 @@ namespace ClassList
                 _screenUndoActionStack.PushAction(ActionID.SelectMulti, selected);
         }
 
-        /// <summary>The redo history as the last mouse down found it.</summary>
-        private ActionStack _screenRedoKept = new ActionStack();
-
         /// <summary>Mouse up: a move or resize is over (a resized group's members fill its new frame); the operation goes back to NONE.</summary>
         private void MouseUpForOperation(object sender, MouseEventArgs e)
         {
@@ -277,12 +274,11 @@ namespace ClassList
                 }
                 if (CommonConstants.DRAWOPERATION != DrawingOperations.SELECTING)
                     DirtyFlag = true;
-                // A click that moved or resized nothing takes back the entry its mouse down pushed, and leaves the redo history as it was.
+                // A click that moved or resized nothing takes back the entry its mouse down pushed and leaves the redo history as it was; a move or resize is a new change, which ends it.
                 if ((_screenUndoMoving || _screenUndoResize) && x1 == x2 && y1 == y2)
-                {
                     _screenUndoActionStack.PopupAction();
-                    _screenRedoActionStack = _screenRedoKept;
-                }
+                else if (_screenUndoMoving || _screenUndoResize)
+                    _screenRedoActionStack.Clear();
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
                 _screenUndoMoving = false;
                 _screenUndoResize = false;
