@@ -268,5 +268,52 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // The grid's editor service: shows an editor's dialog, which Use works as a user does.
+        class EditorService : System.Windows.Forms.Design.IWindowsFormsEditorService
+        {
+            public System.Action<Form> Use;
+            public void CloseDropDown() { }
+            public void DropDownControl(Control c) { }
+            public DialogResult ShowDialog(Form f) { DialogDriver.Show(f); Use(f); return DialogResult.OK; }
+        }
+
+        // Issue 94: a drawn message display's Ranges opened from its grid, only a text changed (the count kept), Close:
+        // the display takes the text; opened again, Add, a refused limit left in a cell, Close: no exception, and
+        // the display keeps the ranges of the dialog.
+        [Fact]
+        public void AMessageDisplaysRangesEditedInItsGridReachIt()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiMessage_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 160, step == "OnMouseDown" ? 40 : 100, 0) });
+                GridItem root = Field<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedGridItem;
+                while (root.Parent != null)
+                    root = root.Parent;
+                var ranges = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.Label == "Ranges");
+                var shown = new System.Collections.Generic.List<string>();
+                foreach (var typed in new[] { "2 Idle 0-100 Idle", "0 150 0-100 Idle,101-200 On" })
+                {
+                    ranges.GetType().GetMethod("EditValue").Invoke(ranges, new object[] { new EditorService { Use = f =>
+                    {
+                        var cells = DialogDriver.Get<DataGridView>(f, "dGridViewRegTextRange");
+                        if (typed[0] == '0')
+                            DialogDriver.Run(f, "btnRegTextRange_Add_Click");
+                        cells.CurrentCell = cells[typed[0] - '0', 0];
+                        cells.BeginEdit(true);
+                        cells.EditingControl.Text = typed.Split(' ')[1];
+                        shown.AddRange(DialogDriver.Run(f, "btnRegTextRange_Close_Click"));
+                    } } });
+                    var shape = (RegisterTextDisplayData)screen.ScreenShapes[0];
+                    Assert.Equal(typed.Substring(typed.IndexOf(' ', 2) + 1), string.Join(",", Enumerable.Range(0, shape.TotalNoOfPairsOfRangeAndTexts).Select(i => shape.LowLimit[i] + "-" + shape.HighLimit[i] + " " + System.Text.Encoding.ASCII.GetString(shape.Text[i]))));
+                }
+                Assert.Equal(new[] { "Warning: The number lies within a range already defined." }, shown);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

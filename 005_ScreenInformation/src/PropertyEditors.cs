@@ -251,6 +251,8 @@ namespace ScreenInformation
                 edSvc.ShowDialog(dlg);
                 if (dlg.OK)
                 {
+                    if (display != null)
+                        display.ClearRanges();
                     DisplayDataList.RegRangeLimitsList = dlg.RangeList;
                     DisplayDataList.RegRangeTextList = dlg.TextList;
                     value = Convert.ToString(DisplayDataList.RegRangeTextList.Count) + DisplayDataList.RegRange;

@@ -966,6 +966,16 @@ using ComponentList;
                     _rtddRange = value;
             }
         }
+
+        /// <summary>
+        /// The Ranges dialog closed with its ranges: the shown count is cleared, so the count the editor
+        /// returns is taken even when it is the same. Mono's grid raises PropertyValueChanged, which takes
+        /// the ranges and texts to the display, only for a value that differs from the shown one.
+        /// </summary>
+        public void ClearRanges()
+        {
+            _rtddRange = null;
+        }
         #endregion
 
         #region Common Animation attributes
