@@ -315,5 +315,21 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 94: Generate HTML on a screen's right-click menu writes that screen's page in HTML of the project's folder and says where.
+        [Fact]
+        public void GenerateHTMLOnAScreensMenuWritesItsPage()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, new ClassList.Rectangle(40, 40, 100, 90));
+            try
+            {
+                mdi.ProjectFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GenerateHTML");
+                string page = System.IO.Path.Combine(mdi.ProjectFolder, "HTML", "h1.html");
+                Assert.EndsWith(": The HTML page of Screen1 is " + page + ".", Assert.Single(DialogDriver.Run(mdi.ActiveMdiChild, "miScreenForm_GenerateHTML_Click")));
+                Assert.Contains("<title>Screen1</title>", System.IO.File.ReadAllText(page));
+            }
+            finally { mdi.Close(); CommonConstants._sequencialScreenMap.Clear(); }
+        }
     }
 }

@@ -1259,6 +1259,7 @@ namespace Ixravik
                 _screenDesigner.ProjectID = CommonConstants.SelectedProjectID;
                 _screenDesigner.ProductID = GetSelectedProductID();
                 _screenDesigner.ProjectName = ProjectName;
+                _screenDesigner.ProjectFolder = ProjectFolder;
                 _screenDesigner.Activated += delegate { _projectChanged = true; };
                 // A screen made in the designer becomes a screen of the project.
                 _screenDesigner._screenMDIAddNewScreen += (piProjectID, pInfo) => ProjectScreens.Add(_screenDesigner.GetScreenData(pInfo.usScrNumber));

@@ -1087,11 +1087,12 @@ namespace Ixravik
         private void UpdateTitle()
         {
             Text = System.Windows.Forms.Application.ProductName + (_projectOpen ? " - " + ProjectName + " [" + SubModelName + "]" : "");
-            // An open screen designer follows the project's name (Save as).
+            // An open screen designer follows the project's name and folder (Save as).
             if (_screenDesigner != null && !_screenDesigner.IsDisposed)
             {
                 _screenDesigner.Text = "Screens - " + ProjectName;
                 _screenDesigner.ProjectName = ProjectName;
+                _screenDesigner.ProjectFolder = ProjectFolder;
             }
         }
 

@@ -764,6 +764,8 @@ namespace ScreenInformation
 
             pScreenForm._screenSelFixFontObject += pScreenForm__screenSelFixFontObject;
 
+            pScreenForm._generateHTML += ScreenData_GenerateHTML;
+
             pScreenForm.Load += pscreenform_Load;
 
         }

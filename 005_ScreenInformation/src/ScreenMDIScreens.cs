@@ -593,5 +593,31 @@ namespace ScreenInformation
             pScreenForm._getCurrentProjectPath += (ref string pstrPath) => pstrPath = CommonConstants.g_ProjectPath;
             pScreenForm._addStTag += CommonFunctions.InsertIntoVariableTable;
         }
+
+        /// <summary>The folder of the open project (the main application sets it); the HTML pages go into its folder HTML.</summary>
+        public string ProjectFolder { get; set; } = System.Environment.CurrentDirectory;
+
+        /// <summary>
+        /// Generate HTML of a screen's right-click menu: that screen's page, as the main application's
+        /// Screens > HTML pages writes every screen's (named after its place in number order, which the Go to,
+        /// Next and Previous links of the pages name), in HTML of the project's folder; the user is told where.
+        /// </summary>
+        private void ScreenData_GenerateHTML(ushort pScreenNumber)
+        {
+            List<CommonConstants.ScreenInfo> lstScreens = ScreenInformationList.FindAll(s => s.btScrType != (int)ClassList.ScreenType.Ladder);
+            lstScreens.Sort((a, b) => a.usScrNumber.CompareTo(b.usScrNumber));
+            CommonConstants._sequencialScreenMap.Clear();
+            CommonConstants._noOfTagsPerScreen.Clear();
+            CommonConstants._noOfTagsPerXML.Clear();
+            CommonConstants._totalXMLCnt = 0;
+            for (int i = 0; i < lstScreens.Count; i++)
+                CommonConstants._sequencialScreenMap[lstScreens[i].usScrNumber] = i + 1;
+            ClassList.Screen objScreen = GetScreenData(pScreenNumber);
+            objScreen.ScreenName = lstScreens.Find(s => s.usScrNumber == pScreenNumber).strScrName;
+            objScreen.GenerateHTMLPages(ProjectFolder);
+            string strPage = System.IO.Path.Combine(ProjectFolder, "HTML", "h" + CommonConstants._sequencialScreenMap[pScreenNumber] + ".html");
+            System.Windows.Forms.MessageBox.Show(this, "The HTML page of " + objScreen.ScreenName + " is " + strPage + ".", Text,
+                System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
     }
 }
