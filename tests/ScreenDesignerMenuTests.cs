@@ -242,5 +242,94 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 94: a grid edit undone, empty space and then the object clicked: Redo gives the edit back;
+        // an edit undone and a new edit made: Redo is off and the new value stays.
+        [Fact]
+        public void RedoEndsAtANewEditNotAtAClick()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, new ClassList.Rectangle(40, 40, 100, 90));
+            System.Action<Color> edit = c => { screen.PropertyChange(); ((Shape)screen.ScreenShapes[0]).ShapeLineColor = c; };
+            try
+            {
+                edit(Color.Red);
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                foreach (int at in new[] { 300, 60 })
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, at, at, 0) });
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(Color.Red, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
+
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                edit(Color.Blue);
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(Color.Blue, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // The grid's editor service: shows an editor's dialog, which Use works as a user does.
+        class EditorService : System.Windows.Forms.Design.IWindowsFormsEditorService
+        {
+            public System.Action<Form> Use;
+            public void CloseDropDown() { }
+            public void DropDownControl(Control c) { }
+            public DialogResult ShowDialog(Form f) { DialogDriver.Show(f); Use(f); return DialogResult.OK; }
+        }
+
+        // Issue 94: a drawn message display's Ranges opened from its grid, only a text changed (the count kept), Close:
+        // the display takes the text; opened again, Add, a refused limit left in a cell, Close: no exception, and
+        // the display keeps the ranges of the dialog.
+        [Fact]
+        public void AMessageDisplaysRangesEditedInItsGridReachIt()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiMessage_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 160, step == "OnMouseDown" ? 40 : 100, 0) });
+                GridItem root = Field<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedGridItem;
+                while (root.Parent != null)
+                    root = root.Parent;
+                var ranges = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.Label == "Ranges");
+                var shown = new System.Collections.Generic.List<string>();
+                foreach (var typed in new[] { "2 Idle 0-100 Idle", "0 150 0-100 Idle,101-200 On" })
+                {
+                    ranges.GetType().GetMethod("EditValue").Invoke(ranges, new object[] { new EditorService { Use = f =>
+                    {
+                        var cells = DialogDriver.Get<DataGridView>(f, "dGridViewRegTextRange");
+                        if (typed[0] == '0')
+                            DialogDriver.Run(f, "btnRegTextRange_Add_Click");
+                        cells.CurrentCell = cells[typed[0] - '0', 0];
+                        cells.BeginEdit(true);
+                        cells.EditingControl.Text = typed.Split(' ')[1];
+                        shown.AddRange(DialogDriver.Run(f, "btnRegTextRange_Close_Click"));
+                    } } });
+                    var shape = (RegisterTextDisplayData)screen.ScreenShapes[0];
+                    Assert.Equal(typed.Substring(typed.IndexOf(' ', 2) + 1), string.Join(",", Enumerable.Range(0, shape.TotalNoOfPairsOfRangeAndTexts).Select(i => shape.LowLimit[i] + "-" + shape.HighLimit[i] + " " + System.Text.Encoding.ASCII.GetString(shape.Text[i]))));
+                }
+                Assert.Equal(new[] { "Warning: The number lies within a range already defined." }, shown);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 94: Generate HTML on a screen's right-click menu writes that screen's page in HTML of the project's folder and says where.
+        [Fact]
+        public void GenerateHTMLOnAScreensMenuWritesItsPage()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, new ClassList.Rectangle(40, 40, 100, 90));
+            try
+            {
+                mdi.ProjectFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GenerateHTML");
+                string page = System.IO.Path.Combine(mdi.ProjectFolder, "HTML", "h1.html");
+                Assert.EndsWith(": The HTML page of Screen1 is " + page + ".", Assert.Single(DialogDriver.Run(mdi.ActiveMdiChild, "miScreenForm_GenerateHTML_Click")));
+                Assert.Contains("<title>Screen1</title>", System.IO.File.ReadAllText(page));
+            }
+            finally { mdi.Close(); CommonConstants._sequencialScreenMap.Clear(); }
+        }
     }
 }
