@@ -612,11 +612,14 @@ namespace ScreenInformation
             CommonConstants._totalXMLCnt = 0;
             for (int i = 0; i < lstScreens.Count; i++)
                 CommonConstants._sequencialScreenMap[lstScreens[i].usScrNumber] = i + 1;
-            ClassList.Screen objScreen = GetScreenData(pScreenNumber);
-            objScreen.ScreenName = lstScreens.Find(s => s.usScrNumber == pScreenNumber).strScrName;
-            objScreen.GenerateHTMLPages(ProjectFolder);
+            // The pages of the screens before it are written too: their tag files are numbered in that order (x0.xml, ...).
+            foreach (CommonConstants.ScreenInfo objInfo in lstScreens.FindAll(s => s.usScrNumber <= pScreenNumber))
+            {
+                GetScreenData(objInfo.usScrNumber).ScreenName = objInfo.strScrName;
+                GetScreenData(objInfo.usScrNumber).GenerateHTMLPages(ProjectFolder);
+            }
             string strPage = System.IO.Path.Combine(ProjectFolder, "HTML", "h" + CommonConstants._sequencialScreenMap[pScreenNumber] + ".html");
-            System.Windows.Forms.MessageBox.Show(this, "The HTML page of " + objScreen.ScreenName + " is " + strPage + ".", Text,
+            System.Windows.Forms.MessageBox.Show(this, "The HTML page of " + GetScreenData(pScreenNumber).ScreenName + " is " + strPage + ".", Text,
                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         }
     }
