@@ -135,7 +135,6 @@ namespace ClassList
         public CommonConstants.FontInfo _XYPlotLblFontInfo;
         public CommonConstants.LOGFONT _xyPlotLblLogFont = new CommonConstants.LOGFONT();
         public bool _xyPlotLblConvertToLogFont;
-        [NonSerialized]
         public Font _xyPlotLblMappedFont;
         public byte _ReferenceLineCheck;
         public byte _xyNoofRefLine;
@@ -159,7 +158,6 @@ namespace ClassList
         public short[] _Reference_Line_Label_CharOfFaceName = new short[0];
         public CommonConstants.FontInfo _Reference_Line_Label_FontInfo;
         public CommonConstants.LOGFONT _Reference_Line_Label_LogFont = new CommonConstants.LOGFONT();
-        [NonSerialized]
         public Font _Reference_Line_Label_MappedFont;
         public short[] _xyLabelCharOfFaceName = new short[0];
         #endregion
