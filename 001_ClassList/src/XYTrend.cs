@@ -380,6 +380,7 @@ namespace ClassList
             _xyPlotstProperties = pB._xyPlotstProperties;
             BackGroundColorIndex = pB.BackGroundColorIndex;
             ShapeBgColor = pB.ShapeBgColor;
+            ShapeBorder = pB.ShapeBorder;
               _trendTagColorIndex = pB._trendTagColorIndex;
             LastPointColorIndex = pB._lastPointColorIndex;
             _lineColorIndex = pB._lineColorIndex;
