@@ -48,6 +48,7 @@ namespace Tests
                 grid.xyPlotBgColorIndex = CommonConstants.GetColorIndex(System.Drawing.Color.White).ToString();
                 grid.ShowLabel = List._listOfBoolValues[1];
                 grid.LabelText = "XY";
+                grid.LabelColor = CommonConstants.GetColorIndex(System.Drawing.Color.Red).ToString();
                 if (pGrid == typeof(xyPlotProperties)) grid.Start_TagName = "BitA";
                 else grid.XYPointStyle = xyPlotTypeList._PointStyle[2];
                 typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
@@ -60,6 +61,17 @@ namespace Tests
                     Assert.Equal(new object[] { "RegB", "RegC", 50, 10, "12", "BitA" }, new object[] { grid.TagName, grid.TagName_Y, grid.iMaxValue, grid.iMinValue_X, grid.GridColor,
                         pGrid == typeof(xyPlotProperties) ? grid.Start_TagName : "BitA" });
                     if (pGrid != typeof(xyPlotProperties)) Assert.Equal(xyPlotTypeList._PointStyle[2], grid.XYPointStyle);
+                    // The pasted copy (through the clipboard), and the plot Undo gives back, drawn with their own methods:
+                    // the border around the background, the label at the top in its colour (red).
+                    var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                    var drawn = (XYTrend)screen.ScreenShapes[(int)screen.SelectedShapes[0]];
+                    using (var bitmap = new System.Drawing.Bitmap(260, 220))
+                    {
+                        using (var g = System.Drawing.Graphics.FromImage(bitmap)) drawn.Draw(g);
+                        int x = drawn.ShapeTL.X, y = drawn.ShapeTL.Y, white = System.Drawing.Color.White.ToArgb();
+                        Assert.Equal(new[] { false, true, true }, new[] { bitmap.GetPixel(x, y + 80).ToArgb() == white, bitmap.GetPixel(x + 80, y + 80).ToArgb() == white,
+                            Enumerable.Range(x + 1, 20).Any(i => Enumerable.Range(y + 1, 10).Any(j => bitmap.GetPixel(i, j).R - bitmap.GetPixel(i, j).G > 150)) });
+                    }
                 }
                 Assert.Empty(shown);
                 var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
@@ -72,14 +84,6 @@ namespace Tests
                 System.IO.Directory.Delete(folder, true);
                 Assert.Equal(new object[] { pGrid == typeof(xyPlotProperties) ? 0 : 1, xy._trendTagColorIndex[0], xy.LineColorIndex[0], xy.StratCoilTagID },
                     new object[] { (int)read.Style, read._trendTagColorIndex[0], read.LineColorIndex[0], read.StratCoilTagID });
-                // Drawn with its own methods: the border around its background, its label at the top.
-                using (var bitmap = new System.Drawing.Bitmap(240, 200))
-                {
-                    using (var g = System.Drawing.Graphics.FromImage(bitmap)) xy.Draw(g);
-                    var white = System.Drawing.Color.White.ToArgb();
-                    Assert.Equal(new[] { false, true, false }, new[] { bitmap.GetPixel(20, 100).ToArgb() == white, bitmap.GetPixel(100, 100).ToArgb() == white,
-                        Enumerable.Range(21, 20).All(x => Enumerable.Range(21, 10).All(y => bitmap.GetPixel(x, y).ToArgb() == white)) });
-                }
             }
             finally { mdi.Close(); }
         }

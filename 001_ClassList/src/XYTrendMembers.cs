@@ -269,7 +269,7 @@ namespace ClassList
             Font font = _xyPlotLblMappedFont ?? SystemFonts.DefaultFont;
             if (ShapeDrawFlag)
             {
-                using (Brush brush = new SolidBrush(Color.Black))
+                using (Brush brush = new SolidBrush(PaletteColor(_trendLblColorIndex)))
                     pG.DrawString(label, font, brush, tx1, ty1);
             }
             ty1 += font.Height;
