@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,6 +19,64 @@ namespace Tests
             return DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
         }
 
+        static ScreenMDI Plot(string pstrStyle)
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            mdi.Show();
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            Form form = mdi.MdiChildren[0];
+            DialogDriver.Run(form, pstrStyle);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 220, step == "OnMouseDown" ? 20 : 180, 0) });
+            return mdi;
+        }
+
+        static dynamic Edited(ScreenMDI mdi)
+        {
+            typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+            mdi.RefreshProperties();
+            return Grid(mdi);
+        }
+
+        // The X range fields the grid shows.
+        static string[] XFields(object grid)
+        {
+            return TypeDescriptor.GetProperties(grid).Cast<PropertyDescriptor>().Where(p => p.IsBrowsable).Select(p => p.Name)
+                .Where(n => !n.StartsWith("Ref") && n.EndsWith("Value_X") || n == "iMaxValue").OrderBy(n => n).ToArray();
+        }
+
+        // Issue 90: an unsigned X tag's range is typed in the unsigned fields the grid shows (a hex one's in the hex fields)
+        // and kept; a minimum above the maximum is refused.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsXRangeIsTypedInTheFieldsOfItsDataType(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.TagName = "RegA";
+                grid.DataTypesx_axis = TagList._DataType[0];
+                Assert.Equal(new[] { "uiMaxValue_X", "uiMinValue_X" }, XFields(grid));
+                grid.uiMaxValue_X = 500u;
+                grid.uiMinValue_X = 10u;
+                grid = Edited(mdi);
+                CommonConstants.RepeatMsg = true;
+                grid.uiMinValue_X = 600u;
+                CommonConstants.RepeatMsg = false;
+                Assert.Equal(new object[] { 500u, 10u }, new object[] { grid.uiMaxValue_X, grid.uiMinValue_X });
+                grid.DataTypesx_axis = TagList._DataType[2];
+                Assert.Equal(new[] { "hMaxValue_X", "hMinValue_X" }, XFields(grid));
+                grid.hMaxValue_X = "1F4";
+                Assert.Equal("1F4", Edited(mdi).hMaxValue_X);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click", typeof(xyPlotProperties))]
         [InlineData("style2ToolStripMenuItem_Click", typeof(xyPlotPropertiesNEwStyle))]
@@ -28,15 +87,9 @@ namespace Tests
             ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
             ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0003", _TagName = "RegC", _NoOfBytes = 2, _TagType = 1 });
             ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "B0001", _TagName = "BitA", _NoOfBytes = 0, _TagType = 0 });
-            var mdi = new ScreenMDI(ProjectType.C1240);
+            var mdi = Plot(pstrStyle);
             try
             {
-                mdi.Show();
-                DialogDriver.Run(mdi, "msmiNew_Click");
-                Form form = mdi.MdiChildren[0];
-                DialogDriver.Run(form, pstrStyle);
-                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 220, step == "OnMouseDown" ? 20 : 180, 0) });
                 dynamic grid = Grid(mdi);
                 Assert.IsType(pGrid, (object)grid);
                 grid.TagName = "RegB";

@@ -111,8 +111,8 @@ namespace ScreenInformation
 					_xyPlotPropProps[pHandlerIndex] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[pHandlerIndex], new Attribute[] {
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
-				//case the widget type is WORD
-				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.WORD))))
+				//case the widget type is HEX
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.HEX))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("hMinValue_X");
@@ -214,8 +214,8 @@ namespace ScreenInformation
 					_xyPlotPropProps[pHandlerIndex] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[pHandlerIndex], new Attribute[] {
                         new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 				}
-				//case the widget type is WORD
-				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.WORD))))
+				//case the widget type is HEX
+				else if (pDataType == Convert.ToString(TagList._DataType.GetValue(Convert.ToByte(ClassList.DataType.HEX))))
 				{
 					//Table:: Tags
 					pHandlerIndex = this.GetShowHideIndex("hMaxValue_X");

@@ -92,7 +92,7 @@ namespace ScreenInformation {
                 // entry indexed by the enum value. Each enum value is converted to a byte first,
                 // so it must fit in 0 to 255 or Convert.ToByte throws an OverflowException. If no
                 // branch matches, every min value field stays hidden from the reset above. Only
-                // DInt, Int, UINT, Bool and Real have a field.
+                // DInt, HEX, UINT, Bool and Real have a field.
                 if (Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(TagList._DataType.GetValue((System.Convert.ToByte((int)ClassList.DataType.DInt))))) {
                     // DInt maps to the i field. For example, with the minimum set to
                     // TagList._Min[0] and the data type equal to the DInt entry, only iMinValue_X
@@ -101,8 +101,8 @@ namespace ScreenInformation {
                     _xyPlotPropProps[nIndex] = TypeDescriptor.CreateProperty(GetType(), _xyPlotPropGlobalizedProps[nIndex], new Attribute[] {
                             new BrowsableAttribute(true),
                             new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)});
-                } else if (Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(TagList._DataType.GetValue((System.Convert.ToByte((int)ClassList.DataType.Int))))) {
-                    // Int maps to the h field, not the i field.
+                } else if (Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(TagList._DataType.GetValue((System.Convert.ToByte((int)ClassList.DataType.HEX))))) {
+                    // HEX maps to the h field.
                     nIndex = GetShowHideIndex("hMinValue_X");
                     _xyPlotPropProps[nIndex] = TypeDescriptor.CreateProperty(GetType(), _xyPlotPropGlobalizedProps[nIndex], new Attribute[] {
                             new BrowsableAttribute(true),
@@ -189,7 +189,7 @@ namespace ScreenInformation {
                     _xyPlotPropProps[nIndex] = TypeDescriptor.CreateProperty(GetType(), _xyPlotPropGlobalizedProps[nIndex], new Attribute[] {
                             new BrowsableAttribute(true),
                             new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)});
-                } else if (Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(TagList._DataType.GetValue((System.Convert.ToByte((int)ClassList.DataType.Int))))) {
+                } else if (Convert.ToString(_xyPlotPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(TagList._DataType.GetValue((System.Convert.ToByte((int)ClassList.DataType.HEX))))) {
                     nIndex = GetShowHideIndex("hMaxValue_X");
                     _xyPlotPropProps[nIndex] = TypeDescriptor.CreateProperty(GetType(), _xyPlotPropGlobalizedProps[nIndex], new Attribute[] {
                             new BrowsableAttribute(true),
