@@ -77,6 +77,48 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 90: two reference lines, each with its colour and label, and the array tag come back when the plot is
+        // selected again and when the screen is read back.
+        [Fact]
+        public void AnXYPlotsReferenceLinesAndArrayTagAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = Plot("style2ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                System.Action<string, string> line = (pstrLine, pstrLabel) =>
+                {
+                    grid.SelectRefline = pstrLine;
+                    grid = Edited(mdi);
+                    grid.RefLineColor = pstrLabel.Length.ToString();
+                    grid.Reference_Line_Label_Text = pstrLabel;
+                    grid = Edited(mdi);
+                };
+                grid.ShowRefLine = List._listOfBoolValues[1];
+                grid.NoofRefLine = (byte)2;
+                grid.ArrayIndex_TagName = "RegA";
+                line(xyPlotTypeList._Ref_Line_list[1], "Line 2");
+                line(xyPlotTypeList._Ref_Line_list[0], "Lim");
+                var xy = (XYTrend)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xy" + System.Guid.NewGuid());
+                System.IO.Directory.CreateDirectory(folder);
+                xy.WriteXML(null, folder);
+                var read = new XYTrend();
+                read.ReadXML(null, folder, (int)xy.ObjectID);
+                System.IO.Directory.Delete(folder, true);
+                grid = Edited(mdi);
+                Assert.Equal(new object[] { List._listOfBoolValues[1], (byte)2, "RegA", "3", "Lim" },
+                    new object[] { grid.ShowRefLine, grid.NoofRefLine, grid.ArrayIndex_TagName, grid.RefLineColor, grid.Reference_Line_Label_Text });
+                Assert.Equal(new object[] { 2, true, "3,6", "Lim" }, new object[] { (int)read.NoofRefLine, read.ArrayIndexTagID == xy.ArrayIndexTagID && xy.ArrayIndexTagID != -1,
+                    read.RefLineColorIndexxxx[0] + "," + read.RefLineColorIndexxxx[1], CommonConstants.UShortArrayToString(read.Reference_Line_Label_TextChar[0][0]) });
+            }
+            finally { mdi.Close(); }
+        }
+
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click", typeof(xyPlotProperties))]
         [InlineData("style2ToolStripMenuItem_Click", typeof(xyPlotPropertiesNEwStyle))]

@@ -164,6 +164,7 @@ namespace ClassList
             _xyPlotLblLogFont = pB._xyPlotLblLogFont;
             _Reference_Line_Label_LogFont = pB._Reference_Line_Label_LogFont;
             _xyPlotLblMappedFont = pB._xyPlotLblMappedFont;
+            _Reference_Line_Label_MappedFont = pB._Reference_Line_Label_MappedFont;
             _xyPlotLblText = string.Copy(pB._xyPlotLblText);
             _trendMajorXColorIndex = pB._trendMajorXColorIndex;
             _trendMajorXLabelTextColorIndex = pB._trendMajorXLabelTextColorIndex;

@@ -48,6 +48,24 @@ namespace ScreenInformation
             return -1;
         }
 
+        /// <summary>The reference line the XY plot grid shows (its SelectRefline), and the plot (ObjectID) it is of.</summary>
+        private int _xyPlotRefLineShown;
+        private uint _xyPlotRefLineObject;
+
+        /// <summary>Shows reference line pLine of the plot in the grid: its colour, type, number of points and label text.</summary>
+        private void ShowXYPlotRefLine(dynamic pProp, XYTrend pXY, int pLine, int pLanguage)
+        {
+            _xyPlotRefLineShown = pLine;
+            _xyPlotRefLineObject = pXY.ObjectID;
+            pProp.SelectRefline = xyPlotTypeList._Ref_Line_list[pLine];
+            pProp.REFLineColorValue = GetPaletteColor(pXY.RefLineColorIndexxxx[pLine]);
+            pProp.xyPlotRefLineType = xyPlotTypeList._RefLineType[Math.Min(pXY.xyPlotRefLineType[pLine], (byte)1)];
+            pProp.NoofPointinRefLine = pXY.NoofPointinRefLinetemp[pLine];
+            // The grid refuses an empty label: a line with no label shows the grid's own text.
+            string strLabel = CommonConstants.UShortArrayToString(pXY.Reference_Line_Label_TextChar[pLanguage][pLine]);
+            pProp.Reference_Line_Label_Text = strLabel == "" ? "RLabel" : strLabel;
+        }
+
         /// <summary>XY plots: loads the grid object of the plot's style from the shape at pIndex.</summary>
         private void GetXYPlotProperties(int pIndex)
         {
@@ -116,9 +134,13 @@ namespace ScreenInformation
             prop.LabelText = labels[0] == "" ? "Label" : labels[0];
             prop.LabelTextX_Axis = labels[1] == "" ? "X-Label" : labels[1];
             prop.LabelTextY_Axis = labels[2] == "" ? "Y-Label" : labels[2];
-            // The reference line label the grid shows: its font, and the grid's own text (the plot keeps no reference lines).
+            // The reference lines: their switch, number and label switch and font, and the line the grid showed last for
+            // this plot (else the first).
             prop.Reference_Line_Label_Font = xy.Reference_Line_Label_MappedFont;
-            prop.Reference_Line_Label_Text = "RLabel";
+            prop.ShowRefLine = GetYesNoText(xy.ReferenceLineCheck);
+            prop.NoofRefLine = xy.NoofRefLine;
+            prop.Reference_Line_Label_Show = GetYesNoText(xy.Reference_Line_Label_Check);
+            ShowXYPlotRefLine(prop, xy, xy.ObjectID == _xyPlotRefLineObject && _xyPlotRefLineShown < xy.NoofRefLine ? _xyPlotRefLineShown : 0, iLanguage);
             prop.Retain_Data = GetYesNoText(xy.RetainData);
             // The new style's lists keep the plot's values as their positions in xyPlotTypeList's lists.
             if (xy.Style == 1)
@@ -128,6 +150,7 @@ namespace ScreenInformation
                 prop.LineWidthProp = xyPlotTypeList._NewPointRadious[Math.Min(xy.LineWidth, (byte)2)];
                 prop.Action_after_memoryisfull = xyPlotTypeList._actionFroMemory[Math.Min(xy.ActionAftMemoryFull_NewStyle, (byte)1)];
                 prop.XYPointStyle = xyPlotTypeList._PointStyle[Math.Min(xy.PointStyleNEw, (byte)2)];
+                if (xy.ArrayIndexTagID != -1) prop.ArrayIndex_TagName = this.GetTagName(xy.ArrayIndexTagID);
             }
             else
             {
@@ -189,6 +212,27 @@ namespace ScreenInformation
             SetWizardText(xy.LabelTextCharX_axis, xy.LabelTextLengthX_axis, iLanguage, (string)prop.LabelTextX_Axis);
             SetWizardText(xy.LabelTextCharY_axis, xy.LabelTextLengthY_axis, iLanguage, (string)prop.LabelTextY_Axis);
             xy.RetainData = (byte)(prop.Retain_Data == List._listOfBoolValues[1] ? 1 : 0);
+            xy.ReferenceLineCheck = (byte)(prop.ShowRefLine == List._listOfBoolValues[1] ? 1 : 0);
+            xy.NoofRefLine = prop.NoofRefLine;
+            xy.Reference_Line_Label_Check = (byte)(prop.Reference_Line_Label_Show == List._listOfBoolValues[1] ? 1 : 0);
+            // The grid shows one reference line: its settings go to that line; a line newly chosen is first shown with its own.
+            int iLine = Math.Max(0, Array.IndexOf(xyPlotTypeList._Ref_Line_list, (string)prop.SelectRefline));
+            if (iLine != _xyPlotRefLineShown)
+                ShowXYPlotRefLine(prop, xy, iLine, iLanguage);
+            else
+            {
+                // The line tables are the plot's own (a copy of the plot shares them).
+                xy.RefLineColorIndexxxx = (byte[])xy.RefLineColorIndexxxx.Clone();
+                xy.xyPlotRefLineType = (byte[])xy.xyPlotRefLineType.Clone();
+                xy.NoofPointinRefLinetemp = (byte[])xy.NoofPointinRefLinetemp.Clone();
+                xy.RefLineColorIndexxxx[iLine] = this.GetColorIndex(prop.REFLineColorValue);
+                xy.xyPlotRefLineType[iLine] = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._RefLineType, (string)prop.xyPlotRefLineType));
+                xy.NoofPointinRefLinetemp[iLine] = prop.NoofPointinRefLine;
+                string strLabel = prop.Reference_Line_Label_Text;
+                xy.Reference_Line_Label_TextChar[iLanguage][iLine] = new ushort[strLabel.Length];
+                CommonConstants.StringToUShortArray(strLabel, xy.Reference_Line_Label_TextChar[iLanguage][iLine]);
+                xy.Reference_Line_Label_Text_Length[iLanguage, iLine] = Convert.ToByte(strLabel.Length);
+            }
             if (xy.Style == 1)
             {
                 xy.LineColorIndex[0] = this.GetColorIndex(prop.LineColorValue);
@@ -196,6 +240,8 @@ namespace ScreenInformation
                 xy.LineWidth = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._NewPointRadious, (string)prop.LineWidthProp));
                 xy.ActionAftMemoryFull_NewStyle = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._actionFroMemory, (string)prop.Action_after_memoryisfull));
                 xy.PointStyleNEw = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._PointStyle, (string)prop.XYPointStyle));
+                int iArrayTag = Array.IndexOf(SimpleList._simpleListTagName, (string)prop.ArrayIndex_TagName);
+                xy.ArrayIndexTagID = iArrayTag < 0 ? -1 : this.GetTagID(SimpleList._simpleListTagAddress[iArrayTag]);
             }
             else
             {
