@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,6 +19,106 @@ namespace Tests
             return DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
         }
 
+        static ScreenMDI Plot(string pstrStyle)
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            mdi.Show();
+            DialogDriver.Run(mdi, "msmiNew_Click");
+            Form form = mdi.MdiChildren[0];
+            DialogDriver.Run(form, pstrStyle);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 220, step == "OnMouseDown" ? 20 : 180, 0) });
+            return mdi;
+        }
+
+        static dynamic Edited(ScreenMDI mdi)
+        {
+            typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
+            mdi.RefreshProperties();
+            return Grid(mdi);
+        }
+
+        // The X range fields the grid shows.
+        static string[] XFields(object grid)
+        {
+            return TypeDescriptor.GetProperties(grid).Cast<PropertyDescriptor>().Where(p => p.IsBrowsable).Select(p => p.Name)
+                .Where(n => !n.StartsWith("Ref") && n.EndsWith("Value_X") || n == "iMaxValue").OrderBy(n => n).ToArray();
+        }
+
+        // Issue 90: an unsigned X tag's range is typed in the unsigned fields the grid shows (a hex one's in the hex fields)
+        // and kept; a minimum above the maximum is refused.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsXRangeIsTypedInTheFieldsOfItsDataType(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.TagName = "RegA";
+                grid.DataTypesx_axis = TagList._DataType[0];
+                Assert.Equal(new[] { "uiMaxValue_X", "uiMinValue_X" }, XFields(grid));
+                grid.uiMaxValue_X = 500u;
+                grid.uiMinValue_X = 10u;
+                grid = Edited(mdi);
+                CommonConstants.RepeatMsg = true;
+                grid.uiMinValue_X = 600u;
+                CommonConstants.RepeatMsg = false;
+                Assert.Equal(new object[] { 500u, 10u }, new object[] { grid.uiMaxValue_X, grid.uiMinValue_X });
+                grid.DataTypesx_axis = TagList._DataType[2];
+                Assert.Equal(new[] { "hMaxValue_X", "hMinValue_X" }, XFields(grid));
+                grid.hMaxValue_X = "1F4";
+                Assert.Equal("1F4", Edited(mdi).hMaxValue_X);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 90: two reference lines, each with its colour and label, and the array tag come back when the plot is
+        // selected again and when the screen is read back.
+        [Fact]
+        public void AnXYPlotsReferenceLinesAndArrayTagAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = Plot("style2ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                System.Action<string, string> line = (pstrLine, pstrLabel) =>
+                {
+                    grid.SelectRefline = pstrLine;
+                    grid = Edited(mdi);
+                    grid.RefLineColor = pstrLabel.Length.ToString();
+                    grid.Reference_Line_Label_Text = pstrLabel;
+                    grid = Edited(mdi);
+                };
+                grid.ShowRefLine = List._listOfBoolValues[1];
+                grid.NoofRefLine = (byte)2;
+                grid.ArrayIndex_TagName = "RegA";
+                line(xyPlotTypeList._Ref_Line_list[1], "Line 2");
+                line(xyPlotTypeList._Ref_Line_list[0], "Lim");
+                var xy = (XYTrend)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xy" + System.Guid.NewGuid());
+                System.IO.Directory.CreateDirectory(folder);
+                xy.WriteXML(null, folder);
+                var read = new XYTrend();
+                read.ReadXML(null, folder, (int)xy.ObjectID);
+                System.IO.Directory.Delete(folder, true);
+                grid = Edited(mdi);
+                Assert.Equal(new object[] { List._listOfBoolValues[1], (byte)2, "RegA", "3", "Lim" },
+                    new object[] { grid.ShowRefLine, grid.NoofRefLine, grid.ArrayIndex_TagName, grid.RefLineColor, grid.Reference_Line_Label_Text });
+                Assert.Equal(new object[] { 2, true, "3,6", "Lim" }, new object[] { (int)read.NoofRefLine, read.ArrayIndexTagID == xy.ArrayIndexTagID && xy.ArrayIndexTagID != -1,
+                    read.RefLineColorIndexxxx[0] + "," + read.RefLineColorIndexxxx[1], CommonConstants.UShortArrayToString(read.Reference_Line_Label_TextChar[0][0]) });
+            }
+            finally { mdi.Close(); }
+        }
+
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click", typeof(xyPlotProperties))]
         [InlineData("style2ToolStripMenuItem_Click", typeof(xyPlotPropertiesNEwStyle))]
@@ -28,15 +129,9 @@ namespace Tests
             ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
             ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0003", _TagName = "RegC", _NoOfBytes = 2, _TagType = 1 });
             ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "B0001", _TagName = "BitA", _NoOfBytes = 0, _TagType = 0 });
-            var mdi = new ScreenMDI(ProjectType.C1240);
+            var mdi = Plot(pstrStyle);
             try
             {
-                mdi.Show();
-                DialogDriver.Run(mdi, "msmiNew_Click");
-                Form form = mdi.MdiChildren[0];
-                DialogDriver.Run(form, pstrStyle);
-                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                    typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 220, step == "OnMouseDown" ? 20 : 180, 0) });
                 dynamic grid = Grid(mdi);
                 Assert.IsType(pGrid, (object)grid);
                 grid.TagName = "RegB";
@@ -48,6 +143,7 @@ namespace Tests
                 grid.xyPlotBgColorIndex = CommonConstants.GetColorIndex(System.Drawing.Color.White).ToString();
                 grid.ShowLabel = List._listOfBoolValues[1];
                 grid.LabelText = "XY";
+                grid.LabelColor = CommonConstants.GetColorIndex(System.Drawing.Color.Red).ToString();
                 if (pGrid == typeof(xyPlotProperties)) grid.Start_TagName = "BitA";
                 else grid.XYPointStyle = xyPlotTypeList._PointStyle[2];
                 typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
@@ -60,6 +156,17 @@ namespace Tests
                     Assert.Equal(new object[] { "RegB", "RegC", 50, 10, "12", "BitA" }, new object[] { grid.TagName, grid.TagName_Y, grid.iMaxValue, grid.iMinValue_X, grid.GridColor,
                         pGrid == typeof(xyPlotProperties) ? grid.Start_TagName : "BitA" });
                     if (pGrid != typeof(xyPlotProperties)) Assert.Equal(xyPlotTypeList._PointStyle[2], grid.XYPointStyle);
+                    // The pasted copy (through the clipboard), and the plot Undo gives back, drawn with their own methods:
+                    // the border around the background, the label at the top in its colour (red).
+                    var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                    var drawn = (XYTrend)screen.ScreenShapes[(int)screen.SelectedShapes[0]];
+                    using (var bitmap = new System.Drawing.Bitmap(260, 220))
+                    {
+                        using (var g = System.Drawing.Graphics.FromImage(bitmap)) drawn.Draw(g);
+                        int x = drawn.ShapeTL.X, y = drawn.ShapeTL.Y, white = System.Drawing.Color.White.ToArgb();
+                        Assert.Equal(new[] { false, true, true }, new[] { bitmap.GetPixel(x, y + 80).ToArgb() == white, bitmap.GetPixel(x + 80, y + 80).ToArgb() == white,
+                            Enumerable.Range(x + 1, 20).Any(i => Enumerable.Range(y + 1, 10).Any(j => bitmap.GetPixel(i, j).R - bitmap.GetPixel(i, j).G > 150)) });
+                    }
                 }
                 Assert.Empty(shown);
                 var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
@@ -72,14 +179,6 @@ namespace Tests
                 System.IO.Directory.Delete(folder, true);
                 Assert.Equal(new object[] { pGrid == typeof(xyPlotProperties) ? 0 : 1, xy._trendTagColorIndex[0], xy.LineColorIndex[0], xy.StratCoilTagID },
                     new object[] { (int)read.Style, read._trendTagColorIndex[0], read.LineColorIndex[0], read.StratCoilTagID });
-                // Drawn with its own methods: the border around its background, its label at the top.
-                using (var bitmap = new System.Drawing.Bitmap(240, 200))
-                {
-                    using (var g = System.Drawing.Graphics.FromImage(bitmap)) xy.Draw(g);
-                    var white = System.Drawing.Color.White.ToArgb();
-                    Assert.Equal(new[] { false, true, false }, new[] { bitmap.GetPixel(20, 100).ToArgb() == white, bitmap.GetPixel(100, 100).ToArgb() == white,
-                        Enumerable.Range(21, 20).All(x => Enumerable.Range(21, 10).All(y => bitmap.GetPixel(x, y).ToArgb() == white)) });
-                }
             }
             finally { mdi.Close(); }
         }
