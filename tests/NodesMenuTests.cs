@@ -309,6 +309,36 @@ namespace Tests
             }
         }
 
+        // With a Serial Printer on COM2, Edit node of a COM1 node shows COM1, Update keeps its retry count and its PLC Settings are COM1's.
+        [Fact]
+        public void EditNodeBesideAPrinterKeepsTheNodesPort()
+        {
+            using (var main = NewMain())
+            {
+                main.PortProtocolTypes[2] = 1;
+                var node = FlexiNode("FL1", 1);
+                node._usResponseTime = 500;
+                main.AddProjectNode(node);
+                string shown = null;
+                var messages = Menu(main, "Edit node>FL1", f =>
+                {
+                    if (f is PlcSettings)
+                    {
+                        shown += " " + Get<GroupBox>(f, "gbxPlcSpecificSetting_BroadcastSettingForCom1").Text;
+                        return;
+                    }
+                    shown = Get<ComboBox>(f, "cmbAddNode_Port").Text;
+                    Get<TextBox>(f, "tbxAddNode_RetryCount").Text = "4";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                    MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                });
+
+                Assert.Empty(messages);
+                Assert.Equal("Com1 Broadcast Settings For Com1", shown);
+                Assert.Equal(new object[] { "FL1", (byte)1, (byte)4 }, new object[] { main.ProjectNodes.Single()._strName, main.ProjectNodes[0]._btPort, main.ProjectNodes[0]._btRetryCount });
+            }
+        }
+
         // The driver goes to the port of the project's Universal Serial Driver node (as the wizard adds it), COM2 here.
         [Fact]
         public void TheUniversalSerialDriverIsKeptForItsPort()

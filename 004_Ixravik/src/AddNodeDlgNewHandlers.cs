@@ -1242,23 +1242,20 @@ namespace Ixravik
             _addnodeblDwnldParams = chckbxDwnldparams.Checked;
         }
 
-        /// <summary>The IBM serial node goes to one port: COM1 (checkBox5) or COM2 (checkBox4).</summary>
+        /// <summary>
+        /// The serial printer goes to one port: COM1 (checkBox5) or COM2 (checkBox4), which GetPort reads; the node
+        /// the dialog adds or edits keeps the port of its port box (Load ticks the printer's box when editing a node beside it).
+        /// </summary>
         private void checkBox5_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox5.Checked)
-            {
                 checkBox4.Checked = false;
-                _addNodeNodeInfo._btPort = 1;
-            }
         }
 
         private void checkBox4_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox4.Checked)
-            {
                 checkBox5.Checked = false;
-                _addNodeNodeInfo._btPort = 2;
-            }
         }
 
         private void checkBox5_CheckStateChanged(object sender, EventArgs e)
