@@ -114,6 +114,43 @@ namespace Tests
             }
         }
 
+        // A Serial Printer on a port that holds a node (COM1's FlexiLogics node) is refused at its Port Settings link, in Add node
+        // and in Add node (port and protocol), with the message a node of another protocol gets there: the port stays the PLC's.
+        [Fact]
+        public void ASerialPrinterIsRefusedOnAPortWithANode()
+        {
+            InProgramFolder();
+            using (var main = new PrizmMDI())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "FL1", _strProtocol = "FlexiLogics", _btPort = 1, _usAddress = 1, _btPLCCode = 187, _btType = 1 });
+                main.PortProtocolTypes[1] = 2;
+                var messages = new List<string>();
+                foreach (string strDialog in new[] { "Nodes>Add node...", "Nodes>Add node (port" })
+                    messages.AddRange(Item(main, strDialog, f =>
+                    {
+                        if (f is PortSettings)
+                        {
+                            Click(f, "btnOK_Click");
+                            return;
+                        }
+                        Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 0;
+                        var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                        if (f is AddNodeDlg)
+                        {
+                            var tree = Get<TreeView>(f, "tvAddNode_ProtocolList");
+                            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Serial Printer");
+                            Get<CheckBox>(f, "checkBox5").Checked = true;
+                        }
+                        else
+                            protocols.SelectedIndex = protocols.FindStringExact("Serial Printer");
+                        Click(f, "llAddNode_PortSettings_Click");
+                    }));
+                Assert.Equal(2, messages.Count(m => m.EndsWith(": Another protocol is already used on this port.")));
+                Assert.Equal("[1, 2]", string.Join(",", main.PortProtocolTypes));
+                Assert.Empty(main.PrinterPorts);
+            }
+        }
+
         // Nodes > Add node, Add node (port and protocol) and Add node (protocol file)'s settings read one baud and parity
         // order: Omron Host Link on COM1 shows 9600 and Odd in the first two, FlexiLogics 9600 and None in the third, and
         // 19200 (19.2k) picked in each is kept as one index.

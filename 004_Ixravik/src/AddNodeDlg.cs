@@ -1147,8 +1147,12 @@ namespace Ixravik
 
         private void llAddNode_PortSettings_Click(object sender, EventArgs e)
         {
+            int iAddress;
+            // A port that holds nodes is theirs: the printer is refused there as a node of another protocol is.
+            if ((checkBox5.Checked || checkBox4.Checked) && _getProtocolLastAdderess(Convert.ToByte(checkBox5.Checked ? 1 : 2), out iAddress))
+                MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             // These products have no COM2 checkbox, so only COM1 can host the printer.
-            if (ProductDataInfo.iProductID == 3503 || ProductDataInfo.iProductID == 3801 || ProductDataInfo.iProductID == 3504)
+            else if (ProductDataInfo.iProductID == 3503 || ProductDataInfo.iProductID == 3801 || ProductDataInfo.iProductID == 3504)
             {
                 if (!checkBox5.Checked)
                     MessageBox.Show("Select COM1", _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
