@@ -103,12 +103,12 @@ namespace Tests
                 messages = Item(main, "Nodes>Add node...", f =>
                 {
                     var link = Get<LinkLabel>(f, "llAddNode_PortSettings");   // shown whole: Mono draws no text taller than its label
-                    shown = Get<ComboBox>(f, "cmbAddNode_Port").Text + " " + Get<ComboBox>(f, "cmbAddNode_Protocol").Text + " " + (link.Visible && link.PreferredSize.Height <= link.Height);
+                    shown = Get<ComboBox>(f, "cmbAddNode_Port").Text + " " + Get<ComboBox>(f, "cmbAddNode_Protocol").Text + " " + (link.Visible && link.PreferredSize.Height <= link.Height) + " " + Get<Button>(f, "btnAddNode_Add").Enabled;
                     choose(f, "Omron Host Link");
                     Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
                     Click(f, "btnAddNode_Add_Click");
                 });
-                Assert.Equal("Com2 Serial Printer True", shown);
+                Assert.Equal("Com2 Serial Printer True False", shown);
                 Assert.Contains("Another protocol is already used on this port.", Assert.Single(messages));
                 Assert.Empty(main.ProjectNodes);
             }

@@ -332,8 +332,8 @@ namespace Ixravik
                 cmbAddNode_Port.SelectedIndex = CommonConstants.PortIndex;
 
             // Adding is blocked while the protocol is "None", so no node is created without a
-            // protocol.
-            if (cmbAddNode_Protocol.SelectedItem.ToString() == "None")
+            // protocol, and for Serial Printer, which its Port Settings link sets up.
+            if (cmbAddNode_Protocol.SelectedItem.ToString() == "None" || cmbAddNode_Protocol.SelectedItem.ToString() == _addnodeResMgr.GetString("strSerialPrinter"))
             {
                 btnAddNode_Add.Enabled = false;
             }
