@@ -444,6 +444,9 @@ namespace Tests
                     Get<TextBox>(f, "tbxPlcSpecificSetting_BroadcastSettingForCom1_PzmRegStartAdd_D").Text = "40";
                     Get<RadioButton>(f, "rbtnPlcSpecificSetting_2ByteFormat_LowBHighB").Checked = true;
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    // The closed dialog is collected before the project is saved: its finalizer clears its flags.
+                    f.GetType().GetMethod("Finalize", ALL).Invoke(f, null);
+                    GC.SuppressFinalize(f);
                 });
                 Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
                 main.SerialDrivers.UniversalSerialDriver._btNoOfBytesSTX = 2;

@@ -254,19 +254,22 @@ namespace Ixravik
             return objSettings;
         }
 
-        /// <summary>Broadcast node, force read and force write of a port.</summary>
+        /// <summary>
+        /// Broadcast node, force read and force write of a port. The PLC settings dialog is given and gives back a copy:
+        /// it clears its list when it is collected, which emptied the port's flags (an empty Flags entry no project read).
+        /// </summary>
         private List<bool> GetBroadcastFlags(byte pbtPort)
         {
             List<bool> lstFlags;
             if (!PortBroadcastFlags.TryGetValue(pbtPort, out lstFlags))
                 PortBroadcastFlags[pbtPort] = lstFlags = new List<bool>(new bool[3]);
-            return lstFlags;
+            return new List<bool>(lstFlags);
         }
 
         private void SetBroadcastSettings(CommonConstants.BroadcastSettings pobjSettings, byte pbtPort, List<bool> plstFlags)
         {
             PortBroadcastSettings[pbtPort] = pobjSettings;
-            PortBroadcastFlags[pbtPort] = plstFlags;
+            PortBroadcastFlags[pbtPort] = new List<bool>(plstFlags);
         }
 
         private CommonConstants.PrinterPortSettings GetPrinterPort(Port pPort)
