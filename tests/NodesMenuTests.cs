@@ -213,6 +213,7 @@ namespace Tests
                 {
                     Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value = 300;
                     Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked = true;
+                    Get<CheckBox>(f, "cbxPlcSpecificSetting_ModbusCommand_Force").Checked = true;
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
                 };
 
@@ -221,10 +222,10 @@ namespace Tests
                 Assert.Equal(300, node._btSpecialData2 | node._btSpecialData3 << 8);
                 Assert.Equal(1, main.SpecialPLCFormats[0]);
 
-                // Opened again, the FlexiLogics dialog starts at its default register's address 19; the format is kept.
+                // Opened again, the FlexiLogics dialog starts at its default register's address 19; the format and Force are kept.
                 string shown = null;
-                Menu(main, "PLC settings>Press", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked);
-                Assert.Equal("19 True", shown);
+                Menu(main, "PLC settings>Press", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked + " " + Get<CheckBox>(f, "cbxPlcSpecificSetting_ModbusCommand_Force").Checked);
+                Assert.Equal("19 True True", shown);
 
                 // The Modbus TCP node's address, set from the menu, is shown by Edit node's button, whose OK keeps its own.
                 Menu(main, "PLC settings>Tcp", set300);

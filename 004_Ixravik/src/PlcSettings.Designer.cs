@@ -354,7 +354,8 @@ public class PlcSettings : Form
 
 		cmbPlcSpecificSetting_BroadcastSettingForCom1_modbusRegStartAdd_Type.SelectedIndex = Convert.ToInt32(_plcSettObjBroadcastSettings._btModbusTagType);
 
-		cbxPlcSpecificSetting_ModbusCommand_Force.Checked = _plclstBroadcastForceCmdFlags[1];
+		// Force as the node keeps it: bit 6 of special data 1 (GetSpecialPLCData1Value).
+		cbxPlcSpecificSetting_ModbusCommand_Force.Checked = ((SpecialPlcData1 >> 6) & 1) == 1;
 		//IEC 61131_3 Ladder
 		if (CommonConstants.g_Support_IEC_Ladder && (NodePLCCode == 9) && CommonConstants.ProductsupportLREL(CommonConstants.ProductDataInfo.iProductID)) {
 			groupBox1.Visible = true;
