@@ -340,6 +340,20 @@ namespace Tests
             }
         }
 
+        // Nodes > PLC settings lists the nodes Edit node's PLC Settings is enabled for (not Omron Host Link's or a universal serial driver's).
+        [Fact]
+        public void PlcSettingsListOnlyNodesWithPlcSettings()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "OH1", _strProtocol = "Omron Host Link", _btPort = 2, _usAddress = 5, _btPLCCode = 38, _btType = 1 });
+                main.AddProjectNode(FlexiNode("Press", 1));
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "Usd", _strProtocol = "Universal Serial Driver", _btPort = 2, _usAddress = 1, _btPLCCode = 0x74 });
+
+                Assert.Equal(new[] { "Press..." }, NodeEntry(main, "PLC settings>Press").Owner.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            }
+        }
+
         // The driver goes to the port of the project's Universal Serial Driver node (as the wizard adds it), COM2 here.
         [Fact]
         public void TheUniversalSerialDriverIsKeptForItsPort()

@@ -304,13 +304,15 @@ namespace Ixravik
             objUniversalDriverSettings.ShowDialog();
         }
 
+        /// <summary>The PLC codes of the nodes with PLC settings: those EditNodeInformation enables the button for (Nodes > PLC settings lists them).</summary>
+        internal static readonly byte[] PlcSettingsCodes = { 9, 0x43, 132, 180, 181, 187, 158 };
+
         private void btnAddNode_PlcSpecSettings_Click(object sender, EventArgs e)
         {
             List<byte> lstFormats = new List<byte>();
             // Both the code picked now and the stored code are checked, so this works before a
-            // node exists and while editing; the codes are those EditNodeInformation enables the button for.
-            byte[] btCodes = { 9, 0x43, 132, 180, 181, 187, 158 };
-            if (Array.IndexOf(btCodes, _addnodebtPLCCode) >= 0 || Array.IndexOf(btCodes, _addNodeNodeInfo._btPLCCode) >= 0)
+            // node exists and while editing.
+            if (Array.IndexOf(PlcSettingsCodes, _addnodebtPLCCode) >= 0 || Array.IndexOf(PlcSettingsCodes, _addNodeNodeInfo._btPLCCode) >= 0)
             {
                 #region HANDLE STANDARD PLCs
 

@@ -60,7 +60,7 @@ namespace Ixravik
             AddItem(mnuNodes, "&Universal serial driver...", true, delegate { OpenUniversalSerialDriver(); });
             ToolStripMenuItem mnuNodeInformation = AddItem(mnuNodes, "Node &information", true, delegate { ShowNodeInformation(null); });
             ToolStripMenuItem mnuEditNode = AddItem(mnuNodes, "&Edit node", true, delegate { ShowNodeInformation(null); });
-            // These list the project's nodes (as the menu opens), each entry opening its node.
+            // These list the project's nodes (as the menu opens; PLC settings those that have them), each entry opening its node.
             mnuNodes.DropDownOpening += delegate
             {
                 mnuNodeInformation.DropDownItems.Clear();
@@ -69,7 +69,8 @@ namespace Ixravik
                 foreach (CommonConstants.NodeInfo objNode in ProjectNodes)
                 {
                     string strName = objNode._strName;
-                    AddItem(mnuPlcSettings, strName + "...", false, delegate { _projectChanged = true; OpenPlcSettings(strName); });
+                    if (Array.IndexOf(AddNodeDlgNew.PlcSettingsCodes, objNode._btPLCCode) >= 0)
+                        AddItem(mnuPlcSettings, strName + "...", false, delegate { _projectChanged = true; OpenPlcSettings(strName); });
                     AddItem(mnuNodeInformation, strName + "...", false, delegate { _projectChanged = true; ShowNodeInformation(strName); });
                     AddItem(mnuEditNode, strName + "...", false, delegate { _projectChanged = true; bool blOpened = false; OpenAddNodeDlgNew(ref blOpened, strName); ReportOpened("AddNodeDlgNew", blOpened); });
                 }
