@@ -213,6 +213,7 @@ namespace Tests
                 {
                     Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value = 300;
                     Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked = true;
+                    Get<CheckBox>(f, "cbxPlcSpecificSetting_ModbusCommand_Force").Checked = true;
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
                 };
 
@@ -221,10 +222,10 @@ namespace Tests
                 Assert.Equal(300, node._btSpecialData2 | node._btSpecialData3 << 8);
                 Assert.Equal(1, main.SpecialPLCFormats[0]);
 
-                // Opened again, the FlexiLogics dialog starts at its default register's address 19; the format is kept.
+                // Opened again, the FlexiLogics dialog starts at its default register's address 19; the format and Force are kept.
                 string shown = null;
-                Menu(main, "PLC settings>Press", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked);
-                Assert.Equal("19 True", shown);
+                Menu(main, "PLC settings>Press", f => shown = Get<NumericUpDown>(f, "nudPlcSettings_TagAddressValue").Value + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked + " " + Get<CheckBox>(f, "cbxPlcSpecificSetting_ModbusCommand_Force").Checked);
+                Assert.Equal("19 True True", shown);
 
                 // The Modbus TCP node's address, set from the menu, is shown by Edit node's button, whose OK keeps its own.
                 Menu(main, "PLC settings>Tcp", set300);
@@ -306,6 +307,50 @@ namespace Tests
                 var node = main.ProjectNodes[0];
                 // 19200 and Even as the node keeps them: indices of the dialog's lists.
                 Assert.Equal(new object[] { "OH1", (byte)2, (ushort)5, (byte)4, (byte)2, (byte)1 }, new object[] { node._strName, node._btPort, node._usAddress, node._btRetryCount, node._btBaudRate, node._btParity });
+            }
+        }
+
+        // With a Serial Printer on COM2, Edit node of a COM1 node shows COM1, Update keeps its retry count and its PLC Settings are COM1's.
+        [Fact]
+        public void EditNodeBesideAPrinterKeepsTheNodesPort()
+        {
+            using (var main = NewMain())
+            {
+                main.PortProtocolTypes[2] = 1;
+                var node = FlexiNode("FL1", 1);
+                node._usResponseTime = 500;
+                main.AddProjectNode(node);
+                string shown = null;
+                var messages = Menu(main, "Edit node>FL1", f =>
+                {
+                    if (f is PlcSettings)
+                    {
+                        shown += " " + Get<GroupBox>(f, "gbxPlcSpecificSetting_BroadcastSettingForCom1").Text;
+                        return;
+                    }
+                    shown = Get<ComboBox>(f, "cmbAddNode_Port").Text;
+                    Get<TextBox>(f, "tbxAddNode_RetryCount").Text = "4";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                    MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                });
+
+                Assert.Empty(messages);
+                Assert.Equal("Com1 Broadcast Settings For Com1", shown);
+                Assert.Equal(new object[] { "FL1", (byte)1, (byte)4 }, new object[] { main.ProjectNodes.Single()._strName, main.ProjectNodes[0]._btPort, main.ProjectNodes[0]._btRetryCount });
+            }
+        }
+
+        // Nodes > PLC settings lists the nodes Edit node's PLC Settings is enabled for (not Omron Host Link's or a universal serial driver's).
+        [Fact]
+        public void PlcSettingsListOnlyNodesWithPlcSettings()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "OH1", _strProtocol = "Omron Host Link", _btPort = 2, _usAddress = 5, _btPLCCode = 38, _btType = 1 });
+                main.AddProjectNode(FlexiNode("Press", 1));
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "Usd", _strProtocol = "Universal Serial Driver", _btPort = 2, _usAddress = 1, _btPLCCode = 0x74 });
+
+                Assert.Equal(new[] { "Press..." }, NodeEntry(main, "PLC settings>Press").Owner.Items.Cast<ToolStripItem>().Select(i => i.Text));
             }
         }
 
@@ -414,6 +459,9 @@ namespace Tests
                     Get<TextBox>(f, "tbxPlcSpecificSetting_BroadcastSettingForCom1_PzmRegStartAdd_D").Text = "40";
                     Get<RadioButton>(f, "rbtnPlcSpecificSetting_2ByteFormat_LowBHighB").Checked = true;
                     Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    // The closed dialog is collected before the project is saved: its finalizer clears its flags.
+                    f.GetType().GetMethod("Finalize", ALL).Invoke(f, null);
+                    GC.SuppressFinalize(f);
                 });
                 Menu(main, "OpenUniversalSerialDriver", f => Run(f, "btnUniversalDriverSettings_OK_Click"));
                 main.SerialDrivers.UniversalSerialDriver._btNoOfBytesSTX = 2;

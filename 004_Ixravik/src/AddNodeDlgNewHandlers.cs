@@ -304,13 +304,15 @@ namespace Ixravik
             objUniversalDriverSettings.ShowDialog();
         }
 
+        /// <summary>The PLC codes of the nodes with PLC settings: those EditNodeInformation enables the button for (Nodes > PLC settings lists them).</summary>
+        internal static readonly byte[] PlcSettingsCodes = { 9, 0x43, 132, 180, 181, 187, 158 };
+
         private void btnAddNode_PlcSpecSettings_Click(object sender, EventArgs e)
         {
             List<byte> lstFormats = new List<byte>();
             // Both the code picked now and the stored code are checked, so this works before a
-            // node exists and while editing; the codes are those EditNodeInformation enables the button for.
-            byte[] btCodes = { 9, 0x43, 132, 180, 181, 187, 158 };
-            if (Array.IndexOf(btCodes, _addnodebtPLCCode) >= 0 || Array.IndexOf(btCodes, _addNodeNodeInfo._btPLCCode) >= 0)
+            // node exists and while editing.
+            if (Array.IndexOf(PlcSettingsCodes, _addnodebtPLCCode) >= 0 || Array.IndexOf(PlcSettingsCodes, _addNodeNodeInfo._btPLCCode) >= 0)
             {
                 #region HANDLE STANDARD PLCs
 
@@ -426,8 +428,12 @@ namespace Ixravik
 
         private void llAddNode_PortSettings_Click(object sender, EventArgs e)
         {
+            int iAddress;
+            // A port that holds nodes is theirs: the printer is refused there as a node of another protocol is.
+            if ((checkBox5.Checked || checkBox4.Checked) && _getProtocolLastAdderess(Convert.ToByte(checkBox5.Checked ? 1 : 2), out iAddress))
+                MessageBox.Show(_addnodeResMgr.GetString("strDifferentProtocolOnPort"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             // These products have no COM2 checkbox, so only COM1 can host the printer.
-            if (ProductDataInfo.iProductID == 3503 || ProductDataInfo.iProductID == 3801 || ProductDataInfo.iProductID == 3504)
+            else if (ProductDataInfo.iProductID == 3503 || ProductDataInfo.iProductID == 3801 || ProductDataInfo.iProductID == 3504)
             {
                 if (!checkBox5.Checked)
                     MessageBox.Show("Select COM1", _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1242,23 +1248,20 @@ namespace Ixravik
             _addnodeblDwnldParams = chckbxDwnldparams.Checked;
         }
 
-        /// <summary>The IBM serial node goes to one port: COM1 (checkBox5) or COM2 (checkBox4).</summary>
+        /// <summary>
+        /// The serial printer goes to one port: COM1 (checkBox5) or COM2 (checkBox4), which GetPort reads; the node
+        /// the dialog adds or edits keeps the port of its port box (Load ticks the printer's box when editing a node beside it).
+        /// </summary>
         private void checkBox5_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox5.Checked)
-            {
                 checkBox4.Checked = false;
-                _addNodeNodeInfo._btPort = 1;
-            }
         }
 
         private void checkBox4_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox4.Checked)
-            {
                 checkBox5.Checked = false;
-                _addNodeNodeInfo._btPort = 2;
-            }
         }
 
         private void checkBox5_CheckStateChanged(object sender, EventArgs e)
