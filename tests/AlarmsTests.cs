@@ -227,7 +227,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopenAndSetParametersOpens()
+        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopenAndSetParametersOpensAndSelectedAgainUndoesIt()
         {
             InProgramFolder(545);
             CommonConstants.SelectedProjectID = 5452;
@@ -275,6 +275,23 @@ namespace Tests
                 Item(main, "Alarms>Alarms", f => shown = Get<ComboBox>((UCNewAlarm)f.Controls[0], "cmbAckAllAlarmOnTag").Text);
                 Assert.StartsWith("Y005", shown);
                 Assert.All(main.ProjectAlarms, a => Assert.Equal(iAck, a.AutoAckTagId));
+
+                // Acknowledge selected chosen again leaves the alarms without acknowledge-all (grid "No"); Acknowledge
+                // all again gives them Y005 again; each also after reopen.
+                foreach (bool blAll in new[] { false, true })
+                {
+                    Item(main, "Project>Project configuration", f =>
+                    {
+                        Get<RadioButton>(f, blAll ? "rbtnAutoAckAll" : "rbtnAutoAckSelectable").Checked = true;
+                        Click(f, "btnOk_Click");
+                    });
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    Item(main, "Alarms>Alarms", f => shown = Get<DataGridView>((UCNewAlarm)f.Controls[0], "dgAlarmsInfo").Rows[1].Cells["AutoAcknowledgeTag"].Value + " " + Get<ComboBox>((UCNewAlarm)f.Controls[0], "cmbAckAllAlarmOnTag").Text);
+                    Assert.StartsWith(blAll ? "Yes Y005" : "No ", shown);
+                    Assert.All(main.ProjectAlarms, a => Assert.Equal(blAll ? 0 : 2, a.AutoAck));
+                }
                 Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
             File.Delete(file);

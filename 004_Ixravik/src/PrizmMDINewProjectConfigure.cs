@@ -43,9 +43,13 @@ namespace Ixravik
                 ProjectPassword = objData.strProjPassword;
                 ProjectDescription = objData.strProjectDescription;
                 // Acknowledge all: every alarm is acknowledged by the one tag, as a project made with it has them
-                // (the alarm panel reads that tag from the first alarm).
+                // (the alarm panel reads that tag from the first alarm). Acknowledge selected: the alarms of
+                // acknowledge-all are without acknowledge, as an alarm made so without its box ticked; they keep
+                // the tag for acknowledge all chosen again.
                 if (objData.bAutoAcknowledgementAll)
                     ProjectAlarms.ForEach(a => a.AutoAck = CommonConstants.AlarmAutoAknowledge.eForce);
+                else
+                    ProjectAlarms.FindAll(a => a.AutoAck == CommonConstants.AlarmAutoAknowledge.eForce).ForEach(a => a.AutoAck = CommonConstants.AlarmAutoAknowledge.eNone);
             }
             frmConfigure.Dispose();
         }
