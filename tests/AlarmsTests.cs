@@ -326,6 +326,35 @@ namespace Tests
         }
 
         [Fact]
+        public void CancelClosesTheProjectConfigurationWithAWrongScanTimeAndKeepsTheOldOne()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                Call(main, "LoadProtocolInformation");
+                int iBefore = ((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime;
+                // "abc" typed in the scan time box, then Cancel clicked (the focus moves to it first).
+                bool blClosed = false;
+                Assert.Empty(Item(main, "Project>Project configuration", f =>
+                {
+                    f.Activate();
+                    var box = Get<TextBox>(f, "tbxAlarmScanTime");
+                    Get<TabControl>(f, "tbcntrlProjectConfig").SelectedTab = Get<TabPage>(f, "tbpgAlarm");
+                    box.Focus();
+                    box.Text = "abc";
+                    var cancel = Get<Button>(f, "btnCancel");
+                    cancel.Focus();
+                    if (cancel.Focused)
+                        cancel.PerformClick();
+                    blClosed = !f.Visible;
+                    box.Text = "7";
+                }));
+                Assert.True(blClosed);
+                Assert.Equal(iBefore, ((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime);
+            }
+        }
+
+        [Fact]
         public void TheAlarmPrintersCancelLeavesItsSettingsAsTheyWereAlsoInTheSavedFile()
         {
             InProgramFolder(545);

@@ -2434,6 +2434,7 @@ namespace Ixravik
             // 
             // btnCancel
             // 
+            this.btnCancel.CausesValidation = false;
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.Name = "btnCancel";
@@ -4160,6 +4161,10 @@ namespace Ixravik
 
         private void tbxAlarmScanTime_Validating(object sender, CancelEventArgs e)
         {
+            // Cancel (which moves the focus without validating) keeps the scan time as it was; the closing
+            // validates the boxes again, and is not refused for it.
+            if (DialogResult == DialogResult.Cancel)
+                return;
             int iScanTime;
             if (!int.TryParse(tbxAlarmScanTime.Text, out iScanTime) || iScanTime < ConstantPath.MINALARMSCANTIME || iScanTime > ConstantPath.MAXALARMSCANTIME)
             {
