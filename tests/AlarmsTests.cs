@@ -415,6 +415,46 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportedAlarmsAreOnTheProjectsTagsOfTheirNamesAndOneWhoseTagTheProjectLacksIsLogged()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                // A PLC node (COM1, address 1); each project's tags on it, registers D0001 up in this order, and the bit Ack.
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _strModel = "", _iNodeId = 1, _btPort = 1, _usAddress = 1 });
+                System.Func<int, string, int> tagOf = (iProject, strName) => ProjectTagInformation.GetTagInformation(iProject, true, true).Find(t => t._TagName == strName)._TagTagID;
+                int iProject = 9300;
+                foreach (string strTags in new[] { "Level1 Temp2 Limit", "U8Both U8Ext Temp2 Level1 Limit", "Limit Level1" })
+                {
+                    CommonConstants.SelectedProjectID = ++iProject;
+                    int iRegister = 0;
+                    foreach (string strName in (strTags + " Ack").Split(' '))
+                        ProjectTagInformation.AddTag(iProject, new CommonConstants.Prizm3TagStructure { _TagName = strName, _NodeID = 1, _TagValue = ++iRegister, _TagAddress = "D000" + iRegister, _NoOfBytes = (byte)(strName == "Ack" ? 0 : 2) });
+                }
+                // Project 9301: alarm 1 Level1 > tag Limit, acknowledged by Ack; alarm 2 Temp2 < 10; exported.
+                CommonConstants.SelectedProjectID = 9301;
+                var tags = new TagManager();
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 1, TagId = tagOf(9301, "Level1"), CompareWith = 1, DirectAddressTag = tags.GetTagDirectAddressBytes(tagOf(9301, "Limit"), 1, 1, 1), AutoAck = 1, AutoAckTagId = tagOf(9301, "Ack"), NoOfLanguges = 1, LanguageIndex = new byte[1], AlarmText = new[] { "Level high" } });
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 2, TagId = tagOf(9301, "Temp2"), CondConstantValue = 10, AutoAck = 2, NoOfLanguges = 1, LanguageIndex = new byte[1], AlarmText = new[] { "Temp low" } });
+                string strFile = Path.GetTempFileName();
+                Call(main, "ExportAlarms", strFile);
+                // Imported into 9301 with alarm 2 deleted, into 9302 (other numbers), into 9303 (no Temp2).
+                var shown = new System.Collections.Generic.List<string>();
+                for (iProject = 9301; iProject <= 9303; iProject++)
+                {
+                    CommonConstants.SelectedProjectID = iProject;
+                    main.ProjectAlarms.RemoveAll(a => iProject == 9301 ? a.AlarmNumber == 2 : true);
+                    Call(main, "ImportAlarms", strFile);
+                    foreach (var alarm in main.ProjectAlarms)
+                        shown.Add(iProject + " " + ProjectTagInformation.GetTagName(iProject, alarm.TagId) + " " + (alarm.CompareWith == 1 ? (alarm.DirectAddressTag[3] == tags.GetTagDirectAddressBytes(tagOf(iProject, "Limit"), 1, 1, 1)[3]) + " " + ProjectTagInformation.GetTagName(iProject, alarm.AutoAckTagId) : ""));
+                }
+                Assert.Equal(new[] { "9301 Level1 True Ack", "9301 Temp2 ", "9302 Level1 True Ack", "9302 Temp2 ", "9303 Level1 True Ack" }, shown);
+                Assert.Equal("Line 3: alarm 2: the project has no tag Temp2", File.ReadAllText(CommonConstants.strImportAlarmLogErrFile).Trim());
+                File.Delete(strFile);
+            }
+        }
+
+        [Fact]
         public void AlarmAnswerTextsAreKeptAndShownAgain()
         {
             InProgramFolder(545);

@@ -419,25 +419,82 @@ namespace Ixravik
             }
         }
 
+        /// <summary>The project's nodes, each with its id (a tag's _NodeID) and address, as the alarm panel looks them up.</summary>
+        private NodeManager AlarmNodes()
+        {
+            return new NodeManager(ProjectNodes.ConvertAll(n => new Node(n) { NodeID = n._iNodeId, NodeAddress = n._usAddress }));
+        }
+
         /// <summary>
-        /// Writes the project's alarms to a CSV file: a header naming the AlarmInfo fields, then
-        /// one line per alarm, each value quoted, the entries of a list joined by '|'.
+        /// The names of an alarm's tag, compare-with tag (found by its direct address, as the panel finds it)
+        /// and acknowledge tag, "" for none: an alarm file names its tags, whose numbers are this project's.
+        /// </summary>
+        private static string[] AlarmTagNames(CommonConstants.AlarmInfo pAlarm, NodeManager pNodes)
+        {
+            string strCompare = "";
+            byte[] arrAddress = pAlarm.DirectAddressTag;
+            if (pAlarm.CompareWith == 1)
+            {
+                int iNode = pNodes.GetNodeID(CommonConstants.MAKEWORD(arrAddress[1], arrAddress[2]), arrAddress[0]);
+                if (iNode != -1)
+                    strCompare = ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, new TagManager().GetDirectAddressTagID(iNode, CommonConstants.MAKEWORD(arrAddress[3], arrAddress[4]), arrAddress[5]));
+            }
+            string strAck = pAlarm.AutoAck == CommonConstants.AlarmAutoAknowledge.eNone ? "" : ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, pAlarm.AutoAckTagId);
+            return new[] { ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, pAlarm.TagId), strCompare, strAck };
+        }
+
+        /// <summary>
+        /// Gives an imported alarm this project's tags of the names its file gives (a file without them keeps
+        /// the numbers); the compare-with tag's addresses are the panel's (cmbComparewithTag). Throws when the
+        /// project lacks a named tag.
+        /// </summary>
+        private static void SetAlarmTags(CommonConstants.AlarmInfo pAlarm, Dictionary<string, string> pNames, NodeManager pNodes)
+        {
+            List<CommonConstants.Prizm3TagStructure> lstRegisters = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, false);
+            Func<List<CommonConstants.Prizm3TagStructure>, string, int> funcTagId = delegate(List<CommonConstants.Prizm3TagStructure> plstTags, string pstrName)
+            {
+                CommonConstants.Prizm3TagStructure objTag = plstTags.Find(t => t._TagName == pstrName);
+                if (objTag == null)
+                    throw new KeyNotFoundException("alarm " + pAlarm.AlarmNumber + ": the project has no tag " + pstrName);
+                return objTag._TagTagID;
+            };
+            string strName;
+            if (pNames.TryGetValue("TagName", out strName))
+                pAlarm.TagId = funcTagId(lstRegisters, strName);
+            if (pNames.TryGetValue("CompareWithTagName", out strName) && strName != "")
+            {
+                TagManager objTags = new TagManager();
+                int iTag = funcTagId(lstRegisters, strName);
+                int iNode = objTags.GetNodeID(iTag);
+                pAlarm.IndirectAddressTag = objTags.GetTagIndirectAddressBytes(iTag, iNode);
+                pAlarm.DirectAddressTag = objTags.GetTagDirectAddressBytes(iTag, pNodes.GetNodeCom(iNode), Convert.ToInt16(pNodes.GetNodeAddress(iNode)), iNode);
+            }
+            if (pNames.TryGetValue("AutoAckTagName", out strName) && strName != "")
+                pAlarm.AutoAckTagId = funcTagId(ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, false, true), strName);
+        }
+
+        /// <summary>
+        /// Writes the project's alarms to a CSV file: a header naming the AlarmInfo fields and the
+        /// alarm's tags (TagName, CompareWithTagName, AutoAckTagName), then one line per alarm, each
+        /// value quoted, the entries of a list joined by '|'.
         /// </summary>
         private void ExportAlarms(string pstrFile)
         {
             System.Reflection.FieldInfo[] arrFields = typeof(CommonConstants.AlarmInfo).GetFields();
+            NodeManager objNodes = AlarmNodes();
             using (System.IO.StreamWriter sw = new System.IO.StreamWriter(pstrFile))
             {
-                sw.WriteLine(string.Join(",", Array.ConvertAll(arrFields, fi => fi.Name)));
+                sw.WriteLine(string.Join(",", Array.ConvertAll(arrFields, fi => fi.Name)) + ",TagName,CompareWithTagName,AutoAckTagName");
                 foreach (CommonConstants.AlarmInfo objAlarm in ProjectAlarms)
                 {
-                    sw.WriteLine(string.Join(",", Array.ConvertAll(arrFields, delegate(System.Reflection.FieldInfo fi)
+                    string[] arrValues = Array.ConvertAll(arrFields, delegate(System.Reflection.FieldInfo fi)
                     {
                         object objValue = fi.GetValue(objAlarm);
                         Array arrValue = objValue as Array;
-                        string strValue = arrValue == null ? Convert.ToString(objValue) : string.Join("|", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(arrValue), o => Convert.ToString(o)));
-                        return "\"" + strValue.Replace("\"", "\"\"") + "\"";
-                    })));
+                        return arrValue == null ? Convert.ToString(objValue) : string.Join("|", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(arrValue), o => Convert.ToString(o)));
+                    });
+                    string[] arrNames = AlarmTagNames(objAlarm, objNodes);
+                    sw.WriteLine(string.Join(",", Array.ConvertAll(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(arrValues, arrNames)), v => "\"" + v.Replace("\"", "\"\"") + "\"")));
                 }
             }
         }
@@ -469,10 +526,12 @@ namespace Ixravik
 
         /// <summary>
         /// Reads alarms written by ExportAlarms into the project (an alarm of the same number is
-        /// replaced). Lines that cannot be read are listed in the import log the panel shows.
+        /// replaced), on the project's tags of the names the file gives. Lines that cannot be read,
+        /// and alarms whose tag the project lacks, are listed in the import log the panel shows.
         /// </summary>
         private void ImportAlarms(string pstrFile)
         {
+            NodeManager objNodes = AlarmNodes();
             using (System.IO.StreamWriter swLog = new System.IO.StreamWriter(CommonConstants.strImportAlarmLogErrFile))
             {
                 string[] arrLines = System.IO.File.ReadAllLines(pstrFile);
@@ -487,11 +546,15 @@ namespace Ixravik
                     {
                         List<string> lstValues = SplitCsvLine(arrLines[iLine]);
                         CommonConstants.AlarmInfo objAlarm = new CommonConstants.AlarmInfo();
+                        Dictionary<string, string> dicNames = new Dictionary<string, string>();
                         for (int i = 0; i < lstHeader.Count && i < lstValues.Count; i++)
                         {
                             System.Reflection.FieldInfo fi = typeof(CommonConstants.AlarmInfo).GetField(lstHeader[i]);
                             if (fi == null)
+                            {
+                                dicNames[lstHeader[i]] = lstValues[i];
                                 continue;
+                            }
                             if (fi.FieldType.IsArray)
                             {
                                 string[] arrParts = lstValues[i] == "" ? new string[0] : lstValues[i].Split('|');
@@ -504,6 +567,7 @@ namespace Ixravik
                             else
                                 fi.SetValue(objAlarm, Convert.ChangeType(lstValues[i], fi.FieldType));
                         }
+                        SetAlarmTags(objAlarm, dicNames, objNodes);
                         StoreAlarm(objAlarm, objAlarm.AlarmNumber);
                     }
                     catch (Exception ex)
@@ -519,8 +583,7 @@ namespace Ixravik
             UCNewAlarm ctlAlarms = new UCNewAlarm();
             ctlAlarms._alarmDataInfo += delegate { return ProjectAlarms; };
             ctlAlarms._tagManagerInfo += delegate { return new TagManager(); };
-            // The project's nodes, each with its id (a tag's _NodeID) and address.
-            ctlAlarms._nodeManagerInfo += delegate { return new NodeManager(ProjectNodes.ConvertAll(n => new Node(n) { NodeID = n._iNodeId, NodeAddress = n._usAddress })); };
+            ctlAlarms._nodeManagerInfo += delegate { return AlarmNodes(); };
             ctlAlarms._addAlarmData += delegate(CommonConstants.AlarmInfo pAlarm)
             {
                 if (FindAlarm(pAlarm.AlarmNumber) >= 0)
