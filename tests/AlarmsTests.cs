@@ -227,7 +227,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopenAndSetParametersOpens()
+        public void AcknowledgeAllSetAfterTheAlarmsExistKeepsItsTagAfterReopenAndSetParametersOpensAndSelectedAgainUndoesIt()
         {
             InProgramFolder(545);
             CommonConstants.SelectedProjectID = 5452;
@@ -275,6 +275,23 @@ namespace Tests
                 Item(main, "Alarms>Alarms", f => shown = Get<ComboBox>((UCNewAlarm)f.Controls[0], "cmbAckAllAlarmOnTag").Text);
                 Assert.StartsWith("Y005", shown);
                 Assert.All(main.ProjectAlarms, a => Assert.Equal(iAck, a.AutoAckTagId));
+
+                // Acknowledge selected chosen again leaves the alarms without acknowledge-all (grid "No"); Acknowledge
+                // all again gives them Y005 again; each also after reopen.
+                foreach (bool blAll in new[] { false, true })
+                {
+                    Item(main, "Project>Project configuration", f =>
+                    {
+                        Get<RadioButton>(f, blAll ? "rbtnAutoAckAll" : "rbtnAutoAckSelectable").Checked = true;
+                        Click(f, "btnOk_Click");
+                    });
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    Item(main, "Alarms>Alarms", f => shown = Get<DataGridView>((UCNewAlarm)f.Controls[0], "dgAlarmsInfo").Rows[1].Cells["AutoAcknowledgeTag"].Value + " " + Get<ComboBox>((UCNewAlarm)f.Controls[0], "cmbAckAllAlarmOnTag").Text);
+                    Assert.StartsWith(blAll ? "Yes Y005" : "No ", shown);
+                    Assert.All(main.ProjectAlarms, a => Assert.Equal(blAll ? 0 : 2, a.AutoAck));
+                }
                 Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
             File.Delete(file);
@@ -305,6 +322,35 @@ namespace Tests
                 Assert.Equal(new[] { true, true, true, false }, refused);
                 Assert.Equal(new[] { ": Range is 1-60 Milliseconds", ": Range is 1-60 Milliseconds", ": Range is 1-60 Milliseconds" }, messages);
                 Assert.Equal(7, ((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime);
+            }
+        }
+
+        [Fact]
+        public void CancelClosesTheProjectConfigurationWithAWrongScanTimeAndKeepsTheOldOne()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                Call(main, "LoadProtocolInformation");
+                int iBefore = ((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime;
+                // "abc" typed in the scan time box, then Cancel clicked (the focus moves to it first).
+                bool blClosed = false;
+                Assert.Empty(Item(main, "Project>Project configuration", f =>
+                {
+                    f.Activate();
+                    var box = Get<TextBox>(f, "tbxAlarmScanTime");
+                    Get<TabControl>(f, "tbcntrlProjectConfig").SelectedTab = Get<TabPage>(f, "tbpgAlarm");
+                    box.Focus();
+                    box.Text = "abc";
+                    var cancel = Get<Button>(f, "btnCancel");
+                    cancel.Focus();
+                    if (cancel.Focused)
+                        cancel.PerformClick();
+                    blClosed = !f.Visible;
+                    box.Text = "7";
+                }));
+                Assert.True(blClosed);
+                Assert.Equal(iBefore, ((CommonConstants.AlarmConfigInfo)Call(main, "ProjectAlarmConfig")).almScanTime);
             }
         }
 
@@ -364,6 +410,46 @@ namespace Tests
                 var alarm = Assert.Single(main.ProjectAlarms);
                 Assert.Equal(new object[] { 3, 1, 2, "Pump, \"dry\"" }, new object[] { (int)alarm.AlarmNumber, alarm.TagId, alarm.Severity, alarm.AlarmText[0] });
                 Assert.StartsWith("Line 3:", File.ReadAllText(CommonConstants.strImportAlarmLogErrFile));
+                File.Delete(strFile);
+            }
+        }
+
+        [Fact]
+        public void ImportedAlarmsAreOnTheProjectsTagsOfTheirNamesAndOneWhoseTagTheProjectLacksIsLogged()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                // A PLC node (COM1, address 1); each project's tags on it, registers D0001 up in this order, and the bit Ack.
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _strModel = "", _iNodeId = 1, _btPort = 1, _usAddress = 1 });
+                System.Func<int, string, int> tagOf = (iProject, strName) => ProjectTagInformation.GetTagInformation(iProject, true, true).Find(t => t._TagName == strName)._TagTagID;
+                int iProject = 9300;
+                foreach (string strTags in new[] { "Level1 Temp2 Limit", "U8Both U8Ext Temp2 Level1 Limit", "Limit Level1" })
+                {
+                    CommonConstants.SelectedProjectID = ++iProject;
+                    int iRegister = 0;
+                    foreach (string strName in (strTags + " Ack").Split(' '))
+                        ProjectTagInformation.AddTag(iProject, new CommonConstants.Prizm3TagStructure { _TagName = strName, _NodeID = 1, _TagValue = ++iRegister, _TagAddress = "D000" + iRegister, _NoOfBytes = (byte)(strName == "Ack" ? 0 : 2) });
+                }
+                // Project 9301: alarm 1 Level1 > tag Limit, acknowledged by Ack; alarm 2 Temp2 < 10; exported.
+                CommonConstants.SelectedProjectID = 9301;
+                var tags = new TagManager();
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 1, TagId = tagOf(9301, "Level1"), CompareWith = 1, DirectAddressTag = tags.GetTagDirectAddressBytes(tagOf(9301, "Limit"), 1, 1, 1), AutoAck = 1, AutoAckTagId = tagOf(9301, "Ack"), NoOfLanguges = 1, LanguageIndex = new byte[1], AlarmText = new[] { "Level high" } });
+                main.ProjectAlarms.Add(new CommonConstants.AlarmInfo { AlarmNumber = 2, TagId = tagOf(9301, "Temp2"), CondConstantValue = 10, AutoAck = 2, NoOfLanguges = 1, LanguageIndex = new byte[1], AlarmText = new[] { "Temp low" } });
+                string strFile = Path.GetTempFileName();
+                Call(main, "ExportAlarms", strFile);
+                // Imported into 9301 with alarm 2 deleted, into 9302 (other numbers), into 9303 (no Temp2).
+                var shown = new System.Collections.Generic.List<string>();
+                for (iProject = 9301; iProject <= 9303; iProject++)
+                {
+                    CommonConstants.SelectedProjectID = iProject;
+                    main.ProjectAlarms.RemoveAll(a => iProject == 9301 ? a.AlarmNumber == 2 : true);
+                    Call(main, "ImportAlarms", strFile);
+                    foreach (var alarm in main.ProjectAlarms)
+                        shown.Add(iProject + " " + ProjectTagInformation.GetTagName(iProject, alarm.TagId) + " " + (alarm.CompareWith == 1 ? (alarm.DirectAddressTag[3] == tags.GetTagDirectAddressBytes(tagOf(iProject, "Limit"), 1, 1, 1)[3]) + " " + ProjectTagInformation.GetTagName(iProject, alarm.AutoAckTagId) : ""));
+                }
+                Assert.Equal(new[] { "9301 Level1 True Ack", "9301 Temp2 ", "9302 Level1 True Ack", "9302 Temp2 ", "9303 Level1 True Ack" }, shown);
+                Assert.Equal("Line 3: alarm 2: the project has no tag Temp2", File.ReadAllText(CommonConstants.strImportAlarmLogErrFile).Trim());
                 File.Delete(strFile);
             }
         }
