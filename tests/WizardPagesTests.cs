@@ -76,6 +76,40 @@ namespace Tests
             }
         }
 
+        // Issue 92: Vertical ticked on the unit page shows the unit's turned picture and makes a vertical project.
+        [Fact]
+        public void VerticalOnTheUnitPageMakesAVerticalProject()
+        {
+            InProgramFolder(760);
+            using (var main = new PrizmMDI())
+            {
+                Call(main, "LoadProtocolInformation");
+                System.Drawing.Image picture = null;
+                Menu(main, "NewProject", f =>
+                {
+                    if (f is NewPrizmProject)
+                        Get<CheckBox>(f, "chkbxNewProject_OpenScreenExplorer").Checked = false;
+                    else if (f is NewProjectSelectUnit)
+                    {
+                        Get<ComboBox>(f, "cmbxSelModel").SelectedItem = "Prizm 760";
+                        Get<RadioButton>(f, "rbtnvertical").Checked = true;
+                        picture = Get<PictureBox>(f, "pbxModelImage").Image;
+                    }
+                    Click(f, f is NewPrizmProject ? "btn_NewProject_Ok_Click" : "btnOk_Click");
+                });
+                try
+                {
+                    Assert.True(picture.Height > picture.Width);
+                    Assert.Equal(new object[] { false, 480, 800 }, new object[] { main.Horizontal, (int)CommonConstants.ProductDataInfo.ScreenWidth, (int)CommonConstants.ProductDataInfo.ScreenHeight });
+                }
+                finally
+                {
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    CommonConstants._isProductVertical = false;
+                }
+            }
+        }
+
         [Fact]
         public void TheWizardsNodeGetsItsPortsProtocolEntry()
         {
