@@ -76,7 +76,7 @@ namespace Tests
             }
         }
 
-        // Issue 92: Vertical ticked on the unit page shows the unit's turned picture and makes a vertical project.
+        // Issue 92: the unit page offers Vertical for a unit that turns; ticked, it shows the unit's turned picture and makes a vertical project.
         [Fact]
         public void VerticalOnTheUnitPageMakesAVerticalProject()
         {
@@ -92,6 +92,7 @@ namespace Tests
                     else if (f is NewProjectSelectUnit)
                     {
                         Get<ComboBox>(f, "cmbxSelModel").SelectedItem = "Prizm 760";
+                        Assert.True(Get<GroupBox>(f, "grpOrientation").Visible);
                         Get<RadioButton>(f, "rbtnvertical").Checked = true;
                         picture = Get<PictureBox>(f, "pbxModelImage").Image;
                     }
