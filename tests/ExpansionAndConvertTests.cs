@@ -224,6 +224,51 @@ namespace Tests
             }
         }
 
+        // Issue 92: a 760's 200x150 popup converted to the 720, renamed in its grid, saved and reopened, keeps its converted
+        // size; a width typed past the unit is still refused.
+        [Fact]
+        public void AConvertedPopupKeepsItsSizeThroughARenameInTheGrid()
+        {
+            InProgramFolder(760);
+            string file = Path.Combine(Path.GetTempPath(), "Conv_Popup" + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI())
+            {
+                MainWindowDriver.Call(main, "SetProduct", 760);
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "tsbNewPopUpScreen_Click");
+                designer.RefreshProperties();
+                Get<ScreenInformation.EditScreenProperties>(designer, "_screenMDIScrProp").Size = new System.Drawing.Size(200, 150);
+                MainWindowDriver.Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 720";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = file.Replace(CommonConstants.ProjectExtension, "");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                Func<CommonConstants.ScreenInfo> popup = () => Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner").ScreenInformationList[0];
+                for (int i = 0; i < 2; i++)
+                {
+                    MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    MainWindowDriver.Call(main, "ShowScreenDesigner");
+                    designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                    designer.ShowSelectedScreen(popup().usScrNumber);
+                    var grid = Get<ScreenInformation.EditScreenProperties>(designer, "_screenMDIScrProp");
+                    Assert.Equal(new System.Drawing.Size(popup().sWidth, popup().sHeight), grid.Size);
+                    grid.EditScreenName = "Renamed";
+                    grid.Size = new System.Drawing.Size(300, popup().sHeight);
+                    MainWindowDriver.Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                    Assert.Equal("0 0 60 20", string.Join(" ", popup().sTopLeftX, popup().sTopLeftY, popup().sWidth, popup().sHeight));
+                    Assert.True(main.SaveProject(false));
+                }
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
+
         [Fact]
         public void AConvertedProjectsNodeTakesItsProtocolToTheDestinationPortAndItsProductListSelectsTheUnit()
         {

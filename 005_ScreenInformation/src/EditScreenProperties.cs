@@ -117,6 +117,14 @@ namespace ScreenInformation
 
         #region - Public Methods -
 
+        /// <summary>Puts a screen's stored position and size in the grid as they are; the TopLeft and Size
+        /// setters check what the user types.</summary>
+        public void SetStoredLayout(Point pTopLeft, Size pSize)
+        {
+            _scrPropTopLeft = pTopLeft;
+            _scrPropSize = pSize;
+        }
+
         /// <summary>Initializes the _scrPropScreenNamesList, _scrPropScreenNumbersList lists</summary>
         public void UpdateList()
         {

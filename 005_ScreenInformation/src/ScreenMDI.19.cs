@@ -118,10 +118,11 @@ namespace ScreenInformation
                 this._screenMDIScrProp.Bookmark = ScreenInformation.List._listOfBoolValues[_screenMDIScreenInfoList[Index].btBookmarks];
 				ScreenTopLeft.X = Convert.ToInt16(_screenMDIScreenInfoList[Index].sTopLeftX);
 				ScreenTopLeft.Y = Convert.ToInt16(_screenMDIScreenInfoList[Index].sTopLeftY);
-                this._screenMDIScrProp.TopLeft = ScreenTopLeft;
 				ScreenSize.Height = Convert.ToInt16(_screenMDIScreenInfoList[Index].sHeight);
 				ScreenSize.Width = Convert.ToInt16(_screenMDIScreenInfoList[Index].sWidth);
-                this._screenMDIScrProp.Size = ScreenSize;
+                // The screen keeps the position and size it was stored with (a converted popup may be
+                // smaller than the grid lets the user type).
+                this._screenMDIScrProp.SetStoredLayout(ScreenTopLeft, ScreenSize);
 				ScreenBGColorEditor.ColorEditorColor = this._screenMDIScrProp.ScreenColorValue;
 			}
 
