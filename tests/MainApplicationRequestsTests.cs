@@ -80,6 +80,32 @@ namespace Tests
             }
         }
 
+        // Issue 92: Screen > Duplicate in the designer opened from the main window: the copy is a screen of the project at
+        // once, and Tasks > Screen tasks with the copy active edits the copy's tasks.
+        [Fact]
+        public void ADuplicatedScreenIsAScreenOfTheProjectAtOnce()
+        {
+            using (var main = NewMain(760, 9625))
+            {
+                Call(main, "ShowScreenDesigner");
+                var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                try
+                {
+                    Run(designer, "msmiNew_Click");
+                    Run(designer, "msmiDuplicate_Click");
+                    string title = null;
+                    Item(main, "Tasks>Screen tasks", f => title = f.Text);
+                    Assert.Equal(2, main.ProjectScreens.Count);
+                    Assert.Equal(CommonConstants.iActiveScreenNumber, main.ProjectScreens[1].ScreenNumber);
+                    Assert.Contains("of " + main.ProjectScreens[1].ScreenName + " ", title);
+                }
+                finally
+                {
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                }
+            }
+        }
+
         [Fact]
         public void ScreenTasksStayOpenAfterAddTask()
         {

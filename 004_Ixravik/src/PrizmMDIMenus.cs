@@ -1260,8 +1260,9 @@ namespace Ixravik
                 _screenDesigner.ProductID = GetSelectedProductID();
                 _screenDesigner.ProjectName = ProjectName;
                 _screenDesigner.Activated += delegate { _projectChanged = true; };
-                // A screen made in the designer becomes a screen of the project.
+                // A screen made in the designer (new, or Screen > Duplicate) becomes a screen of the project.
                 _screenDesigner._screenMDIAddNewScreen += (piProjectID, pInfo) => ProjectScreens.Add(_screenDesigner.GetScreenData(pInfo.usScrNumber));
+                _screenDesigner._screenMDIDuplicateScreen += (piProjectID, pstrName, piScreenNumber, piIndex) => ProjectScreens.Add(_screenDesigner.GetScreenData(piScreenNumber));
                 _screenDesigner._screenMDIRenameScreen += (piProjectID, pstrOldName, pstrNewName) => ProjectScreens.ForEach(objScreen =>
                 {
                     if (objScreen.ScreenName == pstrOldName)
