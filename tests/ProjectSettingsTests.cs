@@ -364,7 +364,7 @@ namespace Tests
             try
             {
                 Assert.Equal(new object[] { 721, "Prizm 720" }, new object[] { main.GetSelectedProductID(), main.SubModelName });
-                // File, New project: Vertical chosen on the unit page (the turned picture is not shipped), then Cancel leaves
+                // File, New project: Vertical chosen on the unit page (the 720 has no turned picture), then Cancel leaves
                 // the open project horizontal.
                 bool chosen = false;
                 Answering(new Dictionary<string, Action<Form>>
