@@ -112,6 +112,37 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        static RegDataEntryProperties Grid(ScreenMDI mdi) { return (RegDataEntryProperties)((PropertyGrid)Field(mdi, "pGridScreenMDI_Properties")).SelectedObject; }
+
+        // The keypad screen Keypad Yes and pNumber in the grid give the selected entry.
+        static void PickKeypad(ScreenMDI mdi, ushort pNumber)
+        {
+            Grid(mdi).Keypad = ScreenInformation.List._listOfBoolValues[1];
+            Grid(mdi).ScreenNumber = pNumber;
+            GridEdited(mdi);
+        }
+
+        static Task PressTask(Shape pEntry) { return TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(pEntry.GetPressTaskIDList()[0])]; }
+
+        // Issue 89: a data entry's keypad press task opens the keypad screen picked in its grid (it kept screen 0).
+        [Fact]
+        public void ADataEntrysPressTaskOpensTheKeypadScreenPickedInItsGrid()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                var entry = Draw(mdi, "msmiNumericalDataEntry_Click");
+                PickKeypad(mdi, 65002);
+                Assert.Equal(65002, PressTask(entry).ScreenNumber);
+                PickKeypad(mdi, 65001);
+                Assert.Equal(65001, PressTask(entry).ScreenNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
         // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
         [Fact]

@@ -150,12 +150,13 @@ namespace ClassList
                 task.SignedNumber = Convert.ToInt32(text, System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The screen and object number of the data entry whose keypad popup task pTaskID is.</summary>
-        public static void SetDataEntryInofrmation(int pTaskID, ushort pScreenNumber, ushort pObjectNumber)
+        /// <summary>The keypad popup task pTaskID of a data entry: the popup it opens and the entry's screen and object number.</summary>
+        public static void SetDataEntryInofrmation(int pTaskID, ushort pPopUpScreenNumber, ushort pScreenNumber, ushort pObjectNumber)
         {
             Task task = FindTask(pTaskID);
             if (task != null)
             {
+                task.ScreenNumber = pPopUpScreenNumber;
                 task.DataEntryScreenNumber = pScreenNumber;
                 task.DataEntryObjectNumber = pObjectNumber;
             }

@@ -325,9 +325,10 @@ namespace ScreenInformation
 				((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).Keypad = true;
 				((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).PopUpScreenNumber = lRegDataEntryProperties.ScreenNumber;
 
-                // The first press task of the field is linked to the active screen and object
-                // number. This needs at least one press task, otherwise indexing [0] throws.
+                // The first press task of the field opens the keypad screen and is linked to the active
+                // screen and object number. This needs at least one press task, otherwise indexing [0] throws.
                 ClassList.TaskManager.SetDataEntryInofrmation(((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).GetPressTaskIDList()[0],
+                ((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).PopUpScreenNumber,
                 Convert.ToUInt16(ClassList.CommonConstants.iActiveScreenNumber),
                 Convert.ToUInt16(((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).ev3ScreenObject._ObjectNumber));
             }
