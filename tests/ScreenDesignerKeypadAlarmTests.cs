@@ -143,6 +143,33 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 89: a data entry pasted to another screen has its own press task: the copy's keypad screen leaves the
+        // original's task on the original's screen and keypad (both shared one task).
+        [Fact]
+        public void APastedDataEntryHasItsOwnPressTask()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                var entry = Draw(mdi, "msmiNumericalDataEntry_Click");
+                int iScreen = CommonConstants.iActiveScreenNumber;
+                PickKeypad(mdi, 65002);
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+                var copy = (Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                PickKeypad(mdi, 65001);
+
+                Assert.NotSame(PressTask(entry), PressTask(copy));
+                Assert.Equal(65002, PressTask(entry).ScreenNumber);
+                Assert.Equal(iScreen, PressTask(entry).DataEntryScreenNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
         // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
         [Fact]

@@ -85,10 +85,12 @@ namespace ClassList
             SetBottomRight(endX, endY);
         }
 
-        /// <summary>A copy of pSource with a new object ID.</summary>
+        /// <summary>A copy of pSource with a new object ID and its own task copies, as a button's copy has.</summary>
         public RegisterDataEntry(RegisterDataEntry pSource) : this()
         {
             CopyFieldsFrom(pSource);
+            SetTouchScreenTasksListIDList(pSource.GetPressTaskIDList().ConvertAll(TaskManager.CopyTask),
+                pSource.GetPressedTaskIDList().ConvertAll(TaskManager.CopyTask), pSource.GetReleasedTaskIDList().ConvertAll(TaskManager.CopyTask));
         }
 
         /// <summary>Writes the common data, then this object's own fields.</summary>
