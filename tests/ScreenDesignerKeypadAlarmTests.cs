@@ -170,6 +170,26 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 89: with Keypad Yes and no keypad screen picked, the grid shows the entry's screen 0 that Compile names
+        // (it showed the first popup screen).
+        [Fact]
+        public void AKeypadEntryWithNoKeypadScreenShowsTheScreenCompileNames()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                var entry = (RegisterDataEntry)Draw(mdi, "msmiNumericalDataEntry_Click");
+                Assert.Equal(entry.PopUpScreenNumber, Grid(mdi).ScreenNumber);
+                Grid(mdi).Keypad = ScreenInformation.List._listOfBoolValues[1];
+                GridEdited(mdi);
+                var errors = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).Compile(mdi.ScreenInformationList[1]).Cast<CommonConstants.ErrorInfo>();
+                Assert.Equal(Grid(mdi).ScreenName, errors.Single(e => e.btErrorType == (byte)ErrorType.SCREEN_NOT_DEFINED).strScreenNotDefined);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
         // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
         [Fact]

@@ -192,16 +192,8 @@ namespace ScreenInformation
             objProp.SecondOperation = DisplayDataList.RegOperationList[objDataEntry.SecondOperation];
 
             objProp.Keypad = List._listOfBoolValues[Convert.ToByte(objDataEntry.Keypad)];
-            if (objProp.ScreenNamesList.Count > 0)
-            {
-                if (objDataEntry.PopUpScreenNumber == 0)
-                {
-                    objProp.ScreenName = objProp.ScreenNamesList[0];
-                    objProp.ScreenNumber = objProp.ScreenNumbersList[0];
-                }
-                else
-                    objProp.ScreenNumber = objDataEntry.PopUpScreenNumber;
-            }
+            // The keypad screen the entry holds, 0 (Screen0, as Compile names it) while none is picked.
+            objProp.ScreenNumber = objDataEntry.PopUpScreenNumber;
 
             this.tsCmbx_FontName.Tag = false;
             this.tsCmbx_FontName.Text = objProp.Font;
