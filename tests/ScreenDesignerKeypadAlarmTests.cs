@@ -112,6 +112,84 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        static RegDataEntryProperties Grid(ScreenMDI mdi) { return (RegDataEntryProperties)((PropertyGrid)Field(mdi, "pGridScreenMDI_Properties")).SelectedObject; }
+
+        // The keypad screen Keypad Yes and pNumber in the grid give the selected entry.
+        static void PickKeypad(ScreenMDI mdi, ushort pNumber)
+        {
+            Grid(mdi).Keypad = ScreenInformation.List._listOfBoolValues[1];
+            Grid(mdi).ScreenNumber = pNumber;
+            GridEdited(mdi);
+        }
+
+        static Task PressTask(Shape pEntry) { return TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(pEntry.GetPressTaskIDList()[0])]; }
+
+        // Issue 89: a data entry's keypad press task opens the keypad screen picked in its grid (it kept screen 0).
+        [Fact]
+        public void ADataEntrysPressTaskOpensTheKeypadScreenPickedInItsGrid()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                var entry = Draw(mdi, "msmiNumericalDataEntry_Click");
+                PickKeypad(mdi, 65002);
+                Assert.Equal(65002, PressTask(entry).ScreenNumber);
+                PickKeypad(mdi, 65001);
+                Assert.Equal(65001, PressTask(entry).ScreenNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 89: a data entry pasted to another screen has its own press task: the copy's keypad screen leaves the
+        // original's task on the original's screen and keypad (both shared one task).
+        [Fact]
+        public void APastedDataEntryHasItsOwnPressTask()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                var entry = Draw(mdi, "msmiNumericalDataEntry_Click");
+                int iScreen = CommonConstants.iActiveScreenNumber;
+                PickKeypad(mdi, 65002);
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+                var copy = (Shape)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];
+                PickKeypad(mdi, 65001);
+
+                Assert.NotSame(PressTask(entry), PressTask(copy));
+                Assert.Equal(65002, PressTask(entry).ScreenNumber);
+                Assert.Equal(iScreen, PressTask(entry).DataEntryScreenNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 89: with Keypad Yes and no keypad screen picked, the grid shows the entry's screen 0 that Compile names
+        // (it showed the first popup screen).
+        [Fact]
+        public void AKeypadEntryWithNoKeypadScreenShowsTheScreenCompileNames()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                var entry = (RegisterDataEntry)Draw(mdi, "msmiNumericalDataEntry_Click");
+                Assert.Equal(entry.PopUpScreenNumber, Grid(mdi).ScreenNumber);
+                Grid(mdi).Keypad = ScreenInformation.List._listOfBoolValues[1];
+                GridEdited(mdi);
+                var errors = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).Compile(mdi.ScreenInformationList[1]).Cast<CommonConstants.ErrorInfo>();
+                Assert.Equal(Grid(mdi).ScreenName, errors.Single(e => e.btErrorType == (byte)ErrorType.SCREEN_NOT_DEFINED).strScreenNotDefined);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
         // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
         [Fact]
