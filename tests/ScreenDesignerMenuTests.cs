@@ -255,8 +255,9 @@ namespace Tests
             {
                 edit(Color.Red);
                 DialogDriver.Run(mdi, "msmiUndo_Click");
+                // A click raises Click before MouseUp, as the program's window does (the designer reads the Edit menu's state then).
                 foreach (int at in new[] { 300, 60 })
-                    foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                    foreach (var step in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
                         typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, at, at, 0) });
                 DialogDriver.Run(mdi, "msmiRedo_Click");
                 Assert.Equal(Color.Red, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
@@ -265,6 +266,23 @@ namespace Tests
                 edit(Color.Blue);
                 DialogDriver.Run(mdi, "msmiRedo_Click");
                 Assert.Equal(Color.Blue, ((Shape)screen.ScreenShapes[0]).ShapeLineColor);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 94: an edit undone and then the shape deleted (Edit > Delete, also a new change): Redo is off.
+        [Fact]
+        public void RedoEndsAtADelete()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen, new ClassList.Rectangle(40, 40, 100, 90));
+            try
+            {
+                screen.PropertyChange();
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                DialogDriver.Run(mdi, "msmiDelete_Click");
+                Assert.Empty(screen.ScreenShapes);
+                Assert.Equal(ActionID.NULL, screen.GetRedoActionID());
             }
             finally { mdi.Close(); }
         }

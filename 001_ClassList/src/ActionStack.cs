@@ -51,6 +51,9 @@ namespace ClassList
             return (Action)_actionStack.Pop();
         }
 
+        /// <summary>The last action pushed, or null for an empty stack.</summary>
+        public Action LastAction { get { return _actionStack.Count == 0 ? null : (Action)_actionStack.Peek(); } }
+
         public ActionID GetLastActionID()
         {
             if (_actionStack.Count == 0)

@@ -503,8 +503,6 @@ namespace ClassList
                     localArrayPropertyChangesList.AddRange(TaskManager.TaskManagerTasks.FindAll(t => taskIDs.Contains(t.TaskID)).ConvertAll(t => t.Clone()));
                 }
                 _screenUndoActionStack.PushAction(ActionID.PropertyChange, localArrayPropertyChangesList);
-                // A grid edit is a new change: what was undone before it cannot be redone.
-                _screenRedoActionStack.Clear();
             }
         }
 

@@ -408,6 +408,7 @@ namespace ClassList
 		{
 			ArrayList larrActionElements = new ArrayList();
 
+			EndRedoAtNewChange();
 			// Nothing is popped when the redo stack is empty, but DirtyFlag is still set below.
 			if(_screenRedoActionStack.UndoActionCount != 0)
 			{
@@ -559,6 +560,7 @@ namespace ClassList
  }
 			}
 			DirtyFlag = true;
+			_screenUndoTop = _screenUndoActionStack.LastAction;
 			larrActionElements.Clear();
 			larrActionElements = null;
 		}

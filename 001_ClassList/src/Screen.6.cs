@@ -311,8 +311,6 @@ namespace ClassList
             int iX = 0, iY = 0;
             if ((CommonConstants.DRAWOPERATION == DrawingOperations.DRAWING))
             {
-                // A shape drawn is a new change: it ends the redo history (a move or resize ends it at mouse up, a click that changes nothing keeps it).
-                _screenRedoActionStack.Clear();
                 if ((CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON) || (CommonConstants.DRAWOBJECT == DrawingObjects.POLYLINE))
                 {
                     // A right click ends the polygon or polyline in progress and completes it like

@@ -162,11 +162,24 @@ namespace ClassList
             DirtyFlag = true;
         }
 
+        /// <summary>The undo entry the last undo or redo left on top: one pushed since is a new change.</summary>
+        private Action _screenUndoTop;
+
+        /// <summary>A new change made since the last undo or redo (any edit, drawing, move, delete, paste,
+        /// group or layout pushes its undo entry) ends the redo history; a click that changes nothing keeps it
+        /// (a move or resize under way, asked for the Edit menu at Click before MouseUp, may take its entry back).</summary>
+        private void EndRedoAtNewChange()
+        {
+            if (!_screenUndoMoving && !_screenUndoResize && _screenUndoActionStack.LastAction != _screenUndoTop)
+                _screenRedoActionStack.Clear();
+        }
+
         /// <summary>
         /// Undo the last action done on the screen
         /// </summary>
         public void UndoAction()
         {
+            EndRedoAtNewChange();
             if (_screenUndoActionStack.UndoActionCount != 0)
             {
                 Action lAction = new Action();
@@ -424,6 +437,7 @@ namespace ClassList
             }
             // Runs even when the undo stack is empty and nothing was restored.
             AssignScreenObjectNumber();
+            _screenUndoTop = _screenUndoActionStack.LastAction;
 
         }
 
@@ -538,6 +552,7 @@ namespace ClassList
                 ((LadderScreen)this).bCompileLadder = true;  
             }
 
+            EndRedoAtNewChange();
             return _screenRedoActionStack.GetLastActionID();
         }
 

@@ -274,11 +274,9 @@ namespace ClassList
                 }
                 if (CommonConstants.DRAWOPERATION != DrawingOperations.SELECTING)
                     DirtyFlag = true;
-                // A click that moved or resized nothing takes back the entry its mouse down pushed and leaves the redo history as it was; a move or resize is a new change, which ends it.
+                // A click that moved or resized nothing takes back the entry its mouse down pushed, so the redo history stays (EndRedoAtNewChange).
                 if ((_screenUndoMoving || _screenUndoResize) && x1 == x2 && y1 == y2)
                     _screenUndoActionStack.PopupAction();
-                else if (_screenUndoMoving || _screenUndoResize)
-                    _screenRedoActionStack.Clear();
                 CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
                 _screenUndoMoving = false;
                 _screenUndoResize = false;
