@@ -100,7 +100,10 @@ namespace Tests
                 };
                 grid.ShowRefLine = List._listOfBoolValues[1];
                 grid.NoofRefLine = (byte)2;
-                grid.ArrayIndex_TagName = "RegA";
+                // The array tag is picked in the grid from its list of the register tags.
+                var array = TypeDescriptor.GetProperties((object)grid)["ArrayIndex_TagName"];
+                Assert.False(array.IsReadOnly);
+                array.SetValue(grid, array.Converter.GetStandardValues().Cast<string>().Single(n => n == "RegA"));
                 line(xyPlotTypeList._Ref_Line_list[1], "Line 2");
                 line(xyPlotTypeList._Ref_Line_list[0], "Lim");
                 var xy = (XYTrend)mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[0];

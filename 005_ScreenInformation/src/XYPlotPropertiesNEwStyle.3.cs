@@ -543,13 +543,13 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// This is read-only in the grid, so only code sets it. It looks the name up in SimpleList,
-        /// not in the coil list.
+        /// The grid lists the register tags (SimpleList) for it; it looks the name up there, not in
+        /// the coil list.
         /// </summary>
         [GlobalizedCategoryDescriptor("dscArrayIndex_TagName"),
         GlobalizedCategory("CatTagAttributes"),
         MergableProperty(true),
-        ReadOnly(true)]
+        TypeConverter(typeof(TagListNameConverter))]
         public String ArrayIndex_TagName
         {
             get { return (_ArrayIndex_TagName); }
