@@ -98,7 +98,7 @@ namespace Tests
                     grid.Reference_Line_Label_Text = pstrLabel;
                     grid = Edited(mdi);
                 };
-                grid.ShowRefLine = List._listOfBoolValues[1];
+                // The grid hides Show reference line (left No): the lines are kept all the same.
                 grid.NoofRefLine = (byte)2;
                 // The array tag is picked in the grid from its list of the register tags.
                 var array = TypeDescriptor.GetProperties((object)grid)["ArrayIndex_TagName"];
@@ -114,8 +114,8 @@ namespace Tests
                 read.ReadXML(null, folder, (int)xy.ObjectID);
                 System.IO.Directory.Delete(folder, true);
                 grid = Edited(mdi);
-                Assert.Equal(new object[] { List._listOfBoolValues[1], (byte)2, "RegA", "3", "Lim" },
-                    new object[] { grid.ShowRefLine, grid.NoofRefLine, grid.ArrayIndex_TagName, grid.RefLineColor, grid.Reference_Line_Label_Text });
+                Assert.Equal(new object[] { (byte)2, "RegA", "3", "Lim" },
+                    new object[] { grid.NoofRefLine, grid.ArrayIndex_TagName, grid.RefLineColor, grid.Reference_Line_Label_Text });
                 Assert.Equal(new object[] { 2, true, "3,6", "Lim" }, new object[] { (int)read.NoofRefLine, read.ArrayIndexTagID == xy.ArrayIndexTagID && xy.ArrayIndexTagID != -1,
                     read.RefLineColorIndexxxx[0] + "," + read.RefLineColorIndexxxx[1], CommonConstants.UShortArrayToString(read.Reference_Line_Label_TextChar[0][0]) });
             }

@@ -508,11 +508,9 @@ namespace ClassList
 
                         _trendNoofTags = Convert.ToByte(dAnimRow[0]["NoofPnt"]);
                         _ReferenceLineCheck = Convert.ToByte(dAnimRow[0]["RfLnChk"]);
-                        // NoofRefLine is only restored when reference lines are enabled. Otherwise
-                        // it keeps the value set by SetDefaultProperties, even though the file
-                        // stores it.
-                        if (_ReferenceLineCheck == 1)
-                            NoofRefLine = Convert.ToByte(dAnimRow[0]["NoofRfLn"]);
+                        // NoofRefLine is restored whether or not reference lines are switched on,
+                        // as the file stores it (the grid edits the lines with the switch off).
+                        NoofRefLine = Convert.ToByte(dAnimRow[0]["NoofRfLn"]);
                         _trendSimulationByte = Convert.ToByte(dAnimRow[0]["SimByte"]);
                     }
                 }
@@ -647,8 +645,7 @@ namespace ClassList
                     _xyPlotLblConvertToLogFont = false;
                 }
 
-                // Read the Ref Line properties from xml file
-                if (_ReferenceLineCheck == 1)
+                // Read the Ref Line properties from xml file, as they are written, switched on or not
                 {
                     if (dSet.Tables.Contains("RefLineAttrib"))
                     {
