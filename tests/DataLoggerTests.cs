@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 using ComponentList;
@@ -131,6 +132,39 @@ namespace Tests
                     Call(f.Controls[0], "btDataLogger_Ok_Click", f, System.EventArgs.Empty);
                 });
                 Assert.Contains("Warning: A group has no tags to log.", shown);
+            }
+        }
+
+        // Issue 97: four groups, each logging a tag, set to 1 group in one step (as typed); OK keeps group 1 alone.
+        [Fact]
+        public void LoweringTheExternalLoggerFromFourGroupsToOneKeepsGroupOne()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9130;
+            int iTag = AddRegister("D0000", "L1");
+            foreach (string strAddress in new[] { "D0001", "D0002", "D0003" })
+                AddRegister(strAddress, "L" + strAddress);
+            using (var main = new PrizmMDI())
+            {
+                Item(main, "Data logger>External data logger", f =>
+                {
+                    var logger = f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    for (int i = 1; i < 4; i++)
+                    {
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = i + 1;
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = i;
+                        Run(logger, "lbDataLogger_Groups_Click");
+                        Get<ListBox>(logger, "lbDataLogger_DefinedTags").SelectedIndex = 0;
+                        Run(logger, "btDataLogger_Add_Click");
+                    }
+                    foreach (string strCombo in new[] { "cbMemoryUsedInKB", "cbDataLogClearBit", "cbDeviceSafeRemoveBit" })
+                        Get<ComboBox>(logger, strCombo).SelectedIndex = 0;
+                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG1";
+                    Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 1;
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+                Assert.Equal(new[] { iTag }, main.ExternalLoggedTags.Values.Single());
             }
         }
 

@@ -1149,12 +1149,9 @@ namespace ComponentList
             }
             // Drops entries beyond the chosen group count so the saved list matches the
             // NumericUpDown. Example: 5 entries with Value 3 removes the last 2.
-            if (((decimal) this._LogGrpinfo.Count) > this.nudDataLogger_NoofGroups.Value)
+            while (((decimal) this._LogGrpinfo.Count) > this.nudDataLogger_NoofGroups.Value)
             {
-                for (int k = 0; ((decimal) k) < (((decimal) this._LogGrpinfo.Count) - this.nudDataLogger_NoofGroups.Value); k++)
-                {
-                    this._LogGrpinfo.RemoveAt(this._LogGrpinfo.Count - 1);
-                }
+                this._LogGrpinfo.RemoveAt(this._LogGrpinfo.Count - 1);
             }
             this._saveDatalogger = true;
             if (this.IsLoggedTagsPresentInAnyGroups())
@@ -3207,7 +3204,7 @@ namespace ComponentList
         /// <summary>
         /// Changes the group count. Shrinking is refused when the last group has a logging task, or
         /// when any tag of a removed group is used by the historical trend. Each call adds or
-        /// removes one entry in _LogGrpinfo.
+        /// removes the entries beyond the new count in _LogGrpinfo.
         /// </summary>
         private void nudDataLogger_NoofGroups_ValueChanged(object sender, EventArgs e)
         {
@@ -3285,11 +3282,12 @@ namespace ComponentList
             }
             else if (this.nudDataLogger_NoofGroups.Value < this._LogGrpinfo.Count)
             {
-                CommonConstants.LoggerGroupInfoExternal external2 = new CommonConstants.LoggerGroupInfoExternal();
-                // Removes the entry at position Value, which is the last one when shrinking by
-                // one.
-                external2 = this._LogGrpinfo[Convert.ToInt16(this.nudDataLogger_NoofGroups.Value)];
-                this._LogGrpinfo.Remove(external2);
+                // Removes the entries beyond Value, from the end: the last one when shrinking by
+                // one, groups 2 to 4 when 4 is set to 1.
+                while (this.nudDataLogger_NoofGroups.Value < this._LogGrpinfo.Count)
+                {
+                    this._LogGrpinfo.RemoveAt(this._LogGrpinfo.Count - 1);
+                }
             }
             this.lbDataLogger_LogTags.Items.Clear();
             this._arrLoggedTagsList.Clear();
