@@ -47,5 +47,39 @@ namespace Tests
                 main.Dispose();
             }
         }
+
+        // Issue 91: in a Main SFC program's sheet, Step 1 added from the list's menu and double-clicked opens its
+        // action pane (an ST editor); an action typed there is the step's code.
+        [Fact]
+        public void AnSfcStepOpensItsActionPane()
+        {
+            InProgramFolder();
+            var main = new PrizmMDI();
+            IECProject(main);
+            try
+            {
+                Assert.True(main.AddProgram("P_SFC", 1, (int)IECBlockType.SFC_MAIN, ""));
+                main.GetType().GetMethod("ShowScreenDesigner", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+                var mdi = Get<ScreenMDI>(main, "_screenDesigner");
+                var tree = Get<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                tree.SelectedNode = tree.Nodes[0].Nodes[mdi.ScreenInformationList.FindIndex(r => r.strScrName == "P_SFC")];
+                Run(mdi, "tvScreenMDi_ScrExplorer_DoubleClick");
+                var sheet = mdi.ScreenObjects.Single(f => f.ScreenName == "P_SFC");
+                var list = Get<ListBox>(sheet.m_Ctrl, "_list");
+                list.ContextMenuStrip.Items[0].PerformClick();
+                list.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { System.EventArgs.Empty });
+
+                var action = Get<W5.Edit>(sheet, "m_Ctrl_Action");
+                Assert.IsType<W5.EditST>(action);
+                Assert.Same(sheet, action.Parent);
+                Get<TextBox>(action, "_text").Text = "Valve := TRUE;";
+                Assert.Equal("Valve := TRUE;", sheet.m_Ctrl.GetStepCode_Def(1));
+            }
+            finally
+            {
+                CommonConstants.g_Support_IEC_Ladder = false;
+                main.Dispose();
+            }
+        }
     }
 }

@@ -1742,9 +1742,10 @@ namespace ClassList
         KEY = 21,
         LIST = 22,
         RECIPEMAIN = 23,
-        // A logic sheet is the window of a Ladder record (ScreenForm lays it out as Ladder).
+        // A logic sheet is the window of a Ladder record (ScreenForm lays it out as Ladder); its
+        // paint, SFC panes and mouse moves test it as eLadderEditor.
         LogicSheet = Ladder,
-        eLadderEditor = 25,
+        eLadderEditor = Ladder,
         ePop_Screen_Information = 26,
         // A screen window paints as the product's whole screen unless it is a popup (ScreenForm.6).
         eProduct = Base,
