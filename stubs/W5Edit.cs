@@ -134,9 +134,10 @@ namespace W5
 			return true;
 		}
 
+		/// <summary>The window's handle; none (0) once the window is destroyed, as a native window's is no window then.</summary>
 		public IntPtr GetHandle()
 		{
-			return Handle;
+			return IsDisposed ? IntPtr.Zero : Handle;
 		}
 
 		public void MoveWindow(int x, int y, int cx, int cy)

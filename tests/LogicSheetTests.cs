@@ -48,10 +48,10 @@ namespace Tests
             }
         }
 
-        // Issue 91: in a Main SFC program's sheet, Step 1 added from the list's menu and double-clicked opens its
-        // action pane (an ST editor); an action typed there is the step's code.
+        // Issue 91: in a Main SFC program's sheet, Step 1 and then Transition 1 double-clicked open their action
+        // (ST) and condition panes; the texts typed there are the step's and the transition's code.
         [Fact]
-        public void AnSfcStepOpensItsActionPane()
+        public void AnSfcStepAndTransitionOpenTheirPanes()
         {
             InProgramFolder();
             var main = new PrizmMDI();
@@ -66,14 +66,21 @@ namespace Tests
                 Run(mdi, "tvScreenMDi_ScrExplorer_DoubleClick");
                 var sheet = mdi.ScreenObjects.Single(f => f.ScreenName == "P_SFC");
                 var list = Get<ListBox>(sheet.m_Ctrl, "_list");
-                list.ContextMenuStrip.Items[0].PerformClick();
-                list.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { System.EventArgs.Empty });
-
-                var action = Get<W5.Edit>(sheet, "m_Ctrl_Action");
+                // The list's menu adds Step 1 (then Transition 1); a double click opens it, its pane is typed in.
+                System.Func<int, string, W5.Edit> open = (piItem, pstrPane) =>
+                {
+                    list.ContextMenuStrip.Items[piItem].PerformClick();
+                    list.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { System.EventArgs.Empty });
+                    var pane = Get<W5.Edit>(sheet, pstrPane);
+                    Get<TextBox>(pane, "_text").Text = "Valve := TRUE;";
+                    return pane;
+                };
+                var action = open(0, "m_Ctrl_Action");
                 Assert.IsType<W5.EditST>(action);
                 Assert.Same(sheet, action.Parent);
-                Get<TextBox>(action, "_text").Text = "Valve := TRUE;";
                 Assert.Equal("Valve := TRUE;", sheet.m_Ctrl.GetStepCode_Def(1));
+                Assert.Same(sheet, open(1, "m_Ctrl_Condition").Parent);
+                Assert.Equal("Valve := TRUE;", sheet.m_Ctrl.GetTransCode(1));
             }
             finally
             {
