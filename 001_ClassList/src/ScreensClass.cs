@@ -9,6 +9,21 @@ namespace ClassList
     public partial class Screen
     {
         /// <summary>
+        /// Starts a run of HTML pages: a page is named after its screen's place in pScreenNumbers (number order), which the
+        /// Go to, Next and Previous links of the pages name, and the pages' tag files are numbered anew (GenerateTagsXML adds
+        /// each screen's once).
+        /// </summary>
+        public static void StartHTMLPages(System.Collections.Generic.IList<ushort> pScreenNumbers)
+        {
+            CommonConstants._sequencialScreenMap.Clear();
+            CommonConstants._noOfTagsPerScreen.Clear();
+            CommonConstants._noOfTagsPerXML.Clear();
+            CommonConstants._totalXMLCnt = 0;
+            for (int i = 0; i < pScreenNumbers.Count; i++)
+                CommonConstants._sequencialScreenMap[pScreenNumbers[i]] = i + 1;
+        }
+
+        /// <summary>
         /// Writes one HTML page for this screen, placing every supported shape at its designed
         /// coordinates. Shapes of other types are skipped without output.
         /// </summary>

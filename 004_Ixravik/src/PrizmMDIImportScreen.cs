@@ -535,13 +535,7 @@ namespace Ixravik
         private string GenerateScreenHTMLPages()
         {
             List<ClassList.Screen> lstScreens = ProjectScreenList();
-            CommonConstants._sequencialScreenMap.Clear();
-            // Each run numbers the pages' tag files anew (Screen.GenerateTagsXML adds each screen's once).
-            CommonConstants._noOfTagsPerScreen.Clear();
-            CommonConstants._noOfTagsPerXML.Clear();
-            CommonConstants._totalXMLCnt = 0;
-            for (int i = 0; i < lstScreens.Count; i++)
-                CommonConstants._sequencialScreenMap[lstScreens[i].ScreenNumber] = i + 1;
+            ClassList.Screen.StartHTMLPages(lstScreens.ConvertAll(s => s.ScreenNumber));
             foreach (ClassList.Screen objScreen in lstScreens)
                 objScreen.GenerateHTMLPages(ProjectFolder);
             return Path.Combine(ProjectFolder, "HTML");

@@ -606,12 +606,7 @@ namespace ScreenInformation
         {
             List<CommonConstants.ScreenInfo> lstScreens = ScreenInformationList.FindAll(s => s.btScrType != (int)ClassList.ScreenType.Ladder);
             lstScreens.Sort((a, b) => a.usScrNumber.CompareTo(b.usScrNumber));
-            CommonConstants._sequencialScreenMap.Clear();
-            CommonConstants._noOfTagsPerScreen.Clear();
-            CommonConstants._noOfTagsPerXML.Clear();
-            CommonConstants._totalXMLCnt = 0;
-            for (int i = 0; i < lstScreens.Count; i++)
-                CommonConstants._sequencialScreenMap[lstScreens[i].usScrNumber] = i + 1;
+            ClassList.Screen.StartHTMLPages(lstScreens.ConvertAll(s => s.usScrNumber));
             // The pages of the screens before it are written too: their tag files are numbered in that order (x0.xml, ...).
             foreach (CommonConstants.ScreenInfo objInfo in lstScreens.FindAll(s => s.usScrNumber <= pScreenNumber))
             {
