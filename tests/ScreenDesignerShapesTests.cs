@@ -1018,5 +1018,73 @@ namespace Tests
             }
             finally { timer.Dispose(); mdi.Close(); }
         }
+
+        // Issue 105: a speedometer drawn from the screen's right-click menu takes two meters, each with its tag and arc
+        // share, and a label in the meter grid, shown again when selected again, in its copy and after the screen is
+        // written and read; StartAngle 400 is refused; Compile names it while its arcs pass 100 percent or it is under
+        // 40 pixels, else lists nothing for it.
+        [Fact]
+        public void ASpeedometersMetersAndLabelAreSetInTheMeterGridAndKept()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "tsbSelector_Click");
+                DialogDriver.Run(form, "msmispeedometer_Click");
+                Drag(form, 40, 160);
+                ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var speedometer = Assert.IsType<SpeedoMeter>(Assert.Single(screen.ScreenShapes.Cast<Shape>()));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                System.Func<SpeedoMeterProperties> props = () => Assert.IsType<SpeedoMeterProperties>(grid.SelectedObject);
+                System.Action<System.Action<SpeedoMeterProperties>> edit = set => { set(props()); GridEdited(mdi); };
+                edit(p => { p.NoofMeters = 2; p.TagName = "RegB"; p.ArcPercentage = 60; p.LabelText = "Speed"; });
+                edit(p => p.SpeedoMeterName = AnalogMeterValue._speedolist[1]);
+                edit(p => { p.TagName = "RegC"; p.ArcPercentage = 50; });
+                System.Func<string[]> errors = () =>
+                {
+                    DialogDriver.Run(mdi, "msmiCompile_Click");
+                    return DialogDriver.Get<ListView>(mdi, "lvScreenMDI_ErrorList").Items.Cast<ListViewItem>().Where(r => r.Text == " Error").Select(r => r.SubItems[5].Text).ToArray();
+                };
+                Assert.Equal(new[] { speedometer.ShapeName + " has meters whose arc percentages add up to more than 100." }, errors());
+                var refused = (System.Collections.Generic.List<string>)typeof(DialogDriver).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { DialogResult.OK, (System.Action)delegate { props().StartAngle = 400; } });
+                Assert.Single(refused);
+                Assert.Equal(0, props().StartAngle);
+                edit(p => p.ArcPercentage = 40);
+                Assert.Empty(errors());
+                edit(p => p.Size = new System.Drawing.Size(30, 30));
+                Assert.Equal(new[] { speedometer.ShapeName + " is drawn smaller than 40 x 40 pixels." }, errors());
+                edit(p => p.Size = new System.Drawing.Size(150, 120));
+
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 100);
+                System.Func<object[]> shown = () => new object[] { props().NoofMeters, props().SpeedoMeterName, props().TagName, props().ArcPercentage, props().LabelText };
+                Assert.Equal(new object[] { 2, AnalogMeterValue._speedolist[1], "RegC", 40, "Speed" }, shown());
+                edit(p => p.SpeedoMeterName = AnalogMeterValue._speedolist[0]);
+                Assert.Equal(new object[] { 2, AnalogMeterValue._speedolist[0], "RegB", 60, "Speed" }, shown());
+
+                screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.C));
+                screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.V));
+                string path = Path.GetTempFileName();
+                try
+                {
+                    short product = (short)CommonConstants.ProductDataInfo.iProductID;
+                    using (var fs = new FileStream(path, FileMode.Create))
+                        screen.WriteScreenObjects(fs, product);
+                    var read = new ClassList.Screen();
+                    using (var fs = new FileStream(path, FileMode.Open))
+                        read.ReadScreenObjects(fs, 2, product);
+                    foreach (SpeedoMeter kept in screen.ScreenShapes.Cast<Shape>().Skip(1).Concat(read.ScreenShapes.Cast<Shape>()))
+                    {
+                        Assert.Equal(new[] { "RegB 60", "RegC 40" }, kept.ListOfMeters.Select(m => ProjectTagInformation.GetTagName(0, m.ShapeIdirectAddressTagID) + " " + m.ArcPercentage));
+                        Assert.Equal("Speed", CommonConstants.UShortArrayToString(kept.LabelTextChar[0]));
+                    }
+                }
+                finally { File.Delete(path); }
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

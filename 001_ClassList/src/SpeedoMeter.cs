@@ -23,10 +23,14 @@ namespace ClassList
             public int ArcPercentage = 100;
         }
 
-        [NonSerialized]
         public Meter[] ListOfMeters = new Meter[] { new Meter() };
         public int[] Tagid = new int[] { -1 };
         public int IndexOfSimulation;
+        public short StartAngle;
+        public short EndAngle;
+        /// <summary>The meter whose tag and arc share the property grid shows.</summary>
+        [NotInScreenFile]
+        public int SelectedMeter;
 
         /// <summary>A speedometer needs a square of at least 40 pixels to be drawn.</summary>
         public bool IsShapeDrawInvalid()
@@ -52,6 +56,20 @@ namespace ClassList
                 Tagid[pMeterNo] = pTagID;
         }
 
+        /// <summary>pCount meters (and tags): the first ones are kept, new ones have no tag.</summary>
+        public void SetNoOfMeters(int pCount)
+        {
+            int iOld = ListOfMeters.Length;
+            Array.Resize(ref ListOfMeters, pCount);
+            Array.Resize(ref Tagid, pCount);
+            for (int i = iOld; i < pCount; i++)
+            {
+                ListOfMeters[i] = new Meter();
+                Tagid[i] = -1;
+            }
+            SelectedMeter = Math.Min(SelectedMeter, pCount - 1);
+        }
+
         public byte[] GetIndirectAddressBytes(int pMeterNo)
         {
             return TagManager.GetTagAddressBytes(pMeterNo < Tagid.Length ? Tagid[pMeterNo] : -1);
@@ -73,19 +91,32 @@ namespace ClassList
         public SpeedoMeter(SpeedoMeter pSource) : this()
         {
             CopyFieldsFrom(pSource);
+            ListOfMeters = Array.ConvertAll(pSource.ListOfMeters, m => new Meter { ShapeIdirectAddressTagID = m.ShapeIdirectAddressTagID, ArcPercentage = m.ArcPercentage });
         }
 
-        /// <summary>Writes the common data, then this object's own fields.</summary>
+        /// <summary>Writes the common data, this object's own fields, then each meter's tag and arc share.</summary>
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
             WriteFields(pfilestream, typeof(SpeedoMeter));
+            BinaryWriter writer = new BinaryWriter(pfilestream);
+            writer.Write(ListOfMeters.Length);
+            foreach (Meter meter in ListOfMeters)
+            {
+                writer.Write(meter.ShapeIdirectAddressTagID);
+                writer.Write(meter.ArcPercentage);
+            }
+            writer.Flush();
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(SpeedoMeter));
+            BinaryReader reader = new BinaryReader(pfilestream);
+            ListOfMeters = new Meter[reader.ReadInt32()];
+            for (int i = 0; i < ListOfMeters.Length; i++)
+                ListOfMeters[i] = new Meter { ShapeIdirectAddressTagID = reader.ReadInt32(), ArcPercentage = reader.ReadInt32() };
         }
 
         /// <summary>Shown inside the frame: the object's label, else its name.</summary>

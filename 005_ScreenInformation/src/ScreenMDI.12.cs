@@ -503,6 +503,14 @@ namespace ScreenInformation
 
                     #endregion
 
+                    case DrawingObjects.SPEEDOMETER:
+                        EnableDisableFontToolbar(false, false, false, false,
+                          false, false, false, false, false, false);
+                        lblProperties.Text = _screenMDIResource.GetString("strSpeedometerProperties");
+                        floaty.Text = lblProperties.Text;
+                        GetMeterPoperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+
                     #region For Keypad
 
                     case DrawingObjects.KeyPad:

@@ -435,6 +435,7 @@ namespace ScreenInformation
 						SetDataEntryRegProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
 					case ClassList.DrawingObjects.METER:	// 20
+					case ClassList.DrawingObjects.SPEEDOMETER:
 						SetMeterProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 					
 					case ClassList.DrawingObjects.ON_SCREEN_KEYPAD:	//  34

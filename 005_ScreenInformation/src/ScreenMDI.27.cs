@@ -469,6 +469,18 @@ namespace ScreenInformation
                             ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).strErrorSourceName);
                         _screenMDIErrorListTotalErrorCount++;
                         break;
+                    // A speedometer drawn under 40 pixels, or whose meters' arc shares pass 100 percent.
+                    case ErrorType.SPEEDOMETER_ERROR_INVALID_METER_DRAW:
+                    case ErrorType.SPEEDOMETER_ERROR_INVALID_ARC_PERCENTAGE_VALUE:
+                        string strSpeedometer = ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).btErrorType == Convert.ToByte(ErrorType.SPEEDOMETER_ERROR_INVALID_METER_DRAW) ? "strSpeedometerTooSmall" : "strSpeedometerArcsExceed";
+                        AddErrorsToListView(i, _screenMDIResource.GetString("strError"), (i + 1).ToString(),
+                            ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).usScreenNumber.ToString(),
+                            ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).strScreenName,
+                            ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).strErrorSourceName,
+                            ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).strErrorSourceName + _screenMDIResource.GetString(strSpeedometer),
+                            _screenMDIResource.GetString(strSpeedometer + "Help") + ((CommonConstants.ErrorInfo) _screenMDIErrorListErrorsList[i]).strErrorSourceName);
+                        _screenMDIErrorListTotalErrorCount++;
+                        break;
                 }
             }
             else

@@ -208,6 +208,10 @@ namespace ScreenInformation
 				case (byte) DrawingObjects.Keyboard:
 					retVal = _screenMDIResource.GetString("StrAsciiKeyPad");					
 					break;
+
+				case (byte) DrawingObjects.SPEEDOMETER:
+					retVal = _screenMDIResource.GetString("strSpeedometer");
+					break;
 				
 				default:
 					retVal = _screenMDIResource.GetString("strShape");

@@ -59,12 +59,19 @@ namespace ScreenInformation
             }
             else if (objSpeedoMeter != null)
             {
+                // Speedometers are told apart by their ID, as Compile names them.
+                objProp.Name = objShape.ShapeName = objProp.Name + objShape.ObjectID.ToString();
                 objProp.NoofMeters = objSpeedoMeter.ListOfMeters.Length;
                 iLanguage = objSpeedoMeter.IndexOfSimulation;
                 objProp.LabelText = GetWizardText(objSpeedoMeter.LabelTextChar, objSpeedoMeter.LabelTextLength, iLanguage);
+                objProp.StartAngle = objSpeedoMeter.StartAngle;
+                objProp.EndAngle = objSpeedoMeter.EndAngle;
             }
-            // The meter drop-down (its list set by NoofMeters) starts at its first meter.
+            // The meter drop-down (its list set by NoofMeters) starts at its first meter, a
+            // speedometer's at its selected one, whose tag and arc share the grid shows.
             objProp.SpeedoMeterName = AnalogMeterValue._speedolist[0];
+            if (objSpeedoMeter != null)
+                this.GetSelectedMeter(objSpeedoMeter, objProp);
 
             objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objShape.ShowHideAnimation)];
             this.GetShapeAnimations(objShape, new FlashAnimation(), objProp.ShowHide);
@@ -73,6 +80,15 @@ namespace ScreenInformation
             objProp.Language = (iLanguage >= 0 && iLanguage < List._listofLanguages.Length) ? List._listofLanguages[iLanguage] : List._listofLanguages[0];
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
+        }
+
+        /// <summary>Speedometers: the grid shows the selected meter, its tag (else the first tag) and arc share.</summary>
+        private void GetSelectedMeter(SpeedoMeter pSpeedoMeter, SpeedoMeterProperties pProp)
+        {
+            SpeedoMeter.Meter objMeter = pSpeedoMeter.ListOfMeters[pSpeedoMeter.SelectedMeter];
+            pProp.SpeedoMeterName = AnalogMeterValue._speedolist[pSpeedoMeter.SelectedMeter];
+            pProp.TagName = this.GetTagName(objMeter.ShapeIdirectAddressTagID != -1 ? objMeter.ShapeIdirectAddressTagID : ((CommonConstants.Prizm3TagStructure)this._screenMDITagInformation[0])._TagTagID);
+            pProp.ArcPercentage = objMeter.ArcPercentage;
         }
 
         /// <summary>Meters: stores the grid object, the reverse of GetMeterPoperties.</summary>
@@ -130,6 +146,16 @@ namespace ScreenInformation
                 }
                 labelChars = objSpeedoMeter.LabelTextChar;
                 labelLength = objSpeedoMeter.LabelTextLength;
+
+                // The grid's tag and arc share are those of the meter it was loaded with; then the
+                // meters are counted anew and the meter picked in the drop-down is loaded.
+                objSpeedoMeter.SetIndirectAddressTagID(objSpeedoMeter.SelectedMeter, this.GetTagID(objProp.TagAddress));
+                objSpeedoMeter.ListOfMeters[objSpeedoMeter.SelectedMeter].ArcPercentage = objProp.ArcPercentage;
+                objSpeedoMeter.StartAngle = objProp.StartAngle;
+                objSpeedoMeter.EndAngle = objProp.EndAngle;
+                objSpeedoMeter.SetNoOfMeters(objProp.NoofMeters);
+                objSpeedoMeter.SelectedMeter = Math.Max(0, Math.Min(Array.IndexOf(AnalogMeterValue._speedolist, objProp.SpeedoMeterName), objProp.NoofMeters - 1));
+                this.GetSelectedMeter(objSpeedoMeter, objProp);
             }
             if (labelChars != null)
             {

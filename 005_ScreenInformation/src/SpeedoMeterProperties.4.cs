@@ -299,6 +299,14 @@ namespace ScreenInformation
 
             }
 
+            // A speedometer's grid (its meters counted) offers its number of meters, the selected
+            // meter's arc share, its angles and label; the analog meter's (no meters) hides them.
+            foreach (string strName in _speedoNoofMeter > 0 ? new string[] { "NoofMeters", "ArcPercentage", "StartAngle", "EndAngle", "LabelText" } : new string[] { "ArcPercentage" })
+            {
+                iShowHideIndex = GetShowHideIndex(strName);
+                _speedoPropProps[iShowHideIndex] = TypeDescriptor.CreateProperty(this.GetType(), _speedoPropGlobalizedProps[iShowHideIndex], new BrowsableAttribute(_speedoNoofMeter > 0),
+                                                new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+            }
             // The current UI culture is stored after the pass. The next call compares against it.
             _speedoPropLastCulture = Thread.CurrentThread.CurrentUICulture.Name;
             // The override array stays null only when none of the listed names were met. In that

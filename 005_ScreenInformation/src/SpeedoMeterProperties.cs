@@ -357,6 +357,12 @@ namespace ScreenInformation
             }
         }
         #endregion
+        /// <summary>
+        /// A speedometer's: the share in percent of the dial's arc the selected meter takes. The
+        /// shares of all meters may not add up past 100 (Compile's check).
+        /// </summary>
+        [Category("Select Tag")]
+        public int ArcPercentage { get; set; }
         #endregion
         #region Meter Background
         /// <summary>
