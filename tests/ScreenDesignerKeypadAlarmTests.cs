@@ -350,5 +350,59 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 105: a custom keypad drawn from the screen's right-click menu takes 4 rows by 3 columns, keypad colour 12,
+        // a label in label colour 5 in its grid, kept when selected again, in its copy and after the screen is written
+        // and read; 11 rows and a key gap of 60 are still refused.
+        [Fact]
+        public void ACustomKeypadsRowsColumnsColoursAndLabelAreSetInItsGridAndKept()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var keypad = Assert.IsType<CustomKeypad>(Draw(mdi, "msmiCustomKeypad_Click", true));
+                var grid = (PropertyGrid)Field(mdi, "pGridScreenMDI_Properties");
+                System.Func<CustomKeypadProperties> props = () => Assert.IsType<CustomKeypadProperties>(grid.SelectedObject);
+                var p = props();
+                p.NoOfRow = 4;
+                p.NoOfCol = 3;
+                p.KeypadBackColor = "12";
+                p.LabelCheck = ScreenInformation.List._listOfBoolValues[1];
+                p.LabelBackColor = "5";
+                p.TitleText = "Pad";
+                GridEdited(mdi);
+                var refused = (System.Collections.Generic.List<string>)typeof(DialogDriver).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { DialogResult.OK, (System.Action)delegate { props().NoOfRow = 11; props().KeysGapWidth = 60; } });
+                Assert.Single(refused);
+                GridEdited(mdi);
+                Assert.Equal(new object[] { 4, (byte)7 }, new object[] { props().NoOfRow, props().KeysGapWidth });
+
+                ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.C));
+                screen.Screen_KeyUp(new KeyEventArgs(Keys.Control | Keys.V));
+                string path = System.IO.Path.GetTempFileName();
+                try
+                {
+                    short product = (short)CommonConstants.ProductDataInfo.iProductID;
+                    using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Create))
+                        screen.WriteScreenObjects(fs, product);
+                    var read = new ClassList.Screen();
+                    using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Open))
+                        read.ReadScreenObjects(fs, 2, product);
+                    foreach (CustomKeypad kept in screen.ScreenShapes.Cast<Shape>().Skip(1).Concat(read.ScreenShapes.Cast<Shape>()))
+                        Assert.Equal(new object[] { 4, 3, 12, true, 5, "Pad" }, new object[] { kept.NoOfRow, kept.NoOfCol, kept.KeypadBGColor, kept.LabelCheck, kept.LabelBGColor, CommonConstants.UShortArrayToString(kept.LabelTextChar[0]) });
+                }
+                finally { System.IO.File.Delete(path); }
+
+                DialogDriver.Run(mdi, "tsbSelector_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, ALL).Invoke(mdi.ActiveMdiChild, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 45, 45, 0) });
+                Assert.Same(keypad, screen.ScreenShapes[Convert.ToInt32(screen.SelectedShapes[0])]);
+                p = props();
+                Assert.Equal(new object[] { 4, 3, "12", "5", "Pad" }, new object[] { p.NoOfRow, p.NoOfCol, p.KeypadBackColor, p.LabelBackColor, p.TitleText });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

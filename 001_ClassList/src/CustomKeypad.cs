@@ -18,6 +18,19 @@ namespace ClassList
         public int IndexOfSimulationLanguage;
         public KeypadKeys[] KeysInformation = new KeypadKeys[0];
 
+        public int NoOfRow = 4;
+        public int NoOfCol = 4;
+        public byte KeyGapWidth = 7;
+        public byte KeyGapHeight = 7;
+        public int KeypadBGColor = 1;
+        public int LabelBGColor = 1;
+        public int LabelTextColor;
+        public bool LabelCheck;
+        public bool DisplayAreaCheck = true;
+        public int DisplayAreaBGColor = 1;
+        public int DisplayAreaTextColor;
+        public int DisplayAreaFontSize;
+
         public CustomKeypad() : this(DrawingObjects.CUSTOMKEYPAD, 95)
         {
         }

@@ -674,6 +674,14 @@ namespace ScreenInformation
                         GetAsciiKeypadPoperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
                         break;
 
+                    case DrawingObjects.CUSTOMKEYPAD:
+                        EnableDisableFontToolbar(false, false, false, false,
+                                                false, false, false, false, false, false);
+                        lblProperties.Text = _screenMDIResource.GetString("strCustomKeypadProperties");
+                        floaty.Text = lblProperties.Text;
+                        GetCustomKeypadProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+
                     #endregion
 
                     // Shapes without a dedicated reader get a plain DefaultProperties entry

@@ -456,6 +456,9 @@ namespace ScreenInformation
 					case ClassList.DrawingObjects.ASCII_KEYPAD:
 						SetAsciiKeypadProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
+					case ClassList.DrawingObjects.CUSTOMKEYPAD:
+						SetCustomKeypadProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
+
 					// Shape types with no dedicated setter here only have their name updated.
 					default:
 						((ClassList.Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[i])]).ShapeName = ((ScreenInformation.DefaultProperties)(_screenMDIObjects[i])).Name;

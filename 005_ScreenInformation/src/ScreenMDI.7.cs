@@ -212,6 +212,10 @@ namespace ScreenInformation
 				case (byte) DrawingObjects.SPEEDOMETER:
 					retVal = _screenMDIResource.GetString("strSpeedometer");
 					break;
+
+				case (byte) DrawingObjects.CUSTOMKEYPAD:
+					retVal = _screenMDIResource.GetString("strCustomKeypad");
+					break;
 				
 				default:
 					retVal = _screenMDIResource.GetString("strShape");
