@@ -42,5 +42,33 @@ namespace Tests
             }
             finally { main.Close(); }
         }
+
+        // Issue 108: the designer of a project takes its unit's tool layout (ScreenMDI.EnableDisableToolbar switches
+        // on the unit's model series): the 545 layout for the Prizm 545, CE545, 760 and 760E (no thumbwheel, no Control
+        // Action, no local keys), the 720 layout for the Prizm 720 (its local keys); the unit's register ranges file is there.
+        [Theory]
+        [InlineData(545, false)]
+        [InlineData(1545, false)]
+        [InlineData(760, false)]
+        [InlineData(762, false)]
+        [InlineData(721, true)]
+        public void TheDesignerTakesTheUnitsToolLayout(int piProductID, bool pblLocalKeys)
+        {
+            DialogDriver.InProgramFolder(piProductID);
+            var main = new PrizmMDI();
+            try
+            {
+                typeof(PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+                typeof(PrizmMDI).GetMethod("ShowScreenDesigner", ALL).Invoke(main, null);
+                var mdi = (ScreenMDI)typeof(PrizmMDI).GetField("_screenDesigner", ALL).GetValue(main);
+
+                Assert.False(((ToolStripItem)typeof(ScreenMDI).GetField("msmiThumbwheelSwitch", ALL).GetValue(mdi)).Enabled);
+                Assert.False(((ToolStripItem)typeof(ScreenMDI).GetField("tsbThumbwheelSwitch", ALL).GetValue(mdi)).Enabled);
+                Assert.False(((ToolStripItem)typeof(ScreenMDI).GetField("msmiControlAction", ALL).GetValue(mdi)).Enabled);
+                Assert.Equal(pblLocalKeys, ((ToolStripItem)typeof(ScreenMDI).GetField("tsmiScreenMDI_LocalKeys", ALL).GetValue(mdi)).Enabled);
+                Assert.True(System.IO.File.Exists(CommonConstants.GetDeviceRangesXMLFileName(piProductID)));
+            }
+            finally { main.Close(); }
+        }
     }
 }
