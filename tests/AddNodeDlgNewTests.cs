@@ -65,8 +65,8 @@ namespace Tests
             }
         }
 
-        // Nodes > Add node's Serial Printer on a free port (COM2) is set up as its protocol tree entry sets it up: Add is left
-        // to the Port Settings link, whose OK makes the printer the port's (its entry 1 and its settings). Add node opens
+        // Nodes > Add node's Serial Printer on a free port (COM2) is set up as its protocol tree entry sets it up: Add waits
+        // for the Port Settings link's OK, then makes the printer the port's (its entry 1 and its settings). Add node opens
         // again on it, and a node on that port is refused.
         [Fact]
         public void AddNodeSetsUpASerialPrinterOnAFreePort()
@@ -91,6 +91,8 @@ namespace Tests
                     choose(f, "Serial Printer");
                     Assert.False(Get<Button>(f, "btnAddNode_Add").Enabled);
                     Click(f, "llAddNode_PortSettings_Click");
+                    Assert.True(Get<Button>(f, "btnAddNode_Add").Enabled);
+                    Click(f, "btnAddNode_Add_Click");
                     // A PLC chosen then shows its communication settings again, and Add.
                     choose(f, "FlexiLogics");
                     Assert.True(Get<GroupBox>(f, "gbxAddNode_Communication").Visible && !Get<LinkLabel>(f, "llAddNode_PortSettings").Visible && Get<Button>(f, "btnAddNode_Add").Enabled);
@@ -111,6 +113,45 @@ namespace Tests
                 Assert.Equal("Com2 Serial Printer True False", shown);
                 Assert.Contains("Another protocol is already used on this port.", Assert.Single(messages));
                 Assert.Empty(main.ProjectNodes);
+            }
+        }
+
+        // Port Settings' OK of a Serial Printer on COM2, then Close of Add node: COM2 stays free (no protocol entry, no
+        // printer settings), and a FlexiLogics node is then added there.
+        [Fact]
+        public void APrinterSetUpButNotAddedLeavesItsPortFree()
+        {
+            InProgramFolder();
+            using (var main = new PrizmMDI())
+            {
+                Action<Form, string> choose = (f, pstrProtocol) =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 1;
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocols.SelectedIndex = protocols.FindStringExact(pstrProtocol);
+                };
+                var messages = Item(main, "Nodes>Add node...", f =>
+                {
+                    if (f is PortSettings)
+                    {
+                        Get<ComboBox>(f, "cmbBaudRate").SelectedItem = "38400";
+                        Click(f, "btnOK_Click");
+                        return;
+                    }
+                    choose(f, "Serial Printer");
+                    Click(f, "llAddNode_PortSettings_Click");
+                    Click(f, "btnAddNode_Cancel_Click");
+                });
+                Assert.Empty(main.PortProtocolTypes);
+                Assert.Empty(main.PrinterPorts);
+                messages.AddRange(Item(main, "Nodes>Add node...", f =>
+                {
+                    choose(f, "FlexiLogics");
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "FL2";
+                    Click(f, "btnAddNode_Add_Click");
+                }));
+                Assert.Empty(messages);
+                Assert.Equal("FL2 2 187", string.Join(" ", main.ProjectNodes.Select(n => n._strName + " " + n._btPort + " " + n._btPLCCode)));
             }
         }
 

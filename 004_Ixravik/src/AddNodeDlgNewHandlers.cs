@@ -98,8 +98,8 @@ namespace Ixravik
         /// </summary>
         private void InitialisePortSettings()
         {
-            // One PortSettings dialog serves every Port Settings click. Its handlers forward to
-            // this dialog's events, with the port taken from the COM checkboxes.
+            // One PortSettings dialog serves every Port Settings click. Its handlers keep for Add
+            // what it hands to this dialog's events, with the port taken from the COM checkboxes.
             _addNodePortSettings = new PortSettings();
             _addNodePortSettings._getPrinterPortSettings += new PortSettings.GetPrinterPortSettings(_addNodePortSettings__getPrinterPortSettings);
             _addNodePortSettings._setPrinterPortSettings += new PortSettings.SetPrinterPortSettings(_addNodePortSettings__setPrinterPortSettings);
@@ -236,6 +236,14 @@ namespace Ixravik
 
         private void btnAddNode_Add_Click(object sender, EventArgs e)
         {
+            // Serial Printer shown after its Port Settings' OK: Add makes the printer the port's.
+            if (_addNodePrinterAdd != null && cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strSerialPrinter"))
+            {
+                _addNodePrinterAdd();
+                _addNodePrinterAdd = null;
+                btnAddNode_Add.Enabled = btnAddNode_Apply.Enabled = false;
+                return;
+            }
             AddNodeInfoValidating();
             if (_addNodeDlgblAddNode)
             {
@@ -923,6 +931,9 @@ namespace Ixravik
             return _getPrinterPortSettings(GetPort());
         }
 
+        /// <summary>Port Settings' OK: what Add gives the project (the printer's settings and its port's protocol entry), so a dialog closed without Add leaves the port as it was.</summary>
+        private System.Action _addNodePrinterAdd;
+
         private void _addNodePortSettings__portSettingsSetHardwareInfo()
         {
             // With neither box ticked the value stays 1, and COM1 wins when both are ticked.
@@ -931,12 +942,14 @@ namespace Ixravik
                 btType = Convert.ToByte(1);
             else if (checkBox4.Checked)
                 btType = Convert.ToByte(2);
-            _addNodeSetHardwareInformation(btType, Convert.ToByte(1));// Serial Printer
+            _addNodePrinterAdd += () => _addNodeSetHardwareInformation(btType, Convert.ToByte(1));// Serial Printer
+            btnAddNode_Add.Enabled = btnAddNode_Apply.Enabled = true;
         }
 
         private void _addNodePortSettings__setPrinterPortSettings(PrinterPortSettings pPrinterPortSettings)
         {
-            _setPrinterPortSettings(pPrinterPortSettings, GetPort());
+            Port ePort = GetPort();
+            _addNodePrinterAdd = () => _setPrinterPortSettings(pPrinterPortSettings, ePort);
         }
 
     
@@ -1225,7 +1238,7 @@ namespace Ixravik
             if (_addNodestrProtocol == cmbAddNode_Protocol.Text)
                 CalculateRegisterLength(_addNodeNodeInfo._btPLCModel);
             // Serial Printer takes the state its protocol tree entry gives (type 1, the Port Settings link, which sets it up
-            // on the port chosen: the COM box GetPort reads; Add and Apply left to the link).
+            // on the port chosen: the COM box GetPort reads; Add and Apply wait for the link's OK).
             if (cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strSerialPrinter"))
             {
                 (cmbAddNode_Port.SelectedIndex == 0 ? checkBox5 : checkBox4).Checked = true;

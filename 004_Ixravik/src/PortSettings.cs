@@ -89,6 +89,8 @@ namespace Ixravik
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // A record of its own: the project's settings change only where OK hands them on.
+            _objSettings = new CommonConstants.PrinterPortSettings();
             _objSettings._btBaudRate = (byte)cmbBaudRate.SelectedIndex;
             _objSettings._btParity = (byte)cmbParity.SelectedIndex;
             _objSettings._btDataBits = (byte)cmbDataBits.SelectedIndex;

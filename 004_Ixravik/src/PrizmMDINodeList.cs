@@ -274,10 +274,9 @@ namespace Ixravik
 
         private CommonConstants.PrinterPortSettings GetPrinterPort(Port pPort)
         {
+            // Reading gives a port no printer entry: SetPrinterPort does.
             CommonConstants.PrinterPortSettings objSettings;
-            if (!PrinterPorts.TryGetValue(pPort, out objSettings))
-                PrinterPorts[pPort] = objSettings = new CommonConstants.PrinterPortSettings();
-            return objSettings;
+            return PrinterPorts.TryGetValue(pPort, out objSettings) ? objSettings : new CommonConstants.PrinterPortSettings();
         }
 
         private void SetPrinterPort(CommonConstants.PrinterPortSettings pSettings, Port pPort)
