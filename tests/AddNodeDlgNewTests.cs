@@ -155,6 +155,34 @@ namespace Tests
             }
         }
 
+        // Nodes > Add node adds what it shows: with no protocol picked (IBM Communication, also after a port change drops a
+        // picked FlexiLogics) Add and Apply are disabled; Omron Host Link picked then is the node added.
+        [Fact]
+        public void AfterAPortChangeAddWaitsForAProtocolAndAddsThatOne()
+        {
+            InProgramFolder();
+            using (var main = new PrizmMDI())
+            {
+                var shown = new List<string>();
+                var messages = Item(main, "Nodes>Add node...", f =>
+                {
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    System.Action look = () => shown.Add(protocols.Text + " " + Get<Button>(f, "btnAddNode_Add").Enabled + " " + Get<Button>(f, "btnAddNode_Apply").Enabled);
+                    look();
+                    protocols.SelectedIndex = protocols.FindStringExact("FlexiLogics");
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 1;
+                    look();
+                    protocols.SelectedIndex = protocols.FindStringExact("Omron Host Link");
+                    look();
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "OM1";
+                    Click(f, "btnAddNode_Add_Click");
+                });
+                Assert.Empty(messages);
+                Assert.Equal(new[] { "IBM Communication False False", "IBM Communication False False", "Omron Host Link True True" }, shown);
+                Assert.Equal("OM1 2 38 Omron Host Link", string.Join(" ", main.ProjectNodes.Select(n => n._strName + " " + n._btPort + " " + n._btPLCCode + " " + n._strProtocol)));
+            }
+        }
+
         // A Serial Printer on a port that holds a node (COM1's FlexiLogics node) is refused at its Port Settings link, in Add node
         // and in Add node (port and protocol), with the message a node of another protocol gets there: the port stays the PLC's.
         [Fact]

@@ -331,9 +331,10 @@ namespace Ixravik
             if (!_addNodeDlgEdit && cmbAddNode_Protocol.SelectedItem.ToString() != _addnodeResMgr.GetString("strSerialPrinter"))
                 cmbAddNode_Port.SelectedIndex = CommonConstants.PortIndex;
 
-            // Adding is blocked while the protocol is "None", so no node is created without a
-            // protocol, and for Serial Printer, which its Port Settings link sets up.
-            if (cmbAddNode_Protocol.SelectedItem.ToString() == "None" || cmbAddNode_Protocol.SelectedItem.ToString() == _addnodeResMgr.GetString("strSerialPrinter"))
+            // Adding is blocked while the protocol is "None" or IBM Communication (none picked yet),
+            // so no node is created without a protocol, and for Serial Printer, until its Port
+            // Settings link's OK.
+            if (cmbAddNode_Protocol.SelectedItem.ToString() == "None" || cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strIBMCommunication") || cmbAddNode_Protocol.SelectedItem.ToString() == _addnodeResMgr.GetString("strSerialPrinter"))
             {
                 btnAddNode_Add.Enabled = false;
             }

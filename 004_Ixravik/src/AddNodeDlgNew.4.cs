@@ -455,11 +455,13 @@ namespace Ixravik
                 lblwebservermsg.Visible = false;
 
             // This needs a protocol to be selected, which the lines above ensure. A protocol named
-            // "None" keeps Add disabled, even after an Ethernet choice enabled or disabled it
-            // earlier.
-            if (cmbAddNode_Protocol.SelectedItem.ToString() == "None")
+            // "None", or IBM Communication (the refilled list's first: no protocol picked for this
+            // port yet), keeps Add and Apply disabled until one is picked, even after an Ethernet
+            // choice enabled or disabled them earlier: the dialog adds what it shows.
+            if (cmbAddNode_Protocol.SelectedItem.ToString() == "None" || cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strIBMCommunication"))
             {
                 btnAddNode_Add.Enabled = false;
+                btnAddNode_Apply.Enabled = false;
             }
             else
                 btnAddNode_Add.Enabled = true;

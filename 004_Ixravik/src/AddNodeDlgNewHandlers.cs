@@ -1229,8 +1229,8 @@ namespace Ixravik
                 // (SetDefaultValues's IBM Communication disabled them).
                 gbxAddNode_NodeInfo.Enabled = true;
                 cmbAddNode_Model.Enabled = true;
-                // It leaves Serial Printer's state as the tree's PLC entries do: the communication settings, not the link; Add.
-                gbxAddNode_Communication.Visible = btnAddNode_Add.Enabled = true;
+                // It leaves Serial Printer's state as the tree's PLC entries do: the communication settings, not the link; Add and Apply.
+                gbxAddNode_Communication.Visible = btnAddNode_Add.Enabled = btnAddNode_Apply.Enabled = true;
                 llAddNode_PortSettings.Visible = false;
             }
             SetCommParameters(cmbAddNode_Protocol.Text);
