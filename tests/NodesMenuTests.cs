@@ -245,6 +245,34 @@ namespace Tests
             }
         }
 
+        // Edit node's PLC Settings give the dialog the node's model, as Nodes > PLC settings does: OK of a FlexiLogics and a
+        // Modbus TCP node adds each its named field tag, not a tag without name, address or node.
+        [Fact]
+        public void EditNodesPlcSettingsAddANamedTag()
+        {
+            using (var main = NewMain())
+            {
+                NoProjectTags();
+                var node = FlexiNode("FL1", 1);
+                node._btPLCModel = 1;   // FL005, as Add node gives it
+                node._usResponseTime = 500;
+                main.AddProjectNode(node);
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MT1", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btPLCModel = 1, _btType = 1, _usEthernetResponseTimeOut = 20 });
+                foreach (string strNode in new[] { "FL1", "MT1" })
+                    Assert.Empty(Menu(main, "Edit node>" + strNode, f =>
+                    {
+                        if (f is PlcSettings)
+                            Run(f, "btnPlcSpecificSetting_Ok_Click");
+                        else
+                            MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                    }));
+                var tags = ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true);
+                Assert.Equal(2, tags.Count);
+                Assert.Equal("PLC Tag R0019 for Com1 FL1", tags.Single(t => t._NodeName == "FL1")._TagName);
+                Assert.StartsWith("PLC Tag 40001 for ", tags.Single(t => t._NodeName == "MT1")._TagName);
+            }
+        }
+
         // A FlexiLogics node added by Nodes > Add node (protocol file) gets the PLC code (187) Nodes > PLC settings knows
         // FlexiLogics by: the dialog shows FlexiLogics's command and register texts, its registers and their ranges.
         [Fact]

@@ -397,6 +397,23 @@ namespace Tests
             }
         }
 
+        // A row without name or address (a tag an older project kept from Edit node's PLC Settings) is deleted as others are.
+        [Fact]
+        public void ATagWithoutNameOrAddressIsDeletedInTheTagDatabase()
+        {
+            using (var main = NewMain(7633))
+            {
+                ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure());
+                Assert.Single(Tags());
+                Item(main, "Tags>Tag database", f =>
+                {
+                    Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                    Click(f, "TagFormDelete_Click");
+                }, DialogResult.Yes);
+                Assert.Empty(Tags());
+            }
+        }
+
         [Fact]
         public void AnIecProjectsExportIsImportedBackWithItsTypesAndDimensions()
         {

@@ -2040,6 +2040,8 @@ namespace Ixravik
                 objPlcSettings.NodeName = _addNodeStrNodeName;
                 objPlcSettings.NodePort = cmbAddNode_Port.Text.Trim();
                 objPlcSettings.NodePLCCode = _addNodeNodeInfo._btPLCCode;
+                // Its model, whose register row gives the tag OK adds (as Nodes > PLC settings gives it).
+                objPlcSettings.NodePLCModel = _addNodeNodeInfo._btPLCModel;
                 // The list holds eight format bytes, with even indices for port 1 and odd indices
                 // for other ports, in the order float, int, four-byte int, eight-byte float. It
                 // must have at least eight entries.

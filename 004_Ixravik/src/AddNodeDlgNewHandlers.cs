@@ -335,6 +335,7 @@ namespace Ixravik
                 objPlcSettings.NodeName = _addNodeStrNodeName;
                 objPlcSettings.NodePort = cmbAddNode_Port.Text.Trim();
                 objPlcSettings.NodePLCCode = _addNodeNodeInfo._btPLCCode;
+                objPlcSettings.NodePLCModel = _addNodeNodeInfo._btPLCModel;
                 // Its register file, as Nodes > PLC settings gives it (the dialog reads the ranges from it).
                 objPlcSettings.ProtoCallName = _addNodeNodeInfo._strProtocol;
                 objPlcSettings.ModelName = _addNodeNodeInfo._strModel;

@@ -278,7 +278,8 @@ namespace Ixravik
             };
             frmTags._tagformDeleteTag += delegate(string pstrAddress, string pstrName)
             {
-                CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => TagAddressText(t) == pstrAddress && t._TagName == pstrName);
+                // A row shows a tag without a name or address (an older project's) as empty texts.
+                CommonConstants.Prizm3TagStructure objTag = ProjectTags().Find(t => (TagAddressText(t) ?? "") == pstrAddress && (t._TagName ?? "") == pstrName);
                 if (objTag != null)
                     ProjectTagInformation.DeleteTag(CommonConstants.SelectedProjectID, objTag._TagTagID);
                 // An IEC tag's variable goes with it, from its group as the open makes it: its program's, (Retain) or (Global).
