@@ -234,6 +234,33 @@ namespace Tests
                 Assert.Equal(new[] { new Point(40, 30), new Point(90, 90) }, new[] { a.ShapeTL, b.ShapeBR });
             }
         }
+        // Issue 104: the ellipse moved, the rectangle clicked, then Undo and Redo twice: Undo and Redo move the ellipse, not the clicked rectangle.
+        [Fact]
+        public void UndoAndRedoOfAMoveMoveTheMovedShapeWhateverIsSelected()
+        {
+            var ellipse = new Ellipse(10, 10, 30, 30);
+            var rect = new ClassList.Rectangle(100, 100, 140, 140);
+            var screen = ScreenWith(ellipse, rect);
+            bool snap = CommonConstants.ProductDataInfo.BlSnapToGrid;
+            CommonConstants.ProductDataInfo.BlSnapToGrid = false;
+            using (var form = new System.Windows.Forms.Form())
+            {
+                screen.OnMouseDown(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 20, 20, 0), form, null);
+                screen.OnMouseMove(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 0, 50, 40, 0), form);
+                screen.OnMouseUp(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 50, 40, 0));
+                screen.OnMouseDown(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 120, 120, 0), form, null);
+                screen.OnMouseUp(null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 120, 120, 0));
+            }
+            CommonConstants.ProductDataInfo.BlSnapToGrid = snap;
+            Assert.Equal(1, Assert.Single(screen.SelectedShapes.ToArray()));
+            for (int i = 0; i < 2; i++)
+            {
+                screen.UndoAction();
+                Assert.Equal(new[] { new Point(10, 10), new Point(100, 100) }, new[] { ellipse.ShapeTL, rect.ShapeTL });
+                screen.RedoAction();
+                Assert.Equal(new[] { new Point(40, 30), new Point(100, 100) }, new[] { ellipse.ShapeTL, rect.ShapeTL });
+            }
+        }
             [Fact]
         public void ArrowKeysMoveSeveralSelectedShapesTogetherAndLeaveThemUngrouped()
         {

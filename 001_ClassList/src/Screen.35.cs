@@ -926,24 +926,26 @@ namespace ClassList
 
         }
 
-        private void RedoPushLayoutAction()
+        private void RedoPushLayoutAction(ArrayList parrUndone)
         {
             ArrayList arrLayoutCoOrdinates = new ArrayList();
 
-            for (int i = 0; i < _screenSelectedShapes.Count; i++)
+            // The shapes the undone entry moved (every third item is an index), whatever is selected now.
+            for (int j = 0; j < parrUndone.Count; j += 3)
             {
+                int i = Convert.ToInt32(parrUndone[j]);
                 // This has the same layout as Change, but polylines are not special-cased, so a
-                // selected polyline must cast to Rectangular.
-                arrLayoutCoOrdinates.Add((int)_screenSelectedShapes[i]);
-                if (((Shape)_screenShapes[(int)_screenSelectedShapes[i]])._shapeID == DrawingObjects.LINE)
+                // polyline must cast to Rectangular.
+                arrLayoutCoOrdinates.Add(i);
+                if (((Shape)_screenShapes[i])._shapeID == DrawingObjects.LINE)
                 {
-                    arrLayoutCoOrdinates.Add(((Line)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeTL);
-                    arrLayoutCoOrdinates.Add(((Line)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeBR);
+                    arrLayoutCoOrdinates.Add(((Line)_screenShapes[i]).ShapeTL);
+                    arrLayoutCoOrdinates.Add(((Line)_screenShapes[i]).ShapeBR);
                 }
                 else
                 {
-                    arrLayoutCoOrdinates.Add(((Rectangular)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeTL);
-                    arrLayoutCoOrdinates.Add(((Rectangular)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeBR);
+                    arrLayoutCoOrdinates.Add(((Rectangular)_screenShapes[i]).ShapeTL);
+                    arrLayoutCoOrdinates.Add(((Rectangular)_screenShapes[i]).ShapeBR);
                 }
             }
 

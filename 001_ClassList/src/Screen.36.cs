@@ -119,25 +119,26 @@ namespace ClassList
         {
             ArrayList arrScreenObjectList = new ArrayList();
 
-            // Unlike the single change redo, all selected objects go into one undo entry of the
-            // same triple form. A polyline here is stored by its two corner points through the
-            // Rectangular cast, not copied.
-            for (int i = 0; i < this._screenSelectedShapes.Count; i++)
+            // Unlike the single change redo, the objects the entry moves (whatever is selected
+            // now) go into one undo entry of the same triple form. A polyline here is stored by
+            // its two corner points through the Rectangular cast, not copied.
+            for (int j = 0; j < parrObjectList.Count; j += 3)
             {
-                arrScreenObjectList.Add((int)this._screenSelectedShapes[i]);
-                if (((Shape)this._screenShapes[(int)this._screenSelectedShapes[i]])._shapeID == DrawingObjects.LINE)
+                int i = Convert.ToInt32(parrObjectList[j]);
+                arrScreenObjectList.Add(i);
+                if (((Shape)this._screenShapes[i])._shapeID == DrawingObjects.LINE)
                 {
-                    arrScreenObjectList.Add(((Line)this._screenShapes[(int)this._screenSelectedShapes[i]]).ShapeTL);
-                    arrScreenObjectList.Add(((Line)this._screenShapes[(int)this._screenSelectedShapes[i]]).ShapeBR);
+                    arrScreenObjectList.Add(((Line)this._screenShapes[i]).ShapeTL);
+                    arrScreenObjectList.Add(((Line)this._screenShapes[i]).ShapeBR);
                 }
                 else
                 {
-                    arrScreenObjectList.Add(((Rectangular)this._screenShapes[(int)this._screenSelectedShapes[i]]).ShapeTL);
-                    arrScreenObjectList.Add(((Rectangular)this._screenShapes[(int)this._screenSelectedShapes[i]]).ShapeBR);
+                    arrScreenObjectList.Add(((Rectangular)this._screenShapes[i]).ShapeTL);
+                    arrScreenObjectList.Add(((Rectangular)this._screenShapes[i]).ShapeBR);
                 }
             }
 
-            // No undo entry is pushed when nothing is selected.
+            // No undo entry is pushed when the entry names no shape.
             if (arrScreenObjectList.Count > 0)
                 this._screenUndoActionStack.PushAction(ActionID.Layout, arrScreenObjectList);
 

@@ -297,7 +297,7 @@ namespace ClassList
                     }
                     else if (lAction.UndoActionID == ActionID.Layout)
                     {
-                        RedoPushLayoutAction();
+                        RedoPushLayoutAction(lAction.ActionData);
                         // Layout data is flat triples of index, top-left and bottom-right. A
                         // polyline entry keeps its stored shape in the second slot but must still
                         // fill three slots, or every later entry is misread.
