@@ -170,6 +170,35 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 104: a data entry's grid edits add no task, and Undo and Redo leave it on its own press task with the
+        // keypad screen of each step (the undo snapshot kept the task copies its copy constructor made).
+        [Fact]
+        public void ADataEntrysGridEditsAddNoTaskAndUndoKeepsItsOwnTask()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                Draw(mdi, "msmiNumericalDataEntry_Click");
+                PickKeypad(mdi, 65002);
+                int tasks = TaskManager.TaskManagerTasks.Count;
+                PickKeypad(mdi, 65001);
+                Assert.Equal(tasks, TaskManager.TaskManagerTasks.Count);
+                ClassList.Screen screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                int task = ((Shape)screen.ScreenShapes[0]).GetPressTaskIDList()[0];
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Equal(task, ((Shape)screen.ScreenShapes[0]).GetPressTaskIDList()[0]);
+                Assert.Equal(65002, PressTask((Shape)screen.ScreenShapes[0]).ScreenNumber);
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(task, ((Shape)screen.ScreenShapes[0]).GetPressTaskIDList()[0]);
+                Assert.Equal(65001, PressTask((Shape)screen.ScreenShapes[0]).ScreenNumber);
+                Assert.Equal(tasks, TaskManager.TaskManagerTasks.Count);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 89: with Keypad Yes and no keypad screen picked, the grid shows the entry's screen 0 that Compile names
         // (it showed the first popup screen).
         [Fact]

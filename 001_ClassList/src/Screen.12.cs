@@ -483,7 +483,7 @@ namespace ClassList
                     // A copy of each selected shape is pushed as the undo snapshot. The ObjectID
                     // is restored on the copy so undo can match it to the live shape, and so is the
                     // background index (an ellipse's copy takes it from its fill colour), from which
-                    // the grid sets the shape's transparency. A button's or group's copy gives back the task copies
+                    // the grid sets the shape's transparency. A button's, data entry's or group's copy gives back the task copies
                     // its constructor made and keeps the shape's own tasks, and a group's copy holds the group's
                     // own members and keeps its name; the snapshot holds clones of
                     // the shape's tasks, which undo and redo exchange with the list's (a grid edit changes
@@ -491,7 +491,7 @@ namespace ClassList
                     TemporaryShape = (Shape)createObject((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])], false);
                     TemporaryShape.ObjectID = objId;
                     TemporaryShape.ShapeBgColor = shape.ShapeBgColor;
-                    if (TemporaryShape is BitWizard || TemporaryShape is Group)
+                    if (TemporaryShape is BitWizard || TemporaryShape is RegisterDataEntry || TemporaryShape is Group)
                     {
                         TaskManager.TaskManagerTasks.RemoveRange(tasks, TaskManager.TaskManagerTasks.Count - tasks);
                         TemporaryShape.SetTouchScreenTasksListIDList(shape.GetPressTaskIDList(), shape.GetPressedTaskIDList(), shape.GetReleasedTaskIDList());
