@@ -87,6 +87,41 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 104: Ranges with "9x" left unfinished in a cell (of the first range, or of the one Add adds), Add, a click on
+        // the new row's header, Delete (Yes) or not, Close: the dialog closes with no exception, with the ranges its checks accept.
+        [Fact]
+        public void RangesCloseAfterAnUnfinishedCellAndADelete()
+        {
+            foreach (var use in new[] { "0 Delete 0-100 On", "1 Delete 0-100 On", "0 Close 0-100 On,101-200 On" })
+                using (var dlg = new RegisterTextRange { RangeList = new System.Collections.ArrayList { new CommonConstants.Range { iLowLimit = 0, iHighLimit = 100 } }, TextList = new System.Collections.ArrayList { "On" }, TagIndexType = 2 })
+                {
+                    DialogDriver.Show(dlg);
+                    var cells = DialogDriver.Get<DataGridView>(dlg, "dGridViewRegTextRange");
+                    var shown = new System.Collections.Generic.List<string>();
+                    for (int row = 0; row < 2; row++)
+                    {
+                        if (row == use[0] - '0')
+                        {
+                            cells.CurrentCell = cells[0, row];
+                            cells.BeginEdit(true);
+                            cells.EditingControl.Text = "9x";
+                        }
+                        if (row == 0)
+                            shown.AddRange(DialogDriver.Run(dlg, "btnRegTextRange_Add_Click"));
+                    }
+                    System.Drawing.Rectangle header = cells.GetCellDisplayRectangle(-1, 1, false);
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(DataGridView).GetMethod(step, ALL).Invoke(cells, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) });
+                    if (use.Contains("Delete"))
+                        Assert.Equal(new[] { "Confirmation: Are you sure you want to delete selected range?" }, DialogDriver.Run(dlg, "btnRegTextRange_Delete_Click", DialogResult.Yes));
+                    shown.AddRange(DialogDriver.Run(dlg, "btnRegTextRange_Close_Click"));
+
+                    Assert.False(dlg.Visible);
+                    Assert.Empty(shown);
+                    Assert.Equal(use.Substring(use.IndexOf(' ', 2) + 1), string.Join(",", Enumerable.Range(0, dlg.RangeList.Count).Select(i => ((CommonConstants.Range)dlg.RangeList[i]).iLowLimit + "-" + ((CommonConstants.Range)dlg.RangeList[i]).iHighLimit + " " + dlg.TextList[i])));
+                }
+        }
+
         // The grid's editor service: shows a property editor's dialog to Use, as a user uses it.
         class Editing : System.ComponentModel.ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
         {

@@ -181,6 +181,9 @@ namespace ScreenInformation
                     DialogResult messageBox = MessageBox.Show("Are you sure you want to delete selected range?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (messageBox == DialogResult.Yes)
                     {
+                        // A pending edit is ended (or cancelled when refused) first, as before the grid is rebuilt.
+                        if (!dGridViewRegTextRange.EndEdit())
+                            dGridViewRegTextRange.CancelEdit();
                         // Both lists are trimmed before the grid row because all three calls read
                         // SelectedRows[0].Index. Removing the grid row first would move the
                         // selection, and the list removals would hit a different index.
@@ -561,8 +564,10 @@ namespace ScreenInformation
             // This rebuilds the grid wholly from the lists. TextList must hold at least as many
             // entries as RangeList, since entry i of each fills row i. Alignment is not applied
             // here; callers that keep the dialog open run GetRowAligned afterwards.
-            // A refused edit is ended first: Mono's grid would keep a cell of a removed row as current.
-            dGridViewRegTextRange.EndEdit();
+            // A pending edit is ended first, or cancelled when the grid refuses it: Mono's grid would keep a cell of a
+            // removed row as current.
+            if (!dGridViewRegTextRange.EndEdit())
+                dGridViewRegTextRange.CancelEdit();
             dGridViewRegTextRange.Rows.Clear();
             for (int i = 0; i < RangeList.Count; i++)
             {
