@@ -349,5 +349,28 @@ namespace Tests
             }
             finally { mdi.Close(); CommonConstants._sequencialScreenMap.Clear(); }
         }
+
+        // Issue 104: Generate HTML in the designer alone writes the page in the screen's colour, the one its record holds:
+        // a new screen's white (it wrote #000000), then colour 12.
+        [Fact]
+        public void GenerateHTMLWritesThePageInTheScreensColour()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                mdi.ProjectFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GenerateHTML");
+                string page = System.IO.Path.Combine(mdi.ProjectFolder, "HTML", "h1.html");
+                DialogDriver.Run(mdi.ActiveMdiChild, "miScreenForm_GenerateHTML_Click");
+                Assert.Contains("background-color:#FFFFFF;", System.IO.File.ReadAllText(page));
+                var info = mdi.ScreenInformationList[0];
+                info.btBGColor = 12;
+                mdi.ScreenInformationList[0] = info;
+                DialogDriver.Run(mdi.ActiveMdiChild, "miScreenForm_GenerateHTML_Click");
+                var rgb = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[12, 0], CommonConstants.ProductDataInfo.ColorArray[12, 1], CommonConstants.ProductDataInfo.ColorArray[12, 2]);
+                Assert.Contains("background-color:" + System.Drawing.ColorTranslator.ToHtml(rgb) + ";", System.IO.File.ReadAllText(page));
+            }
+            finally { mdi.Close(); CommonConstants._sequencialScreenMap.Clear(); }
+        }
     }
 }

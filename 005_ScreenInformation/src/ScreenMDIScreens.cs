@@ -611,6 +611,10 @@ namespace ScreenInformation
             foreach (CommonConstants.ScreenInfo objInfo in lstScreens.FindAll(s => s.usScrNumber <= pScreenNumber))
             {
                 GetScreenData(objInfo.usScrNumber).ScreenName = objInfo.strScrName;
+                // The page's background is the screen's colour, which its record holds (as the main application sets it).
+                ClassList.Screen.Prizm3ScreenHeader objHeader = GetScreenData(objInfo.usScrNumber).Prizm3ScreenStructure;
+                objHeader._ScreenBgColorIndex = objInfo.btBGColor;
+                GetScreenData(objInfo.usScrNumber).Prizm3ScreenStructure = objHeader;
                 GetScreenData(objInfo.usScrNumber).GenerateHTMLPages(ProjectFolder);
             }
             string strPage = System.IO.Path.Combine(ProjectFolder, "HTML", "h" + CommonConstants._sequencialScreenMap[pScreenNumber] + ".html");
