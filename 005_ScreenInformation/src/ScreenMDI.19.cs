@@ -513,11 +513,10 @@ namespace ScreenInformation
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = pRectangularObject.LineColorValue;
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapePatternColor = pRectangularObject.PatternColorValue;
 			// Pattern 0 means no hatch, a plain fill in the fill colour (as a new shape is drawn); any
-			// other pattern value selects a hatch brush with that pattern.
-			if (Convert.ToByte(pRectangularObject.Pattern) == 0)
-				((ClassList.Shape)((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = ClassList.BrushType.Solid;
-			else
-				((ClassList.Shape)((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = ClassList.BrushType.Hatch;
+			// other pattern value selects a hatch brush with that pattern. The brush changes only when the
+			// Pattern itself was edited, so a shape left unfilled (the toolbar's No Fill) stays so.
+			if (Convert.ToByte(pRectangularObject.Pattern) != Convert.ToByte(((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue))
+				((ClassList.Shape)((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = Convert.ToByte(pRectangularObject.Pattern) == 0 ? ClassList.BrushType.Solid : ClassList.BrushType.Hatch;
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = pRectangularObject.Pattern;
 			
 			if (pRectangularObject.ColorSelect == Convert.ToString(ScreenInformation.List._listOfBoolValues.GetValue(Convert.ToByte(ClassList.BoolValues.BOOL_VALUE_TRUE))))
