@@ -122,6 +122,40 @@ namespace Tests
             }
         }
 
+        // Tags, Expansion tag address errors: the expansion tags the module in their slot does not give, made anew at each opening (issue 107).
+        [Fact]
+        public void ExpansionTagAddressErrorsListsTheTagsWhoseSlotLostItsModuleEachTimeItOpens()
+        {
+            InProgramFolder(760);
+            CommonConstants.ApplicationPath = AppDomain.CurrentDomain.BaseDirectory;
+            using (var main = new PrizmMDI())
+            {
+                var shown = new List<string>();
+                Action errors = () => MainWindowDriver.Item(main, "Tags>Expansion tag address errors", f =>
+                {
+                    var list = Get<ListView>(f, "listView_ErrorList");
+                    var rows = new List<string>();
+                    foreach (ListViewItem row in list.Items) rows.Add(row.SubItems[1].Text);
+                    shown.Add(list.Columns.Count + ": " + string.Join(" ", rows));
+                });
+                errors();
+                FromMenu<ConfigurePLC>(main, "OpenConfigurePLC", new object[] { false }, frm =>
+                {
+                    Get<CheckBox>(frm, "checkBoxAutoAdd").Checked = true;
+                    Get<ComboBox>(frm, "CB_Slot1").SelectedItem = "FPEA0400L";
+                    Get<ComboBox>(frm, "CB_Slot2").SelectedItem = "DI8";
+                    Run(frm, "buttonOK_Click");
+                });
+                errors();
+                // DI8 taken out of slot 2, its tags kept (as a project saved so reads back).
+                ((CommonConstants.PlcModuleInfo)main.PlcModuleList[1]).intModuleType = 0;
+                errors();
+                Assert.Equal(new[] { "3: ", "3: ", "3: XW020000 X020000 X020001 X020002 X020003 X020004 X020005 X020006 X020007" }, shown);
+            }
+            NoProjectTags();
+            CommonConstants.AutoAddTagForExpansion = false;
+        }
+
         [Fact]
         public void TheKeysPageOfAConversionFrom20KeysShowsItsKeys()
         {

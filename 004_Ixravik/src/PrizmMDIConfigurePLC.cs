@@ -63,6 +63,21 @@ namespace Ixravik
         }
 
         /// <summary>
+        /// The rows of the module with product id psModuleID in the tag definitions (one a tag; the PLCs' file
+        /// for psModuleType 1, as ConfigurePLC passes it), or null when it has none.
+        /// </summary>
+        private DataTable GetExpansionModuleTags(short psModuleID, short psModuleType)
+        {
+            string strModule = GetExpansionModuleName(psModuleID);
+            string strFile = psModuleType == 1 ? "LdrDefTagWizLH7A400_FL_IEC.xml" : (CommonConstants.g_Support_IEC_Ladder ? "LdrDefTagWizLH7A400_IEC.xml" : "LdrDefTagWizLH7A400.xml");
+            if (strModule == string.Empty || !File.Exists(strFile))
+                return null;
+            DataSet dsTags = new DataSet();
+            dsTags.ReadXml(strFile);
+            return dsTags.Tables[strModule];
+        }
+
+        /// <summary>
         /// The tags of the module put in a slot (ConfigurePLC.addExpantionTag), when the user chose
         /// to add them automatically: one tag a row of the module's table in the tag definitions,
         /// at prefix + two-digit slot + register address (as ConfigurePLC reads the slot back).
@@ -72,13 +87,7 @@ namespace Ixravik
         {
             if (!CommonConstants.AutoAddTagForExpansion)
                 return;
-            string strModule = GetExpansionModuleName(psModuleID);
-            string strFile = psModuleType == 1 ? "LdrDefTagWizLH7A400_FL_IEC.xml" : (CommonConstants.g_Support_IEC_Ladder ? "LdrDefTagWizLH7A400_IEC.xml" : "LdrDefTagWizLH7A400.xml");
-            if (strModule == string.Empty || !File.Exists(strFile))
-                return;
-            DataSet dsTags = new DataSet();
-            dsTags.ReadXml(strFile);
-            DataTable dtModule = dsTags.Tables[strModule];
+            DataTable dtModule = GetExpansionModuleTags(psModuleID, psModuleType);
             if (dtModule == null)
                 return;
             List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);

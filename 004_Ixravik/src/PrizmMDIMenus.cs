@@ -84,7 +84,7 @@ namespace Ixravik
             AddItem(mnuTags, "Tag &history...", true, delegate { bool blOpened = false; OpenTagHistory(ref blOpened); ReportOpened("TagHistory", blOpened); });
             AddItem(mnuTags, "&Export tags...", true, delegate { using (Form frmExport = NewExportTag()) frmExport.ShowDialog(this); });
             AddItem(mnuTags, "&Import tags...", true, delegate { ShowKept("ImportTagData", NewImportTagData); });
-            AddItem(mnuTags, "Expansion tag address &errors...", true, delegate { ShowKept("IOExpTagAddressErrorList", NewIOExpTagAddressErrorList); });
+            AddItem(mnuTags, "Expansion tag address &errors...", true, delegate { using (Form frmErrors = NewIOExpTagAddressErrorList()) frmErrors.ShowDialog(this); });
 
             ToolStripMenuItem mnuExpansion = AddMenu("E&xpansion");
             AddItem(mnuExpansion, "&Configure PLC and expansion modules...", true, delegate { bool blOpened = false; OpenConfigurePLC(ref blOpened); ReportOpened("ConfigurePLC", blOpened); });

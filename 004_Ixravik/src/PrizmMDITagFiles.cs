@@ -104,19 +104,23 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// The expansion tags of the project whose address lies outside every register range of the
-        /// unit's register file (prefix, then a number from MinRange to MaxRange, then an optional bit).
+        /// The expansion tags of the project that the module configured in their slot (Expansion, Configure PLC) does
+        /// not give: its rows in the tag definitions, at prefix + two-digit slot + register address (AddExpansionTags).
         /// </summary>
         private Form NewIOExpTagAddressErrorList()
         {
-            DataSet dsRanges = new DataSet();
-            string strFile = UnitRegisterFile();
-            if (File.Exists(strFile))
-                dsRanges.ReadXml(strFile);
+            List<string> lstAddresses = new List<string>();
+            short sModuleType = (short)(CommonConstants.IsProductPLC(GetSelectedProductID()) ? 1 : 0);
+            for (int i = 0; i < PlcModuleList.Count; i++)
+            {
+                DataTable dtModule = GetExpansionModuleTags((short)((CommonConstants.PlcModuleInfo)PlcModuleList[i]).intModuleType, sModuleType);
+                foreach (DataRow dr in dtModule == null ? new DataRow[0] : dtModule.Select())
+                    lstAddresses.Add(dr["Prefix"].ToString() + (i + 1).ToString("00") + dr["RegisterAddress"]);
+            }
             ArrayList alErrors = new ArrayList();
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())
             {
-                if (objTag._IsExpansionTag != 0 && !IsAddressInRanges(dsRanges, objTag._TagAddress))
+                if (objTag._IsExpansionTag != 0 && !lstAddresses.Contains(objTag._TagAddress))
                     alErrors.Add(objTag._TagAddress);
             }
             return new IOExpTagAddressErrorList(alErrors, 0);
@@ -127,24 +131,6 @@ namespace Ixravik
         {
             return CommonConstants.IsProductPLC(GetSelectedProductID()) && !CommonConstants.g_Support_IEC_Ladder
                 ? "MicropLC.xml" : CommonConstants.GetDeviceRangesXMLFileName(GetSelectedProductID());
-        }
-
-        private static bool IsAddressInRanges(DataSet pdsRanges, string pstrAddress)
-        {
-            if (!pdsRanges.Tables.Contains("RegisterInformation"))
-                return false;
-            foreach (DataRow drRange in pdsRanges.Tables["RegisterInformation"].Rows)
-            {
-                string strPrefix = drRange["Prefix"].ToString();
-                if (strPrefix.Length == 0 || !pstrAddress.StartsWith(strPrefix))
-                    continue;
-                int iNumber, iMin, iMax;
-                if (int.TryParse(pstrAddress.Substring(strPrefix.Length).Split('_')[0], out iNumber)
-                    && int.TryParse(drRange["MinRange"].ToString(), out iMin) && int.TryParse(drRange["MaxRange"].ToString(), out iMax)
-                    && iNumber >= iMin && iNumber <= iMax)
-                    return true;
-            }
-            return false;
         }
 
         private Form NewImportTagData()
