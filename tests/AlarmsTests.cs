@@ -150,6 +150,95 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAlarmsConstantIsTheOneItsBoxShowsWhenAcceptedAfterReopenAndATooLargeOneIsRefused()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5453;
+            string file = Path.Combine(Path.GetTempPath(), "constant_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            string log = Path.Combine(System.Windows.Forms.Application.StartupPath, ExceptionLogger.LogFileName);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Constant" })
+            {
+                Call(main, "LoadProtocolInformation");
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnProjectConfig_256Alarms").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                ProjectTagInformation.AddTag(5453, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level1", _NoOfBytes = 2, _TagType = 1 });
+                ProjectTagInformation.AddTag(5453, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "Temp2", _NoOfBytes = 2, _TagType = 1 });
+                // The constant typed as a user types it: the box's text before and after each key.
+                System.Action<UCNewAlarm, string> type = (alarms, strValue) =>
+                {
+                    var box = Get<TextBox>(alarms, "txtCompareWithValue");
+                    box.Text = "";
+                    foreach (char c in strValue)
+                    {
+                        Call(alarms, "txtCompareWithValue_KeyPress", box, new KeyPressEventArgs(c));
+                        box.Text += c;
+                    }
+                };
+                // Alarm 1 Level1 > 100, alarm 2 Temp2 < 10, assigned.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    foreach (int iAlarm in new[] { 1, 2 })
+                    {
+                        Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = iAlarm;
+                        Get<ComboBox>(alarms, "cmbTagList").SelectedItem = iAlarm == 1 ? "D0000(Level1)" : "D0002(Temp2)";
+                        Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = iAlarm == 1 ? 1 : 0;
+                        type(alarms, iAlarm == 1 ? "100" : "10");
+                        Run(alarms, "btnAssign_Click");
+                    }
+                });
+                System.Func<int> constant = () => main.ProjectAlarms.Find(a => a.AlarmNumber == 1).CondConstantValue;
+                long lLogged = File.Exists(log) ? new FileInfo(log).Length : 0;
+                var shown = new System.Collections.Generic.List<string>();
+                // After reopen: alarm 1 accepted as it is, with only its text changed, with 120 retyped; then, after
+                // another reopen, 55 typed for a new alarm 3 and alarm 1 accepted, and alarm 3 typed as 70000 and assigned.
+                for (int iPass = 0; iPass < 2; iPass++)
+                {
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    if (iPass == 1)
+                        shown.Add(constant().ToString());
+                    shown.AddRange(Item(main, "Alarms>Alarms", f =>
+                    {
+                        var alarms = (UCNewAlarm)f.Controls[0];
+                        var grid = Get<DataGridView>(alarms, "dgAlarmsInfo");
+                        if (iPass == 1)
+                        {
+                            Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 3;
+                            type(alarms, "55");
+                            grid.CurrentCell = grid[1, 1];
+                            shown.AddRange(Run(alarms, "btnAccept_Click"));
+                            shown.Add(constant().ToString());
+                            Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 3;
+                            type(alarms, "70000");
+                            shown.AddRange(Run(alarms, "btnAssign_Click"));
+                            return;
+                        }
+                        grid.CurrentCell = grid[1, 1];
+                        foreach (string strStep in new[] { "", "text", "120" })
+                        {
+                            if (strStep == "text")
+                                Get<TextBox>(alarms, "txtAlarmText").Text = "Level high";
+                            if (strStep == "120")
+                                type(alarms, "120");
+                            shown.AddRange(Run(alarms, "btnAccept_Click"));
+                            shown.Add(constant().ToString());
+                        }
+                    }));
+                }
+                // (the panel's host form, which the answering of the message box closes, is no message)
+                Assert.Equal(new[] { "100", "100", "120", "120", "120", "Error: The constant is out of the range of the tag." }, shown.FindAll(s => !s.StartsWith("Form:")));
+                Assert.Equal(lLogged, File.Exists(log) ? new FileInfo(log).Length : 0);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void AnAlarmComparedWithATagOfANodeKeepsThatTagAfterTheProjectIsOpenedAgain()
         {
             InProgramFolder(545);

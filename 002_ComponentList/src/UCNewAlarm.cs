@@ -223,6 +223,8 @@ namespace ComponentList
                     // entry breaks out at line 196 first, so the constant text it set is kept.
                     txtCompareWithValue.Text = "";
                 }
+                // The constant stored is the one typed (kept by the key handler), so it starts as the one shown.
+                _strConditionalConstValue = txtCompareWithValue.Text;
 
                
                 if ((_alarmProjectConfigProperties.almType == System.Convert.ToByte(AlarmType.CONDITIONAL))&&(cmbAlarmNo.Items.Count >0))
