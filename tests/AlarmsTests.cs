@@ -544,6 +544,87 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportedAlarmsFollowTheProjectsAcknowledgeModeInThePanelAndAfterReopen()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5454;
+            string file = Path.Combine(Path.GetTempPath(), "ackimport_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            string csv = Path.Combine(Path.GetTempPath(), "ackimport_" + System.Guid.NewGuid().ToString("N") + ".csv");
+            string log = Path.Combine(System.Windows.Forms.Application.StartupPath, ExceptionLogger.LogFileName);
+            long lLogged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "AckImport" })
+            {
+                Call(main, "LoadProtocolInformation");
+                int iLevel = ProjectTagInformation.AddTag(5454, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level1", _NoOfBytes = 2, _TagType = 1 });
+                var bits = new System.Collections.Generic.Dictionary<string, int>();
+                foreach (string strBit in new[] { "Y001 Ack", "Y005 AckAll", "Y010 Ack10" })
+                    bits[strBit.Split(' ')[1]] = ProjectTagInformation.AddTag(5454, new CommonConstants.Prizm3TagStructure { _TagAddress = strBit.Split(' ')[0], _TagName = strBit.Split(' ')[1], _NoOfBytes = 0 });
+                System.Func<byte, int, int, CommonConstants.AlarmInfo> alarm = (uiNumber, iAutoAck, iAckTag) => new CommonConstants.AlarmInfo { AlarmNumber = uiNumber, BitAlarmNumber = uiNumber, TagId = iLevel, IsAlarmAssign = 1, AutoAck = iAutoAck, AutoAckTagId = iAckTag, NoOfLanguges = 1, LanguageIndex = new byte[1], AlarmText = new[] { "Alarm" + uiNumber } };
+                // Exported from per-alarm acknowledge: alarm 1 acknowledged by Ack, alarm 2 without.
+                main.ProjectAlarms.Add(alarm(1, 1, bits["Ack"]));
+                main.ProjectAlarms.Add(alarm(2, 2, 0));
+                Call(main, "ExportAlarms", csv);
+                // Imported through the panel's Import into a project of Acknowledge all with Y005 chosen in the panel,
+                // into one whose alarm 5 is acknowledged by Y010, and into one of Acknowledge selected; each reopened.
+                var shown = new System.Collections.Generic.List<string>();
+                foreach (string strCase in new[] { "AckAll", "Ack10", "selected" })
+                {
+                    main.ProjectAlarms.Clear();
+                    if (strCase == "Ack10")
+                        main.ProjectAlarms.Add(alarm(5, 0, bits["Ack10"]));
+                    Item(main, "Project>Project configuration", f =>
+                    {
+                        Get<RadioButton>(f, strCase == "selected" ? "rbtnAutoAckSelectable" : "rbtnAutoAckAll").Checked = true;
+                        Click(f, "btnOk_Click");
+                    });
+                    Item(main, "Alarms>Alarms", f =>
+                    {
+                        if (f.Text == "Select a File")
+                        {
+                            foreach (Control c in f.Controls)
+                                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                                    c.Text = csv;
+                            foreach (Control c in f.Controls)
+                                if (c is Button && c.Text == "Open")
+                                    ((Button)c).PerformClick();
+                            return;
+                        }
+                        var alarms = (UCNewAlarm)f.Controls[0];
+                        var all = Get<ComboBox>(alarms, "cmbAckAllAlarmOnTag");
+                        if (strCase == "AckAll")
+                            all.SelectedIndex = all.FindString("Y005");
+                        Call(alarms, "btnPrizmMDI_ImportAlarm_Click", alarms, System.EventArgs.Empty);
+                    });
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    // The panel's acknowledge-all tag (shown in Acknowledge all only), each imported alarm's row entered
+                    // (its Auto Ack cell, and its acknowledge tag box in Acknowledge selected); the alarms kept.
+                    Item(main, "Alarms>Alarms", f =>
+                    {
+                        var alarms = (UCNewAlarm)f.Controls[0];
+                        var grid = Get<DataGridView>(alarms, "dgAlarmsInfo");
+                        string strShown = strCase + ":" + (strCase == "selected" ? "" : Get<ComboBox>(alarms, "cmbAckAllAlarmOnTag").Text);
+                        foreach (int iAlarm in new[] { 1, 2 })
+                        {
+                            grid.CurrentCell = grid[1, iAlarm];
+                            strShown += " " + grid.Rows[iAlarm].Cells["AutoAcknowledgeTag"].Value + (strCase == "selected" ? " " + Get<ComboBox>(alarms, "cmbAckTagList").Text : "");
+                        }
+                        shown.Add(strShown);
+                    });
+                    foreach (var objAlarm in main.ProjectAlarms)
+                        shown.Add(objAlarm.AlarmNumber + " " + objAlarm.AutoAck + (objAlarm.AutoAck == 2 ? "" : " " + ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, objAlarm.AutoAckTagId)));
+                }
+                Assert.Equal(new[] { "AckAll:Y005(AckAll) Yes Yes", "1 0 AckAll", "2 0 AckAll", "Ack10:Y010(Ack10) Yes Yes", "5 0 Ack10", "1 0 Ack10", "2 0 Ack10",
+                    "selected: Yes Y001(Ack) No ", "1 1 Ack", "2 2" }, shown);
+                Assert.Equal(lLogged, File.Exists(log) ? new FileInfo(log).Length : 0);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+            File.Delete(csv);
+        }
+
+        [Fact]
         public void AlarmAnswerTextsAreKeptAndShownAgain()
         {
             InProgramFolder(545);

@@ -124,6 +124,8 @@ namespace ComponentList
                                     // during this import suppresses the error-log check below.
                                     CommonConstants.blFileErrMsgFlag = false;
                                     cc(strImportFileName);
+                                    // Acknowledge all: the imported alarms take the tag shown, as an alarm made here does.
+                                    cmbAckAllAlarmOnTag_SelectedIndexChanged(cmbAckAllAlarmOnTag, EventArgs.Empty);
 
                                     // The log is opened only when the flag stayed false and the
                                     // log file holds data. An empty log, for example 0 bytes, is

@@ -568,6 +568,17 @@ namespace Ixravik
                                 fi.SetValue(objAlarm, Convert.ChangeType(lstValues[i], fi.FieldType));
                         }
                         SetAlarmTags(objAlarm, dicNames, objNodes);
+                        // The project's acknowledge mode, as Project configuration gives it: acknowledge all on the
+                        // tag of the alarms there (the panel then writes the tag it shows on them all); acknowledge
+                        // selected without acknowledge-all (the tag kept).
+                        CommonConstants.AlarmInfo objAckAll = ProjectAlarms.Find(a => a.AutoAck == CommonConstants.AlarmAutoAknowledge.eForce);
+                        if (ApplicationData.NewProjectConfigureData.bAutoAcknowledgementAll)
+                        {
+                            objAlarm.AutoAck = CommonConstants.AlarmAutoAknowledge.eForce;
+                            objAlarm.AutoAckTagId = (objAckAll ?? objAlarm).AutoAckTagId;
+                        }
+                        else if (objAlarm.AutoAck == CommonConstants.AlarmAutoAknowledge.eForce)
+                            objAlarm.AutoAck = CommonConstants.AlarmAutoAknowledge.eNone;
                         StoreAlarm(objAlarm, objAlarm.AlarmNumber);
                     }
                     catch (Exception ex)
