@@ -150,6 +150,95 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAlarmsConstantIsTheOneItsBoxShowsWhenAcceptedAfterReopenAndATooLargeOneIsRefused()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5453;
+            string file = Path.Combine(Path.GetTempPath(), "constant_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            string log = Path.Combine(System.Windows.Forms.Application.StartupPath, ExceptionLogger.LogFileName);
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "Constant" })
+            {
+                Call(main, "LoadProtocolInformation");
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnProjectConfig_256Alarms").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                ProjectTagInformation.AddTag(5453, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level1", _NoOfBytes = 2, _TagType = 1 });
+                ProjectTagInformation.AddTag(5453, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "Temp2", _NoOfBytes = 2, _TagType = 1 });
+                // The constant typed as a user types it: the box's text before and after each key.
+                System.Action<UCNewAlarm, string> type = (alarms, strValue) =>
+                {
+                    var box = Get<TextBox>(alarms, "txtCompareWithValue");
+                    box.Text = "";
+                    foreach (char c in strValue)
+                    {
+                        Call(alarms, "txtCompareWithValue_KeyPress", box, new KeyPressEventArgs(c));
+                        box.Text += c;
+                    }
+                };
+                // Alarm 1 Level1 > 100, alarm 2 Temp2 < 10, assigned.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    foreach (int iAlarm in new[] { 1, 2 })
+                    {
+                        Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = iAlarm;
+                        Get<ComboBox>(alarms, "cmbTagList").SelectedItem = iAlarm == 1 ? "D0000(Level1)" : "D0002(Temp2)";
+                        Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = iAlarm == 1 ? 1 : 0;
+                        type(alarms, iAlarm == 1 ? "100" : "10");
+                        Run(alarms, "btnAssign_Click");
+                    }
+                });
+                System.Func<int> constant = () => main.ProjectAlarms.Find(a => a.AlarmNumber == 1).CondConstantValue;
+                long lLogged = File.Exists(log) ? new FileInfo(log).Length : 0;
+                var shown = new System.Collections.Generic.List<string>();
+                // After reopen: alarm 1 accepted as it is, with only its text changed, with 120 retyped; then, after
+                // another reopen, 55 typed for a new alarm 3 and alarm 1 accepted, and alarm 3 typed as 70000 and assigned.
+                for (int iPass = 0; iPass < 2; iPass++)
+                {
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    if (iPass == 1)
+                        shown.Add(constant().ToString());
+                    shown.AddRange(Item(main, "Alarms>Alarms", f =>
+                    {
+                        var alarms = (UCNewAlarm)f.Controls[0];
+                        var grid = Get<DataGridView>(alarms, "dgAlarmsInfo");
+                        if (iPass == 1)
+                        {
+                            Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 3;
+                            type(alarms, "55");
+                            grid.CurrentCell = grid[1, 1];
+                            shown.AddRange(Run(alarms, "btnAccept_Click"));
+                            shown.Add(constant().ToString());
+                            Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 3;
+                            type(alarms, "70000");
+                            shown.AddRange(Run(alarms, "btnAssign_Click"));
+                            return;
+                        }
+                        grid.CurrentCell = grid[1, 1];
+                        foreach (string strStep in new[] { "", "text", "120" })
+                        {
+                            if (strStep == "text")
+                                Get<TextBox>(alarms, "txtAlarmText").Text = "Level high";
+                            if (strStep == "120")
+                                type(alarms, "120");
+                            shown.AddRange(Run(alarms, "btnAccept_Click"));
+                            shown.Add(constant().ToString());
+                        }
+                    }));
+                }
+                // (the panel's host form, which the answering of the message box closes, is no message)
+                Assert.Equal(new[] { "100", "100", "120", "120", "120", "Error: The constant is out of the range of the tag." }, shown.FindAll(s => !s.StartsWith("Form:")));
+                Assert.Equal(lLogged, File.Exists(log) ? new FileInfo(log).Length : 0);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void AnAlarmComparedWithATagOfANodeKeepsThatTagAfterTheProjectIsOpenedAgain()
         {
             InProgramFolder(545);
@@ -452,6 +541,87 @@ namespace Tests
                 Assert.Equal("Line 3: alarm 2: the project has no tag Temp2", File.ReadAllText(CommonConstants.strImportAlarmLogErrFile).Trim());
                 File.Delete(strFile);
             }
+        }
+
+        [Fact]
+        public void ImportedAlarmsFollowTheProjectsAcknowledgeModeInThePanelAndAfterReopen()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5454;
+            string file = Path.Combine(Path.GetTempPath(), "ackimport_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
+            string csv = Path.Combine(Path.GetTempPath(), "ackimport_" + System.Guid.NewGuid().ToString("N") + ".csv");
+            string log = Path.Combine(System.Windows.Forms.Application.StartupPath, ExceptionLogger.LogFileName);
+            long lLogged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "AckImport" })
+            {
+                Call(main, "LoadProtocolInformation");
+                int iLevel = ProjectTagInformation.AddTag(5454, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level1", _NoOfBytes = 2, _TagType = 1 });
+                var bits = new System.Collections.Generic.Dictionary<string, int>();
+                foreach (string strBit in new[] { "Y001 Ack", "Y005 AckAll", "Y010 Ack10" })
+                    bits[strBit.Split(' ')[1]] = ProjectTagInformation.AddTag(5454, new CommonConstants.Prizm3TagStructure { _TagAddress = strBit.Split(' ')[0], _TagName = strBit.Split(' ')[1], _NoOfBytes = 0 });
+                System.Func<byte, int, int, CommonConstants.AlarmInfo> alarm = (uiNumber, iAutoAck, iAckTag) => new CommonConstants.AlarmInfo { AlarmNumber = uiNumber, BitAlarmNumber = uiNumber, TagId = iLevel, IsAlarmAssign = 1, AutoAck = iAutoAck, AutoAckTagId = iAckTag, NoOfLanguges = 1, LanguageIndex = new byte[1], AlarmText = new[] { "Alarm" + uiNumber } };
+                // Exported from per-alarm acknowledge: alarm 1 acknowledged by Ack, alarm 2 without.
+                main.ProjectAlarms.Add(alarm(1, 1, bits["Ack"]));
+                main.ProjectAlarms.Add(alarm(2, 2, 0));
+                Call(main, "ExportAlarms", csv);
+                // Imported through the panel's Import into a project of Acknowledge all with Y005 chosen in the panel,
+                // into one whose alarm 5 is acknowledged by Y010, and into one of Acknowledge selected; each reopened.
+                var shown = new System.Collections.Generic.List<string>();
+                foreach (string strCase in new[] { "AckAll", "Ack10", "selected" })
+                {
+                    main.ProjectAlarms.Clear();
+                    if (strCase == "Ack10")
+                        main.ProjectAlarms.Add(alarm(5, 0, bits["Ack10"]));
+                    Item(main, "Project>Project configuration", f =>
+                    {
+                        Get<RadioButton>(f, strCase == "selected" ? "rbtnAutoAckSelectable" : "rbtnAutoAckAll").Checked = true;
+                        Click(f, "btnOk_Click");
+                    });
+                    Item(main, "Alarms>Alarms", f =>
+                    {
+                        if (f.Text == "Select a File")
+                        {
+                            foreach (Control c in f.Controls)
+                                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                                    c.Text = csv;
+                            foreach (Control c in f.Controls)
+                                if (c is Button && c.Text == "Open")
+                                    ((Button)c).PerformClick();
+                            return;
+                        }
+                        var alarms = (UCNewAlarm)f.Controls[0];
+                        var all = Get<ComboBox>(alarms, "cmbAckAllAlarmOnTag");
+                        if (strCase == "AckAll")
+                            all.SelectedIndex = all.FindString("Y005");
+                        Call(alarms, "btnPrizmMDI_ImportAlarm_Click", alarms, System.EventArgs.Empty);
+                    });
+                    Assert.True(main.SaveProject(false));
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    // The panel's acknowledge-all tag (shown in Acknowledge all only), each imported alarm's row entered
+                    // (its Auto Ack cell, and its acknowledge tag box in Acknowledge selected); the alarms kept.
+                    Item(main, "Alarms>Alarms", f =>
+                    {
+                        var alarms = (UCNewAlarm)f.Controls[0];
+                        var grid = Get<DataGridView>(alarms, "dgAlarmsInfo");
+                        string strShown = strCase + ":" + (strCase == "selected" ? "" : Get<ComboBox>(alarms, "cmbAckAllAlarmOnTag").Text);
+                        foreach (int iAlarm in new[] { 1, 2 })
+                        {
+                            grid.CurrentCell = grid[1, iAlarm];
+                            strShown += " " + grid.Rows[iAlarm].Cells["AutoAcknowledgeTag"].Value + (strCase == "selected" ? " " + Get<ComboBox>(alarms, "cmbAckTagList").Text : "");
+                        }
+                        shown.Add(strShown);
+                    });
+                    foreach (var objAlarm in main.ProjectAlarms)
+                        shown.Add(objAlarm.AlarmNumber + " " + objAlarm.AutoAck + (objAlarm.AutoAck == 2 ? "" : " " + ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, objAlarm.AutoAckTagId)));
+                }
+                Assert.Equal(new[] { "AckAll:Y005(AckAll) Yes Yes", "1 0 AckAll", "2 0 AckAll", "Ack10:Y010(Ack10) Yes Yes", "5 0 Ack10", "1 0 Ack10", "2 0 Ack10",
+                    "selected: Yes Y001(Ack) No ", "1 1 Ack", "2 2" }, shown);
+                Assert.Equal(lLogged, File.Exists(log) ? new FileInfo(log).Length : 0);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            File.Delete(file);
+            File.Delete(csv);
         }
 
         [Fact]
