@@ -102,6 +102,26 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 106: a pie's grid given FirstAngle 100, then SecondAngle 350, shows them and the pie sweeps 100 to 350.
+        [Fact]
+        public void APiesSecondAngleSetAfterItsFirstIsTaken()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var pie = Assert.IsType<Pie>(Draw(mdi, "msmiPie_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<ArcProperties>(grid.SelectedObject).FirstAngle = 100;
+                GridEdited(mdi);
+                Assert.IsType<ArcProperties>(grid.SelectedObject).SecondAngle = 350;
+                GridEdited(mdi);
+                var props = Assert.IsType<ArcProperties>(grid.SelectedObject);
+                Assert.Equal(new[] { 100, 350, 100, 250 }, new[] { props.FirstAngle, props.SecondAngle, (int)System.Math.Round(pie.StartAngle), (int)System.Math.Round(pie.SweepAngle) });
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 29: after the Selector toolbar button a click selects an object and drags it.
         [Fact]
         public void TheSelectorThenAClickSelectsAndDragsAnObject()
