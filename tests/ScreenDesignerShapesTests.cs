@@ -834,6 +834,26 @@ namespace Tests
             }
         }
 
+        // Issue 106: a new historical trend's grid shows the white background it is drawn on; given background 5 it is
+        // drawn on 5.
+        [Fact]
+        public void AHistoricalTrendStartsOnWhiteAndIsDrawnOnItsBackground()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape trend = Draw(mdi, "msmiHistoricalTrend_Click");
+                var props = Assert.IsType<HistoricalTrendProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                Assert.Equal(CommonConstants.GetColorIndex(System.Drawing.Color.White).ToString(), props.TrendBgColorIndex);
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), Drawn(trend).GetPixel(185, 155).ToArgb());
+                props.TrendBgColorIndex = "5";
+                GridEdited(mdi);
+                Assert.Equal(Palette(5).ToArgb(), Drawn(trend).GetPixel(185, 155).ToArgb());
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 76: a multilingual text given text colour 12, background 5, a border in colour 9 and a 20 pt font in its
         // grid is drawn in them.
         [Fact]

@@ -39,6 +39,8 @@ namespace ClassList
         {
             _shapeID = DrawingObjects.TREND;
             _shapeEV3Shape._ObjectType = 68;
+            // On white (the grid's TrendBgColorIndex), as a drawn object starts; a grid edit or the record read sets it.
+            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(Color.White);
             SetTotalSize();
         }
 
@@ -65,6 +67,13 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(Trend));
+        }
+
+        /// <summary>Drawn on the background colour its grid sets: the record's palette index.</summary>
+        public override void Draw(Graphics pG)
+        {
+            _shapeFillColor = PaletteColor(_shapeEV3Shape._BGColor);
+            base.Draw(pG);
         }
 
         /// <summary>Shown inside the frame: the object's label, else its name.</summary>
