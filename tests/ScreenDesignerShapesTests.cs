@@ -788,7 +788,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 65: a bit lamp and a meter on RegC with major division 8 and needle colour 12, drawn in a project's
+        // Issue 65: a bit lamp and a meter on RegC with major division 8, needle colour 12 (and background 5, issue 106), drawn in a project's
         // designer, come back after File > Save, Close project and the start page's recent project: the lamp a lamp
         // (object type 62, which the screen reader reads as a lamp), the meter with its tag, division and colour.
         [Fact]
@@ -812,6 +812,7 @@ namespace Tests
                 meter.TagName = "RegC";
                 meter.Divisions.MajorDivision = 8;
                 meter.NeedleColor = "12";
+                meter.MeterBGColor = "5";
                 GridEdited(mdi);
 
                 Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
@@ -824,7 +825,7 @@ namespace Tests
                 mdi.ShowSelectedScreen(1);
                 Click(mdi, 100, 250);
                 meter = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
-                Assert.Equal(new object[] { "RegC", (byte)8, "12" }, new object[] { meter.TagName, meter.Divisions.MajorDivision, meter.NeedleColor });
+                Assert.Equal(new object[] { "RegC", (byte)8, "12", "5" }, new object[] { meter.TagName, meter.Divisions.MajorDivision, meter.NeedleColor, meter.MeterBGColor });
             }
             finally
             {

@@ -49,17 +49,21 @@ namespace ClassList
             CopyFieldsFrom(pSource);
         }
 
-        /// <summary>Writes the common data, then this object's own fields.</summary>
+        /// <summary>Writes the common data, then this object's own fields and its background and meter colours (CommonInfo).</summary>
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
             WriteFields(pfilestream, typeof(AnalogMeter));
+            pfilestream.WriteByte(_analogMeterCommonInfo._btIndexOfBgColor);
+            pfilestream.WriteByte(_analogMeterCommonInfo._btIndexOfFgColor);
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(AnalogMeter));
+            _analogMeterCommonInfo._btIndexOfBgColor = (byte)pfilestream.ReadByte();
+            _analogMeterCommonInfo._btIndexOfFgColor = (byte)pfilestream.ReadByte();
         }
 
         /// <summary>Shown inside the frame: the object's label, else its name.</summary>
