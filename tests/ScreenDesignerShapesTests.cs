@@ -122,6 +122,38 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 106: Draw > Chord draws a chord; its grid's angles 45 / 270, line colour 12 and fill 9 are shown when it
+        // is selected again and drawn: the line between its ends closes it (right of the centre, outside the pie of these
+        // angles, is filled); Copy and Paste give a chord of them.
+        [Fact]
+        public void ADrawnChordTakesItsGridsAnglesAndColoursAndIsPastedAsAChord()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var chord = Assert.IsType<Chord>(Draw(mdi, "msmiChord_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<ArcProperties>(grid.SelectedObject);
+                props.FirstAngle = 45;
+                props.SecondAngle = 270;
+                props.LineColorValue = Palette(12);
+                props.FillColorValue = Palette(9);
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 115, 100);
+                props = Assert.IsType<ArcProperties>(grid.SelectedObject);
+                Assert.Equal(new[] { 45, 270, Palette(12).ToArgb(), Palette(9).ToArgb() }, new[] { props.FirstAngle, props.SecondAngle, props.LineColorValue.ToArgb(), props.FillColorValue.ToArgb() });
+                using (var page = Drawn(chord))
+                    Assert.Equal(new[] { Palette(9).ToArgb(), 1 }, new[] { page.GetPixel(125, 100).ToArgb(), System.Math.Sign(Rows(page, Palette(12)) - 100) });
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+                var pasted = Assert.IsType<Chord>(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]);
+                Assert.Equal(new[] { 45, 225, Palette(9).ToArgb() }, new[] { (int)System.Math.Round(pasted.StartAngle), (int)System.Math.Round(pasted.SweepAngle), pasted.ShapeFillColor.ToArgb() });
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 29: after the Selector toolbar button a click selects an object and drags it.
         [Fact]
         public void TheSelectorThenAClickSelectsAndDragsAnObject()

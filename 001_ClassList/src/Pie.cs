@@ -10,6 +10,11 @@ namespace ClassList
         {
         }
 
+        /// <summary>A pie-like shape of the given kind (a Chord is closed by the line between the ends).</summary>
+        protected Pie(DrawingObjects pShapeID, byte pObjectType) : base(pShapeID, pObjectType)
+        {
+        }
+
         public Pie(int startX, int startY, int endX, int endY) : this()
         {
             SetTopLeft(startX, startY);

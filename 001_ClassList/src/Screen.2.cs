@@ -297,6 +297,13 @@ namespace ClassList
                     pie.Read(pFilestream);
                     this._screenShapes.Add(pie);
                 }
+                else if (ev3Shape._ObjectType == 94)
+                {
+                    Chord chord = new Chord((int)ev3Shape._TopLeftX, (int)ev3Shape._TopLeftY, (int)ev3Shape._BottomRightX, (int)ev3Shape._BottomRightY);
+                    chord.ev3ScreenObject = ev3Shape;
+                    chord.Read(pFilestream);
+                    this._screenShapes.Add(chord);
+                }
                 else if (ev3Shape._ObjectType != 94)
                 {
                     if (ev3Shape._ObjectType == 97)

@@ -459,8 +459,11 @@ namespace ClassList
                                 this._screenShapes.Add(pieObj);
                                 break;
                             #endregion
-                            // Type 94 rows add no shape.
-                            case 94:
+                            case 94: //Chord
+                                Chord chordObj = new Chord(nShape._TopLeftX, nShape._TopLeftY, nShape._BottomRightX, nShape._BottomRightY);
+                                chordObj.ev3ScreenObject = nShape;
+                                chordObj.ReadXML(pFilestream, pDirPath, objId);
+                                this._screenShapes.Add(chordObj);
                                 break;
                             #endregion
                             #region DATA OBJECTS

@@ -122,6 +122,7 @@ namespace ClassList
     || (pShape._shapeID == DrawingObjects.ADVANCEDPICTURE)
     || (pShape._shapeID == DrawingObjects.GROUP)
     || (pShape._shapeID == DrawingObjects.PIE)
+    || (pShape._shapeID == DrawingObjects.Chord)
     || (pShape._shapeID == DrawingObjects.ANALOGMETER)
 				|| (pShape._shapeID == DrawingObjects.ARC)
     || (pShape._shapeID == DrawingObjects.KEYPAD)
@@ -167,6 +168,8 @@ namespace ClassList
      lShape = new RoundRect(((RoundRect)pShape));
     else if (pShape._shapeID == DrawingObjects.PIE)
      lShape = new Pie(((Pie)pShape));
+    else if (pShape._shapeID == DrawingObjects.Chord)
+     lShape = new Chord(((Chord)pShape));
     else if (pShape._shapeID == DrawingObjects.ARC)
      lShape = new Arc(((Arc)pShape));
     else if (pShape._shapeID == DrawingObjects.TEXTWIZARD)

@@ -26,6 +26,7 @@ namespace ClassList
                 case DrawingObjects.ROUNDRECT: return new RoundRect(pX, pY, pX, pY);
                 case DrawingObjects.ARC: return new Arc(pX, pY, pX, pY);
                 case DrawingObjects.PIE: return new Pie(pX, pY, pX, pY);
+                case DrawingObjects.Chord: return new Chord(pX, pY, pX, pY);
                 case DrawingObjects.TEXTOBJECT:
                     // The text object's properties refuse an empty text, so a drawn one starts with one.
                     TextObject textObject = new TextObject(pX, pY, pX, pY);

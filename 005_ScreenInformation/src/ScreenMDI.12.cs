@@ -377,6 +377,20 @@ namespace ScreenInformation
 
                     #endregion
 
+                    #region For Chord
+
+                    // A chord's grid is the pie's: its angles, line and fill colours.
+                    case DrawingObjects.Chord:
+                        EnableDisableFontToolbar(false, false, false, false,
+                                 false, true, false, false, false, false);
+                        lblProperties.Text = _screenMDIResource.GetString("strChord") + " " +
+                           _screenMDIResource.GetString("strProperties");
+                        floaty.Text = lblProperties.Text;
+                        GetPieProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+
+                    #endregion
+
                     #region For Date
 
                     case DrawingObjects.DateObject:

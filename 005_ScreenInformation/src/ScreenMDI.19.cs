@@ -417,6 +417,7 @@ namespace ScreenInformation
 						SetArcProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 					
 					case ClassList.DrawingObjects.PIE:	// 30
+					case ClassList.DrawingObjects.Chord:	// a chord's grid is the pie's
 						SetPieProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;			
 
 					case ClassList.DrawingObjects.DISPLAY_COIL_DATA:	//	4

@@ -109,6 +109,10 @@ namespace ScreenInformation
 					retVal = _screenMDIResource.GetString("strPie");					
 					break;
 				
+				case (byte)DrawingObjects.Chord:
+					retVal = _screenMDIResource.GetString("strChord");
+					break;
+				
 				case (byte)DrawingObjects.Polygon:
 					retVal = _screenMDIResource.GetString("strPolygon");					
 					break;
