@@ -102,6 +102,58 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 106: a pie's grid given FirstAngle 100, then SecondAngle 350, shows them and the pie sweeps 100 to 350.
+        [Fact]
+        public void APiesSecondAngleSetAfterItsFirstIsTaken()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var pie = Assert.IsType<Pie>(Draw(mdi, "msmiPie_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<ArcProperties>(grid.SelectedObject).FirstAngle = 100;
+                GridEdited(mdi);
+                Assert.IsType<ArcProperties>(grid.SelectedObject).SecondAngle = 350;
+                GridEdited(mdi);
+                var props = Assert.IsType<ArcProperties>(grid.SelectedObject);
+                Assert.Equal(new[] { 100, 350, 100, 250 }, new[] { props.FirstAngle, props.SecondAngle, (int)System.Math.Round(pie.StartAngle), (int)System.Math.Round(pie.SweepAngle) });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 106: Draw > Chord draws a chord; its grid's angles 45 / 270, line colour 12 and fill 9 are shown when it
+        // is selected again and drawn: the line between its ends closes it (right of the centre, outside the pie of these
+        // angles, is filled); Copy and Paste give a chord of them.
+        [Fact]
+        public void ADrawnChordTakesItsGridsAnglesAndColoursAndIsPastedAsAChord()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var chord = Assert.IsType<Chord>(Draw(mdi, "msmiChord_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                var props = Assert.IsType<ArcProperties>(grid.SelectedObject);
+                props.FirstAngle = 45;
+                props.SecondAngle = 270;
+                props.LineColorValue = Palette(12);
+                props.FillColorValue = Palette(9);
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 115, 100);
+                props = Assert.IsType<ArcProperties>(grid.SelectedObject);
+                Assert.Equal(new[] { 45, 270, Palette(12).ToArgb(), Palette(9).ToArgb() }, new[] { props.FirstAngle, props.SecondAngle, props.LineColorValue.ToArgb(), props.FillColorValue.ToArgb() });
+                using (var page = Drawn(chord))
+                    Assert.Equal(new[] { Palette(9).ToArgb(), 1 }, new[] { page.GetPixel(125, 100).ToArgb(), System.Math.Sign(Rows(page, Palette(12)) - 100) });
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+                var pasted = Assert.IsType<Chord>(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes[1]);
+                Assert.Equal(new[] { 45, 225, Palette(9).ToArgb() }, new[] { (int)System.Math.Round(pasted.StartAngle), (int)System.Math.Round(pasted.SweepAngle), pasted.ShapeFillColor.ToArgb() });
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 29: after the Selector toolbar button a click selects an object and drags it.
         [Fact]
         public void TheSelectorThenAClickSelectsAndDragsAnObject()
@@ -768,7 +820,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 65: a bit lamp and a meter on RegC with major division 8 and needle colour 12, drawn in a project's
+        // Issue 65: a bit lamp and a meter on RegC with major division 8, needle colour 12 (and background 5, issue 106), drawn in a project's
         // designer, come back after File > Save, Close project and the start page's recent project: the lamp a lamp
         // (object type 62, which the screen reader reads as a lamp), the meter with its tag, division and colour.
         [Fact]
@@ -792,6 +844,7 @@ namespace Tests
                 meter.TagName = "RegC";
                 meter.Divisions.MajorDivision = 8;
                 meter.NeedleColor = "12";
+                meter.MeterBGColor = "5";
                 GridEdited(mdi);
 
                 Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
@@ -804,7 +857,7 @@ namespace Tests
                 mdi.ShowSelectedScreen(1);
                 Click(mdi, 100, 250);
                 meter = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
-                Assert.Equal(new object[] { "RegC", (byte)8, "12" }, new object[] { meter.TagName, meter.Divisions.MajorDivision, meter.NeedleColor });
+                Assert.Equal(new object[] { "RegC", (byte)8, "12", "5" }, new object[] { meter.TagName, meter.Divisions.MajorDivision, meter.NeedleColor, meter.MeterBGColor });
             }
             finally
             {
@@ -812,6 +865,26 @@ namespace Tests
                 main.Dispose();
                 Directory.Delete(dir, true);
             }
+        }
+
+        // Issue 106: a new historical trend's grid shows the white background it is drawn on; given background 5 it is
+        // drawn on 5.
+        [Fact]
+        public void AHistoricalTrendStartsOnWhiteAndIsDrawnOnItsBackground()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape trend = Draw(mdi, "msmiHistoricalTrend_Click");
+                var props = Assert.IsType<HistoricalTrendProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                Assert.Equal(CommonConstants.GetColorIndex(System.Drawing.Color.White).ToString(), props.TrendBgColorIndex);
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), Drawn(trend).GetPixel(185, 155).ToArgb());
+                props.TrendBgColorIndex = "5";
+                GridEdited(mdi);
+                Assert.Equal(Palette(5).ToArgb(), Drawn(trend).GetPixel(185, 155).ToArgb());
+            }
+            finally { mdi.Close(); }
         }
 
         // Issue 76: a multilingual text given text colour 12, background 5, a border in colour 9 and a 20 pt font in its
