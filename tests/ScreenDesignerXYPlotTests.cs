@@ -122,6 +122,48 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 100: in a 545 project a Style 1 plot on colour 5, a Style 2 plot on colour 3 with its pasted copy and a new
+        // plot left white keep their backgrounds (the grid and the drawing read them) when the project is saved and opened.
+        [Fact]
+        public void AnXYPlotsBackgroundIsKeptAfterReopen()
+        {
+            DialogDriver.InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 545;
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(dir);
+            string file = System.IO.Path.Combine(dir, "XY" + CommonConstants.ProjectExtension);
+            using (var main = new Ixravik.PrizmMDI { ProjectFileName = file, ProjectName = "XY" })
+            try
+            {
+                typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+                MainWindowDriver.Call(main, "SetProduct", 545);
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                Form form = mdi.MdiChildren[0];
+                foreach (var plot in new[] { new { Style = "style1ToolStripMenuItem_Click", X = 10, Colour = "5" }, new { Style = "style1ToolStripMenuItem_Click", X = 210, Colour = "" },
+                    new { Style = "style2ToolStripMenuItem_Click", X = 110, Colour = "3" } })
+                {
+                    DialogDriver.Run(form, plot.Style);
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, plot.X + (step == "OnMouseDown" ? 0 : 90), step == "OnMouseDown" ? 10 : 100, 0) });
+                    if (plot.Colour == "") continue;
+                    ((dynamic)Grid(mdi)).xyPlotBgColorIndex = plot.Colour;
+                    Edited(mdi);
+                }
+                Assert.Empty(DialogDriver.Run(mdi, "msmiCopy_Click").Concat(DialogDriver.Run(mdi, "msmiPaste_Click")));
+                string white = CommonConstants.GetColorIndex(System.Drawing.Color.White).ToString();
+                Assert.Equal(new[] { "5", white, "3", "3" }, main.ProjectScreens[0].ScreenShapes.Cast<XYTrend>().Select(p => p.ShapeBgColor.ToString()));
+                Assert.True(main.SaveProject(false));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                var screen = main.ProjectScreens[0];
+                Assert.Equal(new[] { "5", white, "3", "3" }, screen.ScreenShapes.Cast<XYTrend>().Select(p => p.ShapeBgColor.ToString()));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            finally { System.IO.Directory.Delete(dir, true); }
+        }
+
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click", typeof(xyPlotProperties))]
         [InlineData("style2ToolStripMenuItem_Click", typeof(xyPlotPropertiesNEwStyle))]

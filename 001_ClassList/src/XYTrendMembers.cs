@@ -315,6 +315,9 @@ namespace ClassList
             // (DrawObjectLabel draws it while ShapeDrawFlag is set).
             _shapeEV3Shape._Border = 1;
             ShapeDrawFlag = true;
+            // A white background (the grid's xyPlotBgColorIndex), as the other objects start black on white;
+            // here, not in SetDefaultProperties, which ReadXML calls after the saved record is read in.
+            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(Color.White);
         }
 
         public XYTrend(int startX, int startY, int endX, int endY) : this()
@@ -326,7 +329,7 @@ namespace ClassList
         /// <summary>
         /// One X/Y tag pair and one point; the three reference lines of three points the grid falls back to
         /// (NoofRefLine, NoofPointinRefLine), with no tags, as the screen's XML and the copy constructor read them; a label
-        /// slot per project language, at least the nine the copy constructor copies; limits 0 to 100; a white background.
+        /// slot per project language, at least the nine the copy constructor copies; limits 0 to 100.
         /// </summary>
         private void SetDefaultProperties()
         {
@@ -378,8 +381,6 @@ namespace ClassList
             _xyPlotLowLimitValue_X = _xyPlotLowLimitValue_Y = 0;
             _xyPlotHighLimitValue_X = _xyPlotHighLimitValue_Y = 100;
             _xyPlotLblMappedFont = _Reference_Line_Label_MappedFont = SystemFonts.DefaultFont;
-            // A white background (the grid's xyPlotBgColorIndex), as the other objects start black on white.
-            _shapeEV3Shape._BGColor = CommonConstants.GetColorIndex(Color.White);
         }
     }
 }
