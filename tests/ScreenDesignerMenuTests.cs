@@ -62,6 +62,32 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 102: the copy gets copies of the screen's tasks (one before showing, two while showing) and of its local
+        // key: the same tasks under ids of their own, so a change to one screen's tasks leaves the other's as they were.
+        [Fact]
+        public void DuplicateCopiesTheScreensTasksAndLocalKeys()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                screen.BeforeShowingTaskIDList.Add(TaskManager.AddTask(TaskCode.Delay, 0, 500u));
+                screen.WhileShowingTaskIDList.Add(TaskManager.AddTask(TaskCode.GoToNextScreen));
+                screen.WhileShowingTaskIDList.Add(TaskManager.AddTask(TaskCode.Delay, 0, 700u));
+                screen.SetScreenKeysList(new System.Collections.Generic.List<GlobalKeys> { new GlobalKeys(TaskCode.GoToPreviousScreen, (byte)3) });
+                DialogDriver.Run(mdi, "msmiDuplicate_Click");
+                var copy = mdi.GetScreenData(mdi.ScreenInformationList[1].usScrNumber);
+                var keys = new[] { screen, copy }.Select(s => Assert.Single(s.ScreenKeys)).ToArray();
+                System.Func<ClassList.Screen, GlobalKeys, int[]> ids = (s, k) => s.BeforeShowingTaskIDList.Concat(s.WhileShowingTaskIDList).Concat(s.AfterHidingTaskIDList).Concat(k.PressTaskIDList).ToArray();
+                int[] source = ids(screen, keys[0]), copied = ids(copy, keys[1]);
+                Assert.Equal(new[] { 1, 2, 0 }, new[] { copy.BeforeShowingTaskIDList.Count, copy.WhileShowingTaskIDList.Count, copy.AfterHidingTaskIDList.Count });
+                Assert.Equal(source.Select(i => TaskManager.GetTaskCode(i)), copied.Select(i => TaskManager.GetTaskCode(i)));
+                Assert.Empty(source.Intersect(copied));
+                Assert.Equal(keys[0].FirstKeyNumber, keys[1].FirstKeyNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
         [Fact]
         public void FlipIsOfferedAgainForOneShapeAfterTheLayoutMenuOpenedWithTwo()
         {

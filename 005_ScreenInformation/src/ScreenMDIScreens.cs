@@ -512,8 +512,8 @@ namespace ScreenInformation
 
         /// <summary>
         /// Duplicate: the screen before pIndex is copied under the new name and number, with its
-        /// description, password and bookmark and a copy of each of its shapes (through the shape's
-        /// copy constructor, as paste copies).
+        /// description, password and bookmark, a copy of each of its shapes (through the shape's
+        /// copy constructor, as paste copies) and copies of its screen tasks and local keys.
         /// </summary>
         private void ScreenData_DuplicateScreen(int pProjectID, string pScreenName, int pScreenNumber, int pIndex)
         {
@@ -532,6 +532,11 @@ namespace ScreenInformation
                 System.Reflection.ConstructorInfo copy = objShape.GetType().GetConstructor(new System.Type[] { objShape.GetType() });
                 objScreen.ScreenShapes.Add(copy != null ? copy.Invoke(new object[] { objShape }) : objShape);
             }
+            // Task ids point into the project's one task table: the copy's screen tasks and keys are new tasks.
+            objSource.BeforeShowingTaskIDList.ForEach(id => objScreen.BeforeShowingTaskIDList.Add(TaskManager.CopyTask(id)));
+            objSource.WhileShowingTaskIDList.ForEach(id => objScreen.WhileShowingTaskIDList.Add(TaskManager.CopyTask(id)));
+            objSource.AfterHidingTaskIDList.ForEach(id => objScreen.AfterHidingTaskIDList.Add(TaskManager.CopyTask(id)));
+            objScreen.SetScreenKeysList(objSource.ScreenKeys);
         }
 
         /// <summary>Compiles every screen; their errors and warnings make the error list.</summary>
