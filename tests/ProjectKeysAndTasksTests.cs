@@ -144,5 +144,19 @@ namespace Tests
                 Assert.Equal(iProductID == 721, keys.DropDownItems[0].Enabled);
             }
         }
+
+        // Keys > Local keys likewise: on a 545 the window had no keys and its Add Task threw (GetKeyIndex), ending the program.
+        [Fact]
+        public void LocalKeysAreOfferedForThePrizm720AndNotForThe545()
+        {
+            foreach (int iProductID in new[] { 721, 545 })
+            {
+                PrizmMDI main = NewProject(iProductID);
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                MainWindowDriver.Call(main, "UpdateMenuState");
+                var keys = (ToolStripMenuItem)main.MainMenuStrip.Items.Cast<ToolStripItem>().First(m => m.Text == "&Keys");
+                Assert.Equal(iProductID == 721, keys.DropDownItems[1].Enabled);
+            }
+        }
     }
 }

@@ -20,8 +20,8 @@ namespace Ixravik
         private MenuStrip _menuMain;
         /// <summary>Items that need an open project.</summary>
         private readonly List<ToolStripMenuItem> _projectMenuItems = new List<ToolStripMenuItem>();
-        /// <summary>Keys > Global keys: offered for a unit with function keys.</summary>
-        private ToolStripMenuItem _mnuGlobalKeys;
+        /// <summary>Keys > Global keys and Local keys: offered for a unit with function keys.</summary>
+        private ToolStripMenuItem _mnuGlobalKeys, _mnuLocalKeys;
         /// <summary>Dialogs and controls of the open project, by menu item.</summary>
         private readonly Dictionary<string, object> _keptDialogs = new Dictionary<string, object>();
         private ScreenInformation.ScreenMDI _screenDesigner;
@@ -99,7 +99,7 @@ namespace Ixravik
 
             ToolStripMenuItem mnuKeys = AddMenu("&Keys");
             _mnuGlobalKeys = AddItem(mnuKeys, "&Global keys...", true, delegate { ShowFresh("UCGlobalKeys720", "Global keys", NewGlobalKeys720); });
-            AddItem(mnuKeys, "&Local keys...", true, delegate { ShowForScreen("UCLocalKeys", "Local keys of ", NewLocalKeys); });
+            _mnuLocalKeys = AddItem(mnuKeys, "&Local keys...", true, delegate { ShowForScreen("UCLocalKeys", "Local keys of ", NewLocalKeys); });
 
             ToolStripMenuItem mnuTasks = AddMenu("T&asks");
             AddItem(mnuTasks, "&Screen tasks...", true, delegate { ShowForScreen("TasksControl", "Tasks of ", NewTasksControl); });
@@ -204,7 +204,7 @@ namespace Ixravik
         {
             foreach (ToolStripMenuItem mnuItem in _projectMenuItems)
                 mnuItem.Enabled = _projectOpen;
-            _mnuGlobalKeys.Enabled = _projectOpen && CommonConstants.IsProductSupportsFunctionKeys(CommonConstants.ProductDataInfo.iProductID);
+            _mnuGlobalKeys.Enabled = _mnuLocalKeys.Enabled = _projectOpen && CommonConstants.IsProductSupportsFunctionKeys(CommonConstants.ProductDataInfo.iProductID);
         }
 
         private void OpenProjectFromFile()
