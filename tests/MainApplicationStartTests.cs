@@ -87,8 +87,8 @@ namespace Tests
                     Assert.False(string.IsNullOrEmpty(node._strModel));
                 var items = Get<List<ToolStripMenuItem>>(main, "_projectMenuItems");
                 Assert.NotEmpty(items);
-                // Global keys only for a unit with function keys (issue 64).
-                Assert.All(items, item => Assert.True(item.Enabled || item.Text == "&Global keys...", item.Text));
+                // Global and local keys only for a unit with function keys (issues 64, 102).
+                Assert.All(items, item => Assert.True(item.Enabled || item.Text == "&Global keys..." || item.Text == "&Local keys...", item.Text));
             }
             finally
             {
