@@ -77,6 +77,12 @@ namespace Ixravik
             return dsTags.Tables[strModule];
         }
 
+        /// <summary>The address of a module's tag definition row in a slot: prefix + two-digit slot + register address.</summary>
+        private static string ExpansionTagAddress(DataRow pdrTag, int piSlot)
+        {
+            return pdrTag["Prefix"].ToString() + piSlot.ToString("00") + pdrTag["RegisterAddress"].ToString();
+        }
+
         /// <summary>
         /// The tags of the module put in a slot (ConfigurePLC.addExpantionTag), when the user chose
         /// to add them automatically: one tag a row of the module's table in the tag definitions,
@@ -94,7 +100,7 @@ namespace Ixravik
             foreach (DataRow dr in dtModule.Rows)
             {
                 string strPrefix = dr["Prefix"].ToString();
-                string strAddress = strPrefix + psSlot.ToString("00") + dr["RegisterAddress"].ToString();
+                string strAddress = ExpansionTagAddress(dr, psSlot);
                 if (lstTags.Exists(t => t._TagAddress == strAddress))
                     continue;
                 CommonConstants.Prizm3TagStructure objTag = new CommonConstants.Prizm3TagStructure();

@@ -115,7 +115,7 @@ namespace Ixravik
             {
                 DataTable dtModule = GetExpansionModuleTags((short)((CommonConstants.PlcModuleInfo)PlcModuleList[i]).intModuleType, sModuleType);
                 foreach (DataRow dr in dtModule == null ? new DataRow[0] : dtModule.Select())
-                    lstAddresses.Add(dr["Prefix"].ToString() + (i + 1).ToString("00") + dr["RegisterAddress"]);
+                    lstAddresses.Add(ExpansionTagAddress(dr, i + 1));
             }
             ArrayList alErrors = new ArrayList();
             foreach (CommonConstants.Prizm3TagStructure objTag in ProjectTags())

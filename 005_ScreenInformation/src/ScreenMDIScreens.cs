@@ -615,12 +615,13 @@ namespace ScreenInformation
             // The pages of the screens before it are written too: their tag files are numbered in that order (x0.xml, ...).
             foreach (CommonConstants.ScreenInfo objInfo in lstScreens.FindAll(s => s.usScrNumber <= pScreenNumber))
             {
-                GetScreenData(objInfo.usScrNumber).ScreenName = objInfo.strScrName;
+                ClassList.Screen objScreen = GetScreenData(objInfo.usScrNumber);
+                objScreen.ScreenName = objInfo.strScrName;
                 // The page's background is the screen's colour, which its record holds (as the main application sets it).
-                ClassList.Screen.Prizm3ScreenHeader objHeader = GetScreenData(objInfo.usScrNumber).Prizm3ScreenStructure;
+                ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
                 objHeader._ScreenBgColorIndex = objInfo.btBGColor;
-                GetScreenData(objInfo.usScrNumber).Prizm3ScreenStructure = objHeader;
-                GetScreenData(objInfo.usScrNumber).GenerateHTMLPages(ProjectFolder);
+                objScreen.Prizm3ScreenStructure = objHeader;
+                objScreen.GenerateHTMLPages(ProjectFolder);
             }
             string strPage = System.IO.Path.Combine(ProjectFolder, "HTML", "h" + CommonConstants._sequencialScreenMap[pScreenNumber] + ".html");
             System.Windows.Forms.MessageBox.Show(this, "The HTML page of " + GetScreenData(pScreenNumber).ScreenName + " is " + strPage + ".", Text,
