@@ -4,6 +4,8 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: Tests.DisposeLeftForms]
+
 namespace Tests
 {
     // Drives the main application's dialogs as the user does: shows them, fills controls, runs the
@@ -121,6 +123,18 @@ namespace Tests
             var host = new Form();
             host.Controls.Add(pControl);
             return Show(host);
+        }
+    }
+
+    // After each test the forms it left shown are disposed on its thread (a hosted screen designer is only hidden
+    // when closed): left to Mono's finalizer thread, their controls were torn down there while a later test ran.
+    [AttributeUsage(AttributeTargets.Assembly)]
+    sealed class DisposeLeftFormsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                form.Dispose();
         }
     }
 }

@@ -386,6 +386,8 @@ namespace Tests
         [Fact]
         public void ACustomKeypadsRowsColumnsColoursAndLabelAreSetInItsGridAndKept()
         {
+            // A unit of free positions: on one of a fixed grid (left by another test) the keypad is put on the grid's cells.
+            DialogDriver.InProgramFolder();
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
