@@ -108,7 +108,7 @@ namespace Tests
             catch (MissingMemberException) { return pBox.Text; }
         }
 
-        static IEnumerable<Form> OpenForms()
+        internal static IEnumerable<Form> OpenForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;
         }
@@ -133,7 +133,7 @@ namespace Tests
     {
         public override void After(MethodInfo methodUnderTest)
         {
-            foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+            foreach (Form form in new List<Form>(DialogDriver.OpenForms()))
                 form.Dispose();
         }
     }
