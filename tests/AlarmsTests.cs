@@ -549,7 +549,7 @@ namespace Tests
             InProgramFolder(545);
             CommonConstants.SelectedProjectID = 5454;
             string file = Path.Combine(Path.GetTempPath(), "ackimport_" + System.Guid.NewGuid().ToString("N") + CommonConstants.ProjectExtension);
-            string csv = Path.Combine(Path.GetTempPath(), "ackimport_" + System.Guid.NewGuid().ToString("N") + ".csv");
+            string csv = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ackimport_" + System.Guid.NewGuid().ToString("N"))).FullName, "alarms.csv");
             string log = Path.Combine(System.Windows.Forms.Application.StartupPath, ExceptionLogger.LogFileName);
             long lLogged = File.Exists(log) ? new FileInfo(log).Length : 0;
             using (var main = new PrizmMDI { ProjectFileName = file, ProjectName = "AckImport" })
@@ -581,12 +581,24 @@ namespace Tests
                     {
                         if (f.Text == "Select a File")
                         {
-                            foreach (Control c in f.Controls)
-                                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                                    c.Text = csv;
-                            foreach (Control c in f.Controls)
-                                if (c is Button && c.Text == "Open")
-                                    ((Button)c).PerformClick();
+                            // The file's folder is opened first, then the file picked: the dialog may show the
+                            // folder it was last left in, or its Desktop, where Mono's dialog takes no full path.
+                            // Before each click the dialog's own work (Mono's thumbnails of the pictures in the
+                            // folder shown, which a click in the midst of hangs) is let run.
+                            foreach (string strTyped in new[] { Path.GetDirectoryName(csv), csv })
+                            {
+                                for (int i = 0; i < 25; i++)
+                                {
+                                    System.Windows.Forms.Application.DoEvents();
+                                    System.Threading.Thread.Sleep(20);
+                                }
+                                foreach (Control c in f.Controls)
+                                    if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                                        c.Text = strTyped;
+                                foreach (Control c in f.Controls)
+                                    if (c is Button && c.Text == "Open")
+                                        ((Button)c).PerformClick();
+                            }
                             return;
                         }
                         var alarms = (UCNewAlarm)f.Controls[0];
@@ -621,7 +633,7 @@ namespace Tests
                 Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
             File.Delete(file);
-            File.Delete(csv);
+            Directory.Delete(Path.GetDirectoryName(csv), true);
         }
 
         [Fact]

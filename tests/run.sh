@@ -8,9 +8,6 @@ out=$(mktemp)
 # The runner runs beside Tests.dll and in its app domain, so the program's folder (Application.StartupPath,
 # where the data files are copied) is tests/bin/Debug, as it is for the program.
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit* tests/bin/Debug/
-# Mono's file dialog does not take a file (its Open does nothing) when HOME is not set, as in CI: a run
-# without HOME is given an empty one.
-export HOME="${HOME:-$(mktemp -d)}"
 # A native crash in libgdiplus (a font freed twice, seen in some runs) ends a run with no summary and leaves
 # Mono hanging in its crash report, as its finalizers at exit can after the summary. Such a runner, its
 # xvfb-run and Xvfb are killed as a group 30 s after the summary or the crash, and a run with no summary
