@@ -135,6 +135,47 @@ namespace Tests
             System.IO.Directory.Delete(dir, true);
         }
 
+        // Issue 117: an interrupt program's group, Group B for channel 7 falling (another program's channel in group A),
+        // comes back with its channel when the project is opened again.
+        [Fact]
+        public void TheInterruptGroupsComeBackAfterReopen()
+        {
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groups_" + System.Guid.NewGuid().ToString("N"))).FullName;
+            string file = System.IO.Path.Combine(dir, "Groups" + CommonConstants.ProjectExtension);
+            using (var main = NewMain(920))
+            {
+                main.ProjectFileName = file;
+                main.ProjectName = "Groups";
+                NewProgram(main, "P_HW", 0, "rdBtnHWInterrupt");
+                NewProgram(main, "P_HW2", 0, "rdBtnHWInterrupt");
+                Menu(main, "ShowChannelConfig", f =>
+                {
+                    if (f is HWIntr_Config)
+                    {
+                        var grid = Get<DataGridView>(f, "gridViewControl");
+                        Click(f, "tsbChannelConfig_Click");
+                        grid.CurrentCell = grid.Rows[1].Cells[0];
+                        Click(f, "tsbChannelConfig_Click");
+                        return;
+                    }
+                    bool blFirst = f.Text.Contains("[ P_HW ]");
+                    if (blFirst)
+                        Get<ComboBox>(f, "CBGroup").SelectedIndex = 1;
+                    Get<DataGridView>(f, "dataGridView1").Rows[blFirst ? 2 : 1].Cells[blFirst ? 2 : 1].Value = true;
+                    Get<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                Assert.Equal(new[] { 1, 0 }, main.LadderBlocks.ConvertAll(b => b.GrpNumber));
+                var channel = (CommonConstants.HWChannel_ConfigInfo)Assert.Single(main.LadderBlocks[0].ListChannelInfo);
+                Assert.True(channel.btChannelNumber == 7 && channel.bFallingEdge && !channel.bRisingEdge);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            System.IO.Directory.Delete(dir, true);
+        }
+
         [Fact]
         public void AChildSfcIsOfferedItsParentAndCounted()
         {

@@ -803,7 +803,7 @@ namespace Ixravik
 
         /// <summary>
         /// The programs of a project file made again, as New program makes them, with their files (before a
-        /// sheet reads them) and their interrupt channels.
+        /// sheet reads them) and their interrupt groups (of their LadderBlock rows) and channels.
         /// </summary>
         private void ReadPrograms(DataSet pDataSet)
         {
@@ -816,6 +816,8 @@ namespace Ixravik
                 File.WriteAllText(ProgramFile(hProgram, false), drProgram["Source"].ToString());
                 File.WriteAllText(ProgramFile(hProgram, true), drProgram.Table.Columns.Contains("Locals") ? drProgram["Locals"].ToString() : "");
             }
+            foreach (CommonConstants.LadderScreenInfo objBlock in ReadRecords<CommonConstants.LadderScreenInfo>(pDataSet, "LadderBlock"))
+                LadderBlocks.FindAll(b => b.LadderBlockName == objBlock.LadderBlockName).ForEach(b => b.GrpNumber = objBlock.GrpNumber);
             if (pDataSet.Tables["ProgramChannel"] == null)
                 return;
             foreach (DataRow drChannel in pDataSet.Tables["ProgramChannel"].Rows)
