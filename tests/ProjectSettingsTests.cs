@@ -449,6 +449,48 @@ namespace Tests
             }
         }
 
+        // Issue 117: Gateway > Control word's Cancel leaves the control words as they were; OK keeps the change, also
+        // after reopen.
+        [Fact]
+        public void AControlWordChangeIsKeptByOkAndNotByCancel()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages);
+            string file = main.ProjectFileName;
+            try
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Press", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 1, _btPLCCode = 187, _usAddress = 1, _btRegLength = (byte)'4' });
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Drive", _strProtocol = "FlexiLogics", _strModel = "FL005", _btPort = 2, _btPLCCode = 187, _usAddress = 2, _btRegLength = (byte)'4' });
+                main.GatewayControlWords.Add(new GwyContolWordInfo { iComPort = 1, iPlc_Code = 187, iNodeAddress = 1, strAddress = "D0010", strPrefix = "D" });
+                // Block 1's word moved to the Drive's register 20, then the dialog's button.
+                Func<string, List<string>> change = button => ClickMenu(main, "Gateway", "Control word", new Dictionary<string, Action<Form>>
+                {
+                    { "Gwy_ControlWord", f =>
+                        {
+                            var grid = Get<DataGridView>(f, "gridViewControl");
+                            grid.CurrentCell = grid.Rows[0].Cells[1];
+                            Get<ComboBox>(f, "cbGridView").SelectedItem = "FlexiLogics : Drive";
+                            grid.CurrentCell = grid.Rows[0].Cells[2];
+                            Click(f, "btGridView_Click");
+                            Click(f, button);
+                        } },
+                    { "GwyAddressUI", f => { Get<TextBox>(f, "tbxNumber").Text = "20"; Click(f, "btnOK_Click"); } },
+                });
+                Assert.Empty(change("btCancel_Click"));
+                Assert.Equal(new object[] { 1, 1, "D0010" }, new object[] { main.GatewayControlWords[0].iComPort, main.GatewayControlWords[0].iNodeAddress, main.GatewayControlWords[0].strAddress });
+                Assert.Empty(change("btnOk_Click"));
+                SaveCloseOpen(main);
+                GwyContolWordInfo word = Assert.Single(main.GatewayControlWords);
+                Assert.Equal(new object[] { 2, 2 }, new object[] { word.iComPort, word.iNodeAddress });
+                Assert.EndsWith("20", word.strAddress);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void AVerticalProjectIsSavedVerticalWithItsScreenSaverAndClosesRightAfterSavingWithoutAsking()
         {

@@ -148,8 +148,9 @@ namespace Ixravik
         //##############################################################################  
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // Edits are written into the shared list as they are made, so closing adds nothing
-            // more.
+            // Edits are written into the list handed in as they are made; the caller reads
+            // m_b_RetValue to keep them.
+            m_b_RetValue = true;
             Close();
         }
 
@@ -162,7 +163,6 @@ namespace Ixravik
         //##############################################################################  
         private void btCancel_Click(object sender, EventArgs e)
         {
-            // Closing does not undo edits already written into the shared list.
             Close();
         }
 

@@ -67,16 +67,23 @@ namespace Ixravik
         }
 
         /// <summary>
-        /// The control words of the gateway, one per block of sixteen mappings: the list of the
-        /// project, with the first block's word when it has none yet.
+        /// The control words of the gateway, one per block of sixteen mappings: the dialog edits a
+        /// copy of the project's list (with the first block's word when it has none yet), which OK
+        /// makes the project's.
         /// </summary>
         private void ShowGatewayControlWord()
         {
             UpdateGatewayPLC();
             if (GatewayControlWords.Count == 0)
                 GatewayControlWords.Add(new GwyContolWordInfo());
-            using (Gwy_ControlWord frmControlWord = new Gwy_ControlWord(GatewayPLC, GatewayControlWords))
+            List<GwyContolWordInfo> lstWords = GatewayControlWords.ConvertAll(w => new GwyContolWordInfo { iComPort = w.iComPort, iNodeAddress = w.iNodeAddress,
+                iPlc_Code = w.iPlc_Code, strAddress = w.strAddress, strPrefix = w.strPrefix, strSuffix = w.strSuffix });
+            using (Gwy_ControlWord frmControlWord = new Gwy_ControlWord(GatewayPLC, lstWords))
+            {
                 frmControlWord.ShowDialog(this);
+                if (frmControlWord.m_b_RetValue)
+                    GatewayControlWords = lstWords;
+            }
         }
 
         /// <summary>The error bits of the gateway's ports (COM1 and COM2): the dialog edits a copy, which OK makes the project's.</summary>
