@@ -176,6 +176,38 @@ namespace Tests
             System.IO.Directory.Delete(dir, true);
         }
 
+        // Issue 117: in a native ladder project (the FL005's other choice than IEC61131-3) a program's sheet hosts the
+        // editor of its language, and what is typed there is saved with the project and comes back after reopen.
+        [Fact]
+        public void ANativeProjectsSheetKeepsWhatIsTypedAfterReopen()
+        {
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "native_" + System.Guid.NewGuid().ToString("N"))).FullName;
+            string file = System.IO.Path.Combine(dir, "Native" + CommonConstants.ProjectExtension);
+            using (var main = NewMain(920))
+            {
+                main.ProjectFileName = file;
+                main.ProjectName = "Native";
+                NewProgram(main, "Rungs", 0, "rdBtnMain");
+                System.Func<ScreenInformation.ScreenForm> fnSheet = () =>
+                {
+                    var mdi = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                    mdi.ShowSelectedScreen(main.ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, "Rungs"));
+                    return mdi.ScreenObjects.Single(s => s.ScreenName == "Rungs");
+                };
+                Call(main, "ShowScreenDesigner");
+                fnSheet().m_Ctrl.Controls.OfType<TextBox>().Single().Text = "|--[Start]--(Run)";
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                Call(main, "ShowScreenDesigner");
+                Assert.IsType<W5.EditLD>(fnSheet().m_Ctrl);
+                Assert.Equal("|--[Start]--(Run)", fnSheet().m_Ctrl.GetText().Trim());
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            System.IO.Directory.Delete(dir, true);
+        }
+
         [Fact]
         public void AChildSfcIsOfferedItsParentAndCounted()
         {

@@ -568,7 +568,7 @@ namespace Ixravik
                 WriteRecords(ds, "Language", CommonConstants.LanguageIdList);
                 WriteRecords(ds, "LadderBlock", LadderBlocks);
                 // The open sheets write their programs first (ScreenForm.SaveProgram, as a sheet closing does).
-                if (CommonConstants.g_Support_IEC_Ladder && _screenDesigner != null && !_screenDesigner.IsDisposed)
+                if (_screenDesigner != null && !_screenDesigner.IsDisposed)
                     _screenDesigner.ScreenObjects.FindAll(f => f.Type == ScreenType.LogicSheet).ForEach(f => f.SaveProgram());
                 WritePrograms(ds);
                 WriteRecords(ds, "PlcHeader", new CommonConstants.PlcModuleHeaderInfo[] { PlcHeaderInfo });

@@ -49,7 +49,7 @@ namespace ScreenInformation
 
             if (Type == ClassList.ScreenType.LogicSheet)
             {
-                if (ClassList.CommonConstants.g_Support_IEC_Ladder == true)
+                // A program's sheet hosts the editor of its language, in a native ladder project too.
                 {
                     Cursor = Cursors.WaitCursor;
                     bool bRet = false;

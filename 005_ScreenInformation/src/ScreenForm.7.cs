@@ -737,8 +737,8 @@ namespace ScreenInformation
 
         private void ScreenForm_Closed(object sender, System.EventArgs e)
         {
-            // Without IEC support nothing is saved on close.
-            if (CommonConstants.g_Support_IEC_Ladder)
+            // Without IEC support only a logic sheet saves its program on close.
+            if (CommonConstants.g_Support_IEC_Ladder || Type == ClassList.ScreenType.LogicSheet)
             {
                 // Online or simulation sessions are never saved on close; only components are
                 // disposed.
