@@ -135,6 +135,79 @@ namespace Tests
             System.IO.Directory.Delete(dir, true);
         }
 
+        // Issue 117: an interrupt program's group, Group B for channel 7 falling (another program's channel in group A),
+        // comes back with its channel when the project is opened again.
+        [Fact]
+        public void TheInterruptGroupsComeBackAfterReopen()
+        {
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "groups_" + System.Guid.NewGuid().ToString("N"))).FullName;
+            string file = System.IO.Path.Combine(dir, "Groups" + CommonConstants.ProjectExtension);
+            using (var main = NewMain(920))
+            {
+                main.ProjectFileName = file;
+                main.ProjectName = "Groups";
+                NewProgram(main, "P_HW", 0, "rdBtnHWInterrupt");
+                NewProgram(main, "P_HW2", 0, "rdBtnHWInterrupt");
+                Menu(main, "ShowChannelConfig", f =>
+                {
+                    if (f is HWIntr_Config)
+                    {
+                        var grid = Get<DataGridView>(f, "gridViewControl");
+                        Click(f, "tsbChannelConfig_Click");
+                        grid.CurrentCell = grid.Rows[1].Cells[0];
+                        Click(f, "tsbChannelConfig_Click");
+                        return;
+                    }
+                    bool blFirst = f.Text.Contains("[ P_HW ]");
+                    if (blFirst)
+                        Get<ComboBox>(f, "CBGroup").SelectedIndex = 1;
+                    Get<DataGridView>(f, "dataGridView1").Rows[blFirst ? 2 : 1].Cells[blFirst ? 2 : 1].Value = true;
+                    Get<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                Assert.Equal(new[] { 1, 0 }, main.LadderBlocks.ConvertAll(b => b.GrpNumber));
+                var channel = (CommonConstants.HWChannel_ConfigInfo)Assert.Single(main.LadderBlocks[0].ListChannelInfo);
+                Assert.True(channel.btChannelNumber == 7 && channel.bFallingEdge && !channel.bRisingEdge);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            System.IO.Directory.Delete(dir, true);
+        }
+
+        // Issue 117: in a native ladder project (the FL005's other choice than IEC61131-3) a program's sheet hosts the
+        // editor of its language, and what is typed there is saved with the project and comes back after reopen.
+        [Fact]
+        public void ANativeProjectsSheetKeepsWhatIsTypedAfterReopen()
+        {
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "native_" + System.Guid.NewGuid().ToString("N"))).FullName;
+            string file = System.IO.Path.Combine(dir, "Native" + CommonConstants.ProjectExtension);
+            using (var main = NewMain(920))
+            {
+                main.ProjectFileName = file;
+                main.ProjectName = "Native";
+                NewProgram(main, "Rungs", 0, "rdBtnMain");
+                System.Func<ScreenInformation.ScreenForm> fnSheet = () =>
+                {
+                    var mdi = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                    mdi.ShowSelectedScreen(main.ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, "Rungs"));
+                    return mdi.ScreenObjects.Single(s => s.ScreenName == "Rungs");
+                };
+                Call(main, "ShowScreenDesigner");
+                fnSheet().m_Ctrl.Controls.OfType<TextBox>().Single().Text = "|--[Start]--(Run)";
+                Assert.Empty(Item(main, "File>Save", f => { }));
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+
+                Call(main, "ShowScreenDesigner");
+                Assert.IsType<W5.EditLD>(fnSheet().m_Ctrl);
+                Assert.Equal("|--[Start]--(Run)", fnSheet().m_Ctrl.GetText().Trim());
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+            System.IO.Directory.Delete(dir, true);
+        }
+
         [Fact]
         public void AChildSfcIsOfferedItsParentAndCounted()
         {
