@@ -118,6 +118,10 @@ namespace ClassList
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1]).ShapeName = CommonConstants.StrHoldoff;
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.HOLDOFF;
                         break;
+                    case DrawingObjects.MOMENTARY:
+                        _bw.Task = Convert.ToString("Momentary");
+                        ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.MOMENTARY;
+                        break;
                     case DrawingObjects.WRITEVALUETOTAG:
                         _bw.Task = Convert.ToString(CommonConstants.WriteValueToTag);
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1]).ShapeName = CommonConstants.StrWriteValueToTag;

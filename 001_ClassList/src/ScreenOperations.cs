@@ -83,14 +83,14 @@ namespace ClassList
                     // A simple or go-to button presses the task its kind names; its tag and value (target screen) come from the property grid.
                     int iSimpleAction = Array.IndexOf(new[] { DrawingObjects.SET, DrawingObjects.RESET, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,
                         DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.HIDEPOPUPSCREEN,
-                        DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN }, pObject);
+                        DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.MOMENTARY }, pObject);
                     // A go-to button's task text, as the project reader (Screen.34) gives it, lets its grid offer the target.
                     if (pObject == DrawingObjects.GOTO || pObject == DrawingObjects.GOTOPOPUPSCREEN)
                         button.Task = pObject == DrawingObjects.GOTO ? "GoTo Screen" : "Goto Popup Screen";
                     if (iSimpleAction != -1)
                         button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(new[] { TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.ToggleBit,
                             TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.WriteValueToTag, TaskCode.AddaConstValueToTag, TaskCode.SubaConstValueFromTag, TaskCode.AddTagBToTagA,
-                            TaskCode.SubTagBFromTagA, TaskCode.PrintData, TaskCode.HidePopUpScreen, TaskCode.GoToScreen, TaskCode.GoToPopUpScreen }[iSimpleAction]) });
+                            TaskCode.SubTagBFromTagA, TaskCode.PrintData, TaskCode.HidePopUpScreen, TaskCode.GoToScreen, TaskCode.GoToPopUpScreen, TaskCode.TurnBitOn }[iSimpleAction]) });
                     return button;
             }
         }

@@ -159,6 +159,17 @@ namespace ScreenInformation
                         break;
                     #endregion
 
+                    #region For Simple Button -  MOMENTARY BIT
+
+                    case DrawingObjects.Momentary_Coil:
+                        EnableDisableFontToolbar(false, false, false, false,
+                                        false, false, false, false, false, false);
+                        lblProperties.Text = _screenMDIResource.GetString("strMomentaryBitProperties");
+                        floaty.Text = lblProperties.Text;
+                        GetSimpleButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+                    #endregion
+
                     #region For Navigation button
 
                     // The four navigation-button kinds share one reader and differ only in their

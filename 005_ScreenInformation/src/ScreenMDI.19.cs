@@ -353,6 +353,7 @@ namespace ScreenInformation
 					case ClassList.DrawingObjects.SimpleButtonToggleBit:
 					case ClassList.DrawingObjects.SimpleButtonHoldOnBit:
 					case ClassList.DrawingObjects.SimpleButtonHoldOffBit:
+					case ClassList.DrawingObjects.Momentary_Coil:
 					case ClassList.DrawingObjects.SimpleButtonWriteValToAdd:
 					case ClassList.DrawingObjects.SimpleButtonAddValToAdd:
 					case ClassList.DrawingObjects.SimpleButtonSubtractValfromAdd:
