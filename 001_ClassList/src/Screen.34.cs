@@ -192,6 +192,11 @@ namespace ClassList
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK;
                         break;
 
+                    case DrawingObjects.TransferRecipe:
+                    case DrawingObjects.UploadRecipe:
+                        ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = _bw._shapeID;
+                        break;
+
                     // This case sets no Task, so the value from ReadXML stays. It also forces the
                     // shape ID to BITBUTTON, which the object count below then uses.
                     default:

@@ -139,6 +139,7 @@ namespace ClassList
     || (pShape._shapeID == DrawingObjects.ACKNOWLEDGE_ALARM) || (pShape._shapeID == DrawingObjects.ACKNOWLEDGE_ALL_ALARMS)
     || (pShape._shapeID == DrawingObjects.NEXT_ALARM) || (pShape._shapeID == DrawingObjects.PREV_ALARM)
     || (pShape._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK) || (pShape._shapeID == DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK)
+    || (pShape._shapeID == DrawingObjects.TransferRecipe) || (pShape._shapeID == DrawingObjects.UploadRecipe)
     || (pShape._shapeID == DrawingObjects.SPEEDOMETER)
     || (pShape._shapeID == DrawingObjects.XYTREND))
 			{
@@ -223,6 +224,8 @@ namespace ClassList
     else if (pShape._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK)
      lShape = new BitWizard(((BitWizard)pShape));
     else if (pShape._shapeID == DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK)
+     lShape = new BitWizard(((BitWizard)pShape));
+    else if (pShape._shapeID == DrawingObjects.TransferRecipe || pShape._shapeID == DrawingObjects.UploadRecipe)
      lShape = new BitWizard(((BitWizard)pShape));
     else if (pShape._shapeID == DrawingObjects.SINGLEBARGRAPH)
      lShape = new SingleBargraph(((SingleBargraph)pShape));

@@ -709,6 +709,19 @@ namespace ScreenInformation
 
                     #endregion
 
+                    #region For Recipe buttons
+
+                    case DrawingObjects.TransferRecipe:
+                    case DrawingObjects.UploadRecipe:
+                        EnableDisableFontToolbar(false, false, false, false,
+                                                false, false, false, false, false, false);
+                        lblProperties.Text = _screenMDIResource.GetString("strRecipeButtonProperties");
+                        floaty.Text = lblProperties.Text;
+                        GetRecipeButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[lCnt]));
+                        break;
+
+                    #endregion
+
                     // Shapes without a dedicated reader get a plain DefaultProperties entry
                     // holding only a name. That keeps exactly one grid entry for each selected
                     // object.

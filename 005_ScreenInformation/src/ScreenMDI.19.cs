@@ -461,6 +461,10 @@ namespace ScreenInformation
 					case ClassList.DrawingObjects.CUSTOMKEYPAD:
 						SetCustomKeypadProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
+					case ClassList.DrawingObjects.TransferRecipe:
+					case ClassList.DrawingObjects.UploadRecipe:
+						SetRecipeButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
+
 					// Shape types with no dedicated setter here only have their name updated.
 					default:
 						((ClassList.Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[i])]).ShapeName = ((ScreenInformation.DefaultProperties)(_screenMDIObjects[i])).Name;

@@ -1,0 +1,81 @@
+using ClassList;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ScreenInformation
+{
+    /// <summary>
+    /// The Transfer Recipe and Upload Recipe buttons between their shape (a BitWizard) and their
+    /// property grid object (RecipeButtonProperties), in the way the simple buttons' are moved
+    /// (GetSimpleButtonProperties, SetSimpleButtonProperties). Tag A, tag B and the number of tags
+    /// are kept in the button's press task (copy recipe to PLC block, or PLC block to recipe).
+    /// </summary>
+    public partial class ScreenMDI : Form
+    {
+        /// <summary>Recipe buttons: loads a new grid object from the shape at pIndex.</summary>
+        private void GetRecipeButtonProperties(int pIndex)
+        {
+            BitWizard objButton = (BitWizard)this._screenMDIObjectList[pIndex];
+            this.LoadTagAndUndefinedTagInformation(false);
+            RecipeButtonProperties objProp = new RecipeButtonProperties(Convert.ToByte(objButton._shapeID));
+            objProp._isUndefinedTagPresent += new RecipeButtonProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);
+            objProp._addUndefinedTag += new RecipeButtonProperties.AddUndefinedTagAddress(this.tempObjBBProp__addUndefinedTag);
+            objProp.UpdateTagATagBBrowserList(this._screenMDIRegTagInformation);
+            objProp.ShapeID = objButton._shapeID;
+            objProp.Name = objButton.ShapeName = this.GetShapeName(Convert.ToByte(objButton._shapeID)) + objButton.ObjectID.ToString();
+            objProp.Id = objButton.ObjectID.ToString();
+            objProp.TopLeft = objButton.ShapeTL;
+            objProp.BottamRight = objButton.ShapeBR;
+            objProp.Size = objButton.ShapeSize;
+            objProp.OnTextBackgroundColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.OnTextColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoTxtColIndex);
+            objProp.OnTextFont = objButton.OnTextMappedFont;
+
+            // The grid starts on the first tags of its lists; a button whose task has its tags shows them.
+            List<int> lstPressTaskIDList = objButton.GetPressTaskIDList();
+            if (lstPressTaskIDList.Count > 0 && TaskManager.GetTagID1(lstPressTaskIDList[0]) != -1)
+            {
+                objProp.TagAAddrPrizm = this.GetTagAddress(TaskManager.GetTagID1(lstPressTaskIDList[0]));
+                objProp.TagBAddrPrizm = this.GetTagAddress(TaskManager.GetTagID2(lstPressTaskIDList[0]));
+                objProp.NoOfTags = Convert.ToInt16(TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(lstPressTaskIDList[0])].NumberOfBlocks);
+            }
+
+            objProp.Language = this.GetShapeLanguage(pIndex);
+            objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            // A new button keeps the text its grid shows (its kind's default), as the simple buttons do.
+            SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
+            this.SetKeyboardLayout(objProp.Language);
+            this._screenMDIObjects.Add(objProp);
+        }
+
+        /// <summary>Recipe buttons: stores the grid object, the reverse of GetRecipeButtonProperties.</summary>
+        private void SetRecipeButtonProperties(int pSelectedObjIndex, int pPropertyGridObjectIndex)
+        {
+            RecipeButtonProperties objProp = (RecipeButtonProperties)this._screenMDIObjects[pPropertyGridObjectIndex];
+            BitWizard objButton = (BitWizard)this._screenMDIObjectList[pSelectedObjIndex];
+            objButton.ShapeName = objProp.Name;
+            Point ptBottomRight = objProp.BottamRight;
+            Size objSize = objProp.Size;
+            this.SetRectangularBounds(pSelectedObjIndex, objProp.TopLeft, ref ptBottomRight, ref objSize);
+            objProp.BottamRight = ptBottomRight;
+            objProp.Size = objSize;
+
+            BitWizard.TextInfo objOnTextInfo = objButton.OnTextInfo;
+            objOnTextInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(objProp.OnTextBackgroundColorValue);
+            objOnTextInfo._txtinfoTxtColIndex = this.GetColorIndex(objProp.OnTextColorValue);
+            objButton.OnTextInfo = objOnTextInfo;
+            objButton.OnTextMappedFont = objProp.OnTextFont;
+
+            int iTaskID = objButton.GetPressTaskIDList()[0];
+            TaskManager.SetAddTagsSubTagsData(iTaskID, this.GetTagID(objProp.TagAAddrPrizm), this.GetTagID(objProp.TagBAddrPrizm));
+            TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(iTaskID)].NumberOfBlocks = Convert.ToUInt16(objProp.NoOfTags);
+
+            this.SetKeyboardLayout(objProp.Language);
+            int iLanguage = Math.Max(0, Array.IndexOf(List._listofLanguages, objProp.Language));
+            objButton.LanguageIndex = iLanguage;
+            SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
+        }
+    }
+}
