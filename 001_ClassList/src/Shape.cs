@@ -1147,13 +1147,17 @@ namespace ClassList
             if (!pTaskSet.Tables.Contains("Keys"))
                 pTaskSet.Tables.Add("Keys");
             System.Data.DataTable table = pTaskSet.Tables["Keys"];
-            foreach (string column in new string[] { "ObjID", "Press", "Pressed", "Released" })
+            foreach (string column in new string[] { "ObjID", "Press", "Pressed", "Released", "States" })
                 if (!table.Columns.Contains(column))
                     table.Columns.Add(column, typeof(string));
             return table;
         }
 
-        /// <summary>Adds the object's touch tasks as a row (ObjID, Press, Pressed, Released) of table Keys.</summary>
+        /// <summary>
+        /// Adds the object's touch tasks as a row (ObjID, Press, Pressed, Released) of table Keys; a word
+        /// button's per-state tasks go in States: each state's press, pressed and released lists
+        /// apart by ',', the states apart by '#'.
+        /// </summary>
         public virtual void WriteTaskInfoXML(FileStream pFileStream, string pFileName, System.Data.DataSet pTaskSet)
         {
             System.Data.DataTable table = TaskTable(pTaskSet);
@@ -1162,6 +1166,16 @@ namespace ClassList
             row["Press"] = TaskManager.TaskListToString(GetPressTaskIDList());
             row["Pressed"] = TaskManager.TaskListToString(GetPressedTaskIDList());
             row["Released"] = TaskManager.TaskListToString(GetReleasedTaskIDList());
+            WordWizard wizard = this as WordWizard;
+            if (wizard != null && wizard.PressTaskID != null)
+            {
+                List<string> states = new List<string>();
+                for (int i = 0; i < wizard.ComProp.btNoOfStates; i++)
+                    states.Add(TaskManager.TaskListToString(new List<int>(wizard.PressTaskID[i] ?? new int[0])) + "," +
+                        TaskManager.TaskListToString(new List<int>(wizard.PressedTaskID[i] ?? new int[0])) + "," +
+                        TaskManager.TaskListToString(new List<int>(wizard.ReleasedTaskID[i] ?? new int[0])));
+                row["States"] = string.Join("#", states.ToArray());
+            }
             table.Rows.Add(row);
         }
 
@@ -1176,6 +1190,18 @@ namespace ClassList
                     SetTouchScreenTasksListIDList(TaskManager.TaskListFromString(Convert.ToString(row["Press"])),
                         TaskManager.TaskListFromString(Convert.ToString(row["Pressed"])),
                         TaskManager.TaskListFromString(Convert.ToString(row["Released"])));
+                    WordWizard wizard = this as WordWizard;
+                    string[] states = Convert.ToString(row["States"]).Split('#');
+                    for (int i = 0; wizard != null && Convert.ToString(row["States"]) != "" && i < states.Length; i++)
+                    {
+                        string[] lists = states[i].Split(',');
+                        wizard.PressTaskID[i] = TaskManager.TaskListFromString(lists[0]).ToArray();
+                        wizard.PressedTaskID[i] = TaskManager.TaskListFromString(lists[1]).ToArray();
+                        wizard.ReleasedTaskID[i] = TaskManager.TaskListFromString(lists[2]).ToArray();
+                        wizard.TaskList4EachState[i].sNoOfPressTasks = wizard.PressTaskID[i].Length;
+                        wizard.TaskList4EachState[i].sNoOfPressedTasks = wizard.PressedTaskID[i].Length;
+                        wizard.TaskList4EachState[i].sNoOfReleaseTasks = wizard.ReleasedTaskID[i].Length;
+                    }
                     return;
                 }
             }
