@@ -118,6 +118,10 @@ namespace ClassList
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1]).ShapeName = CommonConstants.StrHoldoff;
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.HOLDOFF;
                         break;
+                    case DrawingObjects.MOMENTARY:
+                        _bw.Task = Convert.ToString("Momentary");
+                        ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.MOMENTARY;
+                        break;
                     case DrawingObjects.WRITEVALUETOTAG:
                         _bw.Task = Convert.ToString(CommonConstants.WriteValueToTag);
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1]).ShapeName = CommonConstants.StrWriteValueToTag;
@@ -186,6 +190,11 @@ namespace ClassList
                         _bw.Task = CommonConstants.CopyPrizmToPLC;
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1]).ShapeName = CommonConstants.CopyPrizmToPLC;
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK;
+                        break;
+
+                    case DrawingObjects.TransferRecipe:
+                    case DrawingObjects.UploadRecipe:
+                        ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = _bw._shapeID;
                         break;
 
                     // This case sets no Task, so the value from ReadXML stays. It also forces the

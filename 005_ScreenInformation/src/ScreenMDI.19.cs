@@ -353,6 +353,7 @@ namespace ScreenInformation
 					case ClassList.DrawingObjects.SimpleButtonToggleBit:
 					case ClassList.DrawingObjects.SimpleButtonHoldOnBit:
 					case ClassList.DrawingObjects.SimpleButtonHoldOffBit:
+					case ClassList.DrawingObjects.Momentary_Coil:
 					case ClassList.DrawingObjects.SimpleButtonWriteValToAdd:
 					case ClassList.DrawingObjects.SimpleButtonAddValToAdd:
 					case ClassList.DrawingObjects.SimpleButtonSubtractValfromAdd:
@@ -459,6 +460,10 @@ namespace ScreenInformation
 
 					case ClassList.DrawingObjects.CUSTOMKEYPAD:
 						SetCustomKeypadProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
+
+					case ClassList.DrawingObjects.TransferRecipe:
+					case ClassList.DrawingObjects.UploadRecipe:
+						SetRecipeButtonProperties(Convert.ToInt32(_screenMDISelectedObjList[i]), i); break;
 
 					// Shape types with no dedicated setter here only have their name updated.
 					default:
