@@ -64,6 +64,45 @@ namespace Tests
             return file;
         }
 
+        // A tag of the open project, of the unit or (pNode) of a node; its ID.
+        static int Tag(string name, string address, string pNode = null)
+        {
+            return ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagName = name, _TagAddress = address,
+                _NoOfBytes = 2, _NodeName = pNode, _NodeID = pNode == null ? 0 : 1, _ComID = pNode == null ? 0 : 1 });
+        }
+
+        // A source project saved with Screen1 (1), a word lamp on each tag pTags adds; the program's tags are left empty.
+        static string SaveLampsProject(Func<PrizmMDI, int[]> pTags)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "import_tags_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "Src" + CommonConstants.ProjectExtension);
+            using (var source = OpenProject(file, Info(1, "Screen1")))
+            {
+                foreach (int id in pTags(source))
+                    Designer(source).GetScreenData(1).ScreenShapes.Add(new WordWizard(10, 10, 80, 40) { _shapeID = DrawingObjects.WORDLAMP, ShapeIdirectAddressTagID = id });
+                Assert.True(source.SaveProject(false));
+                Designer(source).Close();
+            }
+            NoProjectTags();
+            return file;
+        }
+
+        // Import screens of Screen1 with the tags of the kinds ticked; the names of the tags its objects show here.
+        static List<string> ImportLamps(PrizmMDI main, string file, string pTicked, Action<ImportScreen> pImport)
+        {
+            WithDialog<ImportScreen>(() => Call(main, "ImportScreensFrom", file), frm =>
+            {
+                Get<DataGridView>(frm, "dataGridViewImportScreen").Rows[0].Selected = true;
+                Get<CheckBox>(frm, pTicked).Checked = true;
+                pImport(frm);
+            });
+            var names = new List<string>();
+            foreach (Shape shape in Designer(main).GetScreenData(1).ScreenShapes)
+                names.Add(ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, shape.ShapeIdirectAddressTagID));
+            return names;
+        }
+
         // Runs pOpen; pUser runs on dialog T once it is shown, as the user's clicks would.
         static void WithDialog<T>(Action pOpen, Action<T> pUser) where T : Form
         {
@@ -122,6 +161,22 @@ namespace Tests
                 Designer(main).Close();
             }
             finally { File.Delete(csv); }
+        }
+
+        // Issue 115: the source's RegA (R0100) and RegB (R0101) have the IDs of the open project's Other (R0101) and Filler
+        // (R0200): RegB's lamp takes Other, the tag at its address; RegA's the ID RegA is added under.
+        [Fact]
+        public void TheImportedObjectsShowTheTagsTheyHadInTheSource()
+        {
+            InProgramFolder(545);
+            string file = SaveLampsProject(source => { int regA = Tag("RegA", "R0100"); return new[] { Tag("RegB", "R0101"), regA }; });
+            Tag("Other", "R0101");
+            Tag("Filler", "R0200");
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj")))
+            {
+                Assert.Equal(new[] { "Other", "RegA" }, ImportLamps(main, file, "chckbxInternalTags", frm => Run(frm, "btnImport_Click")));
+                Designer(main).Close();
+            }
         }
 
         [Fact]

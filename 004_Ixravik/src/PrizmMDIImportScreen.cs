@@ -223,7 +223,8 @@ namespace Ixravik
         /// the screen designer of the open project. A screen whose number is taken gets the next
         /// free number of its range, one whose name is taken a new screen's name; its tags come
         /// along as chosen (internal tags, PLC tags, expansion tags), where the open project has
-        /// none at their address.
+        /// none at their address, and its objects take the tags' IDs here (those of the project's
+        /// tags at their addresses).
         /// </summary>
         private void ImportScreens(string pstrProjectFile, SortedDictionary<int, ClassList.Screen> pdicScreens, List<CommonConstants.ScreenInfo> plstInfo,
             ArrayList palScreens, ArrayList palTemplates, bool pblInternalTags, bool pblPLCTags, bool pblExpansionTags)
@@ -273,15 +274,31 @@ namespace Ixravik
                 DataSet dsProject = new DataSet();
                 dsProject.ReadXml(pstrProjectFile);
                 List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);
+                // The ID each tag of the other project has here, which the imported objects take.
+                Dictionary<int, int> dicTagIDs = new Dictionary<int, int>();
                 foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(dsProject, "Tag"))
                 {
                     bool blExpansion = objTag._IsExpansionTag == 1;
                     bool blPLC = !blExpansion && objTag._NodeID != 0;
-                    if ((blExpansion && !pblExpansionTags) || (blPLC && !pblPLCTags) || (!blExpansion && !blPLC && !pblInternalTags)
-                        || lstTags.Exists(t => t._TagAddress == objTag._TagAddress))
+                    if ((blExpansion && !pblExpansionTags) || (blPLC && !pblPLCTags) || (!blExpansion && !blPLC && !pblInternalTags))
                         continue;
-                    ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
+                    CommonConstants.Prizm3TagStructure objPresent = lstTags.Find(t => t._TagAddress == objTag._TagAddress && t._BitNumber == objTag._BitNumber);
+                    if (objPresent != null)
+                    {
+                        dicTagIDs[objTag._TagTagID] = objPresent._TagTagID;
+                        continue;
+                    }
+                    int iSourceID = objTag._TagTagID;
+                    dicTagIDs[iSourceID] = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
                     lstTags.Add(objTag);
+                }
+                // Through IDs no tag has (below -1), so that an ID given here is not taken for a source ID.
+                foreach (int iNumber in lstNumbers)
+                {
+                    foreach (KeyValuePair<int, int> objID in dicTagIDs)
+                        pdicScreens[iNumber].RepalceTagID(objID.Key, -2 - objID.Key);
+                    foreach (KeyValuePair<int, int> objID in dicTagIDs)
+                        pdicScreens[iNumber].RepalceTagID(-2 - objID.Key, objID.Value);
                 }
             }
             _screenDesigner.ShowScreenMDI();
