@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassList;
@@ -175,6 +176,29 @@ namespace Tests
             using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj")))
             {
                 Assert.Equal(new[] { "Other", "RegA" }, ImportLamps(main, file, "chckbxInternalTags", frm => Run(frm, "btnImport_Click")));
+                Designer(main).Close();
+            }
+        }
+
+        // Issue 115: PlcD of node PLC1, which the open project does not have; in ImportNodeSelection "Add a new node".
+        [Fact]
+        public void APLCTagWhoseNodeTheProjectLacksComesOnTheNodeAddedInImportNodeSelection()
+        {
+            InProgramFolder(545);
+            string file = SaveLampsProject(source =>
+            {
+                source.AddProjectNode(new CommonConstants.NodeInfo { _strName = "PLC1", _btPort = 1, _strProtocol = "FlexiLogics" });
+                return new[] { Tag("PlcD", "D0010", "PLC1") };
+            });
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj")))
+            {
+                Assert.Equal(new[] { "PlcD" }, ImportLamps(main, file, "chckbxPLCTags", frm => WithDialog<ImportNodeSelection>(
+                    () => MainWindowDriver.Click(frm, "btnImport_Click"), nodes =>
+                    {
+                        Get<RadioButton>(nodes, "rbtnAddNew_Node").Checked = true;
+                        Get<Button>(nodes, "btnOk").PerformClick();
+                    })));
+                Assert.Equal("PLC1", main.ProjectNodes.Single()._strName);
                 Designer(main).Close();
             }
         }

@@ -223,8 +223,8 @@ namespace Ixravik
         /// the screen designer of the open project. A screen whose number is taken gets the next
         /// free number of its range, one whose name is taken a new screen's name; its tags come
         /// along as chosen (internal tags, PLC tags, expansion tags), where the open project has
-        /// none at their address, and its objects take the tags' IDs here (those of the project's
-        /// tags at their addresses).
+        /// none at their address (a PLC tag on the node chosen for its node, ChooseImportNode), and its
+        /// objects take the tags' IDs here (those of the project's tags at their addresses).
         /// </summary>
         private void ImportScreens(string pstrProjectFile, SortedDictionary<int, ClassList.Screen> pdicScreens, List<CommonConstants.ScreenInfo> plstInfo,
             ArrayList palScreens, ArrayList palTemplates, bool pblInternalTags, bool pblPLCTags, bool pblExpansionTags)
@@ -276,6 +276,9 @@ namespace Ixravik
                 List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);
                 // The ID each tag of the other project has here, which the imported objects take.
                 Dictionary<int, int> dicTagIDs = new Dictionary<int, int>();
+                // The node here of each node of the other project (null: its tags are not imported, their
+                // objects take the default register tag, as a new object has).
+                Dictionary<string, string> dicNodes = new Dictionary<string, string>();
                 foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(dsProject, "Tag"))
                 {
                     bool blExpansion = objTag._IsExpansionTag == 1;
@@ -289,6 +292,23 @@ namespace Ixravik
                         continue;
                     }
                     int iSourceID = objTag._TagTagID;
+                    if (blPLC && !dicNodes.ContainsKey(objTag._NodeName))
+                        dicNodes[objTag._NodeName] = FindNode(objTag._NodeName) >= 0 ? objTag._NodeName
+                            : ChooseImportNode(ReadRecords<CommonConstants.NodeInfo>(dsProject, "Node").Find(n => n._strName == objTag._NodeName));
+                    if (blPLC && dicNodes[objTag._NodeName] == null)
+                    {
+                        dicTagIDs[iSourceID] = CommonConstants.DefaultRegTagId;
+                        continue;
+                    }
+                    if (blPLC)
+                    {
+                        // On the node here, as Add tag puts a tag on its node.
+                        CommonConstants.NodeInfo objNode = ProjectNodes[FindNode(dicNodes[objTag._NodeName])];
+                        objTag._NodeName = objNode._strName;
+                        objTag._NodeID = objNode._iNodeId;
+                        objTag._ComID = objNode._btPort;
+                        objTag._PLCCode = objNode._btPLCCode;
+                    }
                     dicTagIDs[iSourceID] = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
                     lstTags.Add(objTag);
                 }
@@ -302,6 +322,31 @@ namespace Ixravik
                 }
             }
             _screenDesigner.ShowScreenMDI();
+        }
+
+        /// <summary>
+        /// The node of the open project that the tags of pNode, a node of the other project it does not
+        /// have, go on, as chosen in ImportNodeSelection: one of its nodes, or pNode added to it as Add
+        /// node adds one; null on Cancel or a node the project refuses.
+        /// </summary>
+        private string ChooseImportNode(CommonConstants.NodeInfo pNode)
+        {
+            using (ImportNodeSelection frmNodes = new ImportNodeSelection())
+            {
+                frmNodes.NodeList = new ArrayList(ProjectNodes.ConvertAll(n => n._strName));
+                if (frmNodes.ShowDialog(this) != DialogResult.OK)
+                    return null;
+                if (frmNodes.selectedProtocolName != "")
+                    return frmNodes.selectedProtocolName;
+                ClassList.AddNode result = AddProjectNode(pNode);
+                if (result != ClassList.AddNode.ADD_SUCCESSFULL)
+                {
+                    MessageBox.Show(this, new System.Resources.ResourceManager(typeof(AddNodeDlgNew)).GetString(result == ClassList.AddNode.NODE_IPADDR_PRESENT ? "strNodeAddPresent" : "strDifferentProtocolOnPort"), ApplicationData.StrProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
+                }
+                SetPortProtocol(pNode._btPort, 2);
+                return pNode._strName;
+            }
         }
 
         partial void OpenImportScreen(ref bool pblOpened)
