@@ -203,6 +203,18 @@ namespace Tests
             }
         }
 
+        // Issue 115: the progress window is the import's own (Import screens shows it); the Import menu has no item for it.
+        [Fact]
+        public void TheImportMenuDoesNotOpenTheImportsProgressWindow()
+        {
+            InProgramFolder(545);
+            using (var main = OpenProject(Path.Combine(Path.GetTempPath(), "Menu.prj")))
+            {
+                Assert.Throws<ArgumentException>(() => MainWindowDriver.Item(main, "Import>Import progress", f => { }));
+                Designer(main).Close();
+            }
+        }
+
         [Fact]
         public void TheBeforeShowingTasksOfTheSourceScreenGoToTheChosenScreen()
         {

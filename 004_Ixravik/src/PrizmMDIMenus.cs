@@ -92,7 +92,6 @@ namespace Ixravik
 
             ToolStripMenuItem mnuImport = AddMenu("&Import");
             AddItem(mnuImport, "Import &screens...", true, delegate { bool blOpened = false; OpenImportScreen(ref blOpened); ReportOpened("ImportScreen", blOpened); });
-            AddItem(mnuImport, "Import &progress...", true, delegate { ShowKept("ImportScreenProgressStatus", delegate { return new ImportScreenProgressStatus(); }); });
             AddItem(mnuImport, "Import &tasks...", true, delegate { OpenImportTasks(); });
             AddItem(mnuImport, "Apply te&mplate screen...", true, delegate { bool blOpened = false; OpenApplyTemplateScreen(ref blOpened); ReportOpened("ApplyTemplateScreen", blOpened); });
             AddItem(mnuImport, "&Import...", true, delegate { ShowKept("import", delegate { return new import(); }); });
