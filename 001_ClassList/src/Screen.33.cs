@@ -339,6 +339,8 @@ namespace ClassList
                 Directory.CreateDirectory(singlescreenpath);
             }
 
+            // The rows take the chain numbers the screen reader groups by, as the binary writers give them.
+            AssignChainNumbers();
             for (int ix = 0; ix < _screenShapes.Count; ix++)
             {
                 // A polygon or polyline group is written as its polygon or polyline, as
