@@ -215,6 +215,32 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Presses key on the screen's window and lets it go, as the window gets them.
+        static void Press(Form form, Keys key)
+        {
+            foreach (int message in new[] { 0x100, 0x101 })
+            {
+                var msg = Message.Create(form.Handle, message, (System.IntPtr)key, System.IntPtr.Zero);
+                if (form.PreProcessControlMessage(ref msg) != PreProcessControlState.MessageProcessed)
+                    typeof(Form).GetMethod("WndProc", ALL).Invoke(form, new object[] { msg });
+            }
+        }
+
+        // Issue 116: the Delete key on the screen's window deletes the drawn rectangle; the window's key release did nothing.
+        [Fact]
+        public void TheDeleteKeyOnTheScreensWindowDeletesTheSelection()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                Drag(mdi, 40, 40, 100, 90);
+                Press(mdi.ActiveMdiChild, Keys.Delete);
+                Assert.Empty(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
         // the group keeps its name and its own members, which come back to their places each time.
         [Fact]

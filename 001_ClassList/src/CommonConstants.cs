@@ -351,7 +351,8 @@ namespace ClassList
 		public static bool bEnableWebserver;
 		public static bool bEnableWebserverBorder;
 		public static bool bIsShiftKeyPressed;
-		public static bool bLadderEditing;
+		/// <summary>The editor edits (it is not online): this program has no online mode.</summary>
+		public static bool bLadderEditing = true;
 		public static bool bLadderScreenRightClick;
 		public static bool bNewObjectAdded;
 		public static bool bObjectMoved;
