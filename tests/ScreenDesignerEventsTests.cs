@@ -241,6 +241,45 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 116: three rectangles moved by two Right presses come back step by step with Undo, each with its size, go
+        // again with Redo, and Edit > Delete then deletes all three.
+        [Fact]
+        public void ThreeObjectsMovedByArrowsComeBackStepByStepAndAreDeletedTogether()
+        {
+            var mdi = Designer();
+            try
+            {
+                foreach (int x in new[] { 40, 120, 200 })
+                {
+                    DialogDriver.Run(mdi, "msmiRectangle_Click");
+                    Drag(mdi, x, 40, x + 50, 90);
+                }
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var shapes = screen.ScreenShapes.Cast<Shape>().ToArray();
+                System.Func<object[]> places = () => shapes.Select(s => (object)s.Rectangle()).ToArray();
+                var steps = new List<object[]> { places() };
+                DialogDriver.Run(mdi, "msmiSelectAll_Click");
+                for (int i = 0; i < 2; i++)
+                {
+                    Press(mdi.ActiveMdiChild, Keys.Right);
+                    steps.Add(places());
+                }
+                for (int i = 1; i >= 0; i--)
+                {
+                    DialogDriver.Run(mdi, "msmiUndo_Click");
+                    Assert.Equal(steps[i], places());
+                }
+                for (int i = 1; i <= 2; i++)
+                {
+                    DialogDriver.Run(mdi, "msmiRedo_Click");
+                    Assert.Equal(steps[i], places());
+                }
+                DialogDriver.Run(mdi, "msmiDelete_Click");
+                Assert.Empty(screen.ScreenShapes);
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
         // the group keeps its name and its own members, which come back to their places each time.
         [Fact]

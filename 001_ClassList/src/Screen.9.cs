@@ -493,6 +493,7 @@ namespace ClassList
                     return;
 
                 int lGroupID = pShapeID;
+                Group lGroup = (Group)_screenShapes[lGroupID];
 
                 _screenSelectedShapes.Clear();
 
@@ -508,15 +509,16 @@ namespace ClassList
                         _screenShapes.Insert(lGroupID + lCount + 1,
                             (Shape)((Group)_screenShapes[lGroupID]).ShapesInGroup[lCount]);
 
-                        _screenSelectedShapes.Add(lGroupID + lCount);
-
-
                         lGroupID = pShapeID;
                     }
                 }
                 _screenShapes.RemoveAt(lGroupID);
                 DirtyFlag = true;
                 ArrangeZOrder();
+                // The members are selected where the sort put them.
+                if (lGroup.ShapesInGroup != null)
+                    foreach (Shape lMember in lGroup.ShapesInGroup)
+                        _screenSelectedShapes.Add(_screenShapes.IndexOf(lMember));
             }
             catch
             {

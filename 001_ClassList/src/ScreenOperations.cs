@@ -374,15 +374,14 @@ namespace ClassList
                 ChangeFont((Font)pActionData[0], true);
         }
 
-        /// <summary>Puts the shapes of a multiple change back: (index, top-left, bottom-right) triples.</summary>
+        /// <summary>Puts the shapes of a multiple change back: (Z level, top-left, bottom-right) triples.</summary>
         private void RedoMultiChange(ArrayList pActionData)
         {
             for (int i = 0; i + 2 < pActionData.Count; i += 3)
             {
-                int index = Convert.ToInt32(pActionData[i]);
-                if (index >= _screenShapes.Count)
+                Shape shape = _screenShapes.OfType<Shape>().FirstOrDefault(s => s._shapeZLevel == Convert.ToInt32(pActionData[i]));
+                if (shape == null)
                     continue;
-                Shape shape = (Shape)_screenShapes[index];
                 if (pActionData[i + 1] is Point)
                 {
                     shape.SetTopLeft(((Point)pActionData[i + 1]).X, ((Point)pActionData[i + 1]).Y);
