@@ -280,6 +280,25 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 116: Edit > Paste with a popup (screen 65001) active pastes the copied rectangle into the popup; the paste
+        // threw OverflowException.
+        [Fact]
+        public void PasteIntoAPopupAddsTheCopy()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                int number = CommonConstants.iActiveScreenNumber;
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                Drag(mdi, 40, 40, 100, 90);
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+                Assert.Equal(2, mdi.GetScreenData(number).ScreenShapes.OfType<ClassList.Rectangle>().Count());
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
         // the group keeps its name and its own members, which come back to their places each time.
         [Fact]

@@ -519,9 +519,7 @@ namespace ScreenInformation
         private void msmiPaste_Click(object sender, EventArgs e)
         {
             int _iScreenNo = CommonConstants.iActiveScreenNumber;
-            // Unlike Undo and Delete, the screen number is converted with ToInt16 here, so a value
-            // above 32767 throws OverflowException.
-            int _screenFormIndex = GetScreenFormIndex(Convert.ToInt16(_iScreenNo));
+            int _screenFormIndex = GetScreenFormIndex(Convert.ToInt32(_iScreenNo));
             KeyEventArgs p_Key = new KeyEventArgs(Keys.V | Keys.Control);
             KeyEventArgs p_Key1 = new KeyEventArgs(Keys.B);
             if (_iScreenNo != -1)
