@@ -299,6 +299,34 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Issue 116: of three rectangles the first brought forward and sent backward, each step undone and redone: the
+        // screen has each rectangle once, in the order before each step; Undo took the third away and Redo doubled one.
+        [Fact]
+        public void UndoAndRedoOfBringForwardAndSendBackwardKeepEachObjectOnce()
+        {
+            var mdi = Designer();
+            try
+            {
+                foreach (int x in new[] { 40, 120, 200 })
+                {
+                    DialogDriver.Run(mdi, "msmiRectangle_Click");
+                    Drag(mdi, x, 40, x + 50, 90);
+                }
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var shapes = screen.ScreenShapes.Cast<object>().ToArray();
+                System.Func<string> order = () => string.Concat(screen.ScreenShapes.Cast<object>().Select(s => System.Array.IndexOf(shapes, s)));
+                Drag(mdi, 60, 60, 60, 60);
+                DialogDriver.Run(mdi, "msmiBringForward_Click");
+                DialogDriver.Run(mdi, "msmiSendBackward_Click");
+                foreach (var (menu, expected) in new[] { ("msmiUndo_Click", "102"), ("msmiUndo_Click", "012"), ("msmiRedo_Click", "102"), ("msmiRedo_Click", "012") })
+                {
+                    DialogDriver.Run(mdi, menu);
+                    Assert.Equal(expected, order());
+                }
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
         // the group keeps its name and its own members, which come back to their places each time.
         [Fact]

@@ -383,6 +383,9 @@ namespace ClassList
             if (_screenSelectedShapes.Count > 0)
             if ((int)_screenSelectedShapes[0] < (_screenShapes.Count - 1))
             {
+                // Undone as a Bring to front to the old index: undo moves the shape back there,
+                // redo one step forward again.
+                _screenUndoActionStack.PushAction(ActionID.BringToFront, new System.Collections.ArrayList { _screenSelectedShapes[0] });
                 ((Shape)_screenShapes[(int)_screenSelectedShapes[0]])._shapeZLevel++;
                 ((Shape)_screenShapes[(int)_screenSelectedShapes[0] + 1])._shapeZLevel--;
                 DirtyFlag = true;
@@ -396,6 +399,8 @@ namespace ClassList
             if (_screenSelectedShapes.Count > 0)
             if ((int)_screenSelectedShapes[0] > 0)
             {
+                // Undone as a Send to back to the old index.
+                _screenUndoActionStack.PushAction(ActionID.SendToBack, new System.Collections.ArrayList { _screenSelectedShapes[0] });
                 ((Shape)_screenShapes[(int)_screenSelectedShapes[0]])._shapeZLevel--;
                 ((Shape)_screenShapes[(int)_screenSelectedShapes[0] - 1])._shapeZLevel++;
                 DirtyFlag = true;
