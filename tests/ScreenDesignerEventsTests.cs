@@ -215,6 +215,118 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Presses key on the screen's window and lets it go, as the window gets them.
+        static void Press(Form form, Keys key)
+        {
+            foreach (int message in new[] { 0x100, 0x101 })
+            {
+                var msg = Message.Create(form.Handle, message, (System.IntPtr)key, System.IntPtr.Zero);
+                if (form.PreProcessControlMessage(ref msg) != PreProcessControlState.MessageProcessed)
+                    typeof(Form).GetMethod("WndProc", ALL).Invoke(form, new object[] { msg });
+            }
+        }
+
+        // Issue 116: the Delete key on the screen's window deletes the drawn rectangle; the window's key release did nothing.
+        [Fact]
+        public void TheDeleteKeyOnTheScreensWindowDeletesTheSelection()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                Drag(mdi, 40, 40, 100, 90);
+                Press(mdi.ActiveMdiChild, Keys.Delete);
+                Assert.Empty(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 116: three rectangles moved by two Right presses come back step by step with Undo, each with its size, go
+        // again with Redo, and Edit > Delete then deletes all three.
+        [Fact]
+        public void ThreeObjectsMovedByArrowsComeBackStepByStepAndAreDeletedTogether()
+        {
+            var mdi = Designer();
+            try
+            {
+                foreach (int x in new[] { 40, 120, 200 })
+                {
+                    DialogDriver.Run(mdi, "msmiRectangle_Click");
+                    Drag(mdi, x, 40, x + 50, 90);
+                }
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var shapes = screen.ScreenShapes.Cast<Shape>().ToArray();
+                System.Func<object[]> places = () => shapes.Select(s => (object)s.Rectangle()).ToArray();
+                var steps = new List<object[]> { places() };
+                DialogDriver.Run(mdi, "msmiSelectAll_Click");
+                for (int i = 0; i < 2; i++)
+                {
+                    Press(mdi.ActiveMdiChild, Keys.Right);
+                    steps.Add(places());
+                }
+                for (int i = 1; i >= 0; i--)
+                {
+                    DialogDriver.Run(mdi, "msmiUndo_Click");
+                    Assert.Equal(steps[i], places());
+                }
+                for (int i = 1; i <= 2; i++)
+                {
+                    DialogDriver.Run(mdi, "msmiRedo_Click");
+                    Assert.Equal(steps[i], places());
+                }
+                DialogDriver.Run(mdi, "msmiDelete_Click");
+                Assert.Empty(screen.ScreenShapes);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 116: Edit > Paste with a popup (screen 65001) active pastes the copied rectangle into the popup; the paste
+        // threw OverflowException.
+        [Fact]
+        public void PasteIntoAPopupAddsTheCopy()
+        {
+            var mdi = Designer();
+            try
+            {
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                int number = CommonConstants.iActiveScreenNumber;
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                Drag(mdi, 40, 40, 100, 90);
+                DialogDriver.Run(mdi, "msmiCopy_Click");
+                DialogDriver.Run(mdi, "msmiPaste_Click");
+                Assert.Equal(2, mdi.GetScreenData(number).ScreenShapes.OfType<ClassList.Rectangle>().Count());
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 116: of three rectangles the first brought forward and sent backward, each step undone and redone: the
+        // screen has each rectangle once, in the order before each step; Undo took the third away and Redo doubled one.
+        [Fact]
+        public void UndoAndRedoOfBringForwardAndSendBackwardKeepEachObjectOnce()
+        {
+            var mdi = Designer();
+            try
+            {
+                foreach (int x in new[] { 40, 120, 200 })
+                {
+                    DialogDriver.Run(mdi, "msmiRectangle_Click");
+                    Drag(mdi, x, 40, x + 50, 90);
+                }
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                var shapes = screen.ScreenShapes.Cast<object>().ToArray();
+                System.Func<string> order = () => string.Concat(screen.ScreenShapes.Cast<object>().Select(s => System.Array.IndexOf(shapes, s)));
+                Drag(mdi, 60, 60, 60, 60);
+                DialogDriver.Run(mdi, "msmiBringForward_Click");
+                DialogDriver.Run(mdi, "msmiSendBackward_Click");
+                foreach (var (menu, expected) in new[] { ("msmiUndo_Click", "102"), ("msmiUndo_Click", "012"), ("msmiRedo_Click", "102"), ("msmiRedo_Click", "012") })
+                {
+                    DialogDriver.Run(mdi, menu);
+                    Assert.Equal(expected, order());
+                }
+            }
+            finally { mdi.Close(); }
+        }
+
         // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
         // the group keeps its name and its own members, which come back to their places each time.
         [Fact]
