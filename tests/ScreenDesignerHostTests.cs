@@ -70,5 +70,33 @@ namespace Tests
             }
             finally { main.Close(); }
         }
+
+        // Issue 111: each screen's right-click drawing menu takes the unit's layout as the Draw menu does (the designer's
+        // layout lays out every open screen's menu): on the Prizm 760 Word Button and Word Lamp are offered, Text Data
+        // Entry and the Alarm Actions not, and Historical Trend only once the project logs a tag (at the menu's opening).
+        [Fact]
+        public void AScreensRightClickMenuTakesTheUnitsLayout()
+        {
+            DialogDriver.InProgramFolder(760);
+            var main = new PrizmMDI();
+            try
+            {
+                typeof(PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+                typeof(PrizmMDI).GetMethod("ShowScreenDesigner", ALL).Invoke(main, null);
+                var mdi = (ScreenMDI)typeof(PrizmMDI).GetField("_screenDesigner", ALL).GetValue(main);
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                ScreenForm screen = Assert.Single(mdi.ScreenObjects);
+                System.Func<string, bool> offered = name => DialogDriver.Get<ToolStripItem>(screen, name).Enabled;
+
+                Assert.True(offered("msmiWordButton") && offered("msmiWordLamp"));
+                Assert.False(offered("msmiTextDataEntry") || offered("msmiAlarmActions") || offered("msmiHistoricalTrend"));
+                main.LoggedTags[0] = new System.Collections.Generic.List<int> { 1 };
+                var menu = DialogDriver.Get<ContextMenuStrip>(screen, "cmScreenForm_RightClick");
+                menu.Show(screen, new System.Drawing.Point(50, 50));
+                menu.Close();
+                Assert.True(offered("msmiHistoricalTrend"));
+            }
+            finally { main.Close(); }
+        }
     }
 }

@@ -112,11 +112,13 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// No menu opens while the address or comment box of a ladder screen is being edited.
+        /// No menu opens while the address or comment box of a ladder screen is being edited. The
+        /// unit's layout is set again, so a tag logged since is offered a historical trend.
         /// </summary>
         private void cmScreenForm_RightClick_Opening(object sender, CancelEventArgs e)
         {
             e.Cancel = textBoxAddress.Visible || textBoxComment.Visible;
+            EnableDisableToolbar(ProductID);
         }
 
         private void cmScreenForm_ObjetRightClick_Opening(object sender, CancelEventArgs e)
@@ -452,41 +454,43 @@ namespace ScreenInformation
         #region Toolbar per product family
 
         /// <summary>
-        /// Sets the object menus for a product family; items not named here keep their state.
+        /// Sets the object menus for a product family as the designer's layout of the same name sets
+        /// its Draw menu: pEv4 gives the Ev4 products' polygons, keypads and trends, the historical
+        /// trend only when ShowHisTrend says a tag is logged; items not named here keep their state.
         /// </summary>
-        private void SetProductObjectMenus(bool pGraphics, bool pKeypads, bool pGraphs, bool pTrends, bool pPrint)
+        private void SetProductObjectMenus(bool pGraphics, bool pButtons, bool pLamps, bool pEv4)
         {
             msmiGraphicalObjects.Enabled = pGraphics;
             msmiLine.Enabled = pGraphics;
             msmiEllipse.Enabled = pGraphics;
             msmiRectangle.Enabled = pGraphics;
             msmiRoundedRectangle.Enabled = pGraphics;
-            msmiPolyline.Enabled = pGraphics;
-            msmiPolygon.Enabled = pGraphics;
-            msmiPie.Enabled = pGraphics;
-            msmiArc.Enabled = pGraphics;
-            msmiChord.Enabled = pGraphics;
-            msmiMultilingual.Enabled = true;
+            msmiPolyline.Enabled = pEv4;
+            msmiPolygon.Enabled = pEv4;
+            msmiPie.Enabled = false;
+            msmiArc.Enabled = false;
+            msmiChord.Enabled = false;
+            msmiMultilingual.Enabled = pGraphics;
 
-            msmiButtons.Enabled = true;
+            msmiButtons.Enabled = pButtons;
             for (int i = 0; i < msmiButtons.DropDownItems.Count; i++)
             {
-                msmiButtons.DropDownItems[i].Enabled = true;
+                msmiButtons.DropDownItems[i].Enabled = pButtons;
             }
-            msmiControlAction.Enabled = pPrint;
-            msmiPrintAction.Enabled = pPrint;
-            msmiAlarmActions.Enabled = true;
+            msmiControlAction.Enabled = false;
+            msmiPrintAction.Enabled = false;
+            msmiAlarmActions.Enabled = false;
 
             msmiInputObjects.Enabled = true;
             msmiDataEntry.Enabled = true;
             msmiBitDataEntry.Enabled = true;
             msmiNumericalDataEntry.Enabled = true;
-            msmiTextDataEntry.Enabled = pKeypads;
-            msmiThumbwheelSwitch.Enabled = pGraphics;
+            msmiTextDataEntry.Enabled = false;
+            msmiThumbwheelSwitch.Enabled = false;
 
-            msmiKeypad.Enabled = pKeypads;
-            msmiAsciiKeypad.Enabled = pKeypads;
-            msmiCustomKeypad.Enabled = pKeypads;
+            msmiKeypad.Enabled = pEv4;
+            msmiAsciiKeypad.Enabled = pEv4;
+            msmiCustomKeypad.Enabled = pButtons;
 
             msmiDisplayObjects.Enabled = true;
             msmiText.Enabled = true;
@@ -497,41 +501,41 @@ namespace ScreenInformation
             msmiMessage.Enabled = true;
             msmiBitData.Enabled = true;
 
-            msmiBitLamp.Enabled = pGraphs;
-            msmiWordLamp.Enabled = pGraphs;
-            msmiBarGraph.Enabled = pGraphs;
-            msmiMultipleBargraph.Enabled = pGraphs;
-            msmiRealTimeTrend.Enabled = pTrends;
-            msmiHistoricalTrend.Enabled = pTrends;
-            msmiScale.Enabled = pGraphs;
-            msmiMeter.Enabled = pGraphs;
+            msmiBitLamp.Enabled = pLamps;
+            msmiWordLamp.Enabled = pLamps;
+            msmiBarGraph.Enabled = true;
+            msmiMultipleBargraph.Enabled = pGraphics;
+            msmiRealTimeTrend.Enabled = pEv4;
+            msmiHistoricalTrend.Enabled = pEv4 && ShowHisTrend;
+            msmiScale.Enabled = false;
+            msmiMeter.Enabled = pGraphics;
             msmiAlarm.Enabled = true;
 
-            xYPlotToolStripMenuItem.Enabled = pTrends;
+            xYPlotToolStripMenuItem.Enabled = pEv4;
         }
 
-        /// <summary>Text-only products: text, data and alarm objects.</summary>
+        /// <summary>Text-only products: text, data, bar graph and alarm objects.</summary>
         private void EnableDisableToolbarProduct50()
         {
-            SetProductObjectMenus(false, false, false, false, false);
+            SetProductObjectMenus(false, false, false, false);
         }
 
-        /// <summary>Text and graphics products: graphics and graphs, no keypads or trends.</summary>
+        /// <summary>Text and graphics products: graphics and lamps, no buttons, keypads or trends.</summary>
         private void EnableDisableToolbarProduct140()
         {
-            SetProductObjectMenus(true, false, true, false, false);
+            SetProductObjectMenus(true, false, true, false);
         }
 
-        /// <summary>Text and graphics touch product: as 140, with keypads.</summary>
+        /// <summary>Text and graphics touch product: graphics and buttons, no lamps, keypads or trends.</summary>
         private void EnableDisableToolbarProduct760nk()
         {
-            SetProductObjectMenus(true, true, true, false, false);
+            SetProductObjectMenus(true, true, false, false);
         }
 
-        /// <summary>Ev4 products: every object.</summary>
+        /// <summary>Ev4 products: polygons, keypads and trends too; no pie, arc, chord or actions.</summary>
         private void EnableDisableToolbarProduct545()
         {
-            SetProductObjectMenus(true, true, true, true, true);
+            SetProductObjectMenus(true, true, true, true);
         }
 
         #endregion

@@ -82,6 +82,9 @@ namespace ScreenInformation
             tsbNextState.Enabled = msmiConfigureGrid.Enabled;
             tsCmbx_State.Enabled = msmiConfigureGrid.Enabled;
             tsbCmbx_Language.Enabled = msmiConfigureGrid.Enabled;
+            // Each open screen's right-click drawing menu takes the same unit's layout.
+            foreach (ScreenForm objScreenForm in _screenObjects)
+                objScreenForm.EnableDisableToolbar(pProductID);
         }
 
         /// <summary>

@@ -765,6 +765,8 @@ namespace ScreenInformation
             pScreenForm._screenSelFixFontObject += pScreenForm__screenSelFixFontObject;
 
             pScreenForm._generateHTML += ScreenData_GenerateHTML;
+            // The right-click menu offers the historical trend as the Draw menu does: once a tag is logged.
+            pScreenForm._screenFormShowHisTrend += () => _screenMDIGetLoggerTagIDList(_screenMDIProjectID).Count > 0;
 
             pScreenForm.Load += pscreenform_Load;
 
