@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using ClassList;
 using Xunit;
 
@@ -109,6 +111,42 @@ namespace Tests
                 Assert.StartsWith("1", DialogDriver.Get<System.Windows.Forms.ToolStripButton>(mdi, "tsbScreenMDI_Warnings").Text);
             }
             finally { mdi.Close(); }
+        }
+
+        // Issue 118: a popup moved to 20,30 in its grid compiles with no warning for its own screen-level wizard (no drawn
+        // object), also after the project is saved and opened again; a rectangle past its left edge is still warned about.
+        [Fact]
+        public void AMovedPopupWarnsOfADrawnObjectPastItsEdgeOnly()
+        {
+            DialogDriver.InProgramFolder(545);
+            string file = Path.Combine(Path.GetTempPath(), "Popup118" + CommonConstants.ProjectExtension);
+            using (var main = new Ixravik.PrizmMDI())
+            {
+                MainWindowDriver.Call(main, "SetProduct", 545);
+                typeof(Ixravik.PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                main.ProjectFileName = file;
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                mdi.RefreshProperties();
+                DialogDriver.Get<ScreenInformation.EditScreenProperties>(mdi, "_screenMDIScrProp").TopLeft = new System.Drawing.Point(20, 30);
+                MainWindowDriver.Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Add(new ClassList.Rectangle(10, 40, 60, 70) { ShapeName = "Rectangle1" });
+                System.Func<IEnumerable<string>> warned = () =>
+                {
+                    DialogDriver.Run(mdi, "msmiCompile_Click");
+                    return DialogDriver.Get<System.Windows.Forms.ListView>(mdi, "lvScreenMDI_ErrorList").Items.Cast<System.Windows.Forms.ListViewItem>().Select(r => r.SubItems[4].Text);
+                };
+                Assert.Equal(new[] { "Rectangle1" }, warned());
+
+                Assert.True(main.SaveProject(false));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Assert.Equal(new[] { "Rectangle1" }, warned());
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
+            }
         }
     }
 }

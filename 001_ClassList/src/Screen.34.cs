@@ -188,6 +188,10 @@ namespace ClassList
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK;
                         break;
 
+                    // A popup's own screen-level wizard comes back as itself, not as a drawn bit button.
+                    case DrawingObjects.ScreenBitWizard:
+                        break;
+
                     // This case sets no Task, so the value from ReadXML stays. It also forces the
                     // shape ID to BITBUTTON, which the object count below then uses.
                     default:

@@ -35,7 +35,8 @@ namespace ClassList
                 if (((Shape)_screenShapes[iLoop]).IsInvalidObjectPresent())
                     arrErrors.Add(FillErrorStructure(((Shape)_screenShapes[iLoop]).ObjectID, ((Shape)_screenShapes[iLoop]).ShapeName, scrnName, Convert.ToByte((int)ErrorType.INVALID_OBJECT_PRESENT), Convert.ToByte((int)WarningType.NONE)));
 
-                if (((Shape)_screenShapes[iLoop]).IsObjectOutsideScreenArea(screenTopLeft, drawingSize))
+                // A popup's own screen-level wizard (ScreenBitWizard, at 0,0-0,0) is no drawn object and is not measured.
+                if (((Shape)_screenShapes[iLoop])._shapeID != DrawingObjects.ScreenBitWizard && ((Shape)_screenShapes[iLoop]).IsObjectOutsideScreenArea(screenTopLeft, drawingSize))
                     arrErrors.Add(FillErrorStructure(((Shape)_screenShapes[iLoop]).ObjectID, ((Shape)_screenShapes[iLoop]).ShapeName, scrnName, Convert.ToByte((int)ErrorType.NONE), Convert.ToByte((int)WarningType.OUTSIDE_SCREEN_BOUNDARY)));
 
                 // IsScreenNumberNotPresent only says the object has a go-to task, so a bit button,
