@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClassList;
 using ComponentList;
@@ -73,6 +74,59 @@ namespace Tests
                     string shown = null;
                     Item(main, "E-mail>Contact groups", f => shown = Get<ListView>(f, "listView2").Items[0].SubItems[1].Text);
                     Assert.Equal("ops@plant.example", shown);
+                }
+            }
+            finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
+        }
+
+        // Issue 118: three groups, group3's member added before group2's: group3 shows its member when picked again,
+        // and opened again the groups are listed in their numbers' order, also in the e-mail's Select group.
+        [Fact]
+        public void EachGroupShowsItsMembersAndTheGroupsAreListedInTheirNumbersOrder()
+        {
+            InProgramFolder(545);
+            string strBook = File.ReadAllText("EmailGroupsMaster.xml");
+            System.Func<Form, string> members = f => string.Join(",", Get<ListView>(f, "listView2").Items.Cast<ListViewItem>().Select(i => i.Text));
+            try
+            {
+                using (var main = new PrizmMDI())
+                {
+                    string strShown = null;
+                    Item(main, "E-mail>Contact groups", f =>
+                    {
+                        var book = Get<ListView>(f, "listView1");
+                        foreach (string strName in new[] { "Op A", "Op B", "Op C" })
+                        {
+                            Get<System.Data.DataSet>(f, "_emailGlobalDS").Tables[0].Rows.Add(strName, strName[3] + "@plant.example");
+                            book.Items.Add(strName).SubItems.Add(strName[3] + "@plant.example");
+                        }
+                        Get<NumericUpDown>(f, "nudNoOfGroups").Value = 3;
+                        foreach (string strAdd in new[] { "0Op A", "0Op B", "2Op C", "1Op B" })
+                        {
+                            Get<ComboBox>(f, "cmbxCurrentGroup").SelectedIndex = strAdd[0] - '0';
+                            book.SelectedItems.Clear();
+                            book.FindItemWithText(strAdd.Substring(1)).Selected = true;
+                            Click(f, "btnSelectedAddContact_Click");
+                        }
+                        Get<ComboBox>(f, "cmbxCurrentGroup").SelectedIndex = 2;
+                        strShown = members(f);
+                        Click(f, "btnOK_Click");
+                    });
+                    Assert.Equal("Op C", strShown);
+
+                    Item(main, "E-mail>Contact groups", f =>
+                    {
+                        Get<ComboBox>(f, "cmbxCurrentGroup").SelectedIndex = 1;
+                        strShown = string.Join(",", Get<ComboBox>(f, "cmbxCurrentGroup").Items.Cast<string>()) + " " + members(f);
+                    });
+                    Assert.Equal("group1,group2,group3 Op B", strShown);
+
+                    Item(main, "E-mail>E-mail", f =>
+                    {
+                        if (f is EmailSelectGroup) strShown = string.Join(",", Get<ListBox>(f, "lbxGroups").Items.Cast<string>());
+                        else Call(f.Controls[0], "toolStripButton4_Click", f, System.EventArgs.Empty);
+                    });
+                    Assert.Equal("group1,group2,group3", strShown);
                 }
             }
             finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }

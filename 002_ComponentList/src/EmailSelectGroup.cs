@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ComponentList
@@ -9,8 +10,8 @@ namespace ComponentList
     /// <summary>
     /// Lets the user pick one e-mail group. The contact-group table comes from the host through
     /// _getEmailContactGroup when the dialog loads; its "emGpNm" column names the group of each
-    /// row, and every distinct name is offered once, in order of first appearance. OK returns the
-    /// chosen name in SelectedGroupName.
+    /// row, and every distinct name is offered once, in the order of the group numbers ("emGpNo").
+    /// OK returns the chosen name in SelectedGroupName.
     /// </summary>
     public class EmailSelectGroup : Form
     {
@@ -80,7 +81,7 @@ namespace ComponentList
                 return;
 
             List<string> groupNames = new List<string>();
-            foreach (DataRow row in contactGroups.Rows)
+            foreach (DataRow row in contactGroups.Select().OrderBy(r => Convert.ToInt32(r["emGpNo"])))
             {
                 string groupName = row["emGpNm"].ToString();
                 if (!groupNames.Contains(groupName))

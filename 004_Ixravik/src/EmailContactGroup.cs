@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ComponentList;
@@ -100,7 +101,7 @@ namespace Ixravik
                 groupBox2.Enabled = true;
 
                 cmbxCurrentGroup.Items.Clear();
-                DataRow[] selections2 = _emailContactsDS.Select();
+                DataRow[] selections2 = _emailContactsDS.Select().OrderBy(r => Convert.ToInt32(r["emGpNo"])).ToArray();
                 List<string> groupNames = new List<string>();
 
                 for (int i = 0; i < selections2.Length; i++)
@@ -111,9 +112,9 @@ namespace Ixravik
                     }
                 }
 
-                // Group names already present in the contact rows fill the first slots in order of
-                // first appearance. Extra slots get default names, so raising the count from 2 to
-                // 4 adds "group3" and "group4".
+                // Group names already present in the contact rows fill the first slots in the order
+                // of their group numbers. Extra slots get default names, so raising the count from 2
+                // to 4 adds "group3" and "group4".
                 for (int i = 0; i < nudNoOfGroups.Value; i++)
                 {
                     if (groupNames.Count > i)
@@ -148,18 +149,14 @@ namespace Ixravik
             if (cmbxCurrentGroup.Items.Count > 0)
             {
                 listView2.Items.Clear();
-                // Rows are shown only while the group table has more than two columns beyond the
-                // selected index; contacts are then matched by the group name in the combo text,
-                // with single quotes doubled so the filter expression stays valid.
-                if (_emailContactsDS.Columns.Count - 2 > cmbxCurrentGroup.SelectedIndex)
-                {
-                    DataRow[] selections = _emailContactsDS.Select("emGpNm='" + cmbxCurrentGroup.Text.Replace("'", "''") + "'");
+                // Contacts are matched by the group name in the combo text, with single quotes
+                // doubled so the filter expression stays valid.
+                DataRow[] selections = _emailContactsDS.Select("emGpNm='" + cmbxCurrentGroup.Text.Replace("'", "''") + "'");
 
-                    for (int i = 0; i < selections.Length; i++)
-                    {
-                        listView2.Items.Add(selections[i]["emNm"].ToString());
-                        listView2.Items[listView2.Items.Count - 1].SubItems.Add(selections[i]["emAd"].ToString());
-                    }
+                for (int i = 0; i < selections.Length; i++)
+                {
+                    listView2.Items.Add(selections[i]["emNm"].ToString());
+                    listView2.Items[listView2.Items.Count - 1].SubItems.Add(selections[i]["emAd"].ToString());
                 }
             }
         }
