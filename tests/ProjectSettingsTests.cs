@@ -695,6 +695,31 @@ namespace Tests
         }
 
         [Fact]
+        public void ProjectConfigurationCancelLeavesAnIECProjectIEC()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages, "FL005", null, "IEC61131-3");
+            string file = main.ProjectFileName;
+            try
+            {
+                // Project, Project configuration, Cancel: still IEC, so after save and reopen.
+                messages.AddRange(ClickMenu(main, "Project", "Project configuration", new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f => Click(f, "btnCancel_Click") },
+                }));
+                Assert.True(CommonConstants.g_Support_IEC_Ladder);
+                SaveCloseOpen(main);
+                Assert.True(CommonConstants.g_Support_IEC_Ladder);
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TheProgramsAndThePlcModulesOfASavedProjectComeBackWhenItIsOpened()
         {
             var messages = new List<string>();

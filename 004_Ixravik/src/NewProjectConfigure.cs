@@ -36,6 +36,12 @@ namespace Ixravik
             set { _newprojectProductID = value; }
         }
 
+        /// <summary>Set when the dialog shows the open project's properties, not the new project wizard's page.</summary>
+        public bool ShowProperties
+        {
+            set { _newProjectShowProperties = value; }
+        }
+
         /// <summary>
         /// Builds the expansion-port node record from the current protocol/model selection. Order
         /// matters: the lookup table fills timing and PLC code before those fields are repacked and

@@ -29,6 +29,8 @@ namespace Ixravik
             NewProjectConfigure frmConfigure = new NewProjectConfigure();
             frmConfigure.ProductID = GetSelectedProductID();
             frmConfigure.ProjectNodes = ProjectNodes;
+            // Outside the new project wizard it shows the open project's properties (its Cancel keeps the ladder language).
+            frmConfigure.ShowProperties = !ApplicationData.ClickNewFlag;
             frmConfigure._setAccelerateScanTime += delegate(byte pbtValue) { AccelerateScanTime = pbtValue; };
             frmConfigure._setDataLoggerEraseMemory += delegate(byte pbtValue) { DataLoggerEraseMemory = pbtValue; };
             frmConfigure._setTagNameDownload += delegate(byte pbtValue) { TagNameDownload = pbtValue; };
