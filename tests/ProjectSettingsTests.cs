@@ -695,6 +695,49 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEthernetProtocolAndModelPickedInProjectConfigurationAreKept()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages, "Prizm 760E", null, null, f =>
+            {
+                TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                units.SelectedNode = units.Nodes.Cast<TreeNode>().First(n => n.Text == "Prizm 760");
+            });
+            string file = main.ProjectFileName;
+            // Project configuration's Ethernet protocol, model and IP address as shown, then pSet and OK.
+            Func<Action<Form>, string[]> configure = pSet =>
+            {
+                string[] shown = null;
+                messages.AddRange(Item(main, "Project>Project configuration", f =>
+                {
+                    shown = new[] { "cmbEtherProtocol", "cmbEtherModel", "ipacNewProjectConfigure_IpAdderess" }.Select(n => Get<Control>(f, n).Text).ToArray();
+                    pSet?.Invoke(f);
+                    Click(f, "btnOk_Click");
+                }));
+                return shown;
+            };
+            try
+            {
+                configure(f =>
+                {
+                    Get<ComboBox>(f, "cmbEtherProtocol").SelectedItem = "Modbus TCP Client";
+                    Get<ComboBox>(f, "cmbEtherModel").SelectedItem = "Modbus TCP Client";
+                    Get<Control>(f, "ipacNewProjectConfigure_IpAdderess").Text = "10.0.0.7";
+                });
+                string[] set = { "Modbus TCP Client", "Modbus TCP Client", "10.0.0.7" };
+                Assert.Equal(set, configure(null));
+                SaveCloseOpen(main);
+                Assert.Equal(set, configure(null));
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ProjectConfigurationCancelLeavesAnIECProjectIEC()
         {
             var messages = new List<string>();

@@ -226,6 +226,12 @@ namespace Ixravik
         public string strProtocol = "";
         public string strModel = "";
 
+        /// <summary>A port starts with the defaults (no protocol), as the open project's properties show it.</summary>
+        public EthernetPortProtocol()
+        {
+            AssignDefaultValue();
+        }
+
         public void AssignDefaultValue()
         {
             Port = ConstantPath.ETHERNETPORT;

@@ -2596,12 +2596,22 @@ namespace Ixravik
                                 ApplicationData.ProtocolDetails.SelProPort1.AssignValue();
                                 ApplicationData.ProtocolDetails.SelProPort2.AssignValue();
                                 ApplicationData.ProtocolDetails.SelProPortEx.AssignValue();
-                                ApplicationData.ProtocolDetails.SelProPortEthernet.AssignDefaultValue();
+                                // The open project's properties keep its Ethernet port.
+                                if (!_newProjectShowProperties)
+                                    ApplicationData.ProtocolDetails.SelProPortEthernet.AssignDefaultValue();
                                 break;
                             }
                     }
                 }
                 catch { }
+                // The open project's Ethernet port as kept: protocol, model, PLC port and IP address.
+                if (_newProjectShowProperties)
+                {
+                    cmbEtherProtocol.SelectedItem = ApplicationData.ProtocolDetails.SelProPortEthernet.strProtocol;
+                    cmbEtherModel.SelectedItem = ApplicationData.ProtocolDetails.SelProPortEthernet.strModel;
+                    txbEtherPLCPort.Text = ApplicationData.ProtocolDetails.SelProPortEthernet.Port;
+                    ipacNewProjectConfigure_IpAdderess.Text = ApplicationData.ProtocolDetails.SelProPortEthernet.IP;
+                }
 
                 #region Before Calling InitializeHMIImage()
                 InitializeHMIImage();
@@ -4404,6 +4414,18 @@ namespace Ixravik
             cmbEtherModel.Items.Clear();
             cmbEtherModel.SelectedItem = ApplicationData.Language.GetString("PleaseSelect");
             cmbEtherModel.Enabled = true;
+            // The models of the chosen protocol, from its model file as COM1's are; the first is selected.
+            foreach (DataRow drPlcInfo in ClassList.CommonConstants.PLCInformation.Tables["LH7A400PLC"].Rows)
+            {
+                if (drPlcInfo.ItemArray[0].ToString().Equals(cmbEtherProtocol.SelectedItem) && File.Exists(drPlcInfo.ItemArray[1].ToString()))
+                {
+                    DataSet dsModels = new DataSet();
+                    dsModels.ReadXml(drPlcInfo.ItemArray[1].ToString());
+                    foreach (DataRow drModel in dsModels.Tables[0].Rows)
+                        cmbEtherModel.Items.Add(drModel.ItemArray[1].ToString());
+                    cmbEtherModel.SelectedIndex = 0;
+                }
+            }
 
             if (cmbEtherProtocol.Text == ApplicationData.Language.GetString("NoProtocolText"))
             {

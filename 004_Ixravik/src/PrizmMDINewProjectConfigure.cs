@@ -21,6 +21,7 @@ namespace Ixravik
             DataLoggerEraseMemory = 0;
             TagNameDownload = 1;
             ApplicationData.ExplorerData = new SettingValue();
+            ApplicationData.ProtocolDetails.SelProPortEthernet.AssignDefaultValue();
         }
 
         partial void OpenProjectConfigure(ref bool pblOpened)

@@ -576,6 +576,7 @@ namespace Ixravik
                 WriteRecords(ds, "PlcIOConfig", System.Linq.Enumerable.Cast<ExpansionConfiguration.IOConfigurationSetting>(PlcIOConfig));
                 WriteRecords(ds, "PlcExpansionSlots", new CommonConstants.ExpansionSlotsCheckBox[] { PlcExpansionSlots });
                 WriteRecords(ds, "ProjectConfigure", new NewProjectData[] { ApplicationData.NewProjectConfigureData });
+                WriteRecords(ds, "EthernetPort", new EthernetPortProtocol[] { ApplicationData.ProtocolDetails.SelProPortEthernet });
                 WriteRecords(ds, "ExplorerData", new SettingValue[] { ApplicationData.ExplorerData });
                 WriteRecords(ds, "GatewayControlWord", GatewayControlWords);
                 WriteRecords(ds, "GatewayErrorBit", new CommonConstants.GwyErrorBitInfo[] { GatewayErrorBit });
@@ -715,9 +716,11 @@ namespace Ixravik
                     }
                 }
 
-                // The project settings (NewProjectConfigure) and the download options they give.
+                // The project settings (NewProjectConfigure), its Ethernet port and the download options they give.
                 foreach (NewProjectData objConfigure in ReadRecords<NewProjectData>(ds, "ProjectConfigure"))
                     ApplicationData.NewProjectConfigureData = objConfigure;
+                foreach (EthernetPortProtocol objEthernet in ReadRecords<EthernetPortProtocol>(ds, "EthernetPort"))
+                    ApplicationData.ProtocolDetails.SelProPortEthernet = objEthernet;
                 foreach (SettingValue objExplorer in ReadRecords<SettingValue>(ds, "ExplorerData"))
                     ApplicationData.ExplorerData = objExplorer;
                 AccelerateScanTime = Convert.ToByte(ApplicationData.NewProjectConfigureData.bAccelerateScantime);
