@@ -208,9 +208,9 @@ namespace Tests
             var messages = new List<string>();
             PrizmMDI main = StartNewProject(messages);
             string file = main.ProjectFileName;
-            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW" };
+            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW", "cmbxFont" };
             // Project configuration as it shows (author, description, log alarm text, RTC local clock, Open Screen
-            // Explorer, float format low word first), then pSet and OK.
+            // Explorer, float format low word first, font), then pSet and OK.
             Func<Action<Form>, object[]> configure = pSet =>
             {
                 object[] shown = null;
@@ -225,7 +225,7 @@ namespace Tests
                 }, delegate { Call(main, "ShowProjectConfiguration"); }));
                 return shown;
             };
-            object[] set = { "AuthCfg2", "Second line", true, true, false, true };
+            object[] set = { "AuthCfg2", "Second line", true, true, false, true, "FPEA0400L" };
             // Project information: the author it shows, another typed before it is closed.
             string author = null;
             Func<string, List<string>> information = pAuthor => ClickMenu(main, "Project", "Project information", new Dictionary<string, Action<Form>>
@@ -243,6 +243,7 @@ namespace Tests
                     Get<RadioButton>(f, "rdbtnRTCLocalSource").Checked = true;
                     Get<CheckBox>(f, "chbxScreenExplorer").Checked = false;
                     Get<RadioButton>(f, "rbtnMiscLWHW").Checked = true;
+                    Get<ComboBox>(f, "cmbxFont").SelectedItem = "FPEA0400L";
                 });
                 // Project information, opened again and closed: it shows the author just set and keeps it.
                 messages.AddRange(information(null));

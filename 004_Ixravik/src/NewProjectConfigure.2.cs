@@ -2747,13 +2747,8 @@ namespace Ixravik
                     cmbxFont.Items.Add(ApplicationData.FontNames[i].ToString());
                 }
 
-                try
-                {
-                    // The boot font's last 4 characters, its extension, are removed to match the
-                    // list entries. A null or too-short name falls back to D2CODING.
-                    cmbxFont.SelectedItem = ApplicationData.BootProject.strBootFont.Substring(0, ApplicationData.BootProject.strBootFont.Length - 4).ToUpper();
-                }
-                catch { cmbxFont.SelectedItem = "D2CODING"; }
+                // The font the page kept (a list entry); none kept falls back to D2CODING.
+                cmbxFont.SelectedItem = cmbxFont.Items.Contains(ApplicationData.NewProjectConfigureData.strFont) ? ApplicationData.NewProjectConfigureData.strFont : "D2CODING";
                 #endregion
 
                 #region Project info
