@@ -110,12 +110,14 @@ namespace Tests
             throw new ArgumentException(pMenu + ", " + pItem);
         }
 
-        // File, Save; Close project; the project file opened again (as File, Open does with the file chosen).
+        // File, Save; Close project; the project file opened again (as File, Open does with the file chosen; the
+        // settings' user name and password as a new process has them).
         static void SaveCloseOpen(PrizmMDI main)
         {
             string file = main.ProjectFileName;
             Assert.True(main.SaveProject(false));
             Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.CloseProject()); }, DialogResult.No);
+            ApplicationData.AccessLevelData = new AccessLevel();
             Assert.Empty(Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.OpenProject(file)); }));
         }
 
@@ -208,9 +210,9 @@ namespace Tests
             var messages = new List<string>();
             PrizmMDI main = StartNewProject(messages);
             string file = main.ProjectFileName;
-            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW", "cmbxFont" };
+            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW", "cmbxFont", "textBUserName", "textBPassword" };
             // Project configuration as it shows (author, description, log alarm text, RTC local clock, Open Screen
-            // Explorer, float format low word first, font), then pSet and OK.
+            // Explorer, float format low word first, font, Settings' user name and password), then pSet and OK.
             Func<Action<Form>, object[]> configure = pSet =>
             {
                 object[] shown = null;
@@ -225,7 +227,7 @@ namespace Tests
                 }, delegate { Call(main, "ShowProjectConfiguration"); }));
                 return shown;
             };
-            object[] set = { "AuthCfg2", "Second line", true, true, false, true, "FPEA0400L" };
+            object[] set = { "AuthCfg2", "Second line", true, true, false, true, "FPEA0400L", "Op1", "pw12" };
             // Project information: the author it shows, another typed before it is closed.
             string author = null;
             Func<string, List<string>> information = pAuthor => ClickMenu(main, "Project", "Project information", new Dictionary<string, Action<Form>>
@@ -244,6 +246,8 @@ namespace Tests
                     Get<CheckBox>(f, "chbxScreenExplorer").Checked = false;
                     Get<RadioButton>(f, "rbtnMiscLWHW").Checked = true;
                     Get<ComboBox>(f, "cmbxFont").SelectedItem = "FPEA0400L";
+                    Get<TextBox>(f, "textBUserName").Text = "Op1";
+                    Get<TextBox>(f, "textBPassword").Text = "pw12";
                 });
                 // Project information, opened again and closed: it shows the author just set and keeps it.
                 messages.AddRange(information(null));

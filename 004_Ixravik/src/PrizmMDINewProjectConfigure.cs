@@ -22,6 +22,7 @@ namespace Ixravik
             TagNameDownload = 1;
             ApplicationData.ExplorerData = new SettingValue();
             ApplicationData.ProtocolDetails.SelProPortEthernet.AssignDefaultValue();
+            ApplicationData.AccessLevelData.UserNamePassword[0] = new UserPassword();
         }
 
         partial void OpenProjectConfigure(ref bool pblOpened)

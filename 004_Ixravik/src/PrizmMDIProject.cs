@@ -577,6 +577,7 @@ namespace Ixravik
                 WriteRecords(ds, "PlcExpansionSlots", new CommonConstants.ExpansionSlotsCheckBox[] { PlcExpansionSlots });
                 WriteRecords(ds, "ProjectConfigure", new NewProjectData[] { ApplicationData.NewProjectConfigureData });
                 WriteRecords(ds, "EthernetPort", new EthernetPortProtocol[] { ApplicationData.ProtocolDetails.SelProPortEthernet });
+                WriteRecords(ds, "UserNamePassword", ApplicationData.AccessLevelData.UserNamePassword);
                 WriteRecords(ds, "ExplorerData", new SettingValue[] { ApplicationData.ExplorerData });
                 WriteRecords(ds, "GatewayControlWord", GatewayControlWords);
                 WriteRecords(ds, "GatewayErrorBit", new CommonConstants.GwyErrorBitInfo[] { GatewayErrorBit });
@@ -716,11 +717,13 @@ namespace Ixravik
                     }
                 }
 
-                // The project settings (NewProjectConfigure), its Ethernet port and the download options they give.
+                // The project settings (NewProjectConfigure), its Ethernet port, user name and password and the download options they give.
                 foreach (NewProjectData objConfigure in ReadRecords<NewProjectData>(ds, "ProjectConfigure"))
                     ApplicationData.NewProjectConfigureData = objConfigure;
                 foreach (EthernetPortProtocol objEthernet in ReadRecords<EthernetPortProtocol>(ds, "EthernetPort"))
                     ApplicationData.ProtocolDetails.SelProPortEthernet = objEthernet;
+                foreach (UserPassword objUser in ReadRecords<UserPassword>(ds, "UserNamePassword"))
+                    ApplicationData.AccessLevelData.UserNamePassword[0] = objUser;
                 foreach (SettingValue objExplorer in ReadRecords<SettingValue>(ds, "ExplorerData"))
                     ApplicationData.ExplorerData = objExplorer;
                 AccelerateScanTime = Convert.ToByte(ApplicationData.NewProjectConfigureData.bAccelerateScantime);
