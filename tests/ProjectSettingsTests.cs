@@ -110,12 +110,14 @@ namespace Tests
             throw new ArgumentException(pMenu + ", " + pItem);
         }
 
-        // File, Save; Close project; the project file opened again (as File, Open does with the file chosen).
+        // File, Save; Close project; the project file opened again (as File, Open does with the file chosen; the
+        // settings' user name and password as a new process has them).
         static void SaveCloseOpen(PrizmMDI main)
         {
             string file = main.ProjectFileName;
             Assert.True(main.SaveProject(false));
             Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.CloseProject()); }, DialogResult.No);
+            ApplicationData.AccessLevelData = new AccessLevel();
             Assert.Empty(Answering(new Dictionary<string, Action<Form>>(), delegate { Assert.True(main.OpenProject(file)); }));
         }
 
@@ -208,9 +210,9 @@ namespace Tests
             var messages = new List<string>();
             PrizmMDI main = StartNewProject(messages);
             string file = main.ProjectFileName;
-            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW" };
+            string[] names = { "tbxProjAuthor", "rtbxProjectDescription", "chbxAlarmLogText", "rdbtnRTCLocalSource", "chbxScreenExplorer", "rbtnMiscLWHW", "cmbxFont", "textBUserName", "textBPassword" };
             // Project configuration as it shows (author, description, log alarm text, RTC local clock, Open Screen
-            // Explorer, float format low word first), then pSet and OK.
+            // Explorer, float format low word first, font, Settings' user name and password), then pSet and OK.
             Func<Action<Form>, object[]> configure = pSet =>
             {
                 object[] shown = null;
@@ -225,7 +227,7 @@ namespace Tests
                 }, delegate { Call(main, "ShowProjectConfiguration"); }));
                 return shown;
             };
-            object[] set = { "AuthCfg2", "Second line", true, true, false, true };
+            object[] set = { "AuthCfg2", "Second line", true, true, false, true, "FPEA0400L", "Op1", "pw12" };
             // Project information: the author it shows, another typed before it is closed.
             string author = null;
             Func<string, List<string>> information = pAuthor => ClickMenu(main, "Project", "Project information", new Dictionary<string, Action<Form>>
@@ -243,6 +245,9 @@ namespace Tests
                     Get<RadioButton>(f, "rdbtnRTCLocalSource").Checked = true;
                     Get<CheckBox>(f, "chbxScreenExplorer").Checked = false;
                     Get<RadioButton>(f, "rbtnMiscLWHW").Checked = true;
+                    Get<ComboBox>(f, "cmbxFont").SelectedItem = "FPEA0400L";
+                    Get<TextBox>(f, "textBUserName").Text = "Op1";
+                    Get<TextBox>(f, "textBPassword").Text = "pw12";
                 });
                 // Project information, opened again and closed: it shows the author just set and keeps it.
                 messages.AddRange(information(null));
@@ -734,6 +739,74 @@ namespace Tests
                 Assert.False(CommonConstants.g_Support_IEC_Ladder);
             }
             finally { Close(main); }
+        }
+
+        [Fact]
+        public void AnEthernetProtocolAndModelPickedInProjectConfigurationAreKept()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages, "Prizm 760E", null, null, f =>
+            {
+                TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                units.SelectedNode = units.Nodes.Cast<TreeNode>().First(n => n.Text == "Prizm 760");
+            });
+            string file = main.ProjectFileName;
+            // Project configuration's Ethernet protocol, model and IP address as shown, then pSet and OK.
+            Func<Action<Form>, string[]> configure = pSet =>
+            {
+                string[] shown = null;
+                messages.AddRange(Item(main, "Project>Project configuration", f =>
+                {
+                    shown = new[] { "cmbEtherProtocol", "cmbEtherModel", "ipacNewProjectConfigure_IpAdderess" }.Select(n => Get<Control>(f, n).Text).ToArray();
+                    pSet?.Invoke(f);
+                    Click(f, "btnOk_Click");
+                }));
+                return shown;
+            };
+            try
+            {
+                configure(f =>
+                {
+                    Get<ComboBox>(f, "cmbEtherProtocol").SelectedItem = "Modbus TCP Client";
+                    Get<ComboBox>(f, "cmbEtherModel").SelectedItem = "Modbus TCP Client";
+                    Get<Control>(f, "ipacNewProjectConfigure_IpAdderess").Text = "10.0.0.7";
+                });
+                string[] set = { "Modbus TCP Client", "Modbus TCP Client", "10.0.0.7" };
+                Assert.Equal(set, configure(null));
+                SaveCloseOpen(main);
+                Assert.Equal(set, configure(null));
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ProjectConfigurationCancelLeavesAnIECProjectIEC()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages, "FL005", null, "IEC61131-3");
+            string file = main.ProjectFileName;
+            try
+            {
+                // Project, Project configuration, Cancel: still IEC, so after save and reopen.
+                messages.AddRange(ClickMenu(main, "Project", "Project configuration", new Dictionary<string, Action<Form>>
+                {
+                    { "NewProjectConfigure", f => Click(f, "btnCancel_Click") },
+                }));
+                Assert.True(CommonConstants.g_Support_IEC_Ladder);
+                SaveCloseOpen(main);
+                Assert.True(CommonConstants.g_Support_IEC_Ladder);
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
         }
 
         [Fact]

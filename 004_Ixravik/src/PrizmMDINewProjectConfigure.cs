@@ -21,6 +21,8 @@ namespace Ixravik
             DataLoggerEraseMemory = 0;
             TagNameDownload = 1;
             ApplicationData.ExplorerData = new SettingValue();
+            ApplicationData.ProtocolDetails.SelProPortEthernet.AssignDefaultValue();
+            ApplicationData.AccessLevelData.UserNamePassword[0] = new UserPassword();
         }
 
         partial void OpenProjectConfigure(ref bool pblOpened)
@@ -29,6 +31,8 @@ namespace Ixravik
             NewProjectConfigure frmConfigure = new NewProjectConfigure();
             frmConfigure.ProductID = GetSelectedProductID();
             frmConfigure.ProjectNodes = ProjectNodes;
+            // Outside the new project wizard it shows the open project's properties (its Cancel keeps the ladder language).
+            frmConfigure.ShowProperties = !ApplicationData.ClickNewFlag;
             frmConfigure._setAccelerateScanTime += delegate(byte pbtValue) { AccelerateScanTime = pbtValue; };
             frmConfigure._setDataLoggerEraseMemory += delegate(byte pbtValue) { DataLoggerEraseMemory = pbtValue; };
             frmConfigure._setTagNameDownload += delegate(byte pbtValue) { TagNameDownload = pbtValue; };
