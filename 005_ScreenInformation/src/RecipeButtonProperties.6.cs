@@ -14,9 +14,8 @@ namespace ScreenInformation
 	{
 		/// <summary>
 		/// Splits the tag list into a read list (B) and a write list (A), stores the first tag of
-		/// each as the default, and fills the name and address arrays of RecipeButtonList. Each
-		/// list that is used must keep at least one tag after filtering, because element 0 is read
-		/// without a count check.
+		/// each as the default, and fills the name and address arrays of RecipeButtonList. A list
+		/// that keeps no tag after filtering leaves its default tag as it was.
 		/// </summary>
 		public void UpdateTagATagBBrowserList(ArrayList pTagABrowserList)
 		{
@@ -78,10 +77,9 @@ namespace ScreenInformation
 						regListBList.Add(regTagBArrayList[i]);
 					}
 				}
-				// The first match becomes the default B tag. This throws if no tag passed the
-				// filter.
-				_rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
-				_rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
+				// The first match becomes the default B tag.
+				if (regListBList.Count > 0) _rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
+				if (regListBList.Count > 0) _rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
 				// Names and addresses are written to parallel arrays, so index i in TagNameB
 				// matches index i in TagAddressB.
 				RecipeButtonList.TagNameB = new string[regListBList.Count];
@@ -107,10 +105,9 @@ namespace ScreenInformation
 						}
 					}
 				}
-				// The first match becomes the default A tag. As with B, an empty result throws
-				// here.
-				_rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
-				_rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
+				// The first match becomes the default A tag.
+				if (regListAList.Count > 0) _rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
+				if (regListAList.Count > 0) _rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
 				RecipeButtonList.TagNameA = new string[regListAList.Count];
 				RecipeButtonList.TagAddressA = new string[regListAList.Count];
 				for (int i = 0; i < regListAList.Count; i++)
@@ -137,8 +134,8 @@ namespace ScreenInformation
 						}
 					}
 				}
-				_rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
-				_rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
+				if (regListBList.Count > 0) _rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
+				if (regListBList.Count > 0) _rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
 				RecipeButtonList.TagNameB = new string[regListBList.Count];
 				RecipeButtonList.TagAddressB = new string[regListBList.Count];
 				for (int i = 0; i < regListBList.Count; i++)
@@ -158,8 +155,8 @@ namespace ScreenInformation
 						regListAList.Add(regTagAArrayList[i]);
 					}
 				}
-				_rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
-				_rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
+				if (regListAList.Count > 0) _rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
+				if (regListAList.Count > 0) _rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
 				RecipeButtonList.TagNameA = new string[regListAList.Count];
 				RecipeButtonList.TagAddressA = new string[regListAList.Count];
 				for (int i = 0; i < regListAList.Count; i++)

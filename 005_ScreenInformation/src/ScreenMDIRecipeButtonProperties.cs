@@ -38,7 +38,8 @@ namespace ScreenInformation
             if (lstPressTaskIDList.Count > 0 && TaskManager.GetTagID1(lstPressTaskIDList[0]) != -1)
             {
                 objProp.TagAAddrPrizm = this.GetTagAddress(TaskManager.GetTagID1(lstPressTaskIDList[0]));
-                objProp.TagBAddrPrizm = this.GetTagAddress(TaskManager.GetTagID2(lstPressTaskIDList[0]));
+                if (TaskManager.GetTagID2(lstPressTaskIDList[0]) != -1)
+                    objProp.TagBAddrPrizm = this.GetTagAddress(TaskManager.GetTagID2(lstPressTaskIDList[0]));
                 objProp.NoOfTags = Convert.ToInt16(TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(lstPressTaskIDList[0])].NumberOfBlocks);
             }
 
@@ -69,7 +70,8 @@ namespace ScreenInformation
             objButton.OnTextMappedFont = objProp.OnTextFont;
 
             int iTaskID = objButton.GetPressTaskIDList()[0];
-            TaskManager.SetAddTagsSubTagsData(iTaskID, this.GetTagID(objProp.TagAAddrPrizm), this.GetTagID(objProp.TagBAddrPrizm));
+            // A tag its list offered none of and none typed yet is still none (-1).
+            TaskManager.SetAddTagsSubTagsData(iTaskID, objProp.TagAAddrPrizm == null ? -1 : this.GetTagID(objProp.TagAAddrPrizm), objProp.TagBAddrPrizm == null ? -1 : this.GetTagID(objProp.TagBAddrPrizm));
             TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(iTaskID)].NumberOfBlocks = Convert.ToUInt16(objProp.NoOfTags);
 
             this.SetKeyboardLayout(objProp.Language);
