@@ -208,6 +208,23 @@ namespace Tests
             System.IO.Directory.Delete(dir, true);
         }
 
+        // Issue 117: a native ladder project's program sheet lays its editor out as an IEC project's does: the editor
+        // fills the sheet (not a 100x100 window under the local definitions pane).
+        [Fact]
+        public void ANativeProjectsSheetIsFilledByItsEditor()
+        {
+            using (var main = NewMain(920))
+            {
+                NewProgram(main, "Coils", 0, "rdBtnMain");
+                Call(main, "ShowScreenDesigner");
+                var mdi = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(main.ProjectApplication.GetScreenNumber(CommonConstants.SelectedProjectID, "Coils"));
+                var sheet = mdi.ScreenObjects.Single(s => s.ScreenName == "Coils");
+                Assert.Equal(sheet.ClientRectangle.Size, sheet.m_Ctrl.Size);
+                Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
+
         [Fact]
         public void AChildSfcIsOfferedItsParentAndCounted()
         {

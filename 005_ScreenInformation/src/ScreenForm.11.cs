@@ -174,11 +174,12 @@ namespace ScreenInformation
 
         private void ScreenForm_Resize(object sender, EventArgs e)
         {
-            // Ladder screens are laid out here, split by IEC support. Every other type goes to fr
-            // and the stored-size restore below.
+            // Ladder screens are laid out here, split by IEC support (a logic sheet's editor is laid
+            // out in a native ladder project too). Every other type goes to fr and the stored-size
+            // restore below.
             if (Type == ClassList.ScreenType.Ladder)
             {
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (CommonConstants.g_Support_IEC_Ladder || _m_Ctrl != null)
                 {
                     // Without the main editor control nothing is moved, including the local pane.
                     if (_m_Ctrl != null)
