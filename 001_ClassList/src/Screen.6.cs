@@ -600,15 +600,15 @@ namespace ClassList
                             Shape OldItem = (Shape)this._screenShapes[Convert.ToInt32(i)];
                             this._screenShapes.RemoveAt(i);
                             this._screenShapes.Add(OldItem);
-                            
+                            // After the move, the shape that was last now sits just before the
+                            // hide-popup object at Count - 2, so a single selection is pointed there.
+                            if (this._screenSelectedShapes.Count == 1)
+                            {
+                                this._screenSelectedShapes[0] = this._screenShapes.Count - 2;
+                            }
+                            break;
                         }
 
-                    }
-                    // After the move, the shape that was last now sits just before the hide-popup
-                    // object at Count - 2, so a single selection is pointed there.
-                    if (this._screenSelectedShapes.Count == 1)
-                    {
-                        this._screenSelectedShapes[0] = this._screenShapes.Count - 2;
                     }
                 }
             }
