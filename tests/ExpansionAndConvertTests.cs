@@ -239,6 +239,8 @@ namespace Tests
                     Run(frm, "btnFinish_Click");
                 });
                 Assert.Equal(721, main.GetSelectedProductID());
+                // The designer the conversion closed is disposed, not left to Mono's finalizer, which ended the program.
+                Assert.True(designer.IsDisposed);
                 Assert.Equal("Prizm 720", main.SubModelName);
                 Assert.Equal(new[] { "Node1" }, main.ProjectNodes.ConvertAll(n => n._strName).ToArray());
                 Assert.Equal(file, main.ProjectFileName);

@@ -136,8 +136,12 @@ namespace Ixravik
             // An open screen designer keeps the old unit's sizes in its screen records, which the save takes: its
             // screens stay the project's, and it is closed, as closing a project closes it.
             ProjectScreens.AddRange(ProjectScreenList().FindAll(s => !ProjectScreens.Contains(s)));
+            // Closed, the designer only hides: it is disposed, not left to the finalizer (whose teardown ended the program).
             if (_screenDesigner != null && !_screenDesigner.IsDisposed)
+            {
                 _screenDesigner.Close();
+                _screenDesigner.Dispose();
+            }
             _screenDesigner = null;
             ConvertScreens(pfrmConvert, objConversion);
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[0] = ProductSeries;

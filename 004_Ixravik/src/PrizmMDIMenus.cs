@@ -286,8 +286,12 @@ namespace Ixravik
                     objDisposable.Dispose();
             }
             _keptDialogs.Clear();
+            // Closed, the designer only hides: it is disposed, not left to the finalizer (whose teardown ended the program).
             if (_screenDesigner != null && !_screenDesigner.IsDisposed)
+            {
                 _screenDesigner.Close();
+                _screenDesigner.Dispose();
+            }
             _screenDesigner = null;
         }
 
