@@ -73,7 +73,7 @@ namespace Tests
 
         // Issue 111: each screen's right-click drawing menu takes the unit's layout as the Draw menu does (the designer's
         // layout lays out every open screen's menu): on the Prizm 760 Word Button and Word Lamp are offered, Text Data
-        // Entry and the Alarm Actions not, and Historical Trend only once the project logs a tag (at the menu's opening).
+        // Entry and the Alarm Actions not, and Historical Trend only once the project logs a tag (an external data logger's, at the menu's opening).
         [Fact]
         public void AScreensRightClickMenuTakesTheUnitsLayout()
         {
@@ -90,7 +90,7 @@ namespace Tests
 
                 Assert.True(offered("msmiWordButton") && offered("msmiWordLamp"));
                 Assert.False(offered("msmiTextDataEntry") || offered("msmiAlarmActions") || offered("msmiHistoricalTrend"));
-                main.LoggedTags[0] = new System.Collections.Generic.List<int> { 1 };
+                main.ExternalLoggedTags[0] = new System.Collections.Generic.List<int> { 1 };
                 var menu = DialogDriver.Get<ContextMenuStrip>(screen, "cmScreenForm_RightClick");
                 menu.Show(screen, new System.Drawing.Point(50, 50));
                 menu.Close();

@@ -1296,11 +1296,11 @@ namespace Ixravik
                         foreach (ClassList.Screen objScreen in ProjectScreens)
                             objScreen.RepalceTagID(piUndefinedTagID, objTag._TagTagID);
                 };
-                // The tags the project's data logger logs (historical trends show them).
+                // The tags the project's data logger and external data logger log (historical trends show them).
                 _screenDesigner._screenMDIGetLoggerTagIDList += piProjectID =>
                 {
                     List<int> lstLogged = new List<int>();
-                    foreach (List<int> lstGroup in LoggedTags.Values)
+                    foreach (List<int> lstGroup in System.Linq.Enumerable.Concat(LoggedTags.Values, ExternalLoggedTags.Values))
                         lstLogged.AddRange(lstGroup);
                     return lstLogged;
                 };
