@@ -179,7 +179,7 @@ namespace Ixravik
             ClassList.Screen.IsLoggedTagPresent getLoggedTags = delegate
             {
                 List<int> lstLogged = new List<int>();
-                foreach (List<int> lstGroup in LoggedTags.Values)
+                foreach (List<int> lstGroup in System.Linq.Enumerable.Concat(LoggedTags.Values, ExternalLoggedTags.Values))
                     lstLogged.AddRange(lstGroup);
                 return lstLogged;
             };
