@@ -207,6 +207,39 @@ namespace Tests
             CommonConstants._isProductVertical = false;
         }
 
+        // A screen with an object selected in the designer at a conversion opens in the new unit's designer (its
+        // selection was kept, and the new designer read the object's grid before the screen's: NullReferenceException).
+        [Fact]
+        public void AScreenWithASelectedObjectOpensInTheDesignerAfterAConversion()
+        {
+            InProgramFolder(545);
+            string folder = Path.Combine(Path.GetTempPath(), "convert_test");
+            Directory.CreateDirectory(folder);
+            using (var main = new PrizmMDI())
+            {
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "msmiNew_Click");
+                Run(designer, "msmiRectangle_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(designer.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 20 : 90, step == "OnMouseDown" ? 20 : 70, 0) });
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 760";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = Path.Combine(folder, "Conv_Selected");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                designer.ShowSelectedScreen(1);
+                Assert.Single(designer.ScreenObjects);
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
+
         [Fact]
         public void ConvertingToAUnitWithoutCOM2KeepsTheCOM1NodeAndSavesTheProjectForTheNewUnit()
         {

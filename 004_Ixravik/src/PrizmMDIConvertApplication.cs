@@ -194,6 +194,8 @@ namespace Ixravik
                     objScreen.ConvertApplication(pfrmConvert.ScalingType == 2 || objScreen.ScreenType == Convert.ToByte(ScreenType.Popup).ToString() ? pConversion : objKeepSize, new List<int>());
                     objScreen._getLoggedTagID -= getLoggedTags;
                     objScreen._getHistoricaltagId -= getLoggerTagCount;
+                    // The screens open in the new unit's designer with nothing selected (a selected object may be gone).
+                    objScreen.SelectedShapes.Clear();
                     for (int i = objScreen.ScreenShapes.Count - 1; pfrmConvert.ScalingType == 1 && i >= 0; i--)
                     {
                         Shape objShape = (Shape)objScreen.ScreenShapes[i];
