@@ -192,12 +192,10 @@ namespace ClassList
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK;
                         break;
 
+                    // The recipe buttons and a popup's own screen-level wizard come back as themselves (the
+                    // shape ID ReadXML set), not as drawn bit buttons.
                     case DrawingObjects.TransferRecipe:
                     case DrawingObjects.UploadRecipe:
-                        ((Shape)this._screenShapes[this._screenShapes.Count - 1])._shapeID = _bw._shapeID;
-                        break;
-
-                    // A popup's own screen-level wizard comes back as itself, not as a drawn bit button.
                     case DrawingObjects.ScreenBitWizard:
                         break;
 

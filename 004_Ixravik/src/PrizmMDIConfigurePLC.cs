@@ -119,6 +119,15 @@ namespace Ixravik
             }
         }
 
+        /// <summary>The tag ids the data logger and the external data logger log.</summary>
+        private List<int> LoggedTagIDs()
+        {
+            List<int> lstLogged = new List<int>();
+            foreach (List<int> lstGroup in LoggedTags.Values.Concat(ExternalLoggedTags.Values))
+                lstLogged.AddRange(lstGroup);
+            return lstLogged;
+        }
+
         /// <summary>Whether the data logger or the external data logger logs the tag.</summary>
         private bool IsTagLogged(int piTagID)
         {

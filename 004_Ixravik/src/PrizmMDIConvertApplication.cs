@@ -136,13 +136,7 @@ namespace Ixravik
             // An open screen designer keeps the old unit's sizes in its screen records, which the save takes: its
             // screens stay the project's, and it is closed, as closing a project closes it.
             ProjectScreens.AddRange(ProjectScreenList().FindAll(s => !ProjectScreens.Contains(s)));
-            // Closed, the designer only hides: it is disposed, not left to the finalizer (whose teardown ended the program).
-            if (_screenDesigner != null && !_screenDesigner.IsDisposed)
-            {
-                _screenDesigner.Close();
-                _screenDesigner.Dispose();
-            }
-            _screenDesigner = null;
+            CloseScreenDesigner();
             ConvertScreens(pfrmConvert, objConversion);
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[0] = ProductSeries;
             ApplicationData.NewProjectConfigureData.strModelSelectedItems[1] = ModelName;
@@ -176,13 +170,7 @@ namespace Ixravik
         {
             CommonConstants.ProductConversionParameters objKeepSize = new CommonConstants.ProductConversionParameters();
             objKeepSize.source = objKeepSize.destination = pConversion.source;
-            ClassList.Screen.IsLoggedTagPresent getLoggedTags = delegate
-            {
-                List<int> lstLogged = new List<int>();
-                foreach (List<int> lstGroup in System.Linq.Enumerable.Concat(LoggedTags.Values, ExternalLoggedTags.Values))
-                    lstLogged.AddRange(lstGroup);
-                return lstLogged;
-            };
+            ClassList.Screen.IsLoggedTagPresent getLoggedTags = LoggedTagIDs;
             ClassList.Screen.IsDataLoggerPresent getLoggerTagCount = delegate { return getLoggedTags().Count; };
             using (System.Drawing.Graphics g = CreateGraphics())
             {

@@ -286,7 +286,15 @@ namespace Ixravik
                     objDisposable.Dispose();
             }
             _keptDialogs.Clear();
-            // Closed, the designer only hides: it is disposed, not left to the finalizer (whose teardown ended the program).
+            CloseScreenDesigner();
+        }
+
+        /// <summary>
+        /// Closes the screen designer. Closed, the designer only hides: it is disposed, not left to the
+        /// finalizer (whose teardown ended the program).
+        /// </summary>
+        private void CloseScreenDesigner()
+        {
             if (_screenDesigner != null && !_screenDesigner.IsDisposed)
             {
                 _screenDesigner.Close();
@@ -1296,14 +1304,8 @@ namespace Ixravik
                         foreach (ClassList.Screen objScreen in ProjectScreens)
                             objScreen.RepalceTagID(piUndefinedTagID, objTag._TagTagID);
                 };
-                // The tags the project's data logger and external data logger log (historical trends show them).
-                _screenDesigner._screenMDIGetLoggerTagIDList += piProjectID =>
-                {
-                    List<int> lstLogged = new List<int>();
-                    foreach (List<int> lstGroup in System.Linq.Enumerable.Concat(LoggedTags.Values, ExternalLoggedTags.Values))
-                        lstLogged.AddRange(lstGroup);
-                    return lstLogged;
-                };
+                // The tags the project's data loggers log (historical trends show them).
+                _screenDesigner._screenMDIGetLoggerTagIDList += piProjectID => LoggedTagIDs();
                 _screenDesigner._screenMDIDeleteScreen += delegate(int piProjectID, int piScreenNumber, ref System.Text.StringBuilder psbAssociatedScreens)
                 {
                     // The designer's own handler ran first: a screen it refused is still listed.
