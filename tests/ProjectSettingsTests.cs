@@ -853,5 +853,49 @@ namespace Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void TheMPortAndDownloadPortPickedWithAnEthernetProtocolAreShownAgain()
+        {
+            var messages = new List<string>();
+            PrizmMDI main = StartNewProject(messages, "Prizm 760E", null, null, f =>
+            {
+                TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                units.SelectedNode = units.Nodes.Cast<TreeNode>().First(n => n.Text == "Prizm 760");
+            });
+            string file = main.ProjectFileName;
+            // Project configuration's M-Port and download port as shown, then pSet and OK.
+            Func<Action<Form>, decimal[]> configure = pSet =>
+            {
+                decimal[] shown = null;
+                messages.AddRange(Item(main, "Project>Project configuration", f =>
+                {
+                    shown = new[] { "numericMPort", "nudNewProjectConfigure_DownloadPort" }.Select(n => Get<NumericUpDown>(f, n).Value).ToArray();
+                    pSet?.Invoke(f);
+                    Click(f, "btnOk_Click");
+                }));
+                return shown;
+            };
+            try
+            {
+                // A new project's ports are 1100 and 5000.
+                Assert.Equal(new decimal[] { 1100, 5000 }, configure(f =>
+                {
+                    Get<ComboBox>(f, "cmbEtherProtocol").SelectedItem = "Modbus TCP Client";
+                    Get<ComboBox>(f, "cmbEtherModel").SelectedItem = "Modbus TCP Client";
+                    Get<NumericUpDown>(f, "numericMPort").Value = 1200;
+                    Get<NumericUpDown>(f, "nudNewProjectConfigure_DownloadPort").Value = 5100;
+                }));
+                Assert.Equal(new decimal[] { 1200, 5100 }, configure(null));
+                SaveCloseOpen(main);
+                Assert.Equal(new decimal[] { 1200, 5100 }, configure(null));
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Close(main);
+                File.Delete(file);
+            }
+        }
     }
 }

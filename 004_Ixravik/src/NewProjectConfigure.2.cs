@@ -2604,13 +2604,19 @@ namespace Ixravik
                     }
                 }
                 catch { }
-                // The open project's Ethernet port as kept: protocol, model, PLC port and IP address.
+                // The open project's Ethernet port as kept: protocol, model, PLC port, IP address, M-Port and download port.
                 if (_newProjectShowProperties)
                 {
                     cmbEtherProtocol.SelectedItem = ApplicationData.ProtocolDetails.SelProPortEthernet.strProtocol;
                     cmbEtherModel.SelectedItem = ApplicationData.ProtocolDetails.SelProPortEthernet.strModel;
                     txbEtherPLCPort.Text = ApplicationData.ProtocolDetails.SelProPortEthernet.Port;
                     ipacNewProjectConfigure_IpAdderess.Text = ApplicationData.ProtocolDetails.SelProPortEthernet.IP;
+                    // OK keeps the boxes' ports only with a protocol (with none, the defaults).
+                    if (cmbEtherProtocol.Text != ApplicationData.Language.GetString("NoProtocolText"))
+                    {
+                        numericMPort.Value = ApplicationData.ProtocolDetails.SelProPortEthernet.MPortNum;
+                        nudNewProjectConfigure_DownloadPort.Value = ApplicationData.ProtocolDetails.SelProPortEthernet.DLDPortNum;
+                    }
                 }
 
                 #region Before Calling InitializeHMIImage()
