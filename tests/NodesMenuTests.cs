@@ -512,5 +512,29 @@ namespace Tests
                 Assert.Equal(new object[] { (byte)1 }, main.SerialDrivers.SerialDriverPortList.ToArray());
             }
         }
+
+        // Edit node of a Modbus TCP node keeps its IP address and PLC port through its PLC Settings' OK and an Update
+        // with only its retry count changed.
+        [Fact]
+        public void EditNodeKeepsAModbusTcpNodesIpAddressAndPort()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MT2", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btPLCModel = 1, _btType = 1, _btRetryCount = 3, _usResponseTime = 500, _usEthernetResponseTimeOut = 20, _uiEthernetIpAddress = 3232235836, _usEthernetPortNumber = 502 });
+                Assert.Empty(Menu(main, "Edit node>MT2", f =>
+                {
+                    if (f is PlcSettings)
+                    {
+                        Run(f, "btnPlcSpecificSetting_Ok_Click");
+                        return;
+                    }
+                    MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                    Get<TextBox>(f, "tbxAddNode_RetryCount").Text = "4";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                }));
+                var node = main.ProjectNodes.Single();
+                Assert.Equal(new object[] { (byte)4, 3232235836u, (ushort)502 }, new object[] { node._btRetryCount, node._uiEthernetIpAddress, node._usEthernetPortNumber });
+            }
+        }
     }
 }

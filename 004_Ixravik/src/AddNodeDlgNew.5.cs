@@ -389,6 +389,7 @@ namespace Ixravik
                 }
             }
             #endregion
+            _addNodeuiIPAddress = _addNodeNodeInfo._uiEthernetIpAddress;
             puiSubnetMask = CommonConstants.RawSerialize(_addNodeNodeInfo._uiEthernetIpAddress);
 
             tbxAddNode_IPAddress.Text = puiSubnetMask[3] + "." + puiSubnetMask[2] + "." + puiSubnetMask[1] + "." +
