@@ -131,7 +131,7 @@ namespace Tests
                 mdi.RefreshProperties();
                 DialogDriver.Get<ScreenInformation.EditScreenProperties>(mdi, "_screenMDIScrProp").TopLeft = new System.Drawing.Point(20, 30);
                 MainWindowDriver.Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
-                mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Add(new ClassList.Rectangle(10, 40, 60, 70) { ShapeName = "Rectangle1" });
+                mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Add(new ClassList.Rectangle(-10, 40, 60, 70) { ShapeName = "Rectangle1" });
                 System.Func<IEnumerable<string>> warned = () =>
                 {
                     DialogDriver.Run(mdi, "msmiCompile_Click");
@@ -145,6 +145,59 @@ namespace Tests
                 MainWindowDriver.Call(main, "ShowScreenDesigner");
                 mdi = DialogDriver.Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
                 Assert.Equal(new[] { "Rectangle1" }, warned());
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
+            }
+        }
+
+        // Issue 121: a popup moved to 20,30 in its grid keeps a rectangle and an ellipse (past its right and bottom edges) drawn
+        // in it where they were drawn, with the corners their grids show, through two saves and reopens; Compile warns of the
+        // ellipse alone each time.
+        [Fact]
+        public void APopupsObjectsStayWhereDrawnThroughSavesAndReopens()
+        {
+            DialogDriver.InProgramFolder(545);
+            string file = Path.Combine(Path.GetTempPath(), "Popup121" + CommonConstants.ProjectExtension);
+            using (var main = new Ixravik.PrizmMDI())
+            {
+                MainWindowDriver.Call(main, "SetProduct", 545);
+                typeof(Ixravik.PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                main.ProjectFileName = file;
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                int number = CommonConstants.iActiveScreenNumber;
+                mdi.RefreshProperties();
+                var props = DialogDriver.Get<ScreenInformation.EditScreenProperties>(mdi, "_screenMDIScrProp");
+                props.TopLeft = new System.Drawing.Point(20, 30);
+                props.Size = new System.Drawing.Size(150, 100);
+                MainWindowDriver.Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                foreach (int[] c in new[] { new[] { 28, 38, 70, 80 }, new[] { 146, 118, 210, 160 } })
+                {
+                    DialogDriver.Run(mdi, c[0] == 28 ? "msmiRectangle_Click" : "msmiEllipse_Click");
+                    foreach (string step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(System.Windows.Forms.Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mdi.ActiveMdiChild,
+                            new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, step == "OnMouseDown" ? c[0] : c[2], step == "OnMouseDown" ? c[1] : c[3], 0) });
+                }
+                string grids = null;
+                for (int i = 0; ; i++)
+                {
+                    // The corners the grids show and those drawn on the screen (the painter adds the popup's top-left).
+                    var screen = mdi.GetScreenData(number);
+                    var shapes = screen.ScreenShapes.Cast<Shape>().Where(s => s._shapeID != DrawingObjects.ScreenBitWizard).ToList();
+                    grids = grids ?? string.Join(" ", shapes.Select(s => s.ShapeTL + "-" + s.ShapeBR));
+                    Assert.Equal(grids, string.Join(" ", shapes.Select(s => s.ShapeTL + "-" + s.ShapeBR)));
+                    Assert.Equal("28,38-70,80 146,118-210,160", string.Join(" ", shapes.Select(s => (s.ShapeTL.X + screen.Prizm3ScreenStructure._TopLeftX) + "," + (s.ShapeTL.Y + screen.Prizm3ScreenStructure._TopLeftY)
+                        + "-" + (s.ShapeBR.X + screen.Prizm3ScreenStructure._TopLeftX) + "," + (s.ShapeBR.Y + screen.Prizm3ScreenStructure._TopLeftY))));
+                    DialogDriver.Run(mdi, "msmiCompile_Click");
+                    Assert.Equal(new[] { "Ellipse" }, DialogDriver.Get<System.Windows.Forms.ListView>(mdi, "lvScreenMDI_ErrorList").Items.Cast<System.Windows.Forms.ListViewItem>().Select(r => r.SubItems[4].Text));
+                    if (i == 2)
+                        break;
+                    Assert.True(main.SaveProject(false));
+                    MainWindowDriver.Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
+                    Assert.True(main.OpenProject(file));
+                    MainWindowDriver.Call(main, "ShowScreenDesigner");
+                    mdi = DialogDriver.Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                }
                 MainWindowDriver.Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
             }
         }

@@ -299,6 +299,25 @@ namespace ClassList
         }
 
         /// <summary>
+        /// The popup's top-left corner, which ReadScreenObjectsXML takes off an object it reads back
+        /// (in whole grid cells on a fixed-grid unit) at or right of and below that corner: such an
+        /// object is written where it is on the unit, as WriteScreenObjects writes it; other objects
+        /// and screens are written as held.
+        /// </summary>
+        private System.Drawing.Point PopupOffset(Shape pShape)
+        {
+            System.Drawing.Point ptPopup = new System.Drawing.Point(Prizm3ScreenStructure._TopLeftX, Prizm3ScreenStructure._TopLeftY);
+            bool blCells = CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation;
+            int iCellX = blCells ? CommonConstants.FixedGridWidth : 1, iCellY = blCells ? CommonConstants.FixedGridHeight : 1;
+            int border = pShape.ev3ScreenObject._ObjectType >= 1 && pShape.ev3ScreenObject._ObjectType <= 6 ? pShape.TempBorderDiff : 0;
+            if (Prizm3ScreenStructure._BasePopupType != 1 || pShape._shapeID == DrawingObjects.TEXTWIZARD || pShape.ev3ScreenObject._ObjectType == 65
+                || pShape.ev3ScreenObject._ObjectType == 66 || (pShape.ShapeTL.X + ptPopup.X) / iCellX * iCellX + border < ptPopup.X
+                || (pShape.ShapeTL.Y + ptPopup.Y) / iCellY * iCellY + border < ptPopup.Y)
+                return System.Drawing.Point.Empty;
+            return ptPopup;
+        }
+
+        /// <summary>
         /// This rebuilds this screen's folder: the object header table is cleared, old files and
         /// subfolders are removed, and every shape is then written again.
         /// </summary>
@@ -363,6 +382,9 @@ namespace ClassList
                         try
                         {
 
+                            System.Drawing.Point ptPopup = PopupOffset((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]);
+                            if (!ptPopup.IsEmpty)
+                                ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).MoveBy(ptPopup.X, ptPopup.Y);
                             // Fixed-grid products get keypad coordinates only for the write. These
                             // are switched back with SetReadKeyPadCoordinate once the object has
                             // been written. An exception in between skips that switch-back.
@@ -377,6 +399,8 @@ namespace ClassList
                             Shape.EV3Shape sobj = new Shape.EV3Shape();
 
                             sobj = ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).ev3ScreenObject;               
+                            if (!ptPopup.IsEmpty)
+                                ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).MoveBy(-ptPopup.X, -ptPopup.Y);
 
                             DataRow objRow = ObjectTableschema.NewRow();
 
@@ -420,6 +444,9 @@ namespace ClassList
 
                     try
                     {
+                        System.Drawing.Point ptPopup = PopupOffset((Shape)_screenShapes[ix]);
+                        if (!ptPopup.IsEmpty)
+                            ((Shape)_screenShapes[ix]).MoveBy(ptPopup.X, ptPopup.Y);
                         if (CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation)
                             ((Shape)_screenShapes[ix]).SetWriteKeyPadCoordinate();
 
@@ -428,6 +455,8 @@ namespace ClassList
 
                         Shape.EV3Shape sobj = new Shape.EV3Shape();
                         sobj = ((Shape)_screenShapes[ix]).ev3ScreenObject;
+                        if (!ptPopup.IsEmpty)
+                            ((Shape)_screenShapes[ix]).MoveBy(-ptPopup.X, -ptPopup.Y);
                        
                         string strScreenDirecPath = singlescreenpath;
                         DataRow objRow = ObjectTableschema.NewRow();

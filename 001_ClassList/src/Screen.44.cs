@@ -23,7 +23,8 @@ namespace ClassList
             ArrayList arrErrors = new ArrayList();
 
             Size drawingSize = new Size(pScreenInfo.sWidth, pScreenInfo.sHeight);
-            Point screenTopLeft = new Point(pScreenInfo.sTopLeftX, pScreenInfo.sTopLeftY);
+            // Objects are held from the screen's top-left corner (a popup's), where the painter adds it: they are measured where painted.
+            Point screenTopLeft = new Point(pScreenInfo.sTopLeftX - Prizm3ScreenStructure._TopLeftX, pScreenInfo.sTopLeftY - Prizm3ScreenStructure._TopLeftY);
             // scrnName is passed by ref to IsScreenNumberNotPresent and GetScreenNumber, and
             // either may overwrite it. The changed value is what every later entry in this call
             // records as strScreenNotDefined, in this iteration and in the following ones.

@@ -283,7 +283,8 @@ namespace ScreenInformation
 
         /// <summary>
         /// The screen's record changed in the property grid (stored at its place already): its
-        /// drawing data takes the new number, name, description, password, bookmark and colour.
+        /// drawing data takes the new number, name, description, password, bookmark and colour, and
+        /// a popup's top-left corner, from which its objects are held, drawn and clicked (as after reopen).
         /// </summary>
         private void ScreenData_ModifyScreen(int pProjectID, CommonConstants.ScreenInfo pScreenInfo, int pIndex)
         {
@@ -307,6 +308,8 @@ namespace ScreenInformation
             objScreen.Bookmark = (byte)pScreenInfo.btBookmarks;
             ClassList.Screen.Prizm3ScreenHeader objHeader = objScreen.Prizm3ScreenStructure;
             objHeader._ScreenBgColorIndex = pScreenInfo.btBGColor;
+            objHeader._TopLeftX = (short)pScreenInfo.sTopLeftX;
+            objHeader._TopLeftY = (short)pScreenInfo.sTopLeftY;
             objScreen.Prizm3ScreenStructure = objHeader;
             objScreen.DirtyFlag = true;
         }
