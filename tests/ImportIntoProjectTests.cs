@@ -273,5 +273,23 @@ namespace Tests
                 Designer(main).Close();
             }
         }
+
+        // Issue 122: no kind of tags ticked; the source's RegA (R0100) and PlcD (D0010 of PLC1) have the IDs of the open project's
+        // Other and X2: RegA's lamp takes the project's RegA, the tag at its address, PlcD's the default tag.
+        [Fact]
+        public void WithNoKindOfTagsTickedTheObjectsTakeTheProjectsTagAtTheirAddressOrTheDefaultTag()
+        {
+            InProgramFolder(545);
+            string file = SaveLampsProject(source => new[] { Tag("RegA", "R0100"), Tag("PlcD", "D0010", "PLC1") });
+            Tag("Other", "R0300");
+            Tag("X2", "R0301");
+            Tag("RegA", "R0100");
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj")))
+            {
+                Assert.Equal(new[] { "RegA", ProjectTagInformation.GetTagName(CommonConstants.SelectedProjectID, CommonConstants.DefaultRegTagId) },
+                    ImportLamps(main, file, "chckbxInternalTags", frm => { Get<CheckBox>(frm, "chckbxInternalTags").Checked = false; Run(frm, "btnImport_Click"); }));
+                Designer(main).Close();
+            }
+        }
     }
 }

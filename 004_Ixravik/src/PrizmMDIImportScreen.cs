@@ -224,7 +224,8 @@ namespace Ixravik
         /// free number of its range, one whose name is taken a new screen's name; its tags come
         /// along as chosen (internal tags, PLC tags, expansion tags), where the open project has
         /// none at their address (a PLC tag on the node chosen for its node, ChooseImportNode), and its
-        /// objects take the tags' IDs here (those of the project's tags at their addresses).
+        /// objects take the tags' IDs here (those of the project's tags at their addresses, whatever is
+        /// ticked; the default register tag for a tag neither here nor imported).
         /// </summary>
         private void ImportScreens(string pstrProjectFile, SortedDictionary<int, ClassList.Screen> pdicScreens, List<CommonConstants.ScreenInfo> plstInfo,
             ArrayList palScreens, ArrayList palTemplates, bool pblInternalTags, bool pblPLCTags, bool pblExpansionTags)
@@ -269,57 +270,58 @@ namespace Ixravik
                 }
                 frmProgress.fill();
             }
-            if (pblInternalTags || pblPLCTags || pblExpansionTags)
+            DataSet dsProject = new DataSet();
+            dsProject.ReadXml(pstrProjectFile);
+            List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);
+            // The ID each tag of the other project has here, which the imported objects take.
+            Dictionary<int, int> dicTagIDs = new Dictionary<int, int>();
+            // The node here of each node of the other project (null: its tags are not imported, their
+            // objects take the default register tag, as a new object has).
+            Dictionary<string, string> dicNodes = new Dictionary<string, string>();
+            foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(dsProject, "Tag"))
             {
-                DataSet dsProject = new DataSet();
-                dsProject.ReadXml(pstrProjectFile);
-                List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);
-                // The ID each tag of the other project has here, which the imported objects take.
-                Dictionary<int, int> dicTagIDs = new Dictionary<int, int>();
-                // The node here of each node of the other project (null: its tags are not imported, their
-                // objects take the default register tag, as a new object has).
-                Dictionary<string, string> dicNodes = new Dictionary<string, string>();
-                foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(dsProject, "Tag"))
+                bool blExpansion = objTag._IsExpansionTag == 1;
+                bool blPLC = !blExpansion && objTag._NodeID != 0;
+                CommonConstants.Prizm3TagStructure objPresent = lstTags.Find(t => t._TagAddress == objTag._TagAddress && t._BitNumber == objTag._BitNumber);
+                if (objPresent != null)
                 {
-                    bool blExpansion = objTag._IsExpansionTag == 1;
-                    bool blPLC = !blExpansion && objTag._NodeID != 0;
-                    if ((blExpansion && !pblExpansionTags) || (blPLC && !pblPLCTags) || (!blExpansion && !blPLC && !pblInternalTags))
-                        continue;
-                    CommonConstants.Prizm3TagStructure objPresent = lstTags.Find(t => t._TagAddress == objTag._TagAddress && t._BitNumber == objTag._BitNumber);
-                    if (objPresent != null)
-                    {
-                        dicTagIDs[objTag._TagTagID] = objPresent._TagTagID;
-                        continue;
-                    }
-                    int iSourceID = objTag._TagTagID;
-                    if (blPLC && !dicNodes.ContainsKey(objTag._NodeName))
-                        dicNodes[objTag._NodeName] = FindNode(objTag._NodeName) >= 0 ? objTag._NodeName
-                            : ChooseImportNode(ReadRecords<CommonConstants.NodeInfo>(dsProject, "Node").Find(n => n._strName == objTag._NodeName));
-                    if (blPLC && dicNodes[objTag._NodeName] == null)
-                    {
-                        dicTagIDs[iSourceID] = CommonConstants.DefaultRegTagId;
-                        continue;
-                    }
-                    if (blPLC)
-                    {
-                        // On the node here, as Add tag puts a tag on its node.
-                        CommonConstants.NodeInfo objNode = ProjectNodes[FindNode(dicNodes[objTag._NodeName])];
-                        objTag._NodeName = objNode._strName;
-                        objTag._NodeID = objNode._iNodeId;
-                        objTag._ComID = objNode._btPort;
-                        objTag._PLCCode = objNode._btPLCCode;
-                    }
-                    dicTagIDs[iSourceID] = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
-                    lstTags.Add(objTag);
+                    dicTagIDs[objTag._TagTagID] = objPresent._TagTagID;
+                    continue;
                 }
-                // Through IDs no tag has (below -1), so that an ID given here is not taken for a source ID.
-                foreach (int iNumber in lstNumbers)
+                // A tag of a kind not ticked, not here: its objects take the default register tag.
+                if ((blExpansion && !pblExpansionTags) || (blPLC && !pblPLCTags) || (!blExpansion && !blPLC && !pblInternalTags))
                 {
-                    foreach (KeyValuePair<int, int> objID in dicTagIDs)
-                        pdicScreens[iNumber].RepalceTagID(objID.Key, -2 - objID.Key);
-                    foreach (KeyValuePair<int, int> objID in dicTagIDs)
-                        pdicScreens[iNumber].RepalceTagID(-2 - objID.Key, objID.Value);
+                    dicTagIDs[objTag._TagTagID] = CommonConstants.DefaultRegTagId;
+                    continue;
                 }
+                int iSourceID = objTag._TagTagID;
+                if (blPLC && !dicNodes.ContainsKey(objTag._NodeName))
+                    dicNodes[objTag._NodeName] = FindNode(objTag._NodeName) >= 0 ? objTag._NodeName
+                        : ChooseImportNode(ReadRecords<CommonConstants.NodeInfo>(dsProject, "Node").Find(n => n._strName == objTag._NodeName));
+                if (blPLC && dicNodes[objTag._NodeName] == null)
+                {
+                    dicTagIDs[iSourceID] = CommonConstants.DefaultRegTagId;
+                    continue;
+                }
+                if (blPLC)
+                {
+                    // On the node here, as Add tag puts a tag on its node.
+                    CommonConstants.NodeInfo objNode = ProjectNodes[FindNode(dicNodes[objTag._NodeName])];
+                    objTag._NodeName = objNode._strName;
+                    objTag._NodeID = objNode._iNodeId;
+                    objTag._ComID = objNode._btPort;
+                    objTag._PLCCode = objNode._btPLCCode;
+                }
+                dicTagIDs[iSourceID] = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
+                lstTags.Add(objTag);
+            }
+            // Through IDs no tag has (below -1), so that an ID given here is not taken for a source ID.
+            foreach (int iNumber in lstNumbers)
+            {
+                foreach (KeyValuePair<int, int> objID in dicTagIDs)
+                    pdicScreens[iNumber].RepalceTagID(objID.Key, -2 - objID.Key);
+                foreach (KeyValuePair<int, int> objID in dicTagIDs)
+                    pdicScreens[iNumber].RepalceTagID(-2 - objID.Key, objID.Value);
             }
             _screenDesigner.ShowScreenMDI();
         }
