@@ -225,7 +225,7 @@ namespace Ixravik
         /// along as chosen (internal tags, PLC tags, expansion tags), where the open project has
         /// none at their address (a PLC tag on the node chosen for its node, ChooseImportNode), and its
         /// objects take the tags' IDs here (those of the project's tags at their addresses, whatever is
-        /// ticked; the default register tag for a tag neither here nor imported).
+        /// ticked; for a tag neither here nor imported the tag a new object has).
         /// </summary>
         private void ImportScreens(string pstrProjectFile, SortedDictionary<int, ClassList.Screen> pdicScreens, List<CommonConstants.ScreenInfo> plstInfo,
             ArrayList palScreens, ArrayList palTemplates, bool pblInternalTags, bool pblPLCTags, bool pblExpansionTags)
@@ -276,7 +276,7 @@ namespace Ixravik
             // The ID each tag of the other project has here, which the imported objects take.
             Dictionary<int, int> dicTagIDs = new Dictionary<int, int>();
             // The node here of each node of the other project (null: its tags are not imported, their
-            // objects take the default register tag, as a new object has).
+            // objects take the tag a new object has).
             Dictionary<string, string> dicNodes = new Dictionary<string, string>();
             foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(dsProject, "Tag"))
             {
@@ -288,19 +288,15 @@ namespace Ixravik
                     dicTagIDs[objTag._TagTagID] = objPresent._TagTagID;
                     continue;
                 }
-                // A tag of a kind not ticked, not here: its objects take the default register tag.
-                if ((blExpansion && !pblExpansionTags) || (blPLC && !pblPLCTags) || (!blExpansion && !blPLC && !pblInternalTags))
-                {
-                    dicTagIDs[objTag._TagTagID] = CommonConstants.DefaultRegTagId;
-                    continue;
-                }
                 int iSourceID = objTag._TagTagID;
-                if (blPLC && !dicNodes.ContainsKey(objTag._NodeName))
+                if (blPLC && pblPLCTags && !dicNodes.ContainsKey(objTag._NodeName))
                     dicNodes[objTag._NodeName] = FindNode(objTag._NodeName) >= 0 ? objTag._NodeName
                         : ChooseImportNode(ReadRecords<CommonConstants.NodeInfo>(dsProject, "Node").Find(n => n._strName == objTag._NodeName));
-                if (blPLC && dicNodes[objTag._NodeName] == null)
+                // Not imported (its kind not ticked, or its node's Cancel): its objects take the tag a new object has,
+                // none (-1) on a bit tag, the default register tag on a register.
+                if ((blExpansion && !pblExpansionTags) || (blPLC && (!pblPLCTags || dicNodes[objTag._NodeName] == null)) || (!blExpansion && !blPLC && !pblInternalTags))
                 {
-                    dicTagIDs[iSourceID] = CommonConstants.DefaultRegTagId;
+                    dicTagIDs[iSourceID] = objTag._NoOfBytes == 0 ? -1 : CommonConstants.DefaultRegTagId;
                     continue;
                 }
                 if (blPLC)
