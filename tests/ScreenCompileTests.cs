@@ -201,5 +201,45 @@ namespace Tests
                 MainWindowDriver.Menu(main, "CloseProject", f => { }, System.Windows.Forms.DialogResult.No);
             }
         }
+
+        // A popup moved to 20,30 in its grid draws two rectangles drawn in it and grouped (Edit > Make Group) where they were drawn.
+        [Fact]
+        public void AGroupInAMovedPopupIsDrawnWhereItsObjectsWereDrawn()
+        {
+            DialogDriver.InProgramFolder(545);
+            using (var main = new Ixravik.PrizmMDI())
+            {
+                MainWindowDriver.Call(main, "SetProduct", 545);
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                mdi.RefreshProperties();
+                DialogDriver.Get<ScreenInformation.EditScreenProperties>(mdi, "_screenMDIScrProp").TopLeft = new System.Drawing.Point(20, 30);
+                MainWindowDriver.Call(mdi, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                foreach (int[] c in new[] { new[] { 28, 38, 70, 80 }, new[] { 90, 38, 120, 80 } })
+                {
+                    DialogDriver.Run(mdi, "msmiRectangle_Click");
+                    foreach (string step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(System.Windows.Forms.Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mdi.ActiveMdiChild,
+                            new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, step == "OnMouseDown" ? c[0] : c[2], step == "OnMouseDown" ? c[1] : c[3], 0) });
+                }
+                screen.SelectedShapes.Clear();
+                screen.SelectedShapes.AddRange(new[] { screen.ScreenShapes.Count - 2, screen.ScreenShapes.Count - 1 });
+                DialogDriver.Run(mdi, "msmiMakeGroup_Click");
+                Assert.IsType<Group>(screen.ScreenShapes[screen.ScreenShapes.Count - 1]);
+                using (var bitmap = new System.Drawing.Bitmap(200, 200))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(bitmap))
+                    {
+                        g.Clear(System.Drawing.Color.White);
+                        screen.DrawShapes(g, null, false);
+                    }
+                    // The first rectangle's left and right edges, not where it is held (8,8-50,50 from the popup's corner).
+                    Assert.Equal(System.Drawing.Color.Black.ToArgb(), bitmap.GetPixel(28, 60).ToArgb());
+                    Assert.Equal(System.Drawing.Color.Black.ToArgb(), bitmap.GetPixel(70, 60).ToArgb());
+                }
+            }
+        }
     }
 }

@@ -165,6 +165,9 @@ namespace ClassList
 
         public override void Draw(Graphics pG)
         {
+            // The members are held from the popup's top-left corner and drawn there, as the painter draws the popup's other shapes.
+            foreach (Shape shape in _groupShapesInGroup.Where(s => s._shapeID != DrawingObjects.GROUP))
+                shape.MoveBy(Left, Top);
             if (IsPolyGonGroup)
                 Polygon.FillAndClose(pG, this, _groupShapesInGroup);
             foreach (Shape shape in _groupShapesInGroup)
@@ -176,6 +179,8 @@ namespace ClassList
                 }
                 shape.Draw(pG);
             }
+            foreach (Shape shape in _groupShapesInGroup.Where(s => s._shapeID != DrawingObjects.GROUP))
+                shape.MoveBy(-Left, -Top);
         }
 
         public override bool IsPointInShape(int pX, int pY)
