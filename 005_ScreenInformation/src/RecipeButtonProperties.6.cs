@@ -78,8 +78,11 @@ namespace ScreenInformation
 					}
 				}
 				// The first match becomes the default B tag.
-				if (regListBList.Count > 0) _rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
-				if (regListBList.Count > 0) _rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
+				if (regListBList.Count > 0)
+				{
+					_rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
+					_rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
+				}
 				// Names and addresses are written to parallel arrays, so index i in TagNameB
 				// matches index i in TagAddressB.
 				RecipeButtonList.TagNameB = new string[regListBList.Count];
@@ -106,8 +109,11 @@ namespace ScreenInformation
 					}
 				}
 				// The first match becomes the default A tag.
-				if (regListAList.Count > 0) _rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
-				if (regListAList.Count > 0) _rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
+				if (regListAList.Count > 0)
+				{
+					_rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
+					_rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
+				}
 				RecipeButtonList.TagNameA = new string[regListAList.Count];
 				RecipeButtonList.TagAddressA = new string[regListAList.Count];
 				for (int i = 0; i < regListAList.Count; i++)
@@ -134,8 +140,11 @@ namespace ScreenInformation
 						}
 					}
 				}
-				if (regListBList.Count > 0) _rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
-				if (regListBList.Count > 0) _rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
+				if (regListBList.Count > 0)
+				{
+					_rButtonPropTagBAdd = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagAddress;
+					_rButtonsPropTagBName = ((CommonConstants.Prizm3TagStructure)regListBList[0])._TagName;
+				}
 				RecipeButtonList.TagNameB = new string[regListBList.Count];
 				RecipeButtonList.TagAddressB = new string[regListBList.Count];
 				for (int i = 0; i < regListBList.Count; i++)
@@ -155,8 +164,11 @@ namespace ScreenInformation
 						regListAList.Add(regTagAArrayList[i]);
 					}
 				}
-				if (regListAList.Count > 0) _rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
-				if (regListAList.Count > 0) _rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
+				if (regListAList.Count > 0)
+				{
+					_rButtonsPropTagAName = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagName;
+					_rButtonPropTagAAdd = ((CommonConstants.Prizm3TagStructure)regListAList[0])._TagAddress;
+				}
 				RecipeButtonList.TagNameA = new string[regListAList.Count];
 				RecipeButtonList.TagAddressA = new string[regListAList.Count];
 				for (int i = 0; i < regListAList.Count; i++)
