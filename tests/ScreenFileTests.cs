@@ -204,5 +204,29 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 129: a text drawn in the designer and left as drawn is read back black on white, as it was painted.
+        [Fact]
+        public void ATextLeftAsDrawnIsReadBackBlackOnWhite()
+        {
+            short product = (short)CommonConstants.ProductDataInfo.iProductID;
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            string path = Path.GetTempFileName();
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiText_Click");
+                Click(mdi.MdiChildren[0], 20, 20, 200, 80);
+                using (var fs = new FileStream(path, FileMode.Create))
+                    mdi.GetScreenData(CommonConstants.iActiveScreenNumber).WriteScreenObjects(fs, product);
+                var read = new Screen();
+                using (var fs = new FileStream(path, FileMode.Open))
+                    read.ReadScreenObjects(fs, 1, product);
+                var text = (Shape)read.ScreenShapes[0];
+                Assert.Equal(new[] { Color.Black.ToArgb(), Color.White.ToArgb() }, new[] { text.ShapeTextColor.ToArgb(), text.ShapeFillColor.ToArgb() });
+            }
+            finally { mdi.Close(); File.Delete(path); }
+        }
     }
 }

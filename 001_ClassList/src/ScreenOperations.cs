@@ -28,9 +28,12 @@ namespace ClassList
                 case DrawingObjects.PIE: return new Pie(pX, pY, pX, pY);
                 case DrawingObjects.Chord: return new Chord(pX, pY, pX, pY);
                 case DrawingObjects.TEXTOBJECT:
-                    // The text object's properties refuse an empty text, so a drawn one starts with one.
+                    // The text object's properties refuse an empty text, so a drawn one starts with one; its record's
+                    // colour bytes take the black text on white it is painted in, as the grid's setters would.
                     TextObject textObject = new TextObject(pX, pY, pX, pY);
                     textObject.TextObjectText = "Text";
+                    textObject.ShapeTextColor = Color.Black;
+                    textObject.ShapeFillColor = Color.White;
                     return textObject;
                 case DrawingObjects.TEXTWIZARD: return new TextWizard(pX, pY, pX, pY);
                 case DrawingObjects.BITMAP: return new Picture(pX, pY, pX, pY);
