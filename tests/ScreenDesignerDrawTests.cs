@@ -379,5 +379,23 @@ namespace Tests
         {
             Assert.NotEqual(0, Pixels(new RoundRect(40, 40, 200, 120), System.Drawing.Color.Black));
         }
+
+        // Issue 129: a text is drawn in the font its grid sets.
+        [Fact]
+        public void ATextIsDrawnInTheFontItsGridSets()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape text = Draw(mdi, "msmiText_Click");
+                Grid(mdi).FontColor = "12";
+                Edited(mdi);
+                int small = Pixels(text, Palette(12));
+                Grid(mdi).Font = "20 x 28";
+                Edited(mdi);
+                Assert.True(Pixels(text, Palette(12)) > 2 * small);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

@@ -84,6 +84,12 @@ namespace ClassList
         {
             return TextObjectText;
         }
+
+        /// <summary>Drawn in the product font its grid or the toolbar sets (ShapeFont), as a date is.</summary>
+        protected override Font DisplayFont()
+        {
+            return ProductFont();
+        }
         public TextObject()
         {
             _shapeID = DrawingObjects.TEXTOBJECT;
