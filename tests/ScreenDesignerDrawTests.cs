@@ -397,5 +397,26 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // Issue 129: "20 x 28" picked from the Font list of a text's grid or a date's is kept by the object.
+        [Theory]
+        [InlineData("msmiText_Click")]
+        [InlineData("msmiDate_Click")]
+        public void AFontPickedFromTheGridsFontListIsKept(string pstrTool)
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                object grid = Grid(mdi);
+                var font = System.ComponentModel.TypeDescriptor.GetProperties(grid)["Font"];
+                var context = new Editing { Instance = grid };
+                string picked = font.Converter.GetStandardValues(context).Cast<object>().Select(v => v.ToString()).Single(v => v == "20 x 28");
+                font.SetValue(grid, font.Converter.ConvertFromString(context, picked));
+                Edited(mdi);
+                Assert.Equal(2, shape.ShapeFont);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

@@ -285,6 +285,19 @@ namespace ScreenInformation
         protected override ICollection Items { get { return List.ListofPrizmFontsOld; } }
     }
 
+    /// <summary>The fonts of a text's grid (those its Font accepts) or of a date's.</summary>
+    public class FontConverter : ListItemsConverter
+    {
+        protected override ICollection Items { get { return List.ListofPrizmFonts; } }
+
+        protected override ICollection GetItems(ITypeDescriptorContext context)
+        {
+            if (context != null && context.Instance is TextObjectProperties)
+                return List.ListofPrizmFontsOld;
+            return Items;
+        }
+    }
+
     public class TimeFontConverter : ListItemsConverter
     {
         protected override ICollection Items { get { return List.ListofPrizmFonts; } }
