@@ -418,5 +418,20 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // Issue 129: a blank Text in a text's grid is refused with a box that says why, and the text is kept.
+        [Fact]
+        public void ABlankTextIsRefusedSayingWhy()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Draw(mdi, "msmiText_Click");
+                dynamic grid = Grid(mdi);
+                Assert.Contains("cannot be empty", Assert.Single(Answered(() => grid.Text = "   ")));
+                Assert.Equal("Text", (string)grid.Text);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }
