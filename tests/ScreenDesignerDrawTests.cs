@@ -379,5 +379,59 @@ namespace Tests
         {
             Assert.NotEqual(0, Pixels(new RoundRect(40, 40, 200, 120), System.Drawing.Color.Black));
         }
+
+        // Issue 129: a text is drawn in the font its grid sets.
+        [Fact]
+        public void ATextIsDrawnInTheFontItsGridSets()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape text = Draw(mdi, "msmiText_Click");
+                Grid(mdi).FontColor = "12";
+                Edited(mdi);
+                int small = Pixels(text, Palette(12));
+                Grid(mdi).Font = "20 x 28";
+                Edited(mdi);
+                Assert.True(Pixels(text, Palette(12)) > 2 * small);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
+
+        // Issue 129: "20 x 28" picked from the Font list of a text's grid or a date's is kept by the object.
+        [Theory]
+        [InlineData("msmiText_Click")]
+        [InlineData("msmiDate_Click")]
+        public void AFontPickedFromTheGridsFontListIsKept(string pstrTool)
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                object grid = Grid(mdi);
+                var font = System.ComponentModel.TypeDescriptor.GetProperties(grid)["Font"];
+                var context = new Editing { Instance = grid };
+                string picked = font.Converter.GetStandardValues(context).Cast<object>().Select(v => v.ToString()).Single(v => v == "20 x 28");
+                font.SetValue(grid, font.Converter.ConvertFromString(context, picked));
+                Edited(mdi);
+                Assert.Equal(2, shape.ShapeFont);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
+
+        // Issue 129: a blank Text in a text's grid is refused with a box that says why, and the text is kept.
+        [Fact]
+        public void ABlankTextIsRefusedSayingWhy()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Draw(mdi, "msmiText_Click");
+                dynamic grid = Grid(mdi);
+                Assert.Contains("cannot be empty", Assert.Single(Answered(() => grid.Text = "   ")));
+                Assert.Equal("Text", (string)grid.Text);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }
