@@ -270,12 +270,13 @@ namespace ScreenInformation
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = BrushType.Solid;
 			}
 			CommonConstants.SetPatternIndex(_tempObj.OffTextPattern, ref textInfo._txtinfoLblTxtPatternIndex);
-			// During a language change, both the off-text info and its length are kept. The font,
+			// During a language change, both the off-text info and its text are kept. The font,
 			// frame and colours are still updated.
 			if (!this._screenMDIBitWizLangChange)
 			{
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextInfo = textInfo;
-				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(_tempObj.OffText.Length);
+				// The characters go with the length, as the bit button's do.
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, _tempObj.OffText);
 			}
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = _tempObj.OffTextFont;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = _tempObj.OffTextBorderStyle;
@@ -288,7 +289,7 @@ namespace ScreenInformation
 		}
 		/// <summary>
 		/// Same as the navigation-button version, except OffTextInfo is always replaced and only
-		/// the length is guarded by the language-change flag.
+		/// the text is guarded by the language-change flag.
 		/// </summary>
 		private void SetSimpleButtonOffTextProperties(SimpleButtonProperties _tempObj, int pSelectedObjIndex)
 		{
@@ -308,7 +309,8 @@ namespace ScreenInformation
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextInfo = textInfo;
 			if (!this._screenMDIBitWizLangChange)
 			{
-				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength[(int)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = Convert.ToByte(_tempObj.OffText.Length);
+				// The characters go with the length, as the bit button's do.
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, _tempObj.OffText);
 			}
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = _tempObj.OffTextFont;
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = _tempObj.OffTextBorderStyle;

@@ -201,6 +201,7 @@ namespace ScreenInformation
 
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            objProp.OffText = GetWizardText(objButton.OffTextChar, objButton.OffTextLength, objButton.IndexSimLang);
             // A new button keeps the text its grid shows (its kind's default), as it keeps the name above.
             SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
             this.SetKeyboardLayout(objProp.Language);
@@ -273,6 +274,7 @@ namespace ScreenInformation
 
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
+            objProp.OffText = GetWizardText(objButton.OffTextChar, objButton.OffTextLength, objButton.IndexSimLang);
             // A new button keeps the text its grid shows (its kind's default), as it keeps the name above.
             SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
             this.SetKeyboardLayout(objProp.Language);
