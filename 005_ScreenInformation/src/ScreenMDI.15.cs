@@ -185,9 +185,10 @@ namespace ScreenInformation
 			{
 				this._screenMDIBitButtonProp.Language = List._listofLanguages[0];
 			}
-			// The button's texts, as the lamp's; a new button keeps the texts its grid shows (On, Off).
+			// The button's texts and label, as the lamp's; a new button keeps the texts its grid shows (On, Off).
 			this._screenMDIBitButtonProp.OnText = GetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OnTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OnTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang);
 			this._screenMDIBitButtonProp.OffText = GetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OffTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OffTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang);
+			this._screenMDIBitButtonProp.LabelText = GetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).LblTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).LblTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang);
 			SetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OnTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OnTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang, this._screenMDIBitButtonProp.OnText);
 			SetWizardText((this._screenMDIObjectList[pIndex] as BitWizard).OffTextChar, (this._screenMDIObjectList[pIndex] as BitWizard).OffTextLength, (this._screenMDIObjectList[pIndex] as BitWizard).IndexSimLang, this._screenMDIBitButtonProp.OffText);
 			// The keyboard layout follows the language chosen for the button so text entry matches

@@ -53,6 +53,10 @@ namespace ScreenInformation
             _screenMDIWordWizardProp.LabelTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).LabelTextColor, 0], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).LabelTextColor, 1], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).LabelTextColor, 2]);
             _screenMDIWordWizardProp.LabelBackgroundColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).LabelBGColor, 0], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).LabelBGColor, 1], CommonConstants.ProductDataInfo.ColorArray[((WordWizard)_screenMDIObjectList[pIndex]).LabelBGColor, 2]);
             _screenMDIWordWizardProp.LabelTextFont = ((WordWizard)_screenMDIObjectList[pIndex]).LabelTextMappedFont;
+            // The label of the object's language; one it has none in keeps the grid's (the grid refuses an empty one).
+            string strLabelText = GetWizardText(((WordWizard)_screenMDIObjectList[pIndex]).LabelTextChar, ((WordWizard)_screenMDIObjectList[pIndex]).LabelTextLength, ((WordWizard)_screenMDIObjectList[pIndex]).IndexSimLang);
+            if (strLabelText != "")
+                _screenMDIWordWizardProp.LabelText = strLabelText;
 
             _screenMDIWordWizardProp.TempNumberOfStates = ((WordWizard)_screenMDIObjectList[pIndex]).ComProp.btNoOfStates;
             // The state list is rebuilt from the stored count before either loop reads

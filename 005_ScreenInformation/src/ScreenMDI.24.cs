@@ -33,7 +33,8 @@ namespace ScreenInformation
                 // slot stays as it was. Convert.ToByte throws for text longer than 255 characters.
                 if (!_screenMDIBitWizLangChange)
                 {
-                    ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).LblTextLength[((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = System.Convert.ToByte(pBitButtonProp.LabelText.Length);
+                    // The characters go with the length, as the on and off texts' do.
+                    SetWizardText(((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).LblTextChar, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).LblTextLength, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitButtonProp.LabelText);
                 }
                 // Every value other than "Top", including null, places the label at the bottom.
                 if (pBitButtonProp.LabelPosition == "Top")
@@ -289,7 +290,8 @@ namespace ScreenInformation
                 // characters.
                 if (!_screenMDIBitWizLangChange)
                 {
-                    ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).LblTextLength[((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang] = System.Convert.ToByte(pBitLampProp.LabelText.Length);
+                    // The characters go with the length, as the on and off texts' do.
+                    SetWizardText(((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).LblTextChar, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).LblTextLength, ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pBitLampProp.LabelText);
                 }
 
                 // Every value other than "Top", including null, places the label at the bottom.

@@ -104,7 +104,7 @@ namespace ScreenInformation
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LabelBGColor =
                     GetColorIndex(wordWizardProperty.LabelBackgroundColorValue);
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LabelTextColor = GetColorIndex(wordWizardProperty.LabelTextColorValue);
-                ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LabelTextLength[langIndexOfList] = Convert.ToByte(wordWizardProperty.LabelText.Length);
+                SetWizardText(((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LabelTextChar, ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LabelTextLength, langIndexOfList, wordWizardProperty.LabelText);
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LabelPosition = (wordWizardProperty.LabelPosition == WizardList.ListOfLabelPosition[(int)LabelPosition.Left]) ? Convert.ToByte(LabelPosition.Left) : Convert.ToByte(LabelPosition.Right);
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LabelTextMappedFont = wordWizardProperty.LabelTextFont;
             }
