@@ -217,11 +217,20 @@ namespace ClassList
         {
             base.Write(pfilestream);
             pfilestream.WriteByte((byte)_shapeID);
+            // The label font picked: its face with the fields, its size and style in its font info after them.
+            if (_wwLabelTextMappedFont != null)
+            {
+                CommonConstants.ConvertFontToLogFont(_wwLabelTextMappedFont, _wwLabelTextLogFont, ref _wwLabelFont);
+                _wwLabelCharOfFaceName = new short[_wwLabelTextMappedFont.Name.Length];
+                CommonConstants.StringToShortArray(_wwLabelTextMappedFont.Name, _wwLabelCharOfFaceName);
+            }
             WriteFields(pfilestream, typeof(WordWizard));
             // The number of states and languages, border and label switch: a structure, which
-            // WriteFields leaves out.
+            // WriteFields leaves out; the label's font info, another, follows it.
             byte[] comProp = CommonConstants.RawSerialize(_wwComProp);
             pfilestream.Write(comProp, 0, comProp.Length);
+            byte[] labelFont = CommonConstants.RawSerialize(_wwLabelFont);
+            pfilestream.Write(labelFont, 0, labelFont.Length);
         }
 
         public override void Read(FileStream pfilestream)
@@ -232,6 +241,14 @@ namespace ClassList
             byte[] comProp = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(CommonProperties))];
             pfilestream.Read(comProp, 0, comProp.Length);
             _wwComProp = (CommonProperties)CommonConstants.RawDeserialize(comProp, typeof(CommonProperties));
+            // The label font as it was picked; a record saved without it keeps none, as before.
+            byte[] labelFont = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(CommonConstants.FontInfo))];
+            if (pfilestream.Read(labelFont, 0, labelFont.Length) == labelFont.Length)
+            {
+                _wwLabelFont = (CommonConstants.FontInfo)CommonConstants.RawDeserialize(labelFont, typeof(CommonConstants.FontInfo));
+                if (_wwLabelFont._fPtSzForFont > 0)
+                    _wwLabelTextMappedFont = CommonConstants.ConvertLogFontToFont(_wwLabelTextLogFont, ref _wwLabelFont, _wwLabelCharOfFaceName);
+            }
             // The text lengths (a two-dimensional array) follow from the texts read.
             _wwTextLength = new byte[MaximumStates, MaximumLanguages];
             for (int state = 0; _wwTextChar != null && state < _wwTextChar.Length && state < MaximumStates; state++)
