@@ -200,10 +200,6 @@ namespace ScreenInformation
             BitButtonList.TagName = new string[_bbDisplayButtonList.Count];
             BitButtonList.TagAddress = new string[_bbDisplayButtonList.Count];
             RegTagList = _bbDisplayButtonList;
-
-            // RegTagNamesList is copied from CoilTagName as it stands now. It therefore reflects
-            // the last call to UpdateTagBrowserListanimation, not the list passed in here.
-            RegTagNamesList = new ArrayList(BitButtonList.CoilTagName);            
             for (i = 0; i < _bbDisplayButtonList.Count; i++)
             {
                 if (((Galrovik3TagStructure)_bbDisplayButtonList[i])._TagTagID > -2)
@@ -217,6 +213,9 @@ namespace ScreenInformation
                     BitButtonList.TagName[i] = ((Galrovik3TagStructure)_bbDisplayButtonList[i])._TagName;
                 }
             }
+            // The names are taken after the arrays are filled, so the name list matches the
+            // addresses just built, as the navigation button's does.
+            RegTagNamesList = new ArrayList(BitButtonList.TagName);
         }
 
         /// <summary>
