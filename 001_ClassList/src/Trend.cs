@@ -76,10 +76,10 @@ namespace ClassList
             base.Draw(pG);
         }
 
-        /// <summary>Shown inside the frame: the object's label, else its name.</summary>
+        /// <summary>Shown inside the frame: the object's label in its language, else its name.</summary>
         protected override string DisplayText()
         {
-            string label = CommonConstants.UShortArrayToString(LabelTextChar[0]);
+            string label = CommonConstants.UShortArrayToString(LabelTextChar[Math.Min(SimulationIndex, LabelTextChar.Length - 1)]);
             return label != "" ? label : ShapeName;
         }
     }

@@ -46,7 +46,7 @@ namespace ScreenInformation
         string _hisTrendShowLabel; //BarGraphShowLabel
         string _hisTrendLabelColor; //BarGraphLabelColor
         string _hisTrendShowGrid;//BarGraphGridNo
-        string _hisTrendLabelText;//BarGraphLabelText
+        string _hisTrendLabelText = "TREND";//BarGraphLabelText
         string _hisTrendLabelLanguage = List._listofLanguages[0];//LableLanguage
         /// <summary>
         /// These defaults read element 0 of the shared simple lists when the object is built, so
@@ -105,7 +105,7 @@ namespace ScreenInformation
         Point _hisTrendPropBR;
         string _hisTrendMinimum;//BarGraphMinimum
         string _hisTrendMaximum;//BarGraphMaximum
-        Font _hisTrendLabelFont;
+        Font _hisTrendLabelFont = SystemFonts.DefaultFont;
         /// <summary>
         /// Built once, on the first descriptor request, from the reflected properties, and reused
         /// afterwards. GetShowHideIndex positions refer to this collection.
@@ -965,8 +965,7 @@ namespace ScreenInformation
         public Font TrendLabelFont
         {
             // Each read rounds the size to whole points and replaces the stored font. 11.6 pt is
-            // returned as 12 pt and stays at 12 from then on. The field must be set before the
-            // first read.
+            // returned as 12 pt and stays at 12 from then on.
             get
             {
                 double aintmtemp = Math.Round(Convert.ToDouble(_hisTrendLabelFont.Size));
@@ -1162,7 +1161,7 @@ namespace ScreenInformation
             get
             {
                 // Text longer than 12 characters is replaced by "TREND" when read, and the
-                // replacement is stored. The field must not be null at the first read.
+                // replacement is stored.
                 if (_hisTrendLabelText.Length > 12)
                     _hisTrendLabelText = "TREND";
                 return _hisTrendLabelText;

@@ -275,14 +275,21 @@ namespace ScreenInformation
             ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).NoofYGrids = ((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).NoofYGrids;
             ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ObjectLabelCheck = System.Convert.ToByte((((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).ShowLabel == List._listOfBoolValues[(System.Convert.ToByte(ClassList.BoolValues.TRUE))]) ? 1 : 0);
 
-            // Label colour, label length and font are only written when the label is shown. The
-            // length is stored at the slot for the current SimulationIndex, which is the value
+            // Label colour, label text and font are only written when the label is shown. The
+            // text is stored at the slot for the current SimulationIndex, which is the value
             // from before this call, because SimulationIndex is updated further down.
             // Convert.ToByte throws for labels longer than 255 characters.
             if (((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ObjectLabelCheck == 1)
             {
                 ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LabelColor = GetColorIndex(((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).LabelColorValue);
-                ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LabelTextLength[((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).SimulationIndex] = System.Convert.ToByte(_selectedHistoricalTrendProperties.LabelText.Length);
+                ClassList.Trend objTrend = (ClassList.Trend)_screenMDIObjectList[pSelectedObjIndex];
+                // A language the trend has no label slot for gets one, as a meter's does.
+                if (objTrend.LabelTextChar.Length <= objTrend.SimulationIndex)
+                {
+                    System.Array.Resize(ref objTrend.LabelTextChar, objTrend.SimulationIndex + 1);
+                    System.Array.Resize(ref objTrend.LabelTextLength, objTrend.SimulationIndex + 1);
+                }
+                SetWizardText(objTrend.LabelTextChar, objTrend.LabelTextLength, objTrend.SimulationIndex, _selectedHistoricalTrendProperties.LabelText);
                 ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).TrendLblMappedFont = _selectedHistoricalTrendProperties.TrendLabelFont;
             }
 

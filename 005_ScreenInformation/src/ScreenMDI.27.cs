@@ -208,10 +208,17 @@ namespace ScreenInformation
                 // LabelColor
                 ((Trend)_screenMDIObjectList[pSelectedObjIndex]).LabelColor = GetColorIndex(((TrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).LabelColorValue);
                 // During a language switch, LabelText in the grid can still belong to the old
-                // language, so its length is not stored in the new language's slot.
+                // language, so it is not stored in the new language's slot.
                 if (_screenMDIBitWizLangChange == false)
                 {
-                    ((Trend)_screenMDIObjectList[pSelectedObjIndex]).LabelTextLength[((Trend)_screenMDIObjectList[pSelectedObjIndex]).SimulationIndex] = Convert.ToByte(c.LabelText.Length);
+                    Trend objTrend = (Trend)_screenMDIObjectList[pSelectedObjIndex];
+                    // A language the trend has no label slot for gets one, as a meter's does.
+                    if (objTrend.LabelTextChar.Length <= objTrend.SimulationIndex)
+                    {
+                        Array.Resize(ref objTrend.LabelTextChar, objTrend.SimulationIndex + 1);
+                        Array.Resize(ref objTrend.LabelTextLength, objTrend.SimulationIndex + 1);
+                    }
+                    SetWizardText(objTrend.LabelTextChar, objTrend.LabelTextLength, objTrend.SimulationIndex, c.LabelText);
               }
                 //object label font size
                 

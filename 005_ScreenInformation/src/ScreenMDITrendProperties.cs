@@ -82,6 +82,7 @@ namespace ScreenInformation
             objProp.ShowLabel = GetYesNoText(objTrend.ObjectLabelCheck);
             objProp.LabelColorValue = GetPaletteColor(objTrend.LabelColor);
             objProp.TrendLabelFont = objTrend.TrendLblMappedFont;
+            objProp.LabelText = GetWizardText(objTrend.LabelTextChar, objTrend.LabelTextLength, objTrend.SimulationIndex);
             objProp.TrendBgColorIndexValue = GetPaletteColor((this._screenMDIObjectList[pIndex] as Shape).ShapeBgColor);
             objProp.XAxisLabelColorValue = GetPaletteColor(objTrend.XLabelColor);
             objProp.YAxisDivColorValue = GetPaletteColor(objTrend.YLabelColor);
@@ -170,6 +171,7 @@ namespace ScreenInformation
             objProp.ShowLabel = GetYesNoText(objTrend.ObjectLabelCheck);
             objProp.LabelColorValue = GetPaletteColor(objTrend.LabelColor);
             objProp.TrendLabelFont = objTrend.TrendLblMappedFont;
+            objProp.LabelText = GetWizardText(objTrend.LabelTextChar, objTrend.LabelTextLength, objTrend.SimulationIndex);
             objProp.TrendBgColorIndexValue = GetPaletteColor((this._screenMDIObjectList[pIndex] as Shape).ShapeBgColor);
             objProp.XAxisLabelColorValue = GetPaletteColor(objTrend.XLabelColor);
             objProp.YAxisDivColorValue = GetPaletteColor(objTrend.YLabelColor);

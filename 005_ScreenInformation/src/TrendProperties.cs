@@ -46,7 +46,7 @@ using ComponentList;
         private string _trendShowLabel;
         private string _trendLabelColor;
         private string _trendShowGrid;
-        private string _trendLabelText;
+        private string _trendLabelText = "TREND";
         private Color _trendLabelColorValue;
         private string _trendDataType;
         private string _trendBgColorIndex;
@@ -78,7 +78,7 @@ using ComponentList;
         private string _trendPropId;
         private string _trendMinimum;
         private string _trendMaximum;
-        private Font _trendLabelFont;
+        private Font _trendLabelFont = SystemFonts.DefaultFont;
         #endregion
       
         /// <summary>
@@ -91,8 +91,7 @@ using ComponentList;
             get
             {
                 // The size is rounded to a whole point on every read. The stored font is replaced
-                // by the rounded copy, so 10.6pt becomes 11pt and stays so. _trendLabelFont must
-                // be set before the first read.
+                // by the rounded copy, so 10.6pt becomes 11pt and stays so.
                 double dFontSize1 = Math.Round((double)_trendLabelFont.Size);
 
                 float fFont1 = Convert.ToSingle(dFontSize1);
