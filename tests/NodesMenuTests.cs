@@ -536,5 +536,22 @@ namespace Tests
                 Assert.Equal(new object[] { (byte)4, 3232235836u, (ushort)502 }, new object[] { node._btRetryCount, node._uiEthernetIpAddress, node._usEthernetPortNumber });
             }
         }
+
+        // Edit node's Update of an Omron node with its model changed keeps the new model's name with its number.
+        [Fact]
+        public void EditNodeKeepsAChangedModelsName()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "OMB", _strProtocol = "Omron Host Link", _strModel = "CQM1H", _strPortName = "COM2", _btPort = 2, _usAddress = 5, _btPLCCode = 38, _btPLCModel = 2, _btType = 1, _btRetryCount = 3, _usResponseTime = 500, _usInterframeDelay = 10 });
+                Assert.Empty(Menu(main, "Edit node>OMB", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedItem = "CPM2";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                }));
+                var node = main.ProjectNodes.Single();
+                Assert.Equal("3 CPM2", node._btPLCModel + " " + node._strModel);
+            }
+        }
     }
 }

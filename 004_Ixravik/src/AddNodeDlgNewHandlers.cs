@@ -906,6 +906,8 @@ namespace Ixravik
             _addNodeNodeInfo._btParity = Convert.ToByte(cmbAddNode_Parity.SelectedIndex);
             _addNodeNodeInfo._btStopBits = Convert.ToByte(cmbAddNode_StopBits.SelectedIndex);
             _addNodeNodeInfo._btInterByteDelay = Convert.ToByte(tbxAddNode_PowerOnPLCCommTime.Text.Trim());
+            // The model name goes with the model number the model list set.
+            _addNodeNodeInfo._strModel = _addNodeStrModel;
             _addNodeNodeInfo._uiEthernetIpAddress = _addNodeuiIPAddress;
             _addNodeNodeInfo._usEthernetPortNumber = _addNodeusEthernetPLCPort;
             if (_addNodeNodeInfo._btPLCCode == 0x74)
