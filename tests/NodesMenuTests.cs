@@ -553,5 +553,30 @@ namespace Tests
                 Assert.Equal("3 CPM2", node._btPLCModel + " " + node._strModel);
             }
         }
+
+        // Edit node's Update of a 760E's Modbus TCP node keeps the response time, scan time and slave ID typed, where
+        // Edit node shows them again.
+        [Fact]
+        public void EditNodeKeepsAModbusTcpNodesTimesAndSlaveId()
+        {
+            using (var main = NewMain())
+            {
+                CommonConstants.ProductDataInfo.iProductID = 762;
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MTA", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btPLCModel = 1, _btType = 1, _btRetryCount = 3, _usEthernetResponseTimeOut = 2000, _usEthernetScanTime = 50, _modbusSlaveID = 17, _uiEthernetIpAddress = 3232235836, _usEthernetPortNumber = 502 });
+                string[] boxes = { "tbxAddNode_ResponseTimeOut", "tbxAddNode_InterframeDelay", "tbxAddNode_ModbusSlaveID" };
+                string shown = null;
+                Assert.Empty(Menu(main, "Edit node>MTA", f =>
+                {
+                    shown = string.Join(" ", boxes.Select(c => Get<TextBox>(f, c).Text));
+                    Get<TextBox>(f, boxes[0]).Text = "2500";
+                    Get<TextBox>(f, boxes[1]).Text = "80";
+                    Get<TextBox>(f, boxes[2]).Text = "9";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                }));
+                Assert.Equal("2000 50 17", shown);
+                Menu(main, "Edit node>MTA", f => shown = string.Join(" ", boxes.Select(c => Get<TextBox>(f, c).Text)));
+                Assert.Equal("2500 80 9", shown);
+            }
+        }
     }
 }

@@ -89,6 +89,8 @@ namespace ClassList
 			// The units of Configure.xml: all have the data logger; its descriptions name the colour
 			// touch panels (545, CE545, 760, 760E) and the text panel with function keys (Prizm 720, 721).
 			groups["IsProductSupportsDataLogger"] = new List<int> { 545, 1545, 760, 762, 721, 920 };
+			// Its units with Ethernet (CE545, 760E), whose Modbus TCP nodes keep a slave ID (the add node dialog).
+			groups["IsProductSupportsEthernetSameNodeAddr"] = new List<int> { 1545, 762 };
 			groups["IsProductSupportsTouchscreenOnly"] = new List<int> { 545, 1545, 760, 762 };
 			groups["IsProductSupportsColor"] = new List<int> { 545, 1545, 760, 762 };
 			groups["IsProductIsTextBased"] = new List<int> { 721 };

@@ -734,7 +734,7 @@ namespace Ixravik
                 _addNodeNodeInfo._usAddress = Convert.ToUInt16(tbxAddNode_Address.Text.Trim());
             if (CommonConstants.IsProductSupportsEthernetSameNodeAddr(CommonConstants.ProductDataInfo.iProductID))
             {
-                if (_addnodebtPLCCode == Convert.ToByte(ClassList.PLCCode.FlexiModBusMaster))
+                if (_addnodebtPLCCode == Convert.ToByte(ClassList.PLCCode.FlexiModBusMaster) || _addnodebtPLCCode == Convert.ToByte(132))   // 132: Modbus TCP Client, whose ID Edit node shows
                 {
                     _addNodeNodeInfo._modbusSlaveID = Convert.ToByte(tbxAddNode_ModbusSlaveID.Text.Trim());
                 }

@@ -906,8 +906,16 @@ namespace Ixravik
             _addNodeNodeInfo._btParity = Convert.ToByte(cmbAddNode_Parity.SelectedIndex);
             _addNodeNodeInfo._btStopBits = Convert.ToByte(cmbAddNode_StopBits.SelectedIndex);
             _addNodeNodeInfo._btInterByteDelay = Convert.ToByte(tbxAddNode_PowerOnPLCCommTime.Text.Trim());
-            // The model name goes with the model number the model list set.
+            // The model name goes with the model number the model list set; an Ethernet node's timings and a Modbus TCP
+            // node's slave ID are kept where Edit node reads them.
             _addNodeNodeInfo._strModel = _addNodeStrModel;
+            if (cmbAddNode_Port.SelectedIndex == 2 || _addNodebtPort == 3)
+            {
+                _addNodeNodeInfo._usEthernetResponseTimeOut = _addNodeNodeInfo._usResponseTime;
+                _addNodeNodeInfo._usEthernetScanTime = _addNodeNodeInfo._usInterframeDelay;
+            }
+            if (CommonConstants.IsProductSupportsEthernetSameNodeAddr(CommonConstants.ProductDataInfo.iProductID) && _addnodebtPLCCode == Convert.ToByte(132))
+                _addNodeNodeInfo._modbusSlaveID = Convert.ToByte(tbxAddNode_ModbusSlaveID.Text.Trim());
             _addNodeNodeInfo._uiEthernetIpAddress = _addNodeuiIPAddress;
             _addNodeNodeInfo._usEthernetPortNumber = _addNodeusEthernetPLCPort;
             if (_addNodeNodeInfo._btPLCCode == 0x74)
