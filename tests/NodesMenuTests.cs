@@ -578,5 +578,33 @@ namespace Tests
                 Assert.Equal("2500 80 9", shown);
             }
         }
+
+        // A Modbus TCP node's PLC Settings (Edit node's button) show the byte and word orders picked when opened again,
+        // and a second OK keeps them.
+        [Fact]
+        public void AModbusTcpNodesPlcSettingsFormatsAreShownAgainAndKept()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MTB", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btPLCModel = 1, _btType = 1, _btRetryCount = 3, _usEthernetResponseTimeOut = 2000, _uiEthernetIpAddress = 3232235836, _usEthernetPortNumber = 502 });
+                string shown = null;
+                foreach (bool blPick in new[] { true, false })
+                    Menu(main, "Edit node>MTB", f =>
+                    {
+                        if (!(f is PlcSettings))
+                        {
+                            MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                            return;
+                        }
+                        shown = Get<RadioButton>(f, "rbtnPlcSpecificSetting_2ByteFormat_LowBHighB").Checked + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked;
+                        if (blPick)
+                            Get<RadioButton>(f, "rbtnPlcSpecificSetting_2ByteFormat_LowBHighB").Checked = Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked = true;
+                        Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    });
+                Assert.Equal("True True", shown);
+                var node = main.ProjectNodes.Single();
+                Assert.Equal("1 1", node._btIntFormat + " " + node._btFloatFormat);
+            }
+        }
     }
 }

@@ -1182,7 +1182,11 @@ namespace Ixravik
             }
             else
             {
-                pObjformats[6] = pIntFormat;
+                // Ethernet: the slots the dialog is filled from (those of any port but COM1).
+                pObjformats[1] = pFloatFormat;
+                pObjformats[3] = pIntFormat;
+                pObjformats[5] = pIntFourFormat;
+                pObjformats[7] = pFloatFormatfor8byte;
             }
             
             _setHWStructureSpecialPLCInfo(pObjformats);
