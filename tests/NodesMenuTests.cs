@@ -606,5 +606,27 @@ namespace Tests
                 Assert.Equal("1 1", node._btIntFormat + " " + node._btFloatFormat);
             }
         }
+
+        // PLC Settings' OK of a FL050 node with a register type its model lacks (the default Internal Registers) adds no tag.
+        [Fact]
+        public void AFl050NodesPlcSettingsAddNoNamelessTag()
+        {
+            using (var main = NewMain())
+            {
+                var node = FlexiNode("FLA", 1);
+                node._strModel = "FL050";
+                node._btPLCModel = 2;
+                node._usResponseTime = 500;
+                main.AddProjectNode(node);
+                Assert.Empty(Menu(main, "Edit node>FLA", f =>
+                {
+                    if (f is PlcSettings)
+                        Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    else
+                        MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                }));
+                Assert.Empty(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            }
+        }
     }
 }

@@ -377,8 +377,9 @@ namespace Ixravik
                 //Added for Associating the Field Tag With the Node
                 if (objPlcSettings.DialogResult == DialogResult.OK)
                 {
-                    // The returned tag is added only when its address is not already present.
-                    if (!_addNodeIsTagAddPresent(objPlcSettings.TagStructure._TagAddress, objPlcSettings.TagStructure))
+                    // The returned tag is added only when it has an address (a register row of the node's model matched)
+                    // and that address is not already present.
+                    if (objPlcSettings.TagStructure._TagAddress != null && !_addNodeIsTagAddPresent(objPlcSettings.TagStructure._TagAddress, objPlcSettings.TagStructure))
                     {
                         _addNodeAddTagData(objPlcSettings.TagStructure, objPlcSettings.BlockStructure,false,0);
                     }

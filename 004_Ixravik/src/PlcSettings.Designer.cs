@@ -427,6 +427,9 @@ public class PlcSettings : Form
 				arrDataRows = _plcSettingsDsModMaster.Tables["RegisterInformation"].Select("Name1='" + cmbPlcSetting_DefltComRegisterType.Text.Trim() + "' and ModelNo = " + iModelNo);
 			}
 
+			// A register type the node's model lacks gives no tag (its address stays unset).
+			if (arrDataRows.Length == 0)
+				return;
 			foreach (DataRow row in arrDataRows) {
 				strType = row["Type"].ToString();
 				strType1 = row["Type1"].ToString();

@@ -360,7 +360,7 @@ namespace Ixravik
                     SpecialPLCFormats[4 + iPort] = pbtIntFour;
                     SpecialPLCFormats[6 + iPort] = pbtFloat8;
                 };
-                if (frmSettings.ShowDialog(this) == DialogResult.OK && !IsTagAddressPresent(frmSettings.TagStructure._TagAddress, frmSettings.TagStructure))
+                if (frmSettings.ShowDialog(this) == DialogResult.OK && frmSettings.TagStructure._TagAddress != null && !IsTagAddressPresent(frmSettings.TagStructure._TagAddress, frmSettings.TagStructure))
                     AddProjectTag(frmSettings.TagStructure);
             }
         }
