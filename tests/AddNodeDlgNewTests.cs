@@ -274,5 +274,31 @@ namespace Tests
                 Assert.Single(main.ProjectNodes.Select(n => n._btBaudRate).Distinct());
             }
         }
+
+        // On a Prizm 545 (no Ethernet), Add node of a FlexiLogics node on COM1 lets its communication settings be set and keeps them.
+        [Fact]
+        public void A545sSerialNodeGetsTheCommunicationSettingsSet()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                bool blEnabled = false;
+                Assert.Empty(Item(main, "Nodes>Add node...", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 0;
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocols.SelectedIndex = protocols.FindStringExact("FlexiLogics");
+                    blEnabled = Get<GroupBox>(f, "gbxAddNode_Communication").Enabled;
+                    Get<ComboBox>(f, "cmbAddNode_BaudRate").SelectedItem = "19200";
+                    Get<ComboBox>(f, "cmbAddNode_Parity").SelectedItem = "Even";
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "FLA";
+                    Click(f, "btnAddNode_Add_Click");
+                }));
+                Assert.True(blEnabled);
+                // 19200 and Even as the node keeps them: indices of the dialog's lists.
+                var node = main.ProjectNodes.Single();
+                Assert.Equal("1 2 1", node._btPort + " " + node._btBaudRate + " " + node._btParity);
+            }
+        }
     }
 }

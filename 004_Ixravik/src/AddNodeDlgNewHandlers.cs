@@ -1248,6 +1248,8 @@ namespace Ixravik
                 // It leaves Serial Printer's state as the tree's PLC entries do: the communication settings, not the link; Add and Apply.
                 gbxAddNode_Communication.Visible = btnAddNode_Add.Enabled = btnAddNode_Apply.Enabled = true;
                 llAddNode_PortSettings.Visible = false;
+                // Its communication settings are entered on a serial port, as the tree's PLC entries enable them.
+                gbxAddNode_Communication.Enabled = cmbAddNode_Port.Text != _addnodeResMgr.GetString("strEthernet");
             }
             SetCommParameters(cmbAddNode_Protocol.Text);
             // The model listed first was chosen before its PLC's file was read: its register length, as the protocol tree gives it.
