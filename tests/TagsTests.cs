@@ -567,5 +567,26 @@ namespace Tests
                 Assert.Equal(4, tag._NoOfBytes);
             }
         }
+
+        // Edit tag of a register tag (R0250, 4 bytes) with only its size changed to 2 bytes stores it: the tag itself is no
+        // other tag at its address.
+        [Fact]
+        public void ARegisterTagEditedToAnotherSizeIsStored()
+        {
+            using (var main = NewMain(7642))
+            {
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Internal Registers";
+                    Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 250;
+                    Get<ComboBox>(f, "cmbAddTag_Bytes").SelectedItem = "Four Bytes";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Total";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                Assert.Empty(EditFirstTag(main, f => Get<ComboBox>(f, "cmbAddTag_Bytes").SelectedItem = "Two Bytes"));
+                var tag = Assert.Single(Tags());
+                Assert.Equal("R0250 2", tag._TagAddress + " " + tag._NoOfBytes);
+            }
+        }
     }
 }

@@ -413,7 +413,9 @@ namespace Ixravik
 
         private bool IsTagAddressPresent(string pstrAddress, CommonConstants.Prizm3TagStructure pTag)
         {
-            return FindTagByAddress(pstrAddress, pTag._NodeName) != null;
+            // As FindTagByAddress finds it. The tag being edited (pTag's ID) is not counted when it keeps its name (Edit tag
+            // checks a new address, bit or size); a rename alone checks that the tag itself is at its address.
+            return ProjectTags().Exists(t => (t._TagTagID != pTag._TagTagID || t._TagName != pTag._TagName) && t._NodeName == pTag._NodeName && (TagAddressText(t) == pstrAddress || t._TagAddress == pstrAddress));
         }
     }
 }
