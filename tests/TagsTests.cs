@@ -568,6 +568,29 @@ namespace Tests
             }
         }
 
+        // Edit tag of a bit of a register (D1300_07) with only its bit changed keeps its register.
+        [Fact]
+        public void ABitTagEditedToAnotherBitKeepsItsRegister()
+        {
+            using (var main = NewMain(7641))
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _iNodeId = 1, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Data Registers";
+                    Get<RadioButton>(f, "rbtnAddTag_CoilOrBitAddRegister").Checked = true;
+                    Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 1300;
+                    Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = 7;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Door";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                Assert.Empty(EditFirstTag(main, f => Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = 3));
+                var tag = Assert.Single(Tags());
+                Assert.Equal("D1300 3", tag._TagAddress + " " + tag._BitNumber);
+            }
+        }
+
         // Edit tag of a register tag (R0250, 4 bytes) with only its size changed to 2 bytes stores it: the tag itself is no
         // other tag at its address.
         [Fact]

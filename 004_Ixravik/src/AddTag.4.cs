@@ -253,9 +253,9 @@ namespace Ixravik
                     }
                 }
 
-                // Builds the default address text from the minimum. GetNumStringValue keeps the
-                // leading characters of the minimum string so its width is preserved.
-                _addTagstrSelValue = GetNumStringValue(Convert.ToInt32(_addTagstrMinValue));
+                // Builds the address text from the box: the minimum, or the register an edit preloaded.
+                // GetNumStringValue keeps the leading characters of the minimum string so its width is preserved.
+                _addTagstrSelValue = GetNumStringValue(Convert.ToInt32(nudAddTag_RegisterRange.Value));
                 _addTagstrBitValue = nudAddTag_BitNumber.Minimum.ToString();
 
                 if (no == 1)
