@@ -628,5 +628,36 @@ namespace Tests
                 Assert.Empty(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
             }
         }
+
+        // The tag Nodes > PLC settings adds opens in Edit tag with its name and is renamed there.
+        [Fact]
+        public void APlcSettingsTagOpensInEditTagWithItsName()
+        {
+            using (var main = NewMain())
+            {
+                var node = FlexiNode("FL1", 1);
+                node._btPLCModel = 1;
+                main.AddProjectNode(node);
+                Menu(main, "PLC settings>FL1", f => Run(f, "btnPlcSpecificSetting_Ok_Click"));
+                string shown = null;
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                    {
+                        Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                        MainWindowDriver.Click(f, "TagFormEdit_Click");
+                    }
+                    else
+                    {
+                        shown = Get<TextBox>(f, "tbxAddTag_TagName").Text;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Setpoint";
+                        MainWindowDriver.Click(f, "btnAddTag_Ok_Click");
+                    }
+                }));
+                Assert.Equal("PLC Tag R0019 for Com 1 FL1", shown);
+                var tag = Assert.Single(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                Assert.Equal("Setpoint R0019", tag._TagName + " " + tag._TagAddress);
+            }
+        }
     }
 }

@@ -458,6 +458,7 @@ public class PlcSettings : Form
 			_plcSettingsTagStructure._TagValue = Convert.ToInt32(nudPlcSettings_TagAddressValue.Value);
 			_plcSettingsTagStructure._TagAddress = strPrefix + GetNumStringValue(_plcSettingsTagStructure._TagValue, strMinRange);
 			_plcSettingsTagStructure._IsTagSystem = false;
+			_plcSettingsTagStructure._StructureName = _plcSettingsTagStructure._StructureObjName = "0";   // no structure, as Add tag gives a tag
 			_plcSettingsTagStructure._TagName = _plcSettingsResource.GetString("strPlcTag") + _plcSettingsTagStructure._TagAddress + _plcSettingsResource.GetString("strfor") + _plcSettingsNodePort + " " + _plcSettingsNodeName;
 
 			//For Displaying Prefix & Suffix
