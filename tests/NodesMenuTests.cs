@@ -536,5 +536,128 @@ namespace Tests
                 Assert.Equal(new object[] { (byte)4, 3232235836u, (ushort)502 }, new object[] { node._btRetryCount, node._uiEthernetIpAddress, node._usEthernetPortNumber });
             }
         }
+
+        // Edit node's Update of an Omron node with its model changed keeps the new model's name with its number.
+        [Fact]
+        public void EditNodeKeepsAChangedModelsName()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "OMB", _strProtocol = "Omron Host Link", _strModel = "CQM1H", _strPortName = "COM2", _btPort = 2, _usAddress = 5, _btPLCCode = 38, _btPLCModel = 2, _btType = 1, _btRetryCount = 3, _usResponseTime = 500, _usInterframeDelay = 10 });
+                Assert.Empty(Menu(main, "Edit node>OMB", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedItem = "CPM2";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                }));
+                var node = main.ProjectNodes.Single();
+                Assert.Equal("3 CPM2", node._btPLCModel + " " + node._strModel);
+            }
+        }
+
+        // Edit node's Update of a 760E's Modbus TCP node keeps the response time, scan time and slave ID typed, where
+        // Edit node shows them again.
+        [Fact]
+        public void EditNodeKeepsAModbusTcpNodesTimesAndSlaveId()
+        {
+            using (var main = NewMain())
+            {
+                CommonConstants.ProductDataInfo.iProductID = 762;
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MTA", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btPLCModel = 1, _btType = 1, _btRetryCount = 3, _usEthernetResponseTimeOut = 2000, _usEthernetScanTime = 50, _modbusSlaveID = 17, _uiEthernetIpAddress = 3232235836, _usEthernetPortNumber = 502 });
+                string[] boxes = { "tbxAddNode_ResponseTimeOut", "tbxAddNode_InterframeDelay", "tbxAddNode_ModbusSlaveID" };
+                string shown = null;
+                Assert.Empty(Menu(main, "Edit node>MTA", f =>
+                {
+                    shown = string.Join(" ", boxes.Select(c => Get<TextBox>(f, c).Text));
+                    Get<TextBox>(f, boxes[0]).Text = "2500";
+                    Get<TextBox>(f, boxes[1]).Text = "80";
+                    Get<TextBox>(f, boxes[2]).Text = "9";
+                    MainWindowDriver.Click(f, "btnAddNode_Add_Click");
+                }));
+                Assert.Equal("2000 50 17", shown);
+                Menu(main, "Edit node>MTA", f => shown = string.Join(" ", boxes.Select(c => Get<TextBox>(f, c).Text)));
+                Assert.Equal("2500 80 9", shown);
+            }
+        }
+
+        // A Modbus TCP node's PLC Settings (Edit node's button) show the byte and word orders picked when opened again,
+        // and a second OK keeps them.
+        [Fact]
+        public void AModbusTcpNodesPlcSettingsFormatsAreShownAgainAndKept()
+        {
+            using (var main = NewMain())
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MTB", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btPLCModel = 1, _btType = 1, _btRetryCount = 3, _usEthernetResponseTimeOut = 2000, _uiEthernetIpAddress = 3232235836, _usEthernetPortNumber = 502 });
+                string shown = null;
+                foreach (bool blPick in new[] { true, false })
+                    Menu(main, "Edit node>MTB", f =>
+                    {
+                        if (!(f is PlcSettings))
+                        {
+                            MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                            return;
+                        }
+                        shown = Get<RadioButton>(f, "rbtnPlcSpecificSetting_2ByteFormat_LowBHighB").Checked + " " + Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked;
+                        if (blPick)
+                            Get<RadioButton>(f, "rbtnPlcSpecificSetting_2ByteFormat_LowBHighB").Checked = Get<RadioButton>(f, "rbtnPlcSpecificSetting_4ByteFormat_LowWHighW").Checked = true;
+                        Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    });
+                Assert.Equal("True True", shown);
+                var node = main.ProjectNodes.Single();
+                Assert.Equal("1 1", node._btIntFormat + " " + node._btFloatFormat);
+            }
+        }
+
+        // PLC Settings' OK of a FL050 node with a register type its model lacks (the default Internal Registers) adds no tag.
+        [Fact]
+        public void AFl050NodesPlcSettingsAddNoNamelessTag()
+        {
+            using (var main = NewMain())
+            {
+                var node = FlexiNode("FLA", 1);
+                node._strModel = "FL050";
+                node._btPLCModel = 2;
+                node._usResponseTime = 500;
+                main.AddProjectNode(node);
+                Assert.Empty(Menu(main, "Edit node>FLA", f =>
+                {
+                    if (f is PlcSettings)
+                        Run(f, "btnPlcSpecificSetting_Ok_Click");
+                    else
+                        MainWindowDriver.Click(f, "btnAddNode_PlcSpecSettings_Click");
+                }));
+                Assert.Empty(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+            }
+        }
+
+        // The tag Nodes > PLC settings adds opens in Edit tag with its name and is renamed there.
+        [Fact]
+        public void APlcSettingsTagOpensInEditTagWithItsName()
+        {
+            using (var main = NewMain())
+            {
+                var node = FlexiNode("FL1", 1);
+                node._btPLCModel = 1;
+                main.AddProjectNode(node);
+                Menu(main, "PLC settings>FL1", f => Run(f, "btnPlcSpecificSetting_Ok_Click"));
+                string shown = null;
+                Assert.Empty(MainWindowDriver.Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                    {
+                        Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                        MainWindowDriver.Click(f, "TagFormEdit_Click");
+                    }
+                    else
+                    {
+                        shown = Get<TextBox>(f, "tbxAddTag_TagName").Text;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "Setpoint";
+                        MainWindowDriver.Click(f, "btnAddTag_Ok_Click");
+                    }
+                }));
+                Assert.Equal("PLC Tag R0019 for Com 1 FL1", shown);
+                var tag = Assert.Single(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
+                Assert.Equal("Setpoint R0019", tag._TagName + " " + tag._TagAddress);
+            }
+        }
     }
 }

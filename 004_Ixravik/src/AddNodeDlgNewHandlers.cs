@@ -377,8 +377,9 @@ namespace Ixravik
                 //Added for Associating the Field Tag With the Node
                 if (objPlcSettings.DialogResult == DialogResult.OK)
                 {
-                    // The returned tag is added only when its address is not already present.
-                    if (!_addNodeIsTagAddPresent(objPlcSettings.TagStructure._TagAddress, objPlcSettings.TagStructure))
+                    // The returned tag is added only when it has an address (a register row of the node's model matched)
+                    // and that address is not already present.
+                    if (objPlcSettings.TagStructure._TagAddress != null && !_addNodeIsTagAddPresent(objPlcSettings.TagStructure._TagAddress, objPlcSettings.TagStructure))
                     {
                         _addNodeAddTagData(objPlcSettings.TagStructure, objPlcSettings.BlockStructure,false,0);
                     }
@@ -906,6 +907,16 @@ namespace Ixravik
             _addNodeNodeInfo._btParity = Convert.ToByte(cmbAddNode_Parity.SelectedIndex);
             _addNodeNodeInfo._btStopBits = Convert.ToByte(cmbAddNode_StopBits.SelectedIndex);
             _addNodeNodeInfo._btInterByteDelay = Convert.ToByte(tbxAddNode_PowerOnPLCCommTime.Text.Trim());
+            // The model name goes with the model number the model list set; an Ethernet node's timings and a Modbus TCP
+            // node's slave ID are kept where Edit node reads them.
+            _addNodeNodeInfo._strModel = _addNodeStrModel;
+            if (cmbAddNode_Port.SelectedIndex == 2 || _addNodebtPort == 3)
+            {
+                _addNodeNodeInfo._usEthernetResponseTimeOut = _addNodeNodeInfo._usResponseTime;
+                _addNodeNodeInfo._usEthernetScanTime = _addNodeNodeInfo._usInterframeDelay;
+            }
+            if (CommonConstants.IsProductSupportsEthernetSameNodeAddr(CommonConstants.ProductDataInfo.iProductID) && _addnodebtPLCCode == Convert.ToByte(132))
+                _addNodeNodeInfo._modbusSlaveID = Convert.ToByte(tbxAddNode_ModbusSlaveID.Text.Trim());
             _addNodeNodeInfo._uiEthernetIpAddress = _addNodeuiIPAddress;
             _addNodeNodeInfo._usEthernetPortNumber = _addNodeusEthernetPLCPort;
             if (_addNodeNodeInfo._btPLCCode == 0x74)
@@ -1172,7 +1183,11 @@ namespace Ixravik
             }
             else
             {
-                pObjformats[6] = pIntFormat;
+                // Ethernet: the slots the dialog is filled from (those of any port but COM1).
+                pObjformats[1] = pFloatFormat;
+                pObjformats[3] = pIntFormat;
+                pObjformats[5] = pIntFourFormat;
+                pObjformats[7] = pFloatFormatfor8byte;
             }
             
             _setHWStructureSpecialPLCInfo(pObjformats);
@@ -1233,6 +1248,8 @@ namespace Ixravik
                 // It leaves Serial Printer's state as the tree's PLC entries do: the communication settings, not the link; Add and Apply.
                 gbxAddNode_Communication.Visible = btnAddNode_Add.Enabled = btnAddNode_Apply.Enabled = true;
                 llAddNode_PortSettings.Visible = false;
+                // Its communication settings are entered on a serial port, as the tree's PLC entries enable them.
+                gbxAddNode_Communication.Enabled = cmbAddNode_Port.Text != _addnodeResMgr.GetString("strEthernet");
             }
             SetCommParameters(cmbAddNode_Protocol.Text);
             // The model listed first was chosen before its PLC's file was read: its register length, as the protocol tree gives it.
