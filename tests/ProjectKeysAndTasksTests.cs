@@ -158,5 +158,46 @@ namespace Tests
                 Assert.Equal(iProductID == 721, keys.DropDownItems[1].Enabled);
             }
         }
+
+        // Issue 134: Copy Tag To STR and Copy Tag To LED take a register tag; adding either to the screen tasks, or Copy Tag
+        // To STR to a 720's local keys (which offer no Copy Tag To LED), threw (the tag was looked up among the bit tags).
+        [Fact]
+        public void CopyTagToSTRAndToLEDAreAddedToTheScreenTasksAndTheLocalKeysWithTheirRegisterTag()
+        {
+            PrizmMDI main = NewProject(721);
+            int iReg = ProjectTagInformation.AddTag(721, new CommonConstants.Prizm3TagStructure { _TagName = "RegA", _TagAddress = "R0010", _NoOfBytes = 2, _ReadWrite = 50 });
+            main.ProjectScreens.Add(new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" });
+            string[] arrSTR = { "strCopyTagToSTR", "strSwitchScreenfromTag", "strTag" }, arrLED = { "strCopyTagToLED", "strCopyTag", "strToLED" };
+            foreach (var host in new[] { Tuple.Create("NewTasksControl", "_stlResource", "lbxTasksList_BeforeShowingTask", new[] { arrSTR, arrLED }), Tuple.Create("NewLocalKeys", "_lkResource", "lbxTasksList_PressTask", new[] { arrSTR }) })
+            {
+                Func<Control> open = () =>
+                {
+                    var c = Open<Control>(main, host.Item1);
+                    if (c is UCLocalKeys)
+                        Run(c, "btnGK_Prizm720_F1_Click", pSender: Get<Button>(c, "btnGK_Prizm720_F1"));
+                    return c;
+                };
+                var ctl = open();
+                var res = Get<System.Resources.ResourceManager>(ctl, host.Item2);
+                foreach (string[] task in host.Item4)
+                {
+                    var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+                    select.SelectedIndex = select.FindStringExact(res.GetString(task[0]));
+                    var tag = Get<ComboBox>(ctl, "cmbTasksList_BitOperTag");
+                    tag.SelectedIndex = tag.FindString("R0010");
+                    Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+                }
+                var texts = host.Item4.Select(task => res.GetString(task[1]) + "RegA" + res.GetString(task[2]));
+                Assert.Equal(texts, Get<ListBox>(ctl, host.Item3).Items.Cast<string>());
+                ctl.FindForm().Close();
+                var again = open();
+                Assert.Equal(texts, Get<ListBox>(again, host.Item3).Items.Cast<string>());
+                again.FindForm().Close();
+            }
+            ClassList.Screen screen = main.ProjectScreens[0];
+            Assert.Equal(new[] { (int)TaskCode.CopyTagToSTR, (int)TaskCode.CopyTagToLED, (int)TaskCode.CopyTagToSTR },
+                screen.BeforeShowingTaskIDList.Concat(screen.GetScreenKeysList()[0].PressTaskIDList).Select(id => (int)TaskManager.GetTaskCode(id)));
+            Assert.All(screen.BeforeShowingTaskIDList.Concat(screen.GetScreenKeysList()[0].PressTaskIDList), id => Assert.Equal(iReg, TaskManager.GetTagID1(id)));
+        }
     }
 }

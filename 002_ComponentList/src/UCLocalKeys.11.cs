@@ -635,9 +635,9 @@ namespace ComponentList
                     RegisterTagInformationList = ClassList.CommonConstants.IECTasksTagValidation(ClassList.CommonConstants.strIECTaskName, RegisterTagInformationList);
                 }
 
-                // Only the switch-screen and copy-to-bit codes look up the tag in the register
-                // list. Every other code, including the copy-to-STR and copy-to-LED codes sent
-                // here from AddTask, uses the bit tag list.
+                // Only the copy-to-STR (switch screen from tag) and copy-to-LED codes sent here
+                // from AddTask look up the tag in the register list. Every other code uses the bit
+                // tag list.
                 if (pTaskCode == TaskCode.DEF_SWITCH_SCREEN_FROM_LED)
                 {
                     pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, strTagNode)));
