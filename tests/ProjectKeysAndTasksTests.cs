@@ -199,5 +199,25 @@ namespace Tests
                 screen.BeforeShowingTaskIDList.Concat(screen.GetScreenKeysList()[0].PressTaskIDList).Select(id => (int)TaskManager.GetTaskCode(id)));
             Assert.All(screen.BeforeShowingTaskIDList.Concat(screen.GetScreenKeysList()[0].PressTaskIDList), id => Assert.Equal(iReg, TaskManager.GetTagID1(id)));
         }
+
+        // Issue 134: a Set RTC global key task was listed, once the keys opened again, under the text of the task before it.
+        [Fact]
+        public void ASetRTCGlobalKeyTaskIsListedAsSetRTCWhenTheKeysOpenAgain()
+        {
+            PrizmMDI main = NewProject(721);
+            var ctl = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            foreach (string strTask in new[] { "strPrintData", "strSetRTC" })
+            {
+                select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, "_gkResource").GetString(strTask));
+                Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+            }
+            var texts = Get<ListBox>(ctl, "lbxTasksList_PressTask").Items.Cast<string>().ToArray();
+            ctl.FindForm().Close();
+
+            var again = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
+            Assert.Equal(texts, Get<ListBox>(again, "lbxTasksList_PressTask").Items.Cast<string>());
+            again.FindForm().Close();
+        }
     }
 }

@@ -896,7 +896,7 @@ namespace ClassList
         TASK_CLIENTSERVER_RTC = 0x2010,
         SetRTCDatatHexToBuffer = 0x2011,
         WriteRegBitValue = 0x2012,
-        ScreenCommuLogic = 0x2013,
+        ScreenCommuLogic = SetRTC,
         CopyScreenStateToBitTag = 0x2014,
         SwitchScreenFromFunctionalKey = 0x2015,
         SendKey = KeySpecificTask,
