@@ -219,5 +219,25 @@ namespace Tests
             Assert.Equal(texts, Get<ListBox>(again, "lbxTasksList_PressTask").Items.Cast<string>());
             again.FindForm().Close();
         }
+
+        // Issue 134: a refused OK (every language deleted) emptied the list Cancel then handed on, leaving the project no language.
+        [Fact]
+        public void CancelAfterARefusedOkLeavesTheLanguagesAsTheyWere()
+        {
+            PrizmMDI main = NewProject(760);
+            CommonConstants.LanguageIdList = new List<CommonConstants.LanguageInformation>();
+            var ctl = Open<UCLanguageConfig>(main, "NewLanguageConfig");
+            Get<ListBox>(ctl, "lvLanguageConfig_SupportedLanguages").SelectedIndex = 0;
+            Run(ctl, "btnLanguageConfig_Add_Click");
+            Run(ctl, "btnLanguageConfig_OK_Click");
+            var languages = CommonConstants.LanguageIdList.ToArray();
+
+            var again = Open<UCLanguageConfig>(main, "NewLanguageConfig");
+            Get<ListBox>(again, "lvLanguageConfig_SelectedLanguages").SelectedIndex = 0;
+            Run(again, "btnLanguageConfig_Delete_Click");
+            Assert.Single(Run(again, "btnLanguageConfig_OK_Click"));
+            Run(again, "btnLanguageConfig_Cancel_Click");
+            Assert.Equal(languages, CommonConstants.LanguageIdList);
+        }
     }
 }

@@ -356,15 +356,15 @@ namespace ComponentList
             {
                 _lstPrevLangList.Add(previousLanguage);
             }
-            // Cleared before the empty check. An empty selection therefore leaves
-            // SelectedLangaugeList empty and does not call the host.
-            _languageConfigSelLanguageLst.Clear();
+            // Cleared only once the selection is accepted: an empty selection leaves
+            // SelectedLangaugeList as it was (what Cancel hands on) and does not call the host.
             if (lvLanguageConfig_SelectedLanguages.Items.Count == 0)
             {
                 MessageBox.Show(_languageConfigResources.GetString("strdefaultlanguage"), _languageConfigResources.GetString("strInformationCaption"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
+                _languageConfigSelLanguageLst.Clear();
                 for (int index = 0; index < lvLanguageConfig_SelectedLanguages.Items.Count; index++)
                 {
                     CommonConstants.LanguageInformation languageInfo = default(CommonConstants.LanguageInformation);
