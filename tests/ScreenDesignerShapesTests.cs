@@ -1159,5 +1159,53 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 131: a rectangle's flash (speed, tag, range) and show/hide (tag, condition) on a register tag, set in its grid,
+        // come back after File > Save, Close project and the start page's recent project.
+        [Fact]
+        public void ARectanglesFlashAndShowHideTagsComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Anim" + CommonConstants.ProjectExtension), ProjectName = "Anim" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Draw(mdi, "msmiRectangle_Click");
+                System.Func<RectangularShapeProperties> props = () => Assert.IsType<RectangularShapeProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = props().ShowHideSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.TagList = "D0002( RegB )";
+                props().Flash.Speed = AnimationList._flashAnimListSpeedList[2];
+                props().Flash.HighRange = 7;
+                props().ShowHide.TagList = "D0003( RegC )";
+                GridEdited(mdi);
+                System.Func<object[]> shown = () => new object[] { props().Flash.TagList, props().Flash.Speed, props().Flash.HighRange, props().ShowHide.TagList };
+                object[] set = { "D0002( RegB )", AnimationList._flashAnimListSpeedList[2], (ushort)7, "D0003( RegC )" };
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

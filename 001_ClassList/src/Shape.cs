@@ -623,9 +623,10 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Saves the object's own data as a row (ObjID, Data, DTgID, IDTgID, Name) of table ObjInfo in
-        /// the XML file of its record type in folder SavePath, with its direct and indirect address
-        /// tag IDs and its name, which Write leaves out; a row of the same object is replaced.
+        /// Saves the object's own data as a row (ObjID, Data, DTgID, IDTgID, Name, ShwHdTgID, FlshTgID,
+        /// FlshSpd) of table ObjInfo in the XML file of its record type in folder SavePath, with its
+        /// direct and indirect address tag IDs, its name and its show/hide and flash tag IDs and flash
+        /// speed, which Write leaves out; a row of the same object is replaced.
         /// </summary>
         public virtual void WriteXML(FileStream pfilestream, string SavePath)
         {
@@ -647,6 +648,9 @@ namespace ClassList
             row["DTgID"] = ShapeDirectAddressTagID.ToString();
             row["IDTgID"] = ShapeIdirectAddressTagID.ToString();
             row["Name"] = ShapeName;
+            SetColumn(row, "ShwHdTgID", ShowHideAnimationTagID);
+            SetColumn(row, "FlshTgID", FlashAnimationTagID);
+            SetColumn(row, "FlshSpd", FlashSpeed);
             table.Rows.Add(row);
             set.WriteXml(file);
         }
@@ -666,6 +670,9 @@ namespace ClassList
                     if ((value = GetColumn(row, "DTgID")) != "") ShapeDirectAddressTagID = Convert.ToInt32(value);
                     if ((value = GetColumn(row, "IDTgID")) != "") ShapeIdirectAddressTagID = Convert.ToInt32(value);
                     if ((value = GetColumn(row, "Name")) != "") ShapeName = value;
+                    if ((value = GetColumn(row, "ShwHdTgID")) != "") ShowHideAnimationTagID = Convert.ToInt32(value);
+                    if ((value = GetColumn(row, "FlshTgID")) != "") FlashAnimationTagID = Convert.ToInt32(value);
+                    if ((value = GetColumn(row, "FlshSpd")) != "") FlashSpeed = Convert.ToByte(value);
                     return;
                 }
             }
