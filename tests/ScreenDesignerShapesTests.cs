@@ -1207,5 +1207,26 @@ namespace Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // Issue 131: a line's flash speed Medium, picked in its grid with flash selected, is the line's, and its grid
+        // reads it back with flash still selected.
+        [Fact]
+        public void ALinesFlashSpeedPickedInTheGridIsKept()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var line = Assert.IsType<Line>(Draw(mdi, "msmiLine_Click"));
+                System.Func<LineProperties> props = () => Assert.IsType<LineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.Speed = AnimationList._flashAnimListSpeedList[1];
+                GridEdited(mdi);
+                Assert.Equal(1, line.FlashSpeed);
+                Assert.Equal(new[] { "Yes", AnimationList._flashAnimListSpeedList[1] }, new[] { props().FlashSelect, props().Flash.Speed });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -57,7 +57,8 @@ namespace ScreenInformation
             this._screenMDILineProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(((Shape)this._screenMDIObjectList[pIndex]).ColorAnimation)];
             this._screenMDILineProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(((Shape)this._screenMDIObjectList[pIndex]).ShowHideAnimation)];
             this._screenMDILineProp.FlashSelect = List._listOfBoolValues[Convert.ToByte(((Shape)this._screenMDIObjectList[pIndex]).FlashAnimation)];
-            this._screenMDILineProp.FlashSpeed = SetFlashSpeed(((Shape)this._screenMDIObjectList[pIndex]).FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            this._screenMDILineProp.FlashSpeed = SetFlashSpeed(((Shape)this._screenMDIObjectList[pIndex]).FlashAnimation ? (byte)0 : ((Shape)this._screenMDIObjectList[pIndex]).FlashSpeed);
             if (((Shape)this._screenMDIObjectList[pIndex]).ColorAnimation)
             {
                 // A line has no fill, so only the pen colour tag is copied. The rectangular shapes

@@ -184,7 +184,8 @@ namespace ScreenInformation
             _screenMDICoilDispDataProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)];
             _screenMDICoilDispDataProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)];
             _screenMDICoilDispDataProp.FlashSelect = List._listOfBoolValues[Convert.ToByte(((Shape) _screenMDIObjectList[pIndex]).FlashAnimation)];
-            _screenMDICoilDispDataProp.FlashSpeed = SetFlashSpeed(((Shape) _screenMDIObjectList[pIndex]).FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            _screenMDICoilDispDataProp.FlashSpeed = SetFlashSpeed(((Shape) _screenMDIObjectList[pIndex]).FlashAnimation ? (byte)0 : ((Shape) _screenMDIObjectList[pIndex]).FlashSpeed);
                           
             // Fill and line colours are copied only when colour animation is on; otherwise the new
             // property object keeps its defaults.
@@ -339,7 +340,8 @@ namespace ScreenInformation
             _screenMDIRegDispDataProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)];
             _screenMDIRegDispDataProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)];
             _screenMDIRegDispDataProp.FlashSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation)];
-            _screenMDIRegDispDataProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            _screenMDIRegDispDataProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation ? (byte)0 : ((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
             
             if (((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)
             {

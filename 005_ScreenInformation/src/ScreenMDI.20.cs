@@ -174,9 +174,9 @@ namespace ScreenInformation
             else
 				((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ColorAnimation = false;
 
-            // FlashSpeed set inside this block does not last. The assignment after this block
-            // always runs last and sets FlashSpeed from GetFlashSpd, whether or not flash is
-            // selected.
+            // The FlashSpeed row (read-only while flash is selected) is taken first, so the
+            // Flash.Speed set inside this block is the one kept when flash is selected.
+            ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(lLineProperty.FlashSpeed);
             if (lLineProperty.FlashSelect == Convert.ToString(List._listOfBoolValues.GetValue((int)Convert.ToByte(ClassList.BoolValues.True))))
             {
 				((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = true;
@@ -210,8 +210,6 @@ namespace ScreenInformation
             }
             else
 				((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
-
-			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(lLineProperty.FlashSpeed);
 
             if (lLineProperty.ShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue((int)Convert.ToByte(ClassList.BoolValues.True))))
             {

@@ -93,6 +93,7 @@ namespace ScreenInformation
             }
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ColorAnimation = false;
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(cDispData.FlashSpeed);
             // Same Yes-text comparison as colour animation. When flash is off, only the flag is
             // cleared and the previous flash settings stay on the shape.
             if (cDispData.FlashSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte((Int32)BoolValues.YES))))
@@ -131,8 +132,6 @@ namespace ScreenInformation
             }
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
-
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(cDispData.FlashSpeed);
 
             // Show/hide follows the same pattern as flash: the Yes text enables it, a register tag
             // uses the low/high range, and a bit tag uses the on/off flag.
@@ -266,6 +265,7 @@ namespace ScreenInformation
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ColorAnimation = false;
 
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(rDispData.FlashSpeed);
             // Flash settings are copied only when the grid text equals the YES list entry.
             if (rDispData.FlashSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte((Int32)BoolValues.YES))))
             {
@@ -300,8 +300,6 @@ namespace ScreenInformation
             }
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
-
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(rDispData.FlashSpeed);
 
             // Show/hide settings are copied only when the grid text equals the YES list entry.
             if (rDispData.ShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte((Int32)BoolValues.YES))))
@@ -430,6 +428,7 @@ namespace ScreenInformation
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ColorAnimation = false;
 
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(rTextDispData.FlashSpeed);
             // Flash settings are copied only on the YES text.
             if (rTextDispData.FlashSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte((Int32)BoolValues.YES))))
             {
@@ -463,8 +462,6 @@ namespace ScreenInformation
             }
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
-
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(rTextDispData.FlashSpeed);
 
             // Show/hide settings are copied only on the YES text.
             if (rTextDispData.ShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte((Int32)BoolValues.YES))))

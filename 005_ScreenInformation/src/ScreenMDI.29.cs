@@ -52,7 +52,8 @@ namespace ScreenInformation
             _screenMDIPolyLineProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)];
             _screenMDIPolyLineProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)];
             _screenMDIPolyLineProp.FlashSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation)];
-            _screenMDIPolyLineProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            _screenMDIPolyLineProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation ? (byte)0 : ((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
             // Only shapes whose id is Group are checked for the polygon flag. The cast on the next
             // line relies on this.
             if (((Shape)_screenMDIObjectList[pIndex])._shapeID == DrawingObjects.Group)
@@ -149,7 +150,8 @@ namespace ScreenInformation
             _screenMDIPolyLineProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)];
             _screenMDIPolyLineProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)];
             _screenMDIPolyLineProp.FlashSelect = List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation)];
-            _screenMDIPolyLineProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            _screenMDIPolyLineProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation ? (byte)0 : ((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
             if (((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)
             {
                 _screenMDIPolyLineProp.ColorAnimation.CLineColor = ((Shape)_screenMDIObjectList[pIndex]).TagAddressPenColor;
@@ -240,6 +242,7 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).TagAddressPenColor = polyLineProperties.ColorAnimation.CLineColor;
             }
             else ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ColorAnimation = false;
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(polyLineProperties.FlashSpeed);
             if (polyLineProperties.FlashSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.True))))
             {
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = true;
@@ -264,7 +267,6 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpeed(polyLineProperties.Flash.Speed);
             }
             else ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(polyLineProperties.FlashSpeed);
             if (polyLineProperties.ShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.True))))
             {
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = true;

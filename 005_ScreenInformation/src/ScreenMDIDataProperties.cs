@@ -122,7 +122,8 @@ namespace ScreenInformation
             objProp.ColorSelect = List._listOfBoolValues[Convert.ToByte(objShape.ColorAnimation)];
             objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objShape.ShowHideAnimation)];
             objProp.FlashSelect = List._listOfBoolValues[Convert.ToByte(objShape.FlashAnimation)];
-            objProp.FlashSpeed = this.SetFlashSpeed(objShape.FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            objProp.FlashSpeed = this.SetFlashSpeed(objShape.FlashAnimation ? (byte)0 : objShape.FlashSpeed);
             if (objShape.ColorAnimation)
             {
                 objProp.ColorAnimation.CFillColor = objShape.TagAddressFillColor;

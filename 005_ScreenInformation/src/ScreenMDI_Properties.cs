@@ -327,6 +327,7 @@ namespace ScreenInformation
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ColorAnimation = false;
 
+            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(polyLineProp.FlashSpeed);
             if (polyLineProp.FlashSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.YES))))
             {
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = true;
@@ -361,8 +362,6 @@ namespace ScreenInformation
             }
             else
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
-
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(polyLineProp.FlashSpeed);
 
             if (polyLineProp.ShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.YES))))
             {
