@@ -1228,5 +1228,31 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 131: a polyline's colour, flash and show/hide animations selected in its grid are still selected when
+        // it is selected again.
+        [Fact]
+        public void APolylinesAnimationsSelectedInTheGridAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiPolyline_Click");
+                System.Action<string, MouseButtons, int, int> mouse = (step, button, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+                foreach (var x in new[] { 40, 200, 120 })
+                    foreach (var step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                        mouse(step, step == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, x, x == 120 ? 160 : 40);
+                typeof(Control).GetMethod("OnKeyDown", ALL).Invoke(form, new object[] { new KeyEventArgs(Keys.Return) });
+                Click(mdi, 100, 40);
+                System.Func<PolylineProperties> props = () => Assert.IsType<PolylineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().ColorSelect = props().FlashSelect = props().ShowHideSelect = "Yes";
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 40);
+                Assert.Equal(new[] { "Yes", "Yes", "Yes" }, new[] { props().ColorSelect, props().FlashSelect, props().ShowHideSelect });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

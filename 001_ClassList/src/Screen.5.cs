@@ -676,14 +676,17 @@ namespace ClassList
             tempGroup.ShapeBrushType = ((Shape)this._screenShapes[iCount]).ShapeBrushType;
             tempGroup.ShapeBrushValue = ((Shape)this._screenShapes[iCount]).ShapeBrushValue;
             tempGroup.ShapePatternColor = ((Shape)this._screenShapes[iCount]).ShapePatternColor;
-            // The group gets a new EV3Shape with only the four corner values copied from the
-            // polyline. Any other fields stay at their defaults.
+            // The group gets a new EV3Shape with only the four corner values and the animation
+            // flags (which hold ShowHideAnimation, FlashAnimation and ColorAnimation) copied from
+            // the polyline. Any other fields stay at their defaults.
             Shape.EV3Shape tempEV3Shape;
             tempEV3Shape = new Shape.EV3Shape();
             tempEV3Shape._BottomRightX = ((Shape)this._screenShapes[iCount]).ev3ScreenObject._BottomRightX;
             tempEV3Shape._BottomRightY = ((Shape)this._screenShapes[iCount]).ev3ScreenObject._BottomRightY;
             tempEV3Shape._TopLeftX = ((Shape)this._screenShapes[iCount]).ev3ScreenObject._TopLeftX;
             tempEV3Shape._TopLeftY = ((Shape)this._screenShapes[iCount]).ev3ScreenObject._TopLeftY;
+            tempEV3Shape._Animation = ((Shape)this._screenShapes[iCount]).ev3ScreenObject._Animation;
+            tempEV3Shape._ColorAnimation = ((Shape)this._screenShapes[iCount]).ev3ScreenObject._ColorAnimation;
             tempGroup.ev3ScreenObject = tempEV3Shape;
             return tempGroup;
         }
