@@ -1159,5 +1159,100 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 131: a rectangle's flash (speed, tag, range) and show/hide (tag, condition) on a register tag, set in its grid,
+        // come back after File > Save, Close project and the start page's recent project.
+        [Fact]
+        public void ARectanglesFlashAndShowHideTagsComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Anim" + CommonConstants.ProjectExtension), ProjectName = "Anim" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Draw(mdi, "msmiRectangle_Click");
+                System.Func<RectangularShapeProperties> props = () => Assert.IsType<RectangularShapeProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = props().ShowHideSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.TagList = "D0002( RegB )";
+                props().Flash.Speed = AnimationList._flashAnimListSpeedList[2];
+                props().Flash.HighRange = 7;
+                props().ShowHide.TagList = "D0003( RegC )";
+                GridEdited(mdi);
+                System.Func<object[]> shown = () => new object[] { props().Flash.TagList, props().Flash.Speed, props().Flash.HighRange, props().ShowHide.TagList };
+                object[] set = { "D0002( RegB )", AnimationList._flashAnimListSpeedList[2], (ushort)7, "D0003( RegC )" };
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // Issue 131: a line's flash speed Medium, picked in its grid with flash selected, is the line's, and its grid
+        // reads it back with flash still selected.
+        [Fact]
+        public void ALinesFlashSpeedPickedInTheGridIsKept()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var line = Assert.IsType<Line>(Draw(mdi, "msmiLine_Click"));
+                System.Func<LineProperties> props = () => Assert.IsType<LineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.Speed = AnimationList._flashAnimListSpeedList[1];
+                GridEdited(mdi);
+                Assert.Equal(1, line.FlashSpeed);
+                Assert.Equal(new[] { "Yes", AnimationList._flashAnimListSpeedList[1] }, new[] { props().FlashSelect, props().Flash.Speed });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 131: a polyline's colour, flash and show/hide animations selected in its grid are still selected when
+        // it is selected again.
+        [Fact]
+        public void APolylinesAnimationsSelectedInTheGridAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiPolyline_Click");
+                System.Action<string, MouseButtons, int, int> mouse = (step, button, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+                foreach (var x in new[] { 40, 200, 120 })
+                    foreach (var step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                        mouse(step, step == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, x, x == 120 ? 160 : 40);
+                typeof(Control).GetMethod("OnKeyDown", ALL).Invoke(form, new object[] { new KeyEventArgs(Keys.Return) });
+                Click(mdi, 100, 40);
+                System.Func<PolylineProperties> props = () => Assert.IsType<PolylineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().ColorSelect = props().FlashSelect = props().ShowHideSelect = "Yes";
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 40);
+                Assert.Equal(new[] { "Yes", "Yes", "Yes" }, new[] { props().ColorSelect, props().FlashSelect, props().ShowHideSelect });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
