@@ -227,5 +227,39 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // The plot written to the screen's XML and read back as the screen reader reads it.
+        static XYTrend ReadBack(XYTrend pXY)
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xy" + System.Guid.NewGuid());
+            System.IO.Directory.CreateDirectory(folder);
+            pXY.WriteXML(null, folder);
+            var read = new XYTrend();
+            read.ReadXML(null, folder, (int)pXY.ObjectID);
+            System.IO.Directory.Delete(folder, true);
+            return read;
+        }
+
+        // Issue 133: a Style 2 plot's label font picked in the grid, drawn on the screen, is read back in its own face
+        // (the drawing kept the face under a name the writer did not write).
+        [Fact]
+        public void AnXYPlotsLabelFontIsReadBackInItsFace()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot("style2ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.ShowLabel = List._listOfBoolValues[1];
+                grid.LabelFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 12f);
+                Edited(mdi);
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                using (var bitmap = new System.Drawing.Bitmap(260, 220))
+                using (var g = System.Drawing.Graphics.FromImage(bitmap)) xy.Draw(g);
+                Assert.Equal(System.Drawing.FontFamily.GenericSerif.Name, ReadBack(xy)._xyPlotLblMappedFont.Name);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -159,7 +159,6 @@ namespace ClassList
         public CommonConstants.FontInfo _Reference_Line_Label_FontInfo;
         public CommonConstants.LOGFONT _Reference_Line_Label_LogFont = new CommonConstants.LOGFONT();
         public Font _Reference_Line_Label_MappedFont;
-        public short[] _xyLabelCharOfFaceName = new short[0];
         #endregion
 
         #region Properties
@@ -188,7 +187,7 @@ namespace ClassList
         public ushort[][] LabelTextCharY_axis { get { return _xyPlotLabelTextCharY_axis; } set { _xyPlotLabelTextCharY_axis = value; } }
         public byte[] LabelTextLengthX_axis { get { return _xyPlotLabelTextLengthX_axis; } set { _xyPlotLabelTextLengthX_axis = value; } }
         public byte[] LabelTextLengthY_axis { get { return _xyPlotLabelTextLengthY_axis; } set { _xyPlotLabelTextLengthY_axis = value; } }
-        public short[] LabelCharOfFaceName { get { return _xyLabelCharOfFaceName; } set { _xyLabelCharOfFaceName = value; } }
+        public short[] LabelCharOfFaceName { get { return _xyPlotLblCharOfFaceName; } set { _xyPlotLblCharOfFaceName = value; } }
         public byte[] LineColorIndex { get { return _lineColorIndex; } set { _lineColorIndex = value; } }
         public byte[] LastPointColorIndex { get { return _lastPointColorIndex; } set { _lastPointColorIndex = value; } }
         public byte NewPointRadious { get { return _xyNewPointRadious; } set { _xyNewPointRadious = value; } }
