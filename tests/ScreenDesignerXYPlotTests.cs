@@ -261,5 +261,33 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 133: the error message font, the action when the memory is full, the point style and a reference line
+        // point's X and Y maximum from a tag, set in the grid of either style, show when the plot is selected again and
+        // are read back.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsFontMemoryPointStyleAndReferenceMaximumAreKept(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.Font = List.ListofTrendPrizmFonts[1];
+                grid.Action_after_memoryisfull = xyPlotTypeList._actionFroMemory[1];
+                grid.XYPointStyle = xyPlotTypeList._PointStyle[2];
+                grid.RefLineMaximum_X = grid.RefLineMaximum_Y = TagList._Max[1];
+                grid = Edited(mdi);
+                var expected = new object[] { List.ListofTrendPrizmFonts[1], xyPlotTypeList._actionFroMemory[1], xyPlotTypeList._PointStyle[2], TagList._Max[1], TagList._Max[1] };
+                Assert.Equal(expected, new object[] { grid.Font, grid.Action_after_memoryisfull, grid.XYPointStyle, grid.RefLineMaximum_X, grid.RefLineMaximum_Y });
+                var read = ReadBack((XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes));
+                Assert.Equal(new[] { 3, 1, 2, 1, 1 }, new[] { (int)read._xyPlotstProperties._trendFontSizeforErrorMessage, read.ActionAftMemoryFull_NewStyle, read.PointStyleNEw,
+                    read.ReferenceLineMaximumX_temp_pointer[0][0], read.ReferenceLineMaximumY_temp_pointer[0][0] });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

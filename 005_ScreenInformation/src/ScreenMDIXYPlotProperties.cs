@@ -48,16 +48,23 @@ namespace ScreenInformation
             return -1;
         }
 
-        /// <summary>The reference line the XY plot grid shows (its SelectRefline), and the plot (ObjectID) it is of.</summary>
-        private int _xyPlotRefLineShown;
+        /// <summary>The reference line and its point the XY plot grid shows (its SelectRefline and SelectReflinePoint), and the plot (ObjectID) they are of.</summary>
+        private int _xyPlotRefLineShown, _xyPlotRefPointShown;
         private uint _xyPlotRefLineObject;
 
-        /// <summary>Shows reference line pLine of the plot in the grid: its colour, type, number of points and label text.</summary>
-        private void ShowXYPlotRefLine(dynamic pProp, XYTrend pXY, int pLine, int pLanguage)
+        /// <summary>
+        /// Shows reference line pLine of the plot in the grid: its colour, type, number of points and label text, and
+        /// whether its point pPoint takes its X and Y maximum from a tag (RefLineMaximum_X and _Y).
+        /// </summary>
+        private void ShowXYPlotRefLine(dynamic pProp, XYTrend pXY, int pLine, int pPoint, int pLanguage)
         {
             _xyPlotRefLineShown = pLine;
+            _xyPlotRefPointShown = pPoint;
             _xyPlotRefLineObject = pXY.ObjectID;
             pProp.SelectRefline = xyPlotTypeList._Ref_Line_list[pLine];
+            pProp.SelectReflinePoint = xyPlotTypeList._taglistBackupRefPoint[pPoint];
+            pProp.RefLineMaximum_X = TagList._Max[pXY.ReferenceLineMaximumX_temp_pointer[pLine][pPoint] == 1 ? 1 : 0];
+            pProp.RefLineMaximum_Y = TagList._Max[pXY.ReferenceLineMaximumY_temp_pointer[pLine][pPoint] == 1 ? 1 : 0];
             pProp.REFLineColorValue = GetPaletteColor(pXY.RefLineColorIndexxxx[pLine]);
             pProp.xyPlotRefLineType = xyPlotTypeList._RefLineType[Math.Min(pXY.xyPlotRefLineType[pLine], (byte)1)];
             pProp.NoofPointinRefLine = pXY.NoofPointinRefLinetemp[pLine];
@@ -125,6 +132,7 @@ namespace ScreenInformation
             prop.NoofYGrids = xy._xyPlotstProperties._trendMajorDivY;
             prop.ShowLabel = GetYesNoText(xy._xyPlotObjlabelCheck);
             prop.LabelFont = xy._xyPlotLblMappedFont;
+            prop.Font = GetTrendFontText(xy._xyPlotstProperties._trendFontSizeforErrorMessage);
             List.UpdateLanguageList(CommonConstants.LanguageIdList);
             int iLanguage = xy.SimulationIndex < List._listofLanguages.Length ? xy.SimulationIndex : 0;
             prop.Language = List._listofLanguages[iLanguage];
@@ -140,16 +148,17 @@ namespace ScreenInformation
             prop.ShowRefLine = GetYesNoText(xy.ReferenceLineCheck);
             prop.NoofRefLine = xy.NoofRefLine;
             prop.Reference_Line_Label_Show = GetYesNoText(xy.Reference_Line_Label_Check);
-            ShowXYPlotRefLine(prop, xy, xy.ObjectID == _xyPlotRefLineObject && _xyPlotRefLineShown < xy.NoofRefLine ? _xyPlotRefLineShown : 0, iLanguage);
+            bool blnShown = xy.ObjectID == _xyPlotRefLineObject && _xyPlotRefLineShown < xy.NoofRefLine;
+            ShowXYPlotRefLine(prop, xy, blnShown ? _xyPlotRefLineShown : 0, blnShown && _xyPlotRefPointShown < xy.NoofPointinRefLinetemp[_xyPlotRefLineShown] ? _xyPlotRefPointShown : 0, iLanguage);
             prop.Retain_Data = GetYesNoText(xy.RetainData);
-            // The new style's lists keep the plot's values as their positions in xyPlotTypeList's lists.
+            // The lists keep the plot's values as their positions in xyPlotTypeList's lists.
+            prop.Action_after_memoryisfull = xyPlotTypeList._actionFroMemory[Math.Min(xy.ActionAftMemoryFull_NewStyle, (byte)1)];
+            prop.XYPointStyle = xyPlotTypeList._PointStyle[Math.Min(xy.PointStyleNEw, (byte)2)];
             if (xy.Style == 1)
             {
                 prop.LineColorValue = GetPaletteColor(xy.LineColorIndex[0]);
                 prop.NewPointRadious = xyPlotTypeList._NewPointRadious[Math.Min(xy.NewPointRadious, (byte)2)];
                 prop.LineWidthProp = xyPlotTypeList._NewPointRadious[Math.Min(xy.LineWidth, (byte)2)];
-                prop.Action_after_memoryisfull = xyPlotTypeList._actionFroMemory[Math.Min(xy.ActionAftMemoryFull_NewStyle, (byte)1)];
-                prop.XYPointStyle = xyPlotTypeList._PointStyle[Math.Min(xy.PointStyleNEw, (byte)2)];
                 if (xy.ArrayIndexTagID != -1) prop.ArrayIndex_TagName = this.GetTagName(xy.ArrayIndexTagID);
             }
             else
@@ -204,6 +213,9 @@ namespace ScreenInformation
             xy._xyPlotstProperties._trendMajorDivY = prop.NoofYGrids;
             xy._xyPlotObjlabelCheck = (byte)(prop.ShowLabel == List._listOfBoolValues[1] ? 1 : 0);
             if (prop.LabelFont != null) xy._xyPlotLblMappedFont = prop.LabelFont;
+            // The trend font list as the trends keep it: its second entry (7 x 14) is font 3.
+            int iFont = Math.Max(0, Array.IndexOf(List.ListofTrendPrizmFonts, (string)prop.Font));
+            xy._xyPlotstProperties._trendFontSizeforErrorMessage = (byte)(iFont == 1 ? 3 : iFont);
             xy.Reference_Line_Label_MappedFont = prop.Reference_Line_Label_Font;
             this.SetKeyboardLayout(prop.Language);
             int iLanguage = Math.Max(0, Array.IndexOf(List._listofLanguages, (string)prop.Language));
@@ -215,16 +227,22 @@ namespace ScreenInformation
             xy.ReferenceLineCheck = (byte)(prop.ShowRefLine == List._listOfBoolValues[1] ? 1 : 0);
             xy.NoofRefLine = prop.NoofRefLine;
             xy.Reference_Line_Label_Check = (byte)(prop.Reference_Line_Label_Show == List._listOfBoolValues[1] ? 1 : 0);
-            // The grid shows one reference line: its settings go to that line; a line newly chosen is first shown with its own.
+            // The grid shows one reference line and one of its points: their settings go to them; a line or point newly
+            // chosen is first shown with its own.
             int iLine = Math.Max(0, Array.IndexOf(xyPlotTypeList._Ref_Line_list, (string)prop.SelectRefline));
-            if (iLine != _xyPlotRefLineShown)
-                ShowXYPlotRefLine(prop, xy, iLine, iLanguage);
+            int iPoint = Math.Max(0, Array.IndexOf(xyPlotTypeList._taglistBackupRefPoint, (string)prop.SelectReflinePoint));
+            if (iLine != _xyPlotRefLineShown || iPoint != _xyPlotRefPointShown)
+                ShowXYPlotRefLine(prop, xy, iLine, Math.Min(iPoint, xy.NoofPointinRefLinetemp[iLine] - 1), iLanguage);
             else
             {
                 // The line tables are the plot's own (a copy of the plot shares them).
                 xy.RefLineColorIndexxxx = (byte[])xy.RefLineColorIndexxxx.Clone();
                 xy.xyPlotRefLineType = (byte[])xy.xyPlotRefLineType.Clone();
                 xy.NoofPointinRefLinetemp = (byte[])xy.NoofPointinRefLinetemp.Clone();
+                xy.ReferenceLineMaximumX_temp_pointer = Array.ConvertAll(xy.ReferenceLineMaximumX_temp_pointer, p => (byte[])p.Clone());
+                xy.ReferenceLineMaximumY_temp_pointer = Array.ConvertAll(xy.ReferenceLineMaximumY_temp_pointer, p => (byte[])p.Clone());
+                xy.ReferenceLineMaximumX_temp_pointer[iLine][iPoint] = (byte)(prop.RefLineMaximum_X == TagList._Max[1] ? 1 : 0);
+                xy.ReferenceLineMaximumY_temp_pointer[iLine][iPoint] = (byte)(prop.RefLineMaximum_Y == TagList._Max[1] ? 1 : 0);
                 xy.RefLineColorIndexxxx[iLine] = this.GetColorIndex(prop.REFLineColorValue);
                 xy.xyPlotRefLineType[iLine] = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._RefLineType, (string)prop.xyPlotRefLineType));
                 xy.NoofPointinRefLinetemp[iLine] = prop.NoofPointinRefLine;
@@ -233,13 +251,13 @@ namespace ScreenInformation
                 CommonConstants.StringToUShortArray(strLabel, xy.Reference_Line_Label_TextChar[iLanguage][iLine]);
                 xy.Reference_Line_Label_Text_Length[iLanguage, iLine] = Convert.ToByte(strLabel.Length);
             }
+            xy.ActionAftMemoryFull_NewStyle = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._actionFroMemory, (string)prop.Action_after_memoryisfull));
+            xy.PointStyleNEw = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._PointStyle, (string)prop.XYPointStyle));
             if (xy.Style == 1)
             {
                 xy.LineColorIndex[0] = this.GetColorIndex(prop.LineColorValue);
                 xy.NewPointRadious = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._NewPointRadious, (string)prop.NewPointRadious));
                 xy.LineWidth = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._NewPointRadious, (string)prop.LineWidthProp));
-                xy.ActionAftMemoryFull_NewStyle = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._actionFroMemory, (string)prop.Action_after_memoryisfull));
-                xy.PointStyleNEw = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._PointStyle, (string)prop.XYPointStyle));
                 int iArrayTag = Array.IndexOf(SimpleList._simpleListTagName, (string)prop.ArrayIndex_TagName);
                 xy.ArrayIndexTagID = iArrayTag < 0 ? -1 : this.GetTagID(SimpleList._simpleListTagAddress[iArrayTag]);
             }
