@@ -1159,5 +1159,49 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 133: Hidedataflag Yes and the operands 1 and 2 given in the grids of a numerical data entry and display
+        // show when each is selected again, and are read back with the screen's objects.
+        [Fact]
+        public void ADataEntrysAndDisplaysHideDataAndOperandsAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiNumericalDataEntry_Click");
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                dynamic props = grid.SelectedObject;
+                System.Action give = () => { props.Hidedataflag = List._listOfBoolValues[1]; props.FirstOperand = 1.0; props.SecondOperand = 2.0; GridEdited(mdi); };
+                give();
+                DialogDriver.Run(mdi, "msmiNumerical_Click");
+                Drag(mdi.MdiChildren[0], 200, 240);
+                props = grid.SelectedObject;
+                give();
+                // Each written to the screen's XML and read back as the screen reader reads it.
+                string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(folder);
+                try
+                {
+                    dynamic[] kept = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Select(shape =>
+                    {
+                        shape.WriteXML(null, folder);
+                        Shape read = shape is RegisterDataEntry ? (Shape)new RegisterDataEntry() : new RegisterDisplayData();
+                        read.ReadXML(null, folder, (int)shape.ObjectID);
+                        return read;
+                    }).ToArray();
+                    Assert.Equal(new object[] { true, 1.0, 2.0, true, 1.0, 2.0 }, new object[] { kept[0].Hidedataflag, kept[0].FirstOperand, kept[0].SecondOperand,
+                        kept[1].Hidedataflag, kept[1].FirstOperand, kept[1].SecondOperand });
+                }
+                finally { Directory.Delete(folder, true); }
+                foreach (int y in new[] { 100, 220 })
+                {
+                    Click(mdi, 100, y);
+                    props = grid.SelectedObject;
+                    Assert.Equal(new object[] { List._listOfBoolValues[1], 1.0, 2.0 }, new object[] { props.Hidedataflag, props.FirstOperand, props.SecondOperand });
+                }
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -331,6 +331,7 @@ namespace ScreenInformation
             _screenMDIRegDispDataProp.SecondOperationDisplay = DisplayDataList.RegOperationList[((RegisterDisplayData)_screenMDIObjectList[pIndex]).SecondOperation];
             _screenMDIRegDispDataProp.FirstOperand = ((RegisterDisplayData)_screenMDIObjectList[pIndex]).FirstOperand;
             _screenMDIRegDispDataProp.SecondOperand = ((RegisterDisplayData)_screenMDIObjectList[pIndex]).SecondOperand;
+            _screenMDIRegDispDataProp.Hidedataflag = List._listOfBoolValues[Convert.ToByte(((RegisterDisplayData)_screenMDIObjectList[pIndex]).Hidedataflag)];
             _screenMDIRegDispDataProp.Format.NumberOfDigits = ((RegisterDisplayData)_screenMDIObjectList[pIndex]).NumberOfDigits;
             _screenMDIRegDispDataProp.Format.DecimalPointFromRight= ((RegisterDisplayData)_screenMDIObjectList[pIndex]).DecimalPoint;
             _screenMDIRegDispDataProp.Length = ((RegisterDisplayData)_screenMDIObjectList[pIndex]).Length;

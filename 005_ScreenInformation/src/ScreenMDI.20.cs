@@ -317,6 +317,9 @@ namespace ScreenInformation
 
 			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).FirstOperation = GetOperationIndex(lRegDataEntryProperties.FirstOperation);
 			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).SecondOperation = GetOperationIndex(lRegDataEntryProperties.SecondOperation);
+			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).FirstOperand = lRegDataEntryProperties.FirstOperand;
+			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).SecondOperand = lRegDataEntryProperties.SecondOperand;
+			((ClassList.RegisterDataEntry)_screenMDIObjectList[pSelectedObjIndex]).Hidedataflag = lRegDataEntryProperties.Hidedataflag == List._listOfBoolValues[1];
 
             // With the keypad off, the screen number is reset to 0. PopUpScreenNumber keeps its
             // last value.

@@ -253,6 +253,9 @@ namespace ScreenInformation
 
             ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).FirstOperation = GetOperationIndex(rDispData.FirstOperationDisplay);
             ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).SecondOperation = GetOperationIndex(rDispData.SecondOperationDisplay);
+            ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).FirstOperand = rDispData.FirstOperand;
+            ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).SecondOperand = rDispData.SecondOperand;
+            ((RegisterDisplayData)_screenMDIObjectList[pSelectedObjIndex]).Hidedataflag = rDispData.Hidedataflag == List._listOfBoolValues[1];
 
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeIdirectAddressTagID = GetTagID(((RegisterDisplayDataProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TagAddress);
 

@@ -190,6 +190,9 @@ namespace ScreenInformation
             objProp.ClearAsciiBuff = List._listOfBoolValues[Convert.ToByte(objDataEntry.ClearAsciiBuff)];
             objProp.FirstOperation = DisplayDataList.RegOperationList[objDataEntry.FirstOperation];
             objProp.SecondOperation = DisplayDataList.RegOperationList[objDataEntry.SecondOperation];
+            objProp.FirstOperand = objDataEntry.FirstOperand;
+            objProp.SecondOperand = objDataEntry.SecondOperand;
+            objProp.Hidedataflag = List._listOfBoolValues[Convert.ToByte(objDataEntry.Hidedataflag)];
 
             objProp.Keypad = List._listOfBoolValues[Convert.ToByte(objDataEntry.Keypad)];
             // The keypad screen the entry holds, 0 (Screen0, as Compile names it) while none is picked.
