@@ -227,5 +227,67 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // The plot written to the screen's XML and read back as the screen reader reads it.
+        static XYTrend ReadBack(XYTrend pXY)
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xy" + System.Guid.NewGuid());
+            System.IO.Directory.CreateDirectory(folder);
+            pXY.WriteXML(null, folder);
+            var read = new XYTrend();
+            read.ReadXML(null, folder, (int)pXY.ObjectID);
+            System.IO.Directory.Delete(folder, true);
+            return read;
+        }
+
+        // Issue 133: a Style 2 plot's label font picked in the grid, drawn on the screen, is read back in its own face
+        // (the drawing kept the face under a name the writer did not write).
+        [Fact]
+        public void AnXYPlotsLabelFontIsReadBackInItsFace()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot("style2ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.ShowLabel = List._listOfBoolValues[1];
+                grid.LabelFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 12f);
+                Edited(mdi);
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                using (var bitmap = new System.Drawing.Bitmap(260, 220))
+                using (var g = System.Drawing.Graphics.FromImage(bitmap)) xy.Draw(g);
+                Assert.Equal(System.Drawing.FontFamily.GenericSerif.Name, ReadBack(xy)._xyPlotLblMappedFont.Name);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 133: the error message font, the action when the memory is full, the point style and a reference line
+        // point's X and Y maximum from a tag, set in the grid of either style, show when the plot is selected again and
+        // are read back.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsFontMemoryPointStyleAndReferenceMaximumAreKept(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.Font = List.ListofTrendPrizmFonts[1];
+                grid.Action_after_memoryisfull = xyPlotTypeList._actionFroMemory[1];
+                grid.XYPointStyle = xyPlotTypeList._PointStyle[2];
+                grid.RefLineMaximum_X = grid.RefLineMaximum_Y = TagList._Max[1];
+                grid = Edited(mdi);
+                var expected = new object[] { List.ListofTrendPrizmFonts[1], xyPlotTypeList._actionFroMemory[1], xyPlotTypeList._PointStyle[2], TagList._Max[1], TagList._Max[1] };
+                Assert.Equal(expected, new object[] { grid.Font, grid.Action_after_memoryisfull, grid.XYPointStyle, grid.RefLineMaximum_X, grid.RefLineMaximum_Y });
+                var read = ReadBack((XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes));
+                Assert.Equal(new[] { 3, 1, 2, 1, 1 }, new[] { (int)read._xyPlotstProperties._trendFontSizeforErrorMessage, read.ActionAftMemoryFull_NewStyle, read.PointStyleNEw,
+                    read.ReferenceLineMaximumX_temp_pointer[0][0], read.ReferenceLineMaximumY_temp_pointer[0][0] });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
