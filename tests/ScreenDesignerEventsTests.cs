@@ -480,5 +480,27 @@ namespace Tests
                 CommonConstants.ProductDataInfo.SzTouchGridSize = touch;
             }
         }
+
+        // Issue 127: three selected rectangles dragged +40,+30 by the middle one's centre each move by +40,+30; the temporary
+        // group they move as had no start point, so its top-left went to the mouse point.
+        [Fact]
+        public void SeveralSelectedObjectsDraggedMoveByTheMousesDistance()
+        {
+            var mdi = Designer();
+            try
+            {
+                foreach (int x in new[] { 40, 120, 200 })
+                {
+                    DialogDriver.Run(mdi, "msmiRectangle_Click");
+                    Drag(mdi, x, 40, x + 50, 90);
+                }
+                var shapes = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().ToArray();
+                var before = shapes.Select(s => s.ShapeTL).ToArray();
+                DialogDriver.Run(mdi, "msmiSelectAll_Click");
+                Drag(mdi, 145, 65, 185, 95);
+                Assert.Equal(before.Select(p => new Point(p.X + 40, p.Y + 30)), shapes.Select(s => s.ShapeTL));
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -236,6 +236,10 @@ namespace ClassList
             if (pOperation == DrawingOperations.MOVING && e.Button == MouseButtons.Left && _screenSelectedShapes.Count > 1)
             {
                 CreateTempGroup();
+                // The group starts its move from the press point its members hold (they have not
+                // moved yet, so its corner is where they started), as the arrow keys start it.
+                Group group = (Group)_screenShapes[_screenShapes.Count - 1];
+                group.StartMouseOperation(0, group.ShapesInGroup[0].x1, group.ShapesInGroup[0].y1);
             }
             // While a polyline or polygon is being drawn, its last point follows the mouse also
             // with no button held: the segment being drawn, which the next click keeps.
