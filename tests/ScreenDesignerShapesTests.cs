@@ -1159,5 +1159,34 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 130: each button kind drawn shows in its grid the Task the project reader gives it after reopen; the grid's
+        // Task was empty until then.
+        [Fact]
+        public void ANewButtonsGridShowsItsTask()
+        {
+            DialogDriver.NoProjectTags();
+            var tasks = new System.Collections.Generic.Dictionary<string, string> {
+                { "msmiGotoNextScreen_Click", "Goto Next Screen" }, { "msmiGotoPreviousScreen_Click", "Goto Previous Screen" },
+                { "msmiSetBit_Click", "Set" }, { "msmiResetBit_Click", "Reset" }, { "msmiToggleBit_Click", "Toggle" },
+                { "msmiHoldOn_Click", "Hold On" }, { "msmiHoldOff_Click", "Hold Off" }, { "msmiWriteValueToTag_Click", CommonConstants.WriteValueToTag },
+                { "msmiAddValueToTag_Click", CommonConstants.AddAConstantValueToATag }, { "msmiSubstractValueFromTag_Click", CommonConstants.SubtractAConstantValueFromATag },
+                { "msmiAddTagBToTagA_Click", CommonConstants.AddTagBToTagA }, { "msmiSubstractTagBFromTagA_Click", CommonConstants.SubtractTagBFromTagA } };
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "tsbSelector_Click");
+                int top = 10;
+                foreach (var tool in tasks)
+                {
+                    DialogDriver.Run(mdi, tool.Key);
+                    Drag(form, top, top + 20);
+                    top += 30;
+                    object grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
+                    Assert.Equal(tool.Value, grid.GetType().GetProperty("Task").GetValue(grid));
+                }
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -84,9 +84,16 @@ namespace ClassList
                     int iSimpleAction = Array.IndexOf(new[] { DrawingObjects.SET, DrawingObjects.RESET, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,
                         DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.HIDEPOPUPSCREEN,
                         DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.MOMENTARY }, pObject);
-                    // A go-to button's task text, as the project reader (Screen.34) gives it, lets its grid offer the target.
-                    if (pObject == DrawingObjects.GOTO || pObject == DrawingObjects.GOTOPOPUPSCREEN)
-                        button.Task = pObject == DrawingObjects.GOTO ? "GoTo Screen" : "Goto Popup Screen";
+                    // A button's task text, as the project reader (Screen.34) gives its kind, shows in its grid (and lets a go-to's grid offer the target).
+                    int iTaskText = Array.IndexOf(new[] { DrawingObjects.GOTO, DrawingObjects.NEXT, DrawingObjects.PREV, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.HIDEPOPUPSCREEN,
+                        DrawingObjects.SET, DrawingObjects.RESET, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.MOMENTARY, DrawingObjects.WRITEVALUETOTAG,
+                        DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.NEXT_ALARM,
+                        DrawingObjects.PREV_ALARM, DrawingObjects.ACKNOWLEDGE_ALL_ALARMS, DrawingObjects.ACKNOWLEDGE_ALARM, DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK, DrawingObjects.COPY_PRIZMBLOCKTOPLCBLOCK }, pObject);
+                    if (iTaskText != -1)
+                        button.Task = new[] { "GoTo Screen", "Goto Next Screen", "Goto Previous Screen", "Goto Popup Screen", "X", "Set", "Reset", "Toggle", "Hold On", "Hold Off", "Momentary",
+                            CommonConstants.WriteValueToTag, CommonConstants.AddAConstantValueToATag, CommonConstants.SubtractAConstantValueFromATag, CommonConstants.AddTagBToTagA,
+                            CommonConstants.SubtractTagBFromTagA, "Print Data", CommonConstants.NextAlarm, CommonConstants.PrevAlarm, CommonConstants.AcknowledgeAllAlarms,
+                            CommonConstants.AcknowledgeAlarm, CommonConstants.CopyPLCToPrizm, CommonConstants.CopyPrizmToPLC }[iTaskText];
                     if (iSimpleAction != -1)
                         button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(new[] { TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.ToggleBit,
                             TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.WriteValueToTag, TaskCode.AddaConstValueToTag, TaskCode.SubaConstValueFromTag, TaskCode.AddTagBToTagA,
