@@ -398,5 +398,21 @@ namespace Tests
             }
             finally { mdi.Close(); CommonConstants._sequencialScreenMap.Clear(); }
         }
+
+        // Issue 130: Draw > Input Objects offers no Slider, Dropdown List, Radio Buttons or Selection Box, which draw
+        // nothing, as the screen's right-click menu does not; Keypad is still offered.
+        [Fact]
+        public void TheDrawMenuOffersNoInputObjectThatDrawsNothing()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                var offered = Field<ToolStripMenuItem>(mdi, "msmiInputObjects").DropDownItems.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Name).ToArray();
+                Assert.Empty(offered.Intersect(new[] { "msmiSlider", "msmiDropdownList", "msmiRadioButtons", "msmiSelectionBox" }));
+                Assert.Contains("msmiKeypad", offered);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

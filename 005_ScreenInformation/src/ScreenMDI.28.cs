@@ -125,6 +125,9 @@ namespace ScreenInformation
             // off until enabled elsewhere.
             tsmiTextDataEntry.Enabled = false;
             msmiTextDataEntry.Enabled = false;
+            // No object of the project is a slider, dropdown list, radio buttons or selection box, so the
+            // Draw menu does not offer them, as the screen's right-click menu does not.
+            msmiSlider.Visible = msmiDropdownList.Visible = msmiRadioButtons.Visible = msmiSelectionBox.Visible = false;
             tsbUndo.Enabled = false;
             tsbRedo.Enabled = false;
             msmiAbout.Enabled = true;

@@ -381,7 +381,7 @@ namespace ScreenInformation
         private void msmiAlarm_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.Kalarm); }
 
         // No code of the first commit draws these objects (ScreenForm's handlers for them are
-        // empty too), so these items do nothing.
+        // empty too), so these items do nothing; the Draw menu hides Slider to Selection Box.
         private void msmiTextDataEntry_Click(object sender, EventArgs e) { }
         private void msmiThumbwheelSwitch_Click(object sender, EventArgs e) { }
         private void msmiSlider_Click(object sender, EventArgs e) { }
