@@ -291,5 +291,31 @@ namespace Tests
                 Designer(main).Close();
             }
         }
+
+        // Issue 128: the open project's node MyPLC has DestD at D0010, the address of PlcD of the source's PLC1; PLC1 is
+        // added in ImportNodeSelection: PlcD's lamp shows PlcD on PLC1, as PlcE's shows PlcE, not MyPLC's DestD.
+        [Fact]
+        public void APLCTagIsMatchedByAddressOnlyOnTheNodeItsSourceNodeWentTo()
+        {
+            InProgramFolder(545);
+            string file = SaveLampsProject(source =>
+            {
+                source.AddProjectNode(new CommonConstants.NodeInfo { _strName = "PLC1", _btPort = 1, _strProtocol = "FlexiLogics" });
+                return new[] { Tag("PlcD", "D0010", "PLC1"), Tag("PlcE", "D0011", "PLC1") };
+            });
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj")))
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MyPLC", _btPort = 1, _usAddress = 2, _strProtocol = "FlexiLogics" });
+                Tag("DestD", "D0010", "MyPLC");
+                Assert.Equal(new[] { "PlcD", "PlcE" }, ImportLamps(main, file, "chckbxPLCTags", frm => WithDialog<ImportNodeSelection>(
+                    () => MainWindowDriver.Click(frm, "btnImport_Click"), nodes =>
+                    {
+                        Get<RadioButton>(nodes, "rbtnAddNew_Node").Checked = true;
+                        Get<Button>(nodes, "btnOk").PerformClick();
+                    })));
+                Assert.Equal("PLC1", ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true).Find(t => t._TagName == "PlcD")._NodeName);
+                Designer(main).Close();
+            }
+        }
     }
 }

@@ -223,9 +223,10 @@ namespace Ixravik
         /// the screen designer of the open project. A screen whose number is taken gets the next
         /// free number of its range, one whose name is taken a new screen's name; its tags come
         /// along as chosen (internal tags, PLC tags, expansion tags), where the open project has
-        /// none at their address (a PLC tag on the node chosen for its node, ChooseImportNode), and its
-        /// objects take the tags' IDs here (those of the project's tags at their addresses, whatever is
-        /// ticked; for a tag neither here nor imported the tag a new object has).
+        /// none of their kind at their address (a PLC tag on the node of its name, else the one chosen for
+        /// it, ChooseImportNode, and matched on that node only), and its objects take the tags' IDs here
+        /// (those of the project's tags of their kind at their addresses, whatever is ticked; for a tag
+        /// neither here nor imported the tag a new object has).
         /// </summary>
         private void ImportScreens(string pstrProjectFile, SortedDictionary<int, ClassList.Screen> pdicScreens, List<CommonConstants.ScreenInfo> plstInfo,
             ArrayList palScreens, ArrayList palTemplates, bool pblInternalTags, bool pblPLCTags, bool pblExpansionTags)
@@ -275,23 +276,26 @@ namespace Ixravik
             List<CommonConstants.Prizm3TagStructure> lstTags = ProjectTagInformation.GetTagInformation(CommonConstants.SelectedProjectID, true, true);
             // The ID each tag of the other project has here, which the imported objects take.
             Dictionary<int, int> dicTagIDs = new Dictionary<int, int>();
-            // The node here of each node of the other project (null: its tags are not imported, their
+            // The node here of each node of the other project (null: none, its tags are not imported, their
             // objects take the tag a new object has).
             Dictionary<string, string> dicNodes = new Dictionary<string, string>();
             foreach (CommonConstants.Prizm3TagStructure objTag in ReadRecords<CommonConstants.Prizm3TagStructure>(dsProject, "Tag"))
             {
                 bool blExpansion = objTag._IsExpansionTag == 1;
                 bool blPLC = !blExpansion && objTag._NodeID != 0;
-                CommonConstants.Prizm3TagStructure objPresent = lstTags.Find(t => t._TagAddress == objTag._TagAddress && t._BitNumber == objTag._BitNumber);
+                int iSourceID = objTag._TagTagID;
+                // A PLC tag's node here first: the node of its name, else (PLC tags ticked) the one chosen for it.
+                if (blPLC && !dicNodes.ContainsKey(objTag._NodeName))
+                    dicNodes[objTag._NodeName] = FindNode(objTag._NodeName) >= 0 ? objTag._NodeName : !pblPLCTags ? null
+                        : ChooseImportNode(ReadRecords<CommonConstants.NodeInfo>(dsProject, "Node").Find(n => n._strName == objTag._NodeName));
+                // The tag here of its kind at its address (a PLC tag's on that node, as Add tag finds a node's tag).
+                CommonConstants.Prizm3TagStructure objPresent = lstTags.Find(t => t._TagAddress == objTag._TagAddress && t._BitNumber == objTag._BitNumber
+                    && (t._IsExpansionTag == 1) == blExpansion && (blExpansion || (blPLC ? t._NodeID != 0 && t._NodeName == dicNodes[objTag._NodeName] : t._NodeID == 0)));
                 if (objPresent != null)
                 {
-                    dicTagIDs[objTag._TagTagID] = objPresent._TagTagID;
+                    dicTagIDs[iSourceID] = objPresent._TagTagID;
                     continue;
                 }
-                int iSourceID = objTag._TagTagID;
-                if (blPLC && pblPLCTags && !dicNodes.ContainsKey(objTag._NodeName))
-                    dicNodes[objTag._NodeName] = FindNode(objTag._NodeName) >= 0 ? objTag._NodeName
-                        : ChooseImportNode(ReadRecords<CommonConstants.NodeInfo>(dsProject, "Node").Find(n => n._strName == objTag._NodeName));
                 // Not imported (its kind not ticked, or its node's Cancel): its objects take the tag a new object has,
                 // none (-1) on a bit tag, the default register tag on a register.
                 if ((blExpansion && !pblExpansionTags) || (blPLC && (!pblPLCTags || dicNodes[objTag._NodeName] == null)) || (!blExpansion && !blPLC && !pblInternalTags))
