@@ -1254,5 +1254,28 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 131: a line whose flash tag is set to a bit tag in its grid (which sends the edit before it reads the
+        // tag's rows again) is selected again and shows that tag.
+        [Fact]
+        public void ALineWithABitFlashTagIsSelectedAgain()
+        {
+            DialogDriver.NoProjectTags();
+            ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0100", _TagName = "GBit", _NoOfBytes = 0, _TagType = 0 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiLine_Click");
+                System.Func<LineProperties> props = () => Assert.IsType<LineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.TagList = "M0100( GBit )";
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 115, 100);
+                Assert.Equal("M0100( GBit )", props().Flash.TagList);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

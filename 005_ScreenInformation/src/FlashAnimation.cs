@@ -131,8 +131,7 @@ namespace ScreenInformation
                 _flashAnimProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _flashAnimGlobalizedProps[i],
                 new Attribute[] { new BrowsableAttribute(true),
                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
-                // BitTag is recomputed on every property query, so it follows the TagList as the
-                // grid last saw it.
+                // BitTag is also recomputed on every property query.
                 BitTag = true;
             }
             else // if Registry
@@ -196,8 +195,9 @@ namespace ScreenInformation
         public string TagList
         {
             // The static SelFlashTagName is shared by all instances and holds whichever TagList
-            // was assigned last.
-            set { _flashAnimTagList = value; SelFlashTagName = _flashAnimTagList; }
+            // was assigned last. BitTag follows the tag at once: the grid sends the edit to the
+            // shape before it queries the properties again.
+            set { _flashAnimTagList = value; SelFlashTagName = _flashAnimTagList; BitTag = AnimationList.IsBitTag(value); }
             get { return _flashAnimTagList; }
         }
         [GlobalizedCategoryDescriptor("dscShowWhen"), CategoryAttribute("Animation"), RefreshPropertiesAttribute(RefreshProperties.All),

@@ -194,6 +194,9 @@ namespace ScreenInformation
                 // Also copied to a static field so the tag editor can preselect the current tag;
                 // the last instance set wins.
                 SelShowHideTagName = _showHideAnimTagList;
+                // BitTag follows the tag at once: the grid sends the edit to the shape before it
+                // queries the properties again.
+                BitTag = AnimationList.IsBitTag(value);
             }
         }
 
