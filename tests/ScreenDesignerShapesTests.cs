@@ -1277,5 +1277,44 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 131: a line's start and end tag rows offer the register tags, and the tags picked there come back after
+        // File > Save, Close project and the start page's recent project.
+        [Fact]
+        public void ALinesEndTagsComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Line" + CommonConstants.ProjectExtension), ProjectName = "Line" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Draw(mdi, "msmiLine_Click");
+                System.Func<LineProperties> props = () => Assert.IsType<LineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().StartXTagAddress = "D0002";
+                props().EndYTagName = "RegC";
+                GridEdited(mdi);
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 115, 100);
+                Assert.Equal(new[] { "D0002", "RegB", "D0003", "RegC" }, new[] { props().StartXTagAddress, props().StartXTagName, props().EndYTagAddress, props().EndYTagName });
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

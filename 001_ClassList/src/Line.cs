@@ -50,17 +50,22 @@ namespace ClassList
             SetAnimation(pLine);
         }
 
-        /// <summary>Writes the common data, then the palette index of the line colour (the grid sets the colour, not the record's index).</summary>
+        /// <summary>
+        /// Writes the common data, then the palette index of the line colour (the grid sets the colour, not the
+        /// record's index), then the tags of the line's ends.
+        /// </summary>
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
             pfilestream.WriteByte(GetColorIndex(_shapeLineColor));
+            WriteFields(pfilestream, typeof(Line));
         }
 
         public override void Read(FileStream pfilestream)
         {
             base.Read(pfilestream);
             _shapeLineColor = PaletteColor(pfilestream.ReadByte());
+            ReadFields(pfilestream, typeof(Line));
         }
 
         public override void Draw(Graphics pG)

@@ -41,6 +41,12 @@ namespace ScreenInformation
 			
             this._screenMDILineProp = new LineProperties();
             this._screenMDILineProp.UpdateTagBrowserList(this._screenMDITagInformation);
+            // The start and end tag rows offer the register tags and show the line's tags.
+            this._screenMDILineProp.UpdateList(this._screenMDIRegTagInformation);
+            this._screenMDILineProp.StartXTagAddress = this.GetTagAddress(((Line)this._screenMDIObjectList[pIndex]).LineStartXIndirectAddressTagID);
+            this._screenMDILineProp.StartYTagAddress = this.GetTagAddress(((Line)this._screenMDIObjectList[pIndex]).LineStartYIndirectAddressTagID);
+            this._screenMDILineProp.EndXTagAddress = this.GetTagAddress(((Line)this._screenMDIObjectList[pIndex]).LineEndXIndirectAddressTagID);
+            this._screenMDILineProp.EndYTagAddress = this.GetTagAddress(((Line)this._screenMDIObjectList[pIndex]).LineEndYIndirectAddressTagID);
             LineProperties prop = this._screenMDILineProp;
             // The shape's stored ShapeName is overwritten from its _shapeID, and the same string
             // is shown as the panel name.

@@ -164,6 +164,10 @@ namespace ScreenInformation
 			((ClassList.Shape)(ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lLineProperty.StartPoint;
 			((ClassList.Shape)(ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lLineProperty.EndPoint;
 			((ClassList.Shape)(ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = lLineProperty.LineColorValue;
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineStartXIndirectAddressTagID = GetTagID(lLineProperty.StartXTagAddress);
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineStartYIndirectAddressTagID = GetTagID(lLineProperty.StartYTagAddress);
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineEndXIndirectAddressTagID = GetTagID(lLineProperty.EndXTagAddress);
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineEndYIndirectAddressTagID = GetTagID(lLineProperty.EndYTagAddress);
 
             // Lines only take the pen colour for colour animation. No fill colour is written.
             if (lLineProperty.ColorSelect == Convert.ToString(List._listOfBoolValues.GetValue((int)Convert.ToByte(ClassList.BoolValues.True))))
