@@ -1261,7 +1261,7 @@ namespace Tests
         public void ALineWithABitFlashTagIsSelectedAgain()
         {
             DialogDriver.NoProjectTags();
-            ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0100", _TagName = "GBit", _NoOfBytes = 0, _TagType = 0 });
+            ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID = 0, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0100", _TagName = "GBit", _NoOfBytes = 0, _TagType = 0 });
             var mdi = new ScreenMDI(ProjectType.C1240);
             try
             {
