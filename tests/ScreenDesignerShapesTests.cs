@@ -1316,5 +1316,53 @@ namespace Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // Issue 131: a numerical data entry's show/hide on a bit tag and its enable task bit, set in its grid, come back
+        // when it is selected again and after File > Save, Close project and the start page's recent project.
+        [Fact]
+        public void ADataEntrysShowHideAndEnableBitComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            ProjectTagInformation.AddTag(721, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0100", _TagName = "GBit", _NoOfBytes = 0, _TagType = 0 });
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Entry" + CommonConstants.ProjectExtension), ProjectName = "Entry" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Draw(mdi, "msmiNumericalDataEntry_Click");
+                System.Func<RegDataEntryProperties> props = () => Assert.IsType<RegDataEntryProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().ShowHideSelect = props().EnableTaskBit = "Yes";
+                GridEdited(mdi);
+                props().ShowHide.TagList = "M0100( GBit )";
+                props().ShowHide.BitShowWhen = AnimationList._showHideAnimListShowWhenBitList[1];
+                props().EBTagAddress = "M0100";
+                GridEdited(mdi);
+                System.Func<string[]> shown = () => new[] { props().ShowHideSelect, props().ShowHide.TagList, props().ShowHide.BitShowWhen, props().EnableTaskBit, props().EBTagAddress };
+                string[] set = { "Yes", "M0100( GBit )", AnimationList._showHideAnimListShowWhenBitList[1], "Yes", "M0100" };
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -624,9 +624,10 @@ namespace ClassList
 
         /// <summary>
         /// Saves the object's own data as a row (ObjID, Data, DTgID, IDTgID, Name, ShwHdTgID, FlshTgID,
-        /// FlshSpd) of table ObjInfo in the XML file of its record type in folder SavePath, with its
-        /// direct and indirect address tag IDs, its name and its show/hide and flash tag IDs and flash
-        /// speed, which Write leaves out; a row of the same object is replaced.
+        /// FlshSpd, ShwHdEnblTsk, EnblBitTgID) of table ObjInfo in the XML file of its record type in
+        /// folder SavePath, with its direct and indirect address tag IDs, its name, its show/hide and
+        /// flash tag IDs and flash speed and its enable task bit and tag, which Write leaves out; a row
+        /// of the same object is replaced.
         /// </summary>
         public virtual void WriteXML(FileStream pfilestream, string SavePath)
         {
@@ -651,6 +652,8 @@ namespace ClassList
             SetColumn(row, "ShwHdTgID", ShowHideAnimationTagID);
             SetColumn(row, "FlshTgID", FlashAnimationTagID);
             SetColumn(row, "FlshSpd", FlashSpeed);
+            SetColumn(row, "ShwHdEnblTsk", ShowHideEnableTaskBit);
+            SetColumn(row, "EnblBitTgID", ShapeTouchActionTagID);
             table.Rows.Add(row);
             set.WriteXml(file);
         }
@@ -673,6 +676,8 @@ namespace ClassList
                     if ((value = GetColumn(row, "ShwHdTgID")) != "") ShowHideAnimationTagID = Convert.ToInt32(value);
                     if ((value = GetColumn(row, "FlshTgID")) != "") FlashAnimationTagID = Convert.ToInt32(value);
                     if ((value = GetColumn(row, "FlshSpd")) != "") FlashSpeed = Convert.ToByte(value);
+                    if ((value = GetColumn(row, "ShwHdEnblTsk")) != "") ShowHideEnableTaskBit = Convert.ToBoolean(value);
+                    if ((value = GetColumn(row, "EnblBitTgID")) != "") ShapeTouchActionTagID = Convert.ToInt32(value);
                     return;
                 }
             }

@@ -51,6 +51,14 @@ namespace ScreenInformation
             }
             // The grid's bit tags (TagName looks names up there) and keypad screens, as the bit display's reader gives its grid.
             _screenMDICoilDataEntProp.UpdateTagBrowserList(_screenMDIBitTagInformation, _screenMDITagInformation);
+            // The show/hide rows start on the first tag they offer, and show with the enable bit rows what
+            // the setter stored.
+            _screenMDICoilDataEntProp.ShowHide = new ShowHideAnimation();
+            _screenMDICoilDataEntProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
+            this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), _screenMDICoilDataEntProp.ShowHide);
+            _screenMDICoilDataEntProp.EnableTaskBit = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)];
+            if ((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)
+                _screenMDICoilDataEntProp.EBTagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, (this._screenMDIObjectList[pIndex] as Shape).ShapeTouchActionTagID)._TagAddress;
              // The name is written both to the shape and to the property sheet, so the two stay
              // equal. Coil data entry names carry no object count; the count goes into Id instead.
              _screenMDICoilDataEntProp.Name = ((Shape)_screenMDIObjectList[pIndex]).ShapeName = 

@@ -39,6 +39,15 @@ namespace ScreenInformation
 			}
 			this._screenMDIBitButtonProp = new BitButtonProperties();
 			this._screenMDIBitButtonProp.UpdateTagBrowserList(this._screenMDITagInformation);
+			// Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+			// show/hide and enable bit rows show what the setter stored.
+			this._screenMDIBitButtonProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+			this._screenMDIBitButtonProp.ShowHide = new ShowHideAnimation();
+			this._screenMDIBitButtonProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
+			this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), this._screenMDIBitButtonProp.ShowHide);
+			this._screenMDIBitButtonProp.EnableTaskBit = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)];
+			if ((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)
+				this._screenMDIBitButtonProp.EBTagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, (this._screenMDIObjectList[pIndex] as Shape).ShapeTouchActionTagID)._TagAddress;
 			this._screenMDIGetTouchScreenTasksListInfo(this._screenMDIProjectID, CommonConstants.iActiveScreenNumber, pIndex, ref WizardList.ScreenNamesList, ref WizardList.ScreenNumbersList, ref BitButtonList.PressTaskIDList, ref BitButtonList.PressedTaskIDList, ref BitButtonList.ReleasedTaskIDList, ref WizardList.RegisterTagInformationList, ref WizardList.BitTagInformationList, ref WizardList.InternalTwoByteTagInformationList, ref WizardList.RegisterTagIDList, ref WizardList.BitTagIDList, ref WizardList.InternalTwoByteTagIDList, ref WizardList.BlockNameList, ref WizardList.BlockDescList, ref WizardList.PopUpScreenNamesList, ref WizardList.PopUpScreenNumbersList);
 			// The shown task count is the sum of the press, pressed and released task lists that
 			// the call above fills, followed by the localised "Tasks" text.

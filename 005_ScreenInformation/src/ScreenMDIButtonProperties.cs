@@ -98,6 +98,15 @@ namespace ScreenInformation
             objProp.UpdateTagBrowserListForFBTag(this._screenMDITagInformation);
             objProp.UpdateTagBrowserList(blBitTag ? this._screenMDIBitTagInformation : this._screenMDIRegTagInformation);
             objProp.UpdateTagATagBBrowserList(this._screenMDIRegTagInformation);
+            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // show/hide and enable bit rows show what the setter stored.
+            objProp.UpdateTagBrowserListForEBTag(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.ShowHide = new ShowHideAnimation();
+            objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
+            this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), objProp.ShowHide);
+            objProp.EnableTaskBit = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)];
+            if ((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)
+                objProp.EBTagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, (this._screenMDIObjectList[pIndex] as Shape).ShapeTouchActionTagID)._TagAddress;
 
             objProp.Name = (this._screenMDIObjectList[pIndex] as Shape).ShapeName = this.GetShapeName(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
             objProp.Id = objButton.ObjectCount.ToString();
@@ -221,6 +230,15 @@ namespace ScreenInformation
             NavigationButtonProperties objProp = new NavigationButtonProperties(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
             objProp.ShapeID = (DrawingObjects)objButton.ShapeID;
             objProp.UpdateTagBrowserList(this._screenMDITagInformation);
+            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // show/hide and enable bit rows show what the setter stored.
+            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.ShowHide = new ShowHideAnimation();
+            objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
+            this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), objProp.ShowHide);
+            objProp.EnableTaskBit = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)];
+            if ((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)
+                objProp.EBTagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, (this._screenMDIObjectList[pIndex] as Shape).ShapeTouchActionTagID)._TagAddress;
             // The screens of the project are the screens the button can go to.
             for (int i = 0; i < this.ScreenInformationList.Count; i++)
             {
@@ -290,6 +308,15 @@ namespace ScreenInformation
 
             BitLampProperties objProp = new BitLampProperties();
             objProp.UpdateTagBrowserList(this._screenMDITagInformation);
+            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // show/hide and enable bit rows show what the setter stored.
+            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.ShowHide = new ShowHideAnimation();
+            objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
+            this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), objProp.ShowHide);
+            objProp.EnableTaskBit = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)];
+            if ((this._screenMDIObjectList[pIndex] as Shape).ShowHideEnableTaskBit)
+                objProp.EBTagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, (this._screenMDIObjectList[pIndex] as Shape).ShapeTouchActionTagID)._TagAddress;
 
             objProp.Name = (this._screenMDIObjectList[pIndex] as Shape).ShapeName = this.GetShapeName(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
             objProp.Id = objLamp.ObjectCount.ToString();

@@ -163,6 +163,14 @@ namespace ScreenInformation
                 }
             }
             objProp.UpdateList(this._screenMDIRegTagInformation, this._screenMDIBitTagInformation);
+            // The show/hide rows start on the first tag they offer, and show with the enable bit rows what
+            // the setter stored.
+            objProp.ShowHide = new ShowHideAnimation();
+            objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objShape.ShowHideAnimation)];
+            this.GetShapeAnimations(objShape, new FlashAnimation(), objProp.ShowHide);
+            objProp.EnableTaskBit = List._listOfBoolValues[Convert.ToByte(objShape.ShowHideEnableTaskBit)];
+            if (objShape.ShowHideEnableTaskBit)
+                objProp.EBTagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, objShape.ShapeTouchActionTagID)._TagAddress;
 
             objProp.Name = objShape.ShapeName = this.GetShapeName(Convert.ToByte(objShape._shapeID));
             objProp.Id = objDataEntry.ObjectCount.ToString();

@@ -23,6 +23,15 @@ namespace ScreenInformation
             objProp._isUndefinedTagPresent += new RecipeButtonProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);
             objProp._addUndefinedTag += new RecipeButtonProperties.AddUndefinedTagAddress(this.tempObjBBProp__addUndefinedTag);
             objProp.UpdateTagATagBBrowserList(this._screenMDIRegTagInformation);
+            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // show/hide and enable bit rows show what the setter stored.
+            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.ShowHide = new ShowHideAnimation();
+            objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objButton.ShowHideAnimation)];
+            this.GetShapeAnimations(objButton, new FlashAnimation(), objProp.ShowHide);
+            objProp.EnableTaskBit = List._listOfBoolValues[Convert.ToByte(objButton.ShowHideEnableTaskBit)];
+            if (objButton.ShowHideEnableTaskBit)
+                objProp.EBTagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, objButton.ShapeTouchActionTagID)._TagAddress;
             objProp.ShapeID = objButton._shapeID;
             objProp.Name = objButton.ShapeName = this.GetShapeName(Convert.ToByte(objButton._shapeID)) + objButton.ObjectID.ToString();
             objProp.Id = objButton.ObjectID.ToString();
@@ -57,6 +66,10 @@ namespace ScreenInformation
             RecipeButtonProperties objProp = (RecipeButtonProperties)this._screenMDIObjects[pPropertyGridObjectIndex];
             BitWizard objButton = (BitWizard)this._screenMDIObjectList[pSelectedObjIndex];
             objButton.ShapeName = objProp.Name;
+            this.SetShapeShowHide(objButton, objProp.ShowHideSelect, objProp.ShowHide);
+            objButton.ShowHideEnableTaskBit = objProp.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(BoolValues.True)];
+            if (objButton.ShowHideEnableTaskBit)
+                objButton.ShapeTouchActionTagID = this.GetTagTagId(objProp.EBTagAddress, true);
             Point ptBottomRight = objProp.BottamRight;
             Size objSize = objProp.Size;
             this.SetRectangularBounds(pSelectedObjIndex, objProp.TopLeft, ref ptBottomRight, ref objSize);

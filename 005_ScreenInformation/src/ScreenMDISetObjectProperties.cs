@@ -30,14 +30,18 @@ namespace ScreenInformation
             ((Rectangular)this._screenMDIObjectList[pSelectedObjIndex]).ShapeSize = pSize;
         }
 
-        /// <summary>The show/hide animation of the grid into the shape, as SetDisplayDataRegTextProperties stores it.</summary>
+        /// <summary>
+        /// The show/hide animation of the grid into the shape, as SetDisplayDataRegTextProperties stores it; the
+        /// tag's kind is taken as GetShapeAnimations reads it back (the grid's own kind follows the animation tag
+        /// list last built, which not every grid builds).
+        /// </summary>
         private void SetShapeShowHide(Shape pShape, string pShowHideSelect, ShowHideAnimation pShowHide)
         {
             if (pShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte((Int32)BoolValues.YES))))
             {
                 pShape.ShowHideAnimation = true;
-                pShape.ShowHideBitTag = pShowHide.BitTag;
-                if (!pShowHide.BitTag)
+                pShape.ShowHideBitTag = this.IsBitTag(pShowHide.TagList);
+                if (!pShape.ShowHideBitTag)
                 {
                     pShape.ShowHideLowLimit = pShowHide.LowRange;
                     pShape.ShowHideHighLimit = pShowHide.HighRange;
