@@ -51,8 +51,12 @@ namespace ScreenInformation
             }
             // The grid's bit tags (TagName looks names up there) and keypad screens, as the bit display's reader gives its grid.
             _screenMDICoilDataEntProp.UpdateTagBrowserList(_screenMDIBitTagInformation, _screenMDITagInformation);
-            // The show/hide rows start on the first tag they offer, and show with the enable bit rows what
-            // the setter stored.
+            // The show/hide rows tell a bit tag by the animation bit tag list (built as GetLineProperties
+            // builds it), start on the first tag they offer, and show with the enable bit rows what the setter
+            // stored.
+            AnimationList._animListBitTagList = new string[_screenMDIBitTagInformation.Count];
+            for (int i = 0; i < _screenMDIBitTagInformation.Count; i++)
+                AnimationList._animListBitTagList[i] = ((CommonConstants.Prizm3TagStructure)_screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)_screenMDIBitTagInformation[i])._TagName + " )";
             _screenMDICoilDataEntProp.ShowHide = new ShowHideAnimation();
             _screenMDICoilDataEntProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
             this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), _screenMDICoilDataEntProp.ShowHide);

@@ -66,6 +66,10 @@ namespace ScreenInformation
                 this._screenMDITagInformation.Add(tags[i]);
             for (int i = 0; i < this._screenMDIUndefinedTagInformation.Count; i++)
                 this._screenMDITagInformation.Add(this._screenMDIUndefinedTagInformation[i]);
+            // The show/hide rows tell a bit tag by the animation bit tag list, built as GetLineProperties builds it.
+            AnimationList._animListBitTagList = new string[this._screenMDIBitTagInformation.Count];
+            for (int i = 0; i < this._screenMDIBitTagInformation.Count; i++)
+                AnimationList._animListBitTagList[i] = ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[i])._TagName + " )";
         }
 
         /// <summary>Language of the shape shown in the grid, as the other Get methods choose it.</summary>
