@@ -1327,5 +1327,114 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+        // Issue 131: a line whose flash tag is set to a bit tag in its grid (which sends the edit before it reads the
+        // tag's rows again) is selected again and shows that tag.
+        [Fact]
+        public void ALineWithABitFlashTagIsSelectedAgain()
+        {
+            DialogDriver.NoProjectTags();
+            ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID = 0, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0100", _TagName = "GBit", _NoOfBytes = 0, _TagType = 0 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiLine_Click");
+                System.Func<LineProperties> props = () => Assert.IsType<LineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.TagList = "M0100( GBit )";
+                GridEdited(mdi);
+                Click(mdi, 300, 300);
+                Click(mdi, 115, 100);
+                Assert.Equal("M0100( GBit )", props().Flash.TagList);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 131: a line's start and end tag rows offer the register tags, and the tags picked there come back after
+        // File > Save, Close project and the start page's recent project.
+        [Fact]
+        public void ALinesEndTagsComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Line" + CommonConstants.ProjectExtension), ProjectName = "Line" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Draw(mdi, "msmiLine_Click");
+                System.Func<LineProperties> props = () => Assert.IsType<LineProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().StartXTagAddress = "D0002";
+                props().EndYTagName = "RegC";
+                GridEdited(mdi);
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 115, 100);
+                Assert.Equal(new[] { "D0002", "RegB", "D0003", "RegC" }, new[] { props().StartXTagAddress, props().StartXTagName, props().EndYTagAddress, props().EndYTagName });
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // Issue 131: a numerical data entry's show/hide on a bit tag and its enable task bit, set in its grid, come back
+        // when it is selected again and after File > Save, Close project and the start page's recent project.
+        [Fact]
+        public void ADataEntrysShowHideAndEnableBitComeBackAfterSaveAndReopen()
+        {
+            DialogDriver.InProgramFolder(721);
+            CommonConstants.SelectedProjectID = 721;
+            RegisterTags(721);
+            ProjectTagInformation.AddTag(721, new CommonConstants.Prizm3TagStructure { _TagAddress = "M0100", _TagName = "GBit", _NoOfBytes = 0, _TagType = 0 });
+            string dir = Path.Combine(Path.GetTempPath(), "objects_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var main = new Ixravik.PrizmMDI { ProjectFileName = Path.Combine(dir, "Entry" + CommonConstants.ProjectExtension), ProjectName = "Entry" };
+            typeof(Ixravik.PrizmMDI).GetField("_projectOpen", ALL).SetValue(main, true);
+            try
+            {
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                Draw(mdi, "msmiNumericalDataEntry_Click");
+                System.Func<RegDataEntryProperties> props = () => Assert.IsType<RegDataEntryProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().ShowHideSelect = props().EnableTaskBit = "Yes";
+                GridEdited(mdi);
+                props().ShowHide.TagList = "M0100( GBit )";
+                props().ShowHide.BitShowWhen = AnimationList._showHideAnimListShowWhenBitList[1];
+                props().EBTagAddress = "M0100";
+                GridEdited(mdi);
+                System.Func<string[]> shown = () => new[] { props().ShowHideSelect, props().ShowHide.TagList, props().ShowHide.BitShowWhen, props().EnableTaskBit, props().EBTagAddress };
+                string[] set = { "Yes", "M0100( GBit )", AnimationList._showHideAnimListShowWhenBitList[1], "Yes", "M0100" };
+                Click(mdi, 300, 300);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+
+                Assert.Empty(MainWindowDriver.Item(main, "File>Save", f => { }));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                MainWindowDriver.Menu(main, "ShowStartup", f => f.GetType().GetMethod("lnklblStartupApp_Project1_LinkClicked", ALL).Invoke(f, new object[] { f, new LinkLabelLinkClickedEventArgs(null) }));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                mdi = DialogDriver.Get<ScreenMDI>(main, "_screenDesigner");
+                mdi.ShowSelectedScreen(1);
+                Click(mdi, 100, 100);
+                Assert.Equal(set, shown());
+            }
+            finally
+            {
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

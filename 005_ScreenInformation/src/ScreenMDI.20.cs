@@ -164,6 +164,10 @@ namespace ScreenInformation
 			((ClassList.Shape)(ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lLineProperty.StartPoint;
 			((ClassList.Shape)(ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lLineProperty.EndPoint;
 			((ClassList.Shape)(ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = lLineProperty.LineColorValue;
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineStartXIndirectAddressTagID = GetTagID(lLineProperty.StartXTagAddress);
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineStartYIndirectAddressTagID = GetTagID(lLineProperty.StartYTagAddress);
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineEndXIndirectAddressTagID = GetTagID(lLineProperty.EndXTagAddress);
+			((ClassList.Line)_screenMDIObjectList[pSelectedObjIndex]).LineEndYIndirectAddressTagID = GetTagID(lLineProperty.EndYTagAddress);
 
             // Lines only take the pen colour for colour animation. No fill colour is written.
             if (lLineProperty.ColorSelect == Convert.ToString(List._listOfBoolValues.GetValue((int)Convert.ToByte(ClassList.BoolValues.True))))
@@ -252,6 +256,10 @@ namespace ScreenInformation
             // Both indexes must point to a register data entry, or the casts throw.
             RegDataEntryProperties lRegDataEntryProperties = (RegDataEntryProperties)_screenMDIObjects[pPropertyGridObjectIndex];
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = lRegDataEntryProperties.Name;
+			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lRegDataEntryProperties.ShowHideSelect, lRegDataEntryProperties.ShowHide);
+			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = lRegDataEntryProperties.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(ClassList.BoolValues.True)];
+			if (((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
+				((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(lRegDataEntryProperties.EBTagAddress, true);
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lRegDataEntryProperties.TopLeft;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lRegDataEntryProperties.BottomRight;
             // Width and height come from the corners, so TopLeft (10,20) and BottomRight (110,60)
@@ -357,6 +365,10 @@ namespace ScreenInformation
             // characters make Convert.ToByte throw.
             CoilDataEntryProperties lCoilDataEntryProperties = (CoilDataEntryProperties)_screenMDIObjects[pPropertyGridObjectIndex];
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = lCoilDataEntryProperties.Name;
+			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lCoilDataEntryProperties.ShowHideSelect, lCoilDataEntryProperties.ShowHide);
+			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = lCoilDataEntryProperties.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(ClassList.BoolValues.True)];
+			if (((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
+				((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(lCoilDataEntryProperties.EBTagAddress, true);
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lCoilDataEntryProperties.TopLeft;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lCoilDataEntryProperties.BottomRight;
             // Size is derived the same way as for register entry. TopLeft (10,20) and BottomRight
