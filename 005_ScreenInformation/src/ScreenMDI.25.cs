@@ -127,8 +127,9 @@ namespace ScreenInformation
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).PictAddrStateButton = new int[wordWizardProperty.NumberOfStates, totalLangInControl];
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).PicturByteFlag = true;
             }
-            // Only buttons carry task lists; for lamps the earlier arrays are left untouched.
-            if (!pWordLamp)
+            // Only buttons carry task lists; for lamps, and on a language switch (whose loop below
+            // refills none), the earlier arrays are left untouched.
+            if (!pWordLamp && bLang == false)
             {
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).PressTaskID = new int[wordWizardProperty.NumberOfStates][];
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).PressedTaskID = new int[wordWizardProperty.NumberOfStates][];
