@@ -256,10 +256,7 @@ namespace ScreenInformation
             // Both indexes must point to a register data entry, or the casts throw.
             RegDataEntryProperties lRegDataEntryProperties = (RegDataEntryProperties)_screenMDIObjects[pPropertyGridObjectIndex];
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = lRegDataEntryProperties.Name;
-			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lRegDataEntryProperties.ShowHideSelect, lRegDataEntryProperties.ShowHide);
-			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = lRegDataEntryProperties.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(ClassList.BoolValues.True)];
-			if (((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
-				((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(lRegDataEntryProperties.EBTagAddress, true);
+			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lRegDataEntryProperties.ShowHideSelect, lRegDataEntryProperties.ShowHide, lRegDataEntryProperties.EnableTaskBit, lRegDataEntryProperties.EBTagAddress);
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lRegDataEntryProperties.TopLeft;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lRegDataEntryProperties.BottomRight;
             // Width and height come from the corners, so TopLeft (10,20) and BottomRight (110,60)
@@ -365,10 +362,7 @@ namespace ScreenInformation
             // characters make Convert.ToByte throw.
             CoilDataEntryProperties lCoilDataEntryProperties = (CoilDataEntryProperties)_screenMDIObjects[pPropertyGridObjectIndex];
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = lCoilDataEntryProperties.Name;
-			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lCoilDataEntryProperties.ShowHideSelect, lCoilDataEntryProperties.ShowHide);
-			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = lCoilDataEntryProperties.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(ClassList.BoolValues.True)];
-			if (((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
-				((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(lCoilDataEntryProperties.EBTagAddress, true);
+			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lCoilDataEntryProperties.ShowHideSelect, lCoilDataEntryProperties.ShowHide, lCoilDataEntryProperties.EnableTaskBit, lCoilDataEntryProperties.EBTagAddress);
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lCoilDataEntryProperties.TopLeft;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lCoilDataEntryProperties.BottomRight;
             // Size is derived the same way as for register entry. TopLeft (10,20) and BottomRight

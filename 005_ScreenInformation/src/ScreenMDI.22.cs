@@ -337,10 +337,7 @@ namespace ScreenInformation
 
             SimpleButtonProperties hScreenMDIObjects = (SimpleButtonProperties)_screenMDIObjects[pPropertyGridObjectIndex];
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = hScreenMDIObjects.Name;
-            this.SetShapeShowHide((Shape)_screenMDIObjectList[pSelectedObjIndex], hScreenMDIObjects.ShowHideSelect, hScreenMDIObjects.ShowHide);
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = hScreenMDIObjects.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(BoolValues.True)];
-            if (((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
-                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(hScreenMDIObjects.EBTagAddress, true);
+            this.SetShapeShowHide((Shape)_screenMDIObjectList[pSelectedObjIndex], hScreenMDIObjects.ShowHideSelect, hScreenMDIObjects.ShowHide, hScreenMDIObjects.EnableTaskBit, hScreenMDIObjects.EBTagAddress);
 
             Point hTempShapeTLPoint = new Point(((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL.X, ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL.Y);
             Point hTempShapeBRPoint = new Point(((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR.X, ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR.Y);

@@ -24,10 +24,7 @@ namespace ScreenInformation
 			NavigationButtonProperties navigationButtonProperties = (NavigationButtonProperties)this._screenMDIObjects[pPropertyGridObjectIndex];
 			navigationButtonProperties.ShapeID = (DrawingObjects)((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).ShapeID;
 			((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeName = navigationButtonProperties.Name;
-			this.SetShapeShowHide((Shape)this._screenMDIObjectList[pSelectedObjIndex], navigationButtonProperties.ShowHideSelect, navigationButtonProperties.ShowHide);
-			((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = navigationButtonProperties.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(BoolValues.True)];
-			if (((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
-				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(navigationButtonProperties.EBTagAddress, true);
+			this.SetShapeShowHide((Shape)this._screenMDIObjectList[pSelectedObjIndex], navigationButtonProperties.ShowHideSelect, navigationButtonProperties.ShowHide, navigationButtonProperties.EnableTaskBit, navigationButtonProperties.EBTagAddress);
 			Point point2 = new Point(((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL.X, ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL.Y);
 			Point point3 = new Point(((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBR.X, ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBR.Y);
 			((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL = navigationButtonProperties.TopLeft;
@@ -337,10 +334,7 @@ namespace ScreenInformation
 			if (bitButtonProperties != null)
 			{
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeName = bitButtonProperties.Name;
-				this.SetShapeShowHide((Shape)this._screenMDIObjectList[pSelectedObjIndex], bitButtonProperties.ShowHideSelect, bitButtonProperties.ShowHide);
-				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = bitButtonProperties.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(BoolValues.True)];
-				if (((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
-					((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(bitButtonProperties.EBTagAddress, true);
+				this.SetShapeShowHide((Shape)this._screenMDIObjectList[pSelectedObjIndex], bitButtonProperties.ShowHideSelect, bitButtonProperties.ShowHide, bitButtonProperties.EnableTaskBit, bitButtonProperties.EBTagAddress);
 				Point point2 = new Point(((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL.X, ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL.Y);
 				Point point3 = new Point(((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBR.X, ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBR.Y);
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL = bitButtonProperties.TopLeft;

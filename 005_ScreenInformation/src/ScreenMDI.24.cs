@@ -87,10 +87,7 @@ namespace ScreenInformation
             if (temp != null)
             {
                 ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = temp.Name;
-                this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], temp.ShowHideSelect, temp.ShowHide);
-                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit = temp.EnableTaskBit == List._listOfBoolValues[System.Convert.ToByte(ClassList.BoolValues.True)];
-                if (((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideEnableTaskBit)
-                    ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTouchActionTagID = this.GetTagTagId(temp.EBTagAddress, true);
+                this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], temp.ShowHideSelect, temp.ShowHide, temp.EnableTaskBit, temp.EBTagAddress);
                 ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = temp.TopLeft;
                 ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = temp.BottomRight;
                 // The size is worked out from the corners. For example, top-left (10,20) and

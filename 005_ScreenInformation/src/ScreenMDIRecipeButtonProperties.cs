@@ -66,10 +66,7 @@ namespace ScreenInformation
             RecipeButtonProperties objProp = (RecipeButtonProperties)this._screenMDIObjects[pPropertyGridObjectIndex];
             BitWizard objButton = (BitWizard)this._screenMDIObjectList[pSelectedObjIndex];
             objButton.ShapeName = objProp.Name;
-            this.SetShapeShowHide(objButton, objProp.ShowHideSelect, objProp.ShowHide);
-            objButton.ShowHideEnableTaskBit = objProp.EnableTaskBit == List._listOfBoolValues[Convert.ToByte(BoolValues.True)];
-            if (objButton.ShowHideEnableTaskBit)
-                objButton.ShapeTouchActionTagID = this.GetTagTagId(objProp.EBTagAddress, true);
+            this.SetShapeShowHide(objButton, objProp.ShowHideSelect, objProp.ShowHide, objProp.EnableTaskBit, objProp.EBTagAddress);
             Point ptBottomRight = objProp.BottamRight;
             Size objSize = objProp.Size;
             this.SetRectangularBounds(pSelectedObjIndex, objProp.TopLeft, ref ptBottomRight, ref objSize);

@@ -63,6 +63,15 @@ namespace ScreenInformation
                 pShape.ShowHideAnimation = false;
         }
 
+        /// <summary>The show/hide animation and the enable task bit, with its tag, of a grid that offers both into the shape.</summary>
+        private void SetShapeShowHide(Shape pShape, string pShowHideSelect, ShowHideAnimation pShowHide, string pEnableTaskBit, string pEBTagAddress)
+        {
+            this.SetShapeShowHide(pShape, pShowHideSelect, pShowHide);
+            pShape.ShowHideEnableTaskBit = pEnableTaskBit == List._listOfBoolValues[Convert.ToByte(BoolValues.True)];
+            if (pShape.ShowHideEnableTaskBit)
+                pShape.ShapeTouchActionTagID = this.GetTagTagId(pEBTagAddress, true);
+        }
+
         /// <summary>Keypads: the reverse of GetKeypadPoperties.</summary>
         private void SetKeypadProperties(int pSelectedObjIndex, int pPropertyGridObjectIndex)
         {
