@@ -283,13 +283,7 @@ namespace ScreenInformation
             {
                 ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LabelColor = GetColorIndex(((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).LabelColorValue);
                 ClassList.Trend objTrend = (ClassList.Trend)_screenMDIObjectList[pSelectedObjIndex];
-                // A language the trend has no label slot for gets one, as a meter's does.
-                if (objTrend.LabelTextChar.Length <= objTrend.SimulationIndex)
-                {
-                    System.Array.Resize(ref objTrend.LabelTextChar, objTrend.SimulationIndex + 1);
-                    System.Array.Resize(ref objTrend.LabelTextLength, objTrend.SimulationIndex + 1);
-                }
-                SetWizardText(objTrend.LabelTextChar, objTrend.LabelTextLength, objTrend.SimulationIndex, _selectedHistoricalTrendProperties.LabelText);
+                SetLabelText(ref objTrend.LabelTextChar, ref objTrend.LabelTextLength, objTrend.SimulationIndex, _selectedHistoricalTrendProperties.LabelText);
                 ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).TrendLblMappedFont = _selectedHistoricalTrendProperties.TrendLabelFont;
             }
 

@@ -212,13 +212,7 @@ namespace ScreenInformation
                 if (_screenMDIBitWizLangChange == false)
                 {
                     Trend objTrend = (Trend)_screenMDIObjectList[pSelectedObjIndex];
-                    // A language the trend has no label slot for gets one, as a meter's does.
-                    if (objTrend.LabelTextChar.Length <= objTrend.SimulationIndex)
-                    {
-                        Array.Resize(ref objTrend.LabelTextChar, objTrend.SimulationIndex + 1);
-                        Array.Resize(ref objTrend.LabelTextLength, objTrend.SimulationIndex + 1);
-                    }
-                    SetWizardText(objTrend.LabelTextChar, objTrend.LabelTextLength, objTrend.SimulationIndex, c.LabelText);
+                    SetLabelText(ref objTrend.LabelTextChar, ref objTrend.LabelTextLength, objTrend.SimulationIndex, c.LabelText);
               }
                 //object label font size
                 

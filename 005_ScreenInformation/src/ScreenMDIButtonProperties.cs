@@ -45,6 +45,17 @@ namespace ScreenInformation
             pTextLength[pLanguageIndex] = Convert.ToByte(pText.Length);
         }
 
+        /// <summary>SetWizardText for a label that has slots only for the languages it was made with: a language it has no slot for gets one first.</summary>
+        private static void SetLabelText(ref ushort[][] pTextChars, ref byte[] pTextLength, int pLanguageIndex, string pText)
+        {
+            if (pTextChars.Length <= pLanguageIndex)
+            {
+                Array.Resize(ref pTextChars, pLanguageIndex + 1);
+                Array.Resize(ref pTextLength, pLanguageIndex + 1);
+            }
+            SetWizardText(pTextChars, pTextLength, pLanguageIndex, pText);
+        }
+
         /// <summary>
         /// Fills _screenMDITagInformation with the bit tags (pBitTags, as GetBitButtonProperties
         /// does) or the register tags, followed by the undefined tags; the feedback or trend tag

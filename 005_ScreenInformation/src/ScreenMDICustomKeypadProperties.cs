@@ -71,12 +71,7 @@ namespace ScreenInformation
             this.SetKeyboardLayout(objProp.Language);
             int iLanguage = Math.Max(0, Array.IndexOf(List._listofLanguages, objProp.Language));
             objKeypad.LanguageIndex = iLanguage;
-            if (objKeypad.LabelTextChar.Length <= iLanguage)
-            {
-                Array.Resize(ref objKeypad.LabelTextChar, iLanguage + 1);
-                Array.Resize(ref objKeypad.LabelTextLength, iLanguage + 1);
-            }
-            SetWizardText(objKeypad.LabelTextChar, objKeypad.LabelTextLength, iLanguage, objProp.TitleText ?? "");
+            SetLabelText(ref objKeypad.LabelTextChar, ref objKeypad.LabelTextLength, iLanguage, objProp.TitleText ?? "");
         }
     }
 }
