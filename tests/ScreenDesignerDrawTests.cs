@@ -408,6 +408,9 @@ namespace Tests
             try
             {
                 Shape shape = Draw(mdi, pstrTool);
+                // The designer handles what drawing left queued (focus, the grid's refresh) before the grid is edited, as it
+                // does before a user's next click.
+                System.Windows.Forms.Application.DoEvents();
                 object grid = Grid(mdi);
                 var font = System.ComponentModel.TypeDescriptor.GetProperties(grid)["Font"];
                 var context = new Editing { Instance = grid };
