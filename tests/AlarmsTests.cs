@@ -653,5 +653,15 @@ namespace Tests
                 Assert.Equal("J", shown);
             }
         }
+
+        [Fact]
+        public void TheAlarmsMenuOffersNoPrinterPortWhoseListsNothingInTheProjectKeeps()
+        {
+            // Its baud rate, data bits, parity and terminating character lists had no entries; the printer's
+            // serial settings are its node's (Add node's Port Settings).
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+                Assert.Throws<System.ArgumentException>(() => Item(main, "Alarms>Printer port", f => { }));
+        }
     }
 }

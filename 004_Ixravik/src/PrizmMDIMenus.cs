@@ -124,7 +124,6 @@ namespace Ixravik
                 if (ShowKept("SetupAlarmsPrinter", delegate { return frmPrinter; }).DialogResult != DialogResult.OK)
                     SetControlValues(frmPrinter, dicBefore);
             });
-            AddItem(mnuAlarms, "Printer p&ort...", true, delegate { ShowControl("PrinterPortSetup", "Printer port", delegate { return new PrinterPortSetup(); }); });
 
             ToolStripMenuItem mnuEmail = AddMenu("&E-mail");
             AddItem(mnuEmail, "&E-mail...", true, delegate { ShowFresh("UCEmail", "E-mail", NewEmail); });
