@@ -324,5 +324,38 @@ namespace Tests
                 again.FindForm().Close();
             }
         }
+
+        // Issue 137: the data logger with one group, FIFO and 512 KB; Setup data logger shows them, and its OK with
+        // two groups, Stop Logging and 256 KB is kept (and shown when it opens again).
+        [Fact]
+        public void SetupDataLoggerShowsTheLoggersSettingsAndKeepsWhatItsOkStores()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9131;
+            AddRegister("D0000", "Level0");
+            using (var main = new PrizmMDI())
+            {
+                Item(main, "Data logger>Data logger", f =>
+                {
+                    AddGroupWithFirstTag(f.Controls[0]);
+                    Get<RadioButton>(f.Controls[0], "rbDataLogger_Fifo").Checked = true;
+                    Get<RadioButton>(f.Controls[0], "rbDataLogger_StopLog").Checked = false;
+                    Get<ComboBox>(f.Controls[0], "cbDataLogger_MemSize").SelectedIndex = 1;
+                    Run(f.Controls[0], "btDataLogger_Ok_Click");
+                });
+                var shown = new System.Collections.Generic.List<string>();
+                for (int i = 0; i < 2; i++)
+                    Item(main, "Data logger>Setup data logger", f =>
+                    {
+                        shown.Add(Get<NumericUpDown>(f, "nudSetupDL_NoOfGroups").Value + " " + Get<RadioButton>(f, "rbtnSetupDL_FIFO").Checked + " " + Get<ComboBox>(f, "cmbSetupDL_LoggedMemorySize").Text);
+                        Get<NumericUpDown>(f, "nudSetupDL_NoOfGroups").Value = 2;
+                        Get<RadioButton>(f, "rbtnSetupDL_StopLogging").Checked = true;
+                        Get<ComboBox>(f, "cmbSetupDL_LoggedMemorySize").SelectedIndex = 0;
+                        Click(f, "btnSetupDL_OK_Click");
+                    });
+                Assert.Equal(new[] { "1 True 512 KB", "2 False 256 KB" }, shown);
+                Assert.Equal(new object[] { 2, (byte)0, (byte)0 }, new object[] { ((System.Collections.ICollection)main.DataLoggerSettings["GetLoggerGrpInfo"]).Count, main.DataLoggerSettings["MemoryFull"], main.DataLoggerSettings["MemorySize"] });
+            }
+        }
     }
 }

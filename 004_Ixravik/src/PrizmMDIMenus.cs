@@ -108,7 +108,7 @@ namespace Ixravik
             ToolStripMenuItem mnuLogger = AddMenu("&Data logger");
             AddItem(mnuLogger, "&Data logger...", true, delegate { ShowFresh("DataLogger", "Data logger", NewDataLogger); });
             AddItem(mnuLogger, "&External data logger...", true, delegate { ShowFresh("DataLoggerExternal", "External data logger", NewDataLoggerExternal); });
-            AddItem(mnuLogger, "&Setup data logger...", true, delegate { using (SetupDataLogger frmSetup = new SetupDataLogger()) frmSetup.ShowDialog(this); });
+            AddItem(mnuLogger, "&Setup data logger...", true, delegate { ShowSetupDataLogger(); });
 
             ToolStripMenuItem mnuAlarms = AddMenu("A&larms");
             AddItem(mnuAlarms, "&Alarms...", true, delegate { ShowFresh("UCNewAlarm", "Alarms", NewAlarms); });
@@ -849,6 +849,51 @@ namespace Ixravik
             foreach (ClassList.Screen objScreen in ProjectScreens)
                 lstNumbers.Add(objScreen.ScreenNumber);
             return lstNumbers;
+        }
+
+        #endregion
+
+        #region Setup data logger
+
+        /// <summary>
+        /// Data logger > Setup data logger: the project's data logger (its number of groups, memory size, and FIFO or
+        /// Stop Logging when the memory is full) as the data logger's own control shows it. OK stores them through that
+        /// control, whose Number of Groups adds and drops groups (one at a time, as its spinner does; a group it refuses
+        /// to drop stays); Cancel stores nothing.
+        /// </summary>
+        private void ShowSetupDataLogger()
+        {
+            using (DataLogger ctlLogger = (DataLogger)NewDataLogger())
+            using (SetupDataLogger frmSetup = new SetupDataLogger())
+            {
+                ctlLogger.DataLogger_Load(ctlLogger, EventArgs.Empty);
+                Func<Control, string, Control> find = delegate(Control pctl, string pstrName) { return pctl.Controls.Find(pstrName, true)[0]; };
+                NumericUpDown nudGroups = (NumericUpDown)find(frmSetup, "nudSetupDL_NoOfGroups"), nudLoggerGroups = (NumericUpDown)find(ctlLogger, "nudDataLogger_NoofGroups");
+                ComboBox cmbSize = (ComboBox)find(frmSetup, "cmbSetupDL_LoggedMemorySize"), cmbLoggerSize = (ComboBox)find(ctlLogger, "cbDataLogger_MemSize");
+                RadioButton rbtnFIFO = (RadioButton)find(frmSetup, "rbtnSetupDL_FIFO"), rbtnStopLogging = (RadioButton)find(frmSetup, "rbtnSetupDL_StopLogging");
+                // After the dialog's own Load: the group count (which fills its group list), the sizes the unit offers.
+                frmSetup.Load += delegate
+                {
+                    nudGroups.Value = nudLoggerGroups.Value;
+                    foreach (object objSize in cmbLoggerSize.Items)
+                        cmbSize.Items.Add(objSize);
+                    cmbSize.SelectedIndex = cmbLoggerSize.SelectedIndex;
+                    rbtnFIFO.Checked = ((RadioButton)find(ctlLogger, "rbDataLogger_Fifo")).Checked;
+                    rbtnStopLogging.Checked = !rbtnFIFO.Checked;
+                };
+                if (frmSetup.ShowDialog(this) != DialogResult.OK)
+                    return;
+                for (decimal dBefore = -1; nudLoggerGroups.Value != nudGroups.Value && nudLoggerGroups.Value != dBefore; )
+                {
+                    dBefore = nudLoggerGroups.Value;
+                    nudLoggerGroups.Value += Math.Sign(nudGroups.Value - dBefore);
+                }
+                if (cmbSize.SelectedIndex > -1)
+                    ctlLogger.MemorySize = Convert.ToByte(cmbSize.SelectedIndex);
+                ctlLogger.MemoryFull = (byte)(rbtnStopLogging.Checked ? 0 : 1);
+                CopyLoggerSettings(ctlLogger, DataLoggerSettings, DataLoggerProperties, false);
+                StoreLoggedTags(LoggedTags, ctlLogger.Taglist, ctlLogger.GetLoggerGrpInfo);
+            }
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace Ixravik
 
     /// <summary>
     /// Settings dialog for the data logger. Only the designer layout and show/hide behaviour live
-    /// here; the OK handler stores nothing.
+    /// here; its OK closes it with DialogResult.OK, and the main window stores what it shows.
     /// </summary>
     public class SetupDataLogger : Form
     {
@@ -529,8 +529,8 @@ namespace Ixravik
 
         private void btnSetupDL_OK_Click(object sender, EventArgs e)
         {
-            // OK only closes the dialog: nothing entered is stored, and the menu opens a new one each time.
-            base.Close();
+            // OK closes the dialog as OK, so the menu that opened it stores what it shows (Cancel stores nothing).
+            base.DialogResult = DialogResult.OK;
         }
 
         private void btnSetupDL_GroupDetails_Click(object sender, EventArgs e)
