@@ -298,5 +298,25 @@ namespace Tests
                 Assert.Equal(new[] { "Lamp" }, Tags().ConvertAll(t => t._TagName).ToArray());
             }
         }
+
+        // Issue 138: on a project that is not IEC, Add system tag shows the register box its OK stores, and the tag is
+        // stored at the register and size chosen there.
+        [Fact]
+        public void ASystemTagOfANonIecProjectIsAddedAtTheRegisterChosenInTheDialog()
+        {
+            using (var main = NewMain(9618))
+            {
+                Assert.Empty(Item(main, "Tags>Add system tag", f =>
+                {
+                    Assert.True(Get<Control>(f, "nudAddTag_RegisterRange").Visible);
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Internal Registers";
+                    Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 12;
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "SysR";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                var tag = Assert.Single(Tags());
+                Assert.Equal("SysR R0012 2", tag._TagName + " " + tag._TagAddress + " " + tag._NoOfBytes);
+            }
+        }
     }
 }

@@ -651,12 +651,12 @@ namespace Ixravik
                     this.rbtnAddTag_CoilOrBitAddRegister.Enabled = true;
                 }
                 // The group box shown and the expanded state of the shrink area follow the node.
-                // Index 0 gets the Straton group collapsed, and other nodes get the Flexi group
-                // expanded. Toggle is only called when the state differs, because it flips the
-                // state.
+                // Index 0 of an IEC project gets the Straton group collapsed (OK stores an IEC
+                // variable only there), and other nodes get the Flexi group expanded. Toggle is
+                // only called when the state differs, because it flips the state.
                 if(!this._stAddTagEditTag && !this._addTagEditTag)
                 {
-                    if(this.cmbAddTag_NodeName.SelectedIndex == 0)
+                    if(CommonConstants.g_Support_IEC_Ladder && this.cmbAddTag_NodeName.SelectedIndex == 0)
                     {
                         this.grpBoxFlexi.Visible = false;
                         this.grpBoxStraton.Visible = true;
