@@ -131,5 +131,42 @@ namespace Tests
             }
             finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
         }
+
+        // Issue 138: an OK of Contact groups with no contacts leaves none listed on the next opening (not the form's
+        // designer sample rows), and a contact added then is listed after its OK.
+        [Fact]
+        public void AfterAnOkWithNoContactsNoneIsListedAndOneAddedThenIs()
+        {
+            InProgramFolder(545);
+            string strBook = File.ReadAllText("EmailGroupsMaster.xml");
+            System.Func<Form, string> contacts = f => string.Join(",", Get<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text));
+            try
+            {
+                using (var main = new PrizmMDI())
+                {
+                    Item(main, "E-mail>Contact groups", f => { Get<NumericUpDown>(f, "nudNoOfGroups").Value = 1; Click(f, "btnOK_Click"); });
+                    string strShown = null;
+                    Item(main, "E-mail>Contact groups", f =>
+                    {
+                        if (f is EmailContactGroup)
+                        {
+                            strShown = contacts(f);
+                            Click(f, "btnAddContact_Click");
+                            Click(f, "btnOK_Click");
+                        }
+                        else
+                        {
+                            Get<TextBox>(f, "tbxName").Text = "Operator";
+                            Get<TextBox>(f, "tbxAddress").Text = "ops@plant.example";
+                            Click(f, "btnOK_Click");
+                        }
+                    });
+                    Assert.Equal("", strShown);
+                    Item(main, "E-mail>Contact groups", f => strShown = contacts(f));
+                    Assert.Equal("Operator", strShown);
+                }
+            }
+            finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
+        }
     }
 }

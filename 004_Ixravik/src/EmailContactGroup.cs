@@ -51,9 +51,9 @@ namespace Ixravik
             _emailGlobalDS.ReadXml("EmailGroupsMaster.xml");
 
             int i = 0;
+            listView1.Items.Clear();
             if (_emailGlobalDS.Tables.Count > 0)
             {
-                listView1.Items.Clear();
                 // Column 0 is the contact name and column 1 the mail address. The address is also
                 // used as the item key, so lookups by key work on the address.
                 for (i = 0; i < _emailGlobalDS.Tables[0].Rows.Count; i++)
@@ -233,9 +233,10 @@ namespace Ixravik
             if (_emailDirtyFlag)
             {
                 // AcceptChanges commits the edits to the group table in memory. Only the contact
-                // DataSet is written to the file.
+                // DataSet is written to the file, with its schema, so that a list with no contacts
+                // is read back as its empty table.
                 _emailContactsDS.AcceptChanges();
-                _emailGlobalDS.WriteXml("EmailGroupsMaster.xml");
+                _emailGlobalDS.WriteXml("EmailGroupsMaster.xml", XmlWriteMode.WriteSchema);
 
                 _emailDirtyFlag = false;
             }
