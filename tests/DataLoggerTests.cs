@@ -324,5 +324,32 @@ namespace Tests
                 again.FindForm().Close();
             }
         }
+
+        // Issue 137: RegC moved Up above RegA in group 1, then group 2 and group 1 clicked; either logger shows RegC, RegA.
+        [Fact]
+        public void ATagOrderSetWithUpIsKeptThroughAGroupClick()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9371;
+            AddRegister("D0000", "RegA");
+            AddRegister("D0001", "RegC");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var main = new PrizmMDI())
+                foreach (string strMenu in new[] { "Data logger>Data logger", "Data logger>External data logger" })
+                    Item(main, strMenu, f =>
+                    {
+                        var logger = f.Controls[0];
+                        AddGroupWithFirstTag(logger);
+                        Get<ListBox>(logger, "lbDataLogger_DefinedTags").SelectedIndex = 0;
+                        Run(logger, "btDataLogger_Add_Click");
+                        Get<ListBox>(logger, "lbDataLogger_LogTags").SelectedIndex = 1;
+                        Run(logger, "btnLoggedTgs_Up_Click");
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 2;
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 1;
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 0;
+                        shown.AddRange(Get<ListBox>(logger, "lbDataLogger_LogTags").Items.Cast<object>().Select(o => o.ToString()));
+                    });
+            Assert.Equal(new[] { "D0001(RegC)", "D0000(RegA)", "D0001(RegC)", "D0000(RegA)" }, shown);
+        }
     }
 }

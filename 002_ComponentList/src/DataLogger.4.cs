@@ -600,8 +600,8 @@ namespace ComponentList
             txtbxDefinedTags.Text = DEFAULTTEXT;
             if (lbDataLogger_Groups.SelectedIndex > -1)
             {
-                // The previously selected group's edits are read back and saved before switching,
-                // so they are not lost when the new group loads.
+                // Only Load sets _iGroupIndex, to -1, so this does not run: the group being left
+                // was stored as it was edited (Add, Delete, Up, Down and the boxes' handlers).
                 if (_iGroupIndex > -1 && _iGroupIndex < lbDataLogger_Groups.Items.Count)
                 {
                     GetDataLoggerGroupsInfo(_iGroupIndex);

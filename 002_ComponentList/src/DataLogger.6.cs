@@ -531,6 +531,7 @@ namespace ComponentList
                     lbDataLogger_LogTags.SelectedIndex = indx;
                 }
             }
+            SetLoggedTagsOrder();
             // Up is disabled while the first selected row is already at the top.
             if ((lbDataLogger_LogTags.SelectedItems.Count > 0) && (lbDataLogger_LogTags.SelectedIndices[0] == 0))
                 btnLoggedTgs_Up.Enabled = false;
@@ -571,12 +572,32 @@ namespace ComponentList
                 }
                 
             }
+            SetLoggedTagsOrder();
 
             // Down is disabled while the last selected row is already at the bottom.
             if ((lbDataLogger_LogTags.SelectedItems.Count > 0) && (lbDataLogger_LogTags.SelectedIndices[lbDataLogger_LogTags.SelectedIndices.Count - 1] == lbDataLogger_LogTags.Items.Count - 1))
                 btnLoggedTgs_Down.Enabled = false;
             else
                 btnLoggedTgs_Down.Enabled = true;
+        }
+
+        /// <summary>
+        /// Up and Down store the group's new order as Add and Delete do, so a group click keeps
+        /// it. The filter is cleared meanwhile, so the tags it hides are stored too, and the moved
+        /// rows are selected again once it is back.
+        /// </summary>
+        private void SetLoggedTagsOrder()
+        {
+            if (lbDataLogger_LogTags.SelectedIndex == -1)
+                return;
+            object[] arrSelected = new object[lbDataLogger_LogTags.SelectedItems.Count];
+            lbDataLogger_LogTags.SelectedItems.CopyTo(arrSelected, 0);
+            string strLoggedText = this.txtbxLoggedTags.Text;
+            txtbxLoggedTags.Text = DEFAULTTEXT;
+            SetDataLoggerGroupsInfo(lbDataLogger_Groups.SelectedIndex);
+            txtbxLoggedTags.Text = strLoggedText;
+            foreach (object objItem in arrSelected)
+                lbDataLogger_LogTags.SelectedItems.Add(objItem);
         }
 
         #endregion

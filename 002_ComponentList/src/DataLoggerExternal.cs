@@ -1433,6 +1433,7 @@ namespace ComponentList
                     this.lbDataLogger_LogTags.SelectedIndex = num4 - 1;
                 }
             }
+            this.SetLoggedTagsOrder();
             // Disables Down when the last selected item is already at the bottom.
             if ((this.lbDataLogger_LogTags.SelectedItems.Count > 0) && (this.lbDataLogger_LogTags.SelectedIndices[this.lbDataLogger_LogTags.SelectedIndices.Count - 1] == (this.lbDataLogger_LogTags.Items.Count - 1)))
             {
@@ -1470,6 +1471,7 @@ namespace ComponentList
                     this.lbDataLogger_LogTags.SelectedIndex = num6;
                 }
             }
+            this.SetLoggedTagsOrder();
             // Disables Up when the first selected item is at the top.
             if ((this.lbDataLogger_LogTags.SelectedItems.Count > 0) && (this.lbDataLogger_LogTags.SelectedIndices[0] == 0))
             {
@@ -1478,6 +1480,29 @@ namespace ComponentList
             else
             {
                 this.btnLoggedTgs_Up.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Up and Down store the group's new order as Add and Delete do, so a group click keeps
+        /// it. The filter is cleared meanwhile, so the tags it hides are stored too, and the moved
+        /// rows are selected again once it is back.
+        /// </summary>
+        private void SetLoggedTagsOrder()
+        {
+            if (this.lbDataLogger_LogTags.SelectedIndex == -1)
+            {
+                return;
+            }
+            object[] selected = new object[this.lbDataLogger_LogTags.SelectedItems.Count];
+            this.lbDataLogger_LogTags.SelectedItems.CopyTo(selected, 0);
+            string inputLoggedTagname = this.txtbxLoggedTags.Text;
+            this.txtbxLoggedTags.Text = "Enter tag name..";
+            this.SetDataLoggerGroupsInfo(this.lbDataLogger_Groups.SelectedIndex);
+            this.txtbxLoggedTags.Text = inputLoggedTagname;
+            foreach (object item in selected)
+            {
+                this.lbDataLogger_LogTags.SelectedItems.Add(item);
             }
         }
 
@@ -3050,8 +3075,9 @@ namespace ComponentList
         }
 
         /// <summary>
-        /// Switching groups: the outgoing group (_iGroupIndex) is reloaded and saved, the visible
-        /// lists are cleared, then the new group is loaded and saved.
+        /// Switching groups: the visible lists are cleared, then the new group is loaded and saved.
+        /// Only Load sets _iGroupIndex, to -1, so the outgoing group is not saved here: it was
+        /// stored as it was edited (Add, Delete, Up, Down and the boxes' handlers).
         /// </summary>
         private void lbDataLogger_Groups_Click(object sender, EventArgs e)
         {
