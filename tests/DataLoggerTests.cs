@@ -150,6 +150,7 @@ namespace Tests
                 {
                     var logger = f.Controls[0];
                     AddGroupWithFirstTag(logger);
+                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG1";
                     for (int i = 1; i < 4; i++)
                     {
                         Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = i + 1;
@@ -160,7 +161,6 @@ namespace Tests
                     }
                     foreach (string strCombo in new[] { "cbMemoryUsedInKB", "cbDataLogClearBit", "cbDeviceSafeRemoveBit" })
                         Get<ComboBox>(logger, strCombo).SelectedIndex = 0;
-                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG1";
                     Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 1;
                     Run(logger, "btDataLogger_Ok_Click");
                 });
@@ -257,6 +257,7 @@ namespace Tests
                 {
                     var logger = (DataLoggerExternal)f.Controls[0];
                     AddGroupWithFirstTag(logger);
+                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG1";
                     Get<ComboBox>(logger, "cbDataLogger_LogMode").SelectedItem = "Event Based";
                     Get<ComboBox>(logger, "cbDataLogger_LoggingBit").SelectedItem = "M0001 (Trig)";
                     Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 2;
@@ -350,6 +351,34 @@ namespace Tests
                         shown.AddRange(Get<ListBox>(logger, "lbDataLogger_LogTags").Items.Cast<object>().Select(o => o.ToString()));
                     });
             Assert.Equal(new[] { "D0001(RegC)", "D0000(RegA)", "D0001(RegC)", "D0000(RegA)" }, shown);
+        }
+
+        // Issue 137: group 1 of two left without a file name while group 2 is shown; OK refuses it.
+        [Fact]
+        public void TheExternalLoggersOkRefusesAGroupWithoutAFileNameWhileAnotherIsShown()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9372;
+            AddRegister("D0000", "L1");
+            AddRegister("D0001", "L2");
+            using (var main = new PrizmMDI())
+            {
+                var shown = Item(main, "Data logger>External data logger", f =>
+                {
+                    var logger = f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 2;
+                    Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 1;
+                    Get<ListBox>(logger, "lbDataLogger_DefinedTags").SelectedIndex = 0;
+                    Run(logger, "btDataLogger_Add_Click");
+                    foreach (string strCombo in new[] { "cbMemoryUsedInKB", "cbDataLogClearBit", "cbDeviceSafeRemoveBit" })
+                        Get<ComboBox>(logger, strCombo).SelectedIndex = 0;
+                    Get<TextBox>(logger, "txtbxFileName").Text = "LOG2";
+                    Call(logger, "btDataLogger_Ok_Click", f, System.EventArgs.Empty);
+                });
+                Assert.Contains("Error: Enter the file name of the group.", shown);
+                Assert.Empty(main.ExternalLoggedTags);
+            }
         }
     }
 }

@@ -1074,7 +1074,7 @@ namespace ComponentList
                             }
                         }
                     }
-                    if (this.txtbxFileName.Text == "")
+                    if (string.IsNullOrEmpty(this._LogGrpinfo[num2].LoggingFileName))
                     {
                         MessageBox.Show(this._DataLoggerResMngr.GetString("strFileNameAbsent"), this._DataLoggerResMngr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.txtbxFileName.Focus();
