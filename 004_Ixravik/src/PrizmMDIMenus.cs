@@ -693,10 +693,9 @@ namespace Ixravik
 
         /// <summary>
         /// The alarm printer's dialogs, which hold what the user chose (port, selected fields and
-        /// their order, gap; the printer port's settings) in their own controls: kept with the
-        /// project and written with it.
+        /// their order, gap) in their own controls: kept with the project and written with it.
         /// </summary>
-        private static readonly string[] PRINTER_DIALOGS = { "SetupAlarmsPrinter", "PrinterPortSetup" };
+        private static readonly string[] PRINTER_DIALOGS = { "SetupAlarmsPrinter" };
 
         /// <summary>What the controls of a dialog hold, by control name (a list's entries one a line).</summary>
         private static void GetControlValues(Control pParent, Dictionary<string, string> pValues)
@@ -773,9 +772,7 @@ namespace Ixravik
                     dicValues[dr["Control"].ToString()] = dr["Value"] == DBNull.Value ? "" : dr["Value"].ToString();
                 if (dicValues.Count == 0)
                     continue;
-                Control ctlDialog = strDialog == "SetupAlarmsPrinter" ? (Control)Kept(strDialog, delegate { return new SetupAlarmsPrinter(); })
-                    : Kept(strDialog, delegate { return new PrinterPortSetup(); });
-                SetControlValues(ctlDialog, dicValues);
+                SetControlValues(Kept(strDialog, delegate { return new SetupAlarmsPrinter(); }), dicValues);
             }
         }
 
