@@ -230,10 +230,12 @@ namespace Tests
         }
 
         // Issue 95: Screen > New in a designer with the register tag RegB; pstrTool (the designer's, or the screen's for an
-        // XY plot's style) and a drag from (40, 40) to (200, 120) draw the object returned.
+        // XY plot's style) and a drag from (40, 40) to (200, 120) draw the object returned. The product is one whose screens
+        // are not of a fixed grid (where a date's font is read-only), whatever product a test before this one left.
         static ScreenMDI NewScreen()
         {
             DialogDriver.NoProjectTags();
+            CommonConstants.ProductDataInfo.iProductID = 760;
             ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID = 0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
             var mdi = new ScreenMDI(ProjectType.C1240);
             mdi.Show();
@@ -408,9 +410,6 @@ namespace Tests
             try
             {
                 Shape shape = Draw(mdi, pstrTool);
-                // The designer handles what drawing left queued (focus, the grid's refresh) before the grid is edited, as it
-                // does before a user's next click.
-                System.Windows.Forms.Application.DoEvents();
                 object grid = Grid(mdi);
                 var font = System.ComponentModel.TypeDescriptor.GetProperties(grid)["Font"];
                 var context = new Editing { Instance = grid };
