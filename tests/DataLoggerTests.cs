@@ -413,5 +413,48 @@ namespace Tests
                 Assert.Empty(main.ExternalLoggedTags);
             }
         }
+
+        // Issue 145: the Number of Groups typed 1 -> 4 -> 2 -> 4 in the Data logger (group 1 logging L1, group 4 L4),
+        // then 1, 3 and 2 in Setup data logger; each count gives that many groups with their print properties and tags.
+        [Fact]
+        public void GroupCountsTypedUpAndDownGiveThatManyGroups()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9373;
+            int iTag = AddRegister("D0000", "L1"), iTag4 = AddRegister("D0001", "L4");
+            var counts = new System.Collections.Generic.List<string>();
+            using (var main = new PrizmMDI())
+            {
+                System.Func<System.Collections.IList, System.Collections.IList, string> count = (pGroups, pPrint) => pGroups.Count + " " + pPrint.Count;
+                Item(main, "Data logger>Data logger", f =>
+                {
+                    var logger = (DataLogger)f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    foreach (int iGroups in new[] { 4, 2, 4 })
+                    {
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = iGroups;
+                        counts.Add(count(logger.GetLoggerGrpInfo, logger.PrintPropInfo));
+                    }
+                    Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 3;
+                    Run(logger, "lbDataLogger_Groups_Click");
+                    Get<ListBox>(logger, "lbDataLogger_DefinedTags").SelectedItem = "D0001(L4)";
+                    Run(logger, "btDataLogger_Add_Click");
+                    Run(logger, "btDataLogger_Ok_Click");
+                });
+                counts.Add(main.LoggedTags[3].Single() == iTag4 ? "L4" : "");
+                foreach (int iGroups in new[] { 1, 3, 2 })
+                {
+                    Item(main, "Data logger>Setup data logger", f =>
+                    {
+                        Get<NumericUpDown>(f, "nudSetupDL_NoOfGroups").Value = iGroups;
+                        Click(f, "btnSetupDL_OK_Click");
+                    });
+                    counts.Add(count((System.Collections.IList)main.DataLoggerSettings["GetLoggerGrpInfo"], (System.Collections.IList)main.DataLoggerSettings["PrintPropInfo"]));
+                }
+                Assert.Equal(new[] { iTag }, main.LoggedTags[0]);
+                Assert.Equal(new[] { "2", "D0000(L1)" }, ShownGroup((DataLogger)Call(main, "NewDataLogger")));
+            }
+            Assert.Equal(new[] { "4 4", "2 2", "4 4", "L4", "1 1", "3 3", "2 2" }, counts);
+        }
     }
 }

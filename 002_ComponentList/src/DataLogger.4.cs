@@ -354,10 +354,12 @@ namespace ComponentList
                 DefaultValueofGroups();
             }
 
-            // Growing adds exactly one group with default logging and print properties; this
-            // relies on the spinner stepping by one per change.
-            if (nudDataLogger_NoofGroups.Value > _LogGrpinfo.Count)
+            // Growing adds groups with default logging and print properties until the lists
+            // reach the count, so a typed jump of several adds each of them.
+            while (nudDataLogger_NoofGroups.Value > _LogGrpinfo.Count)
             {
+                objLogGrpInfo = new CommonConstants.LoggerGroupInfo();
+                objPrintPropInfo = new CommonConstants.PrintPropertiesInfo();
                 // The current group's controls are read back first so its edits are kept before
                 // the list grows.
                 if (_iGroupIndex > -1 && _iGroupIndex < lbDataLogger_Groups.Items.Count)
@@ -394,17 +396,11 @@ namespace ComponentList
                 _LogGrpinfo.Add(objLogGrpInfo);
                 _PrintPropInfo.Add(objPrintPropInfo);
             }
-            else if (nudDataLogger_NoofGroups.Value < _LogGrpinfo.Count)
-            {
-                CommonConstants.LoggerGroupInfo tmpobjLogGrpInfo = new CommonConstants.LoggerGroupInfo();
-                // Looked up by index and then removed by value, so the group list and the
-                // print-property list lose the same position.
-                tmpobjLogGrpInfo = _LogGrpinfo[Convert.ToInt16(nudDataLogger_NoofGroups.Value)];
-                _LogGrpinfo.Remove(tmpobjLogGrpInfo);
-                CommonConstants.PrintPropertiesInfo tmpobjPrintPropInfo = new CommonConstants.PrintPropertiesInfo();
-                tmpobjPrintPropInfo = _PrintPropInfo[Convert.ToInt16(nudDataLogger_NoofGroups.Value)];
-                _PrintPropInfo.Remove(tmpobjPrintPropInfo);
-            }
+            // Shrinking drops the groups past the count from the end of both lists, one or several.
+            while (nudDataLogger_NoofGroups.Value < _LogGrpinfo.Count)
+                _LogGrpinfo.RemoveAt(_LogGrpinfo.Count - 1);
+            while (nudDataLogger_NoofGroups.Value < _PrintPropInfo.Count)
+                _PrintPropInfo.RemoveAt(_PrintPropInfo.Count - 1);
             btDataLogger_PrintProperties.Visible = false;
             lbDataLogger_LogTags.Items.Clear();
             _arrLoggedTagsList.Clear();
