@@ -317,5 +317,31 @@ namespace Tests
                 Designer(main).Close();
             }
         }
+
+        // Issue 146: the open project has an internal PlcD (R0500) and PlcE on its node MyPLC (D0020); PLC1's PlcD and PlcE,
+        // imported on PLC1 added in ImportNodeSelection, take the names Import tags gives a tag whose name is taken.
+        [Fact]
+        public void ATagImportedUnderANameTheProjectHasTakesAFreeName()
+        {
+            InProgramFolder(545);
+            string file = SaveLampsProject(source =>
+            {
+                source.AddProjectNode(new CommonConstants.NodeInfo { _strName = "PLC1", _btPort = 1, _strProtocol = "FlexiLogics" });
+                return new[] { Tag("PlcD", "D0010", "PLC1"), Tag("PlcE", "D0011", "PLC1") };
+            });
+            using (var main = OpenProject(Path.Combine(Path.GetDirectoryName(file), "Dest.prj")))
+            {
+                main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MyPLC", _btPort = 1, _usAddress = 2, _strProtocol = "FlexiLogics" });
+                Tag("PlcD", "R0500");
+                Tag("PlcE", "D0020", "MyPLC");
+                Assert.Equal(new[] { "PlcD_00001", "PlcE_00001" }, ImportLamps(main, file, "chckbxPLCTags", frm => WithDialog<ImportNodeSelection>(
+                    () => MainWindowDriver.Click(frm, "btnImport_Click"), nodes =>
+                    {
+                        Get<RadioButton>(nodes, "rbtnAddNew_Node").Checked = true;
+                        Get<Button>(nodes, "btnOk").PerformClick();
+                    })));
+                Designer(main).Close();
+            }
+        }
     }
 }

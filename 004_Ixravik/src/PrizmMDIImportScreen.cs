@@ -312,6 +312,8 @@ namespace Ixravik
                     objTag._ComID = objNode._btPort;
                     objTag._PLCCode = objNode._btPLCCode;
                 }
+                // A name another tag has (of the unit or any node): the name Import tags gives it.
+                objTag._TagName = FreeTagName(objTag._TagName, lstTags);
                 dicTagIDs[iSourceID] = ProjectTagInformation.AddTag(CommonConstants.SelectedProjectID, objTag);
                 lstTags.Add(objTag);
             }

@@ -228,13 +228,9 @@ namespace Ixravik
                     ImportTagErrors eSkip = objData._TagError != (int)ImportTagErrors.NO_ERROR ? (ImportTagErrors)objData._TagError
                         : objData._TagNodeName != UnitNodeName() && FindNode(objData._TagNodeName) < 0 ? ImportTagErrors.WRONG_TAG_ADDRESS
                         : objOld != null && !pInfo._CreateDuplicates || objData._TagNodeName == UnitNodeName() && lstSystemAddresses.Contains(objData._TagAddress) ? ImportTagErrors.DUPLICATE_TAG_ADDRESS : ImportTagErrors.NO_ERROR;
-                    string strName = objData._TagName;
-                    for (int iName = 1; eSkip == ImportTagErrors.NO_ERROR && lstTags.Exists(t => t != objOld && t._TagName == strName); iName++)
-                    {
-                        if (!pInfo._AutogenerateTagName)
-                            eSkip = ImportTagErrors.DUPLICATE_TAG_NAME;
-                        strName = objData._TagName + "_" + iName.ToString("00000");
-                    }
+                    string strName = eSkip == ImportTagErrors.NO_ERROR ? FreeTagName(objData._TagName, lstTags.FindAll(t => t != objOld)) : objData._TagName;
+                    if (strName != objData._TagName && !pInfo._AutogenerateTagName)
+                        eSkip = ImportTagErrors.DUPLICATE_TAG_NAME;
                     if (eSkip != ImportTagErrors.NO_ERROR)
                     {
                         objFile.WriteTagErrorWarningToLogFile(eSkip, objData._TagName, objData._TagNodeName);
@@ -301,6 +297,18 @@ namespace Ixravik
             if (pInfo._ViewLogFile && File.Exists(CommonConstants.strImportLogFileName))
                 strMessage += Environment.NewLine + Environment.NewLine + File.ReadAllText(CommonConstants.strImportLogFileName);
             MessageBox.Show(this, strMessage, ApplicationData.StrProductName);
+        }
+
+        /// <summary>
+        /// The name an imported tag named pstrName takes beside pTags: its own while none of them has it, else the
+        /// first of pstrName_00001, pstrName_00002, ... that none has.
+        /// </summary>
+        private static string FreeTagName(string pstrName, List<CommonConstants.Prizm3TagStructure> pTags)
+        {
+            string strName = pstrName;
+            for (int iName = 1; pTags.Exists(t => t._TagName == strName); iName++)
+                strName = pstrName + "_" + iName.ToString("00000");
+            return strName;
         }
 
         /// <summary>
