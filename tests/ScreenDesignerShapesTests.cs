@@ -1436,5 +1436,52 @@ namespace Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // Issue 142: on a screen with a polyline and a polygon drawn in this session, two rectangles and the polyline
+        // dragged together and the drag undone and redone: each object goes back and forward to its own place.
+        [Fact]
+        public void ADragOfSeveralObjectsBesideANewPolylineIsUndoneAndRedoneObjectByObject()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiRectangle_Click");
+                System.Action<string, MouseButtons, int, int, int> mouse = (step, button, clicks, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, clicks, x, y, 0) });
+                System.Action<int, int, int, int> drag = (x1, y1, x2, y2) => { mouse("OnMouseDown", MouseButtons.Left, 1, x1, y1); mouse("OnMouseMove", MouseButtons.Left, 0, x2, y2); mouse("OnMouseUp", MouseButtons.Left, 1, x2, y2); };
+                drag(40, 40, 140, 80);
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                drag(40, 120, 140, 160);
+                foreach (var (tool, top) in new[] { ("msmiPolyline_Click", 40), ("msmiPolygon_Click", 200) })
+                {
+                    DialogDriver.Run(mdi, tool);
+                    foreach (var (x, y, clicks) in new[] { (300, top, 1), (400, top, 1), (350, top + 80, 2) })
+                        for (int c = 1; c <= clicks; c++)
+                        {
+                            mouse("OnMouseMove", MouseButtons.None, 0, x, y);
+                            mouse("OnMouseDown", MouseButtons.Left, c, x, y);
+                            if (c == 2)
+                                typeof(Control).GetMethod("OnDoubleClick", ALL).Invoke(form, new object[] { System.EventArgs.Empty });
+                            mouse("OnMouseUp", MouseButtons.Left, c, x, y);
+                        }
+                }
+                // Each object's kind and box, whatever its place in the screen's list.
+                System.Func<string[]> places = () => mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>()
+                    .Select(s => s.GetType().Name + " " + s.ShapeTL + " " + s.ShapeBR).OrderBy(s => s).ToArray();
+                var before = places();
+                DialogDriver.Run(mdi, "tsbSelector_Click");
+                drag(20, 20, 420, 170);
+                Assert.Equal(3, mdi.GetScreenData(CommonConstants.iActiveScreenNumber).SelectedShapes.Count);
+                drag(90, 60, 110, 90);
+                mouse("OnMouseMove", MouseButtons.None, 0, 110, 90);
+                var after = places();
+                Assert.Equal(3, before.Except(after).Count());
+                DialogDriver.Run(mdi, "msmiUndo_Click");
+                Assert.Equal(before, places());
+                DialogDriver.Run(mdi, "msmiRedo_Click");
+                Assert.Equal(after, places());
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

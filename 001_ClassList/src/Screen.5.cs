@@ -676,6 +676,8 @@ namespace ClassList
             tempGroup.ShapeBrushType = ((Shape)this._screenShapes[iCount]).ShapeBrushType;
             tempGroup.ShapeBrushValue = ((Shape)this._screenShapes[iCount]).ShapeBrushValue;
             tempGroup.ShapePatternColor = ((Shape)this._screenShapes[iCount]).ShapePatternColor;
+            // The group keeps the shape's stacking level, so a sort of the list by level leaves it in its place.
+            tempGroup._shapeZLevel = ((Shape)this._screenShapes[iCount])._shapeZLevel;
             // The group gets a new EV3Shape with only the four corner values and the animation
             // flags (which hold ShowHideAnimation, FlashAnimation and ColorAnimation) copied from
             // the polyline. Any other fields stay at their defaults.

@@ -130,6 +130,7 @@ namespace ClassList
                 {
                     PolyLine poly = isPolygon ? new Polygon() : new PolyLine();
                     poly.SetPoints(new Point[] { new Point(e.X, e.Y), new Point(e.X, e.Y) });
+                    poly._shapeZLevel = _screenShapes.Count + 1;
                     _screenShapes.Add(poly);
                     _screenSelectedShapes.Clear();
                     _screenSelectedShapes.Add(_screenShapes.Count - 1);

@@ -210,6 +210,7 @@ namespace ClassList
             poly.ShapeBrushType = group.ShapeBrushType;
             poly.ShapeBrushValue = group.ShapeBrushValue;
             poly.ShapePatternColor = group.ShapePatternColor;
+            poly._shapeZLevel = group._shapeZLevel;
             _screenShapes[index] = poly;
             DirtyFlag = true;
         }
