@@ -414,5 +414,37 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 142: the designer alone (it has no product) offers no Thumbwheel Switch, Scale or Text Data Entry, which draw
+        // nothing, in its Draw menu, its toolbar or a screen's right-click menu; each object its Draw menu offers draws.
+        [Fact]
+        public void EachObjectTheDesignerAloneOffersDraws()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiDraw_DropDownOpening");
+                System.Func<object, string, bool> offered = (o, name) => DialogDriver.Get<ToolStripItem>(o, name).Enabled && DialogDriver.Get<ToolStripItem>(o, name).Available;
+                foreach (var name in new[] { "tsbThumbwheelSwitch", "tsbScale", "tsmiTextDataEntry" })
+                    Assert.False(offered(mdi, name), name);
+                foreach (var name in new[] { "msmiThumbwheelSwitch", "msmiScale", "msmiTextDataEntry" })
+                    Assert.False(offered(mdi.ScreenObjects[0], name), name);
+                System.Func<ToolStripMenuItem, System.Collections.Generic.IEnumerable<ToolStripMenuItem>> leaves = null;
+                leaves = m => m.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Enabled && i.Available).SelectMany(i => i.DropDownItems.Count > 0 ? leaves(i) : new[] { i });
+                var drewNothing = new System.Collections.Generic.List<string>();
+                foreach (var item in new[] { "msmiGraphicalObjects", "msmiButtons", "msmiInputObjects", "msmiDisplayObjects" }.SelectMany(n => leaves(Field<ToolStripMenuItem>(mdi, n))))
+                {
+                    int count = screen.ScreenShapes.Count;
+                    DialogDriver.Run(mdi, item.Name + "_Click");
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mdi.MdiChildren[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 40 : 160, step == "OnMouseDown" ? 40 : 120, 0) });
+                    if (screen.ScreenShapes.Count == count)
+                        drewNothing.Add(item.Name);
+                }
+                Assert.Empty(drewNothing);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

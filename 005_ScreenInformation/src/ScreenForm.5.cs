@@ -367,6 +367,7 @@ namespace ScreenInformation
             msmiHoldOn.Visible = pblFlag;
             msmiHoldOff.Visible = pblFlag;
             msmiControlAction.Visible = pblFlag;
+            msmiTextDataEntry.Visible = pblFlag;
             msmiThumbwheelSwitch.Visible = pblFlag;
             msmiSlider.Visible = pblFlag;
             msmiDropdownList.Visible = pblFlag;
