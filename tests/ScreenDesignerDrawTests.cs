@@ -435,5 +435,23 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // Issue 142: the font toolbar offers a text only the fonts of its grid's Font list, and one picked there is the
+        // text's font that its grid shows.
+        [Fact]
+        public void TheFontToolbarOffersATextTheFontsOfItsGrid()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape text = Draw(mdi, "msmiText_Click");
+                var box = DialogDriver.Get<ToolStripComboBox>(mdi, "tsCmbx_FontName");
+                Assert.Equal(List.ListofPrizmFontsOld, box.Items.Cast<string>());
+                box.SelectedIndex = 2;
+                Assert.Equal(2, text.ShapeFont);
+                Assert.Equal("20 x 28", (string)Grid(mdi).Font);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

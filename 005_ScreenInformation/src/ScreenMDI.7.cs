@@ -276,13 +276,15 @@ namespace ScreenInformation
 			int i = 0;
 			
 			if (pPrizmFontName) {
+				// A text's grid lists only the panel's own fonts, so the box offers it no other.
+				string[] fonts = _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])] is TextObject ? List.ListofPrizmFontsOld : List.ListofPrizmFonts;
 				//Load the fonts only if the combobox does not already hold them ...
-				if ((!(tsCmbx_FontName.Items.Count == List.ListofPrizmFonts.Length)))
+				if ((!(tsCmbx_FontName.Items.Count == fonts.Length)))
 				{
 					tsCmbx_FontName.Items.Clear();
 					//Load the fonts ...
-					for ( i = 0; i <= List.ListofPrizmFonts.Length - 1; i++) {
-						tsCmbx_FontName.Items.Add(List.ListofPrizmFonts[i]);
+					for ( i = 0; i <= fonts.Length - 1; i++) {
+						tsCmbx_FontName.Items.Add(fonts[i]);
 					}
 					
 					// Both flags stay false only while the selection is set from code, and are
@@ -292,7 +294,7 @@ namespace ScreenInformation
 					tsCmbx_FontName.Tag = false;
 					
 					//Select the font of the selected shape.
-					tsCmbx_FontName.SelectedIndex = (int) ((Shape) _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])]).ShapeFont;
+					tsCmbx_FontName.SelectedIndex = (int) ((Shape) _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])]).ShapeFont < fonts.Length ? (int) ((Shape) _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])]).ShapeFont : -1;
 					
 					tsCmbx_FontName.Tag = true;
 					_screenMDIRefreshProperties = true;
