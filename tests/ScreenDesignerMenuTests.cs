@@ -446,5 +446,25 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // The Draw menu opened before any screen is open leaves its object menus off; once a screen is open they are offered again.
+        [Fact]
+        public void TheDrawMenuOpenedWithNoScreenOffersItsObjectsOnceAScreenIsOpen()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            mdi.Show();
+            try
+            {
+                CommonConstants.iActiveScreenNumber = -1;
+                DialogDriver.Run(mdi, "msmiDraw_DropDownOpening");
+                Assert.False(Field<ToolStripMenuItem>(mdi, "msmiGraphicalObjects").Enabled);
+                DialogDriver.Run(mdi, "msmiNew_Click");
+                DialogDriver.Run(mdi, "msmiDraw_DropDownOpening");
+                foreach (var name in new[] { "msmiGraphicalObjects", "msmiButtons", "msmiInputObjects", "msmiDisplayObjects" })
+                    Assert.True(Field<ToolStripMenuItem>(mdi, name).Enabled, name);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

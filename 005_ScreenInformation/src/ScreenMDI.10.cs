@@ -1104,8 +1104,9 @@ namespace ScreenInformation
 
 			if (ActiveScrNumber != -1)
 		{
-				// With an active screen the object menus follow the product's toolbar rules;
+				// With an active screen the object menus are offered, then follow the product's toolbar rules;
 				// without one they are all disabled.
+				msmiGraphicalObjects.Enabled = msmiButtons.Enabled = msmiInputObjects.Enabled = msmiDisplayObjects.Enabled = true;
 				EnableDisableToolbar(_screenMDIProductID);
 			} //End of if
 			else
