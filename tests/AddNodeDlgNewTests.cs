@@ -300,5 +300,28 @@ namespace Tests
                 Assert.Equal("1 2 1", node._btPort + " " + node._btBaudRate + " " + node._btParity);
             }
         }
+
+        // Nodes > Add node of a 760E's Modbus TCP Client node adds it with the slave ID box as it opens (1); an ID past 255
+        // is answered with a message, and the dialog adds no node.
+        [Fact]
+        public void AModbusTcpNodeIsAddedWithTheSlaveIdAsItOpensAndAnIdPast255IsRefused()
+        {
+            InProgramFolder(762);
+            using (var main = new PrizmMDI())
+            {
+                var messages = Item(main, "Nodes>Add node...", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedIndex = 2;
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocols.SelectedIndex = protocols.FindStringExact("Modbus TCP Client");
+                    Click(f, "btnAddNode_Add_Click");
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "MT2";
+                    Get<TextBox>(f, "tbxAddNode_ModbusSlaveID").Text = "300";
+                    Click(f, "btnAddNode_Add_Click");
+                });
+                Assert.Contains("The slave ID must be from 0 to 255.", Assert.Single(messages));
+                Assert.Equal(1, main.ProjectNodes.Single()._modbusSlaveID);
+            }
+        }
     }
 }

@@ -140,6 +140,14 @@ namespace Ixravik
                 MessageBox.Show(_addnodeResMgr.GetString("strReconnectTagNotSelected"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            // The slave ID Add and Update store for these nodes: a number from 0 to 255, the byte it is kept in.
+            else if (CommonConstants.IsProductSupportsEthernetSameNodeAddr(CommonConstants.ProductDataInfo.iProductID) && (_addnodebtPLCCode == Convert.ToByte(PLCCode.FlexiModBusMaster) || _addnodebtPLCCode == Convert.ToByte(132))
+                && !byte.TryParse(tbxAddNode_ModbusSlaveID.Text.Trim(), out _))
+            {
+                MessageBox.Show(_addnodeResMgr.GetString("strModbusSlaveIDValidation"), _addnodeResMgr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                tbxAddNode_ModbusSlaveID.Focus();
+                return false;
+            }
             else if (_addnodebtPLCCode == Convert.ToByte(PLCCode.ModbusTCP_IP) && _addNodeNodeInfo._btPLCModel == 6 && !IsModbusBlkSizeValid(tbxModbusBlksz.Text.Trim()))
                 return false;
             else if (!IsCommunicationParametersCorrect(_addnodebtPLCCode))

@@ -427,8 +427,8 @@ namespace Ixravik
         private Label lbCom1;
         private Label lbCom2;
         /// <summary>
-        /// A text box accepts any text, so the slave ID must be parsed and range-checked before
-        /// use.
+        /// A text box accepts any text: CheckValidation checks the slave ID (0 to 255) before Add
+        /// and Update read it.
         /// </summary>
         private TextBox tbxAddNode_ModbusSlaveID;
         /// <summary>

@@ -167,6 +167,7 @@ namespace Ixravik
             tbxAddNode_Address.Text = Convert.ToString(iLastNodeAddress + 1);
             tbxAddNode_Name.Text = "Node " + nNoOfNodes;
             tbxAddNode_PowerOnPLCCommTime.Text = Convert.ToString(0);
+            tbxAddNode_ModbusSlaveID.Text = Convert.ToString(1);
             btType = _getHWStructProtocolOnPortValue(Convert.ToByte(1));
             btIBMCommunicationAdded = _getHWStructProtocolOnPortValue(Convert.ToByte(2));
             // This is the same printer check as the edit path in Load.
