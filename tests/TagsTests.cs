@@ -611,5 +611,35 @@ namespace Tests
                 Assert.Equal("R0250 2", tag._TagAddress + " " + tag._NoOfBytes);
             }
         }
+
+        // Edit tag of a bit of a register (D1300_07) renamed and moved to a free bit (5) beside another bit tag of the register
+        // (D1300_03) stores it; that tag moved onto its bit is refused.
+        [Fact]
+        public void ABitTagRenamedAndMovedBesideAnotherBitOfItsRegisterIsStored()
+        {
+            using (var main = NewMain(7645))
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _iNodeId = 1, _btPort = 1, _strPortName = "COM1", _strProtocol = "FlexiLogics", _strModel = "FL005" });
+                foreach (var bit in new[] { System.Tuple.Create("Door", 7), System.Tuple.Create("Lamp", 3) })
+                    Assert.Empty(Item(main, "Tags>Add tag", f =>
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_NodeName").SelectedIndex = 1;
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Data Registers";
+                        Get<RadioButton>(f, "rbtnAddTag_CoilOrBitAddRegister").Checked = true;
+                        Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = 1300;
+                        Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = bit.Item2;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = bit.Item1;
+                        Click(f, "btnAddTag_Ok_Click");
+                    }));
+                Assert.Empty(EditFirstTag(main, f =>
+                {
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Door2";
+                    Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = 5;
+                }));
+                // Lamp, now the first tag listed, moved onto Door2's bit.
+                Assert.Single(EditFirstTag(main, f => Get<NumericUpDown>(f, "nudAddTag_BitNumber").Value = 5));
+                Assert.Equal(new[] { "Lamp D1300 3", "Door2 D1300 5" }, Tags().ConvertAll(t => t._TagName + " " + t._TagAddress + " " + t._BitNumber).ToArray());
+            }
+        }
     }
 }

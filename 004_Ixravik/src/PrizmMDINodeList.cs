@@ -413,9 +413,12 @@ namespace Ixravik
 
         private bool IsTagAddressPresent(string pstrAddress, CommonConstants.Prizm3TagStructure pTag)
         {
-            // As FindTagByAddress finds it. The tag being edited (pTag's ID) is not counted when it keeps its name (Edit tag
-            // checks a new address, bit or size); a rename alone checks that the tag itself is at its address.
-            return ProjectTags().Exists(t => (t._TagTagID != pTag._TagTagID || t._TagName != pTag._TagName) && t._NodeName == pTag._NodeName && (TagAddressText(t) == pstrAddress || t._TagAddress == pstrAddress));
+            // As FindTagByAddress finds it; Edit tag asks for a bit tag by its register alone, which is then that tag's bit of it.
+            // The tag being edited (pTag's ID) is not counted where it changes its address, bit, size or byte (with its name
+            // or not); a rename alone checks that the tag itself is at its address.
+            string strAddress = pstrAddress == pTag._TagAddress ? TagAddressText(pTag) : pstrAddress;
+            return ProjectTags().Exists(t => (t._TagTagID != pTag._TagTagID || t._TagName != pTag._TagName && t._NoOfBytes == pTag._NoOfBytes && t._LowHigh == pTag._LowHigh)
+                && t._NodeName == pTag._NodeName && (TagAddressText(t) == strAddress || t._TagAddress == strAddress));
         }
     }
 }
