@@ -456,5 +456,27 @@ namespace Tests
             }
             Assert.Equal(new[] { "4 4", "2 2", "4 4", "L4", "1 1", "3 3", "2 2" }, counts);
         }
+
+        // The external logger's groups typed up by several (1 -> 4) and down again (-> 2) give that many groups.
+        [Fact]
+        public void ExternalGroupCountsTypedUpAndDownGiveThatManyGroups()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9374;
+            AddRegister("D0000", "L1");
+            var counts = new System.Collections.Generic.List<int>();
+            using (var main = new PrizmMDI())
+                Item(main, "Data logger>External data logger", f =>
+                {
+                    var logger = f.Controls[0];
+                    AddGroupWithFirstTag(logger);
+                    foreach (int iGroups in new[] { 4, 2 })
+                    {
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = iGroups;
+                        counts.Add(Get<System.Collections.IList>(logger, "_LogGrpinfo").Count);
+                    }
+                });
+            Assert.Equal(new[] { 4, 2 }, counts);
+        }
     }
 }

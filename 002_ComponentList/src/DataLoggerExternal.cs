@@ -3290,8 +3290,10 @@ namespace ComponentList
                 this.lbDataLogger_Groups.Items.Clear();
                 this.DefaultValueofGroups();
             }
-            if (this.nudDataLogger_NoofGroups.Value > this._LogGrpinfo.Count)
+            // One group is added per pass until the list reaches the count, so a typed jump of several adds each of them.
+            while (this.nudDataLogger_NoofGroups.Value > this._LogGrpinfo.Count)
             {
+                item = new CommonConstants.LoggerGroupInfoExternal();
                 if ((this._iGroupIndex > -1) && (this._iGroupIndex < this.lbDataLogger_Groups.Items.Count))
                 {
                     this.GetDataLoggerGroupsInfo(this._iGroupIndex);
@@ -3306,7 +3308,7 @@ namespace ComponentList
                 item.LoggingFileName = "";
                 this._LogGrpinfo.Add(item);
             }
-            else if (this.nudDataLogger_NoofGroups.Value < this._LogGrpinfo.Count)
+            if (this.nudDataLogger_NoofGroups.Value < this._LogGrpinfo.Count)
             {
                 // Removes the entries beyond Value, from the end: the last one when shrinking by
                 // one, groups 2 to 4 when 4 is set to 1.
