@@ -202,6 +202,10 @@ namespace ClassList
         public double _trendLowLimitValue;
         [NonSerialized]
         public Font TrendLblMappedFont;
+        /// <summary>The label font's face, size and style: the record keeps them (it keeps no Font) and makes TrendLblMappedFont of them again.</summary>
+        public string TrendLblFontName;
+        public float TrendLblFontSize;
+        public FontStyle TrendLblFontStyle;
 
         public int NoOfLanguage { get { return LabelTextChar.Length; } }
     }

@@ -60,6 +60,12 @@ namespace ClassList
         public override void Write(FileStream pfilestream)
         {
             base.Write(pfilestream);
+            if (TrendLblMappedFont != null)
+            {
+                TrendLblFontName = TrendLblMappedFont.Name;
+                TrendLblFontSize = TrendLblMappedFont.Size;
+                TrendLblFontStyle = TrendLblMappedFont.Style;
+            }
             WriteFields(pfilestream, typeof(Trend));
         }
 
@@ -67,6 +73,8 @@ namespace ClassList
         {
             base.Read(pfilestream);
             ReadFields(pfilestream, typeof(Trend));
+            if (TrendLblFontName != null)
+                TrendLblMappedFont = new Font(TrendLblFontName, TrendLblFontSize, TrendLblFontStyle);
         }
 
         /// <summary>Drawn on the background colour its grid sets: the record's palette index.</summary>
