@@ -289,5 +289,41 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 144 item 2: on the second point of the second reference line, the X and Y tags picked with its maxima set
+        // to Tag, and the line's control feature with its bit tag, show when the plot is selected again and are read back.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsReferencePointTagsAndControlFeatureAreKept(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1 });
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "B0001", _TagName = "BitA", _NoOfBytes = 0, _TagType = 0 });
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.SelectRefline = xyPlotTypeList._Ref_Line_list[1];
+                grid.SelectReflinePoint = xyPlotTypeList._taglistBackupRefPoint[1];
+                grid = Edited(mdi);
+                grid.RefLineMaximum_X = grid.RefLineMaximum_Y = TagList._Max[1];
+                grid = Edited(mdi);
+                grid.TagName_RefLineX_Axis = "RegA";
+                grid.TagName_RefLine_Y_Axis = "RegB";
+                grid.Reference_Line_Control_Feature = List._listOfBoolValues[1];
+                grid._Reference_Line_Control_Feature_TagName = "BitA";
+                grid = Edited(mdi);
+                Assert.Equal(new object[] { "RegA", "RegB", List._listOfBoolValues[1], "BitA" },
+                    new object[] { grid.TagName_RefLineX_Axis, grid.TagName_RefLine_Y_Axis, grid.Reference_Line_Control_Feature, grid._Reference_Line_Control_Feature_TagName });
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                var read = ReadBack(xy);
+                Assert.Equal(new object[] { 1, xy._tempReflineTagid_X[1][1], xy._tempReflineTagid_Y[1][1], xy._reference_line_control_feature_tagID[1][0] },
+                    new object[] { (int)read.Reference_Line_Control_Feature_showforALL[1], read._tempReflineTagid_X[1][1], read._tempReflineTagid_Y[1][1], read._reference_line_control_feature_tagID[1][0] });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

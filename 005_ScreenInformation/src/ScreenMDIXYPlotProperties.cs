@@ -71,6 +71,12 @@ namespace ScreenInformation
             // The grid refuses an empty label: a line with no label shows the grid's own text.
             string strLabel = CommonConstants.UShortArrayToString(pXY.Reference_Line_Label_TextChar[pLanguage][pLine]);
             pProp.Reference_Line_Label_Text = strLabel == "" ? "RLabel" : strLabel;
+            // The line's control feature and its bit tag, and the point's X and Y tags (taken with its maximum set to Tag).
+            pProp.Reference_Line_Control_Feature = GetYesNoText(pXY.Reference_Line_Control_Feature_showforALL[pLine]);
+            string strControl = GetBitTagName(pXY._reference_line_control_feature_tagID[pLine][0]);
+            if (strControl != null) pProp._Reference_Line_Control_Feature_TagName = strControl;
+            if (pXY._tempReflineTagid_X[pLine][pPoint] != -1) pProp.TagName_RefLineX_Axis = this.GetTagName((int)pXY._tempReflineTagid_X[pLine][pPoint]);
+            if (pXY._tempReflineTagid_Y[pLine][pPoint] != -1) pProp.TagName_RefLine_Y_Axis = this.GetTagName((int)pXY._tempReflineTagid_Y[pLine][pPoint]);
         }
 
         /// <summary>XY plots: loads the grid object of the plot's style from the shape at pIndex.</summary>
@@ -243,6 +249,11 @@ namespace ScreenInformation
                 xy.ReferenceLineMaximumY_temp_pointer = Array.ConvertAll(xy.ReferenceLineMaximumY_temp_pointer, p => (byte[])p.Clone());
                 xy.ReferenceLineMaximumX_temp_pointer[iLine][iPoint] = (byte)(prop.RefLineMaximum_X == TagList._Max[1] ? 1 : 0);
                 xy.ReferenceLineMaximumY_temp_pointer[iLine][iPoint] = (byte)(prop.RefLineMaximum_Y == TagList._Max[1] ? 1 : 0);
+                xy._tempReflineTagid_X[iLine][iPoint] = xy.ReferenceLineMaximumX_temp_pointer[iLine][iPoint] == 1 ? this.GetTagID((string)prop.TagAddress_RefLineX_Axis) : -1;
+                xy._tempReflineTagid_Y[iLine][iPoint] = xy.ReferenceLineMaximumY_temp_pointer[iLine][iPoint] == 1 ? this.GetTagID((string)prop.TagAddress_RefLine_Y_Axis) : -1;
+                xy.Reference_Line_Control_Feature_showforALL = (byte[])xy.Reference_Line_Control_Feature_showforALL.Clone();
+                xy.Reference_Line_Control_Feature_showforALL[iLine] = (byte)(prop.Reference_Line_Control_Feature == List._listOfBoolValues[1] ? 1 : 0);
+                xy._reference_line_control_feature_tagID[iLine][0] = xy.Reference_Line_Control_Feature_showforALL[iLine] == 1 ? GetBitTagID((string)prop._Reference_Line_Control_Feature_TagName) : -1;
                 xy.RefLineColorIndexxxx[iLine] = this.GetColorIndex(prop.REFLineColorValue);
                 xy.xyPlotRefLineType[iLine] = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._RefLineType, (string)prop.xyPlotRefLineType));
                 xy.NoofPointinRefLinetemp[iLine] = prop.NoofPointinRefLine;
