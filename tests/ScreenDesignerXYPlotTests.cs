@@ -325,5 +325,26 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 144 item 3: a Style 2 plot's Divisions colours, All (the points) 5 and Last Plotted 12, show when the plot
+        // is selected again and are read back.
+        [Fact]
+        public void AStyle2PlotsDivisionColoursAreKept()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot("style2ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.Divisions.TagColor = "5";
+                grid.Divisions.LstPointColor = "12";
+                grid = Edited(mdi);
+                Assert.Equal(new[] { "5", "12" }, new string[] { grid.Divisions.TagColor, grid.Divisions.LstPointColor });
+                var read = ReadBack((XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes));
+                Assert.Equal(new[] { 5, 12 }, new[] { (int)read._trendTagColorIndex[0], read.LastPointColorIndex[0] });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -163,6 +163,9 @@ namespace ScreenInformation
             if (xy.Style == 1)
             {
                 prop.LineColorValue = GetPaletteColor(xy.LineColorIndex[0]);
+                // Divisions: the colour of all points (All) and of the last one plotted.
+                prop.Divisions.TagColorValue = GetPaletteColor(xy._trendTagColorIndex[0]);
+                prop.Divisions.LstPointColorValue = GetPaletteColor(xy.LastPointColorIndex[0]);
                 prop.NewPointRadious = xyPlotTypeList._NewPointRadious[Math.Min(xy.NewPointRadious, (byte)2)];
                 prop.LineWidthProp = xyPlotTypeList._NewPointRadious[Math.Min(xy.LineWidth, (byte)2)];
                 if (xy.ArrayIndexTagID != -1) prop.ArrayIndex_TagName = this.GetTagName(xy.ArrayIndexTagID);
@@ -267,6 +270,10 @@ namespace ScreenInformation
             if (xy.Style == 1)
             {
                 xy.LineColorIndex[0] = this.GetColorIndex(prop.LineColorValue);
+                // The colour tables are the plot's own (a copy of the plot shares them).
+                xy._trendTagColorIndex = (byte[])xy._trendTagColorIndex.Clone();
+                xy._trendTagColorIndex[0] = this.GetColorIndex(prop.Divisions.TagColorValue);
+                xy.LastPointColorIndex = new byte[] { this.GetColorIndex(prop.Divisions.LstPointColorValue) };
                 xy.NewPointRadious = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._NewPointRadious, (string)prop.NewPointRadious));
                 xy.LineWidth = (byte)Math.Max(0, Array.IndexOf(xyPlotTypeList._NewPointRadious, (string)prop.LineWidthProp));
                 int iArrayTag = Array.IndexOf(SimpleList._simpleListTagName, (string)prop.ArrayIndex_TagName);
