@@ -291,7 +291,8 @@ namespace Tests
         }
 
         // Issue 144 item 2: on the second point of the second reference line, the X and Y tags picked with its maxima set
-        // to Tag, and the line's control feature with its bit tag, show when the plot is selected again and are read back.
+        // to Tag, and the line's control feature (a row the grid offers) with its bit tag, show when the plot is selected
+        // again and are read back.
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click")]
         [InlineData("style2ToolStripMenuItem_Click")]
@@ -311,6 +312,7 @@ namespace Tests
                 grid = Edited(mdi);
                 grid.RefLineMaximum_X = grid.RefLineMaximum_Y = TagList._Max[1];
                 grid = Edited(mdi);
+                Assert.True(TypeDescriptor.GetProperties((object)grid)["Reference_Line_Control_Feature"].IsBrowsable);
                 grid.TagName_RefLineX_Axis = "RegA";
                 grid.TagName_RefLine_Y_Axis = "RegB";
                 grid.Reference_Line_Control_Feature = List._listOfBoolValues[1];

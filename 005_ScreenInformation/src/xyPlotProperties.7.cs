@@ -170,6 +170,8 @@ namespace ScreenInformation
 
                 i = GetShowHideIndex("Reference_Line_Label_Show");
                 _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+                i = GetShowHideIndex("Reference_Line_Control_Feature");
+                _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
                 // Label text and font visibility is decided by this method rather than here, so
                 // only Reference_Line_Label_Show itself is forced visible above.

@@ -156,13 +156,15 @@ namespace ScreenInformation
                 index = GetShowHideIndex("RefLineMaximum_Y");
                 _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
-                // SelectReflinePoint and Reference_Line_Label_Show are rebuilt in both branches.
-                // The remaining label and control-feature entries are handed to the helpers called
-                // below.
+                // SelectReflinePoint, Reference_Line_Label_Show and Reference_Line_Control_Feature are
+                // rebuilt in both branches. The remaining label and control-feature entries are handed
+                // to the helpers called below.
                 index = GetShowHideIndex("SelectReflinePoint");
                 _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 index = GetShowHideIndex("Reference_Line_Label_Show");
+                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                index = GetShowHideIndex("Reference_Line_Control_Feature");
                 _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 // The helpers run last so they can override any entries they share with this
