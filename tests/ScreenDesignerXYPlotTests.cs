@@ -291,7 +291,7 @@ namespace Tests
         }
 
         // Issue 144 item 2: on the second point of the second reference line, the X and Y tags picked with its maxima set
-        // to Tag, and the line's control feature (a row the grid offers) with its bit tag, show when the plot is selected
+        // to Tag, and the line's control feature with its bit tag, rows the grid offers, show when the plot is selected
         // again and are read back.
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click")]
@@ -312,12 +312,14 @@ namespace Tests
                 grid = Edited(mdi);
                 grid.RefLineMaximum_X = grid.RefLineMaximum_Y = TagList._Max[1];
                 grid = Edited(mdi);
-                Assert.True(TypeDescriptor.GetProperties((object)grid)["Reference_Line_Control_Feature"].IsBrowsable);
+                System.Func<string, bool> shown = n => TypeDescriptor.GetProperties((object)grid)[n].IsBrowsable;
+                Assert.Equal(new[] { true, true, true }, new[] { shown("TagName_RefLineX_Axis"), shown("TagName_RefLine_Y_Axis"), shown("Reference_Line_Control_Feature") });
                 grid.TagName_RefLineX_Axis = "RegA";
                 grid.TagName_RefLine_Y_Axis = "RegB";
                 grid.Reference_Line_Control_Feature = List._listOfBoolValues[1];
                 grid._Reference_Line_Control_Feature_TagName = "BitA";
                 grid = Edited(mdi);
+                Assert.True(shown("_Reference_Line_Control_Feature_TagName"));
                 Assert.Equal(new object[] { "RegA", "RegB", List._listOfBoolValues[1], "BitA" },
                     new object[] { grid.TagName_RefLineX_Axis, grid.TagName_RefLine_Y_Axis, grid.Reference_Line_Control_Feature, grid._Reference_Line_Control_Feature_TagName });
                 var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
