@@ -156,14 +156,26 @@ namespace ScreenInformation
                 index = GetShowHideIndex("RefLineMaximum_Y");
                 _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
-                // SelectReflinePoint and Reference_Line_Label_Show are rebuilt in both branches.
-                // The remaining label and control-feature entries are handed to the helpers called
-                // below.
+                // SelectReflinePoint, Reference_Line_Label_Show and Reference_Line_Control_Feature are
+                // rebuilt in both branches. The remaining label and control-feature entries are handed
+                // to the helpers called below.
                 index = GetShowHideIndex("SelectReflinePoint");
                 _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 index = GetShowHideIndex("Reference_Line_Label_Show");
                 _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                index = GetShowHideIndex("Reference_Line_Control_Feature");
+                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+
+                // The point's X and Y tag rows, while its maximum is a tag (the address not on an IEC project).
+                index = GetShowHideIndex("TagName_RefLineX_Axis");
+                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_X == TagList._Max[1]), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                index = GetShowHideIndex("TagAddress_RefLineX_Axis");
+                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_X == TagList._Max[1] && !CommonConstants.g_Support_IEC_Ladder), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                index = GetShowHideIndex("TagName_RefLine_Y_Axis");
+                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_Y == TagList._Max[1]), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                index = GetShowHideIndex("TagAddress_RefLine_Y_Axis");
+                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_Y == TagList._Max[1] && !CommonConstants.g_Support_IEC_Ladder), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 // The helpers run last so they can override any entries they share with this
                 // method. The label helper runs before the control-feature helper, and that order
