@@ -39,13 +39,13 @@ namespace ScreenInformation
 			}
 			this._screenMDIBitButtonProp = new BitButtonProperties();
 			this._screenMDIBitButtonProp.UpdateTagBrowserList(this._screenMDITagInformation);
-			// Its show/hide rows offer its own tags, as the bit data entry's do, tell a bit tag by the animation
+			// Its show/hide rows offer the register and the bit tags, as a rectangle's do, tell a bit tag by the animation
 			// bit tag list (built as GetLineProperties builds it) and start on the first; the show/hide and enable
 			// bit rows show what the setter stored.
 			AnimationList._animListBitTagList = new string[this._screenMDIBitTagInformation.Count];
 			for (int i = 0; i < this._screenMDIBitTagInformation.Count; i++)
 				AnimationList._animListBitTagList[i] = ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[i])._TagName + " )";
-			this._screenMDIBitButtonProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+			this._screenMDIBitButtonProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this.GetShowHideTagList());
 			this._screenMDIBitButtonProp.ShowHide = new ShowHideAnimation();
 			this._screenMDIBitButtonProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
 			this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), this._screenMDIBitButtonProp.ShowHide);

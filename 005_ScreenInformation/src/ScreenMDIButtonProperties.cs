@@ -83,6 +83,14 @@ namespace ScreenInformation
                 AnimationList._animListBitTagList[i] = ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[i])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[i])._TagName + " )";
         }
 
+        /// <summary>The register tags followed by the bit tags: the tags a show/hide row offers, as GetRectangularProperties lists them.</summary>
+        private System.Collections.ArrayList GetShowHideTagList()
+        {
+            System.Collections.ArrayList tags = new System.Collections.ArrayList(this._screenMDIRegTagInformation);
+            tags.AddRange(this._screenMDIBitTagInformation);
+            return tags;
+        }
+
         /// <summary>Language of the shape shown in the grid, as the other Get methods choose it.</summary>
         private string GetShapeLanguage(int pIndex)
         {
@@ -113,9 +121,9 @@ namespace ScreenInformation
             objProp.UpdateTagBrowserListForFBTag(this._screenMDITagInformation);
             objProp.UpdateTagBrowserList(blBitTag ? this._screenMDIBitTagInformation : this._screenMDIRegTagInformation);
             objProp.UpdateTagATagBBrowserList(this._screenMDIRegTagInformation);
-            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // Its show/hide rows offer the register and the bit tags, as a rectangle's do, and start on the first; the
             // show/hide and enable bit rows show what the setter stored.
-            objProp.UpdateTagBrowserListForEBTag(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.UpdateTagBrowserListForEBTag(this._screenMDIBitTagInformation, this.GetShowHideTagList());
             objProp.ShowHide = new ShowHideAnimation();
             objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
             this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), objProp.ShowHide);
@@ -245,9 +253,9 @@ namespace ScreenInformation
             NavigationButtonProperties objProp = new NavigationButtonProperties(Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape)._shapeID));
             objProp.ShapeID = (DrawingObjects)objButton.ShapeID;
             objProp.UpdateTagBrowserList(this._screenMDITagInformation);
-            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // Its show/hide rows offer the register and the bit tags, as a rectangle's do, and start on the first; the
             // show/hide and enable bit rows show what the setter stored.
-            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this.GetShowHideTagList());
             objProp.ShowHide = new ShowHideAnimation();
             objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
             this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), objProp.ShowHide);
@@ -323,9 +331,9 @@ namespace ScreenInformation
 
             BitLampProperties objProp = new BitLampProperties();
             objProp.UpdateTagBrowserList(this._screenMDITagInformation);
-            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // Its show/hide rows offer the register and the bit tags, as a rectangle's do, and start on the first; the
             // show/hide and enable bit rows show what the setter stored.
-            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this.GetShowHideTagList());
             objProp.ShowHide = new ShowHideAnimation();
             objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte((this._screenMDIObjectList[pIndex] as Shape).ShowHideAnimation)];
             this.GetShapeAnimations((this._screenMDIObjectList[pIndex] as Shape), new FlashAnimation(), objProp.ShowHide);

@@ -47,7 +47,7 @@ namespace ScreenInformation
 
         /// <summary>
         /// The flash and show/hide animations of a shape into the grid's animation objects, as
-        /// GetDisplayDataRegProperties reads them.
+        /// GetDisplayDataRegProperties reads them; the show/hide tag is the project's (SetShapeShowHide's lookup).
         /// </summary>
         private void GetShapeAnimations(Shape pShape, FlashAnimation pFlash, ShowHideAnimation pShowHide)
         {
@@ -70,7 +70,7 @@ namespace ScreenInformation
             }
             if (pShape.ShowHideAnimation)
             {
-                pShowHide.TagList = this.GetTagAddress(pShape.ShowHideAnimationTagID) + "( " + this.GetTagName(pShape.ShowHideAnimationTagID) + " )";
+                pShowHide.TagList = ProjectTagInformation.GetTag(this._screenMDIProjectID, pShape.ShowHideAnimationTagID)._TagAddress + "( " + ProjectTagInformation.GetTag(this._screenMDIProjectID, pShape.ShowHideAnimationTagID)._TagName + " )";
                 if (!this.IsBitTag(pShowHide.TagList))
                 {
                     pShowHide.RegShowWhen = AnimationList._showHideAnimListShowWhenRegList[Convert.ToByte(pShape.ShowHideWithinOutSide) - 1];

@@ -23,9 +23,9 @@ namespace ScreenInformation
             objProp._isUndefinedTagPresent += new RecipeButtonProperties.IsTagAlreadyPresent(this.tempObjBBProp__isUndefinedTagPresent);
             objProp._addUndefinedTag += new RecipeButtonProperties.AddUndefinedTagAddress(this.tempObjBBProp__addUndefinedTag);
             objProp.UpdateTagATagBBrowserList(this._screenMDIRegTagInformation);
-            // Its show/hide rows offer its own tags, as the bit data entry's do, and start on the first; the
+            // Its show/hide rows offer the register and the bit tags, as a rectangle's do, and start on the first; the
             // show/hide and enable bit rows show what the setter stored.
-            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this._screenMDITagInformation);
+            objProp.UpdateTagBrowserListanimation(this._screenMDIBitTagInformation, this.GetShowHideTagList());
             objProp.ShowHide = new ShowHideAnimation();
             objProp.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objButton.ShowHideAnimation)];
             this.GetShapeAnimations(objButton, new FlashAnimation(), objProp.ShowHide);

@@ -33,7 +33,8 @@ namespace ScreenInformation
         /// <summary>
         /// The show/hide animation of the grid into the shape, as SetDisplayDataRegTextProperties stores it; the
         /// tag's kind is taken as GetShapeAnimations reads it back (the grid's own kind follows the animation tag
-        /// list last built, which not every grid builds).
+        /// list last built, which not every grid builds); the tag is looked up among the project's tags of its kind, since a
+        /// button's or lamp's own tag list holds one kind only.
         /// </summary>
         private void SetShapeShowHide(Shape pShape, string pShowHideSelect, ShowHideAnimation pShowHide)
         {
@@ -57,7 +58,7 @@ namespace ScreenInformation
                     else
                         pShape.ShowHideOnOff = 2;
                 }
-                pShape.ShowHideAnimationTagID = this.GetTagID(pShowHide.TagList);
+                pShape.ShowHideAnimationTagID = this.GetTagTagId(pShowHide.TagList, pShape.ShowHideBitTag);
             }
             else
                 pShape.ShowHideAnimation = false;
