@@ -517,8 +517,8 @@ namespace ScreenInformation
     public class SimpleButtonEBTagListNameEditor : TagNameEditor
     {
         protected override string SelectedName { get { return SimpleButtonProperties.SelEBTagName; } }
-        protected override ArrayList TagList { get { return SimpleButtonProperties.RegTagList_Animation; } }
-        protected override ArrayList TagNamesList { get { return SimpleButtonProperties.RegTagNamesListBit; } }
+        protected override ArrayList TagList { get { return SimpleButtonProperties.RegEBTagList; } }
+        protected override ArrayList TagNamesList { get { return SimpleButtonProperties.RegEBTagNamesList; } }
     }
 
     public class RecipeButtonPropertiesTagListNameEditor : TagNameEditor

@@ -33,6 +33,8 @@ namespace ScreenInformation
         public static ArrayList RegTagListB = new ArrayList();
         public static ArrayList RegTagList_Animation = new ArrayList();
         public static ArrayList RegTagNamesListBit = new ArrayList();
+        public static ArrayList RegEBTagList = new ArrayList();
+        public static ArrayList RegEBTagNamesList = new ArrayList();
         public static ArrayList RegTagNamesList = new ArrayList();
         public static ArrayList RegTagNamesListB = new ArrayList();
         public static string RegTagANamesList = "";

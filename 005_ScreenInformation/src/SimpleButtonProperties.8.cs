@@ -359,9 +359,9 @@ namespace ScreenInformation
                   pArrayList = ClassList.CommonConstants.IECFlashAnimationTagValidation(pArrayList);
               }
               //
-              // This list is a list of the EBT_coil tags
-              RegTagList_Animation = pBitArrayList;
-              RegTagNamesListBit = new ArrayList(SimpleList.EBTCoilTagName);
+              // This list is a list of the EBT_coil tags, kept apart from the feedback tag's lists (UpdateTagBrowserListForFBTag)
+              RegEBTagList = pBitArrayList;
+              RegEBTagNamesList = new ArrayList(SimpleList.EBTCoilTagName);
 
 
               AnimationList ._animListTagList = new string[pArrayList.Count];
