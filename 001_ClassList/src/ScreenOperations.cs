@@ -101,10 +101,14 @@ namespace ClassList
                         button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(new[] { TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.ToggleBit,
                             TaskCode.TurnBitOn, TaskCode.TurnBitOff, TaskCode.WriteValueToTag, TaskCode.AddaConstValueToTag, TaskCode.SubaConstValueFromTag, TaskCode.AddTagBToTagA,
                             TaskCode.SubTagBFromTagA, TaskCode.PrintData, TaskCode.HidePopUpScreen, TaskCode.GoToScreen, TaskCode.GoToPopUpScreen, TaskCode.TurnBitOn }[iSimpleAction]) });
-                    // A recipe button presses its copy task: tag A, tag B and the number of tags come from the property grid.
+                    // A recipe button presses its copy task: tag A, tag B and the number of tags come from the property grid; it
+                    // starts with feedback, as its grid does.
                     if (pObject == DrawingObjects.TransferRecipe || pObject == DrawingObjects.UploadRecipe)
+                    {
+                        button.FBTag = true;
                         button.CopyTaskIDList((int)BitWizard._BitWizardTaskType.eBWPressTasks, new List<int> { TaskManager.AddTask(pObject == DrawingObjects.TransferRecipe ?
                             TaskCode.CopyRecipeToPLCBlock : TaskCode.CopyPLCBlockToRecipe, -1, -1, 1) });
+                    }
                     return button;
             }
         }

@@ -41,6 +41,12 @@ namespace ScreenInformation
             objProp.OnTextBackgroundColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
             objProp.OnTextColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoTxtColIndex);
             objProp.OnTextFont = objButton.OnTextMappedFont;
+            // The feedback (off) look: the button's feedback switch, simulation and off text colours and font, as the on text's.
+            objProp.FeedbackTag = List._listOfBoolValues[Convert.ToByte(objButton.FBTag)];
+            objProp.Simulation = objButton.Simulation;
+            objProp.OffTextBgColorValue = GetPaletteColor(objButton.OffTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.OffTextColorValue = GetPaletteColor(objButton.OffTextInfo._txtinfoTxtColIndex);
+            objProp.OffTextFont = objButton.OffTextMappedFont;
 
             // The grid starts on the first tags of its lists; a button whose task has its tags shows them.
             List<int> lstPressTaskIDList = objButton.GetPressTaskIDList();
@@ -54,8 +60,10 @@ namespace ScreenInformation
 
             objProp.Language = this.GetShapeLanguage(pIndex);
             objProp.OnText = GetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang);
-            // A new button keeps the text its grid shows (its kind's default), as the simple buttons do.
+            objProp.OffText = GetWizardText(objButton.OffTextChar, objButton.OffTextLength, objButton.IndexSimLang);
+            // A new button keeps the texts its grid shows (its kind's default, Off), as the simple buttons do.
             SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
+            SetWizardText(objButton.OffTextChar, objButton.OffTextLength, objButton.IndexSimLang, objProp.OffText);
             this.SetKeyboardLayout(objProp.Language);
             this._screenMDIObjects.Add(objProp);
         }
@@ -78,6 +86,13 @@ namespace ScreenInformation
             objOnTextInfo._txtinfoTxtColIndex = this.GetColorIndex(objProp.OnTextColorValue);
             objButton.OnTextInfo = objOnTextInfo;
             objButton.OnTextMappedFont = objProp.OnTextFont;
+            objButton.FBTag = objProp.FeedbackTag == List._listOfBoolValues[Convert.ToByte(BoolValues.Yes)];
+            objButton.Simulation = objProp.Simulation;
+            BitWizard.TextInfo objOffTextInfo = objButton.OffTextInfo;
+            objOffTextInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(objProp.OffTextBgColorValue);
+            objOffTextInfo._txtinfoTxtColIndex = this.GetColorIndex(objProp.OffTextColorValue);
+            objButton.OffTextInfo = objOffTextInfo;
+            objButton.OffTextMappedFont = objProp.OffTextFont;
 
             int iTaskID = objButton.GetPressTaskIDList()[0];
             // A tag its list offered none of and none typed yet is still none (-1).
@@ -86,8 +101,14 @@ namespace ScreenInformation
 
             this.SetKeyboardLayout(objProp.Language);
             int iLanguage = Math.Max(0, Array.IndexOf(List._listofLanguages, objProp.Language));
+            // On a language switch the grid still shows the texts of the language left; the language switched to keeps
+            // its own, as the simple buttons' do (_screenMDIBitWizLangChange).
+            bool blLanguageChange = objButton.LanguageIndex != iLanguage;
             objButton.LanguageIndex = iLanguage;
+            if (blLanguageChange)
+                return;
             SetWizardText(objButton.OnTextChar, objButton.OnTextLength, objButton.IndexSimLang, objProp.OnText);
+            SetWizardText(objButton.OffTextChar, objButton.OffTextLength, objButton.IndexSimLang, objProp.OffText);
         }
     }
 }
