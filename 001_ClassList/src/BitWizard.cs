@@ -311,6 +311,8 @@ namespace ClassList
 			// The FontStyle flags are saved as their integer sum, for example Bold|Italic becomes
 			// "3".
 			LabelInfoTable_row["LblFntStyle"] = Convert.ToInt32(LabelTextMappedFont.Style).ToString();
+			// The unit of its size: the grid's default label font is 20 pixels, not points.
+			LabelInfoTable_row["LblFntUnit"] = Convert.ToInt32(LabelTextMappedFont.Unit).ToString();
 			LabelInfoTable.Rows.Add(LabelInfoTable_row);
 			LabelInfoTable.AcceptChanges();
 		}

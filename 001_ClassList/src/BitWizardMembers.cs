@@ -510,12 +510,14 @@ namespace ClassList
             return chars;
         }
 
-        private static Font FontOf(System.Data.DataRow pRow, short[] pFaceName, string pSize, string pStyle)
+        private static Font FontOf(System.Data.DataRow pRow, short[] pFaceName, string pSize, string pStyle, string pUnit = "")
         {
             string face = new string(Array.ConvertAll(pFaceName, c => (char)c)).TrimEnd('\0');
             float size = Text(pRow, pSize) == "" ? SystemFonts.DefaultFont.Size : Convert.ToSingle(Text(pRow, pSize), System.Globalization.CultureInfo.InvariantCulture);
             FontStyle style = Text(pRow, pStyle) == "" ? FontStyle.Regular : (FontStyle)Convert.ToInt32(Text(pRow, pStyle));
-            return new Font(face == "" ? SystemFonts.DefaultFont.FontFamily.Name : face, size, style);
+            // A size saved without its unit is in points.
+            GraphicsUnit unit = Text(pRow, pUnit) == "" ? GraphicsUnit.Point : (GraphicsUnit)Convert.ToInt32(Text(pRow, pUnit));
+            return new Font(face == "" ? SystemFonts.DefaultFont.FontFamily.Name : face, size, style, unit);
         }
 
         private static TextInfo TextInfoOf(System.Data.DataRow pRow, string pColor, string pBgColor, string pPattern, string pPatternColor)
@@ -576,7 +578,7 @@ namespace ClassList
                 _bwLblPosition = Byte(label, "LblPos");
                 _bwLblTextInfo = TextInfoOf(label, "LblColr", "LblBGColr", "LblPtrn", "LblPtrnCol");
                 _bwLblCharOfFaceName = ShortText(Text(label, "LblChrOfFaceNm"));
-                _bwLabelTextMappedFont = FontOf(label, _bwLblCharOfFaceName, "LblFntSz", "LblFntStyle");
+                _bwLabelTextMappedFont = FontOf(label, _bwLblCharOfFaceName, "LblFntSz", "LblFntStyle", "LblFntUnit");
             }
             System.Data.DataRow on = FindRow(pObjectSet, "OnTextInfo", pObjID);
             if (on != null)

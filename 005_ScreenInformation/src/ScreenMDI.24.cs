@@ -220,7 +220,7 @@ namespace ScreenInformation
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextBottomRightColor = pBitLampProp.OnTextBottomRightColorValue;
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextBottomLeftColor = pBitLampProp.OnTextBottomLeftColorValue;
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameWidth = pBitLampProp.OnTextFrameWidth;
-            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = (pBitLampProp.OnTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Inside : ClassList.FrameAlignment.Outside;
+            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextFrameAlignment = (pBitLampProp.OnTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outside : ClassList.FrameAlignment.Inside;
         }
         /// <summary>
         /// Method: SetBitLampOffTextProperties
@@ -260,7 +260,7 @@ namespace ScreenInformation
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = pBitLampProp.OffTextBottomRightColorValue;
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = pBitLampProp.OffTextBottomLeftColorValue;
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = pBitLampProp.OffTextFrameWidth;
-            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = (pBitLampProp.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Inside : ClassList.FrameAlignment.Outside;
+            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = (pBitLampProp.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outside : ClassList.FrameAlignment.Inside;
         }
         /// <summary>
         /// Method: SetBitLampLabelProperties
