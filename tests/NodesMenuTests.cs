@@ -175,7 +175,6 @@ namespace Tests
                 var messages = Menu(main, "OpenAddNode", f =>
                 {
                     Assert.Contains("FlexiLogics", Get<ComboBox>(f, "cmbAddNode_Protocol").Items.Cast<object>().Select(o => o.ToString()));
-                    // OK is enabled by choosing the unit type.
                     Get<RadioButton>(f, "rbtnAddNode_PrizmUnit").Checked = true;
                     Get<RadioButton>(f, "rbtnAddNode_PLC").Checked = true;
                     Assert.True(Get<Button>(f, "btnAddNode_Ok").Enabled);
@@ -657,6 +656,24 @@ namespace Tests
                 Assert.Equal("PLC Tag R0019 for Com 1 FL1", shown);
                 var tag = Assert.Single(ProjectTagInformation.GetUserDefinedTagInformation(CommonConstants.SelectedProjectID, true, true));
                 Assert.Equal("Setpoint R0019", tag._TagName + " " + tag._TagAddress);
+            }
+        }
+
+        // Nodes > Add node (protocol file) opens on the PLC type with its first protocol and model chosen, so its Add
+        // adds the node once a name and an address are typed, as the other Add node dialogs' Add does.
+        [Fact]
+        public void AddNodeByProtocolFileAddsTheNodeTypedWithoutATypeSwitch()
+        {
+            using (var main = NewMain())
+            {
+                Assert.Empty(Menu(main, "OpenAddNode", f =>
+                {
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Mixer";
+                    Get<TextBox>(f, "tbxAddNode_Addr").Text = "4";
+                    Get<Button>(f, "btnAddNode_Ok").PerformClick();
+                }, false));
+                var node = Assert.Single(main.ProjectNodes);
+                Assert.Equal("Mixer 4 COM1 FlexiLogics", node._strName + " " + node._usAddress + " " + node._strPortName + " " + node._strProtocol);
             }
         }
     }

@@ -674,7 +674,7 @@ namespace Ixravik
 			{
 				btnAddNode_Ok.Text = _addnodeResources.GetString("strbtnAddText");
 				AddNewNode();
-				btnAddNode_Ok.Enabled = false;
+				btnAddNode_Ok.Enabled = rbtnAddNode_PLC.Checked;
 			}
 			else
 			{
