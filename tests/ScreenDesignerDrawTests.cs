@@ -453,5 +453,31 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // The font toolbar offers a display or an entry the fonts of its grid's Font list, as a text, and one picked there
+        // is the object's font that its grid shows.
+        [Theory]
+        [InlineData("msmiMessage_Click")]
+        [InlineData("msmiNumerical_Click")]
+        [InlineData("msmiBitData_Click")]
+        [InlineData("msmiNumericalDataEntry_Click")]
+        [InlineData("msmiBitDataEntry_Click")]
+        [InlineData("msmiDate_Click")]
+        public void TheFontToolbarOffersTheFontsOfTheObjectsGrid(string pstrTool)
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                object grid = Grid(mdi);
+                var font = System.ComponentModel.TypeDescriptor.GetProperties(grid)["Font"];
+                var box = DialogDriver.Get<ToolStripComboBox>(mdi, "tsCmbx_FontName");
+                Assert.Equal(font.Converter.GetStandardValues(new Editing { Instance = grid }).Cast<object>().Select(v => v.ToString()), box.Items.Cast<string>());
+                box.SelectedIndex = 2;
+                Assert.Equal(2, shape.ShapeFont);
+                Assert.Equal("20 x 28", (string)Grid(mdi).Font);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

@@ -276,8 +276,8 @@ namespace ScreenInformation
 			int i = 0;
 			
 			if (pPrizmFontName) {
-				// A text's grid lists only the panel's own fonts, so the box offers it no other.
-				string[] fonts = _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])] is TextObject ? List.ListofPrizmFontsOld : List.ListofPrizmFonts;
+				// A text's, display's or entry's grid lists only the panel's own fonts, so the box offers it no other.
+				string[] fonts = _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])] is TextObject || _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])] is DataShape ? List.ListofPrizmFontsOld : List.ListofPrizmFonts;
 				//Load the fonts only if the combobox does not already hold them ...
 				if ((!(tsCmbx_FontName.Items.Count == fonts.Length)))
 				{
