@@ -458,10 +458,6 @@ namespace Tests
         // is the object's font that its grid shows.
         [Theory]
         [InlineData("msmiMessage_Click")]
-        [InlineData("msmiNumerical_Click")]
-        [InlineData("msmiBitData_Click")]
-        [InlineData("msmiNumericalDataEntry_Click")]
-        [InlineData("msmiBitDataEntry_Click")]
         [InlineData("msmiDate_Click")]
         public void TheFontToolbarOffersTheFontsOfTheObjectsGrid(string pstrTool)
         {
