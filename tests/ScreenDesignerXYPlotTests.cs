@@ -350,5 +350,35 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // On the second point of the second reference line, its X and Y maxima typed as values (Maximum X/Y left Max), in
+        // the rows either style's grid shows for the axes' data types (unsigned X, hex Y), show when the plot is selected
+        // again and are read back.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsReferencePointValuesAreKept(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.DataTypesy_axis = TagList._DataType[2];
+                grid.SelectRefline = xyPlotTypeList._Ref_Line_list[1];
+                grid.SelectReflinePoint = xyPlotTypeList._taglistBackupRefPoint[1];
+                grid = Edited(mdi);
+                System.Func<string, bool> shown = n => TypeDescriptor.GetProperties((object)grid)[n].IsBrowsable;
+                Assert.Equal(new[] { true, true }, new[] { shown("RefLineuiMaxValue_X"), shown("RefLinehMaxValue_Y") });
+                grid.RefLineuiMaxValue_X = 40u;
+                grid.RefLinehMaxValue_Y = "3C";
+                grid = Edited(mdi);
+                Assert.Equal(new object[] { 40u, "3C" }, new object[] { grid.RefLineuiMaxValue_X, grid.RefLinehMaxValue_Y });
+                var read = ReadBack((XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes));
+                Assert.Equal(new[] { 40.0, 60.0 }, new[] { read._tempRefLineHighLimitValue_X[1][1], read._tempRefLineHighLimitValue_Y[1][1] });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

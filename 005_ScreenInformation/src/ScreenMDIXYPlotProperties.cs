@@ -12,24 +12,27 @@ namespace ScreenInformation
     /// </summary>
     public partial class ScreenMDI : Form
     {
-        // The grid's limit fields of each data type (TagList._DataType order: unsigned, signed, hex, BCD, float).
+        // The grid's limit fields of each data type (TagList._DataType order: unsigned, signed, hex, BCD, float), and
+        // (4, 5) those of a reference point's X and Y maximum typed as a value.
         private static readonly string[][] XYPlotLimitNames = {
             new[] { "uiMinValue_X", "iMinValue_X", "hMinValue_X", "bMinValue_X", "fMinValue_X" },
             new[] { "uiMaxValue_X", "iMaxValue", "hMaxValue_X", "bMaxValue_X", "fMaxValue_X" },
             new[] { "uiMinValue_Y", "iMinValue_Y", "hMinValue_Y", "bMinValue_Y", "fMinValue_Y" },
-            new[] { "uiMaxValue_Y", "iMaxValueY", "hMaxValue_Y", "bMaxValue_Y", "fMaxValue_Y" } };
+            new[] { "uiMaxValue_Y", "iMaxValueY", "hMaxValue_Y", "bMaxValue_Y", "fMaxValue_Y" },
+            new[] { "RefLineuiMaxValue_X", "RefLineiMaxValue", "RefLinehMaxValue_X", "RefLinebMaxValue_X", "RefLinefMaxValue_X" },
+            new[] { "RefLineuiMaxValue_Y", "RefLineiMaxValueY", "RefLinehMaxValue_Y", "RefLinebMaxValue_Y", "RefLinefMaxValue_Y" } };
 
-        /// <summary>A limit of the data type into the grid's field for it; hex and BCD fields take hex text.</summary>
+        /// <summary>A limit of the data type into the grid's field for it; hex and BCD fields take hex text (a reference point's BCD field decimal).</summary>
         private static void SetXYPlotLimit(object pProp, int pLimit, int pDataType, double pValue)
         {
             var info = pProp.GetType().GetProperty(XYPlotLimitNames[pLimit][pDataType]);
-            info.SetValue(pProp, info.PropertyType == typeof(string) ? Microsoft.VisualBasic.Conversion.Hex((long)pValue) : Convert.ChangeType(pValue, info.PropertyType));
+            info.SetValue(pProp, info.PropertyType == typeof(string) && (pLimit < 4 || pDataType == 2) ? Microsoft.VisualBasic.Conversion.Hex((long)pValue) : Convert.ChangeType(pValue, info.PropertyType));
         }
 
         private static double GetXYPlotLimit(object pProp, int pLimit, int pDataType)
         {
             object value = pProp.GetType().GetProperty(XYPlotLimitNames[pLimit][pDataType]).GetValue(pProp);
-            return value is string ? Convert.ToInt64((string)value, 16) : Convert.ToDouble(value);
+            return value is string && (pLimit < 4 || pDataType == 2) ? Convert.ToInt64((string)value, 16) : Convert.ToDouble(value);
         }
 
         private string GetBitTagName(int pTagID)
@@ -77,6 +80,14 @@ namespace ScreenInformation
             if (strControl != null) pProp._Reference_Line_Control_Feature_TagName = strControl;
             if (pXY._tempReflineTagid_X[pLine][pPoint] != -1) pProp.TagName_RefLineX_Axis = this.GetTagName((int)pXY._tempReflineTagid_X[pLine][pPoint]);
             if (pXY._tempReflineTagid_Y[pLine][pPoint] != -1) pProp.TagName_RefLine_Y_Axis = this.GetTagName((int)pXY._tempReflineTagid_Y[pLine][pPoint]);
+            // The point's X and Y maxima typed as values, in the fields of the axes' data types (a value kept while the
+            // axis was signed shows without its sign in the unsigned, hex and BCD fields).
+            for (int i = 0; i < 2; i++)
+            {
+                int iType = Math.Min(i == 0 ? pXY._xyPlotstProperties._trendDataType : pXY._xyPlotstProperties._trendDataTypeY, (byte)4);
+                double dValue = (i == 0 ? pXY._tempRefLineHighLimitValue_X : pXY._tempRefLineHighLimitValue_Y)[pLine][pPoint];
+                SetXYPlotLimit(pProp, 4 + i, iType, iType == 1 || iType == 4 ? dValue : Math.Abs(dValue));
+            }
         }
 
         /// <summary>XY plots: loads the grid object of the plot's style from the shape at pIndex.</summary>
@@ -250,6 +261,10 @@ namespace ScreenInformation
                 xy.NoofPointinRefLinetemp = (byte[])xy.NoofPointinRefLinetemp.Clone();
                 xy.ReferenceLineMaximumX_temp_pointer = Array.ConvertAll(xy.ReferenceLineMaximumX_temp_pointer, p => (byte[])p.Clone());
                 xy.ReferenceLineMaximumY_temp_pointer = Array.ConvertAll(xy.ReferenceLineMaximumY_temp_pointer, p => (byte[])p.Clone());
+                xy._tempRefLineHighLimitValue_X = Array.ConvertAll(xy._tempRefLineHighLimitValue_X, p => (double[])p.Clone());
+                xy._tempRefLineHighLimitValue_Y = Array.ConvertAll(xy._tempRefLineHighLimitValue_Y, p => (double[])p.Clone());
+                xy._tempRefLineHighLimitValue_X[iLine][iPoint] = GetXYPlotLimit(prop, 4, iTypeX);
+                xy._tempRefLineHighLimitValue_Y[iLine][iPoint] = GetXYPlotLimit(prop, 5, iTypeY);
                 xy.ReferenceLineMaximumX_temp_pointer[iLine][iPoint] = (byte)(prop.RefLineMaximum_X == TagList._Max[1] ? 1 : 0);
                 xy.ReferenceLineMaximumY_temp_pointer[iLine][iPoint] = (byte)(prop.RefLineMaximum_Y == TagList._Max[1] ? 1 : 0);
                 xy._tempReflineTagid_X[iLine][iPoint] = xy.ReferenceLineMaximumX_temp_pointer[iLine][iPoint] == 1 ? this.GetTagID((string)prop.TagAddress_RefLineX_Axis) : -1;

@@ -172,15 +172,10 @@ namespace ScreenInformation
                 _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
                 i = GetShowHideIndex("Reference_Line_Control_Feature");
                 _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
-                // The point's X and Y tag rows, while its maximum is a tag (the address not on an IEC project).
-                i = GetShowHideIndex("TagName_RefLineX_Axis");
-                _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(RefLineMaximum_X == TagList._Max[1]), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
-                i = GetShowHideIndex("TagAddress_RefLineX_Axis");
-                _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(RefLineMaximum_X == TagList._Max[1] && !ClassList.CommonConstants.g_Support_IEC_Ladder), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
-                i = GetShowHideIndex("TagName_RefLine_Y_Axis");
-                _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(RefLineMaximum_Y == TagList._Max[1]), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
-                i = GetShowHideIndex("TagAddress_RefLine_Y_Axis");
-                _xyPlotPropProps[i] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[i], new BrowsableAttribute(RefLineMaximum_Y == TagList._Max[1] && !ClassList.CommonConstants.g_Support_IEC_Ladder), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+                // The point's X and Y rows: its tags while its maximum is a tag (the address not on an IEC project), else the
+                // value field of the axis' data type, as the data type rows show them.
+                ShowHideReferenceLineProperties(GetShowHideIndex("DataTypesx_axis"));
+                ShowHideReferenceLine_YProperties(GetShowHideIndex("DataTypesy_axis"));
 
                 // Label text and font visibility is decided by this method rather than here, so
                 // only Reference_Line_Label_Show itself is forced visible above.
