@@ -380,5 +380,27 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // A Style 1 plot whose X and Y tags were never set, the first XY plot grid of the program (the grids' shared tag
+        // list then holds the placeholder Carry bit, s0000, no register tag of the project), shows in its tag rows the
+        // first register tag, Language (S0001), the tag an edit of another row stores and shows.
+        [Fact]
+        public void AnXYPlotsUntouchedTagRowsShowTheTagItKeeps()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            SimpleList._simpleListTagName = new[] { "Carry bit" };
+            SimpleList._simpleListTagAddress = new[] { "s0000" };
+            var mdi = Plot("style1ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                Assert.Equal(new[] { "Language", "S0001", "Language", "S0001" }, new string[] { grid.TagName, grid.TagAddress, grid.TagName_Y, grid.TagAddress_Y });
+                grid.NoofXGrids = (byte)4;
+                grid = Edited(mdi);
+                Assert.Equal(new[] { "Language", "S0001", "Language", "S0001" }, new string[] { grid.TagName, grid.TagAddress, grid.TagName_Y, grid.TagAddress_Y });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

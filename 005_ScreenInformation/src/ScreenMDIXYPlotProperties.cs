@@ -119,9 +119,10 @@ namespace ScreenInformation
             prop.BottomRight = xy.ShapeBR;
             prop.Size = xy.ShapeSize;
 
-            // The tags first: their size decides the data types and ranges the grid accepts.
-            if (xy.Tagid[0] != -1) prop.TagName = this.GetTagName(xy.Tagid[0]);
-            if (xy.Tagid_Y[0] != -1) prop.TagName_Y = this.GetTagName(xy.Tagid_Y[0]);
+            // The tags first: their size decides the data types and ranges the grid accepts. A plot with no tag yet shows
+            // the first tag (GetTagName's for -1), the one its grid stores at an edit.
+            prop.TagName = this.GetTagName(xy.Tagid[0]);
+            prop.TagName_Y = this.GetTagName(xy.Tagid_Y[0]);
             byte[] dataTypes = { xy._xyPlotstProperties._trendDataType, xy._xyPlotstProperties._trendDataTypeY };
             prop.DataTypesx_axis = TagList._DataType[Math.Min(dataTypes[0], (byte)4)];
             prop.DataTypesy_axis = TagList._DataType[Math.Min(dataTypes[1], (byte)4)];
