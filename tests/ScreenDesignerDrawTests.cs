@@ -475,5 +475,25 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // A real-time or historical trend's label (ShowLabel Yes) is drawn in the TrendLabelFont its grid sets.
+        [Theory]
+        [InlineData("msmiRealTimeTrend_Click")]
+        [InlineData("msmiHistoricalTrend_Click")]
+        public void ATrendsLabelIsDrawnInTheFontItsGridSets(string pstrTool)
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape trend = Draw(mdi, pstrTool);
+                Grid(mdi).ShowLabel = "Yes";
+                Edited(mdi);
+                int small = Pixels(trend, System.Drawing.Color.Black);
+                Grid(mdi).TrendLabelFont = new System.Drawing.Font("DejaVu Sans", 24f, System.Drawing.FontStyle.Bold);
+                Edited(mdi);
+                Assert.True(Pixels(trend, System.Drawing.Color.Black) > small + 200);
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

@@ -90,5 +90,11 @@ namespace ClassList
             string label = CommonConstants.UShortArrayToString(LabelTextChar[Math.Min(SimulationIndex, LabelTextChar.Length - 1)]);
             return label != "" ? label : ShapeName;
         }
+
+        /// <summary>The label font picked in the grid; the default font until one is picked.</summary>
+        protected override Font DisplayFont()
+        {
+            return TrendLblMappedFont ?? base.DisplayFont();
+        }
     }
 }
