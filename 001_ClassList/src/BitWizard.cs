@@ -445,14 +445,14 @@ namespace ClassList
 		{
 			DataRow ShapeFrameInfo_Row = ShapeFrameInfo.NewRow();
 			ShapeFrameInfo_Row["ObjID"] = ObjectID;
-			ShapeFrameInfo_Row["FrmAlignVal"] = OnTextFrameAlignmentValue;
+			ShapeFrameInfo_Row["FrmAlignVal"] = (byte)OnTextFrameAlignment;
 			ShapeFrameInfo_Row["FrmWidth"] = OnTextFrameWidth;
 			ShapeFrameInfo_Row["BRColr"] = GetColorIndex(OnTextBottomRightColor);
 			ShapeFrameInfo_Row["TLColr"] = GetColorIndex(OnTextTopLeftColor);
 			ShapeFrameInfo_Row["BLColr"] = GetColorIndex(OnTextBottomLeftColor);
 			ShapeFrameInfo_Row["TRColr"] = GetColorIndex(OnTextTopRightColor);
 			ShapeFrameInfo_Row["ShpLineColr"] = GetColorIndex(ShapeLineColor);
-			ShapeFrameInfo_Row["OffFrmAlignVal"] = OffTextFrameAlignmentValue;
+			ShapeFrameInfo_Row["OffFrmAlignVal"] = (byte)OffTextFrameAlignment;
 			ShapeFrameInfo_Row["OffFrmWidth"] = OffTextFrameWidth;
 			ShapeFrameInfo_Row["OffBRColr"] = GetColorIndex(OffTextBottomRightColor);
 			ShapeFrameInfo_Row["OffTLColr"] = GetColorIndex(OffTextTopLeftColor);

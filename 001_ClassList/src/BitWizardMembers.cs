@@ -601,14 +601,14 @@ namespace ClassList
             System.Data.DataRow frame = FindRow(pObjectSet, "FrameInfo", pObjID);
             if (frame != null)
             {
-                _bwOnTextFrameAlignmentValue = Byte(frame, "FrmAlignVal");
+                _bwOnTextFrameAlignment = (FrameAlignment)Byte(frame, "FrmAlignVal");
                 _bwOnTextFrameWidth = Byte(frame, "FrmWidth");
                 _bwOnTextBottomRightColor = PaletteColor(Byte(frame, "BRColr"));
                 _bwOnTextTopLeftColor = PaletteColor(Byte(frame, "TLColr"));
                 _bwOnTextBottomLeftColor = PaletteColor(Byte(frame, "BLColr"));
                 _bwOnTextTopRightColor = PaletteColor(Byte(frame, "TRColr"));
                 _shapeLineColor = PaletteColor(Byte(frame, "ShpLineColr"));
-                _bwOffTextFrameAlignmentValue = Byte(frame, "OffFrmAlignVal");
+                _bwOffTextFrameAlignment = (FrameAlignment)Byte(frame, "OffFrmAlignVal");
                 _bwOffTextFrameWidth = Byte(frame, "OffFrmWidth");
                 _bwOffTextBottomRightColor = PaletteColor(Byte(frame, "OffBRColr"));
                 _bwOffTextTopLeftColor = PaletteColor(Byte(frame, "OffTLColr"));
