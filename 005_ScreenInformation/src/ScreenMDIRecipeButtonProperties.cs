@@ -47,6 +47,32 @@ namespace ScreenInformation
             objProp.OffTextBgColorValue = GetPaletteColor(objButton.OffTextInfo._txtinfoLblTxtBgColIndex);
             objProp.OffTextColorValue = GetPaletteColor(objButton.OffTextInfo._txtinfoTxtColIndex);
             objProp.OffTextFont = objButton.OffTextMappedFont;
+            // The button style (which shows the pattern, border and frame rows), those rows and the feedback tag (one of
+            // the bit tags, the first while none is kept), as the other buttons' getters show them.
+            objProp.ButtonStyle = this.GetButtonStyle(objButton.ButtonStyle);
+            objProp.OnTextPattern = objButton.OnTextInfo._txtinfoLblTxtPatternIndex.ToString();
+            objProp.OnTextPatternColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.OnTextBorderStyle = objButton.OnTextBorderStyle;
+            objProp.OnTextTopLeftColorValue = objButton.OnTextTopLeftColor;
+            objProp.OnTextBottamRightColorValue = objButton.OnTextBottomRightColor;
+            objProp.OnTextTopRightColorValue = objButton.OnTextTopRightColor;
+            objProp.OnTextBottamLeftColorValue = objButton.OnTextBottomLeftColor;
+            objProp.OnTextFrameAlligment = List.FrameAlignment[(int)Convert.ToByte(objButton.OnTextFrameAlignment)];
+            objProp.OnTextFrameWidth = objButton.OnTextFrameWidth;
+            objProp.BorderColorValue = objButton.ShapeLineColor;
+            objProp.OffTextPattren = objButton.OffTextInfo._txtinfoLblTxtPatternIndex.ToString();
+            objProp.OffTextPattrenColorValue = GetPaletteColor(objButton.OffTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.OffTextBorderStyle = objButton.OffTextBorderStyle;
+            objProp.OffTextTopLeftColorValue = objButton.OffTextTopLeftColor;
+            objProp.OffTextBottamRightColorValue = objButton.OffTextBottomRightColor;
+            objProp.OffTextTopRightColorValue = objButton.OffTextTopRightColor;
+            objProp.OffTextBottamLeftColorValue = objButton.OffTextBottomLeftColor;
+            objProp.OffTextFrameAllignment = List.FrameAlignment[(int)Convert.ToByte(objButton.OffTextFrameAlignment)];
+            objProp.OffTextFrameWidth = objButton.OffTextFrameWidth;
+            objProp.UpdateTagBrowserList(this._screenMDIBitTagInformation);
+            objProp.TagAddress = ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[0])._TagAddress;
+            if (objButton.ShapeIdirectAddressTagID != -1)
+                objProp.TagAddress = ProjectTagInformation.GetTag(this._screenMDIProjectID, objButton.ShapeIdirectAddressTagID)._TagAddress;
 
             // The grid starts on the first tags of its lists; a button whose task has its tags shows them.
             List<int> lstPressTaskIDList = objButton.GetPressTaskIDList();
@@ -84,6 +110,8 @@ namespace ScreenInformation
             BitWizard.TextInfo objOnTextInfo = objButton.OnTextInfo;
             objOnTextInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(objProp.OnTextBackgroundColorValue);
             objOnTextInfo._txtinfoTxtColIndex = this.GetColorIndex(objProp.OnTextColorValue);
+            CommonConstants.SetPatternIndex(objProp.OnTextPattern, ref objOnTextInfo._txtinfoLblTxtPatternIndex);
+            objOnTextInfo._txtinfoLblTxtPatternColIndex = this.GetColorIndex(objProp.OnTextPatternColorValue);
             objButton.OnTextInfo = objOnTextInfo;
             objButton.OnTextMappedFont = objProp.OnTextFont;
             objButton.FBTag = objProp.FeedbackTag == List._listOfBoolValues[Convert.ToByte(BoolValues.Yes)];
@@ -91,8 +119,27 @@ namespace ScreenInformation
             BitWizard.TextInfo objOffTextInfo = objButton.OffTextInfo;
             objOffTextInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(objProp.OffTextBgColorValue);
             objOffTextInfo._txtinfoTxtColIndex = this.GetColorIndex(objProp.OffTextColorValue);
+            CommonConstants.SetPatternIndex(objProp.OffTextPattren, ref objOffTextInfo._txtinfoLblTxtPatternIndex);
+            objOffTextInfo._txtinfoLblTxtPatternColIndex = this.GetColorIndex(objProp.OffTextPattrenColorValue);
             objButton.OffTextInfo = objOffTextInfo;
             objButton.OffTextMappedFont = objProp.OffTextFont;
+            objButton.ButtonStyle = this.SetButtonStyle(objProp.ButtonStyle);
+            objButton.OnTextBorderStyle = objProp.OnTextBorderStyle;
+            objButton.OnTextTopLeftColor = objProp.OnTextTopLeftColorValue;
+            objButton.OnTextBottomRightColor = objProp.OnTextBottamRightColorValue;
+            objButton.OnTextTopRightColor = objProp.OnTextTopRightColorValue;
+            objButton.OnTextBottomLeftColor = objProp.OnTextBottamLeftColorValue;
+            objButton.OnTextFrameAlignment = objProp.OnTextFrameAlligment == List.FrameAlignment[0] ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner;
+            objButton.OnTextFrameWidth = objProp.OnTextFrameWidth;
+            objButton.ShapeLineColor = objProp.BorderColorValue;
+            objButton.OffTextBorderStyle = objProp.OffTextBorderStyle;
+            objButton.OffTextTopLeftColor = objProp.OffTextTopLeftColorValue;
+            objButton.OffTextBottomRightColor = objProp.OffTextBottamRightColorValue;
+            objButton.OffTextTopRightColor = objProp.OffTextTopRightColorValue;
+            objButton.OffTextBottomLeftColor = objProp.OffTextBottamLeftColorValue;
+            objButton.OffTextFrameAlignment = objProp.OffTextFrameAllignment == List.FrameAlignment[0] ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner;
+            objButton.OffTextFrameWidth = objProp.OffTextFrameWidth;
+            objButton.ShapeIdirectAddressTagID = objButton.FBTag ? this.GetTagTagId(objProp.TagAddress, true) : -1;
 
             int iTaskID = objButton.GetPressTaskIDList()[0];
             // A tag its list offered none of and none typed yet is still none (-1).
