@@ -167,15 +167,10 @@ namespace ScreenInformation
                 index = GetShowHideIndex("Reference_Line_Control_Feature");
                 _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
-                // The point's X and Y tag rows, while its maximum is a tag (the address not on an IEC project).
-                index = GetShowHideIndex("TagName_RefLineX_Axis");
-                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_X == TagList._Max[1]), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
-                index = GetShowHideIndex("TagAddress_RefLineX_Axis");
-                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_X == TagList._Max[1] && !CommonConstants.g_Support_IEC_Ladder), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
-                index = GetShowHideIndex("TagName_RefLine_Y_Axis");
-                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_Y == TagList._Max[1]), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
-                index = GetShowHideIndex("TagAddress_RefLine_Y_Axis");
-                _xyPlotPropProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _xyPlotPropGlobalizedProps[index], new Attribute[] { new BrowsableAttribute(RefLineMaximum_Y == TagList._Max[1] && !CommonConstants.g_Support_IEC_Ladder), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                // The point's X and Y rows: its tags while its maximum is a tag (the address not on an IEC project), else the
+                // value field of the axis' data type, as the data type rows show them.
+                ShowHideReferenceLineProperties(GetShowHideIndex("DataTypesx_axis"));
+                ShowHideReferenceLine_YProperties(GetShowHideIndex("DataTypesy_axis"));
 
                 // The helpers run last so they can override any entries they share with this
                 // method. The label helper runs before the control-feature helper, and that order
