@@ -277,7 +277,8 @@ namespace ScreenInformation
 			
 			if (pPrizmFontName) {
 				// A text's, display's or entry's grid lists only the panel's own fonts, so the box offers it no other.
-				string[] fonts = _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])] is TextObject || _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])] is DataShape ? List.ListofPrizmFontsOld : List.ListofPrizmFonts;
+				Shape selected = (Shape) _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])];
+				string[] fonts = selected is TextObject || selected is DataShape ? List.ListofPrizmFontsOld : List.ListofPrizmFonts;
 				//Load the fonts only if the combobox does not already hold them ...
 				if ((!(tsCmbx_FontName.Items.Count == fonts.Length)))
 				{
@@ -294,7 +295,7 @@ namespace ScreenInformation
 					tsCmbx_FontName.Tag = false;
 					
 					//Select the font of the selected shape.
-					tsCmbx_FontName.SelectedIndex = (int) ((Shape) _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])]).ShapeFont < fonts.Length ? (int) ((Shape) _screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[0])]).ShapeFont : -1;
+					tsCmbx_FontName.SelectedIndex = (int) selected.ShapeFont < fonts.Length ? (int) selected.ShapeFont : -1;
 					
 					tsCmbx_FontName.Tag = true;
 					_screenMDIRefreshProperties = true;
