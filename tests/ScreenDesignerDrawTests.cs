@@ -495,5 +495,23 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // Issue 150 item 2: a real-time or historical trend's label (ShowLabel Yes) is drawn in the LabelColor its grid sets.
+        [Theory]
+        [InlineData("msmiRealTimeTrend_Click")]
+        [InlineData("msmiHistoricalTrend_Click")]
+        public void ATrendsLabelIsDrawnInItsLabelColor(string pstrTool)
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Shape trend = Draw(mdi, pstrTool);
+                Grid(mdi).ShowLabel = "Yes";
+                Grid(mdi).LabelColor = "12";
+                Edited(mdi);
+                Assert.NotEqual(0, Pixels(trend, Palette(12)));
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
     }
 }

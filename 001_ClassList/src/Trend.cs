@@ -77,10 +77,11 @@ namespace ClassList
                 TrendLblMappedFont = new Font(TrendLblFontName, TrendLblFontSize, TrendLblFontStyle);
         }
 
-        /// <summary>Drawn on the background colour its grid sets: the record's palette index.</summary>
+        /// <summary>Drawn on the background colour its grid sets, its label in its LabelColor: the record's palette indices.</summary>
         public override void Draw(Graphics pG)
         {
             _shapeFillColor = PaletteColor(_shapeEV3Shape._BGColor);
+            _shapeTextColor = PaletteColor(LabelColor);
             base.Draw(pG);
         }
 
