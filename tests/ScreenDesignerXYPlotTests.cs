@@ -402,5 +402,30 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 150 item 3: the control feature's TagAddress row of either style lists the bit addresses, and the bit tag
+        // picked there is the one the plot keeps.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsControlFeatureTagAddressRowTakesABitAddress(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "B0001", _TagName = "BitA", _NoOfBytes = 0, _TagType = 0 });
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "B0002", _TagName = "BitB", _NoOfBytes = 0, _TagType = 0 });
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.Reference_Line_Control_Feature = List._listOfBoolValues[1];
+                grid = Edited(mdi);
+                var row = TypeDescriptor.GetProperties((object)grid)["_Reference_Line_Control_Feature_TagAddress"];
+                row.SetValue(grid, row.Converter.GetStandardValues().Cast<string>().Single(a => a == "B0002"));
+                grid = Edited(mdi);
+                Assert.Equal(new[] { "BitB", "B0002" }, new string[] { grid._Reference_Line_Control_Feature_TagName, grid._Reference_Line_Control_Feature_TagAddress });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

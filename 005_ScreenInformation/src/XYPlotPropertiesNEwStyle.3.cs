@@ -343,7 +343,7 @@ namespace ScreenInformation
         [GlobalizedCategoryDescriptor("dscTagAddress"),
         GlobalizedCategory("RefLineAttributes"),
         MergableProperty(false),
-        TypeConverter(typeof(TagListAddressConverter))]
+        TypeConverter(typeof(CoilDispDataTagListAddressConverter))]
         public String _Reference_Line_Control_Feature_TagAddress
         {
             get { return (_reference_line_control_feature_Tagaddress); }
@@ -382,12 +382,10 @@ namespace ScreenInformation
                 if (index == -1)
                 {
                     _reference_line_control_feature_Tagaddress = DisplayDataList.CoilTagAddress.GetValue(0).ToString();
-                    // The name comes from CoilInterlockTagName at the same index, not from
-                    // CoilTagName as in the name setter.
-                    _reference_line_control_feature_TagName = DisplayDataList.CoilInterlockTagName.GetValue(0).ToString();
+                    _reference_line_control_feature_TagName = DisplayDataList.CoilTagName.GetValue(0).ToString();
                 }
                 else
-                    _reference_line_control_feature_TagName = DisplayDataList.CoilInterlockTagName.GetValue(index).ToString();
+                    _reference_line_control_feature_TagName = DisplayDataList.CoilTagName.GetValue(index).ToString();
             }
         }
         #endregion

@@ -307,7 +307,7 @@ namespace ScreenInformation
             }
         }
 
-        [System.ComponentModel.TypeConverterAttribute(typeof(TagListAddressConverter)),
+        [System.ComponentModel.TypeConverterAttribute(typeof(CoilDispDataTagListAddressConverter)),
         GlobalizedCategoryAttribute("RefLineAttributes"),
         System.ComponentModel.MergableProperty(false),
         GlobalizedCategoryDescriptor("dscTagAddress")]
@@ -351,12 +351,10 @@ namespace ScreenInformation
                 if (tagIndex == -1)
                 {
                     _reference_line_control_feature_Tagaddress = DisplayDataList.CoilTagAddress.GetValue(0).ToString();
-                    // The name comes from CoilInterlockTagName, not CoilTagName, at the same index
-                    // as the address.
-                    _reference_line_control_feature_TagName = DisplayDataList.CoilInterlockTagName.GetValue(0).ToString();
+                    _reference_line_control_feature_TagName = DisplayDataList.CoilTagName.GetValue(0).ToString();
                 }
                 else
-                    _reference_line_control_feature_TagName = DisplayDataList.CoilInterlockTagName.GetValue(tagIndex).ToString();
+                    _reference_line_control_feature_TagName = DisplayDataList.CoilTagName.GetValue(tagIndex).ToString();
             }
         }
 
