@@ -478,5 +478,33 @@ namespace Tests
                 });
             Assert.Equal(new[] { 4, 2 }, counts);
         }
+
+        // Issue 151: group 1 of either logger set to log every 15 s from 08:00 to 09:30, the Number of Groups raised
+        // and lowered while it is shown; group 1 clicked again shows its own times.
+        [Fact]
+        public void AShownGroupsLogTimesAreKeptThroughAGroupCountChange()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9375;
+            AddRegister("D0000", "L1");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var main = new PrizmMDI())
+                foreach (string strMenu in new[] { "Data logger>Data logger", "Data logger>External data logger" })
+                    Item(main, strMenu, f =>
+                    {
+                        var logger = f.Controls[0];
+                        AddGroupWithFirstTag(logger);
+                        Get<DateTimePicker>(logger, "dtpDataLogger_LogEvery").Text = "00:00:15";
+                        Get<DateTimePicker>(logger, "dtpDataLogger_LogStart").Text = "08:00:00";
+                        Get<DateTimePicker>(logger, "dtpDataLogger_LogStop").Text = "09:30:00";
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 3;
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 0;
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 2;
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 0;
+                        foreach (string strPicker in new[] { "dtpDataLogger_LogEvery", "dtpDataLogger_LogStart", "dtpDataLogger_LogStop" })
+                            shown.Add(Get<DateTimePicker>(logger, strPicker).Value.ToString("HH:mm:ss"));
+                    });
+            Assert.Equal(new[] { "00:00:15", "08:00:00", "09:30:00", "00:00:15", "08:00:00", "09:30:00" }, shown);
+        }
     }
 }

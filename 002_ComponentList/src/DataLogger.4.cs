@@ -326,15 +326,6 @@ namespace ComponentList
                     }
                 }
             }
-            // iMaxGroupsin1Product stays 0 here, so this branch always disables the group box and
-            // resets the group defaults.
-            if (lbDataLogger_Groups.SelectedIndex < 0 || iMaxGroupsin1Product == 0)
-            {
-                this.gbDataLogger_Groups.Enabled = false;
-                DefaultValueofGroups();
-            }
-            else this.gbDataLogger_Groups.Enabled = true;
-
             if (nudDataLogger_NoofGroups.Value > 0)
             {
                 lbDataLogger_Groups.Enabled = true;
@@ -353,6 +344,16 @@ namespace ComponentList
                 lbDataLogger_Groups.Items.Clear();
                 DefaultValueofGroups();
             }
+
+            // iMaxGroupsin1Product stays 0 here, so this branch always disables the group box and
+            // resets the group defaults, once the refilled list has no selection for the
+            // time pickers' handlers to write them into.
+            if (lbDataLogger_Groups.SelectedIndex < 0 || iMaxGroupsin1Product == 0)
+            {
+                this.gbDataLogger_Groups.Enabled = false;
+                DefaultValueofGroups();
+            }
+            else this.gbDataLogger_Groups.Enabled = true;
 
             // Growing adds groups with default logging and print properties until the lists
             // reach the count, so a typed jump of several adds each of them.

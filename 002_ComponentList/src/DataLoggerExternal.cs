@@ -3263,17 +3263,6 @@ namespace ComponentList
                     }
                 }
             }
-            // index is always 0, so the group box is always disabled and reset here. A later group
-            // click enables it.
-            if ((this.lbDataLogger_Groups.SelectedIndex < 0) || (index == 0))
-            {
-                this.gbDataLogger_Groups.Enabled = false;
-                this.DefaultValueofGroups();
-            }
-            else
-            {
-                this.gbDataLogger_Groups.Enabled = true;
-            }
             if (this.nudDataLogger_NoofGroups.Value > 0M)
             {
                 this.lbDataLogger_Groups.Enabled = true;
@@ -3289,6 +3278,18 @@ namespace ComponentList
                 this.lbDataLogger_Groups.Enabled = false;
                 this.lbDataLogger_Groups.Items.Clear();
                 this.DefaultValueofGroups();
+            }
+            // index is always 0, so the group box is always disabled and reset here. A later group
+            // click enables it. The refilled list has no selection, so the time pickers' handlers
+            // write the defaults into no group.
+            if ((this.lbDataLogger_Groups.SelectedIndex < 0) || (index == 0))
+            {
+                this.gbDataLogger_Groups.Enabled = false;
+                this.DefaultValueofGroups();
+            }
+            else
+            {
+                this.gbDataLogger_Groups.Enabled = true;
             }
             // One group is added per pass until the list reaches the count, so a typed jump of several adds each of them.
             while (this.nudDataLogger_NoofGroups.Value > this._LogGrpinfo.Count)
