@@ -1483,5 +1483,23 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 150: a bit data entry and a bit display left as drawn paint, and keep, the Off and On texts their grids show.
+        [Fact]
+        public void ABitEntryAndABitDisplayLeftAsDrawnKeepTheOnAndOffTextsTheirGridsShow()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var entry = Assert.IsType<CoilDataEntry>(Draw(mdi, "msmiBitDataEntry_Click"));
+                DialogDriver.Run(mdi, "msmiBitData_Click");
+                Drag(mdi.MdiChildren[0], 170, 200);
+                var display = Assert.IsType<CoilDisplayData>(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>().Last());
+                System.Func<CoilDisplayData, string> texts = s => typeof(Rectangular).GetMethod("DisplayText", ALL).Invoke(s, null) + "/" + System.Text.Encoding.ASCII.GetString(s.OnText) + "/" + s.SizeOfOffText + s.SizeOfOnText;
+                Assert.Equal(new[] { "Off/On/32", "Off/On/32" }, new[] { texts(entry), texts(display) });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
