@@ -1483,5 +1483,55 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 149: a rectangle, a polyline, a rectangle and a polygon drawn on a new screen are taken away by Undo one at a
+        // time, last drawn first (each polyline or polygon as one step), and put back by Redo, each once and in its place.
+        [Fact]
+        public void DrawnPolylinesAndPolygonsAreUndoneAndRedoneObjectByObject()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiRectangle_Click");
+                System.Action<string, MouseButtons, int, int, int> mouse = (step, button, clicks, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, clicks, x, y, 0) });
+                // Each object's kind and box, in the screen's order.
+                System.Func<string[]> places = () => mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>()
+                    .Select(s => s.GetType().Name + " " + s.ShapeTL + " " + s.ShapeBR).ToArray();
+                var drawn = new System.Collections.Generic.List<string[]> { places() };
+                foreach (var (tool, top) in new[] { ("msmiRectangle_Click", 20), ("msmiPolyline_Click", 80), ("msmiRectangle_Click", 180), ("msmiPolygon_Click", 240) })
+                {
+                    DialogDriver.Run(mdi, tool);
+                    if (tool == "msmiRectangle_Click")
+                    {
+                        mouse("OnMouseDown", MouseButtons.Left, 1, 40, top);
+                        mouse("OnMouseMove", MouseButtons.Left, 0, 140, top + 40);
+                        mouse("OnMouseUp", MouseButtons.Left, 1, 140, top + 40);
+                    }
+                    else
+                        foreach (var (x, y, clicks) in new[] { (300, top, 1), (400, top, 1), (350, top + 60, 2) })
+                            for (int c = 1; c <= clicks; c++)
+                            {
+                                mouse("OnMouseMove", MouseButtons.None, 0, x, y);
+                                mouse("OnMouseDown", MouseButtons.Left, c, x, y);
+                                if (c == 2)
+                                    typeof(Control).GetMethod("OnDoubleClick", ALL).Invoke(form, new object[] { System.EventArgs.Empty });
+                                mouse("OnMouseUp", MouseButtons.Left, c, x, y);
+                            }
+                    drawn.Add(places());
+                }
+                for (int i = 3; i >= 0; i--)
+                {
+                    DialogDriver.Run(mdi, "msmiUndo_Click");
+                    Assert.Equal(drawn[i], places());
+                }
+                for (int i = 1; i <= 4; i++)
+                {
+                    DialogDriver.Run(mdi, "msmiRedo_Click");
+                    Assert.Equal(drawn[i], places());
+                }
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -798,25 +798,16 @@ namespace ClassList
         }
 
         /// <summary>
-        /// On a popup screen without bars, the added shape is recorded from the second-to-last
-        /// slot, because the last slot is kept for another shape. This needs at least two shapes,
-        /// or the index is -1 and throws.
+        /// The shape UndoAddAction takes away (the first selected: UndoAction selects the one the
+        /// action added) is recorded for redo, to be put back once.
         /// </summary>
         private void RedoPushAddAction()
         {
             ArrayList arrActionStackObject = new ArrayList();
 
-            if (_screenShapes.Count > 0)
+            if (_screenSelectedShapes.Count > 0)
             {
-                if (_screenType == (int)ClassList.ScreenType.PopUpScreenWithoutBars)
-                {
-                    arrActionStackObject.Add(_screenShapes[_screenShapes.Count - 2]);
-                }
-                else
-                {
-                    arrActionStackObject.Add(_screenShapes[_screenShapes.Count - 1]);
-                }
-                // Only the single added shape is stored, not its index.
+                arrActionStackObject.Add(_screenShapes[Convert.ToInt32(_screenSelectedShapes[0])]);
                 _screenRedoActionStack.PushAction(ActionID.Add, arrActionStackObject);
             }
         }

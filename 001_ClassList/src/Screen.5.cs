@@ -633,7 +633,9 @@ namespace ClassList
             // iCount must index a PolyLine in _screenShapes, or the casts throw
             // InvalidCastException. Animation settings are copied only when that animation is
             // enabled on the polyline. Otherwise the group keeps its own values. The passed group
-            // is changed in place and also returned.
+            // is changed in place and also returned. The group is the polyline's own shape, with
+            // its ObjectID (by which undo finds it).
+            tempGroup.ObjectID = ((PolyLine)this._screenShapes[iCount]).ObjectID;
             if (((PolyLine)this._screenShapes[iCount]).ColorAnimation)
             {
                 tempGroup.ColorAnimation = ((PolyLine)this._screenShapes[iCount]).ColorAnimation;

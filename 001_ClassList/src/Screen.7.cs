@@ -266,8 +266,9 @@ namespace ClassList
                 // temporary editing group.
                 Screen_DoubleClick();
                 // The recursive call removed the polyline and appended its group at the end, so
-                // the last shape index is the group that stays selected.
+                // the last shape index is the group that stays selected; its drawing is undone as one addition.
                 _screenSelectedShapes.Add(_screenShapes.Count - 1);
+                _screenUndoActionStack.PushAction(ActionID.Add, new ArrayList { _screenShapes[_screenShapes.Count - 1] });
                 CommonConstants.DRAWOPERATION = DrawingOperations.SELECTING;
             }
             else if (CommonConstants.DRAWOBJECT == DrawingObjects.POLYGON)
@@ -283,8 +284,9 @@ namespace ClassList
 
                 _screenNewPolygon = true;
                 // Recurses once with DRAWOBJECT reset, so the finished polygon is turned into its
-                // temporary editing group.
+                // temporary editing group, appended at the end; its drawing is undone as one addition.
                 Screen_DoubleClick();
+                _screenUndoActionStack.PushAction(ActionID.Add, new ArrayList { _screenShapes[_screenShapes.Count - 1] });
             }
 
             else if (_screenSelectedShapes.Count > 0)

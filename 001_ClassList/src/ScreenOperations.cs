@@ -305,7 +305,8 @@ namespace ClassList
 
         /// <summary>
         /// Mouse up while drawing: the new shape gets its final corners (at least its minimum
-        /// size) and its record size, and the addition is recorded for undo.
+        /// size) and its record size, and the addition is recorded for undo (a polyline's or polygon's
+        /// when it ends, in Screen_DoubleClick).
         /// </summary>
         private void FinishShapeDrawing(object sender, MouseEventArgs e)
         {

@@ -211,6 +211,7 @@ namespace ClassList
             poly.ShapeBrushValue = group.ShapeBrushValue;
             poly.ShapePatternColor = group.ShapePatternColor;
             poly._shapeZLevel = group._shapeZLevel;
+            poly.ObjectID = group.ObjectID;
             _screenShapes[index] = poly;
             DirtyFlag = true;
         }
