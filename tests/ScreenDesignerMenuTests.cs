@@ -466,5 +466,28 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 149: each button the designer's Draw toolbar offers (the selector aside) picks a tool to draw with; the Dot
+        // button, which draws nothing, is off.
+        [Fact]
+        public void EachButtonTheDrawToolbarOffersPicksATool()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                var pickedNothing = new System.Collections.Generic.List<string>();
+                foreach (var button in Field<ToolStrip>(mdi, "tsDraw").Items.OfType<ToolStripButton>().Where(b => b.Enabled && b.Available && b.Name != "tsbSelector"))
+                {
+                    CommonConstants.DRAWOBJECT = DrawingObjects.NOOBJECT;
+                    button.PerformClick();
+                    if (CommonConstants.DRAWOBJECT == DrawingObjects.NOOBJECT)
+                        pickedNothing.Add(button.Name);
+                }
+                DialogDriver.Run(mdi, "tsbSelector_Click");
+                Assert.Empty(pickedNothing);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -125,9 +125,9 @@ namespace ScreenInformation
             // off until enabled elsewhere.
             tsmiTextDataEntry.Enabled = false;
             msmiTextDataEntry.Enabled = false;
-            // No code of the project draws a thumbwheel switch or a scale: they are off for every model, and so in the
+            // No code of the project draws a dot, a thumbwheel switch or a scale: they are off for every model, and so in the
             // designer alone, which has no model.
-            msmiThumbwheelSwitch.Enabled = tsbThumbwheelSwitch.Enabled = msmiScale.Enabled = tsbScale.Enabled = false;
+            msmiThumbwheelSwitch.Enabled = tsbThumbwheelSwitch.Enabled = msmiScale.Enabled = tsbScale.Enabled = tsbDot.Enabled = false;
             // No object of the project is a slider, dropdown list, radio buttons or selection box, so the
             // Draw menu does not offer them, as the screen's right-click menu does not.
             msmiSlider.Visible = msmiDropdownList.Visible = msmiRadioButtons.Visible = msmiSelectionBox.Visible = false;
