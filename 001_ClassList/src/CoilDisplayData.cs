@@ -10,10 +10,11 @@ namespace ClassList
     [Serializable]
     public partial class CoilDisplayData : DataShape
     {
-        public byte SizeOfOnText;
-        public byte SizeOfOffText;
-        public byte[] OnText = new byte[0];
-        public byte[] OffText = new byte[0];
+        // A new one has the texts its grid shows for an empty text, so one left as drawn paints and keeps them.
+        public byte SizeOfOnText = 2;
+        public byte SizeOfOffText = 3;
+        public byte[] OnText = System.Text.Encoding.ASCII.GetBytes("On");
+        public byte[] OffText = System.Text.Encoding.ASCII.GetBytes("Off");
 
         protected override string DisplayText()
         {

@@ -78,11 +78,6 @@ namespace ScreenInformation
             _screenMDICoilDataEntProp.TextColorValue = Color.FromArgb(ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex]  as Shape).ShapeFgColor, 0], ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 1], ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 2]);
             _screenMDICoilDataEntProp.OnText = asciiEncoding.GetString(((CoilDataEntry)_screenMDIObjectList[pIndex]).OnText);
             _screenMDICoilDataEntProp.OffText = asciiEncoding.GetString(((CoilDataEntry)_screenMDIObjectList[pIndex]).OffText);
-            // A new one keeps the texts its grid shows (its setters' "On" and "Off"), as a new button does.
-            ((CoilDataEntry)_screenMDIObjectList[pIndex]).SizeOfOnText = Convert.ToByte(_screenMDICoilDataEntProp.OnText.Length);
-            ((CoilDataEntry)_screenMDIObjectList[pIndex]).SizeOfOffText = Convert.ToByte(_screenMDICoilDataEntProp.OffText.Length);
-            ((CoilDataEntry)_screenMDIObjectList[pIndex]).OnText = asciiEncoding.GetBytes(_screenMDICoilDataEntProp.OnText);
-            ((CoilDataEntry)_screenMDIObjectList[pIndex]).OffText = asciiEncoding.GetBytes(_screenMDICoilDataEntProp.OffText);
             _screenMDICoilDataEntProp.Border = DisplayDataList.ListofBorders[(_screenMDIObjectList[pIndex] as Shape).ShapeBorder];
             _screenMDICoilDataEntProp.Font = List.ListofPrizmFonts[(_screenMDIObjectList[pIndex] as Shape).ShapeFont];
             // The bool becomes 0 or 1 to pick the matching entry of _listOfBoolValues.
@@ -193,11 +188,6 @@ namespace ScreenInformation
             _screenMDICoilDispDataProp.TextColorValue = Color.FromArgb(ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 0], ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 1], ProductDataInfo.ColorArray[(_screenMDIObjectList[pIndex] as Shape).ShapeFgColor, 2]);
             _screenMDICoilDispDataProp.OnText = asciiEncoding.GetString(((CoilDisplayData)_screenMDIObjectList[pIndex]).OnText);
             _screenMDICoilDispDataProp.OffText = asciiEncoding.GetString(((CoilDisplayData)_screenMDIObjectList[pIndex]).OffText);
-            // A new one keeps the texts its grid shows (its setters' "On" and "Off"), as a new button does.
-            ((CoilDisplayData)_screenMDIObjectList[pIndex]).SizeOfOnText = Convert.ToByte(_screenMDICoilDispDataProp.OnText.Length);
-            ((CoilDisplayData)_screenMDIObjectList[pIndex]).SizeOfOffText = Convert.ToByte(_screenMDICoilDispDataProp.OffText.Length);
-            ((CoilDisplayData)_screenMDIObjectList[pIndex]).OnText = asciiEncoding.GetBytes(_screenMDICoilDispDataProp.OnText);
-            ((CoilDisplayData)_screenMDIObjectList[pIndex]).OffText = asciiEncoding.GetBytes(_screenMDICoilDispDataProp.OffText);
             _screenMDICoilDispDataProp.Border = DisplayDataList.ListofBorders[(_screenMDIObjectList[pIndex] as Shape).ShapeBorder];
             _screenMDICoilDispDataProp.Font = List.ListofPrizmFonts[(_screenMDIObjectList[pIndex] as Shape).ShapeFont];
             
