@@ -21,9 +21,7 @@ namespace ClassList
             // Holds one offset per major tick, counted from the start of the axis: MajorDivY
             // divisions give MajorDivY + 1 ticks.
             int[] StartPoint = new int[_bargraphMajorDivY + 1];
-            // AxisLabel starts at 0 on every call. The axis-caption blocks below run only while it
-            // is 1.
-            AxisLabel = 0;
+            // The axis-caption blocks below run only while AxisLabel is 1.
             int xValueOne;
             int xValueTwo;
             int yValueOne;
@@ -396,9 +394,9 @@ namespace ClassList
                             xValue = xAxisValue.ToString();
                             if ((_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT)))
                             {
-                                // Uses Convert.ToUInt64 for the whole-number test, which throws
-                                // OverflowException on a negative value.
-                                UInt64 ec = Convert.ToUInt64(xAxisValue);
+                                // Uses Convert.ToInt32 for the whole-number test, as the other
+                                // layouts do, so a negative value is accepted.
+                                int ec = Convert.ToInt32(xAxisValue);
                                 if ((xAxisValue == ec)) xValue = xValue + ".0";
                             }
                             else if ((_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))) { xValue = Conversion.Hex(xAxisValue); }
