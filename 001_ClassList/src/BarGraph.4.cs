@@ -140,23 +140,26 @@ namespace ClassList
                 }
 
                 byte[] temp4 = new byte[2];
-                // The pop-up offset is added to the stored array entry itself, not to a copy.
-                // After this method the per-bar corners hold shifted values, and each further call
-                // shifts them again by PopUpScreenLeft and PopUpScreenTop.
+                // The pop-up offset is added to the stored array entry for writing and then
+                // removed again, so the per-bar corners keep their unshifted values.
                 this._bargraphTopLeftX[i] += (short)PopUpScreenLeft;
                 CommonConstants.BREAKWORD(temp4, this._bargraphTopLeftX[i]);
+                this._bargraphTopLeftX[i] -= (short)PopUpScreenLeft;
                 pFilestream.Write(temp4, 0, 2);
                 byte[] temp5 = new byte[2];
                 this._bargraphTopLeftY[i] += (short)PopUpScreenTop;
                 CommonConstants.BREAKWORD(temp5, this._bargraphTopLeftY[i]);
+                this._bargraphTopLeftY[i] -= (short)PopUpScreenTop;
                 pFilestream.Write(temp5, 0, 2);
                 byte[] temp6 = new byte[2];
                 this._bargraphBottomRightX[i] += (short)PopUpScreenLeft;
                 CommonConstants.BREAKWORD(temp6, this._bargraphBottomRightX[i]);
+                this._bargraphBottomRightX[i] -= (short)PopUpScreenLeft;
                 pFilestream.Write(temp6, 0, 2);
                 byte[] temp7 = new byte[2];
                 this._bargraphBottomRightY[i] += (short)PopUpScreenTop;
                 CommonConstants.BREAKWORD(temp7, this._bargraphBottomRightY[i]);
+                this._bargraphBottomRightY[i] -= (short)PopUpScreenTop;
                 pFilestream.Write(temp7, 0, 2);
 
             }
@@ -274,15 +277,16 @@ namespace ClassList
             {
                 if (CommonConstants.ProductDataInfo.IsColorReverse)
                 {
-                    // Unlike the other colours in this method, the reversed label colours are
-                    // stored back into the fields, so on a reversing product the in-memory values
-                    // change with each write.
-                    this._bargraphLabelColorIndex = CommonConstants.ReverseByte(this._bargraphLabelColorIndex);
-                    this._bargraphLabelBackColor = CommonConstants.ReverseByte(this._bargraphLabelBackColor);
+                    // As with the other colours in this method, reversal applies only to the
+                    // written bytes.
+                    pFilestream.WriteByte(Convert.ToByte(CommonConstants.ReverseByte(this._bargraphLabelColorIndex)));
+                    pFilestream.WriteByte(Convert.ToByte(CommonConstants.ReverseByte(this._bargraphLabelBackColor)));
                 }
-
-                pFilestream.WriteByte(Convert.ToByte(this._bargraphLabelColorIndex));
-                pFilestream.WriteByte(Convert.ToByte(this._bargraphLabelBackColor));
+                else
+                {
+                    pFilestream.WriteByte(Convert.ToByte(this._bargraphLabelColorIndex));
+                    pFilestream.WriteByte(Convert.ToByte(this._bargraphLabelBackColor));
+                }
 
                 // The font structure comes first, then its face name as one 2-byte word per
                 // character; _bargraphLblCharOfFaceName must hold at least _fLenOfFaceName
