@@ -516,7 +516,8 @@ namespace ClassList
                         dtBarInfo = ds.Tables["BarInfo"];
                         // The position i in the sorted rows picks the bar slot. The bar arrays
                         // must have at least as many entries as there are rows for this object.
-                        DataRow[] drow = dtBarInfo.Select("ObjId ='" + ObjectID + "'", "ObjId,BrIndx ASC");
+                        DataRow[] drow = dtBarInfo.Select("ObjId ='" + ObjectID + "'");
+                        Array.Sort(drow, (a, b) => Convert.ToInt32(a["BrIndx"]).CompareTo(Convert.ToInt32(b["BrIndx"])));
                         if (drow.Length > 0)
                         {
                             for(int i= 0; i < drow.Length; i++)
@@ -651,7 +652,12 @@ namespace ClassList
             // BarInfo. Example: with 3 bars, bars 0 and 2 labelled, and 2 languages, there are 4
             // rows. k = 0..3 maps to bar0/lang0, bar0/lang1, bar2/lang0, bar2/lang1. If there are
             // fewer rows than this count, the loop throws.
-            DataRow[] drow = pBarTextInfoTable.Select("ObjId='" + ObjectID + "'", "ObjId,BrIndx,LangId Asc");
+            DataRow[] drow = pBarTextInfoTable.Select("ObjId='" + ObjectID + "'");
+            Array.Sort(drow, (a, b) =>
+            {
+                int c = Convert.ToInt32(a["BrIndx"]).CompareTo(Convert.ToInt32(b["BrIndx"]));
+                return c != 0 ? c : Convert.ToInt32(a["LangID"]).CompareTo(Convert.ToInt32(b["LangID"]));
+            });
             int k = 0;
             for (int iCount = 0; iCount < _bargraphNoofBar; iCount++)
             {
