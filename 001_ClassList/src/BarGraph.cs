@@ -353,16 +353,16 @@ namespace ClassList
             this._shapeEV3Shape = pB._shapeEV3Shape;
             for (int i = 0; i < 9; i++)
             {
-                // All nine source slots must be non-null, or Clone throws a
-                // NullReferenceException. Each slot gets its own array, so later edits do not
-                // reach the source.
-                this.LabelTextChar[i] = (ushort[])pB.LabelTextChar[i].Clone();
+                // Empty source slots stay null. Each filled slot gets its own array, so later
+                // edits do not reach the source.
+                this.LabelTextChar[i] = pB.LabelTextChar[i] == null ? null : (ushort[])pB.LabelTextChar[i].Clone();
                 LabelTextLength[i] = pB.LabelTextLength[i];
             }
            
             for (int index = 0; index < pB.LabelTextChar.Length; ++index)
             {
-                Array.Copy(pB.LabelTextChar[index], LabelTextChar[index], pB.LabelTextChar[index].Length);
+                if (pB.LabelTextChar[index] != null)
+                    Array.Copy(pB.LabelTextChar[index], LabelTextChar[index], pB.LabelTextChar[index].Length);
             }
 
             this._bargraphSimulation = pB.Simulation;
