@@ -246,13 +246,13 @@ namespace ClassList
 						if (ProjectinfoSource.Name != "___Sim___" + CommonConstants.ProjectExtension)
 						{
 							FileName = string.Concat(projectPathSource, "\\", sourceFolder, "\\", strFileName);
-							// On products that support two colours, the first "_T" in the rebuilt
-							// path is removed, for example "...\Proj\lamp_T.bmp" becomes
-							// "...\Proj\lamp.bmp". Only the first occurrence goes, so a "_T" in a
-							// folder name ahead of it would be removed in its place.
-							if (FileName.Contains("_T")&& CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
+							// On products that support two colours, the first "_T" in the image
+							// name is removed, for example "...\Proj\lamp_T.bmp" becomes
+							// "...\Proj\lamp.bmp". Only the first occurrence in the name goes;
+							// folder names are left as they are.
+							if (strFileName.Contains("_T")&& CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
 							{
-								FileName = FileName.Remove(FileName.IndexOf("_T"),2);							
+								FileName = FileName.Remove(FileName.LastIndexOf("\\") + 1 + strFileName.IndexOf("_T"),2);							
 							}
 						}
 					}
@@ -274,9 +274,9 @@ namespace ClassList
 						if (ProjectinfoSource.Name != "___Sim___" + CommonConstants.ProjectExtension)
 						{
 							FileNameOff = string.Concat(projectPathSource, "\\", sourceFolder, "\\", strFileName);
-							if (FileNameOff.Contains("_T")&& CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
+							if (strFileName.Contains("_T")&& CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
 							{
-								FileNameOff = FileNameOff.Remove(FileNameOff.IndexOf("_T"),2);							
+								FileNameOff = FileNameOff.Remove(FileNameOff.LastIndexOf("\\") + 1 + strFileName.IndexOf("_T"),2);							
 							}
 						}
 					}
