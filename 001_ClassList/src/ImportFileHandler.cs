@@ -2255,6 +2255,7 @@ namespace ClassList
 
                 bArr = null;
             }
+            this._importFileHFStream.SetLength(this._importFileHFStream.Position);
             pFStreamTempFile.Close();
             pFStreamTempFile.Dispose();
 
@@ -2320,7 +2321,7 @@ namespace ClassList
         /// <returns></returns>
         private string ReadLine(FileStream pFileStream, bool pblAscii)
         {
-            // Lines longer than 500 bytes overflow this buffer and throw.
+            // The buffer starts at 500 bytes and grows for longer lines.
             byte[] bArrInfo = new byte[500];
             byte bData = 0;
             string strInfo = "";
@@ -2335,6 +2336,8 @@ namespace ClassList
 
                 if ((Convert.ToChar(bData) != '\r') && (Convert.ToChar(bData) != '\n'))
                 {
+                    if (iCnt == bArrInfo.Length)
+                        Array.Resize(ref bArrInfo, bArrInfo.Length * 2);
                     bArrInfo[iCnt] = bData;
                     iCnt++;
                 }
