@@ -27,10 +27,10 @@ namespace ClassList
                 {
                     for (int cnt = 0; cnt < ((Group)this._screenShapes[screenShapeNo]).ShapesInGroup.Count; cnt++)
                     {
-                        // Inside a group only a data entry register takes its direct tag ID. A
-                        // keypad with tag inside a group is read through its indirect tag ID,
-                        // unlike at top level.
-                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.DATAENTRYREGISTER)
+                        // Inside a group a data entry register and a keypad with tag take their
+                        // direct tag ID, as at top level.
+                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.DATAENTRYREGISTER
+                            || ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.KEYPADWITHTAG)
                             tagID = ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).ShapeDirectAddressTagID;
                         else
                             tagID = ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).ShapeIdirectAddressTagID;
@@ -107,11 +107,16 @@ namespace ClassList
                         //v2.1.6 - to import XY Trend
                         if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.XYTREND)
                         {
-                            // Inside a group only the X-axis limits, X pen tags and X plot-point
-                            // tags are collected. The Y-axis limits, Tagid_Y, TagidArray_Y, the
-                            // array index tag and the start and stop coil tags are gathered only
+                            // Inside a group the X and Y limits, pen tags, plot-point tags, the
+                            // array index tag and the start and stop coil tags are collected as
                             // for a top-level XY trend.
                             tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LowLimitTagid;    //v3.1.0 #059 - added variable tagid instead of repeating the same line.
+                            if (tagID != -1 && !parrTagID.Contains(tagID))
+                                parrTagID.Add(tagID);
+                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LowLimitTagidY;
+                            if (tagID != -1 && !parrTagID.Contains(tagID))
+                                parrTagID.Add(tagID);
+                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).HighLimitTagidY;
                             if (tagID != -1 && !parrTagID.Contains(tagID))
                                 parrTagID.Add(tagID);
                             tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).HighLimitTagid;    //v3.1.0 #059 - added variable tagid instead of repeating the same line.
@@ -123,6 +128,9 @@ namespace ClassList
                                 //v2.0.24 - changes for preventing a tag to be repeated
                                 if (tagID != -1 && !parrTagID.Contains(tagID))
                                     parrTagID.Add(tagID);
+                                tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).Tagid_Y[tagCnt];
+                                if (tagID != -1 && !parrTagID.Contains(tagID))
+                                    parrTagID.Add(tagID);
                             }
                             // NoofPlotPoint_NEwStyle bounds the plot-point arrays separately from
                             // NoofTags. Both counts are trusted to fit their arrays.
@@ -131,7 +139,19 @@ namespace ClassList
                                 tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).TagidArray_X[tagCnt];
                                 if (tagID != -1 && !parrTagID.Contains(tagID))
                                     parrTagID.Add(tagID);
+                                tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).TagidArray_Y[tagCnt];
+                                if (tagID != -1 && !parrTagID.Contains(tagID))
+                                    parrTagID.Add(tagID);
                             }
+                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._arrayIndex_tagID;
+                            if (tagID != -1 && !parrTagID.Contains(tagID))
+                                parrTagID.Add(tagID);
+                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).StratCoilTagID;
+                            if (tagID != -1 && !parrTagID.Contains(tagID))
+                                parrTagID.Add(tagID);
+                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).StopCoilTagID;
+                            if (tagID != -1 && !parrTagID.Contains(tagID))
+                                parrTagID.Add(tagID);
                             // Each reference line has its own point count in
                             // NoofPointinRefLinetemp. The X and Y point tags are stored as
                             // objects, so Convert.ToInt32 turns them into ints and throws on a
@@ -196,9 +216,9 @@ namespace ClassList
                 else
                 {
 
-                    // At top level a keypad with tag is read like a data entry register, through
-                    // its direct tag ID. Every other shape, including a group member of either
-                    // kind, falls back to the indirect tag ID.
+                    // A keypad with tag is read like a data entry register, through its direct
+                    // tag ID, here and inside a group. Every other shape falls back to the
+                    // indirect tag ID.
                     if (((Shape)this._screenShapes[screenShapeNo])._shapeID == DrawingObjects.DATAENTRYREGISTER
                         || ((Shape)this._screenShapes[screenShapeNo])._shapeID == DrawingObjects.KEYPADWITHTAG) //v2.1.8 - KEYPAD new style added
                         tagID = ((Shape)this._screenShapes[screenShapeNo]).ShapeDirectAddressTagID;
