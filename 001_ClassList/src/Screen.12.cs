@@ -448,16 +448,16 @@ namespace ClassList
         }
 
         /// <summary>
-        /// Steps each word button or lamp forward by one, but only while its state is below
-        /// btNoOfStates.
+        /// Steps each word button or lamp back by one, but only while its state is above
+        /// zero.
         /// </summary>
         public void SetPrevState()
         {
             for (int i = 0; i < _screenShapes.Count; i++)
                 if (((Shape)_screenShapes[i])._shapeID == DrawingObjects.WORDBUTTON ||
                     ((Shape)_screenShapes[i])._shapeID == DrawingObjects.WORDLAMP)
-                    if (((WordWizard)_screenShapes[i]).CurrState < ((WordWizard)_screenShapes[i]).ComProp.btNoOfStates)
-                        ((WordWizard)_screenShapes[i]).CurrState += 1;
+                    if (((WordWizard)_screenShapes[i]).CurrState > 0)
+                        ((WordWizard)_screenShapes[i]).CurrState -= 1;
         }
 
 
