@@ -725,7 +725,7 @@ public partial class Screen
 				{
 					objBitWizard.SetBitButtonValues("Serial Port 2", piProductId);
 				}
-				else if (piScreenNo == 64923)
+				else if (piScreenNo == 64916 || piScreenNo == 64923)
 				{
 					objBitWizard.SetBitButtonValues("Serial Port 1", piProductId);
 				}
