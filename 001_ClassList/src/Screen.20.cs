@@ -379,9 +379,9 @@ namespace ClassList
                     // FxCGPlus reuses the default Prizm35 box, from x 16 to 304 and y 63 to 87.
                     newText.SetBottomRight(304, 87);
                     newText.SetTopLeft(16, 63);
-                    if (piScreenNo == CommonConstants.c_iNewConfirmUpgradeAppln)
+                    if (piScreenNo == CommonConstants.c_iConfirmEraseAppln || piScreenNo == CommonConstants.c_iNewConfirmUpgradeAppln)
                         newText.TextObjectText = "Do you want to erase Application?";
-                    else if (piScreenNo == CommonConstants.c_iConfirmEraseErrorAppln)
+                    else if (piScreenNo == CommonConstants.c_iErrorConfirmUpgradeAppln || piScreenNo == CommonConstants.c_iConfirmEraseErrorAppln)
                         newText.TextObjectText = "Do you want to erase Firmware?";
                 }
 
