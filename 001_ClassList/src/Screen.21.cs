@@ -442,8 +442,8 @@ namespace ClassList
                 t01._shapeZLevel = 10;
                 t01.Draw(g);
 
-                // For LP, VLP, FP and VFP, the third and fourth message lines always use x 16 to
-                // about 305, whatever ProductIdentifier says.
+                // For LP, VLP, FP and VFP, the third and fourth message lines follow the same
+                // ProductIdentifier choice as the shapes above.
                 if (piProductId == (int)ProductType.IDPrizm3_LP || piProductId == (int)ProductType.IDPrizm3_VLP || piProductId == (int)ProductType.IDPrizm3_FP || piProductId == (int)ProductType.IDPrizm3_VFP)
                 {
                     // This t02 and t03 are scoped to this block. The TP block and the LVCDLL block
@@ -454,8 +454,23 @@ namespace ClassList
                     t02.ShowHideAnimation = false;
                     t02.ShapeBorder = 0;
                     t02.ShapeFont = (int)arFonts.MEDIUM_BOLD_ARIAL;
-                    t02.SetBottomRight(305,119);
-                    t02.SetTopLeft(16,95);
+                    if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))
+                    {
+                        t02.SetBottomRight(751, 208);
+                        t02.SetTopLeft(29, 163);
+                        t02.ShapeFont = (int)arFonts.BIG14_ARIAL;
+                    }
+                    else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
+                    {
+                        t02.SetBottomRight(741, 179);
+                        t02.SetTopLeft(21, 143);
+                        t02.ShapeFont = (int)arFonts.BIG14_ARIAL;
+                    }
+                    else
+                    {
+                        t02.SetBottomRight(305,119);
+                        t02.SetTopLeft(16,95);
+                    }
                     t02.SetTotalSize();
                     t02.TextObjectText = "the Retentive Registers in the unit";
                     t02._shapeID = DrawingObjects.TEXTOBJECT;
@@ -476,8 +491,23 @@ namespace ClassList
                     t03.ShowHideAnimation = false;
                     t03.ShapeBorder = 0;
                     t03.ShapeFont = (int)arFonts.MEDIUM_BOLD_ARIAL;
-                    t03.SetBottomRight(304,128);
-                    t03.SetTopLeft(16,111);
+                    if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))
+                    {
+                        t03.SetBottomRight(777, 257);
+                        t03.SetTopLeft(32, 212);
+                        t03.ShapeFont = (int)arFonts.BIG14_ARIAL;
+                    }
+                    else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
+                    {
+                        t03.SetBottomRight(768, 231);
+                        t03.SetTopLeft(24, 193);
+                        t03.ShapeFont = (int)arFonts.BIG14_ARIAL;
+                    }
+                    else
+                    {
+                        t03.SetBottomRight(304,128);
+                        t03.SetTopLeft(16,111);
+                    }
                     t03.SetTotalSize();
                     t03.TextObjectText = "and set them as 0xFF data.";
                     t03._shapeID = DrawingObjects.TEXTOBJECT;
@@ -500,7 +530,7 @@ namespace ClassList
                 {
                     // These two lines complete the four-line message for the LVCDLL ids, with
                     // separate 4070 and 4121 coordinates. The plain LP/VLP/FP/VFP block above uses
-                    // one fixed position whatever the resolution. The background here is always
+                    // the same positions for each resolution. The background here is always
                     // magenta, which matches the t00 and t01 lists for these ids.
                     TextObject t02 = new TextObject();
                     _screenShapes.Add(t02);
