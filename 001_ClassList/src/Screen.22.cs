@@ -798,7 +798,7 @@ namespace ClassList
                 if ( CommonConstants . ProductIdentifier == 1242 || CommonConstants . ProductIdentifier == 1243 )
                 {
                     _TempData01 . ShapeFont = 1 ;
-                    _TempData01 . SetBottomRight ( 224 , 96 ) ;
+                    _TempData01 . SetBottomRight ( 244 , 96 ) ;
                     _TempData01 . SetTopLeft ( 208 , 80 ) ;
                 }
                 else if ( CommonConstants . ProductIdentifier == 1272 || CommonConstants . ProductIdentifier == 1273 )
