@@ -459,7 +459,7 @@ namespace ClassList
                     }
                     else
                     {
-                        objReg.SetBottomRight(136, 57);
+                        objReg.SetBottomRight(231, 57);
                         objReg.SetTopLeft(150, 36);
                     }
                 }
@@ -839,10 +839,14 @@ namespace ClassList
                     objBitWizard6._shapeID = DrawingObjects.BITBUTTON;
                 }
 
-                // For this button, 3503 and 3801 are matched before 5712 and 5710, with a separate
-                // position from the 5708 and 5706 pair. The 5712 and 5710 bounds come after the
-                // layout check.
-                if (piProductId == 3503 | piProductId == 3801)
+                // For this button, 3503 and 3801 have a separate position from the 5708 and 5706
+                // pair. The 5712 and 5710 bounds come before the layout check.
+                if (piProductId == 5712 | piProductId == 5710)
+                {
+                    objBitWizard6.SetBottomRight(110, 253);
+                    objBitWizard6.SetTopLeft(9, 218);
+                }
+                else if (piProductId == 3503 | piProductId == 3801)
                 {
                     objBitWizard6.SetBottomRight(157, 193);
                     objBitWizard6.SetTopLeft(56, 153);
@@ -857,11 +861,6 @@ namespace ClassList
                 {
                     objBitWizard6.SetBottomRight(102, 190);
                     objBitWizard6.SetTopLeft(5, 150);
-                }
-                else if (piProductId == 5712 | piProductId == 5710)
-                {
-                    objBitWizard6.SetBottomRight(110, 253);
-                    objBitWizard6.SetTopLeft(9, 218);
                 }
                 if (piProductId == 5708 | piProductId == 5712 | piProductId == 3503 | piProductId == 1250 | piProductId == 1230)
                 {
