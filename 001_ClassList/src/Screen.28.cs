@@ -30,7 +30,7 @@ namespace ClassList
                             if (lsObjectName != "None" && lsObjectName != "Odd" && lsObjectName != "Even" && lsObjectName != "DBit-7" &&
                                 lsObjectName != "DBit-8" && lsObjectName != "SBit-1" && lsObjectName != "SBit-2" && lsObjectName != "Screen Saver On"
                                 && lsObjectName != "Beeper is On" && lsObjectName != "Valid Key Beeper On"  
-                                && lsObjectName != "InValid Key Beeper On" && lsObjectName != "Valid")
+                                && lsObjectName != "InvalidKey Beeper On" && lsObjectName != "Valid")
                             {
                                 ((BitWizard)_screenShapes[i]).SetTaskId(pTagId, pTagName, (int)((Shape)_screenShapes[i])._shapeID, lsObjectName, pScreenName,pProductId);
                             }
