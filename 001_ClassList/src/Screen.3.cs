@@ -642,10 +642,13 @@ namespace ClassList
                     _blnFgroup = (this._screenShapes[k] as Shape).IsShapeTypeisNotAllowedOverlappedobjects();
                     if ((this._screenShapes[i] as Shape)._shapeID != DrawingObjects.GROUP && (this._screenShapes[k] as Shape)._shapeID != DrawingObjects.GROUP)
                     {
-                        // A shape k for which IsShapeTypeisNotAllowedOverlappedobjects is true
-                        // matches at any index; any other shape matches only when it comes after
-                        // i. The first match in list order wins.
-                        if (blnZLevelReplaced == true && _blnFgroup == true)
+                        // A shape k matches only when it comes after i, whether or not
+                        // IsShapeTypeisNotAllowedOverlappedobjects is true for it, and another data
+                        // entry never does, so two overlapping entries keep their order. The first
+                        // match in list order wins.
+                        if (blnZLevelReplaced == true && _blnFgroup == true && i < k
+                            && (this._screenShapes[k] as Shape)._shapeID != DrawingObjects.DATAENTRYCOIL
+                            && (this._screenShapes[k] as Shape)._shapeID != DrawingObjects.DATAENTRYREGISTER)
                         {
                             // System.Drawing's IntersectsWith needs a real overlap; rectangles
                             // that only share an edge do not count.
