@@ -1479,7 +1479,7 @@ namespace ClassList
                         // FP5043 octet boxes are 36 by 16 pixels and start 56 or 57 pixels apart,
                         // at x 208, 264, 320 and 377 in horizontal. Widening them means shifting
                         // the three dots that sit in the gaps.
-                        oShape_20.SetBottomRight(224, 96);
+                        oShape_20.SetBottomRight(244, 96);
                         oShape_20.SetTopLeft(208, 80);
                     }
                 }
@@ -1828,7 +1828,7 @@ namespace ClassList
             //For textobject
             TextObject oShape_24 = new TextObject();
             // First of three "." separators for the IP row. In horizontal FP5043 it spans x
-            // 252–263, between the box ending at 224 and the next one starting at 264.
+            // 252–263, between the box ending at 244 and the next one starting at 264.
             _screenShapes.Add(oShape_24);
             ((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.TEXTOBJECT;
             oShape_24.ShowHideAnimation = false;
