@@ -199,6 +199,10 @@ namespace ClassList
                 Screendrow[0]["RsrvdOne"] = this.Prizm3ScreenStructure._ReservedOne;
                 Screendrow[0]["BytesWaitFrPLCData"] = this.Prizm3ScreenStructure._BytesForWaitForPLCData;
                 Screendrow[0]["Rsrvd"] = asciiEncoding.GetString(this.Prizm3ScreenStructure._Reserved);
+                if (ScreenHeaderTable.Columns.Contains("Bookmrk"))
+                    Screendrow[0]["Bookmrk"] = this._screenBookmarks;
+                if (CommonConstants.IsAccessLvlsupported(pProductID) && ScreenHeaderTable.Columns.Contains("AccessLevel"))
+                    Screendrow[0]["AccessLevel"] = this._accessLevelScreen;
                 Screendrow[0]["ScrnNm"] = this.ScreenName;
                 Screendrow[0]["ScrnDescp"] = this.ScreenDescription;
 
