@@ -645,7 +645,7 @@ namespace ClassList
             get
             {
                 if ( _screenProjectType == ProjectType.Prizm3 )
-                    return _screenType.ToString();
+                    return ( _screenIsEV3 ? ( _screenType >> 6 ) : _screenType ).ToString();
                 else
                     return "";
             }
@@ -654,8 +654,8 @@ namespace ClassList
                 if ( _screenProjectType == ProjectType.Prizm3 )
                 {
                     // On EV3 screens the stored type is the given value shifted left by 6, for
-                    // example "3" is stored as 192. The getter returns the stored value without
-                    // shifting it back. A non-numeric string throws FormatException.
+                    // example "3" is stored as 192. The getter shifts the stored value back
+                    // before returning it. A non-numeric string throws FormatException.
                     int screenType = Convert.ToInt32( value );
                     if ( _screenIsEV3 )
                         screenType <<= 6;
