@@ -441,12 +441,12 @@ namespace ClassList
                     for (int j = 0; j < ((Group)_screenShapes[i]).ShapesInGroup.Count; j++)
                     {
                         if (IsAddButtonIndex((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]))
-                            if (((Shape)_screenShapes[i])._shapeID != DrawingObjects.BITMAP &&
-                                ((Shape)_screenShapes[i])._shapeID != DrawingObjects.ADVANCEDPICTURE &&
-                                ((Shape)_screenShapes[i])._shapeID != DrawingObjects.TEXTWIZARD &&
-                                ((Shape)_screenShapes[i])._shapeID != DrawingObjects.BITLAMP &&
-                                ((Shape)_screenShapes[i])._shapeID != DrawingObjects.TREND &&
-                                ((Shape)_screenShapes[i])._shapeID != DrawingObjects.HISTORICALTRENDS)
+                            if (((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.BITMAP &&
+                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.ADVANCEDPICTURE &&
+                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.TEXTWIZARD &&
+                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.BITLAMP &&
+                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.TREND &&
+                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.HISTORICALTRENDS)
                             {
                                 uniqueButtonIndices.Add(i);
                             }
