@@ -252,7 +252,7 @@ namespace ClassList
             for (int iIndindex = 0; iIndindex < _screenShapes.Count; iIndindex++)
             {
                 objType = ((Shape)_screenShapes[iIndindex])._shapeID;
-                if (objType != DrawingObjects.RECTANGLE || objType != DrawingObjects.ROUNDRECT || objType != DrawingObjects.ELLIPSE || objType != DrawingObjects.LINE || objType != DrawingObjects.DATAENTRYCOIL || objType != DrawingObjects.DATAENTRYREGISTER)
+                if (objType != DrawingObjects.RECTANGLE && objType != DrawingObjects.ROUNDRECT && objType != DrawingObjects.ELLIPSE && objType != DrawingObjects.LINE && objType != DrawingObjects.DATAENTRYCOIL && objType != DrawingObjects.DATAENTRYREGISTER)
                     parrShapeIDList.Add(((Shape)_screenShapes[iIndindex]).ObjectID);
                 if (((Shape)_screenShapes[iIndindex])._shapeID == DrawingObjects.GROUP)
                 {
@@ -260,7 +260,7 @@ namespace ClassList
                     for (int iIndindexgroup = 0; iIndindexgroup < ((Group)_screenShapes[iIndindex]).ShapesInGroup.Count; iIndindexgroup++)
                     {
                         objType = ((Shape)((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup])._shapeID;
-                        if (objType != DrawingObjects.RECTANGLE || objType != DrawingObjects.ROUNDRECT || objType != DrawingObjects.ELLIPSE || objType != DrawingObjects.LINE || objType != DrawingObjects.DATAENTRYCOIL || objType != DrawingObjects.DATAENTRYREGISTER)
+                        if (objType != DrawingObjects.RECTANGLE && objType != DrawingObjects.ROUNDRECT && objType != DrawingObjects.ELLIPSE && objType != DrawingObjects.LINE && objType != DrawingObjects.DATAENTRYCOIL && objType != DrawingObjects.DATAENTRYREGISTER)
                             parrShapeIDList.Add(((Shape)((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup]).ObjectID);
                     }
                 }
