@@ -649,10 +649,10 @@ using System.Collections;
                                 // before NoofPointinRefLinetemp is indexed.
                                 liTempNoRefLines = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).NoofRefLine;
 
-                                // For a grouped shape, the count is read when k is at most
+                                // For a grouped shape, the count is read only when k is below
                                 // NoofRefLine, and otherwise 0 is kept. The scan continues, so the
                                 // last grouped match wins.
-                                if (k <= liTempNoRefLines)
+                                if (k < liTempNoRefLines)
                                     pNoOfTags = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).NoofPointinRefLinetemp[k];
 
 
