@@ -373,7 +373,7 @@ namespace ClassList
         private bool IsTemplateScreen(int pScreenNumber)
         {
             //Condition for checking whether the screen is template.
-            if (CommonConstants.iActiveScreenNumber >= 64991 && CommonConstants.iActiveScreenNumber <= 65000)
+            if (pScreenNumber >= 64991 && pScreenNumber <= 65000)
                 return true;
             else
                 return false;
