@@ -116,8 +116,8 @@ namespace ClassList
                         objTextWizard.SetBottomRight(BRPoint.X, BRPoint.Y);
                         objTextWizard.SetTopLeft(TLPoint.X, TLPoint.Y);
                         //Object zorder/ zlevel
-                        objRectangle._shapeZLevel = _objZLevel;
-                        objRectangle.Draw(g);
+                        objTextWizard._shapeZLevel = _objZLevel;
+                        objTextWizard.Draw(g);
                         objTextWizard.getDrawData();
                     }
                     // Register Text Display.....
@@ -372,8 +372,8 @@ namespace ClassList
                         objTextWizard.SetBottomRight(BRPoint.X, BRPoint.Y);
                         objTextWizard.SetTopLeft(TLPoint.X, TLPoint.Y);
                         //Object zorder/ zlevel
-                        objRectangle._shapeZLevel = _objZLevel;
-                        objRectangle.Draw(g);
+                        objTextWizard._shapeZLevel = _objZLevel;
+                        objTextWizard.Draw(g);
                         objTextWizard.getDrawData();
                     }
                     // Register Text Display.....
