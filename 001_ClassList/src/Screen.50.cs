@@ -461,7 +461,9 @@ namespace ClassList
             }
             catch (Exception)
             {
-
+                intID = 0;
+                ishowhideID = 0;
+                throw;
             }
             finally
             {
@@ -469,9 +471,8 @@ namespace ClassList
                 {
                     // The file is kept only if at least one tag was written. The counter advances
                     // only then, so a screen with no tags frees its name "xN.xml" for the next
-                    // screen. Because the catch swallows every exception, a failure partway still
-                    // keeps the file if a tag was already written, but without the closing root
-                    // element.
+                    // screen. A failure partway deletes the file and the exception is passed on
+                    // to the caller.
                     if (intID > 0 || ishowhideID > 0)
                     {
                         CommonConstants._noOfTagsPerScreen.Add(ScreenNumber, strfileName);
