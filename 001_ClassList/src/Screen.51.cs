@@ -32,20 +32,24 @@ namespace ClassList
             if (this.ScreenType == Convert.ToByte(ClassList.ScreenType.Popup).ToString())
             {
                 // Shrink-only case: the destination is no larger on either axis and the popup's
-                // bottom-right corner already fits inside it. Only the top-left is scaled, so the
-                // popup keeps its size. _bsameResolution then also stops shapes from being
+                // bottom-right corner already fits inside it. Only the top-left is scaled and the
+                // bottom-right follows it, so the popup keeps its size. _bsameResolution then also stops shapes from being
                 // rescaled below.
                 if (prodConvrtPreferences.destination.ResolutionX <= prodConvrtPreferences.source.ResolutionX &&
                     prodConvrtPreferences.destination.ResolutionY <= prodConvrtPreferences.source.ResolutionY &&
                     (_screenPrizm3._BottomRightX <= prodConvrtPreferences.destination.ResolutionX && _screenPrizm3._BottomRightY <= prodConvrtPreferences.destination.ResolutionY))
                 {
                     _bsameResolution = true;
+                    int popupWidth = _screenPrizm3._BottomRightX - _screenPrizm3._TopLeftX;
+                    int popupHeight = _screenPrizm3._BottomRightY - _screenPrizm3._TopLeftY;
                     // Scales a coordinate as dest * value / source. For example, a source width of
                     // 800, a destination of 480 and a TopLeftX of 400 give 480 * 400 / 800 = 240.
                     // Convert.ToInt16 throws OverflowException if the result falls outside the
                     // Int16 range.
                     _screenPrizm3._TopLeftX = Convert.ToInt16((prodConvrtPreferences.destination.ResolutionX * _screenPrizm3._TopLeftX) / prodConvrtPreferences.source.ResolutionX);
                     _screenPrizm3._TopLeftY = Convert.ToInt16((prodConvrtPreferences.destination.ResolutionY * _screenPrizm3._TopLeftY) / prodConvrtPreferences.source.ResolutionY);
+                    _screenPrizm3._BottomRightX = Convert.ToInt16(_screenPrizm3._TopLeftX + popupWidth);
+                    _screenPrizm3._BottomRightY = Convert.ToInt16(_screenPrizm3._TopLeftY + popupHeight);
                 }
                 else
                 {
