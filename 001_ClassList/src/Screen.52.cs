@@ -226,7 +226,7 @@ namespace ClassList
                         regDEM.Length = bLengthForReg;
                         regDEM.ScreenNumber = usScreenNumber;
                         regDEM.ClearAsciiBuff = false;
-                        regDEM.PopUpScreenNumber = (int)InputDAEKeypadType.KEYPAD_HEX;
+                        regDEM.PopUpScreenNumber = (int)InputDAEKeypadType.KEYPAD_ASCII;
                         regDEM._shapeID = ClassList.DrawingObjects.DATAENTRYREGISTER;
                         // The same tag is used for both the direct and the indirect address.
                         regDEM.ShapeDirectAddressTagID = idirTagId;
