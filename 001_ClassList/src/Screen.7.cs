@@ -689,14 +689,14 @@ namespace ClassList
         #endregion
 
         /// <summary>
-        /// Draws every shape at reduced size for a preview. Divide is passed through to each shape
-        /// as the scale divisor.
+        /// Draws every rectangle at reduced size for a preview; other shapes have no preview and
+        /// are passed over. Divide is passed through to each as the scale divisor.
         /// </summary>
         public void DrawPreview(Graphics pG, int Divide)
         {
             for (int i = 0; i < _screenShapes.Count; i++)
             {
-                (_screenShapes[i] as Rectangle).DrawPreview(pG, Divide);
+                (_screenShapes[i] as Rectangle)?.DrawPreview(pG, Divide);
             }
         }
         #region Align Functions
