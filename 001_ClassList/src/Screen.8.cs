@@ -140,9 +140,9 @@ namespace ClassList
             ArrayList lstPrevProp = new ArrayList();
             for (int i = 0; i < lstSelectedObjs.Count; i++)
             {
-                lstPrevProp.Add((int)lstSelectedObjs[i]);
-                lstPrevProp.Add(((Shape)_screenShapes[(int)lstSelectedObjs[i]]).ShapeTL);
-                lstPrevProp.Add(((Shape)_screenShapes[(int)lstSelectedObjs[i]]).ShapeBR);
+                lstPrevProp.Add((int)_screenSelectedShapes[i]);
+                lstPrevProp.Add(((Shape)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeTL);
+                lstPrevProp.Add(((Shape)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeBR);
                 // Exchange sort of the copy by left edge, smallest first; equal edges are not
                 // swapped. The first shape in this order never moves, and every other shape keeps
                 // its width.
@@ -192,8 +192,12 @@ namespace ClassList
             int intEqlSpace = 0;
             ArrayList lstSelectedObjs = new ArrayList();
             lstSelectedObjs = (ArrayList)_screenSelectedShapes.Clone();
+            ArrayList lstPrevProp = new ArrayList();
             for (int i = 0; i < lstSelectedObjs.Count; i++)
             {
+                lstPrevProp.Add((int)_screenSelectedShapes[i]);
+                lstPrevProp.Add(((Shape)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeTL);
+                lstPrevProp.Add(((Shape)_screenShapes[(int)_screenSelectedShapes[i]]).ShapeBR);
                 for (int j = i; j < lstSelectedObjs.Count; j++)
                 {
                     if (((Shape)_screenShapes[(int)lstSelectedObjs[j]]).ShapeTL.Y < ((Shape)_screenShapes[(int)lstSelectedObjs[i]]).ShapeTL.Y)
@@ -227,6 +231,7 @@ namespace ClassList
                 ((Shape)_screenShapes[(int)lstSelectedObjs[i + 1]]).ShapeTL = p;
             }
             DirtyFlag = true;
+            _screenUndoActionStack.PushAction(ActionID.Layout, lstPrevProp);
         }
         public void MakeEqualHeight()
         {
