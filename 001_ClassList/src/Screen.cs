@@ -54,7 +54,7 @@ namespace ClassList
         /// <summary>
         /// Win32 mouse capture, so drag operations keep receiving mouse input outside the canvas.
         /// </summary>
-        [DllImport("user32.dll", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern IntPtr SetCapture(IntPtr hWnd);
         [DllImport("user32.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern void ReleaseCapture(IntPtr hWnd);
