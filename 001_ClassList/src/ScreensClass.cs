@@ -855,12 +855,20 @@ namespace ClassList
             }
             catch (Exception)
             {
+                if (streamWriter != null)
+                {
+                    string partialFileName = ((FileStream)streamWriter.BaseStream).Name;
+                    streamWriter.Close();
+                    streamWriter = null;
+                    File.Delete(partialFileName);
+                }
+                throw;
             }
             finally
             {
                 // Close flushes the buffered writer. Without it the end of the page would be lost.
-                // The finally block runs after the empty catch as well, so a page interrupted by
-                // an exception is still closed and left with only the part written so far.
+                // A page interrupted by an exception is closed and removed in the catch, and the
+                // exception is passed on to the caller.
                 if (streamWriter != null)
                     streamWriter.Close();
                 streamWriter = null;
