@@ -958,10 +958,9 @@ namespace ClassList
             //for float manipulation
             if (pTask.NumberType == System.Convert.ToByte(NumberType.FLOAT))
                 pFileStream.Read(_buffer, 0, _buffer.Length);
-            // This is a separate if, not else-if: for FLOAT the 4 float bytes are read above and
-            // then 4 more bytes are read into the integer buffer below, so FLOAT records consume 8
-            // value bytes here.
-            if (pTask.NumberType == System.Convert.ToByte(NumberType.Long_FLOAT))
+            // For FLOAT only the 4 float bytes above are read; Long_FLOAT reads 8 bytes below and
+            // any other type reads 4 bytes into the integer buffer.
+            else if (pTask.NumberType == System.Convert.ToByte(NumberType.Long_FLOAT))
             {
                 _buffer = new Byte[Marshal.SizeOf(_floatTemp_double)];
                 pFileStream.Read(_buffer, 0, _buffer.Length);
