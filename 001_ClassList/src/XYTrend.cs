@@ -120,7 +120,10 @@ namespace ClassList
 
             for (byte i = 0; i < pB._Reference_Line_label_TextChar.Length; i++)
             {
-                Array.Copy(pB._Reference_Line_label_TextChar[i], _Reference_Line_label_TextChar[i], pB._Reference_Line_label_TextChar[i].Length);
+                for (int j = 0; j < pB._Reference_Line_label_TextChar[i].Length; j++)
+                {
+                    _Reference_Line_label_TextChar[i][j] = pB._Reference_Line_label_TextChar[i][j] == null ? null : (ushort[])pB._Reference_Line_label_TextChar[i][j].Clone();
+                }
             }
 
 
@@ -263,8 +266,8 @@ namespace ClassList
                     pB._xyPlotstTagAddr[i]._xyPlotDirectTagAddrStopCoil.CopyTo(_xyPlotstTagAddr[i]._xyPlotDirectTagAddrStopCoil, 0);
                     pB._xyPlotstTagAddr[i]._xyPlotIndirectTagAddrStartCoil.CopyTo(_xyPlotstTagAddr[i]._xyPlotIndirectTagAddrStartCoil, 0);
                     pB._xyPlotstTagAddr[i]._xyPlotIndirectTagAddrStopCoil.CopyTo(_xyPlotstTagAddr[i]._xyPlotIndirectTagAddrStopCoil, 0);
-                    pB._xyPlotstTagAddr[0]._xyPlotDirectTagAddrArrayIndex.CopyTo(_xyPlotstTagAddr[0]._xyPlotDirectTagAddrArrayIndex, 0);
-                    pB._xyPlotstTagAddr[0]._xyPlotIndirectTagAddrArrayIndex.CopyTo(_xyPlotstTagAddr[0]._xyPlotIndirectTagAddrArrayIndex, 0);
+                    pB._xyPlotstTagAddr[i]._xyPlotDirectTagAddrArrayIndex.CopyTo(_xyPlotstTagAddr[i]._xyPlotDirectTagAddrArrayIndex, 0);
+                    pB._xyPlotstTagAddr[i]._xyPlotIndirectTagAddrArrayIndex.CopyTo(_xyPlotstTagAddr[i]._xyPlotIndirectTagAddrArrayIndex, 0);
                 }
             }
             _arrayIndex_tagID = pB._arrayIndex_tagID;
@@ -336,11 +339,10 @@ namespace ClassList
             _xyPlotX_axisTagHighLimit = pB._xyPlotX_axisTagHighLimit; _xyPlotY_axisTagLowLimit = pB._xyPlotY_axisTagLowLimit; _xyPlotY_axisTagHighLimit = pB._xyPlotY_axisTagHighLimit;
             _xyStartCoilTagID = pB._xyStartCoilTagID; _xyStopCoilTagID = pB._xyStopCoilTagID;
 
-            // These assignments share the source's arrays by reference. They replace the clones
-            // made above, so the X and Y axis label buffers are common to both plots after
-            // construction.
-            _xyPlotLabelTextCharX_axis = pB._xyPlotLabelTextCharX_axis;
-            _xyPlotLabelTextCharY_axis = pB._xyPlotLabelTextCharY_axis;
+            // These assignments give this plot its own copies of the source's X and Y axis label
+            // buffers.
+            _xyPlotLabelTextCharX_axis = CloneLabelRows(pB._xyPlotLabelTextCharX_axis);
+            _xyPlotLabelTextCharY_axis = CloneLabelRows(pB._xyPlotLabelTextCharY_axis);
 
             _xyPlotLblTextX_Axis = pB._xyPlotLblTextX_Axis;
             _xyPlotLblTextY_Axis = pB._xyPlotLblTextY_Axis;
@@ -369,8 +371,8 @@ namespace ClassList
             _xyPlotHighLimitTagType = pB._xyPlotHighLimitTagType;
             _xyPlotHighLimitValue_X = pB._xyPlotHighLimitValue_X;
             _xyPlotHighLimitValue_Y = pB._xyPlotHighLimitValue_Y;
-            _xyPlotLabelTextCharX_axis = pB._xyPlotLabelTextCharX_axis;
-            _xyPlotLabelTextCharY_axis = pB._xyPlotLabelTextCharY_axis;
+            _xyPlotLabelTextCharX_axis = CloneLabelRows(pB._xyPlotLabelTextCharX_axis);
+            _xyPlotLabelTextCharY_axis = CloneLabelRows(pB._xyPlotLabelTextCharY_axis);
             _xyPlotLblText = pB._xyPlotLblText;
             _xyPlotLblTextX_Axis = pB._xyPlotLblTextX_Axis;
             _xyPlotLblTextY_Axis = pB._xyPlotLblTextY_Axis;
@@ -509,6 +511,15 @@ namespace ClassList
             _shapeHeight = ty2 - ty1;
 
             _shapeWidth = tx2 - tx1;
+        }
+        private static ushort[][] CloneLabelRows(ushort[][] source)
+        {
+            ushort[][] copy = new ushort[source.Length][];
+            for (int i = 0; i < source.Length; i++)
+            {
+                copy[i] = source[i] == null ? null : (ushort[])source[i].Clone();
+            }
+            return copy;
         }
         private void AdjustBoundingRect()
         {
