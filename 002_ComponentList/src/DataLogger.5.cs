@@ -126,7 +126,10 @@ namespace ComponentList
                         this.lbDataLogger_LogTags.Items.Remove(this.lbDataLogger_LogTags.SelectedItems[0]);
                     }
                     else
+                    {
                         bFlag = true;
+                        this.lbDataLogger_LogTags.SetSelected(this.lbDataLogger_LogTags.SelectedIndices[0], false);
+                    }
                     // Both flags are reset on every pass so the result for one tag does not carry
                     // over to the next.
                     bArrFound = false;
@@ -914,10 +917,9 @@ namespace ComponentList
 
         private void btnLogingBitTag_Click(object sender, EventArgs e)
         {
-            // In IEC mode SelectedItem must not be null here, because ToString is called on it
-            // directly.
+            // In IEC mode an empty selection gives an empty tag name.
             if (CommonConstants.g_Support_IEC_Ladder)
-                _tagselectionGUI.SelectedTagName = this.cbDataLogger_LoggingBit.SelectedItem.ToString();
+                _tagselectionGUI.SelectedTagName = Convert.ToString(this.cbDataLogger_LoggingBit.SelectedItem);
             else
                 _tagselectionGUI.SelectedTagName = getTagNameFromAnimation(Convert.ToString(cbDataLogger_LoggingBit.SelectedItem));
             _tagselectionGUI.DefaultTagList = this.LoggingBitTagList;
@@ -951,7 +953,7 @@ namespace ComponentList
         private void btnDataLogger_FrequencyTag_Click(object sender, EventArgs e)
         {
             if (CommonConstants.g_Support_IEC_Ladder)
-                _tagselectionGUI.SelectedTagName = this.cbDataLogger_FrequencyTag.SelectedItem.ToString();
+                _tagselectionGUI.SelectedTagName = Convert.ToString(this.cbDataLogger_FrequencyTag.SelectedItem);
             else
                 _tagselectionGUI.SelectedTagName = getTagNameFromAnimation(Convert.ToString(cbDataLogger_FrequencyTag.SelectedItem));
             _tagselectionGUI.DefaultTagList = this.FrequencyTagList;
