@@ -638,9 +638,9 @@ namespace ComponentList
                 isexists = false;
                 for (int j = 0; j < this.lbDataLogger_LogTags.Items.Count; ++j)
                 {
-                    // Presence is tested by substring, so a bare picked name matches an
-                    // "address(name)" entry.
-                    if (this.lbDataLogger_LogTags.Items[j].ToString().Contains(_IlogSelectedtag.ToString()))
+                    // Presence is tested on the name inside the parentheses, so a bare picked name
+                    // matches an "address(name)" entry.
+                    if (this.lbDataLogger_LogTags.Items[j].ToString() == _IlogSelectedtag || getTagNameFromAnimation(this.lbDataLogger_LogTags.Items[j].ToString()) == _IlogSelectedtag)
                     {
                         isexists = true;
                         break;
@@ -654,9 +654,9 @@ namespace ComponentList
 
                     for (int jj = 0; jj < this.lbDataLogger_DefinedTags.Items.Count; ++jj)
                     {
-                        if (this.lbDataLogger_DefinedTags.Items[jj].ToString().Contains(_IlogSelectedtag.ToString()))
+                        if (this.lbDataLogger_DefinedTags.Items[jj].ToString() == _IlogSelectedtag || getTagNameFromAnimation(this.lbDataLogger_DefinedTags.Items[jj].ToString()) == _IlogSelectedtag)
                         {
-                            // Selects the first defined tag that contains the picked name.
+                            // Selects the first defined tag whose name equals the picked name.
                             // AddDefinedTagsToLoggedTags then acts on that selection.
                             this.lbDataLogger_DefinedTags.SelectedIndex = jj;
                             break;
