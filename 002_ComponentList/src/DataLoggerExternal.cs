@@ -951,6 +951,7 @@ namespace ComponentList
                     else
                     {
                         flag2 = true;
+                        this.lbDataLogger_LogTags.SetSelected(this.lbDataLogger_LogTags.SelectedIndices[0], false);
                     }
                     flag = false;
                     flag3 = false;
@@ -1182,8 +1183,8 @@ namespace ComponentList
         {
             if (CommonConstants.g_Support_IEC_Ladder)
             {
-                // SelectedItem must not be null here. IEC mode calls ToString on it directly.
-                this._tagselectionGUI.SelectedTagName = this.cbDataLogger_FrequencyTag.SelectedItem.ToString();
+                // An empty selection gives an empty tag name.
+                this._tagselectionGUI.SelectedTagName = Convert.ToString(this.cbDataLogger_FrequencyTag.SelectedItem);
             }
             else
             {
@@ -1328,10 +1329,11 @@ namespace ComponentList
             for (int i = 0; i < list4.Count; i++)
             {
                 str = (string) list4[i];
+                flag = false;
                 for (int j = 0; j < this.lbDataLogger_LogTags.Items.Count; j++)
                 {
-                    // Matching is by substring of the display text.
-                    if (this.lbDataLogger_LogTags.Items[j].ToString().Contains(str.ToString()))
+                    // Matching is on the name inside the parentheses of the display text.
+                    if (this.lbDataLogger_LogTags.Items[j].ToString() == str || this.getTagNameFromAnimation(this.lbDataLogger_LogTags.Items[j].ToString()) == str)
                     {
                         flag = true;
                     }
@@ -1342,7 +1344,7 @@ namespace ComponentList
                     this.txtbxLoggedTags.Text = "Enter tag name..";
                     for (int k = 0; k < this.lbDataLogger_DefinedTags.Items.Count; k++)
                     {
-                        if (this.lbDataLogger_DefinedTags.Items[k].ToString().Contains(str.ToString()))
+                        if (this.lbDataLogger_DefinedTags.Items[k].ToString() == str || this.getTagNameFromAnimation(this.lbDataLogger_DefinedTags.Items[k].ToString()) == str)
                         {
                             this.lbDataLogger_DefinedTags.SelectedIndex = k;
                             break;
@@ -1513,7 +1515,7 @@ namespace ComponentList
         {
             if (CommonConstants.g_Support_IEC_Ladder)
             {
-                this._tagselectionGUI.SelectedTagName = this.cbDataLogger_LoggingBit.SelectedItem.ToString();
+                this._tagselectionGUI.SelectedTagName = Convert.ToString(this.cbDataLogger_LoggingBit.SelectedItem);
             }
             else
             {
