@@ -38,17 +38,18 @@ namespace ComponentList
                 /*splitting of the current tagname*/
                 _tagselectionGUI.SelectedTagName = _tagselectionGUI.SelectedTagName.Remove(_tagselectionGUI.SelectedTagName.IndexOf(":"));
                 // The leading colon gives an empty first element: ":8:5:2" splits into ["", "8",
-                // "5", "2"], length 4. Fields are read from the end, so the data type code is
-                // always at Length - 3.
+                // "5", "2"], length 4. The data type code is always at index 1.
                 TempData = TempSelectedTagName.Split(':');
                 // Both trailing fields are shown only when there are four or more parts. A
-                // one-field result such as "Tank1:11:5" splits into ["", "11", "5"] and leaves the
-                // text boxes empty.
+                // one-field result such as "Tank1:11:5" splits into ["", "11", "5"] and fills only
+                // the first text box.
                 if (TempData.Length > 3)
                 {
                     tbxOnTextNoOfDigit.Text = TempData[TempData.Length - 2];
                     tbxOffTextDigitAfterDecimal.Text = TempData[TempData.Length - 1];
                 }
+                else if (TempData.Length == 3)
+                    tbxOnTextNoOfDigit.Text = TempData[2];
                 if (CommonConstants.g_Support_IEC_Ladder == true)
                      cmbxTagAddress.Text = " - ";
             }
@@ -94,30 +95,30 @@ namespace ComponentList
                             // Setting SelectedIndex raises comboBox3_SelectedIndexChanged, which
                             // recomputes DataType from that position. Codes not listed here (2, 5,
                             // 8, 1) keep index 0.
-                            if (TempData[TempData.Length - 3] == "3" || TempData[TempData.Length - 3] == "6" || TempData[TempData.Length - 3] == "9")
+                            if (TempData[1] == "3" || TempData[1] == "6" || TempData[1] == "9")
                             {
                                 cmbxDataType.SelectedIndex = 1;
                             }
-                            if (TempData[TempData.Length - 3] == "4" || TempData[TempData.Length - 3] == "7" || TempData[TempData.Length - 3] == "10")
+                            if (TempData[1] == "4" || TempData[1] == "7" || TempData[1] == "10")
                             {
                                 cmbxDataType.SelectedIndex = 2;
                             }
-                            if (TempData[TempData.Length - 3] == "11")
+                            if (TempData[1] == "11")
                             {
                                 cmbxDataType.SelectedIndex = 3;
                             }
                         }
                         else if (CommonConstants.g_Support_IEC_Ladder == true)
                         {
-                            if (TempData[TempData.Length - 3] == "3" || TempData[TempData.Length - 3] == "6" || TempData[TempData.Length - 3] == "9")
+                            if (TempData[1] == "3" || TempData[1] == "5" || TempData[1] == "7")
                             {
                                 cmbxDataType.SelectedIndex = 1;
                             }
-                            if (TempData[TempData.Length - 3] == "4" || TempData[TempData.Length - 3] == "7" || TempData[TempData.Length - 3] == "10")
+                            if (TempData[1] == "10")
                             {
                                 cmbxDataType.SelectedIndex = 2;
                             }
-                            if (TempData[TempData.Length - 3] == "11")
+                            if (TempData[1] == "11")
                             {
                                 cmbxDataType.SelectedIndex = 3;
                             }
