@@ -378,6 +378,7 @@ namespace ComponentList
             resources.ApplyResources(this.rbtnProductList_EV1, "rbtnProductList_EV1");
             this.rbtnProductList_EV1.Name = "rbtnProductList_EV1";
             this.rbtnProductList_EV1.TabStop = true;
+            this.rbtnProductList_EV1.CheckedChanged += new System.EventHandler(this.rbtnProductList_EV1_CheckedChanged);
             // 
             // folderBrowserProductList_ProjectPath
             // 
