@@ -69,7 +69,7 @@ namespace ComponentList
             {
                 // The float parse uses the current culture's decimal separator, not the
                 // keyboard-layout culture built above.
-                if (!float.TryParse(((TextBox)sender).Text, out float_result))
+                if (!float.TryParse(((TextBox)sender).Text, out float_result) && ((TextBox)sender).Text != "-")
                     ((TextBox)sender).Text = "";
             }
 
