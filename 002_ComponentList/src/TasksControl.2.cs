@@ -597,7 +597,7 @@ namespace ComponentList
                 if (tagByteCount == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
-                    tbxTasksList_Number.MaxLength = 2;
+                    tbxTasksList_Number.MaxLength = 8;
                 }
                 else
                 {
