@@ -448,7 +448,7 @@ namespace ComponentList
                 }
 
                 // Tag B is searched across all register tag IDs, with no _ReadWrite filter. After
-                // the loop, i holds the index of the match.
+                // the loop, i holds the index of the match, or 0 when nothing matches.
                 i = 0;
                 for (; i < RegisterTagIDList.Count; i++)
                 {
@@ -457,6 +457,8 @@ namespace ComponentList
                         break;
                     }
                 }
+                if (i >= RegisterTagIDList.Count)
+                    i = 0;
                 if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_TagB.SelectedItem = ((ClassList.CommonConstants.Prizm3TagStructure)RegisterTagInformationList[i])._TagName;
