@@ -410,24 +410,33 @@ namespace ComponentList
 
                 int TaskIDIndex = (int)TaskManager.GetTaskIDIndex(TaskID);
 
+                int TaskATagIndex = 0;
                 for (i = 0; i < _stlRegRWBitTaskIDList.Count; i++)
                     if (Convert.ToInt32(_stlRegRWBitTaskIDList[i]) == TaskManager.TaskManagerTasks[TaskIDIndex].Tag1)
                     {
                         break;
                     }
-                // Here i is a raw position in the ID list, and the swap combo holds only the
-                // entries with _ReadWrite == 50 (and, without IEC, the same list). The index
-                // therefore matches the combo only when every tag passes that filter. A missing
-                // Tag1 leaves i equal to Count, which is out of range.
-                cmbTasksList_TagA.SelectedIndex = i;
+                    else if (((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[i])._ReadWrite == 50)
+                    {
+                        TaskATagIndex++;
+                    }
+                // TaskATagIndex counts only the entries with _ReadWrite == 50, the same filter
+                // that filled the swap combo, so it lines up with combo positions. A missing
+                // Tag1 leaves it equal to the item count, which is out of range.
+                cmbTasksList_TagA.SelectedIndex = TaskATagIndex;
+                int TaskBTagIndex = 0;
                 for (i = 0; i < _stlRegRWBitTaskIDList.Count; i++)
                     if (Convert.ToInt32(_stlRegRWBitTaskIDList[i]) == TaskManager.TaskManagerTasks[TaskIDIndex].Tag2)
                     {
                         break;
                     }
-                // The same positional assumption applies to tag B: the swap lists A and B are
+                    else if (((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[i])._ReadWrite == 50)
+                    {
+                        TaskBTagIndex++;
+                    }
+                // The same counting applies to tag B: the swap lists A and B are
                 // filled from the same source in the same order, so one ID list serves both.
-                cmbTasksList_TagB.SelectedIndex = i;
+                cmbTasksList_TagB.SelectedIndex = TaskBTagIndex;
 
                 int j = 0;
                 int enableTagIndex = 0;
@@ -506,10 +515,11 @@ namespace ComponentList
                 }
             }
 
-            // Unlike AddSwapTagTaskInformation, this refresh applies no _ReadWrite filter, so
-            // every RW-list tag is offered on both sides.
+            // Like AddSwapTagTaskInformation, this refresh offers only _ReadWrite == 50 tags on
+            // both sides.
             for (int i = 0; i < _stlRegRWBitTaskInfoList.Count; i++)
             {
+                if (((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[i])._ReadWrite != 50) continue;
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_TagA.Items.Add(((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[i])._TagName);
