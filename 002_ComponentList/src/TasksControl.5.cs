@@ -165,8 +165,9 @@ namespace ComponentList
                 }
 
 
-                // count1 is reused here for the target tag. If nothing matches Tag2, it keeps the
-                // value found for tag A.
+                // count1 is reused here for the target tag. If nothing matches Tag2, entry 0 is
+                // used.
+                count1 = 0;
                 for (int j = 0; j < _stlRegPrizmTaskInfoList.Count; j++)
                 {
                     if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
@@ -484,7 +485,8 @@ namespace ComponentList
                 }
 
                 // The target lookup runs against the controller-side list with the write filter,
-                // mirroring the tag B fill. count1 keeps the tag A result when Tag2 is not found.
+                // mirroring the tag B fill. count1 falls back to entry 0 when Tag2 is not found.
+                count1 = 0;
                 for (int j = 0; j < _stlRegPrizmPLCTaskInfoList.Count; j++)
                 {
                     if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
