@@ -541,9 +541,10 @@ namespace ComponentList
             string strDelayTask = string.Empty;
 
             // Accepts only non-empty text that parses as an integer, is not 0 and is at most 3600.
-            // Non-numeric text makes Convert.ToInt32 throw. The 3600 cap keeps the value inside
+            // Non-numeric text shows the warning. The 3600 cap keeps the value inside
             // Int16 for the call below.
-            if (tbxTaskList_Delay.Text != "" && Convert.ToInt32(tbxTaskList_Delay.Text) != 0 && Convert.ToInt32(tbxTaskList_Delay.Text) <= 3600)
+            int nDelayValue;
+            if (tbxTaskList_Delay.Text != "" && int.TryParse(tbxTaskList_Delay.Text, out nDelayValue) && nDelayValue != 0 && nDelayValue <= 3600)
             {
                 strDelayTask = _stlResource.GetString("strDelayOf") + tbxTaskList_Delay.Text + _stlResource.GetString("strDelayTime");
 
