@@ -572,6 +572,12 @@ namespace ComponentList
                         case TaskCode.RegSub:
                             strDisplayTask = _stlResource.GetString("strSubtractTag") + GetTagAddress(RegisterTagInformationList, strEditedTagB) + _stlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, strEditedTagA);
                             break;
+                        case TaskCode.RegCopy_MixTags:
+                            strDisplayTask = _stlResource.GetString("strCopyTag") + GetTagAddress(RegisterTagInformationList, strEditedTagB) + _stlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, strEditedTagA);
+                            break;
+                        case TaskCode.RegSwap_MixTags:
+                            strDisplayTask = _stlResource.GetString("strSwapTag") + GetTagAddress(RegisterTagInformationList, strEditedTagA) + _stlResource.GetString("strAndTag") + GetTagAddress(RegisterTagInformationList, strEditedTagB);
+                            break;
                     }
                 }
                 // A rejected bit copy or swap skips the replacement, so the old task row and its
