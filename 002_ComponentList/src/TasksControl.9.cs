@@ -18,13 +18,13 @@ namespace ComponentList
         {
             String strTaskDesc = String.Empty;
             String strTagName = cmbTasksList_BitOperTag.Text;
-            String strTagVariable;
+            String strTagVariable = String.Empty;
             Int32 intOpnTag;
 
             // In IEC ladder mode the combo shows the bare tag name, so it is used as is.
             if (CommonConstants.g_Support_IEC_Ladder == true)            
                 strTagVariable = strTagName;
-            else
+            else if (strTagName != "")
             {
                 // Outside IEC ladder mode, the combo text is taken to hold the tag name inside
                 // parentheses. For "D0001 (Speed)", "(" is at 6, so the start is 7. The last ")"
@@ -111,24 +111,24 @@ namespace ComponentList
         /// </summary>
         private void EditCopyPrizmPLCBlock(ListBox pTaskType, List<Int32> pTaskTypeIDList, TaskCode pTaskCode)
         {
-            String strTaskADesc;
+            String strTaskADesc = String.Empty;
             String strDstTag = cmbTasksList_CopyBlockTagA.Text;
             Int32 intOpnTag;
 
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 strTaskADesc = strDstTag;
-            else
+            else if (strDstTag != "")
             {
                 intOpnTag = strDstTag.IndexOf("(") + 1;
                 strTaskADesc = strDstTag.Substring(intOpnTag, (strDstTag.LastIndexOf(")")) - intOpnTag);
             }
             
-            String strTaskBDesc;
+            String strTaskBDesc = String.Empty;
             String strSourceTag = cmbTasksList_CopyBlockTagB.Text;
             
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 strTaskBDesc = strSourceTag;
-            else
+            else if (strSourceTag != "")
             {
                 Int32 intCloseTag = cmbTasksList_CopyBlockTagB.Text.IndexOf("(") + 1;
                 strTaskBDesc = cmbTasksList_CopyBlockTagB.Text.Substring(intCloseTag, (cmbTasksList_CopyBlockTagB.Text.LastIndexOf(")")) - intCloseTag);
@@ -208,8 +208,9 @@ namespace ComponentList
 
             // The text is converted only after the empty check, because && stops early. An
             // accepted value is nonzero and at most 3600, so it fits the Int16 passed below.
-            // Non-numeric text makes Convert throw.
-            if (tbxTaskList_Delay.Text != "" && System.Convert.ToInt32(tbxTaskList_Delay.Text) != 0 && System.Convert.ToInt32(tbxTaskList_Delay.Text) <= 3600)
+            // Non-numeric text shows the warning.
+            Int32 nDelayValue;
+            if (tbxTaskList_Delay.Text != "" && Int32.TryParse(tbxTaskList_Delay.Text, out nDelayValue) && nDelayValue != 0 && nDelayValue <= 3600)
             {
                 Int32 newTaskID = 0;
                 // The unit is the combo's selected index, passed as a byte.
@@ -233,12 +234,12 @@ namespace ComponentList
             string strTaskDesc = string.Empty;
             Int32 SelectedIndex = pTaskType.SelectedIndex;
             String cmbWaitOperandTag = cmbTaskList_WaitOperandTag.Text;
-            String strWaitOperandTag;
+            String strWaitOperandTag = String.Empty;
             Int32 intCloseTag, intOpnTag;
 
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 strWaitOperandTag = cmbWaitOperandTag;
-            else
+            else if (cmbWaitOperandTag != "")
             {
                 intCloseTag = cmbTaskList_WaitOperandTag.Text.IndexOf("(") + 1;
                 strWaitOperandTag = cmbTaskList_WaitOperandTag.Text.Substring(intCloseTag, (cmbTaskList_WaitOperandTag.Text.LastIndexOf(")")) - intCloseTag);
@@ -262,7 +263,7 @@ namespace ComponentList
                 cmbWaitOperandTag = cmbTaskList_WaitOperandTag.Text;
                 if (CommonConstants.g_Support_IEC_Ladder == true)
                     strWaitOperandTag = cmbWaitOperandTag;
-                else
+                else if (cmbWaitOperandTag != "")
                 {
                     intCloseTag = cmbTaskList_WaitOperandTag.Text.IndexOf("(") + 1;
                     strWaitOperandTag = cmbTaskList_WaitOperandTag.Text.Substring(intCloseTag, (cmbTaskList_WaitOperandTag.Text.LastIndexOf(")")) - intCloseTag);
