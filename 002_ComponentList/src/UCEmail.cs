@@ -203,7 +203,8 @@ namespace ComponentList
           if (rtbxEmailBody.SelectionLength == 0)
           {
             // The caret is moved one character ahead to check whether the character after it is
-            // still blue. The caret is left in the moved position.
+            // still blue. The caret is then put back where it was.
+            int caretPos = rtbxEmailBody.SelectionStart;
             rtbxEmailBody.SelectionStart += 1;
             if (rtbxEmailBody.SelectionColor != Color.Blue)
               e.Handled = false;
@@ -214,6 +215,7 @@ namespace ComponentList
             // allowed there.
             if (!(rtbxEmailBody.SelectionStart + rtbxEmailBody.SelectionLength < rtbxEmailBody.Text.Length))
               e.Handled = false;
+            rtbxEmailBody.SelectionStart = caretPos;
           }
           else
             e.Handled = true;
@@ -350,7 +352,7 @@ namespace ComponentList
           rtbxEmailBody.SelectionLength += 1;
           if (rtbxEmailBody.SelectionColor != Color.Blue || rtbxEmailBody.SelectionStart + rtbxEmailBody.SelectionLength >= rtbxEmailBody.Text.Length)
           {
-            if (rtbxEmailBody.SelectionLength > 0)
+            if (rtbxEmailBody.SelectionLength > 0 && rtbxEmailBody.SelectionColor != Color.Blue)
               rtbxEmailBody.SelectionLength -= 1;
             break;
           }
@@ -443,6 +445,7 @@ namespace ComponentList
         rtbxEmailBody.SelectionLength = 0;
 
       checkingSelection = false;
+      copy.Dispose();
       copy = null;
     }
 
@@ -648,9 +651,10 @@ namespace ComponentList
         lvToContactList.SelectedItems.Clear();
         String[] sItems = { _tagselectionGUI.SelectedTagName, "1" };
         ListViewItem lvi = new ListViewItem(sItems);
-        // Duplicate check for the To list: FindItemWithText matches by prefix on the first match
-        // only, and the entry is added if that match has a different type code.
-        ListViewItem lvItem = lvToContactList.FindItemWithText(sItems[0]);
+        // Duplicate check for the To list: FindItemWithText matches the whole name on the first match
+        // only, and the entry is added if that match has a different type code. An empty list,
+        // where that search throws on Mono, has no match.
+        ListViewItem lvItem = lvToContactList.Items.Count == 0 ? null : lvToContactList.FindItemWithText(sItems[0], false, 0, false);
         if (lvItem == null || lvItem.SubItems[1].Text != sItems[1])
         {
           lvToContactList.Items.Add(lvi);
@@ -688,7 +692,7 @@ namespace ComponentList
       {
         String[] sItems = { esg.SelectedGroupName, "2" };
         ListViewItem lvi = new ListViewItem(sItems);
-        ListViewItem lvItem = lvToContactList.FindItemWithText(sItems[0]);
+        ListViewItem lvItem = lvToContactList.Items.Count == 0 ? null : lvToContactList.FindItemWithText(sItems[0], false, 0, false);
         if (lvItem == null || lvItem.SubItems[1].Text != sItems[1])
         {
           lvToContactList.SelectedItems.Clear();
