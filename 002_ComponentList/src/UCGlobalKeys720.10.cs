@@ -505,7 +505,7 @@ namespace ComponentList
                         break;
                     }
                 }
-                cmbTasksList_StartEndDateTime.SelectedIndex = startv2 ;
+                if (cmbTasksList_StartEndDateTime.Items.Count > 0) cmbTasksList_StartEndDateTime.SelectedIndex = startv2 ;
                 // The same search runs for the data logger group register. No match selects the
                 // first entry.
                 for (selected_index = 0; selected_index < InternalTwoByteTagInformationList.Count; selected_index++)
@@ -516,7 +516,7 @@ namespace ComponentList
                         break;
                     }
                 }
-                cmbTasksList_DataLoggerGrp.SelectedIndex = datagroup;
+                if (cmbTasksList_DataLoggerGrp.Items.Count > 0) cmbTasksList_DataLoggerGrp.SelectedIndex = datagroup;
 
                 // The same search runs for the filename start register. No match selects the first
                 // entry.
@@ -528,7 +528,7 @@ namespace ComponentList
                         break;
                     }
                 }
-                cmbTasksList_StartRegisterFileName.SelectedIndex = file;
+                if (cmbTasksList_StartRegisterFileName.Items.Count > 0) cmbTasksList_StartRegisterFileName.SelectedIndex = file;
                 // The filename text is loaded whichever filename option is checked, so switching
                 // options on screen keeps the stored text.
                 tbxTasksList_Filename.Text = TaskManager.TaskManagerTasks[index].Filename;
@@ -541,7 +541,7 @@ namespace ComponentList
                         break;
                     }
                 }
-                cmbTasksList_StatusRegister.SelectedIndex = register;                
+                if (cmbTasksList_StatusRegister.Items.Count > 0) cmbTasksList_StatusRegister.SelectedIndex = register;                
             }
         }
 
