@@ -141,7 +141,7 @@ namespace ComponentList
                     else if (TempInt == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
-                        tbxTasksList_Number.MaxLength = 2;
+                        tbxTasksList_Number.MaxLength = 8;
                     }
                     else                     
                     {
@@ -543,12 +543,13 @@ namespace ComponentList
             {
                 char[] tempArray;
                  int i;
-                if (_strCurrNumberTypeSel == _gkResource.GetString("strUnsigned"))
+                ulong ulValue;
+                if (_strCurrNumberTypeSel == _gkResource.GetString("strUnsigned") && ulong.TryParse(tbxTasksList_Number.Text, out ulValue))
                 {
                     if (TempInt == 4)
                     {
-                        // Text that is not digits, such as a leading minus, makes Convert.ToUInt64
-                        // throw.
+                        // Text that is not digits, such as a leading minus, is skipped above and
+                        // left as it is.
                         if (Convert.ToUInt64(tbxTasksList_Number.Text) > 4294967295L)
                         {
                             // Drops the last typed character: "4294967296" becomes "429496729".
@@ -592,6 +593,7 @@ namespace ComponentList
                 else if (_strCurrNumberTypeSel == _gkResource.GetString("strSigned"))
                 {
                     int retn;
+                    long lRetn;
                     if (TempInt == 4)
                     {
                         retn = 0;
@@ -599,9 +601,9 @@ namespace ComponentList
                         // typed.
                         if (this.tbxTasksList_Number.Text != "-")
                         {
-                            // Text outside the int range fails TryParse and goes to the minus-sign
+                            // Text that is not a number fails TryParse and goes to the minus-sign
                             // branch, not the range check.
-                            if (int.TryParse(this.tbxTasksList_Number.Text, out retn))
+                            if (long.TryParse(this.tbxTasksList_Number.Text, out lRetn))
                             {
                                 if (Convert.ToInt64(this.tbxTasksList_Number.Text) > 2147483647
                                     || Convert.ToInt64(this.tbxTasksList_Number.Text) < -2147483648)
@@ -676,9 +678,9 @@ namespace ComponentList
                                 if (Convert.ToInt64(this.tbxTasksList_Number.Text) > 32767 || Convert.ToInt64(this.tbxTasksList_Number.Text) < -32768)
                                 {
                                     tempArray = OldText.ToCharArray();
-                                    // This branch drops the first character, so "40000" becomes
-                                    // "0000".
-                                    for (i = 1; i < OldText.Length; i++)
+                                    // This branch drops the last typed character, so "40000"
+                                    // becomes "4000".
+                                    for (i = 0; i < OldText.Length - 1; i++)
                                     {
                                         strValue = strValue + tempArray[i];
                                         tbxTasksList_Number.Text = strValue;
