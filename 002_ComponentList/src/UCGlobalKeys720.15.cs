@@ -363,6 +363,7 @@ namespace ComponentList
             // bit-operation and register-operation pickers open with that list, so they show
             // whatever list the last of these pickers left behind.
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             // This reverses the conversion made before the dialog opened: the chosen name goes
             // back into the combo in the same form the combo holds.
             if (CommonConstants.g_Support_IEC_Ladder == true)
@@ -427,6 +428,7 @@ namespace ComponentList
 
             _tagselectionGUI.ShowDialog();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 cmbTasksList_TagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -482,6 +484,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 cmbTasksList_StartEndDateTime.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -536,6 +539,7 @@ namespace ComponentList
 
             _tagselectionGUI.ShowDialog();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 cmbTasksList_DataLoggerGrp.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -590,6 +594,7 @@ namespace ComponentList
 
             _tagselectionGUI.ShowDialog();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 cmbTasksList_StartRegisterFileName.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -643,6 +648,7 @@ namespace ComponentList
 
             _tagselectionGUI.ShowDialog();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 cmbTasksList_StatusRegister.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -748,6 +754,7 @@ namespace ComponentList
 
             _tagselectionGUI.ShowDialog();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 cmbTasksList_CopyBlockTagA.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -801,6 +808,7 @@ namespace ComponentList
 
             _tagselectionGUI.ShowDialog();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder == true)
                 cmbTasksList_CopyBlockTagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
