@@ -30,8 +30,10 @@ namespace ComponentList
                     break;
                 }
             }
-            // The index left by the loop is the first matching position; a matching ID is expected
-            // to be present.
+            // The index left by the loop is the first matching position, or Count when no ID
+            // matches.
+            if (i == BitTagIDList.Count)
+                return string.Empty;
             return ((CommonConstants.Prizm3TagStructure)BitTagInformationList[i])._TagName;
         }
 
