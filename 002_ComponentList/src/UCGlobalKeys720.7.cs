@@ -871,13 +871,12 @@ namespace ComponentList
             // read.
             int SelTaskID = TaskManager.GetTaskIDIndex(TaskID);
             cnt = 0;
-            // This scan runs over the full, unfiltered ScreenNumbersList, and the index it stops
-            // at becomes the combo box selection. If no screen matches, cnt ends at
-            // ScreenNumbersList.Count.
-            for (; cnt < ScreenNumbersList.Count; cnt++)
-               if (Convert.ToInt32(ScreenNumbersList[cnt]) == TaskManager.TaskManagerTasks[SelTaskID].ScreenNumber)
+            // This scan runs over the filtered combo box items, and the index it stops
+            // at becomes the combo box selection. If no screen matches, the selection is cleared.
+            for (; cnt < cmbTasksList_ScreenNumber.Items.Count; cnt++)
+               if (Convert.ToInt32(cmbTasksList_ScreenNumber.Items[cnt]) == TaskManager.TaskManagerTasks[SelTaskID].ScreenNumber)
                   break;
-            cmbTasksList_ScreenNumber.SelectedIndex = cnt;
+            cmbTasksList_ScreenNumber.SelectedIndex = cnt < cmbTasksList_ScreenNumber.Items.Count ? cnt : -1;
          }
       }
 
