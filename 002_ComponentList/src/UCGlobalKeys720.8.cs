@@ -167,7 +167,9 @@ namespace ComponentList
                 for (i = 0; i < pTagIDList.Count; i++)
                     if (Convert.ToInt32(pTagIDList[i]) == TaskManager.TaskManagerTasks[j].Tag1) break;
 
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (i >= pTagIDList.Count)
+                    cmbTasksList_BitOperTag.SelectedIndex = -1;
+                else if (CommonConstants.g_Support_IEC_Ladder)
                     cmbTasksList_BitOperTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)pTagInfoList[i])._TagName;
                 else
                     cmbTasksList_BitOperTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)pTagInfoList[i])._TagAddress.ToString() + " (" + ((CommonConstants.Prizm3TagStructure)pTagInfoList[i])._TagName + ")";
@@ -293,7 +295,7 @@ namespace ComponentList
             {
                 int i = 0;
                 int j;
-                int k = 0;
+                int k = -1;
                 if (rbtnTasksList_PressTask.Checked)
                     i = PressTaskIDList[pSelectedIndex];
                 else if (rbtnTasksList_PressedTask.Checked)
@@ -317,7 +319,9 @@ namespace ComponentList
                         }
                     }
                 }
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (k < 0)
+                    cmbTasksList_Tag.SelectedIndex = -1;
+                else if (CommonConstants.g_Support_IEC_Ladder)
                     cmbTasksList_Tag.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[k])._TagName;
                 else
                     cmbTasksList_Tag.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[k])._TagAddress.ToString() + " (" + ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[k])._TagName + ")";
@@ -457,7 +461,7 @@ namespace ComponentList
             {
                 int i = 0;
                 int j;
-                int k = 0;
+                int k = -1;
                 if (rbtnTasksList_PressTask.Checked)
                     i = PressTaskIDList[pSelectedIndex];
                 else if (rbtnTasksList_PressedTask.Checked)
@@ -478,7 +482,9 @@ namespace ComponentList
                         }
                     }
                 }
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (k < 0)
+                    cmbTasksList_TagA.SelectedIndex = -1;
+                else if (CommonConstants.g_Support_IEC_Ladder)
                     cmbTasksList_TagA.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[k])._TagName;
                 else
                     cmbTasksList_TagA.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[k])._TagAddress.ToString() + " (" + ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[k])._TagName + ")";
@@ -492,7 +498,9 @@ namespace ComponentList
                         break;
                     }
                 }             
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (i >= RegisterTagIDList.Count)
+                    cmbTasksList_TagB.SelectedIndex = -1;
+                else if (CommonConstants.g_Support_IEC_Ladder)
                     cmbTasksList_TagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[i])._TagName;
                 else
                     cmbTasksList_TagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[i])._TagAddress.ToString() + " (" + ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[i])._TagName + ")";
