@@ -144,9 +144,8 @@ namespace ComponentList
 
                 // The counter skips entries that fail the same filter used to fill the combo, so
                 // it maps the saved tag ID to its position among the listed items only. If Tag1 is
-                // not found, the counter equals the item count and setting SelectedIndex to it
-                // throws ArgumentOutOfRangeException.
-                cmbTasksList_TagA.SelectedIndex = cmbACounter;
+                // not found, the counter equals the item count and nothing is selected.
+                cmbTasksList_TagA.SelectedIndex = cmbACounter < cmbTasksList_TagA.Items.Count ? cmbACounter : -1;
 
                 int cmbBCounter = 0;
 
@@ -166,9 +165,9 @@ namespace ComponentList
                 }
 
                 // Same position mapping as for Tag A, using the Tag B filter (50 or 48). A Tag2
-                // missing from the filtered list leaves the counter at the item count and the
-                // assignment throws.
-                cmbTasksList_TagB.SelectedIndex = cmbBCounter;
+                // missing from the filtered list leaves the counter at the item count and nothing
+                // is selected.
+                cmbTasksList_TagB.SelectedIndex = cmbBCounter < cmbTasksList_TagB.Items.Count ? cmbBCounter : -1;
             }
         }
 
@@ -341,7 +340,7 @@ namespace ComponentList
 
                 // The Tag A and Tag B searches use the same filter over the same list, so one
                 // counter is reused and reset between them. A missing ID makes the counter equal
-                // the item count and the assignment throws.
+                // the item count, and then nothing is selected.
                 for (i = 0; i < _gkRegRWBitTaskIDList.Count; i++)
                 {
                     if (((CommonConstants.Prizm3TagStructure)_gkRegRWBitTaskInfoList[i])._ReadWrite == 50)
@@ -357,7 +356,7 @@ namespace ComponentList
                     }
                 }
 
-                cmbTasksList_TagA.SelectedIndex = cmbCounter;
+                cmbTasksList_TagA.SelectedIndex = cmbCounter < cmbTasksList_TagA.Items.Count ? cmbCounter : -1;
 
                 cmbCounter = 0;
 
@@ -376,7 +375,7 @@ namespace ComponentList
                     }
                 }
 
-                cmbTasksList_TagB.SelectedIndex = cmbCounter;
+                cmbTasksList_TagB.SelectedIndex = cmbCounter < cmbTasksList_TagB.Items.Count ? cmbCounter : -1;
             }
         }
 
@@ -495,32 +494,43 @@ namespace ComponentList
                 int taskIDIndex = TaskManager.GetTaskIDIndex(x);
 
 
+                int cmbACounter = 0;
+
                 for (i = 0; i < _gkRegPrizmPLCTaskIDList.Count; i++)
                 {
-                    if (Convert.ToInt32(_gkRegPrizmPLCTaskIDList[i]) == TaskManager.TaskManagerTasks[taskIDIndex].Tag1)
+                    if (((CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[i])._ReadWrite == 50 && ((CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
                     {
-                        break;
+                        if (Convert.ToInt32(_gkRegPrizmPLCTaskIDList[i]) == TaskManager.TaskManagerTasks[taskIDIndex].Tag1)
+                        {
+                            break;
+                        }
+                        cmbACounter++;
                     }
                 }
 
-                // Unlike the copy and swap lookups, this index is taken straight from the ID list
-                // with no filter, while the combo only holds entries with _ReadWrite 50 and a
-                // nonzero _NoOfBytes. The two line up only when every entry in
-                // _gkRegPrizmPLCTaskIDList passed that filter; if the ID is not found, i equals
-                // the list count and the assignment can throw.
-                cmbTasksList_CopyBlockTagA.SelectedIndex = i;
+                // Like the copy and swap lookups, the counter skips entries that fail the combo's
+                // filter (_ReadWrite 50 and a nonzero _NoOfBytes), so it maps the saved ID to its
+                // position among the listed items; if the ID is not found, the counter equals
+                // the item count and nothing is selected.
+                cmbTasksList_CopyBlockTagA.SelectedIndex = cmbACounter < cmbTasksList_CopyBlockTagA.Items.Count ? cmbACounter : -1;
+
+                int cmbBCounter = 0;
 
                 for (i = 0; i < _gkRegPrizmTaskIDList.Count; i++)
                 {
-                    if (Convert.ToInt32(_gkRegPrizmTaskIDList[i]) == TaskManager.TaskManagerTasks[taskIDIndex].Tag2)
+                    if (((CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[i])._ReadWrite == 50 && ((CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[i])._NoOfBytes != 0)
                     {
-                        break;
+                        if (Convert.ToInt32(_gkRegPrizmTaskIDList[i]) == TaskManager.TaskManagerTasks[taskIDIndex].Tag2)
+                        {
+                            break;
+                        }
+                        cmbBCounter++;
                     }
                 }
 
-                // Same unfiltered lookup as for Tag A, against _gkRegPrizmTaskIDList and Tag2; the
+                // Same filtered lookup as for Tag A, against _gkRegPrizmTaskIDList and Tag2; the
                 // list order must match the order of the items added to the B combo.
-                cmbTasksList_CopyBlockTagB.SelectedIndex = i;
+                cmbTasksList_CopyBlockTagB.SelectedIndex = cmbBCounter < cmbTasksList_CopyBlockTagB.Items.Count ? cmbBCounter : -1;
 
                 // The saved block count sets the numeric box. A stored value outside the box's
                 // Minimum to Maximum range makes the assignment throw ArgumentOutOfRangeException.
