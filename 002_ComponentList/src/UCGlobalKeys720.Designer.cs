@@ -234,7 +234,7 @@ namespace ComponentList
             string lFirstTagIndex = cmbTasksList_Tag.Text;
             string strFirstTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -362,7 +362,7 @@ namespace ComponentList
             int lIndex = pTaskType.SelectedIndex;
             string lFirstTagIndex = cmbTasksList_TagA.Text;
             string strFirstTagIndex, strSecondTagIndex;
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -372,7 +372,7 @@ namespace ComponentList
                 strFirstTagIndex = lFirstTagIndex.Substring(iFirstTagRange, lFirstTagIndex.LastIndexOf(")") - iFirstTagRange);
             }
             string lSecondTagIndex = cmbTasksList_TagB.Text;
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lSecondTagIndex == string.Empty)
             {
                 strSecondTagIndex = lSecondTagIndex;
             }
@@ -485,7 +485,7 @@ namespace ComponentList
             string lFirstTagIndex = cmbTasksList_BitOperTag.Text;
             string strFirstTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -554,7 +554,7 @@ namespace ComponentList
             string lFirstTagIndex = cmbTasksList_CopyBlockTagA.Text;
             string strFirstTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -567,7 +567,7 @@ namespace ComponentList
             string lSecondTagIndex = cmbTasksList_CopyBlockTagB.Text;
             string strSecondTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lSecondTagIndex == string.Empty)
             {
                 strSecondTagIndex = lSecondTagIndex;
             }
