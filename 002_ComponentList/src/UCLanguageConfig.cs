@@ -388,6 +388,13 @@ namespace ComponentList
                 _languageInformationListHandler.Invoke(_languageConfigSelLanguageLst, Flag);
             }
             bool[] languageFlags = IsLanguageChanged(_languageConfigSelLanguageLst);
+            if (_languageConfigSelLanguageLst.Count > 0)
+            {
+                if (_updateTextAfterLanguageChangedHandler != null)
+                    _updateTextAfterLanguageChangedHandler.Invoke(languageFlags);
+                if (_updateTextForLanguageHandler != null)
+                    _updateTextForLanguageHandler.Invoke();
+            }
         }
 
         /// <summary>
