@@ -259,11 +259,13 @@ namespace ComponentList
 						rbtnTasksList_StartLoggerofGroup.Checked = true;
 						nudTasksList_StopLoggerOfGroup.Enabled = false;
 						nudTasksList_StartLoggerOfGroup.Enabled = true;
+						nudTasksList_StartLoggerOfGroup.Value = ClassList.TaskManager.TaskManagerTasks[TaskIndex].GroupNumber;
 						break;
 					// This mirrors the start-logger case: only the stop field is enabled.
 					case (int)ClassList.KeyTaskCode.StopLoggerofGroup:
 						rbtnTasksList_StopLoggerofGroup.Checked = true;
 						nudTasksList_StopLoggerOfGroup.Enabled = true;
+						nudTasksList_StopLoggerOfGroup.Value = ClassList.TaskManager.TaskManagerTasks[TaskIndex].GroupNumber;
 						nudTasksList_StartLoggerOfGroup.Enabled = false;
 						break;
 					case (int)ClassList.KeyTaskCode.ClearLogMemory:
@@ -474,7 +476,9 @@ namespace ComponentList
 				}
 				// This relies on the combo box holding one entry per tag in the list, as the fill
 				// loop above ensures.
-				cmbTasksList_StartEndDateTime.SelectedIndex = CBIndex_StartEndDateTime;
+				if (cmbTasksList_StartEndDateTime.Items.Count > 0) {
+					cmbTasksList_StartEndDateTime.SelectedIndex = CBIndex_StartEndDateTime;
+				}
 
 				// This uses the same lookup rule as above. When no ID matches, the first tag is
 				// selected.
@@ -484,7 +488,9 @@ namespace ComponentList
 						break;
 					}
 				}
-				cmbTasksList_DataLoggerGrp.SelectedIndex = CBIndex_DataLoggerGroup;
+				if (cmbTasksList_DataLoggerGrp.Items.Count > 0) {
+					cmbTasksList_DataLoggerGrp.SelectedIndex = CBIndex_DataLoggerGroup;
+				}
 
 				// This uses the same lookup rule. When no ID matches, the first tag is selected.
 				for (i = 0; i <= InternalTwoByteTagInformationList.Count - 1; i++) {
@@ -493,7 +499,9 @@ namespace ComponentList
 						break;
 					}
 				}
-				cmbTasksList_StartRegisterFileName.SelectedIndex = CBIndex_StartRegisterFilename;
+				if (cmbTasksList_StartRegisterFileName.Items.Count > 0) {
+					cmbTasksList_StartRegisterFileName.SelectedIndex = CBIndex_StartRegisterFilename;
+				}
 
 				// this line code for filename
 				tbxTasksList_Filename.Text = ClassList.TaskManager.TaskManagerTasks[TaskIndex].Filename;
@@ -505,7 +513,9 @@ namespace ComponentList
 						break;
 					}
 				}
-                cmbTasksList_StatusRegister.SelectedIndex = CBIndex_StatusRegister;
+                if (cmbTasksList_StatusRegister.Items.Count > 0) {
+                    cmbTasksList_StatusRegister.SelectedIndex = CBIndex_StatusRegister;
+                }
 			}
 		}
 
