@@ -389,7 +389,7 @@ namespace ComponentList {
             else {
                 int _ilbitt = _strTagText.IndexOf("(") + 1;
 
-                _strTagTask = _strTagText.Substring(_ilbitt, _strTagText.LastIndexOf(")") - _ilbitt);
+                _strTagTask = _strTagText == "" ? "" : _strTagText.Substring(_ilbitt, _strTagText.LastIndexOf(")") - _ilbitt);
             }
 
             if (cmbTasksList_Tag.Text != "" && tbxTasksList_Number.Text != "") {
@@ -488,7 +488,7 @@ namespace ComponentList {
             }
             else {
                 _ilbismra = _strTagA.IndexOf("(") + 1;
-                _strRegA = _strTagA.Substring(_ilbismra, _strTagA.LastIndexOf(")") - _ilbismra);
+                _strRegA = _strTagA == "" ? "" : _strTagA.Substring(_ilbismra, _strTagA.LastIndexOf(")") - _ilbismra);
             }
 
             string _strTagB = cmbTasksList_TagB.Text;
@@ -499,7 +499,7 @@ namespace ComponentList {
             }
             else {
                 int _ilrbismra = _strTagB.IndexOf("(") + 1;
-                _strRegB = _strTagB.Substring(_ilrbismra, _strTagB.LastIndexOf(")") - _ilrbismra);
+                _strRegB = _strTagB == "" ? "" : _strTagB.Substring(_ilrbismra, _strTagB.LastIndexOf(")") - _ilrbismra);
             }
 
             if (cmbTasksList_TagA.Text != "" && cmbTasksList_TagB.Text != "") {
@@ -597,7 +597,7 @@ namespace ComponentList {
             else {
                 int _ilbiaA = _strTagText.IndexOf("(") + 1;
 
-                _strTag = _strTagText.Substring(_ilbiaA, _strTagText.LastIndexOf(")") - _ilbiaA);
+                _strTag = _strTagText == "" ? "" : _strTagText.Substring(_ilbiaA, _strTagText.LastIndexOf(")") - _ilbiaA);
             }
 
             if (cmbTasksList_BitOperTag.Text != "") {
@@ -652,7 +652,7 @@ namespace ComponentList {
             }
             else {
                 int _ilbiaA = _strTagTextA.IndexOf("(") + 1;
-                _strBlockTagA = _strTagTextA.Substring(_ilbiaA, _strTagTextA.LastIndexOf(")") - _ilbiaA);
+                _strBlockTagA = _strTagTextA == "" ? "" : _strTagTextA.Substring(_ilbiaA, _strTagTextA.LastIndexOf(")") - _ilbiaA);
             }
 
             string _strBlockTagB;
@@ -663,7 +663,7 @@ namespace ComponentList {
             }
             else {
                 int _ilbiaB = _strTagTextB.IndexOf("(") + 1;
-                _strBlockTagB = _strTagTextB.Substring(_ilbiaB, _strTagTextB.LastIndexOf(")") - _ilbiaB);
+                _strBlockTagB = _strTagTextB == "" ? "" : _strTagTextB.Substring(_ilbiaB, _strTagTextB.LastIndexOf(")") - _ilbiaB);
             }
 
             if (cmbTasksList_CopyBlockTagA.Text != "" && cmbTasksList_CopyBlockTagB.Text != "") {
