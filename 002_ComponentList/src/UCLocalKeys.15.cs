@@ -341,6 +341,7 @@ namespace ComponentList
             // _TempTagList. The list is copied so later changes to the picker's list do not affect
             // it.
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_TagA.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -399,6 +400,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_TagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -451,6 +453,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StartEndDateTime.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -504,6 +507,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_DataLoggerGrp.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -557,6 +561,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StartRegisterFileName.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -610,6 +615,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StatusRegister.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -757,6 +763,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_CopyBlockTagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -809,6 +816,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
 
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_CopyBlockTagA.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
