@@ -73,7 +73,7 @@ namespace ComponentList
 
             // Captured before the keypad layout is chosen below, so it reflects the number type
             // selection that AddItemsToNumberType has just set up.
-            strCurrNumberTypeSel = cmbTasksList_NumberType.SelectedText;
+            strCurrNumberTypeSel = cmbTasksList_NumberType.Text;
 
             // Sorts every register tag into the task lists. Each info list and its ID list are
             // filled together at the same index, so an info list and its ID list must always stay
