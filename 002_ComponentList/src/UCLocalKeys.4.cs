@@ -324,8 +324,8 @@ namespace ComponentList
                 else if (strTagSize == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = @"[8 Bits]";
-                    // The label says 8 bits but MaxLength is 2.
-                    tbxTasksList_Number.MaxLength = 2;
+                    // MaxLength of 8 fits the 8 bits shown in the label.
+                    tbxTasksList_Number.MaxLength = 8;
                 }
                 else
                 {
