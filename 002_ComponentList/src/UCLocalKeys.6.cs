@@ -174,6 +174,7 @@ namespace ComponentList
                     cmbTasksList_CopyBlockTagA.SelectedItem = ((CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[tempTagID])._TagAddress + " (" + ((CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[tempTagID])._TagName + ")";
                 }
 
+                tempTagID = -1;
                 for (int i = 0; i < _lkRegPrizmPLCTaskInfoList.Count; i++)
                 {
                     if ((((CommonConstants.Prizm3TagStructure)_lkRegPrizmPLCTaskInfoList[i])._ReadWrite == CommonConstants.Int_Prizm3ReadWrite
@@ -188,11 +189,11 @@ namespace ComponentList
                         }
                     }
                 }
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (tempTagID >= 0 && CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_CopyBlockTagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)_lkRegPrizmPLCTaskInfoList[tempTagID])._TagName;
                 }
-                else
+                else if (tempTagID >= 0)
                 {
                     cmbTasksList_CopyBlockTagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)_lkRegPrizmPLCTaskInfoList[tempTagID])._TagAddress + " (" + ((CommonConstants.Prizm3TagStructure)_lkRegPrizmPLCTaskInfoList[tempTagID])._TagName + ")";
                 }
@@ -411,6 +412,7 @@ namespace ComponentList
 
                 // Tag2 is looked up in the Prizm list, because that list feeds TagB for this
                 // direction.
+                tempTagID = -1;
                 for (int i = 0; i < _lkRegPrizmTaskInfoList.Count; i++)
                 {
                     if ((((CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[i])._ReadWrite == CommonConstants.Int_Prizm3ReadWrite
@@ -425,11 +427,11 @@ namespace ComponentList
                         }
                     }
                 }
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (tempTagID >= 0 && CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_CopyBlockTagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[tempTagID])._TagName;
                 }
-                else
+                else if (tempTagID >= 0)
                 {
                     cmbTasksList_CopyBlockTagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[tempTagID])._TagAddress + " (" + ((CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[tempTagID])._TagName + ")";
                 }
