@@ -81,19 +81,13 @@ namespace ComponentList
                 else
                     tempInteger = this.ReleasedTaskIDList[pSelectedIndex];
                 int i = TaskManager.GetTaskIDIndex(tempInteger);
-                // The search runs over the unfiltered ScreenNumbersList. When no screen matches, j
-                // ends equal to its Count.
-                for (j = 0; j < ScreenNumbersList.Count; j++)
-                    if (Convert.ToInt32(ScreenNumbersList[j]) == TaskManager.TaskManagerTasks[i].ScreenNumber)
+                // The search runs over the screen number combo items, and the index it stops at
+                // becomes the combo selection. If no screen matches, the selection is cleared.
+                for (j = 0; j < cmbTasksList_ScreenNumber.Items.Count; j++)
+                    if (Convert.ToInt32(cmbTasksList_ScreenNumber.Items[j]) == TaskManager.TaskManagerTasks[i].ScreenNumber)
                         break;
 
-                //// C2258: No key pressed screen - 64991 is issue in key pressed screen number combobox.
-                if (cmbTasksList_ScreenNumber.Items.Count == j)
-                    cmbTasksList_ScreenNumber.SelectedIndex = j - 1;
-                else if (j == 8)
-                    cmbTasksList_ScreenNumber.SelectedIndex = j - 1;
-                else
-                    cmbTasksList_ScreenNumber.SelectedIndex = j;
+                cmbTasksList_ScreenNumber.SelectedIndex = j < cmbTasksList_ScreenNumber.Items.Count ? j : -1;
             }
         }
 
@@ -259,6 +253,7 @@ namespace ComponentList
                 for (i = 0; i < pTagIDList.Count; i++)
                     if (Convert.ToInt32(pTagIDList[i]) == TaskManager.TaskManagerTasks[j].Tag1)
                         break;
+                if (i < pTagInfoList.Count)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     // The item is chosen by its display text, so this string must be built exactly
@@ -431,13 +426,13 @@ namespace ComponentList
                 else
                     tempInteger = this.ReleasedTaskIDList[pSelectedIndex];
                 int i = TaskManager.GetTaskIDIndex(tempInteger);
-                int j = 0;
+                int j = -1;
 
                 for (int k = 0; k < RegisterTagInformationList.Count; k++)
                 {
                     // This search tests only ReadWrite 50 or 49 and leaves out the NoOfBytes check
-                    // used to fill the combo. When no tag matches, j stays 0 and the text of the
-                    // first entry of RegisterTagInformationList is used for the selection.
+                    // used to fill the combo. When no tag matches, j stays -1 and no tag is
+                    // selected.
                     if (((CommonConstants.Prizm3TagStructure) RegisterTagInformationList[k])._ReadWrite == 50 /*BO */
                         || ((CommonConstants.Prizm3TagStructure) RegisterTagInformationList[k])._ReadWrite == 49) //BI
                     {
@@ -452,6 +447,7 @@ namespace ComponentList
                 }
 
                 ///Bug 2281 - Bit/Register Constant Task - Needs Full tag and address name
+                if (j >= 0)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_Tag.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[j])._TagName;
@@ -635,12 +631,12 @@ namespace ComponentList
                 else
                     tempInteger = this.ReleasedTaskIDList[pSelectedIndex];
                 int i = TaskManager.GetTaskIDIndex(tempInteger);
-                int j = 0;
+                int j = -1;
 
                 for (int k = 0; k < RegisterTagInformationList.Count; k++)
                 {
                     // Tag1 is looked up only among tags with ReadWrite 50, the same filter as
-                    // TagA. When nothing matches, j stays 0.
+                    // TagA. When nothing matches, j stays -1 and no tag is selected.
                     if (((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[k])._ReadWrite == 50) //BO
                     {
                         if (Convert.ToInt32(RegisterTagIDList[k]) == TaskManager.TaskManagerTasks[i].Tag1)
@@ -652,6 +648,7 @@ namespace ComponentList
                 }
 
                 ///Bug 2281 - Bit/Register Constant Task - Needs Full tag and address name
+                if (j >= 0)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_TagA.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[j])._TagName;
@@ -674,6 +671,7 @@ namespace ComponentList
                 }
 
                 ///Bug 2281 - Bit/Register Constant Task - Needs Full tag and address name
+                if (j < RegisterTagInformationList.Count)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_TagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[j])._TagName;
