@@ -163,7 +163,7 @@ namespace ComponentList
                 // The saved Tag1 is expected to be among the filtered entries, so the loop stops
                 // at its position. For example, if the 1st and 3rd entries pass the filter and the
                 // 3rd holds Tag1, cbIndex is 1.
-                cmbTasksList_TagA.SelectedIndex = cbIndex;
+                cmbTasksList_TagA.SelectedIndex = cbIndex < cmbTasksList_TagA.Items.Count ? cbIndex : -1;
 
                 cbIndex = 0;
                 // Uses the tag B filter (50 or 48), not the tag A one, so that counting follows
@@ -183,7 +183,7 @@ namespace ComponentList
                     }
                 }
 
-                cmbTasksList_TagB.SelectedIndex = cbIndex;
+                cmbTasksList_TagB.SelectedIndex = cbIndex < cmbTasksList_TagB.Items.Count ? cbIndex : -1;
 
             }
         }
@@ -387,7 +387,7 @@ namespace ComponentList
                     }
                 }
 
-                cmbTasksList_TagA.SelectedIndex = cbIndex;
+                cmbTasksList_TagA.SelectedIndex = cbIndex < cmbTasksList_TagA.Items.Count ? cbIndex : -1;
 
                 cbIndex = 0;
                 for (index = 0; index < _lkRegRWBitTaskIDList.Count; index++)
@@ -404,7 +404,7 @@ namespace ComponentList
                     }
                 }
 
-                cmbTasksList_TagB.SelectedIndex = cbIndex;
+                cmbTasksList_TagB.SelectedIndex = cbIndex < cmbTasksList_TagB.Items.Count ? cbIndex : -1;
 
             }
         }
@@ -515,28 +515,37 @@ namespace ComponentList
 
                 int iTaskID = ClassList.TaskManager.GetTaskIDIndex(TaskID);
 
-                // Unlike the copy-tag and swap-tag restores, this uses the raw position in
-                // _lkRegPrizmPLCTaskIDList as the combo index. That position matches the combo
-                // only when every entry passed the _ReadWrite and _NoOfBytes filter above.
+                // As with the copy-tag and swap-tag restores, only entries that pass the
+                // _ReadWrite and _NoOfBytes filter above are counted toward the combo index.
+                int cbIndex = 0;
                 for (ctrl = 0; ctrl < _lkRegPrizmPLCTaskIDList.Count; ctrl++)
                 {
-                    if (System.Convert.ToInt32(_lkRegPrizmPLCTaskIDList[ctrl]) == ClassList.TaskManager.TaskManagerTasks[iTaskID].Tag1)
+                    if (((ClassList.CommonConstants.Prizm3TagStructure)_lkRegPrizmPLCTaskInfoList[ctrl])._ReadWrite == 50 && ((ClassList.CommonConstants.Prizm3TagStructure)_lkRegPrizmPLCTaskInfoList[ctrl])._NoOfBytes != 0)
                     {
-                        break;
+                        if (System.Convert.ToInt32(_lkRegPrizmPLCTaskIDList[ctrl]) == ClassList.TaskManager.TaskManagerTasks[iTaskID].Tag1)
+                        {
+                            break;
+                        }
+                        cbIndex++;
                     }
                 }
-                cmbTasksList_CopyBlockTagA.SelectedIndex = ctrl;
+                cmbTasksList_CopyBlockTagA.SelectedIndex = cbIndex < cmbTasksList_CopyBlockTagA.Items.Count ? cbIndex : -1;
 
-                // The same rule applies here: the position in _lkRegPrizmTaskIDList is taken as
-                // the index into cmbTasksList_CopyBlockTagB.
+                // The same rule applies here for _lkRegPrizmTaskIDList and
+                // cmbTasksList_CopyBlockTagB.
+                cbIndex = 0;
                 for (ctrl = 0; ctrl < _lkRegPrizmTaskIDList.Count; ctrl++)
                 {
-                    if (System.Convert.ToInt32(_lkRegPrizmTaskIDList[ctrl]) == ClassList.TaskManager.TaskManagerTasks[iTaskID].Tag2)
+                    if (((ClassList.CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[ctrl])._ReadWrite == 50 && ((ClassList.CommonConstants.Prizm3TagStructure)_lkRegPrizmTaskInfoList[ctrl])._NoOfBytes != 0)
                     {
-                        break;
+                        if (System.Convert.ToInt32(_lkRegPrizmTaskIDList[ctrl]) == ClassList.TaskManager.TaskManagerTasks[iTaskID].Tag2)
+                        {
+                            break;
+                        }
+                        cbIndex++;
                     }
                 }
-                cmbTasksList_CopyBlockTagB.SelectedIndex = ctrl;
+                cmbTasksList_CopyBlockTagB.SelectedIndex = cbIndex < cmbTasksList_CopyBlockTagB.Items.Count ? cbIndex : -1;
 
                 // NumericUpDown throws if Value is outside Minimum to Maximum. The saved
                 // NumberOfBlocks must therefore lie within the control's range.
