@@ -333,10 +333,9 @@ namespace ComponentList
         /// <param name="e"></param>
         private void rbtnGK_2SimultaneousKeys_Click(object sender, EventArgs e)
         {
-            // The reset only runs when the radio button becomes checked. Peek and Dequeue below
-            // assume at least one key is queued, and on an empty queue they throw
-            // InvalidOperationException.
-            if (rbtnGK_2SimultaneousKeys.Checked)
+            // The reset only runs when the radio button becomes checked and at least one key is
+            // queued, since Peek and Dequeue below need a queued key.
+            if (rbtnGK_2SimultaneousKeys.Checked && _lkQueue.Count != 0)
             {
                 // Peek and Dequeue act on the same front button, so ptrch and ptrchCurrent are the
                 // same object. The white highlight set here is replaced by the per-model default
