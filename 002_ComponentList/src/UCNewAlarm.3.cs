@@ -221,9 +221,9 @@ namespace ComponentList
                         TagNameList.Add((_alarmTagList[ctr]._TagName).ToString());
                     }
                 }
-                // Setting index 0 throws if _alarmTagList is empty, because no entry was added
-                // above.
-                cmbTagList.SelectedIndex = 0;
+                // Index 0 is selected only when at least one entry was added above.
+                if (cmbTagList.Items.Count > 0)
+                    cmbTagList.SelectedIndex = 0;
                 // On these product families the word selector is locked, except on the two
                 // OPC_4418 codes. Those two may pick from the two words listed below.
                 if (ClassList.CommonConstants.IsProductCompatibleWith4020(ProductDataInfo.iProductID)
@@ -308,8 +308,9 @@ namespace ComponentList
                         cmbTagList.Items.Add((_alarmTagList[ctr]._TagAddress).ToString() + "(" + (_alarmTagList[ctr]._TagName).ToString() + ")");
                     }                    
                 }
-                // The same applies here: an empty tag list makes index 0 out of range.
-                cmbTagList.SelectedIndex = 0;
+                // The same applies here: index 0 is selected only when the list is not empty.
+                if (cmbTagList.Items.Count > 0)
+                    cmbTagList.SelectedIndex = 0;
                 cmbComparewithTag.Items.Clear();
                 for (int ctr = 0; ctr < _alarmTagList.Count; ctr++)
                 {
