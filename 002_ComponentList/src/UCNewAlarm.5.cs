@@ -196,9 +196,9 @@ namespace ComponentList
                 {
                     // Convert.ToInt32 throws FormatException on non-numeric text. A value above
                     // 65535 shows the message and stores 0, so 70000 becomes 0 and 65535 is kept.
-                    // A negative value passes this check and makes Convert.ToUInt16 throw.
+                    // A negative value also shows the message and stores 0.
                     int tmpStore = Convert.ToInt32(_strConditionalConstValue);
-                    if (tmpStore <= 65535)
+                    if (tmpStore >= 0 && tmpStore <= 65535)
                     {
                         newAlarm.CondConstantValue = Convert.ToUInt16(_strConditionalConstValue);
                     }
