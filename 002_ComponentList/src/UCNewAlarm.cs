@@ -562,9 +562,11 @@ namespace ComponentList
                     AlarmInfo.CompareWith = _CompareWithFlag;
                     if (AlarmInfo.CompareWith == 0)
                     {
-                        // Convert.ToUInt16 throws when the text is not a number or lies outside 0
-                        // to 65535.
-                        AlarmInfo.CondConstantValue = System.Convert.ToUInt16(txtCompareWithValue.Text);
+                        // Text that is not a number or lies outside 0 to 65535 leaves the
+                        // constant at its default.
+                        ushort constValue;
+                        if (UInt16.TryParse(txtCompareWithValue.Text, out constValue))
+                            AlarmInfo.CondConstantValue = constValue;
                     }
                     else
                     {
