@@ -243,6 +243,10 @@ namespace ComponentList
                                 strTaskContent = _tasksListResource.GetString("strSubtractAConstantFromATag") + GetSignedConstantValue()
                                     + _tasksListResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, optionTag);
                                 break;
+                            case TaskCode.USB_HOST_UPLOAD_RTC:
+                                strTaskContent = _tasksListResource.GetString("strUSBUploadWithTag") + GetTagAddress(RegisterTagInformationList, optionTag)
+                                    + _tasksListResource.GetString("strWithValue") + GetUnsignedStringValue();
+                                break;
                             case TaskCode.SDCARD_UPLOAD_RTC:
                                 strTaskContent = _tasksListResource.GetString("strSDCardUploadWithTag") + GetTagAddress(RegisterTagInformationList, optionTag)
                                     + _tasksListResource.GetString("strWithValue") + GetUnsignedStringValue();
@@ -256,7 +260,7 @@ namespace ComponentList
                         // non-numeric text.
                         float lVal = 0;
                         Double dVal = 0;
-                        if (cmbTasksList_NumberType.SelectedItem.ToString() == "Long Float")
+                        if (cmbTasksList_NumberType.SelectedItem.ToString() == _tasksListResource.GetString("strLongFloat"))
                         {
                             dVal = Convert.ToDouble(tbxTasksList_Number.Text);
                         }
@@ -407,7 +411,7 @@ namespace ComponentList
                     {
                         if (rbtnTasksList_GlobalTask.Checked)
                             nTaskNoId = TaskManager.AddTask(pTaskCode, GetTagID(_tasksListRegRWBitTaskInfoList, _tasksListRegRWBitTaskIDList,
-                                optionTagA), GetTagID(_tasksListRegBitTaskInfoList, _tasksListRegBitTaskIDList, optionTagB), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, 
+                                optionTagA), GetTagID(_tasksListRegRWBitTaskInfoList, _tasksListRegRWBitTaskIDList, optionTagB), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, 
                                 InternalBitTagIDList, cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, cmbxTaskList_ErrorTag.Text));
                         else
                             nTaskNoId = TaskManager.AddTask(pTaskCode, GetTagID(_tasksListRegRWBitTaskInfoList, _tasksListRegRWBitTaskIDList,
