@@ -187,9 +187,6 @@ namespace ComponentList
         public void LoadTagInformation()
         {
             // All derived lists are cleared first so a repeat load does not duplicate entries.
-            // Both list boxes are emptied too, since their items index into lists rebuilt here.
-            lbxTasksList_GlobalTask.Items.Clear();
-            lbxTasksList_PowerOnTask.Items.Clear();
             _tasksListRegBitTaskInfoList.Clear();
             _tasksListRegBitTaskIDList.Clear();
             _tasksListRegRWBitTaskInfoList.Clear();
@@ -440,9 +437,8 @@ namespace ComponentList
         }
 
         /// <summary>
-        /// Rebuilds the data-log upload task. Unlike the other editors, nothing is checked for
-        /// empty input: without IEC support, empty combo text makes Substring throw because
-        /// LastIndexOf returns -1.
+        /// Rebuilds the data-log upload task. As in the other editors, an empty tag combo only
+        /// shows a warning.
         /// </summary>
         private void EditUSBDataLogUploadtask(ListBox pTaskType, List<int> pTaskTypeIDList, ClassList.TaskCode pTaskCode)
         {
@@ -451,6 +447,12 @@ namespace ComponentList
             int taskID = 0;
 
             int selectedIndex = pTaskType.SelectedIndex;
+            if (cmbTasksList_StartEndDateTime.Text == "" || cmbTasksList_DataLoggerGrp.Text == "" || cmbTasksList_StatusRegister.Text == ""
+                || (rbtnTasksList_StartRegisterFileName.Checked && cmbTasksList_StartRegisterFileName.Text == ""))
+            {
+                MessageBox.Show(_tasksListResource.GetString("strBitTagTaskWarning"), _tasksListResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             string strStartEndTime = cmbTasksList_StartEndDateTime.Text;
             string strStartEnd;
