@@ -122,8 +122,7 @@ namespace ComponentList
             return TaskManager.TaskManagerTasks[pTaskIndex].ScreenNumber;
         }
         /// <summary>
-        /// If no bit tag ID matches Tag1, iIndex ends equal to Count, and the indexer then throws
-        /// ArgumentOutOfRangeException.
+        /// If no bit tag ID matches Tag1, the first tag in the list is used.
         /// </summary>
         public string GetBitTagAddress(int pIndex)
         {
@@ -135,10 +134,12 @@ namespace ComponentList
                     break;
                 }
             }
+            if (iIndex >= _tasksListBitTagInformationList.Count)
+                iIndex = 0;
             return ((CommonConstants.Prizm3TagStructure)_tasksListBitTagInformationList[iIndex])._TagName;
         }
         /// <summary>
-        /// With no matching ID, iIndex equals Count and the indexer throws. The "_NN" suffix built
+        /// With no matching ID, the first tag in the list is used. The "_NN" suffix built
         /// in str is never returned; both branches return _TagName.
         /// </summary>
         public string GetRegBitTagAddress(int pTagID)
@@ -152,6 +153,8 @@ namespace ComponentList
                     break;
                 }
             }
+            if (iIndex >= _tasksListRegBitTaskIDList.Count)
+                iIndex = 0;
             if (!((CommonConstants.Prizm3TagStructure)_tasksListRegBitTaskInfoList[iIndex])._TagAddress.Contains("_"))
             {
                 byte bByte;
@@ -169,7 +172,7 @@ namespace ComponentList
                 return ((CommonConstants.Prizm3TagStructure)_tasksListRegBitTaskInfoList[iIndex])._TagName;
         }
         /// <summary>
-        /// Unlike GetRegBitTagAddress, an unmatched ID falls back to the first tag in the list.
+        /// Like GetRegBitTagAddress, an unmatched ID falls back to the first tag in the list.
         /// This still throws when the list is empty.
         /// </summary>
         public string GetRegisterTagAddress(int pTagID)
@@ -414,9 +417,10 @@ namespace ComponentList
             {
                 // A value above 600 drops its last character, so the text shrinks by one digit
                 // rather than being clamped to 600. For example, "601" becomes "60" and "6000"
-                // becomes "600". Convert.ToUInt64 throws on non-digit text or on values above the
-                // UInt64 range, so this depends on KeyPress having filtered the keys.
-                if (Convert.ToUInt64(tbxTasksList_DownloadTime.Text) > 600)
+                // becomes "600". Text that does not parse as UInt64, such as non-digit text or a
+                // value above the UInt64 range, is treated as above 600 and trimmed the same way.
+                UInt64 ulDownloadTime;
+                if (!UInt64.TryParse(tbxTasksList_DownloadTime.Text, out ulDownloadTime) || ulDownloadTime > 600)
                 {
                     char[] carray = stemp1.ToCharArray();
                     for (int iTextCount = 0; iTextCount < stemp1.Length - 1; iTextCount++)
