@@ -179,8 +179,9 @@ namespace ComponentList
                     cmbTasksList_CopyBlockTagA.SelectedItem = ((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmTaskInfoList[lTagIndex])._TagAddress.ToString() + " (" + ((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmTaskInfoList[lTagIndex])._TagName + ")";
                 }
 
-                // lTagIndex still holds the source result; it is reused here, so with no match for
-                // Tag2 the target falls back to whatever the source search found, not to 0.
+                // lTagIndex is reset and reused here, so with no match for Tag2 the target falls
+                // back to the first tag in the full target list.
+                lTagIndex = 0;
                 for (int lTagIndex1 = 0; lTagIndex1 < _tasksListRegPrizmPLCTaskInfoList.Count; lTagIndex1++)
                 {
                     if (((((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmPLCTaskInfoList[lTagIndex1])._ReadWrite == (int)CommonConstants.RWType.PLCDollarWriteAllowed) ||
