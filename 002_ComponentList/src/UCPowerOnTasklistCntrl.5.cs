@@ -611,6 +611,8 @@ namespace ComponentList
                         break;
                     }
                 }
+                if (iTag >= RegisterTagIDList.Count)
+                    iTag = 0;
                 if (CommonConstants.g_Support_IEC_Ladder)
                     cmbTasksList_TagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[iTag])._TagName;
                 else
