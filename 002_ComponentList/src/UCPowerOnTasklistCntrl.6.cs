@@ -468,21 +468,31 @@ namespace ComponentList
 
 
                 int iPID_CopyTag_TaskIndex = TaskManager.GetTaskIDIndex(iGlobalTaskID);
-                // The loop ends either at the matching position or at the list count. That
-                // position is then used directly as the picker index.
-                for (TagA_Index = 0; TagA_Index < _tasksListRegRWBitTaskIDList.Count; TagA_Index++)
-                    if (Convert.ToInt32(_tasksListRegRWBitTaskIDList[TagA_Index]) ==
-                        TaskManager.TaskManagerTasks[iPID_CopyTag_TaskIndex].Tag1)
-                        break;
-                cmbTasksList_TagA.SelectedIndex = TagA_Index;
+                // The counter goes up only for Read_Write tags, so it counts among the shown
+                // entries. It is used as the picker index only when the tag was found.
+                for (int i = 0; i < _tasksListRegRWBitTaskIDList.Count; i++)
+                    if (((CommonConstants.Prizm3TagStructure)_tasksListRegRWBitTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteTag.Read_Write)
+                    {
+                        if (Convert.ToInt32(_tasksListRegRWBitTaskIDList[i]) ==
+                            TaskManager.TaskManagerTasks[iPID_CopyTag_TaskIndex].Tag1)
+                            break;
+                        TagA_Index++;
+                    }
+                if (TagA_Index < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = TagA_Index;
 
                 // Tag2 is looked up in the same ID list as Tag1, because both pickers share the
                 // same items.
-                for (TagB_Index = 0; TagB_Index < _tasksListRegRWBitTaskIDList.Count; TagB_Index++)
-                    if (Convert.ToInt32(_tasksListRegRWBitTaskIDList[TagB_Index]) ==
-                        TaskManager.TaskManagerTasks[iPID_CopyTag_TaskIndex].Tag2)
-                        break;
-                cmbTasksList_TagB.SelectedIndex = TagB_Index;
+                for (int i = 0; i < _tasksListRegRWBitTaskIDList.Count; i++)
+                    if (((CommonConstants.Prizm3TagStructure)_tasksListRegRWBitTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteTag.Read_Write)
+                    {
+                        if (Convert.ToInt32(_tasksListRegRWBitTaskIDList[i]) ==
+                            TaskManager.TaskManagerTasks[iPID_CopyTag_TaskIndex].Tag2)
+                            break;
+                        TagB_Index++;
+                    }
+                if (TagB_Index < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = TagB_Index;
 
                 TagA_Index = 0;
                 TagB_Index = 0;
