@@ -160,12 +160,12 @@ namespace ComponentList
                 for (i = 0; i < _tasksListRegPrizmPLCTaskIDList.Count; i++)
                     if (Convert.ToInt32(_tasksListRegPrizmPLCTaskIDList[i]) == TaskManager.TaskManagerTasks[TaskIndex].Tag1)
                         break;
-                cmbTasksList_CopyBlockTagA.SelectedIndex = i;
+                cmbTasksList_CopyBlockTagA.SelectedIndex = i < cmbTasksList_CopyBlockTagA.Items.Count ? i : -1;
 
                 for (i = 0; i < _tasksListRegPrizmTaskIDList.Count; i++)
                     if (Convert.ToInt32(_tasksListRegPrizmTaskIDList[i]) == TaskManager.TaskManagerTasks[TaskIndex].Tag2)
                         break;
-                cmbTasksList_CopyBlockTagB.SelectedIndex = i;
+                cmbTasksList_CopyBlockTagB.SelectedIndex = i < cmbTasksList_CopyBlockTagB.Items.Count ? i : -1;
 
                 // NumberOfBlocks is shown in the block size box. A stored value outside the
                 // control's Minimum and Maximum is rejected by NumericUpDown.
@@ -223,12 +223,13 @@ namespace ComponentList
             {
                 if (strNumType == _tasksListResource.GetString("strUnsigned"))
                 {
+                    ulong UnsignedResult = 0;
                     if (TypeOfTag == (int)CommonConstants.MemoryMappedRegisterType.FloatRegister)
                     {
                         // Out-of-range text loses its last character, for example "4294967296"
                         // becomes "429496729". Text is assigned on every loop pass, and only the
                         // final value, all but the last character, remains.
-                        if (Convert.ToUInt64(tbxTasksList_Number.Text) > 4294967295UL)
+                        if (ulong.TryParse(tbxTasksList_Number.Text, out UnsignedResult) && UnsignedResult > 4294967295UL)
                         {
                             char[] arrychars = strTextVal.ToCharArray();
                             for (int Position = 0; Position < strTextVal.Length - 1; Position++)
@@ -243,7 +244,7 @@ namespace ComponentList
                     }
                     else if ((TypeOfTag == (int)CommonConstants.MemoryMappedRegisterType.StatusRegister))
                     {
-                        if (Convert.ToUInt64(tbxTasksList_Number.Text) > 255UL)
+                        if (ulong.TryParse(tbxTasksList_Number.Text, out UnsignedResult) && UnsignedResult > 255UL)
                         {
                             char[] arrychars = strTextVal.ToCharArray();
                             for (int Position = 0; Position < strTextVal.Length - 1; Position++)
@@ -258,7 +259,7 @@ namespace ComponentList
                     {
                         // This branch trims like the others but does not select the text
                         // afterwards.
-                        if (Convert.ToUInt64(tbxTasksList_Number.Text) > 65535UL)
+                        if (ulong.TryParse(tbxTasksList_Number.Text, out UnsignedResult) && UnsignedResult > 65535UL)
                         {
                             char[] arrychars = strTextVal.ToCharArray();
                             for (int Position = 0; Position < strTextVal.Length - 1; Position++)
@@ -634,9 +635,11 @@ namespace ComponentList
                     break;
                 case TaskCode.ExecutePLCLogic:
                     {
-                        // A logic block must be selected, because SelectedItems[0] is read
-                        // directly. The trimmed block name is both stored with the task and shown
+                        // Without a selected logic block no task is added. The trimmed block name
+                        // is both stored with the task and shown
                         // in the list box.
+                        if (lvTasksList_BlockDesc.SelectedItems.Count == 0)
+                            break;
                         string temp = lvTasksList_BlockDesc.SelectedItems[0].Text.Trim();
                         pTaskTypeIDList.Add(TaskManager.AddTask(TaskCode.ExecutePLCLogic, temp));
                         // The shown text is the strExecute resource, the block name and the strPlc
