@@ -266,6 +266,11 @@ namespace ComponentList
             string strfilenameortag = "";
             string strStartEndDateTimeTag;//2 byte directtag
             string strStartEndDateTimeTagTag = cmbTasksList_StartEndDateTime.Text;
+            if (strStartEndDateTimeTagTag == "")
+            {
+                MessageBox.Show(_tasksListResource.GetString("strBitTagTaskWarning"), _tasksListResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             if (CommonConstants.g_Support_IEC_Ladder)
             {
@@ -618,7 +623,7 @@ namespace ComponentList
             // The search returns the first match, or 0 when no tag matches.
             for (int i = 0; i < _tasksListRegTagInformationList.Count; i++)
             {
-                if (((Prizm3TagStructure)_tasksListRegTagInformationList[i])._TagName == strTag)
+                if (((Prizm3TagStructure)_tasksListRegTagInformationList[i])._TagName == ptagname)
                     return ((Prizm3TagStructure)_tasksListRegTagInformationList[i])._NoOfBytes;
             }
 
