@@ -242,13 +242,13 @@ namespace ComponentList
                 {
                     cmbTasksList_CopyBlockTagA.SelectedItem = ((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmPLCTaskInfoList[iComboBoxTagtIndex])._TagAddress.ToString() + " (" + ((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmPLCTaskInfoList[iComboBoxTagtIndex])._TagName + ")";
                 }
+                iComboBoxTagtIndex = 0;
                 for (int iTagsListCount = 0; iTagsListCount < _tasksListRegPrizmTaskInfoList.Count; iTagsListCount++)
                 {
                     if ((((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmTaskInfoList[iTagsListCount])._ReadWrite == (int)CommonConstants.Access.eReadWrite || ((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmTaskInfoList[iTagsListCount])._ReadWrite == (int)CommonConstants.Access.eReadOnly) && ((CommonConstants.Prizm3TagStructure)_tasksListRegPrizmTaskInfoList[iTagsListCount])._NoOfBytes != 0)
                     {
                         // Tag2 is looked up in the Prizm list with the same rule, reusing
-                        // iComboBoxTagtIndex. If no tag matches, the index left over from the Tag
-                        // A search is used.
+                        // iComboBoxTagtIndex. If no tag matches, index 0 is used.
                         if (Convert.ToInt32(_tasksListRegPrizmTaskIDList[iTagsListCount]) == TaskManager.TaskManagerTasks[iTaskListIndex].Tag2)
                         {
                             iComboBoxTagtIndex = iTagsListCount;
