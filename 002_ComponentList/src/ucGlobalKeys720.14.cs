@@ -183,6 +183,8 @@ namespace ComponentList
 					cmbTasksList_CopyBlockTagA.SelectedItem = ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[iIndex])._TagAddress.ToString() + " (" + ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[iIndex])._TagName + ")";
 				}
 
+				iIndex = -1;
+
 				for (i = 0; i < _gkRegPrizmTaskInfoList.Count; i++)
 				{
 					if ((((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[i])._ReadWrite == ClassList.Prizm3RWSerializer.ReadWriteType.enumReadWriteRead)
@@ -199,11 +201,11 @@ namespace ComponentList
 					}
 				}
 
-				if (ClassList.CommonConstants.g_Support_IEC_Ladder)
+				if (iIndex >= 0 && ClassList.CommonConstants.g_Support_IEC_Ladder)
 				{
 					cmbTasksList_CopyBlockTagB.SelectedItem = ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[iIndex])._TagName;
 				}
-				else
+				else if (iIndex >= 0)
 				{
 					cmbTasksList_CopyBlockTagB.SelectedItem = ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[iIndex])._TagAddress.ToString() + " (" + ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[iIndex])._TagName + ")";
 				}
@@ -446,6 +448,8 @@ namespace ComponentList
 					cmbTasksList_CopyBlockTagA.SelectedItem = ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[iIndex])._TagAddress.ToString() + " (" + ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmTaskInfoList[iIndex])._TagName + ")";
 				}
 
+				iIndex = -1;
+
 				for (i = 0; i < _gkRegPrizmPLCTaskInfoList.Count; i++)
 				{
 					if ((((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[i])._ReadWrite == ClassList.Prizm3RWSerializer.ReadWriteType.enumReadWriteRead)
@@ -462,11 +466,11 @@ namespace ComponentList
 					}
 				}
 
-				if (ClassList.CommonConstants.g_Support_IEC_Ladder)
+				if (iIndex >= 0 && ClassList.CommonConstants.g_Support_IEC_Ladder)
 				{
 					cmbTasksList_CopyBlockTagB.SelectedItem = ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[iIndex])._TagName;
 				}
-				else
+				else if (iIndex >= 0)
 				{
 					cmbTasksList_CopyBlockTagB.SelectedItem = ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[iIndex])._TagAddress.ToString() + " (" + ((ClassList.CommonConstants.Prizm3TagStructure)_gkRegPrizmPLCTaskInfoList[iIndex])._TagName + ")";
 				}
