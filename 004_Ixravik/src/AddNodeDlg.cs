@@ -737,8 +737,9 @@ namespace Ixravik
             tbxAddNode_ResponseTimeOut.Text = _addNodeNodeInfo._usResponseTime.ToString();
             tbxAddNode_RetryCount.Text = _addNodeNodeInfo._btRetryCount.ToString();
             // This is the reverse of the port mapping in cmbPort_SelectedIndexChanged. Port 1 is
-            // index 0, port 3 on the product below is index 1, and otherwise the index is port
-            // minus one. Setting the index rebuilds the protocol tree.
+            // index 0, port 3 on the product below is index 1, an expansion port (4) is the last
+            // entry, and otherwise the index is port minus one. Setting the index rebuilds the
+            // protocol tree.
             if (_addNodeNodeInfo._btPort == 1)
                 cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
             else
@@ -746,6 +747,8 @@ namespace Ixravik
                 // in case of six-d
                 if (ProductDataInfo.iProductID == 3504)
                     cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 2;
+                else if (_addNodeNodeInfo._btPort == 4)
+                    cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.Count - 1;
                 else
                     cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
             }
@@ -961,7 +964,7 @@ namespace Ixravik
                         // A changed port turns an edit into an add of a new node on the new port.
                         // _addNodeDlgEdit stays false for the rest of the dialog's life, so later
                         // clicks also add.
-                        if (_addNodeNodeInfo._btPort != cmbAddNode_Port.SelectedIndex + 1 && _addNodeNodeInfo._btType != 0)
+                        if (_addNodeNodeInfo._btPort != _addNodebtPort && _addNodeNodeInfo._btType != 0)
                             _addNodeDlgEdit = false;
                         if (!_addNodeDlgEdit)
                         {
@@ -2115,16 +2118,21 @@ namespace Ixravik
                 pObjformats[0] = pFloatFormat;
                 pObjformats[2] = pIntFormat;
                 pObjformats[4] = pIntFourFormat;
+                pObjformats[6] = pFloatFormatfor8byte;
             }
             else if (_addNodeNodeInfo._btPort == System.Convert.ToByte(2)) 
             {
                 pObjformats[1] = pFloatFormat;
                 pObjformats[3] = pIntFormat;
                 pObjformats[5] = pIntFourFormat;
+                pObjformats[7] = pFloatFormatfor8byte;
             }
             else
             {
-                pObjformats[6] = pIntFormat;
+                pObjformats[1] = pFloatFormat;
+                pObjformats[3] = pIntFormat;
+                pObjformats[5] = pIntFourFormat;
+                pObjformats[7] = pFloatFormatfor8byte;
             }
             
             _setHWStructureSpecialPLCInfo(pObjformats);
