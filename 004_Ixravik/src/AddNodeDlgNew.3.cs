@@ -82,7 +82,7 @@ namespace Ixravik
                     foreach (FileInfo checkFile in SubFile)
                     {
                         // Remove the extension of the file to compare.
-                        strPlc = checkFile.Name.Remove(checkFile.Name.Length - 3, 3);
+                        strPlc = checkFile.Name.Remove(checkFile.Name.Length - 2, 2);
 
                         // Compare whether the driver object file is present below LPC foder or not.
                         if (strPort == strPlc)
@@ -115,7 +115,7 @@ namespace Ixravik
             {
                 // The relative file name is resolved against the current directory. Only the open
                 // is guarded; a failure while reading or parsing below propagates to the caller.
-                fileStream = new System.IO.FileStream(strFileName, FileMode.Open);
+                fileStream = new System.IO.FileStream(strFileName, FileMode.Open, FileAccess.Read);
             }
             catch (Exception ex)
             {
