@@ -192,8 +192,8 @@ namespace Ixravik
         {
 
             // For products 2001-2003 on "Com2", the mobile number fields are shown and the serial
-            // parameters and address are locked. Any other port re-enables only the address box,
-            // not the serial parameter combos.
+            // parameters and address are locked. Any other port re-enables the address box and
+            // the serial parameter controls.
             if (CommonConstants.ProductDataInfo.iProductID == 2001 || CommonConstants.ProductDataInfo.iProductID == 2002 || CommonConstants.ProductDataInfo.iProductID == 2003)
             {
                 if (cmbAddNode_Port.Text == "Com2")
@@ -222,6 +222,11 @@ namespace Ixravik
                     lblMobile.Enabled = false;
                     tbxMobile.Enabled = false;
                     tbxAddNode_Address.Enabled = true;
+                    cmbAddNode_BaudRate.Enabled = true;
+                    cmbAddNode_DataBits.Enabled = true;
+                    cmbAddNode_Parity.Enabled = true;
+                    cmbAddNode_StopBits.Enabled = true;
+                    chckbxDwnldparams.Enabled = true;
                 }
             }
             else
@@ -586,15 +591,15 @@ namespace Ixravik
             if ((tbxAddNode_PlcPort.Text.ToString().Trim()).Length <= 5)
             {
                 ulong ulport;
-                // For the G9SP Ethernet protocol with a Protonode code, the range test uses 9600
-                // no matter what the text holds. The text itself is still what gets converted to
-                // the port number.
-                if (_addNodestrProtocol == _addnodeResMgr.GetString("strG9SPEthernet") && _addnodebtPLCCode == Convert.ToByte(PLCCode.Protonode))
+                // For the G9SP Ethernet protocol with a Protonode code, text that is empty or out
+                // of range falls back to 9600. The checked value is what gets stored as the port
+                // number.
+                if (_addNodestrProtocol == _addnodeResMgr.GetString("strG9SPEthernet") && _addnodebtPLCCode == Convert.ToByte(PLCCode.Protonode) && (!UInt64.TryParse(tbxAddNode_PlcPort.Text.ToString().Trim(), out ulport) || ulport > 65535))
                     ulport = 9600;
                 else if (!UInt64.TryParse(tbxAddNode_PlcPort.Text.ToString().Trim(), out ulport))
                     ulport = UInt64.MaxValue;
                 if (ulport >= 0 && ulport <= 65535)
-                    _addNodeusEthernetPLCPort = Convert.ToUInt16(tbxAddNode_PlcPort.Text.ToString().Trim());
+                    _addNodeusEthernetPLCPort = Convert.ToUInt16(ulport);
 
                 else
                     _addNodeusEthernetPLCPort = Convert.ToUInt16(0);
