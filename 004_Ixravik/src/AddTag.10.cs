@@ -62,6 +62,8 @@ namespace Ixravik
 				if (btStratonPrevBlockType == 0) groupName = "(Global)";
 				if (btStratonPrevBlockType == 1) groupName = "(Retain)";
 				if (btStratonPrevBlockType == 2) groupName = cmbBxBlockType.Text;
+				if (btStratonPrevBlockType == 2)
+					varName = _stratonPrevName.Substring(_stratonPrevName.IndexOf("/") + 1);
 				uint movedVarId = 0;
 				groupId = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupName);
 				movedVarId = K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupId, varName);
@@ -169,10 +171,15 @@ namespace Ixravik
 			if (_tagStratonPrevStringLength != objTagStruct._StratonDataTypeStringLength)
 			{
 				typeId = K5.DBSrv.FindType(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, objTagStruct._StratonDataType);
-				// The dimension argument here is 0. If the dimensions also changed, the dimension
-				// block below runs afterwards and writes the real size back, so that block must
-				// stay after this one.
-				K5.DBSrv.SetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupId, varId, typeId, 0, Convert.ToUInt32(objTagStruct._StratonDataTypeStringLength), 0);
+				// The current dimension and flags are kept here. If the dimensions also changed, the
+				// dimension block below runs afterwards and writes the real size back, so that block
+				// must stay after this one.
+				uint curType = 0;
+				uint curDim = 0;
+				uint curStringLength = 0;
+				uint curFlags = 0;
+				K5.DBSrv.GetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupId, varId, ref curType, ref curDim, ref curStringLength, ref curFlags);
+				K5.DBSrv.SetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupId, varId, typeId, curDim, Convert.ToUInt32(objTagStruct._StratonDataTypeStringLength), curFlags);
 			}
 
 			// Save new dimensions if they've changed
@@ -216,7 +223,7 @@ namespace Ixravik
 				uint varId = 0;
 
 				groupId = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupName);
-				varId = K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupId, objTagStruct._TagName);
+				varId = K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupId, objTagStruct._StratonBlockType == 2 ? objTagStruct._TagName.Substring(objTagStruct._TagName.IndexOf("/") + 1) : objTagStruct._TagName);
 				K5.DBSrv.GetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, groupId, varId, ref varType, ref varDim, ref varStringLength, ref varFlags);
 				// initValueBuffer is IntPtr.Zero, so nothing is read into it. The init value
 				// written afterwards comes from _addTagTagStructure, not from the database.
