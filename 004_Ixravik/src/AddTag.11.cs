@@ -568,7 +568,8 @@ namespace Ixravik
                 this.nudAddTag_RegisterRange.Value = this.nudAddTag_RegisterRange.Minimum;
                 ((UpDownBase) sender).Text = this.nudAddTag_RegisterRange.Value.ToString();
             }
-            // _addTagstrSelValue is refreshed here before the snapping below compares against it.
+            // _addTagstrSelValue is refreshed here; the snapping below compares against its earlier value.
+            string prevSelValue = this._addTagstrSelValue;
             this._addTagstrSelValue = this.GetNumStringValue(Convert.ToInt32(this.nudAddTag_RegisterRange.Value));
             if (this._isSpecialNodePresent)
             {
@@ -621,10 +622,10 @@ namespace Ixravik
             {
                 int num4;
                 // Values that fail IsOctalNumber are snapped in the direction of the comparison
-                // with _addTagstrSelValue: upward when above it, downward when below it. If the
+                // with the earlier _addTagstrSelValue: upward when above it, downward when below it. If the
                 // search passes the control's Maximum or Minimum, the value falls back to
-                // _addTagstrSelValue.
-                if (this.IsMitushibishiOctaTags() && (!IsOctalNumber(Convert.ToInt32(this.nudAddTag_RegisterRange.Value)) && (this.nudAddTag_RegisterRange.Value > Convert.ToDecimal(this._addTagstrSelValue))))
+                // that earlier value.
+                if (this.IsMitushibishiOctaTags() && (!IsOctalNumber(Convert.ToInt32(this.nudAddTag_RegisterRange.Value)) && (this.nudAddTag_RegisterRange.Value > Convert.ToDecimal(prevSelValue))))
                 {
                     num4 = Convert.ToInt32(this.nudAddTag_RegisterRange.Value);
                     while (!IsOctalNumber(num4))
@@ -632,13 +633,13 @@ namespace Ixravik
                         num4++;
                         if (num4 > Convert.ToInt32(this.nudAddTag_RegisterRange.Maximum))
                         {
-                            num4 = Convert.ToInt32(this._addTagstrSelValue);
+                            num4 = Convert.ToInt32(prevSelValue);
                             break;
                         }
                     }
                     this.nudAddTag_RegisterRange.Value = Convert.ToDecimal(num4);
                 }
-                else if (this.IsMitushibishiOctaTags() && (!IsOctalNumber(Convert.ToInt32(this.nudAddTag_RegisterRange.Value)) && (this.nudAddTag_RegisterRange.Value < Convert.ToDecimal(this._addTagstrSelValue))))
+                else if (this.IsMitushibishiOctaTags() && (!IsOctalNumber(Convert.ToInt32(this.nudAddTag_RegisterRange.Value)) && (this.nudAddTag_RegisterRange.Value < Convert.ToDecimal(prevSelValue))))
                 {
                     num4 = Convert.ToInt32(this.nudAddTag_RegisterRange.Value);
                     while (!IsOctalNumber(num4))
@@ -646,7 +647,7 @@ namespace Ixravik
                         num4--;
                         if (num4 < Convert.ToInt32(this.nudAddTag_RegisterRange.Minimum))
                         {
-                            num4 = Convert.ToInt32(this._addTagstrSelValue);
+                            num4 = Convert.ToInt32(prevSelValue);
                             break;
                         }
                     }
