@@ -351,7 +351,7 @@ namespace Ixravik
             }
             else if (pstrPrefix == "k")
             {
-                btByte = 4;
+                btByte = 8;
             }
             else if (pstrPrefix == "l")
             {
