@@ -354,7 +354,7 @@ namespace Ixravik
             {
                 // The file is opened by a relative name, so it is found in the current working
                 // directory. If it is missing, the method returns 0 as the PLC code.
-                stream = new FileStream(strNodeInfoFile, FileMode.Open);
+                stream = new FileStream(strNodeInfoFile, FileMode.Open, FileAccess.Read);
             }
 
             catch (Exception ex)
