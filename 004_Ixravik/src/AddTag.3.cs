@@ -800,15 +800,15 @@ namespace Ixravik
                        }
                        if (show)
                        {
-                           if (strType != "LREAL")
+                           if (strType == "LREAL")
                            {
-                               if (!CommonConstants.ProductsupportLREL(CommonConstants.ProductDataInfo.iProductID))
+                               if (CommonConstants.ProductsupportLREL(CommonConstants.ProductDataInfo.iProductID))
                                    cmbAddTag_RegisterCoilType.Items.Add(objDataRow[strColName].ToString());
                                else
                                    continue;
                            }
                            else
-                               continue;
+                               cmbAddTag_RegisterCoilType.Items.Add(objDataRow[strColName].ToString());
                        }
                    }
                 }
