@@ -219,7 +219,7 @@ namespace Ixravik
                         // characters, then part 2. Example: prefix "D", part 1 length 4, part 2
                         // length 2 on "D001207" gives "0012" and "07".
                         strValue = strTagAddress.Substring(_addTagTagStructure._strPrefix.Length, _addTagPart1Length);
-                        nudAddTag_RegisterRange.Value = iActValue = Convert.ToInt32(strValue, 16);
+                        iActValue = Convert.ToInt32(strValue, 16);
                     }
                     else
                     {
