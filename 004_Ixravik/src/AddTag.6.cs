@@ -1530,7 +1530,7 @@ namespace Ixravik
                                                 RetentiveTagMemory = AvailableRetentiveTagSize();
                                                 TotalRetentiveTagsize = 0;
                                                 // When the retentive check fails, a message is shown
-                                                // but _addTagError stays false. The same holds when
+                                                // and _addTagError is set. The same holds when
                                                 // the total memory check fails.
                                                 if (TotalRetentiveTagsize <= RetentiveTagMemory)
                                                 {
@@ -1595,6 +1595,7 @@ namespace Ixravik
                                                         string StrInfo = "Tag Memory Exceed.";
                                                         MessageBox.Show(StrInfo, "Information",
                                                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                                        _addTagError = true;
 
                                                     }
 
@@ -1604,6 +1605,7 @@ namespace Ixravik
                                                     string StrInfo = "Retentive Tag Memory Exceed.";
                                                     MessageBox.Show(StrInfo, "Information",
                                                      MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                                    _addTagError = true;
 
                                                 }
                                             }
