@@ -573,10 +573,13 @@ namespace Ixravik
         /// </summary>
         private void dgridview_Group_Sorted(object sender, EventArgs e)
         {
+            Boolean _prevSkip = _skipCellChangedEvent;
+            _skipCellChangedEvent = true;
             for (int i = 0, _foldedInSrNo = 1; i < dgridview_Group.Rows.Count; i++, _foldedInSrNo++)
             {
                 dgridview_Group.Rows[i].Cells[0].Value = _foldedInSrNo.ToString();
             }
+            _skipCellChangedEvent = _prevSkip;
         }
 
         /// <summary>
