@@ -104,18 +104,18 @@ namespace Ixravik
                 if (_templateScreenInfolist[i].btScrType == Convert.ToByte(ClassList.ScreenType.CLIPPED_BASE))
                 {
                     dgRow = new DataGridViewRow();
-                    dgApplyTemplateSettings_ScreenList.Rows.Add(dgRow);
-                    dgApplyTemplateSettings_ScreenList.Rows[i].Cells[0].Value = _templateScreenInfolist[i].usScrNumber;
-                    dgApplyTemplateSettings_ScreenList.Rows[i].Cells[11].Value = _templateScreenInfolist[i].strScrName;
-                    dgApplyTemplateSettings_ScreenList.Rows[i].Cells[0].ReadOnly = true;
-                    dgApplyTemplateSettings_ScreenList.Rows[i].Cells[11].ReadOnly = true;
+                    int rowIndex = dgApplyTemplateSettings_ScreenList.Rows.Add(dgRow);
+                    dgApplyTemplateSettings_ScreenList.Rows[rowIndex].Cells[0].Value = _templateScreenInfolist[i].usScrNumber;
+                    dgApplyTemplateSettings_ScreenList.Rows[rowIndex].Cells[11].Value = _templateScreenInfolist[i].strScrName;
+                    dgApplyTemplateSettings_ScreenList.Rows[rowIndex].Cells[0].ReadOnly = true;
+                    dgApplyTemplateSettings_ScreenList.Rows[rowIndex].Cells[11].ReadOnly = true;
                     for (int j = 0; j < _templateScreenInfolist[i].lstAssociatedScreenList.Count; j++)
                     {
                         // Template screen numbers map onto grid columns as number + 1 - 64991, so
                         // screen 64991 lands in column 1 and 65000 in column 10, the last checkbox
                         // column. Numbers must stay within 64991 to 65000 to address a checkbox
                         // column.
-                        dgApplyTemplateSettings_ScreenList[(_templateScreenInfolist[i].lstAssociatedScreenList[j] + 1) - 64991, i].Value = true;
+                        dgApplyTemplateSettings_ScreenList[(_templateScreenInfolist[i].lstAssociatedScreenList[j] + 1) - 64991, rowIndex].Value = true;
                     }
                 }
             }
@@ -296,6 +296,7 @@ namespace Ixravik
                 // on the number and name columns leave the list unchanged.
                 if (e.RowIndex >= 0 && e.ColumnIndex > 0 && e.ColumnIndex < 11)
                 {
+                    _previewassociatedlist.Clear();
                     // When this event fires, the click has not yet been committed to the cell's
                     // Value, so the pending tick state is read with GetEditedFormattedValue.
                     if (Convert.ToBoolean(dgApplyTemplateSettings_ScreenList[e.ColumnIndex, e.RowIndex].GetEditedFormattedValue(e.RowIndex, ctx)))
@@ -313,7 +314,7 @@ namespace Ixravik
                 {
                     for (int j = 1; j < dgApplyTemplateSettings_ScreenList.ColumnCount - 1; j++)
                     {
-                        if (dgApplyTemplateSettings_ScreenList[(j), e.RowIndex].Value != null)
+                        if (j != e.ColumnIndex && dgApplyTemplateSettings_ScreenList[(j), e.RowIndex].Value != null)
                         {
                             if (Convert.ToBoolean(dgApplyTemplateSettings_ScreenList[(j), e.RowIndex].Value))
                                 _previewassociatedlist.Add(Convert.ToUInt32(dgApplyTemplateSettings_ScreenList[(j), e.RowIndex].OwningColumn.HeaderText) - 1 + 64991);
@@ -451,8 +452,8 @@ namespace Ixravik
                 int templatecount = 0;
                 for (int j = 0; j < _templateScreenInfolist.Count; j++)
                 {
-                    // Needs a current row in the grid.
-                    if (Convert.ToUInt16(dgApplyTemplateSettings_ScreenList[(0), dgApplyTemplateSettings_ScreenList.CurrentRow.Index].Value) == _templateScreenInfolist[j].usScrNumber)
+                    // Without a current row in the grid, entry 0 is used.
+                    if (dgApplyTemplateSettings_ScreenList.CurrentRow != null && Convert.ToUInt16(dgApplyTemplateSettings_ScreenList[(0), dgApplyTemplateSettings_ScreenList.CurrentRow.Index].Value) == _templateScreenInfolist[j].usScrNumber)
                     {
                         templatecount = j;
                         break;
