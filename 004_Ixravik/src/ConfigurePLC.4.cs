@@ -37,6 +37,9 @@ namespace Ixravik
             // that caption for the base dialog to open.
             if (PLC_ConfigTabControl.SelectedIndex != 0)
             {
+                // Each expansion click starts from an empty settings object, so a slot without a
+                // stored entry never picks up the settings of another slot.
+                objIOConfigSettings = new IOConfigurationSetting();
                 // Slot 1 reads CB_Slot1. That combo must have a selected item, because
                 // SelectedItem.ToString() is called on it without a check.
                 if (PLC_ConfigTabControl.SelectedIndex == 1)
@@ -67,8 +70,8 @@ namespace Ixravik
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot1.SelectedIndex));
 
                             // If the list is null, or has no entry at this slot's index,
-                            // objIOConfigSettings keeps whatever an earlier click left in it,
-                            // which may belong to a different slot. The product-ID comparison
+                            // objIOConfigSettings keeps the new, empty object set for this
+                            // click. The product-ID comparison
                             // below then decides whether that object is handed to the dialog.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
@@ -140,7 +143,7 @@ namespace Ixravik
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot1.SelectedIndex));
 
                             // The previous entry for slot 1 is loaded only when the list reaches
-                            // index 1. Otherwise the field keeps its last value.
+                            // index 1. Otherwise the field keeps the empty object set for this click.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
@@ -239,7 +242,7 @@ namespace Ixravik
                             loadcell._expID(GetProductIDFromIndex(CB_Slot1.SelectedIndex));
 
                             // Loads slot 1's stored entry if present. Otherwise the field keeps
-                            // its previous value.
+                            // the empty object set for this click.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
@@ -386,12 +389,12 @@ namespace Ixravik
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot2.SelectedIndex));
 
                             // If the list has no position 2, objIOConfigSettings still holds
-                            // whatever the last click loaded, possibly slot 1's settings.
+                            // the empty object set for this click.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
 
-                            // A carried-over object from another slot is used only if its
+                            // The stored object is used only if its
                             // btExpCode equals this model's ID. Otherwise the dialog starts empty.
                             if (GetProductIDFromIndex(CB_Slot2.SelectedIndex) == objIOConfigSettings.btExpCode)
                                 fpeaConfigure.objIOConfigSettings = objIOConfigSettings;
@@ -521,8 +524,8 @@ namespace Ixravik
                             // ID from the position of FLAD0202P-S0 in CB_Slot2.
                             loadcell._expID(GetProductIDFromIndex(CB_Slot2.SelectedIndex));
 
-                            // Loads slot 2's entry if present. Otherwise the field keeps its
-                            // earlier value.
+                            // Loads slot 2's entry if present. Otherwise the field keeps the
+                            // empty object set for this click.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
@@ -655,8 +658,8 @@ namespace Ixravik
                             // The ID depends on CB_Slot3's item order.
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot3.SelectedIndex));
 
-                            // Without a position 3 in the list, the field keeps the previous
-                            // click's object.
+                            // Without a position 3 in the list, the field keeps the empty
+                            // object set for this click.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
@@ -917,8 +920,8 @@ namespace Ixravik
                             // The ID depends on the FPEA entry's position in CB_Slot4.
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot4.SelectedIndex));
 
-                            // If position 4 is missing, an earlier click's object remains in the
-                            // field.
+                            // If position 4 is missing, the empty object set for this click
+                            // remains in the field.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
@@ -1177,7 +1180,7 @@ namespace Ixravik
                             // The ID depends on the item's position in CB_Slot5.
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot5.SelectedIndex));
 
-                            // If position 5 is missing, the field keeps an earlier object.
+                            // If position 5 is missing, the field keeps the empty object set for this click.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
@@ -1430,9 +1433,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot6.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot6.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot6.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot6.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -1442,9 +1449,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot6.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot6.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot6.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot6.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -1459,9 +1470,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot6.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot6.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot6.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot6.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -1476,8 +1491,8 @@ namespace Ixravik
                             // ID from the position of FLAD0202P-S0 in CB_Slot6.
                             loadcell._expID(GetProductIDFromIndex(CB_Slot6.SelectedIndex));
 
-                            // Loads position 6 if present. Otherwise the field keeps its previous
-                            // value.
+                            // Loads position 6 if present. Otherwise the field keeps the empty
+                            // object set for this click.
                             if (ArrayIOConfig != null)
                                 if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
                                     objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
@@ -1601,9 +1616,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot7.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot7.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot7.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot7.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -1613,9 +1632,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot7.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot7.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot7.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot7.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -1630,9 +1653,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot7.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot7.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot7.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot7.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -1771,9 +1798,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot8.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot8.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot8.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot8.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -1783,9 +1814,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot8.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot8.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot8.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot8.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -1800,9 +1835,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot8.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot8.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot8.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot8.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -1940,9 +1979,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot9.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot9.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot9.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot9.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -1952,9 +1995,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot9.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot9.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot9.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot9.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -1969,9 +2016,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot9.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot9.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot9.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot9.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -2109,9 +2160,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot10.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot10.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot10.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot10.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -2121,9 +2176,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot10.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot10.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot10.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot10.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -2138,9 +2197,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot10.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot10.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot10.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot10.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -2278,9 +2341,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot11.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot11.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot11.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot11.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -2290,9 +2357,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot11.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot11.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot11.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot11.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -2307,9 +2378,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot11.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot11.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot11.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot11.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -2447,9 +2522,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot12.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot12.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot12.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot12.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -2459,9 +2538,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot12.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot12.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot12.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot12.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -2476,9 +2559,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot12.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot12.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot12.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot12.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -2616,9 +2703,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot13.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot13.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot13.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot13.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -2628,9 +2719,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot13.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot13.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot13.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot13.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -2645,9 +2740,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot13.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot13.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot13.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot13.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -2785,9 +2884,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot14.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot14.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot14.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot14.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -2797,9 +2900,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot14.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot14.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot14.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot14.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -2814,9 +2921,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot14.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot14.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot14.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot14.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -2954,9 +3065,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot15.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot15.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot15.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot15.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -2966,9 +3081,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot15.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot15.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot15.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot15.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -2983,9 +3102,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot15.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot15.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot15.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot15.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -3123,9 +3246,13 @@ namespace Ixravik
                     {
                         if (fpeaConfigure.Text == "FrmFPEA")
                         {
+                            fpeaConfigure.IOConfig = _objExpData;
                             fpeaConfigure.Text = CB_Slot16.SelectedItem.ToString();
                             fpeaConfigure._expID(GetProductIDFromIndex(CB_Slot16.SelectedIndex));
+                            fpeaConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot16.SelectedIndex);
                             fpeaConfigure.ShowDialog();
+                            if (fpeaConfigure.DirtyFlag)
+                                StoreSlotSettings(fpeaConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot16.SelectedItem.ToString() == "FPED-HS-0808P" ||
@@ -3135,9 +3262,13 @@ namespace Ixravik
                     {
                         if (fpedhsConfigure.Text == "FrmFPED-HS")
                         {
+                            fpedhsConfigure.IOConfig = _objExpData;
                             fpedhsConfigure.Text = CB_Slot16.SelectedItem.ToString();
                             fpedhsConfigure._expID(GetProductIDFromIndex(CB_Slot16.SelectedIndex));
+                            fpedhsConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot16.SelectedIndex);
                             fpedhsConfigure.ShowDialog();
+                            if (fpedhsConfigure.ConfigureFlag)
+                                StoreSlotSettings(fpedhsConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot16.SelectedItem.ToString() == "FPEM-1210P-A0201L" ||
@@ -3152,9 +3283,13 @@ namespace Ixravik
                     {
                         if (fpemConfigure.Text == "FrmFPEM")
                         {
+                            fpemConfigure.IOConfig = _objExpData;
                             fpemConfigure.Text = CB_Slot16.SelectedItem.ToString();
                             fpemConfigure._expID(GetProductIDFromIndex(CB_Slot16.SelectedIndex));
+                            fpemConfigure.objIOConfigSettings = GetSlotSettings(CB_Slot16.SelectedIndex);
                             fpemConfigure.ShowDialog();
+                            if (fpemConfigure.DirtyFlag)
+                                StoreSlotSettings(fpemConfigure.objIOConfigSettings);
                         }
                     }
                     else if (CB_Slot16.SelectedItem.ToString() == "FLAD0202P-S0")
@@ -3398,6 +3533,34 @@ namespace Ixravik
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Loads the stored settings of the selected slot and returns them if they were saved
+        /// for the product at comboIndex; otherwise returns a new, empty settings object.
+        /// </summary>
+        private IOConfigurationSetting GetSlotSettings(int comboIndex)
+        {
+            if (ArrayIOConfig != null)
+                if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
+                    objIOConfigSettings = (IOConfigurationSetting)(ArrayIOConfig[PLC_ConfigTabControl.SelectedIndex]);
+
+            if (GetProductIDFromIndex(comboIndex) == objIOConfigSettings.btExpCode)
+                return objIOConfigSettings;
+            return new IOConfigurationSetting();
+        }
+
+        /// <summary>
+        /// Stores the settings at the selected slot's position and marks the project as changed.
+        /// </summary>
+        private void StoreSlotSettings(IOConfigurationSetting settings)
+        {
+            if (ArrayIOConfig.Count > PLC_ConfigTabControl.SelectedIndex)
+                ArrayIOConfig.RemoveAt(PLC_ConfigTabControl.SelectedIndex);
+
+            settings.btSlotNumber = (byte)PLC_ConfigTabControl.SelectedIndex;
+            ArrayIOConfig.Insert((int)settings.btSlotNumber, settings);
+            dirtyFlag = true;
         }
     }
 }
