@@ -562,7 +562,7 @@ namespace Ixravik
                 // The file name is relative, so it is resolved against the current working
                 // directory. An open failure is logged and leads to an early return rather than an
                 // exception.
-                fileStream = new FileStream(xmlFile, FileMode.Open);
+                fileStream = new FileStream(xmlFile, FileMode.Open, FileAccess.Read, FileShare.Read);
             }
             catch (Exception objException)
             {
