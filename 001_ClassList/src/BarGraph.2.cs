@@ -123,7 +123,7 @@ namespace ClassList
                             // fraction, and it is then shown as it is.
                             if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
-                                if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
+                                if (CalcPixelX == Convert.ToInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
@@ -319,7 +319,7 @@ namespace ClassList
                             Str = CalcPixelX.ToString();
                             if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
-                                if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
+                                if (CalcPixelX == Convert.ToInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
@@ -489,7 +489,7 @@ namespace ClassList
                             Str = CalcPixelX.ToString();
                             if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
-                                if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
+                                if (CalcPixelX == Convert.ToInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
@@ -659,7 +659,7 @@ namespace ClassList
 
                             if (_bargraphDataType == Convert.ToByte(ClassList.DataType.FLOAT))
                             {
-                                if (CalcPixelX == Convert.ToUInt64(CalcPixelX))
+                                if (CalcPixelX == Convert.ToInt64(CalcPixelX))
                                     Str = Str + ".0";
                             }
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.HEXADECIMAL))
