@@ -397,9 +397,9 @@ namespace ClassList
                             string[] strTemp = fileName.Split('.');
                             fileName = strTemp[0];
 
-                            // The test looks for "_T" anywhere in the path, directory included.
+                            // The test looks for "_T" in the image name only, not in the folders.
                             // Without it, the name is rebuilt with CommonConstants.UnderscoreTBmp.
-                            if (!strOldBmpName.Contains("_T"))
+                            if (!fileName.Contains("_T"))
                                 strOldBmpName = directory + "\\Picture\\" + fileName + CommonConstants.UnderscoreTBmp;
                             Picture picture = new Picture();
                             picture.ev3ScreenObject = ((Shape)_screenShapes[i]).ev3ScreenObject;
@@ -425,7 +425,7 @@ namespace ClassList
                             strTemp = fileName.Split('.');
                             fileName = strTemp[0];
 
-                            if (!strOldBmpName.Contains("_T"))
+                            if (!fileName.Contains("_T"))
                                 strOldBmpName = directory + "\\Picture\\" + fileName + CommonConstants.UnderscoreTBmp;
                             picture = new Picture();
                             picture.ev3ScreenObject = ((Shape)_screenShapes[i]).ev3ScreenObject;
