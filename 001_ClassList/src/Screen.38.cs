@@ -36,10 +36,10 @@ namespace ClassList
                 dObj = ((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._shapeID;
 
 
-                if (dObj == DrawingObjects.DATAENTRYREGISTER)
+                if (dObj == DrawingObjects.DATAENTRYREGISTER || dObj == DrawingObjects.KEYPADWITHTAG)
                 {
-                    if (!arrUniqueTagIDList.Contains(((RegisterDataEntry)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeDirectAddressTagID))
-                        arrUniqueTagIDList.Add(((RegisterDataEntry)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeDirectAddressTagID);
+                    if (!arrUniqueTagIDList.Contains(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeDirectAddressTagID))
+                        arrUniqueTagIDList.Add(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeDirectAddressTagID);
                 }
                 {
                     // This block is not an else branch. It runs for every child, data-entry
@@ -186,6 +186,16 @@ namespace ClassList
                                 arrUniqueTagIDList.Add(temp);
 
                             temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagid;
+
+                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
+                                arrUniqueTagIDList.Add(temp);
+
+                            temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagidY;
+
+                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
+                                arrUniqueTagIDList.Add(temp);
+
+                            temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagidY;
 
                             if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
                                 arrUniqueTagIDList.Add(temp);
