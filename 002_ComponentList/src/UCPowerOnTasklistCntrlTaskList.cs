@@ -38,7 +38,6 @@ namespace ComponentList
             isminusrepeated = 0;
 
             AddItemsToNumberType();
-            // LoadTagInformation also empties the two task list boxes.
             LoadTagInformation();
             AddEnableControlTagInfo();
             AddExistingTasks(PowerOnTaskIDList, lbxTasksList_PowerOnTask);
