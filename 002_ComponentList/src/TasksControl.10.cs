@@ -330,6 +330,8 @@ namespace ComponentList
                if (Convert.ToInt32(BitTagIDList[iBitTagIndex]) == TaskManager.TaskManagerTasks[pIndex].Tag1)
 						break;
            }
+           if (iBitTagIndex >= BitTagIDList.Count)
+               iBitTagIndex = 0;
            
             if (!(BitTagInformationList[iBitTagIndex] as CommonConstants.Prizm3TagStructure)._TagAddress.Contains("_"))            
                     {
@@ -446,6 +448,8 @@ namespace ComponentList
                if (Convert.ToInt32(_stlRegBitTaskIDList[iBitTagIndex]) == pTagID)
 						break;
            }
+           if (iBitTagIndex >= _stlRegBitTaskIDList.Count)
+               iBitTagIndex = 0;
           
             if (!(_stlRegBitTaskInfoList[iBitTagIndex] as CommonConstants.Prizm3TagStructure)._TagAddress.Contains("_"))
             {
