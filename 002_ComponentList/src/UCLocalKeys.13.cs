@@ -121,6 +121,12 @@ namespace ComponentList
             int _TaskCodeId = 0;
 
             int _iIndex = pTaskType.SelectedIndex;
+            if (cmbTasksList_StartEndDateTime.Text == "" || cmbTasksList_DataLoggerGrp.Text == "" || cmbTasksList_StatusRegister.Text == ""
+                || (rbtnTasksList_StartRegisterFileName.Checked && cmbTasksList_StartRegisterFileName.Text == ""))
+            {
+                MessageBox.Show(_lkResource.GetString("strBitTagTaskWarning"), _lkResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             string _StartEndDatetime;
             string _tempStartEndDatetime = cmbTasksList_StartEndDateTime.Text;
