@@ -303,7 +303,7 @@ namespace Ixravik
 
             try
             {
-                fileStream = new FileStream(strFilePath, FileMode.Open);
+                fileStream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
             }
             catch (System.Exception)
             {
