@@ -207,7 +207,7 @@ namespace Ixravik
             // then throws.
             try
             {
-                _fsReadXml = new System.IO.FileStream(_strConfigFile, System.IO.FileMode.Open);
+                _fsReadXml = new System.IO.FileStream(_strConfigFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
             }
             catch (Exception ex)
             {
@@ -264,7 +264,7 @@ namespace Ixravik
             DataSet _dsReadXml = new DataSet();
             try
             {
-                _fsReadXml = new System.IO.FileStream(_strConfigFile, System.IO.FileMode.Open);
+                _fsReadXml = new System.IO.FileStream(_strConfigFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
             }
             catch (Exception ex)
             {
