@@ -167,7 +167,7 @@ namespace Ixravik
             // DataSet holds.
             try
             {
-                _fs = new FileStream(_FileName, FileMode.Open);
+                _fs = new FileStream(_FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 _objDS.ReadXml(_fs);
                 _fs.Close();
             }
@@ -226,7 +226,7 @@ namespace Ixravik
             DataSet _objDS = new DataSet();
             try
             {
-                _fs = new FileStream(_FileName, FileMode.Open);
+                _fs = new FileStream(_FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 _objDS.ReadXml(_fs);
                 _fs.Close();
             }
