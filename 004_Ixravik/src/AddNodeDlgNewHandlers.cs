@@ -1175,12 +1175,14 @@ namespace Ixravik
                 pObjformats[0] = pFloatFormat;
                 pObjformats[2] = pIntFormat;
                 pObjformats[4] = pIntFourFormat;
+                pObjformats[6] = pFloatFormatfor8byte;
             }
             else if (_addNodeNodeInfo._btPort == System.Convert.ToByte(2)) 
             {
                 pObjformats[1] = pFloatFormat;
                 pObjformats[3] = pIntFormat;
                 pObjformats[5] = pIntFourFormat;
+                pObjformats[7] = pFloatFormatfor8byte;
             }
             else
             {
