@@ -261,7 +261,7 @@ namespace Ixravik
                         // A changed port turns an edit into an add of a new node on the new port.
                         // _addNodeDlgEdit stays false for the rest of the dialog's life, so later
                         // clicks also add.
-                        if (_addNodeNodeInfo._btPort != cmbAddNode_Port.SelectedIndex + 1 && _addNodeNodeInfo._btType != 0)
+                        if (_addNodeNodeInfo._btPort != _addNodebtPort && _addNodeNodeInfo._btType != 0)
                             _addNodeDlgEdit = false;
                         if (!_addNodeDlgEdit)
                         {
