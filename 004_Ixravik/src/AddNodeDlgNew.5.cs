@@ -311,7 +311,8 @@ namespace Ixravik
 
             // Maps the stored port number to a combo index. Port 1 is always index 0. Product 3504
             // uses port - 2, which shifts later ports down one slot. Ethernet port 3 on the 4035
-            // Ethernet products also maps to index 1. Every other case uses port - 1.
+            // Ethernet products also maps to index 1, and an expansion port (4) is the last entry.
+            // Every other case uses port - 1.
             if (_addNodeNodeInfo._btPort == 1)
                 cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
             else
@@ -322,6 +323,8 @@ namespace Ixravik
                 {
                     cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 2;
                 }
+                else if (_addNodeNodeInfo._btPort == 4)
+                    cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.Count - 1;
                 else
                     cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
             }
