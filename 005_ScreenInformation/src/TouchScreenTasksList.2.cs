@@ -202,7 +202,7 @@ namespace ScreenInformation
                 else if (BytesForAnalog == (byte)Cache.LocalEventTag.T_BYTETAG)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
-                    tbxTasksList_Number.MaxLength = 2;
+                    tbxTasksList_Number.MaxLength = 8;
                 }
                 else
                 {
