@@ -272,9 +272,8 @@ namespace ScreenInformation
                 }
                 else if (byteval == 1)
                 {
-                    // The label says 8 bits, but MaxLength allows only 2 characters.
                     lblTaskList_WaitMaxValOperand.Text = "[8 Bits]";
-                    tbxTaskList_WaitOperandNumber.MaxLength = 2;
+                    tbxTaskList_WaitOperandNumber.MaxLength = 8;
                     tbxTaskList_WaitOperandNumber.Text = "0";
                 }
                 else
