@@ -141,7 +141,7 @@ namespace ScreenInformation
                     else if (bTagByteType == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
-                        tbxTaskList_WaitOperandNumber.MaxLength = 2;
+                        tbxTaskList_WaitOperandNumber.MaxLength = 8;
                     }
                     else
                     {
