@@ -213,8 +213,8 @@ namespace ComponentList
                     else if (type == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
-                        // The label reads 8 bits, but MaxLength allows only 2 characters.
-                        tbxTasksList_Number.MaxLength = 2;
+                        // The label reads 8 bits, and MaxLength allows one binary digit per bit.
+                        tbxTasksList_Number.MaxLength = 8;
                     }
                     else
                     {
