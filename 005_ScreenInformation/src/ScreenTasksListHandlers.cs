@@ -998,7 +998,7 @@ namespace ScreenInformation
                 if (tagByteCount == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
-                    tbxTasksList_Number.MaxLength = 2;
+                    tbxTasksList_Number.MaxLength = 8;
                 }
                 else
                 {
@@ -1784,9 +1784,8 @@ namespace ScreenInformation
 					else if(strCurrNumberTypeSel == _stlResource.GetString("strBinary"))
 					{
 						lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
-						// The label reads 8 bits, but MaxLength is set to 2 here, which limits how
-						// many binary digits can be typed.
-						tbxTasksList_Number.MaxLength = 2;
+						// The label reads 8 bits, and MaxLength allows one binary digit per bit.
+						tbxTasksList_Number.MaxLength = 8;
 					}
 					else if(strCurrNumberTypeSel == _stlResource.GetString("strFloat"))
 					{
