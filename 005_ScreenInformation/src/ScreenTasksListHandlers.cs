@@ -501,7 +501,7 @@ namespace ScreenInformation
                 if (ClassList.TaskManager.TaskManagerTasks[_curTaskIndex].NumberType == ClassList.ReferenceType.Binary)
                 {
                     // Manually check BINARY, since its added manually
-                    CBDataType.SelectedIndex = 6;
+                    CBDataType.SelectedIndex = 4;
                 }
                 else
                     CBDataType.SelectedIndex = (int)ClassList.TaskManager.TaskManagerTasks[_curTaskIndex].NumberType;
