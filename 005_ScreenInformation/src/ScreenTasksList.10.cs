@@ -895,10 +895,10 @@ namespace ScreenInformation
             //If selected number type is float then only allow to enter unsinged value
             else if (_Datatype == (_stlResource.GetString("strFloat")))
             {
-                // A lone "-" is cleared for the wait operand, unlike for the number box. A
-                // negative float therefore cannot be typed one character at a time here.
+                // As for the number box, a lone "-" is allowed before a negative float.
                 if (!(float.TryParse(((TextBox)sender).Text, out _ifloat)))
-                    ((TextBox)sender).Text = "";
+                    if(((TextBox)sender).Text!="-")
+                        ((TextBox)sender).Text = "";
             }
 
             System.ComponentModel.CancelEventArgs _cea = new CancelEventArgs();
