@@ -158,8 +158,8 @@ namespace ScreenInformation
 		}
 
 		/// <summary>
-		/// This follows the same rules as the Number box. In the float branch here, a text that
-		/// does not parse is always wiped.
+		/// This follows the same rules as the Number box, a lone "-" before a negative float
+		/// included.
 		/// </summary>
 		private void tbxTaskList_WaitOperandNumber_TextChanged(object sender, EventArgs e)
 		{
@@ -205,7 +205,10 @@ namespace ScreenInformation
 			else if (lstrNumberType == _tstlResource.GetString("strFloat"))
 			{
 				if (!(float.TryParse(((TextBox)sender).Text, out lflNumber)))
-					((TextBox)sender).Text = "";
+				{
+					if (!(((TextBox)sender).Text == "-"))
+						((TextBox)sender).Text = "";
+				}
 			}
 
 			// Validation runs right after each change rather than only when focus leaves the box.
