@@ -473,10 +473,10 @@ namespace ScreenInformation
 		private void AddDelayTask(ListBox pTaskType, List<int> pTaskTypeIDList, ClassList.TaskCode pTaskCode)
 		{
 			// Adds a delay task. A value is accepted when it is non-empty, not zero and at most
-			// 3600. Text that is not numeric makes Convert.ToInt32 throw instead of showing the
-			// warning.
+			// 3600. Text that is not numeric shows the warning.
 			var strTask = string.Empty;
-			if (!string.IsNullOrEmpty(tbxTaskList_Delay.Text) && (Convert.ToInt32(tbxTaskList_Delay.Text) != 0) && ((Convert.ToInt32(tbxTaskList_Delay.Text)) <= 3600))
+			int nDelayValue;
+			if (!string.IsNullOrEmpty(tbxTaskList_Delay.Text) && int.TryParse(tbxTaskList_Delay.Text, out nDelayValue) && (nDelayValue != 0) && (nDelayValue <= 3600))
 			{
 				strTask = _stlResource.GetString("strDelayOf") + tbxTaskList_Delay.Text + _stlResource.GetString("strDelayTime");
 				// The unit is the SelectedIndex of the unit combo, passed as a byte. A value of
