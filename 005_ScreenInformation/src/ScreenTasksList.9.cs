@@ -199,10 +199,10 @@ namespace ScreenInformation
             string strTaskDescription = string.Empty;
             int iSelIndex = pTaskType.SelectedIndex;
 
-            // The delay must be from 1 to 3600 inclusive. Non-numeric text makes Convert.ToInt32
-            // throw, and a negative value passes the check because only zero and the upper bound
-            // are tested.
-            if ((tbxTaskList_Delay.Text != "") && (Convert.ToInt32(tbxTaskList_Delay.Text) != 0) && (Convert.ToInt32(tbxTaskList_Delay.Text) <= 3600))
+            // The delay must be from 1 to 3600 inclusive. Non-numeric text shows the warning, and a
+            // negative value passes the check because only zero and the upper bound are tested.
+            int nDelayValue;
+            if ((tbxTaskList_Delay.Text != "") && int.TryParse(tbxTaskList_Delay.Text, out nDelayValue) && (nDelayValue != 0) && (nDelayValue <= 3600))
             {
                 int pTaskID = 0;
                 // The unit is stored as the combo's selected index, so the order of the unit items
