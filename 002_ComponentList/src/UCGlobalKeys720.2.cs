@@ -59,7 +59,7 @@ namespace ComponentList
             isminusrepeated = 0;
             // The number type is captured only after AddItemsToNumberType has filled the combo
             // box.
-            strCurrNumberTypeSel = cmbTasksList_NumberType.SelectedText;
+            strCurrNumberTypeSel = cmbTasksList_NumberType.Text;
 
             int i;
             // Each info list is paired with an ID list, and entries are added at the same time so
