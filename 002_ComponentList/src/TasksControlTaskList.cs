@@ -47,7 +47,7 @@ namespace ComponentList
             AddExistingTasks(AfterHidingTaskIDList, lbxTasksList_AfterHidingTask);
 
             // Read only after AddItemsToNumberType has filled the combo.
-            strCurrNumberTypeSel = cmbTasksList_NumberType.SelectedText;
+            strCurrNumberTypeSel = cmbTasksList_NumberType.Text;
             DisplaySelectedTask(cmbTasksList_SelectTask.Text, cmbTasksList_SelectTask.SelectedIndex, true);
             btnTasksList_AddTask.Enabled = true;
             btnTasksList_EditTask.Enabled = false;
