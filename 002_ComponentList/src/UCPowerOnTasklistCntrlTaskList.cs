@@ -42,7 +42,7 @@ namespace ComponentList
             AddEnableControlTagInfo();
             AddExistingTasks(PowerOnTaskIDList, lbxTasksList_PowerOnTask);
             AddExistingTasks(GlobalTaskIDList, lbxTasksList_GlobalTask);
-            strCurrNumberTypeSel = cmbTasksList_NumberType.SelectedText;
+            strCurrNumberTypeSel = cmbTasksList_NumberType.Text;
 
             // Selecting the first task shows its group box through the task combo handler.
             FillTaskListComboBox();
