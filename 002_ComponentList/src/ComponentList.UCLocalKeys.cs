@@ -187,8 +187,9 @@ namespace ComponentList
                     break;
                 }
 
-            // If Tag1 is not in BitTagIDList, the index equals Count and this throws. Callers must
-            // only pass tasks whose Tag1 is a known bit tag.
+            // If Tag1 is not in BitTagIDList, the index equals Count and the name is empty.
+            if (indexCounter == BitTagIDList.Count)
+                return string.Empty;
             return (((CommonConstants.Prizm3TagStructure)BitTagInformationList[indexCounter])._TagName);
 
         }
