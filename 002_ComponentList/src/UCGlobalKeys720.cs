@@ -448,12 +448,12 @@ namespace ComponentList
 
         /// <summary>
         /// Switches to two-key mode. The key already queued is taken out and reselected, and its
-        /// companion is added next. Peek and Dequeue both throw if the queue is empty, so a key
-        /// must be selected first.
+        /// companion is added next. With no key queued yet, nothing is taken out, since Peek and
+        /// Dequeue need a queued key.
         /// </summary>
         private void rbtnGK_2SimultaneousKeys_Click(object sender, System.EventArgs e)
         {
-            if (rbtnGK_2SimultaneousKeys.Checked)
+            if (rbtnGK_2SimultaneousKeys.Checked && _gkQueue.Count != 0)
             {
                 System.Windows.Forms.Button _btn = _gkQueue.Peek();
                 _btn.BackColor = System.Drawing.Color.White;
