@@ -108,5 +108,41 @@ namespace Tests
             }
             finally { File.Delete(path); }
         }
+
+        // Issue 154: a file in Unicode (UTF-16) of an IEC project, whose tag header row of 21 columns is over 500 bytes, is
+        // read by the import.
+        [Fact]
+        public void AUnicodeFileWithTheIECTagHeaderIsRead()
+        {
+            string header = "$," + string.Join(",", CommonConstants.lstTagColInformation.ToArray());
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "#,,IEC\r\n#,Version,1\r\n#,Total Tags,1\r\n\r\n@,Node Name,Protocol,Model,Port\r\n\r\n" + header
+                + "\r\n1,Speed,INT,D,D0010,2,0,Node2\r\n", new System.Text.UnicodeEncoding(false, false));
+            try
+            {
+                CommonConstants.g_Support_IEC_Ladder = true;
+                var info = new CommonConstants.ImportTagInfo
+                {
+                    _ImportFileName = path, _IsAscii = false,
+                    _TagNameColumn = 0, _TagTypeColumn = 1, _TagPrefixColumn = 2, _TagAddressColumn = 3, _BytesColumn = 4, _TagPortcolumn = 5, _NodeName2Column = 6,
+                    _NativePrefixColumn = 7, _NativeAddressColumn = 8, _NativeAddrValColumn = 9, _SlotNumberColumn = 10, _StratonBlockTypeColumn = 11,
+                    _StratonBlockNameColumn = 12, _StratonInitialValueColumn = 13, _IsRetentiveColumn = 14, _Com1MappingAddressColumn = 15,
+                    _Com2MappingAddressColumn = 16, _Com3MappingAddressColumn = 17, _StringLength = 18, _dimensionColumn = 19, _arrTagInfoColumn = 20,
+                    _NodeName1Column = 0, _ProtocolColumn = 1, _ModelColumn = 2, _PortColumn = 3, _modbusSlaveIDColumn = 4, _modbusWordsColumn = 5,
+                };
+                var file = InDataDirectory(() => new ImportFileHandler(info));
+                try
+                {
+                    Assert.Equal(1, file.TotalTags);
+                    Assert.Equal("Speed", file.GetTagInformation()._TagName);
+                }
+                finally { file.CloseTheFiles(); }
+            }
+            finally
+            {
+                CommonConstants.g_Support_IEC_Ladder = false;
+                File.Delete(path);
+            }
+        }
     }
 }

@@ -513,5 +513,37 @@ namespace Tests
             }
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
+
+        // Issue 154: a REAL bar graph whose axis starts below 0 draws in each of its four layouts, on a colour unit and on
+        // a black-and-white (text and graphics) one, and its axis caption stays switched on.
+        [Fact]
+        public void ARealBarGraphWithANegativeMinimumDrawsInEachLayout()
+        {
+            DialogDriver.InProgramFolder(760);
+            var groups = CommonConstants.ProductGroups;
+            System.Collections.Generic.List<int> before;
+            groups.TryGetValue("IsProductIsTextAndGraphicsBased", out before);
+            try
+            {
+                foreach (bool mono in new[] { false, true })
+                {
+                    groups["IsProductIsTextAndGraphicsBased"] = new System.Collections.Generic.List<int>(mono ? new[] { 760 } : new int[0]);
+                    for (byte style = 0; style < 4; style++)
+                    {
+                        var graph = new BarGraph(10, 10, 390, 290) { DataType = (byte)ClassList.DataType.FLOAT, MinValYaxis = -50, MaxValYaxis = 50,
+                            Style = style, Axis = 1, DisplayRange = 1, AxisLabel = 1 };
+                        using (var page = new System.Drawing.Bitmap(400, 300))
+                        using (var g = System.Drawing.Graphics.FromImage(page))
+                            graph.Draw(g);
+                        Assert.Equal(1, graph.AxisLabel);
+                    }
+                }
+            }
+            finally
+            {
+                if (before == null) groups.Remove("IsProductIsTextAndGraphicsBased");
+                else groups["IsProductIsTextAndGraphicsBased"] = before;
+            }
+        }
     }
 }

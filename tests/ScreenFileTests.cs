@@ -228,5 +228,36 @@ namespace Tests
             }
             finally { mdi.Close(); File.Delete(path); }
         }
+
+        // Issue 154: a bar graph on a popup at 20,30 written twice (a second download, or a save after one) gives the same
+        // bytes both times and keeps its bars' corners and, on a unit that reverses colours, its label colours.
+        [Fact]
+        public void APopupsBarGraphIsWrittenTheSameEachTime()
+        {
+            var graph = new BarGraph(10, 10, 200, 150) { PopUpScreenLeft = 20, PopUpScreenTop = 30, ObjectLabelCheck = 1, LabelFontColor = 3, LabelBackColorIndex = 5 };
+            graph.TopLeftX[0] = 15;
+            graph.TopLeftY[0] = 25;
+            bool reverse = CommonConstants.ProductDataInfo.IsColorReverse;
+            string path = Path.GetTempFileName();
+            try
+            {
+                CommonConstants.ProductDataInfo.IsColorReverse = true;
+                var written = new byte[2][];
+                for (int i = 0; i < 2; i++)
+                {
+                    using (var fs = new FileStream(path, FileMode.Create))
+                        graph.WriteInfo(fs);
+                    written[i] = File.ReadAllBytes(path);
+                }
+                Assert.Equal(written[0], written[1]);
+                Assert.Equal(new short[] { 15, 25 }, new[] { graph.TopLeftX[0], graph.TopLeftY[0] });
+                Assert.Equal(new byte[] { 3, 5 }, new[] { graph.LabelFontColor, graph.LabelBackColorIndex });
+            }
+            finally
+            {
+                CommonConstants.ProductDataInfo.IsColorReverse = reverse;
+                File.Delete(path);
+            }
+        }
     }
 }

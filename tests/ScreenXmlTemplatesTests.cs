@@ -63,5 +63,39 @@ namespace Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // Issue 154: a bar graph of twelve bars, each with its own tag and caption, written to the project's folder and read
+        // back has each bar's tag and caption on its own bar (bars 10 and 11 after bar 9), and the graph read back, with
+        // texts of one language only, can be copied.
+        [Fact]
+        public void ABarGraphOfTwelveBarsComesBackBarByBarAndCanBeCopied()
+        {
+            InProgramFolder(760);
+            string dir = Path.Combine(Path.GetTempPath(), "bars_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var graph = new BarGraph(10, 10, 300, 200) { ObjectID = 5, NoofBars = 12 };
+                for (int i = 0; i < 12; i++)
+                {
+                    graph.Tagid[i] = 100 + i;
+                    graph.XaxisTextCheck[i] = 1;
+                    graph.LabelXaxis[i][0] = "Pump " + i;
+                }
+                graph.WriteXML(null, dir);
+
+                var read = new BarGraph(10, 10, 300, 200);
+                read.ReadXML(null, dir, 5);
+                Assert.Equal(12, read.NoofBars);
+                for (int i = 0; i < 12; i++)
+                {
+                    Assert.Equal(100 + i, read.Tagid[i]);
+                    Assert.Equal("Pump " + i, read.LabelXaxis[i][0]);
+                }
+                var copy = new BarGraph(read);
+                Assert.Equal(111, copy.Tagid[11]);
+            }
+            finally { Directory.Delete(dir, true); }
+        }
     }
 }

@@ -118,5 +118,34 @@ namespace Tests
             }
             finally { File.Delete(path); }
         }
+
+        // Issue 154: an add-constant task of number type REAL (FLOAT) reads back its value, and the task written after it
+        // reads back whole.
+        [Fact]
+        public void ARealAddConstantTaskAndTheTaskAfterItReadBackTheSame()
+        {
+            int add = TaskManager.AddTask(TaskCode.AddaConstValueToTag, 5, (byte)NumberType.FLOAT, 2.5f);
+            int next = TaskManager.AddTask(TaskCode.WriteValueToTag, 6, (byte)NumberType.SIGNED, -40);
+            string path = Path.GetTempFileName();
+            try
+            {
+                using (var fs = new FileStream(path, FileMode.Create))
+                {
+                    TaskManager.WriteTask(fs, add);
+                    TaskManager.WriteTask(fs, next);
+                }
+                using (var fs = new FileStream(path, FileMode.Open))
+                {
+                    var readAdd = TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(TaskManager.ReadTask(fs))];
+                    var readNext = TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(TaskManager.ReadTask(fs))];
+                    Assert.Equal(TaskCode.AddaConstValueToTag, (TaskCode)readAdd.TaskCode);
+                    Assert.Equal(2.5f, readAdd.FloatNumber);
+                    Assert.Equal(TaskCode.WriteValueToTag, (TaskCode)readNext.TaskCode);
+                    Assert.Equal(-40, readNext.SignedNumber);
+                    Assert.Equal(fs.Length, fs.Position);
+                }
+            }
+            finally { File.Delete(path); }
+        }
     }
 }
