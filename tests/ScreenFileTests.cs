@@ -259,5 +259,40 @@ namespace Tests
                 File.Delete(path);
             }
         }
+
+        // Issue 154: a data entry read back under a display it overlaps is moved above it; two overlapping data
+        // entries keep their order.
+        [Fact]
+        public void ADataEntryOverlappingADisplayIsReadBackAboveIt()
+        {
+            short product = (short)CommonConstants.ProductDataInfo.iProductID;
+            var cases = new[]
+            {
+                new Shape[] { new RegisterDataEntry(10, 10, 60, 30), new RegisterDisplayData(20, 15, 80, 35) },
+                new Shape[] { new RegisterDataEntry(10, 10, 60, 30), new RegisterDataEntry(20, 15, 80, 35) },
+            };
+            foreach (Shape[] shapes in cases)
+            {
+                var screen = new Screen();
+                foreach (Shape shape in shapes)
+                    screen.ScreenShapes.Add(shape);
+                string path = Path.GetTempFileName();
+                try
+                {
+                    // As the screen writer does: the data entries' records first, then the other objects'.
+                    using (var fs = new FileStream(path, FileMode.Create))
+                    {
+                        screen.WriteDataEntryObjects(fs, product);
+                        screen.WriteScreenObjects(fs, product);
+                    }
+                    var read = new Screen();
+                    using (var fs = new FileStream(path, FileMode.Open))
+                        read.ReadScreenObjects(fs, 2, product);
+                    var expected = shapes[1] is RegisterDataEntry ? new[] { 10, 20 } : new[] { 20, 10 };
+                    Assert.Equal(expected, read.ScreenShapes.Cast<Shape>().Select(s => s.ShapeTL.X));
+                }
+                finally { File.Delete(path); }
+            }
+        }
     }
 }
