@@ -295,5 +295,33 @@ namespace Tests
             Assert.Equal(new Point(40, 10), middle.ShapeBR);
             Assert.Equal(new Point(60, 0), right.ShapeTL);
         }
+
+        // Issue 154: Undo after placing equally vertically (or horizontally), the shapes selected out of order, puts
+        // the moved shape back.
+        [Fact]
+        public void UndoOfPlacingEquallyPutsTheMovedShapeBack()
+        {
+            var top = new ClassList.Rectangle(0, 0, 10, 10);
+            var bottom = new ClassList.Rectangle(0, 60, 10, 70);
+            var middle = new ClassList.Rectangle(0, 20, 10, 30);
+            var screen = ScreenWith(top, bottom, middle);
+            Select(screen, 0, 1, 2);
+
+            screen.SpaceEvenVertically();
+            Assert.Equal(new Point(0, 30), middle.ShapeTL);
+            screen.UndoAction();
+            Assert.Equal(new[] { new Point(0, 20), new Point(10, 30) }, new[] { middle.ShapeTL, middle.ShapeBR });
+
+            var left = new ClassList.Rectangle(0, 0, 10, 10);
+            var right = new ClassList.Rectangle(60, 0, 70, 10);
+            var centre = new ClassList.Rectangle(20, 0, 30, 10);
+            screen = ScreenWith(left, right, centre);
+            Select(screen, 0, 1, 2);
+
+            screen.SpaceEvenHorizontally();
+            Assert.Equal(new Point(30, 0), centre.ShapeTL);
+            screen.UndoAction();
+            Assert.Equal(new[] { new Point(20, 0), new Point(30, 10) }, new[] { centre.ShapeTL, centre.ShapeBR });
+        }
     }
 }
