@@ -455,5 +455,41 @@ namespace Tests
                 MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
             }
         }
+
+        // Issue 154: a 760's 100x30 popup at 40,20, which already fits the 720 (240x64), converted to the 720: its
+        // corner follows the 720's scale and it keeps its size, also after a save and reopen.
+        [Fact]
+        public void AConvertedPopupThatFitsTheNewUnitKeepsItsSize()
+        {
+            InProgramFolder(760);
+            string file = Path.Combine(Path.GetTempPath(), "Conv_PopupFits" + CommonConstants.ProjectExtension);
+            using (var main = new PrizmMDI())
+            {
+                MainWindowDriver.Call(main, "SetProduct", 760);
+                typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
+                Run(designer, "tsbNewPopUpScreen_Click");
+                designer.RefreshProperties();
+                var grid = Get<ScreenInformation.EditScreenProperties>(designer, "_screenMDIScrProp");
+                grid.TopLeft = new System.Drawing.Point(40, 20);
+                grid.Size = new System.Drawing.Size(100, 30);
+                MainWindowDriver.Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
+                FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
+                {
+                    Get<ComboBox>(frm, "cmbxSelectModel_Product").SelectedItem = "Prizm 720";
+                    Get<TextBox>(frm, "txtbxSelectModel_SaveAs").Text = file.Replace(CommonConstants.ProjectExtension, "");
+                    for (int i = 0; i < 10 && !Get<Button>(frm, "btnFinish").Visible; i++)
+                        Run(frm, "btnNext_Click");
+                    Run(frm, "btnFinish_Click");
+                });
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+                Assert.True(main.OpenProject(file));
+                MainWindowDriver.Call(main, "ShowScreenDesigner");
+                var popup = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner").ScreenInformationList[0];
+                Assert.Equal("12 2 100 30", string.Join(" ", popup.sTopLeftX, popup.sTopLeftY, popup.sWidth, popup.sHeight));
+                MainWindowDriver.Menu(main, "CloseProject", f => { }, DialogResult.No);
+            }
+        }
     }
 }
