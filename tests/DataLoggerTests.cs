@@ -506,5 +506,43 @@ namespace Tests
                     });
             Assert.Equal(new[] { "00:00:15", "08:00:00", "09:30:00", "00:00:15", "08:00:00", "09:30:00" }, shown);
         }
+
+        // Issue 154: two logged tags selected for delete, the first held back (a historical trend shows it): the other
+        // is deleted, in either logger (each pass took the held-back tag again).
+        [Fact]
+        public void DeletingTwoLoggedTagsWhoseFirstIsHeldBackDeletesTheSecond()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9142;
+            int iHeld = AddRegister("D0000", "Held");
+            AddRegister("D0001", "L1");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var main = new PrizmMDI())
+                foreach (string strMenu in new[] { "Data logger>Data logger", "Data logger>External data logger" })
+                    Item(main, strMenu, f =>
+                    {
+                        var logger = f.Controls[0];
+                        if (logger is DataLogger)
+                            ((DataLogger)logger)._isTagPresentInHistoricalTrend += piTagID => piTagID == iHeld;
+                        else
+                            ((DataLoggerExternal)logger)._isTagPresentInHistoricalTrend += piTagID => piTagID == iHeld;
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 1;
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 0;
+                        Run(logger, "lbDataLogger_Groups_Click");
+                        var defined = Get<ListBox>(logger, "lbDataLogger_DefinedTags");
+                        foreach (string strTag in new[] { "D0000(Held)", "D0001(L1)" })
+                        {
+                            defined.ClearSelected();
+                            defined.SelectedItem = strTag;
+                            Run(logger, "btDataLogger_Add_Click");
+                        }
+                        var logged = Get<ListBox>(logger, "lbDataLogger_LogTags");
+                        for (int i = 0; i < logged.Items.Count; i++)
+                            logged.SetSelected(i, true);
+                        Run(logger, "btDataLogger_Delete_Click");
+                        shown.Add(string.Join(",", logged.Items.Cast<object>()));
+                    });
+            Assert.Equal(new[] { "D0000(Held)", "D0000(Held)" }, shown);
+        }
     }
 }

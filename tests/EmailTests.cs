@@ -168,5 +168,54 @@ namespace Tests
             }
             finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
         }
+
+        // Issue 154: a tag picked for the To list is added to the empty list, and beside an entry whose name it begins
+        // (the duplicate check matched by prefix, so "Tank1" was not added beside "Tank10").
+        [Fact]
+        public void APickedTagIsAddedToAnEmptyToListAndBesideATagItsNameBegins()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 9141;
+            using (var main = new PrizmMDI())
+            {
+                var picks = new System.Collections.Generic.Queue<string>(new[] { "Tank10", "Tank1" });
+                string[] shown = null;
+                Item(main, "E-mail>E-mail", f =>
+                {
+                    if (f is TagSelectionGUI) { ((TagSelectionGUI)f).SelectedTagName = picks.Dequeue(); return; }
+                    var email = (UCEmail)f.Controls[0];
+                    var to = Get<ListView>(email, "lvToContactList");
+                    to.Items.Clear();
+                    Call(email, "toolStripButton5_Click", email, System.EventArgs.Empty);
+                    Call(email, "toolStripButton5_Click", email, System.EventArgs.Empty);
+                    shown = to.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                });
+                Assert.Equal(new[] { "Tank10", "Tank1" }, shown);
+            }
+        }
+
+        // Issue 154: editing a stored e-mail tag shows its data type and digits: a one-field (ASCII) tag lost both, and
+        // an IEC unsigned double word became signed.
+        [Theory]
+        [InlineData(false, "", 2, "Level:7:12", 7, "12")]
+        [InlineData(true, "DINT", 4, "Level:6:5:0", 6, "5")]
+        public void AnEditedEmailTagShowsItsStoredDataTypeAndDigits(bool pblIEC, string pstrIECType, int piBytes, string pstrStored, int piType, string pstrDigits)
+        {
+            InProgramFolder(545);
+            CommonConstants.g_Support_IEC_Ladder = pblIEC;
+            try
+            {
+                var tag = new CommonConstants.Prizm3TagStructure { _TagName = "Level", _TagAddress = "D0001", _NoOfBytes = (byte)piBytes, _StratonDataType = pstrIECType, _NodeID = pblIEC ? 1 : 0 };
+                using (var f = new EmailTagSelect { EditExistingTag = true })
+                {
+                    f._tagselectionGUI.DefaultTagList = new System.Collections.ArrayList { tag };
+                    f._tagselectionGUI.DefaultTagNamesList = new System.Collections.ArrayList { "Level" };
+                    f._tagselectionGUI.SelectedTagName = pstrStored;
+                    Show(f);
+                    Assert.Equal(new object[] { piType, pstrDigits }, new object[] { f.DataType, Get<TextBox>(f, "tbxOnTextNoOfDigit").Text });
+                }
+            }
+            finally { CommonConstants.g_Support_IEC_Ladder = false; }
+        }
     }
 }

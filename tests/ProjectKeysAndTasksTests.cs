@@ -239,5 +239,39 @@ namespace Tests
             Run(again, "btnLanguageConfig_Cancel_Click");
             Assert.Equal(languages, CommonConstants.LanguageIdList);
         }
+
+        // Issue 154: an Add Tag B To Tag A task added with the Binary number type shows Binary when it is selected again
+        // (the entry two places further on, or none, was selected); a Copy Tag B To Tag A task selected and edited keeps
+        // its text in the list (it was replaced with an empty text).
+        [Fact]
+        public void ARegisterTaskSelectedAgainShowsBinaryAndAnEditedCopyKeepsItsText()
+        {
+            PrizmMDI main = NewProject(760);
+            ProjectTagInformation.AddTag(760, new CommonConstants.Prizm3TagStructure { _TagName = "RegA", _TagAddress = "D0010", _NoOfBytes = 2, _ReadWrite = 50, _TagType = 50 });
+            ProjectTagInformation.AddTag(760, new CommonConstants.Prizm3TagStructure { _TagName = "RegB", _TagAddress = "D0011", _NoOfBytes = 2, _ReadWrite = 50, _TagType = 50 });
+            main.ProjectScreens.Add(new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" });
+            var ctl = Open<TasksControl>(main, "NewTasksControl");
+            var res = Get<System.Resources.ResourceManager>(ctl, "_stlResource");
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            var types = Get<ComboBox>(ctl, "CBDataType");
+            foreach (string strTask in new[] { "strAddTagBToTagA", "strCopyTagBToTagA" })
+            {
+                select.SelectedIndex = select.FindStringExact(res.GetString(strTask));
+                if (strTask == "strAddTagBToTagA")
+                    types.SelectedIndex = types.FindStringExact(res.GetString("strBinary"));
+                Get<ComboBox>(ctl, "cmbTasksList_TagA").SelectedIndex = Get<ComboBox>(ctl, "cmbTasksList_TagA").FindString("D0010");
+                Get<ComboBox>(ctl, "cmbTasksList_TagB").SelectedIndex = Get<ComboBox>(ctl, "cmbTasksList_TagB").FindString("D0011");
+                Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+            }
+            var list = Get<ListBox>(ctl, "lbxTasksList_BeforeShowingTask");
+            var texts = list.Items.Cast<string>().ToArray();
+            list.SelectedIndex = 0;
+            Assert.Equal(res.GetString("strBinary"), types.Text);
+            list.ClearSelected();
+            list.SelectedIndex = 1;
+            Assert.Empty(Run(ctl, "btnTasksList_EditTask_Click"));
+            Assert.Equal(texts, list.Items.Cast<string>());
+            ctl.FindForm().Close();
+        }
     }
 }
