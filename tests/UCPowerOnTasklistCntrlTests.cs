@@ -101,5 +101,38 @@ namespace Tests
             Assert.StartsWith(Get<System.Resources.ResourceManager>(ctl, "_tasksListResource").GetString("strSwapTag"), row);
             ctl.FindForm().Close();
         }
+
+        // Issue 154: stored tasks whose tags were deleted from the project are still listed when the tasks open.
+        [Fact]
+        public void StoredTasksWhoseTagsWereDeletedAreStillListed()
+        {
+            var ctl = NewControl(new List<int> { TaskManager.AddTask(TaskCode.SwapTagAandTagBBoth, 53, 99), TaskManager.AddTask(TaskCode.Set, 98) }, new List<int>(), new List<List<int>>());
+            ctl.RegisterTagInformationList = new ArrayList { BitTag(53, "Level", "R0003") };
+            ctl.RegisterTagIDList = new ArrayList { 53 };
+            Show(ctl);
+
+            var rows = Get<ListBox>(ctl, "lbxTasksList_PowerOnTask").Items;
+            var resource = Get<System.Resources.ResourceManager>(ctl, "_tasksListResource");
+            Assert.Equal(2, rows.Count);
+            Assert.StartsWith(resource.GetString("strSwapTag"), (string)rows[0]);
+            Assert.StartsWith(resource.GetString("strTurnBit"), (string)rows[1]);
+            ctl.FindForm().Close();
+        }
+
+        // Issue 154: a stored swap opened for editing shows its own two tags when a read-only tag comes first in the list.
+        [Fact]
+        public void AStoredSwapShowsItsOwnTagsWhenAReadOnlyTagComesFirst()
+        {
+            var ctl = NewControl(new List<int> { TaskManager.AddTask(TaskCode.SwapTagAandTagBBoth, 61, 62) }, new List<int>(), new List<List<int>>());
+            var input = BitTag(60, "Input", "R0060");
+            input._ReadWrite = 49;
+            ctl.RegisterTagInformationList = new ArrayList { input, BitTag(61, "Level", "R0061"), BitTag(62, "Limit", "R0062") };
+            ctl.RegisterTagIDList = new ArrayList { 60, 61, 62 };
+            Show(ctl);
+
+            Get<ListBox>(ctl, "lbxTasksList_PowerOnTask").SelectedIndex = 0;
+            Assert.Equal(new[] { "R0061 (Level)", "R0062 (Limit)" }, new[] { Get<ComboBox>(ctl, "cmbTasksList_TagA").Text, Get<ComboBox>(ctl, "cmbTasksList_TagB").Text });
+            ctl.FindForm().Close();
+        }
     }
 }
