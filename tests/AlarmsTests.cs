@@ -663,5 +663,55 @@ namespace Tests
             using (var main = new PrizmMDI())
                 Assert.Throws<System.ArgumentException>(() => Item(main, "Alarms>Printer port", f => { }));
         }
+
+        // Issue 154: an assigned alarm compared with a constant is deleted also when its constant box was emptied first.
+        [Fact]
+        public void AnAlarmWhoseConstantBoxWasEmptiedIsDeleted()
+        {
+            InProgramFolder(545);
+            CommonConstants.SelectedProjectID = 5457;
+            using (var main = new PrizmMDI { ProjectName = "Delete" })
+            {
+                Call(main, "LoadProtocolInformation");
+                Item(main, "Project>Project configuration", f =>
+                {
+                    Get<RadioButton>(f, "rbtnProjectConfig_256Alarms").Checked = true;
+                    Click(f, "btnOk_Click");
+                });
+                ProjectTagInformation.AddTag(5457, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0000", _TagName = "Level1", _NoOfBytes = 2, _TagType = 1 });
+                // Alarm 1: Level1 > 100, assigned and accepted.
+                Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    Get<ComboBox>(alarms, "cmbAlarmNo").SelectedIndex = 1;
+                    Get<ComboBox>(alarms, "cmbTagList").SelectedItem = "D0000(Level1)";
+                    Get<ComboBox>(alarms, "cmbConditionalOpr").SelectedIndex = 1;
+                    var box = Get<TextBox>(alarms, "txtCompareWithValue");
+                    box.Text = "";
+                    foreach (char c in "100")
+                    {
+                        Call(alarms, "txtCompareWithValue_KeyPress", box, new KeyPressEventArgs(c));
+                        box.Text += c;
+                    }
+                    Run(alarms, "btnAssign_Click");
+                });
+                bool enabled = false;
+                var shown = Item(main, "Alarms>Alarms", f =>
+                {
+                    var alarms = (UCNewAlarm)f.Controls[0];
+                    var grid = Get<DataGridView>(alarms, "dgAlarmsInfo");
+                    grid.CurrentCell = grid[1, 1];
+                    Run(alarms, "btnAccept_Click");
+                    grid.CurrentCell = grid[1, 0];
+                    grid.CurrentCell = grid[1, 1];
+                    // Its row entered again, the box emptied, Delete, Yes.
+                    enabled = Get<Button>(alarms, "btnDelete").Enabled;
+                    Get<TextBox>(alarms, "txtCompareWithValue").Text = "";
+                    Run(alarms, "btnDelete_Click", DialogResult.Yes);
+                }, DialogResult.Yes);
+                Assert.True(enabled);
+                Assert.Equal(0, main.ProjectAlarms.Find(a => a.AlarmNumber == 1).IsAlarmAssign);
+            }
+        }
     }
 }
