@@ -87,5 +87,44 @@ namespace Tests
             }
             finally { InProgramFolder(); }
         }
+            // A module in slot 6 or later is configured as in the first five: the settings its dialog's OK gives are the
+        // slot's, kept when Configure PLC closes.
+        [Fact]
+        public void TheSettingsGivenToAModuleOfSlot6AreKept()
+        {
+            InProgramFolder();
+            CommonConstants.ApplicationPath = System.AppDomain.CurrentDomain.BaseDirectory;
+            using (var main = new PrizmMDI())
+            try
+            {
+                IECProject(main);
+                CommonConstants.SelectedProjectID = 9202;
+                var messages = Item(main, "Expansion>Configure PLC", f =>
+                {
+                    if (f is ConfigurePLC)
+                    {
+                        // The slots before it hold modules (they are filled in order).
+                        for (int i = 1; i <= 5; i++)
+                            Get<ComboBox>(f, "CB_Slot" + i).SelectedItem = "DI8";
+                        Get<TabControl>(f, "PLC_ConfigTabControl").SelectedIndex = 6;
+                        Get<ComboBox>(f, "CB_Slot6").SelectedItem = "FPEA0400L";
+                        Click(f, "btnConfigure_Click");
+                        Click(f, "buttonOK_Click");
+                    }
+                    else if (f is FrmFPEA)
+                    {
+                        foreach (DataGridViewRow row in Get<DataGridView>(f, "dgvSettings").Rows)
+                            if (((System.Reflection.FieldInfo)row.Tag).Name == "usAnalogInputCH1")
+                                row.Cells[1].Value = "3";
+                        Run(f, "btnOK_Click");
+                    }
+                });
+                Assert.Empty(messages);
+                var setting = (ExpansionConfiguration.IOConfigurationSetting)main.PlcIOConfig[6];
+                Assert.Equal(6, setting.btSlotNumber);
+                Assert.Equal(3, setting.usAnalogInputCH1);
+            }
+            finally { InProgramFolder(); }
+        }
     }
 }

@@ -641,5 +641,71 @@ namespace Tests
                 Assert.Equal(new[] { "Lamp D1300 3", "Door2 D1300 5" }, Tags().ConvertAll(t => t._TagName + " " + t._TagAddress + " " + t._BitNumber).ToArray());
             }
         }
+            // A click on a column header of the group list sorts it and numbers its rows again; each group keeps its
+        // name, with no message.
+        [Fact]
+        public void TheTagGroupListSortedByAColumnKeepsItsGroups()
+        {
+            using (var main = NewMain(7646))
+            {
+                Call(main, "AddProjectTagGroup", "Pumps");
+                Call(main, "AddProjectTagGroup", "Valves");
+                var names = new List<object>();
+                Assert.Empty(Item(main, "Tags>Add tag group", f =>
+                {
+                    var grid = Get<DataGridView>(f, "dgridview_Group");
+                    grid.Sort(grid.Columns["Col_GrpName"], System.ComponentModel.ListSortDirection.Descending);
+                    foreach (DataGridViewRow row in grid.Rows)
+                        if (!row.IsNewRow)
+                            names.Add(row.Cells["Col_No"].Value + " " + row.Cells["Col_GrpName"].Value);
+                }));
+                Assert.Equal(new object[] { "1 Valves", "2 Pumps" }, names.ToArray());
+                Assert.Equal(new[] { "Pumps", "Valves" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(main.ProjectTagGroups, g => g.GroupName)));
+            }
+        }
+
+        // A local variable of a program (its tag named "program/name") retyped, then moved to the globals, in the
+        // Tag database: its variable in the IEC database takes the new type, then moves to (Global) under its name.
+        [Fact]
+        public void AnIecLocalTagRetypedAndMadeGlobalKeepsItsVariable()
+        {
+            using (var main = NewMain(7647, true))
+            {
+                Menu(main, "ShowNewProgram", f =>
+                {
+                    Get<ListBox>(f, "lstBoxLadderConfig").SelectedIndex = 0;
+                    Get<RadioButton>(f, "rdBtnMain").Checked = true;
+                    Get<TextBox>(f, "textBoxName").Text = "LocalMain";
+                    Click(f, "btnOK_Click");
+                });
+                Assert.Empty(Item(main, "Tags>Add tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
+                    Get<RadioButton>(f, "rbtnAddTag_Local").Checked = true;
+                    Get<ComboBox>(f, "cmbBxBlockType").SelectedItem = "LocalMain";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "LocalSpeed";
+                    Click(f, "btnAddTag_Ok_Click");
+                }));
+                Assert.Equal("LocalMain/LocalSpeed", Assert.Single(Tags())._TagName);
+                uint hLocal = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "LocalMain");
+                uint hGlobal = K5.DBSrv.FindGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, "(Global)");
+                System.Func<uint, string> type = hGroup =>
+                {
+                    uint hVar = K5.DBSrv.FindVarInGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, "LocalSpeed");
+                    uint uiType = 0, uiDim = 0, uiLength = 0, uiFlags = 0;
+                    if (K5.DBSrv.GetVarDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, hGroup, hVar, ref uiType, ref uiDim, ref uiLength, ref uiFlags) == System.IntPtr.Zero)
+                        return null;
+                    return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(K5.DBSrv.GetTypeDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, uiType, ref uiFlags));
+                };
+                Assert.Equal("INT", type(hLocal));
+
+                Assert.Empty(EditFirstTag(main, f => Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "DINT"));
+                Assert.Equal("DINT", type(hLocal));
+
+                Assert.Empty(EditFirstTag(main, f => Get<RadioButton>(f, "rbtnAddTag_Global").Checked = true));
+                Assert.Null(type(hLocal));
+                Assert.Equal("DINT", type(hGlobal));
+            }
+        }
     }
 }
