@@ -273,5 +273,70 @@ namespace Tests
             Assert.Equal(texts, list.Items.Cast<string>());
             ctl.FindForm().Close();
         }
+
+        // Issue 154: the global keys and the local keys (on F1, the key the user chooses there) opened.
+        static IEnumerable<Func<Control>> KeysHosts(PrizmMDI pMain)
+        {
+            yield return () => Open<Control>(pMain, "NewGlobalKeys720");
+            yield return () =>
+            {
+                var c = Open<Control>(pMain, "NewLocalKeys");
+                Run(c, "btnGK_Prizm720_F1_Click", pSender: Get<Button>(c, "btnGK_Prizm720_F1"));
+                return c;
+            };
+        }
+
+        static string KeysResource(Control pKeys)
+        {
+            return pKeys is UCLocalKeys ? "_lkResource" : "_gkResource";
+        }
+
+        // Issue 154: a Go to Screen key task was opened on the screen at its place among all the project's screens,
+        // template screens included, so with a template screen before its screen it showed the screen after it.
+        [Fact]
+        public void AGotoScreenKeyTaskOpensOnItsScreenWhenATemplateScreenComesBeforeIt()
+        {
+            PrizmMDI main = NewProject(721);
+            CommonConstants.iActiveScreenNumber = 1;
+            foreach (ushort usScreen in new ushort[] { 1, 64991, 2, 3 })
+                main.ProjectScreens.Add(new ClassList.Screen { ScreenNumber = usScreen, ScreenName = "S" + usScreen });
+            foreach (Func<Control> open in KeysHosts(main))
+            {
+                var ctl = open();
+                var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+                select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, KeysResource(ctl)).GetString("strGotoScreen"));
+                var screen = Get<ComboBox>(ctl, "cmbTasksList_ScreenNumber");
+                screen.SelectedIndex = screen.FindStringExact("2");
+                Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+                ctl.FindForm().Close();
+
+                var again = open();
+                Get<ListBox>(again, "lbxTasksList_PressTask").SelectedIndex = 0;
+                Assert.Equal("2", Get<ComboBox>(again, "cmbTasksList_ScreenNumber").Text);
+                Assert.Equal("S2", Get<ComboBox>(again, "cmbTasksList_ScreenName").Text);
+                again.FindForm().Close();
+            }
+        }
+
+        // Issue 154: a signed value above 32767 for a word tag lost its first digit ("40000" became "0000") instead of
+        // the digit typed last.
+        [Fact]
+        public void ASignedValueTooLargeForAWordTagLosesTheDigitTypedLast()
+        {
+            PrizmMDI main = NewProject(721);
+            ProjectTagInformation.AddTag(721, new CommonConstants.Prizm3TagStructure { _TagName = "RegA", _TagAddress = "R0010", _NoOfBytes = 2, _ReadWrite = 50 });
+            var ctl = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
+            var res = Get<System.Resources.ResourceManager>(ctl, "_gkResource");
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            select.SelectedIndex = select.FindStringExact(res.GetString("strWriteValueToTag"));
+            var tag = Get<ComboBox>(ctl, "cmbTasksList_Tag");
+            tag.SelectedIndex = tag.FindString("R0010");
+            var type = Get<ComboBox>(ctl, "cmbTasksList_NumberType");
+            type.SelectedIndex = type.FindStringExact(res.GetString("strSigned"));
+            var number = Get<TextBox>(ctl, "tbxTasksList_Number");
+            number.Text = "40000";
+            Assert.Equal("4000", number.Text);
+            ctl.FindForm().Close();
+        }
     }
 }
