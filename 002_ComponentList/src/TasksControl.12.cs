@@ -527,6 +527,7 @@ namespace ComponentList
             // The dialog's final default list is kept in _TempTagList. The wait tag and the
             // register tag dialogs later seed themselves from this list.
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_TagA.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -588,6 +589,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_TagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -728,6 +730,7 @@ namespace ComponentList
             // cleared object is the earlier list, which may be shared.
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_CopyBlockTagA.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -775,6 +778,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_CopyBlockTagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
