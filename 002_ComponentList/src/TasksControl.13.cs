@@ -39,6 +39,7 @@ namespace ComponentList
             // picked from.
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StartEndDateTime.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -98,6 +99,7 @@ namespace ComponentList
 
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_DataLoggerGrp.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -147,6 +149,7 @@ namespace ComponentList
 
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StartRegisterFileName.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
