@@ -139,6 +139,7 @@ namespace ComponentList
             // edits to the picker object do not reach it.
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_TagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -190,6 +191,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StartEndDateTime.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -241,6 +243,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_DataLoggerGrp.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -422,6 +425,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_CopyBlockTagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -472,6 +476,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_CopyBlockTagA.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -524,6 +529,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StartRegisterFileName.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
@@ -574,6 +580,7 @@ namespace ComponentList
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
                 cmbTasksList_StatusRegister.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
