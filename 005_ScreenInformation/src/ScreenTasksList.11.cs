@@ -155,6 +155,7 @@ namespace ScreenInformation
             // The picker's list is copied after it closes. The Bit and ADD pickers seed their
             // lists from this copy.
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             // Setting SelectedItem selects an entry only if the combo already holds a matching
             // item. That is why the lists are refreshed before this point.
             if(CommonConstants.g_Support_IEC_Ladder)
@@ -217,6 +218,7 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
                 this.cmbTasksList_TagB.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
@@ -374,6 +376,7 @@ namespace ScreenInformation
             // _TempTagList object sees it emptied.
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (CommonConstants.g_Support_IEC_Ladder)
                 this.cmbTasksList_CopyBlockTagA.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
@@ -429,6 +432,7 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
                 this.cmbTasksList_CopyBlockTagB.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
@@ -484,6 +488,7 @@ namespace ScreenInformation
             // The list is replaced without clearing first, so any other holder of the previous
             // list keeps its contents.
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
                 this.cmbTaskList_WaitTag.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
@@ -538,6 +543,7 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
             // The old list is kept intact here too, as with the wait tag picker.
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             // The selected name is passed through Convert.ToString, so a null name becomes an
             // empty string instead of staying null.
@@ -596,6 +602,7 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (CommonConstants.g_Support_IEC_Ladder)
                 this.cmbTasksList_StartEndDateTime.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
@@ -651,6 +658,7 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
                 this.cmbTasksList_DataLoggerGrp.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
@@ -706,6 +714,7 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (CommonConstants.g_Support_IEC_Ladder)
                 this.cmbTasksList_StartRegisterFileName.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
