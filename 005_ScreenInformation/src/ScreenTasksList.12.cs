@@ -50,6 +50,7 @@ namespace ScreenInformation
                // below, because that lookup reads only _TempTagList.
                _TempTagList.Clear();
                 _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+                _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
                 if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                     cmbTasksList_StatusRegister.SelectedItem = _tagselectionGUI.SelectedTagName;
                 else
@@ -112,6 +113,7 @@ namespace ScreenInformation
 
                   _TempTagList.Clear();
                   _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+                  _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
                   
                   // The selected name is written back exactly as the dialog returns it, and no
                   // address form is built, in both modes.
@@ -167,6 +169,7 @@ namespace ScreenInformation
 
                   _TempTagList.Clear();
                   _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+                  _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
                   cmbxTaskList_DoneTag.SelectedItem = _tagselectionGUI.SelectedTagName;
 
@@ -223,6 +226,7 @@ namespace ScreenInformation
 
                   _TempTagList.Clear();
                   _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+                  _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
                   cmbxTaskList_ErrorTag.SelectedItem = _tagselectionGUI.SelectedTagName;
         }
