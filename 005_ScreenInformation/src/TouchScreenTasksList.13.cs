@@ -378,6 +378,7 @@ namespace ScreenInformation
 			// Operand buttons later open their dialogs with this copy.
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_TagA.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -444,6 +445,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_TagB.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -499,6 +501,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_StartEndDateTime.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -554,6 +557,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_DataLoggerGrp.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -610,6 +614,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_StartRegisterFileName.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -666,6 +671,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_StatusRegister.SelectedItem = _tagselectionGUI.SelectedTagName;
