@@ -42,6 +42,7 @@ namespace ScreenInformation
             // list leaves this copy intact.
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 cmbTasksList_CopyBlockTagA.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -102,6 +103,7 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
             _TempTagList.Clear();
             _TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+            _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 cmbTasksList_CopyBlockTagB.SelectedItem = _tagselectionGUI.SelectedTagName;
