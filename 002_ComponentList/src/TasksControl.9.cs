@@ -417,6 +417,12 @@ namespace ComponentList
             String strUploadFileName = "";
             Int32 newTaskID = 0;
             Int32 SelectedIndex = pTaskType.SelectedIndex;
+            if (cmbTasksList_StartEndDateTime.Text == "" || cmbTasksList_DataLoggerGrp.Text == "" || cmbTasksList_StatusRegister.Text == ""
+                || (rbtnTasksList_StartRegisterFileName.Checked && cmbTasksList_StartRegisterFileName.Text == ""))
+            {
+                MessageBox.Show(_stlResource.GetString("strBitTagTaskWarning"), _stlResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             String strStartEndDateTimeRegisterDesc = cmbTasksList_StartEndDateTime.Text;
             String strStartEndDateTimeRegister;
             Int32 intCloseTag, intOpnTag;
