@@ -30,6 +30,11 @@ namespace ComponentList
             string lIsFileNameTakenFromRegister = "";
 
             string lStartDateTimeIndex = cmbTasksList_StartEndDateTime.Text;
+            if (lStartDateTimeIndex == "")
+            {
+                MessageBox.Show(_gkResource.GetString("strBitTagTaskWarning"), _gkResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string strStartDateTimeIndex;
 
             if (CommonConstants.g_Support_IEC_Ladder)
@@ -696,6 +701,12 @@ namespace ComponentList
             string lIsFileNameTakenFromRegister = "";
             int lTaskID = 0;
             int lIndex = pTaskType.SelectedIndex;
+            if (cmbTasksList_StartEndDateTime.Text == "" || cmbTasksList_DataLoggerGrp.Text == "" || cmbTasksList_StatusRegister.Text == ""
+                || (rbtnTasksList_StartRegisterFileName.Checked && cmbTasksList_StartRegisterFileName.Text == ""))
+            {
+                MessageBox.Show(_gkResource.GetString("strBitTagTaskWarning"), _gkResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string lStartDateTimeIndex = cmbTasksList_StartEndDateTime.Text;
             string strStartDateTimeIndex;
 
