@@ -261,6 +261,11 @@ namespace ComponentList
             string _itemFilename = "";
             // Start End Date Time Tag
             string _itemSTARTENDDATETIME = cmbTasksList_StartEndDateTime.Text;
+            if (_itemSTARTENDDATETIME == "")
+            {
+                MessageBox.Show(_stlResource.GetString("strBitTagTaskWarning"), _stlResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // Without IEC ladder support, combo items look like "address (name)". The tag name is
             // the text between the first "(" and the last ")". For example, "40001 (Counter)"
             // gives start 7 and length 14 - 7 = 7, which is "Counter".
