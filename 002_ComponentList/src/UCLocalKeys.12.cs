@@ -175,6 +175,10 @@ namespace ComponentList {
             string _strStartDateTag;
 
             string  _strStartDateText = cmbTasksList_StartEndDateTime.Text;
+            if (_strStartDateText == "") {
+                MessageBox.Show(_lkResource.GetString("strBitTagTaskWarning"), _lkResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             if (CommonConstants.g_Support_IEC_Ladder) {
                 _strStartDateTag = _strStartDateText;
