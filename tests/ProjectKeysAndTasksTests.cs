@@ -239,5 +239,104 @@ namespace Tests
             Run(again, "btnLanguageConfig_Cancel_Click");
             Assert.Equal(languages, CommonConstants.LanguageIdList);
         }
+
+        // Issue 154: an Add Tag B To Tag A task added with the Binary number type shows Binary when it is selected again
+        // (the entry two places further on, or none, was selected); a Copy Tag B To Tag A task selected and edited keeps
+        // its text in the list (it was replaced with an empty text).
+        [Fact]
+        public void ARegisterTaskSelectedAgainShowsBinaryAndAnEditedCopyKeepsItsText()
+        {
+            PrizmMDI main = NewProject(760);
+            ProjectTagInformation.AddTag(760, new CommonConstants.Prizm3TagStructure { _TagName = "RegA", _TagAddress = "D0010", _NoOfBytes = 2, _ReadWrite = 50, _TagType = 50 });
+            ProjectTagInformation.AddTag(760, new CommonConstants.Prizm3TagStructure { _TagName = "RegB", _TagAddress = "D0011", _NoOfBytes = 2, _ReadWrite = 50, _TagType = 50 });
+            main.ProjectScreens.Add(new ClassList.Screen { ScreenNumber = 1, ScreenName = "Main" });
+            var ctl = Open<TasksControl>(main, "NewTasksControl");
+            var res = Get<System.Resources.ResourceManager>(ctl, "_stlResource");
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            var types = Get<ComboBox>(ctl, "CBDataType");
+            foreach (string strTask in new[] { "strAddTagBToTagA", "strCopyTagBToTagA" })
+            {
+                select.SelectedIndex = select.FindStringExact(res.GetString(strTask));
+                if (strTask == "strAddTagBToTagA")
+                    types.SelectedIndex = types.FindStringExact(res.GetString("strBinary"));
+                Get<ComboBox>(ctl, "cmbTasksList_TagA").SelectedIndex = Get<ComboBox>(ctl, "cmbTasksList_TagA").FindString("D0010");
+                Get<ComboBox>(ctl, "cmbTasksList_TagB").SelectedIndex = Get<ComboBox>(ctl, "cmbTasksList_TagB").FindString("D0011");
+                Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+            }
+            var list = Get<ListBox>(ctl, "lbxTasksList_BeforeShowingTask");
+            var texts = list.Items.Cast<string>().ToArray();
+            list.SelectedIndex = 0;
+            Assert.Equal(res.GetString("strBinary"), types.Text);
+            list.ClearSelected();
+            list.SelectedIndex = 1;
+            Assert.Empty(Run(ctl, "btnTasksList_EditTask_Click"));
+            Assert.Equal(texts, list.Items.Cast<string>());
+            ctl.FindForm().Close();
+        }
+
+        // Issue 154: the global keys and the local keys (on F1, the key the user chooses there) opened.
+        static IEnumerable<Func<Control>> KeysHosts(PrizmMDI pMain)
+        {
+            yield return () => Open<Control>(pMain, "NewGlobalKeys720");
+            yield return () =>
+            {
+                var c = Open<Control>(pMain, "NewLocalKeys");
+                Run(c, "btnGK_Prizm720_F1_Click", pSender: Get<Button>(c, "btnGK_Prizm720_F1"));
+                return c;
+            };
+        }
+
+        static string KeysResource(Control pKeys)
+        {
+            return pKeys is UCLocalKeys ? "_lkResource" : "_gkResource";
+        }
+
+        // Issue 154: a Go to Screen key task was opened on the screen at its place among all the project's screens,
+        // template screens included, so with a template screen before its screen it showed the screen after it.
+        [Fact]
+        public void AGotoScreenKeyTaskOpensOnItsScreenWhenATemplateScreenComesBeforeIt()
+        {
+            PrizmMDI main = NewProject(721);
+            CommonConstants.iActiveScreenNumber = 1;
+            foreach (ushort usScreen in new ushort[] { 1, 64991, 2, 3 })
+                main.ProjectScreens.Add(new ClassList.Screen { ScreenNumber = usScreen, ScreenName = "S" + usScreen });
+            foreach (Func<Control> open in KeysHosts(main))
+            {
+                var ctl = open();
+                var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+                select.SelectedIndex = select.FindStringExact(Get<System.Resources.ResourceManager>(ctl, KeysResource(ctl)).GetString("strGotoScreen"));
+                var screen = Get<ComboBox>(ctl, "cmbTasksList_ScreenNumber");
+                screen.SelectedIndex = screen.FindStringExact("2");
+                Assert.Empty(Run(ctl, "btnTasksList_AddTask_Click"));
+                ctl.FindForm().Close();
+
+                var again = open();
+                Get<ListBox>(again, "lbxTasksList_PressTask").SelectedIndex = 0;
+                Assert.Equal("2", Get<ComboBox>(again, "cmbTasksList_ScreenNumber").Text);
+                Assert.Equal("S2", Get<ComboBox>(again, "cmbTasksList_ScreenName").Text);
+                again.FindForm().Close();
+            }
+        }
+
+        // Issue 154: a signed value above 32767 for a word tag lost its first digit ("40000" became "0000") instead of
+        // the digit typed last.
+        [Fact]
+        public void ASignedValueTooLargeForAWordTagLosesTheDigitTypedLast()
+        {
+            PrizmMDI main = NewProject(721);
+            ProjectTagInformation.AddTag(721, new CommonConstants.Prizm3TagStructure { _TagName = "RegA", _TagAddress = "R0010", _NoOfBytes = 2, _ReadWrite = 50 });
+            var ctl = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
+            var res = Get<System.Resources.ResourceManager>(ctl, "_gkResource");
+            var select = Get<ComboBox>(ctl, "cmbTasksList_SelectTask");
+            select.SelectedIndex = select.FindStringExact(res.GetString("strWriteValueToTag"));
+            var tag = Get<ComboBox>(ctl, "cmbTasksList_Tag");
+            tag.SelectedIndex = tag.FindString("R0010");
+            var type = Get<ComboBox>(ctl, "cmbTasksList_NumberType");
+            type.SelectedIndex = type.FindStringExact(res.GetString("strSigned"));
+            var number = Get<TextBox>(ctl, "tbxTasksList_Number");
+            number.Text = "40000";
+            Assert.Equal("4000", number.Text);
+            ctl.FindForm().Close();
+        }
     }
 }

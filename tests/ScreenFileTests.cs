@@ -228,5 +228,71 @@ namespace Tests
             }
             finally { mdi.Close(); File.Delete(path); }
         }
+
+        // Issue 154: a bar graph on a popup at 20,30 written twice (a second download, or a save after one) gives the same
+        // bytes both times and keeps its bars' corners and, on a unit that reverses colours, its label colours.
+        [Fact]
+        public void APopupsBarGraphIsWrittenTheSameEachTime()
+        {
+            var graph = new BarGraph(10, 10, 200, 150) { PopUpScreenLeft = 20, PopUpScreenTop = 30, ObjectLabelCheck = 1, LabelFontColor = 3, LabelBackColorIndex = 5 };
+            graph.TopLeftX[0] = 15;
+            graph.TopLeftY[0] = 25;
+            bool reverse = CommonConstants.ProductDataInfo.IsColorReverse;
+            string path = Path.GetTempFileName();
+            try
+            {
+                CommonConstants.ProductDataInfo.IsColorReverse = true;
+                var written = new byte[2][];
+                for (int i = 0; i < 2; i++)
+                {
+                    using (var fs = new FileStream(path, FileMode.Create))
+                        graph.WriteInfo(fs);
+                    written[i] = File.ReadAllBytes(path);
+                }
+                Assert.Equal(written[0], written[1]);
+                Assert.Equal(new short[] { 15, 25 }, new[] { graph.TopLeftX[0], graph.TopLeftY[0] });
+                Assert.Equal(new byte[] { 3, 5 }, new[] { graph.LabelFontColor, graph.LabelBackColorIndex });
+            }
+            finally
+            {
+                CommonConstants.ProductDataInfo.IsColorReverse = reverse;
+                File.Delete(path);
+            }
+        }
+
+        // Issue 154: a data entry read back under a display it overlaps is moved above it; two overlapping data
+        // entries keep their order.
+        [Fact]
+        public void ADataEntryOverlappingADisplayIsReadBackAboveIt()
+        {
+            short product = (short)CommonConstants.ProductDataInfo.iProductID;
+            var cases = new[]
+            {
+                new Shape[] { new RegisterDataEntry(10, 10, 60, 30), new RegisterDisplayData(20, 15, 80, 35) },
+                new Shape[] { new RegisterDataEntry(10, 10, 60, 30), new RegisterDataEntry(20, 15, 80, 35) },
+            };
+            foreach (Shape[] shapes in cases)
+            {
+                var screen = new Screen();
+                foreach (Shape shape in shapes)
+                    screen.ScreenShapes.Add(shape);
+                string path = Path.GetTempFileName();
+                try
+                {
+                    // As the screen writer does: the data entries' records first, then the other objects'.
+                    using (var fs = new FileStream(path, FileMode.Create))
+                    {
+                        screen.WriteDataEntryObjects(fs, product);
+                        screen.WriteScreenObjects(fs, product);
+                    }
+                    var read = new Screen();
+                    using (var fs = new FileStream(path, FileMode.Open))
+                        read.ReadScreenObjects(fs, 2, product);
+                    var expected = shapes[1] is RegisterDataEntry ? new[] { 10, 20 } : new[] { 20, 10 };
+                    Assert.Equal(expected, read.ScreenShapes.Cast<Shape>().Select(s => s.ShapeTL.X));
+                }
+                finally { File.Delete(path); }
+            }
+        }
     }
 }

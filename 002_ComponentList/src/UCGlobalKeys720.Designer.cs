@@ -30,6 +30,11 @@ namespace ComponentList
             string lIsFileNameTakenFromRegister = "";
 
             string lStartDateTimeIndex = cmbTasksList_StartEndDateTime.Text;
+            if (lStartDateTimeIndex == "")
+            {
+                MessageBox.Show(_gkResource.GetString("strBitTagTaskWarning"), _gkResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string strStartDateTimeIndex;
 
             if (CommonConstants.g_Support_IEC_Ladder)
@@ -234,7 +239,7 @@ namespace ComponentList
             string lFirstTagIndex = cmbTasksList_Tag.Text;
             string strFirstTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -362,7 +367,7 @@ namespace ComponentList
             int lIndex = pTaskType.SelectedIndex;
             string lFirstTagIndex = cmbTasksList_TagA.Text;
             string strFirstTagIndex, strSecondTagIndex;
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -372,7 +377,7 @@ namespace ComponentList
                 strFirstTagIndex = lFirstTagIndex.Substring(iFirstTagRange, lFirstTagIndex.LastIndexOf(")") - iFirstTagRange);
             }
             string lSecondTagIndex = cmbTasksList_TagB.Text;
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lSecondTagIndex == string.Empty)
             {
                 strSecondTagIndex = lSecondTagIndex;
             }
@@ -485,7 +490,7 @@ namespace ComponentList
             string lFirstTagIndex = cmbTasksList_BitOperTag.Text;
             string strFirstTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -554,7 +559,7 @@ namespace ComponentList
             string lFirstTagIndex = cmbTasksList_CopyBlockTagA.Text;
             string strFirstTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lFirstTagIndex == string.Empty)
             {
                 strFirstTagIndex = lFirstTagIndex;
             }
@@ -567,7 +572,7 @@ namespace ComponentList
             string lSecondTagIndex = cmbTasksList_CopyBlockTagB.Text;
             string strSecondTagIndex;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || lSecondTagIndex == string.Empty)
             {
                 strSecondTagIndex = lSecondTagIndex;
             }
@@ -696,6 +701,12 @@ namespace ComponentList
             string lIsFileNameTakenFromRegister = "";
             int lTaskID = 0;
             int lIndex = pTaskType.SelectedIndex;
+            if (cmbTasksList_StartEndDateTime.Text == "" || cmbTasksList_DataLoggerGrp.Text == "" || cmbTasksList_StatusRegister.Text == ""
+                || (rbtnTasksList_StartRegisterFileName.Checked && cmbTasksList_StartRegisterFileName.Text == ""))
+            {
+                MessageBox.Show(_gkResource.GetString("strBitTagTaskWarning"), _gkResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string lStartDateTimeIndex = cmbTasksList_StartEndDateTime.Text;
             string strStartDateTimeIndex;
 

@@ -38,12 +38,11 @@ namespace ComponentList
             isminusrepeated = 0;
 
             AddItemsToNumberType();
-            // LoadTagInformation also empties the two task list boxes.
             LoadTagInformation();
             AddEnableControlTagInfo();
             AddExistingTasks(PowerOnTaskIDList, lbxTasksList_PowerOnTask);
             AddExistingTasks(GlobalTaskIDList, lbxTasksList_GlobalTask);
-            strCurrNumberTypeSel = cmbTasksList_NumberType.SelectedText;
+            strCurrNumberTypeSel = cmbTasksList_NumberType.Text;
 
             // Selecting the first task shows its group box through the task combo handler.
             FillTaskListComboBox();

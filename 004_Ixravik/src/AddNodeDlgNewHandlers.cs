@@ -261,7 +261,7 @@ namespace Ixravik
                         // A changed port turns an edit into an add of a new node on the new port.
                         // _addNodeDlgEdit stays false for the rest of the dialog's life, so later
                         // clicks also add.
-                        if (_addNodeNodeInfo._btPort != cmbAddNode_Port.SelectedIndex + 1 && _addNodeNodeInfo._btType != 0)
+                        if (_addNodeNodeInfo._btPort != _addNodebtPort && _addNodeNodeInfo._btType != 0)
                             _addNodeDlgEdit = false;
                         if (!_addNodeDlgEdit)
                         {
@@ -1175,12 +1175,14 @@ namespace Ixravik
                 pObjformats[0] = pFloatFormat;
                 pObjformats[2] = pIntFormat;
                 pObjformats[4] = pIntFourFormat;
+                pObjformats[6] = pFloatFormatfor8byte;
             }
             else if (_addNodeNodeInfo._btPort == System.Convert.ToByte(2)) 
             {
                 pObjformats[1] = pFloatFormat;
                 pObjformats[3] = pIntFormat;
                 pObjformats[5] = pIntFourFormat;
+                pObjformats[7] = pFloatFormatfor8byte;
             }
             else
             {

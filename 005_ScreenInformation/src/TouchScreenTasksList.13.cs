@@ -158,8 +158,8 @@ namespace ScreenInformation
 		}
 
 		/// <summary>
-		/// This follows the same rules as the Number box. In the float branch here, a text that
-		/// does not parse is always wiped.
+		/// This follows the same rules as the Number box, a lone "-" before a negative float
+		/// included.
 		/// </summary>
 		private void tbxTaskList_WaitOperandNumber_TextChanged(object sender, EventArgs e)
 		{
@@ -205,7 +205,10 @@ namespace ScreenInformation
 			else if (lstrNumberType == _tstlResource.GetString("strFloat"))
 			{
 				if (!(float.TryParse(((TextBox)sender).Text, out lflNumber)))
-					((TextBox)sender).Text = "";
+				{
+					if (!(((TextBox)sender).Text == "-"))
+						((TextBox)sender).Text = "";
+				}
 			}
 
 			// Validation runs right after each change rather than only when focus leaves the box.
@@ -375,6 +378,7 @@ namespace ScreenInformation
 			// Operand buttons later open their dialogs with this copy.
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_TagA.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -441,6 +445,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_TagB.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -496,6 +501,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_StartEndDateTime.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -551,6 +557,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_DataLoggerGrp.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -607,6 +614,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_StartRegisterFileName.SelectedItem = _tagselectionGUI.SelectedTagName;
@@ -663,6 +671,7 @@ namespace ScreenInformation
 			_tagselectionGUI.ShowDialog();
 			_TempTagList.Clear();
 			_TempTagList = new ArrayList(_tagselectionGUI.DefaultTagList);
+			_TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder)	//USER_SCREENS_TAGS
 				cmbTasksList_StatusRegister.SelectedItem = _tagselectionGUI.SelectedTagName;
