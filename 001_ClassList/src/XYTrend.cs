@@ -371,8 +371,6 @@ namespace ClassList
             _xyPlotHighLimitTagType = pB._xyPlotHighLimitTagType;
             _xyPlotHighLimitValue_X = pB._xyPlotHighLimitValue_X;
             _xyPlotHighLimitValue_Y = pB._xyPlotHighLimitValue_Y;
-            _xyPlotLabelTextCharX_axis = CloneLabelRows(pB._xyPlotLabelTextCharX_axis);
-            _xyPlotLabelTextCharY_axis = CloneLabelRows(pB._xyPlotLabelTextCharY_axis);
             _xyPlotLblText = pB._xyPlotLblText;
             _xyPlotLblTextX_Axis = pB._xyPlotLblTextX_Axis;
             _xyPlotLblTextY_Axis = pB._xyPlotLblTextY_Axis;
