@@ -304,6 +304,7 @@ namespace Ixravik
             bool bAddAction = true;
             bool bShowMsg = false;
             bool bInvalidSerialAction = false;
+            int iActionCountBefore = _lstPortActions.Count;
 
             if (cmbxConvertAppPorts_CopySrcTag.SelectedItem != null)
             {
@@ -331,7 +332,7 @@ namespace Ixravik
             }
 
             // Assumes both combo boxes have a selection. ExpansionPort as a source matches no
-            // branch, so nothing is added, yet a row still reaches the list view.
+            // branch, so nothing is added and no row reaches the list view.
             if (cmbxConvertAppPorts_CopySrcTag.SelectedItem.ToString() == Port.COM1.ToString())
             {
                 if (cmbxConvertAppPorts_ToDest.SelectedItem.ToString() == Port.COM1.ToString())
@@ -484,7 +485,8 @@ namespace Ixravik
                 {
                     // Destination Ethernet must not already be fed by either serial port.
                     if (!_lstPortActions.Contains(PortActions.EthernetCopyToCOM1) && !(_lstPortActions.Contains(PortActions.EthernetCopyToCOM2)) &&
-                      !(_lstPortActions.Contains(PortActions.COM1CoybToEth)) && !(_lstPortActions.Contains(PortActions.COM2CopyToEth)))
+                      !(_lstPortActions.Contains(PortActions.COM1CoybToEth)) && !(_lstPortActions.Contains(PortActions.COM2CopyToEth)) &&
+                      !(_lstPortActions.Contains(PortActions.EthernetCopyToEthernet)))
                         _lstPortActions.Add(PortActions.EthernetCopyToEthernet);
                     else
                         bAddAction = false;
@@ -497,7 +499,7 @@ namespace Ixravik
             else if (bShowMsg)
                 MessageBox.Show("Action is not valid. Only Omron protocols can be converted to ethernet port.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            else
+            else if (_lstPortActions.Count > iActionCountBefore)
             {
                 lvConvertAppPorts_CopySrcTag.Items.Add(strSrcPortVal + " " + strDestPortVal);
                 // Tags the new row with the most recently added action. This is correct only
@@ -879,7 +881,10 @@ namespace Ixravik
                         return;
                     }
                     else
+                    {
                         btnConvertAppPorts_AddAction.Enabled = true;
+                        return;
+                    }
                 }
                 // Reached only when no destination was selected. The destination resets to the
                 // first item, which raises its own change event.
