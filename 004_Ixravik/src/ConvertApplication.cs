@@ -215,23 +215,24 @@ namespace Ixravik
                             {
                                 groupBox1.Visible = false;
                                 gbxConvertApp_FunKeys2.Visible = true;
+                                com1toCopy = false;
+                                com2toCopy = false;
                             }
                             else
                             {
                                 // COM1 takes priority when both flags are set. Only the first
                                 // node's protocol is inspected, and the label changes only for the
                                 // two listed protocols.
-                                if (com1toCopy)
+                                if (com1toCopy && nodeListCom1.Count > 0)
                                 {
                                     // nodeListCom1[0] is reached only when com1toCopy is true and
-                                    // at least one of the two lists has nodes. It assumes COM1 has
-                                    // a node whenever 1To3 is chosen.
+                                    // COM1 has at least one node.
                                     if (nodeListCom1[0]._strProtocol == "Omron Host Link" || nodeListCom1[0]._strProtocol == "Omron NT Link (1:N)")
                                     {
                                         lblConvertAppNode_SourceProtocol.Text = nodeListCom1[0]._strProtocol;
                                     }
                                 }
-                                else if (com2toCopy)
+                                else if (com2toCopy && nodeListCom2.Count > 0)
                                     if (nodeListCom2[0]._strProtocol == "Omron Host Link" || nodeListCom2[0]._strProtocol == "Omron NT Link (1:N)")
                                     {
                                         lblConvertAppNode_SourceProtocol.Text = nodeListCom2[0]._strProtocol;
@@ -258,6 +259,8 @@ namespace Ixravik
                                 {
                                     groupBox1.Visible = false;
                                     gbxConvertApp_FunKeys2.Visible = true;
+                                    com1toCopy = false;
+                                    com2toCopy = false;
                                 }
 
                             }
