@@ -191,11 +191,11 @@ namespace Ixravik
                             }
                         } //end of for (int i = 0; i < arrGroup.Length; i++)
                     }
-                    else
+                    else if (strResult != "")
                     {
                         // A single value is used as it stands, without the plus 1 applied to
                         // lists, so "3" shows as Channel 3. If the product or group was not found,
-                        // strResult is empty and Convert.ToInt32 throws.
+                        // strResult is empty and the grid stays empty.
                         iChannelNumber = Convert.ToInt32(strResult);
                         strProductId = "Channel " + strResult;
                         if (IsValuePresent(strProductId) == false)
