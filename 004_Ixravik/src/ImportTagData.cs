@@ -361,6 +361,8 @@ namespace Ixravik
             bool blValid = false;
 
             FileStream fs = new System.IO.FileStream(ObjImportTagInfo._ImportFileName, FileMode.Open);
+            try
+            {
             String FileLine = ReadLine(fs, ObjImportTagInfo._IsAscii);
             string[] Split = FileLine.Split(',');
 
@@ -384,7 +386,11 @@ namespace Ixravik
                 else
                     blValid = false;
             }
-            fs.Close();
+            }
+            finally
+            {
+                fs.Close();
+            }
 
             return blValid;
         }
