@@ -2670,10 +2670,9 @@ namespace Ixravik
                 }
                 for (int fileNo = 0; fileNo < bmpFiles.Length; fileNo++)
                 {
-                    // This copies from FONTPATH even when the scan used NewFontDirectoryPath, so a
-                    // file that exists only in the new folder makes File.Copy throw outside any
-                    // try.
-                    File.Copy(ConstantPath.FONTPATH + "" + System.IO.Path.GetFileName(bmpFiles[fileNo].FullName), ConstantPath.ProjectLocation + "" + System.IO.Path.GetFileName(bmpFiles[fileNo].FullName), true);
+                    // This copies each font from the folder that was scanned into the project
+                    // location.
+                    File.Copy(bmpFiles[fileNo].FullName, ConstantPath.ProjectLocation + "" + System.IO.Path.GetFileName(bmpFiles[fileNo].FullName), true);
 
                     //Check if font already present
                     int flagFontPresent = 0;
@@ -5042,9 +5041,9 @@ namespace Ixravik
                     ApplicationData.NewProjectConfigureData.strRTCSettingsStart = tbxRTCSettingsTag1.Text;
                     ApplicationData.NewProjectConfigureData.strRTCSettingsEnd = tbxRTCSettingsTag2.Text;
 
-                    ApplicationData.NewProjectConfigureData.Hour = textBox2.Text;
-                    ApplicationData.NewProjectConfigureData.Minute = textBox3.Text;
-                    ApplicationData.NewProjectConfigureData.Second = textBox4.Text;
+                    ApplicationData.NewProjectConfigureData.Hour = tbxRTCSettingsHR.Text;
+                    ApplicationData.NewProjectConfigureData.Minute = tbxRTCSettingsMin.Text;
+                    ApplicationData.NewProjectConfigureData.Second = tbxRTCSettingsSec.Text;
                     ApplicationData.NewProjectConfigureData.nRTCSecNoVariable = Convert.ToInt32(tbxRTCSettingsSecCount.Text.Trim());
                 }
             }
