@@ -516,9 +516,9 @@ namespace Ixravik
                 PLCCode = Convert.ToInt32(drPlcInfo["PLCCode"].ToString().Trim());
                 if (CommonConstants.IsPLCSupported(ProductID, PLCCode, "Com1"))
                 {
-                    // Hitting "GSM Driver" ends the whole scan, so no row after it in the table is
+                    // The "GSM Driver" row is skipped; rows after it in the table are still
                     // listed for COM1.
-                    if (drPlcInfo.ItemArray[0].ToString() == "GSM Driver") { break; }
+                    if (drPlcInfo.ItemArray[0].ToString() == "GSM Driver") { continue; }
                     if (drPlcInfo.ItemArray[1].ToString() != "")
                         if ((System.Convert.ToBoolean(drPlcInfo.ItemArray[3])))
                             cmbxProtocolSel.Items.Add(drPlcInfo.ItemArray[0].ToString());
