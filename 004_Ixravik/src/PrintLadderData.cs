@@ -396,7 +396,7 @@ namespace Ixravik
         /// <param name="e">PrintEventArgs Object</param>
         private void PrintDoc_BeginPrint(object sender, PrintEventArgs e)
         {
-
+            _PageCount = 0;
         }
 	#endregion
 
@@ -533,6 +533,8 @@ namespace Ixravik
                         rw = m_CtrlQ.GetNbHorzFolioEx();
                         rh = m_CtrlQ.GetNbVertFolioEx();
                         _pages = rw * rh;
+                        _pageTotalY = rh;
+                        _pageTotalX = rw;
                     }
                     else
                     {
