@@ -1320,8 +1320,8 @@ namespace Ixravik
 
                 for (; i <= TOTAL_EXPANSION + ExpansionPlus; i++)
                 {
-                    // PLC rows are numbered by the list view's current item count, so second-frame
-                    // slots continue straight after whatever rows the first frame added.
+                    // List view items are numbered by its current item count, so second-frame slots
+                    // continue straight after whatever items the first frame added; grid rows follow the slot number.
                     int listViewCountOut = listView_ProductInfo.Items.Count;
                     if (bootblock_expansion[i - 1] != 0)
                     {
@@ -1331,13 +1331,16 @@ namespace Ixravik
                         listView_ProductInfo.Items[listViewCountOut].SubItems.Add(Prefix_HWRevExp + Hardware_Expansion[i - 1].ToString());
                         listView_ProductInfo.Items[listViewCountOut].SubItems.Add(strfirmware_Expansion[i - 1]);
 
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[0].Value = Convert.ToString(listViewCountOut.ToString());
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[1].Value = strmoduletype_expansion[i - 1];
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[2].Value = strbootblock_expansion[i - 1];
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[3].Value = Prefix_HWRevExp + Hardware_Expansion[i - 1].ToString();
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[4].Value = strfirmware_Expansion[i - 1];
-                        if (Mode != "Serial")
-                            dataGridView_productinfo.Rows[listViewCountOut].Cells[5].Value = "Upgrade";
+                        if (dataGridView_productinfo.Rows.Count > i)
+                        {
+                            dataGridView_productinfo.Rows[i].Cells[0].Value = Convert.ToString(i);
+                            dataGridView_productinfo.Rows[i].Cells[1].Value = strmoduletype_expansion[i - 1];
+                            dataGridView_productinfo.Rows[i].Cells[2].Value = strbootblock_expansion[i - 1];
+                            dataGridView_productinfo.Rows[i].Cells[3].Value = Prefix_HWRevExp + Hardware_Expansion[i - 1].ToString();
+                            dataGridView_productinfo.Rows[i].Cells[4].Value = strfirmware_Expansion[i - 1];
+                            if (Mode != "Serial")
+                                dataGridView_productinfo.Rows[i].Cells[5].Value = "Upgrade";
+                        }
                     }
                     else
                     {
@@ -1347,13 +1350,16 @@ namespace Ixravik
                         listView_ProductInfo.Items[listViewCountOut].SubItems.Add(strDash);
                         listView_ProductInfo.Items[listViewCountOut].SubItems.Add(strDash);
 
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[0].Value = Convert.ToString(listViewCountOut);
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[1].Value = "Not Connected";
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[2].Value = strDash;
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[3].Value = strDash;
-                        dataGridView_productinfo.Rows[listViewCountOut].Cells[4].Value = strDash;
-                        if (Mode != "Serial")
-                            dataGridView_productinfo.Rows[listViewCountOut].Cells[5].Value = "";
+                        if (dataGridView_productinfo.Rows.Count > i)
+                        {
+                            dataGridView_productinfo.Rows[i].Cells[0].Value = Convert.ToString(i);
+                            dataGridView_productinfo.Rows[i].Cells[1].Value = "Not Connected";
+                            dataGridView_productinfo.Rows[i].Cells[2].Value = strDash;
+                            dataGridView_productinfo.Rows[i].Cells[3].Value = strDash;
+                            dataGridView_productinfo.Rows[i].Cells[4].Value = strDash;
+                            if (Mode != "Serial")
+                                dataGridView_productinfo.Rows[i].Cells[5].Value = "";
+                        }
 
                     }
                 }//for(; i <= TOTAL_EXPANSION + ExpansionPlus; i++)
@@ -1363,7 +1369,7 @@ namespace Ixravik
 
                 if (ProductID != (int)Prizm5VSeries.PZ6_2R_FHC)
                 {
-                    if (Mode == "Serial")
+                    if (Mode == "Serial" && dataGridView_productinfo.Columns.Count > 4)
                     {
                         dataGridView_productinfo.Columns.RemoveAt(4);
                     }
@@ -1378,12 +1384,15 @@ namespace Ixravik
                             listView_ProductInfo.Items[i].SubItems.Add(strbootblock_expansion[i - 1]);
                             listView_ProductInfo.Items[i].SubItems.Add(strfirmware_Expansion[i - 1]);
 
-                            dataGridView_productinfo.Rows[i].Cells[0].Value = Convert.ToString(i);
-                            dataGridView_productinfo.Rows[i].Cells[1].Value = strmoduletype_expansion[i - 1];
-                            dataGridView_productinfo.Rows[i].Cells[2].Value = strbootblock_expansion[i - 1];
-                            dataGridView_productinfo.Rows[i].Cells[3].Value = strfirmware_Expansion[i - 1];
-                            if (Mode != "Serial")
-                                dataGridView_productinfo.Rows[i].Cells[4].Value = "Upgrade";
+                            if (dataGridView_productinfo.Rows.Count > i)
+                            {
+                                dataGridView_productinfo.Rows[i].Cells[0].Value = Convert.ToString(i);
+                                dataGridView_productinfo.Rows[i].Cells[1].Value = strmoduletype_expansion[i - 1];
+                                dataGridView_productinfo.Rows[i].Cells[2].Value = strbootblock_expansion[i - 1];
+                                dataGridView_productinfo.Rows[i].Cells[3].Value = strfirmware_Expansion[i - 1];
+                                if (Mode != "Serial")
+                                    dataGridView_productinfo.Rows[i].Cells[4].Value = "Upgrade";
+                            }
                         }
                         else
                         {
