@@ -482,7 +482,7 @@ namespace Ixravik
                         // (Part2Length chars). With prefix "X", width 2 and "X1A", the hex part is
                         // "1A" = 26.
                         aaa = szTagAddress.Substring(this._addTagTagStructure._strPrefix.Length, this._addTagPart1Length);
-                        this.nudAddTag_RegisterRange.Value = Value = Convert.ToInt32(aaa, 16);
+                        Value = Convert.ToInt32(aaa, 16);
                     }
                     else
                     {
