@@ -412,8 +412,7 @@ namespace Ixravik
 
 						this._addTagCurrentLineNum = 1;
 						// The report file named in the resources is recreated on every auto-add
-						// run. It is closed after the loop, once the optional viewer has been
-						// opened.
+						// run. It is closed after the loop, before the optional viewer is opened.
 						this._addTagAutoAddTagErrWr = new StreamWriter(this._addTagResources.GetString("strFileName"));
 						this.nuAddTag_NoOfTag.Enabled = true;
 						this.cbxAddTag_ShowErrorReport.Enabled = true;
@@ -480,7 +479,7 @@ namespace Ixravik
 												{
 													this._addTagTagStructure._TagAddress = strParts[0];
 													this._addTagTagStructure._BitNumber = Convert.ToByte(strParts[1]);
-													this.strGenrateName = this.GenrateTagName(ItagName, iRegValue);
+													this.strGenrateName = this.GenrateTagName(ItagName, iBitNumber);
 													this._addTagTagStructure._TagName = this.strGenrateName;
 													this.AddTagInformation2GenericServerK2Structure_SubRoutine(this._addTagTagStructure, this._addTagBlockStructure, this._addTagblDefineTag, this._addTagUndefinedTagID);
 												
@@ -675,7 +674,7 @@ namespace Ixravik
 														this._addTagTagStructure._RegMinRange = Convert.ToInt32(strMinRegValue + strMinRegValue2);
 														this._addTagTagStructure._RegMaxRange = Convert.ToInt32(strRegMaxValue + strMaxRegValue2);
 
-														this._addTagTagStructure._TagValue = iRegValue2;
+														this._addTagTagStructure._TagValue = Convert.ToInt32(iRegValue.ToString().PadLeft(strMinRegValue.Length, '0') + iRegValue2.ToString().PadLeft(strMinRegValue2.Length, '0'));
 													}
 													if(_addTagTagStructure._NoOfBytes == 4 && (this.cmbAddTag_Bytes.Enabled == true && this.cmbAddTag_Bytes.SelectedIndex == 2))
 													{
@@ -769,8 +768,9 @@ namespace Ixravik
 											else
 											{
 												// Plain registers increment part 1 and are bounded
-												// by the part-1 max.
-												if(iRegValue < (Convert.ToInt32(strRegMaxValue) + 1))
+												// by the part-1 max, and two-part ones also by the
+												// part-2 max.
+												if(iRegValue < (Convert.ToInt32(strRegMaxValue) + 1) && (_addTagNoofParts != 2 || iRegValue2 < (Convert.ToInt32(strMaxRegValue2) + 1)))
 												{
 													strRegValue = "";
 													for(int j = 0; j < (strRegMaxValue.Length - iRegValue.ToString().Length);j++)
@@ -912,6 +912,8 @@ namespace Ixravik
 									{
 										if(_addTagTagStructure._NoOfBytes == 4 && (this.cmbAddTag_Bytes.Enabled && this.cmbAddTag_Bytes.SelectedIndex == 2))
 											iRegValue += 2;
+										else if(_addTagNoofParts > 1)
+											iRegValue2 += 1;
 										else
 											iRegValue += 1;
 									}
@@ -919,13 +921,12 @@ namespace Ixravik
 							
 							}
 						}
-						// The report is opened before the writer is closed. The viewer may
-						// therefore see content that has not yet been flushed.
+						// The report is opened after the writer is closed, so all text is in the file.
+						this._addTagAutoAddTagErrWr.Close();
 						if(cbxAddTag_ShowErrorReport.Checked)
 						{
 							FileOpen(this._addTagResources.GetString("strFileName"));
 						}
-						this._addTagAutoAddTagErrWr.Close();
 
 					}
 					else
