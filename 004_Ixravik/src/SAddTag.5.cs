@@ -27,9 +27,9 @@ namespace Ixravik
             // Register zero has no lower neighbour, so only the upper one is probed.
             if (pTagValue != 0)
             {
-                // The zero padding in GenrateTagAdd is sized from _addTagTagStructure._TagValue,
-                // not from pTagValue - 1 or pTagValue + 1, so the probe addresses keep the current
-                // tag's width.
+                // The zero padding in GenrateTagAdd is sized from the value passed in, so the
+                // probe addresses for pTagValue - 1 and pTagValue + 1 keep the full address
+                // length.
                 string strTag1Address = GenrateTagAdd(strPrefix, pTagValue - 1, strAddress, strsuffix);
                 _addTagTagStructure._TagAddress = strTag1Address;
                 // iy reads the candidate address through _addTagTagStructure._TagAddress as well,
@@ -206,7 +206,7 @@ namespace Ixravik
             int iRegValue = pTagValue;
             string strTagAddLength = pstrTagAddLength;
             int iTagAddLength = System.Convert.ToInt32(strTagAddLength);
-            string strRegMinRange = System.Convert.ToString(_addTagTagStructure._TagValue);
+            string strRegMinRange = System.Convert.ToString(pTagValue);
             int iRegMinLength = strRegMinRange.Length;
             // If the parts are already longer than the total length, the count is negative and no
             // zeros are added, so the address comes out longer than the total.
@@ -268,8 +268,8 @@ namespace Ixravik
             int iRegMaxLength = strRegMaxRange.Length;
 
             // Integer division: with total 8, prefix "N" and no suffix, the half is 3, so
-            // _TagValue 7 gives "N007". Then _TagValue2 of width 2 gets 8-4-0-2 = 2 zeros before
-            // pTagValue2.
+            // _TagValue 7 gives "N007". Then a pTagValue2 of width 2 gets 8-4-0-2 = 2 zeros before
+            // it.
             int iAbsLenth = (iTagAddLength-iPrefixLength-iSuffixLength)/2;
             string strNoofZerosInitial = System.Convert.ToString(iAbsLenth - iRegMinLength);
             for (int intZeroIndex = 0; intZeroIndex < System.Convert.ToInt32(strNoofZerosInitial); intZeroIndex++)
@@ -278,9 +278,9 @@ namespace Ixravik
             }
             pstrTagAddress = pstrTagAddress+ strRegMinRange;
             int iAbsLengthString = pstrTagAddress.Length;
-            // The zero count uses the width of _TagValue2, not of pTagValue2, so a probe value
-            // with a different digit count shifts the total length.
-            string strNoofZeros = System.Convert.ToString(iTagAddLength - iAbsLengthString-iSuffixLength-iRegMaxLength);
+            // The zero count uses the width of pTagValue2, so a probe value with a different
+            // digit count keeps the total length.
+            string strNoofZeros = System.Convert.ToString(iTagAddLength - iAbsLengthString-iSuffixLength-iRegValue2.ToString().Length);
             for (int intZeroIndex = 0; intZeroIndex < System.Convert.ToInt32(strNoofZeros); intZeroIndex++)
             {
                 pstrTagAddress = pstrTagAddress+"0";
@@ -617,7 +617,7 @@ namespace Ixravik
                                 _addTagTagStructure._RegMaxRange = Convert.ToInt32(_addTagstrMaxValue + _addTagsstrMaxValue2);
                                 // Part two is passed as its own value, and the last-register test
                                 // compares it against the part-two maximum.
-                                if (IsValidTagAdderess(_addTagTagStructure._TagValue, Convert.ToInt32(nudAddTag_RegisterRange2.Value), true, _addTagTagStructure._NoOfBytes, (_addTagstrMaxValue != "") ? Convert.ToInt32(_addTagstrMaxValue) : _addTagTagStructure._RegMaxRange, (_addTagsstrMaxValue2 != "") ? Convert.ToInt32(_addTagsstrMaxValue2) : _addTagTagStructure._RegMaxRange2) == false)
+                                if (IsValidTagAdderess(Convert.ToInt32(nudAddTag_RegisterRange.Value), Convert.ToInt32(nudAddTag_RegisterRange2.Value), true, _addTagTagStructure._NoOfBytes, (_addTagstrMaxValue != "") ? Convert.ToInt32(_addTagstrMaxValue) : _addTagTagStructure._RegMaxRange, (_addTagsstrMaxValue2 != "") ? Convert.ToInt32(_addTagsstrMaxValue2) : _addTagTagStructure._RegMaxRange2) == false)
                                 {
                                     MessageBox.Show(_addTagResources.GetString("strTagAddrOutofRange"), _addTagResources.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     _addTagError = true;
