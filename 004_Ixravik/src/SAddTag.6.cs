@@ -108,7 +108,7 @@ namespace Ixravik
                         // back to 0 through TryParse.
                         num3 = Convert.ToInt32(row2["NoofParts"].ToString());
                         this._addTagTagStructure._RegMinRange = num4;
-                        this._addTagTagStructure._RegMaxRange = num6;
+                        this._addTagTagStructure._RegMaxRange = num5;
                         // When the node has special ranges, no range check is done. The name of
                         // the last row returned by the select is used.
                         if(this._isSpecialNodePresent)
