@@ -292,7 +292,7 @@ namespace Ixravik
                 {
                     StTagInfo.btStTagRETGlobal = 1;
                 }
-                if (StTagInfo.strStTagName == " ")
+                if (StTagInfo.strStTagName.Trim() == "")
                 {
                     MessageBox.Show(_addTagResources.GetString("strBlankTagName"), _addTagResources.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     //Shows "Tag name cannot be left blank. Enter a valid name and try again"  Information with an OK button 
@@ -599,7 +599,7 @@ namespace Ixravik
                 }
                 else
                 {
-                    this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + sTempValue;
+                    this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + sTempValue + _addTagSuffix;
                 }
 
             }
