@@ -344,7 +344,7 @@ namespace Ixravik
 						}
 						else
 						{
-							if (Range1 < Convert.ToInt32(strRegMaxValue) + 1)
+							if (Range1 < Convert.ToInt32(strRegMaxValue) + 1 && (_addTagNoofParts != 2 || Range2 < Convert.ToInt32(MaxRange2) + 1))
 							{
 								string TempRange1="";
 								// The number is left-padded with zeros to the width of the
@@ -365,11 +365,10 @@ namespace Ixravik
 								//for 4-7
 								TempRange1="";
 								// A hex part pads to a fixed part length. The pad count uses the
-								// decimal digit count, so the hex text can come out shorter than
-								// the part length.
+								// hex digit count.
 								if(_addTagPart1Type == "H")
 								{
-									for(int tempIndex =0; tempIndex < _addTagPart1Length - Range1.ToString().Length ;tempIndex++)
+									for(int tempIndex =0; tempIndex < _addTagPart1Length - Microsoft.VisualBasic.Conversion.Hex(Range1).Length ;tempIndex++)
 										TempRange1 = TempRange1 + "0";
 										TempRange1 = TempRange1+Microsoft.VisualBasic.Conversion.Hex(Range1); 
 								}
@@ -383,7 +382,7 @@ namespace Ixravik
 								{
 									if(_addTagPart2Type == "H")
 									{
-										for(int tempIndex =0; tempIndex < _addTagPart2Length - Range2.ToString().Length; tempIndex++)
+										for(int tempIndex =0; tempIndex < _addTagPart2Length - Microsoft.VisualBasic.Conversion.Hex(Range2).Length; tempIndex++)
 											TempRange1 = TempRange1 + "0";
 										TempRange1 = TempRange1+Microsoft.VisualBasic.Conversion.Hex(Range2);
 									}
@@ -453,20 +452,22 @@ namespace Ixravik
 				{
 					WriteAutoTagErrorWaring(strGenrateName,strGentrateTagadd,strRegMaxValue,
 						AddTagAutoAddTagErrorWarning.TAG_ADDERESS_NOTVALID);
-					// An invalid address still moves Range1 forward, so the run can get past
-					// invalid gaps.
-					Range1++;
+					// An invalid address still moves the stepped part forward, so the run can
+					// get past invalid gaps.
+					if (_addTagNoofParts > 1)
+						Range2++;
+					else
+						Range1++;
 				}
 			}
 		}
+		_addTagAutoAddTagErrWr.Close();
 		//Error shows from Here
 		if (cbxAddTag_ShowErrorReport.Checked == true)
 		{
-			// The report is opened before the writer is closed. Unwritten text may not be in the
-			// file yet.
+			// The report is opened after the writer is closed, so all text is in the file.
 			FileOpen(_addTagResources.GetString("strFileName"));
 		}
-		_addTagAutoAddTagErrWr.Close();
 		foundRows = null;
 	}
 		private void btSlaveMapping_Click(object sender, System.EventArgs e)
