@@ -598,28 +598,28 @@ namespace Ixravik
 		private void lnklblStartupApp_Project1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			// An empty path still closes the form, but leaves OpenFileName at "".
-			if (this.lnklblStartupApp_Project1.Tag.ToString() != "")
+			if (this.lnklblStartupApp_Project1.Tag != null && this.lnklblStartupApp_Project1.Tag.ToString() != "")
 				this._openFileName = this.lnklblStartupApp_Project1.Tag.ToString();
 			this.Close();
 		}
 
 		private void lnklblStartupApp_Project2_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			if (this.lnklblStartupApp_Project2.Tag.ToString() != "")
+			if (this.lnklblStartupApp_Project2.Tag != null && this.lnklblStartupApp_Project2.Tag.ToString() != "")
 				this._openFileName = this.lnklblStartupApp_Project2.Tag.ToString();
 			this.Close();
 		}
 
 		private void lnklblStartupApp_Project3_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			if (this.lnklblStartupApp_Project3.Tag.ToString() != "")
+			if (this.lnklblStartupApp_Project3.Tag != null && this.lnklblStartupApp_Project3.Tag.ToString() != "")
 				this._openFileName = this.lnklblStartupApp_Project3.Tag.ToString();
 			this.Close();
 		}
 
 		private void lnklblStartupApp_Project4_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			if (this.lnklblStartupApp_Project4.Tag.ToString() != "")
+			if (this.lnklblStartupApp_Project4.Tag != null && this.lnklblStartupApp_Project4.Tag.ToString() != "")
 				this._openFileName = this.lnklblStartupApp_Project4.Tag.ToString();
 			this.Close();
 		}
