@@ -49,27 +49,27 @@ namespace Ixravik
 				string str2 = noOfBytes1;
 				num1 = ((CommonConstants.Prizm3TagStructure)obj1)._BitNumber;
 				noOfBytes1 = string.Concat(str2, num1.ToString());
-				return (((CommonConstants.Prizm3TagStructure)obj2)._TagAddress).CompareTo(string.Concat(((CommonConstants.Prizm3TagStructure)obj1)._TagAddress, "_", noOfBytes1));
+				return -(((CommonConstants.Prizm3TagStructure)obj2)._TagAddress).CompareTo(string.Concat(((CommonConstants.Prizm3TagStructure)obj1)._TagAddress, "_", noOfBytes1));
 			}
-			// Equal sizes that are single bytes with differing low/high return -1, as do mixed
-			// sizes; the result then depends on argument order.
+			// Equal sizes that are single bytes order by low/high; mixed sizes order by byte
+			// count.
 			if (noOfBytes == num)
 			{
 				if (noOfBytes == 1 && num == 1 && ((CommonConstants.Prizm3TagStructure)obj1)._LowHigh != ((CommonConstants.Prizm3TagStructure)obj2)._LowHigh)
 				{
-					return -1;
+					return ((CommonConstants.Prizm3TagStructure)obj1)._LowHigh.CompareTo(((CommonConstants.Prizm3TagStructure)obj2)._LowHigh);
 				}
 			}
 			else if (noOfBytes == 1 || num == 1)
 			{
 				if (noOfBytes != 1 || num != 1)
 				{
-					return -1;
+					return noOfBytes.CompareTo(num);
 				}
 			}
 			else
 			{
-				return -1;
+				return noOfBytes.CompareTo(num);
 			}
 			return 0;
 		}
