@@ -443,11 +443,9 @@ namespace Ixravik
 
 
 			OpenFileDialog.FilterIndex = 1 ;
-			OpenFileDialog.ShowDialog();
-
-			// The path shown is whatever FileName holds after the dialog closes, whichever button
-			// closed it.
-			this.tbxPzmPath.Text = OpenFileDialog.FileName;
+			// The path shown is updated only when the dialog is closed with OK.
+			if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+				this.tbxPzmPath.Text = OpenFileDialog.FileName;
 
 		}
 
@@ -460,9 +458,8 @@ namespace Ixravik
 
 
 			OpenFileDialog.FilterIndex = 1 ;
-			OpenFileDialog.ShowDialog();
-
-			this.tbxFilePath.Text = OpenFileDialog.FileName;
+			if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+				this.tbxFilePath.Text = OpenFileDialog.FileName;
 		}
 
 		private void cbxScreens_CheckedChanged(object sender, System.EventArgs e)
