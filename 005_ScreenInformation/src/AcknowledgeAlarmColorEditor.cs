@@ -38,16 +38,13 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
-            // Upper bounds are Width and Height rather than X plus Width and Y plus Height, so a
-            // non-zero origin leaves part of the bitmap unfilled.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            // Bitmap coordinates start at zero whatever the origin of the bounds, so the loops
+            // cover the full Width and Height.
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmp.SetPixel(i, j, objCurrColor);
             }
-            // Parameterless MakeTransparent treats one pixel's colour as transparent, and every
-            // pixel here carries that colour.
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
 
         }
