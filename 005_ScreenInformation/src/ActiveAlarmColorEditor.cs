@@ -38,16 +38,12 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
-            // Loops begin at the bounds origin but end at its size, so when X or Y is non-zero the
-            // filled region is smaller than the bitmap.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            // Loops run from zero to the bounds size, so the whole bitmap is filled.
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmp.SetPixel(i, j, objCurrColor);
             }
-            // MakeTransparent() keys on one pixel's colour; because the bitmap is one uniform
-            // colour, it may all become transparent.
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
 
         }
