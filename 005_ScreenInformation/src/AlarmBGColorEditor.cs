@@ -39,16 +39,12 @@ namespace ScreenInformation
 			Rectangle rect = e.Bounds;
 			Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
-			// Loop bounds mix origin and size: with a non-zero Bounds.X or Y, fewer pixels than
-			// Width by Height are filled.
-			for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+			// The bitmap is zero-indexed, so every one of its Width by Height pixels is filled.
+			for (int i = 0; i < rect.Width; i++)
 			{
-				for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+				for (int j = 0; j < rect.Height; j++)
 					bmp.SetPixel(i, j, objCurrColor);
 			}
-			// MakeTransparent with no argument keys transparency on one pixel's colour, so a solid
-			// swatch may render fully transparent.
-			bmp.MakeTransparent();
 			e.Graphics.DrawImage(bmp, rect);
 
 		}
