@@ -39,16 +39,12 @@ namespace ScreenInformation
 			Rectangle rect = e.Bounds;
 			Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
-			// The loops start at Bounds.X/Y but stop at Width/Height, so with a non-zero origin
-			// fewer pixels are filled; the bitmap itself is indexed from zero.
-			for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+			// The loops cover the whole bitmap, which is indexed from zero whatever the bounds origin.
+			for (int i = 0; i < rect.Width; i++)
 			{
-				for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+				for (int j = 0; j < rect.Height; j++)
 					bmp.SetPixel(i, j, objCurrColor);
 			}
-			// MakeTransparent with no argument treats one pixel's colour as the transparent key,
-			// so a uniform swatch can draw as empty.
-			bmp.MakeTransparent();
 			e.Graphics.DrawImage(bmp, rect);
 
 		}
