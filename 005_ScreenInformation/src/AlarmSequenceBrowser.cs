@@ -662,14 +662,15 @@ namespace ScreenInformation
             EnableDisableFormatLengthControls(nSequenceID);
             // This records the default format for the new column. Alarm number is fixed at 3,
             // dates and ack date are 0, and severity is 1. The other columns take whatever their
-            // control currently shows.
+            // control currently shows, except a pixel count, which stays in its own field.
             switch (nSequenceID)
             {
                 case 0:
                     _alarmTempLengthArray[nSequenceID] = Convert.ToByte(3); ;
                     break;
                 case 2:
-                    _alarmTempLengthArray[nSequenceID] = Convert.ToByte(this.txtAlarmSequenceBrowser_TextLength.Text);
+                    if ((ClassList.CommonConstants.ProjectCurrentVersion > 60) && ((ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier)) || (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier))))
+                        _alarmTempLengthArray[nSequenceID] = Convert.ToByte(this.txtAlarmSequenceBrowser_TextLength.Text);
                     break;
                 case 3:
                 case 4:
@@ -713,8 +714,10 @@ namespace ScreenInformation
                 this.lbxAlarmSequenceBrowser_TextOptionsSelected.SelectionMode = SelectionMode.One;
                 this.lbxAlarmSequenceBrowser_TextOptionsSelected.SelectedIndex = nSelectedIndex - 1;
             }
-            // This uses the removed id, so the format area still reflects the deleted column.
-            EnableDisableFormatLengthControls(nSequenceID);
+            // When nothing is left selected, this uses the removed id, so the format area still
+            // reflects the deleted column.
+            if (this.lbxAlarmSequenceBrowser_TextOptionsSelected.SelectedIndex < 0)
+                EnableDisableFormatLengthControls(nSequenceID);
             EnableDisableButtons();
         }
 
@@ -757,12 +760,14 @@ namespace ScreenInformation
             int nSequenceID = SequenceIDFromString(lbxAlarmSequenceBrowser_TextOptionsSelected.Items[nSelectedIndex].ToString());
             if (Information.IsNumeric(this.txtAlarmSequenceBrowser_TextLength.Text))
             {
-                // For products that are not 4020/4030-compatible, the value is a pixel count
-                // limited to 0..65535. Anything larger reverts to the committed count.
-                if ((!ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier)) && (!ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier)))
+                // For products that are not 4020/4030-compatible, or projects of version 60 or
+                // lower, the value is a pixel count limited to 0..65535. Anything larger reverts to
+                // the committed count.
+                if (!((ClassList.CommonConstants.ProjectCurrentVersion > 60) && ((ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier)) || (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier)))))
                 {
+                    ushort usPixels;
                     // Not allowing values greater than Uint16.Max bcoz its character length and its equals number of pixels.
-                    if (Convert.ToInt32(this.txtAlarmSequenceBrowser_TextLength.Text) <= ushort.MaxValue)
+                    if (ushort.TryParse(this.txtAlarmSequenceBrowser_TextLength.Text, out usPixels))
                     {
                         _alarmusTempNoOfPixels = Convert.ToUInt16(txtAlarmSequenceBrowser_TextLength.Text);
                     }
@@ -776,7 +781,10 @@ namespace ScreenInformation
                     // On 4020/4030-compatible products a length of up to 52 is stored.
                     // 4030-compatible products are further capped at 21 with a warning. Values of
                     // 53 or more revert to the stored length.
-                    if (Convert.ToInt32(this.txtAlarmSequenceBrowser_TextLength.Text) < 53)
+                    int nLength;
+                    if (!int.TryParse(this.txtAlarmSequenceBrowser_TextLength.Text, out nLength))
+                        nLength = int.MaxValue;
+                    if (nLength < 53)
                     {
                         if (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier))
                         {
@@ -784,6 +792,7 @@ namespace ScreenInformation
                             {
                                 MessageBox.Show("Alarm length is exceeding screen size");
                                 txtAlarmSequenceBrowser_TextLength.Text = "21";
+                                this._alarmTempLengthArray[nSequenceID] = Convert.ToByte(this.txtAlarmSequenceBrowser_TextLength.Text);
                                 return;
                             }
                         }
@@ -793,10 +802,11 @@ namespace ScreenInformation
                     {
                         if (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier))
                         {
-                            if (Convert.ToInt32(txtAlarmSequenceBrowser_TextLength.Text) > 21)
+                            if (nLength > 21)
                             {
                                 MessageBox.Show("Alarm length is exceeding screen size");
                                 txtAlarmSequenceBrowser_TextLength.Text = "21";
+                                this._alarmTempLengthArray[nSequenceID] = Convert.ToByte(this.txtAlarmSequenceBrowser_TextLength.Text);
                                 return;
                             }
                         }
