@@ -562,12 +562,15 @@ using Rectangle = System.Drawing.Rectangle;
                 Color[] colorArray = new Color[ColorPatches];
                 int index = 0;
                 // The start values and colours must be captured before the list is cleared below.
-                // Only as many positions as the old list holds are filled. Any later position
-                // keeps a start of 0 and the default Color value.
-                while ((index < ColorPatches) && (ColorPatchPropertiesList.Count > index))
+                // Colours are taken only for as many positions as the old list holds. Any later
+                // position keeps the default Color value.
+                while (index < ColorPatches)
                 {
                     numArray[index] = Convert.ToDouble((num4 + (num5 * Convert.ToUInt32(index))));
-                    colorArray[index] = ColorPatchPropertiesList[index].PatchColorValue;
+                    if (ColorPatchPropertiesList.Count > index)
+                    {
+                        colorArray[index] = ColorPatchPropertiesList[index].PatchColorValue;
+                    }
                     index++;
                 }
                 ColorPatchPropertiesList.Clear();
