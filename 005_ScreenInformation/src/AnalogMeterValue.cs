@@ -111,13 +111,16 @@ namespace ScreenInformation
 
 				// Only positions that already exist in the list copy a colour. New positions keep
 				// the default Color.
-				for (int ColorPatchcounter = 0; ColorPatchcounter <= ColorPatches - 1 & ColorPatchPropertiesList.Count > ColorPatchcounter; ColorPatchcounter++)
+				for (int ColorPatchcounter = 0; ColorPatchcounter <= ColorPatches - 1; ColorPatchcounter++)
 				{
 
 					// Band starts: for 0..500 with 5 patches they are 0, 100, 200, 300, 400.
 					ColorPatchMinRangeSpace[ColorPatchcounter] = Convert.ToDouble(MainMinRange + ColorPatchSpace * Convert.ToUInt32( ColorPatchcounter));
-					ref Color by = ref ObjColor[ColorPatchcounter];
-					by = ColorPatchPropertiesList[ColorPatchcounter].PatchColorValue;
+					if (ColorPatchPropertiesList.Count > ColorPatchcounter)
+					{
+						ref Color by = ref ObjColor[ColorPatchcounter];
+						by = ColorPatchPropertiesList[ColorPatchcounter].PatchColorValue;
+					}
 
 				}
 				// The existing patches are discarded and rebuilt with the new ranges, keeping their colors.
