@@ -119,18 +119,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < rec.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < rec.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            // Pixels matching the bitmap's default transparent colour become see-through before
-            // the bitmap is drawn into the grid cell.
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -210,16 +207,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -291,16 +287,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -370,16 +365,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -449,16 +443,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -528,16 +521,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -607,16 +599,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -686,16 +677,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
@@ -765,16 +755,15 @@ namespace ScreenInformation
             Rectangle rec = e.Bounds;
             Bitmap image = new Bitmap(rec.Width, rec.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
                 //this image width
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     //this image height
                     image.SetPixel(i, j, objCurrColor);
                 }
             }
-            image.MakeTransparent();
             e.Graphics.DrawImage(image, rec);
 
         }
