@@ -116,6 +116,8 @@ namespace ScreenInformation {
                 else if (Convert.ToInt32(value) == 48) {
                     value = "7";
                 }
+
+                objBrushValue = value;
             }
 
             return value;
