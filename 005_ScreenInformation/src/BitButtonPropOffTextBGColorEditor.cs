@@ -33,16 +33,14 @@ namespace ScreenInformation {
             var bmColorBitMap = new Bitmap(R.Width, R.Height);
 
             int i;
-            // The pixel loop bounds mix X with Width. Any pixels not set stay transparent and show
-            // through in the swatch.
-            for (i = e.Bounds.X; i < e.Bounds.Width; i++) {
+            // The pixel loop covers the whole bitmap, which starts at 0,0 in its own coordinates.
+            for (i = 0; i < R.Width; i++) {
                 int j;
-                for (j = e.Bounds.Y; j < e.Bounds.Height; j++) {
+                for (j = 0; j < R.Height; j++) {
                     bmColorBitMap.SetPixel(i, j, objCurrColor);
                 }
             }
 
-            bmColorBitMap.MakeTransparent();
             e.Graphics.DrawImage(bmColorBitMap, R);
         }
 
