@@ -34,16 +34,14 @@ namespace ScreenInformation {
             var bmColorBitMap = new Bitmap(R.Width, R.Height);
 
             int i;
-            // The loop runs from Bounds.X up to Width, not X+Width. When X is above 0, the left
-            // columns stay empty, and those pixels become transparent after MakeTransparent.
-            for (i = e.Bounds.X; i < e.Bounds.Width; i++) {
+            // The loop fills every pixel of the bitmap, whose coordinates start at 0.
+            for (i = 0; i < R.Width; i++) {
                 int j;
-                for (j = e.Bounds.Y; j < e.Bounds.Height; j++) {
+                for (j = 0; j < R.Height; j++) {
                     bmColorBitMap.SetPixel(i, j, objCurrColor);
                 }
             }
 
-            bmColorBitMap.MakeTransparent();
             e.Graphics.DrawImage(bmColorBitMap, R);
         }
 
