@@ -33,15 +33,14 @@ namespace ScreenInformation {
             var bmColorBitMap = new Bitmap(R.Width, R.Height);
 
             int i;
-            // Pixels outside the X..Width by Y..Height range are not set and stay transparent.
-            for (i = e.Bounds.X; i < e.Bounds.Width; i++) {
+            // Every pixel of the bitmap is set to the current colour.
+            for (i = 0; i < R.Width; i++) {
                 int j;
-                for (j = e.Bounds.Y; j < e.Bounds.Height; j++) {
+                for (j = 0; j < R.Height; j++) {
                     bmColorBitMap.SetPixel(i, j, objCurrColor);
                 }
             }
 
-            bmColorBitMap.MakeTransparent();
             e.Graphics.DrawImage(bmColorBitMap, R);
         }
 
