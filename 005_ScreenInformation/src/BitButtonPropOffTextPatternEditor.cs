@@ -12,7 +12,7 @@ namespace ScreenInformation {
     public class BitButtonPropOffTextPatternEditor : UITypeEditor {
 
         /// <summary>
-        /// This is static, so every off-text pattern property shares one preview value.
+        /// This is static, so every off-text pattern property shares the value that seeds the picker.
         /// </summary>
         static object objBrushValue = 0;
 
@@ -27,6 +27,7 @@ namespace ScreenInformation {
         }
 
         public override void PaintValue(PaintValueEventArgs e) {
+            object objBrushValue = e.Value;
             Rectangle R = e.Bounds;
             e.Graphics.DrawRectangle(Pens.Transparent, R);
 
@@ -90,8 +91,6 @@ namespace ScreenInformation {
                 // The code is converted to its index as a string. Example: 48 becomes "7". Codes
                 // not in the table pass through as they are.
                 value = objPatternDialog.SelectedPattern.ToString();
-                // The raw code is kept here for the next preview, not the index.
-                objBrushValue = objPatternDialog.SelectedPattern.ToString();
 
                 // Code 0 maps to "0", which is no pattern.
                 if (Convert.ToInt32(value) == 0) {
@@ -119,6 +118,9 @@ namespace ScreenInformation {
                 else if (Convert.ToInt32(value) == 48) {
                     value = "7";
                 }
+
+                // The index is kept here for the next preview.
+                objBrushValue = value;
             }
 
             return value;
