@@ -12,8 +12,8 @@ namespace ScreenInformation {
     public class BitButtonPropOnTextPatternEditor : UITypeEditor {
 
         /// <summary>
-        /// Shared by every instance of this editor, so the preview shows the last pattern picked
-        /// anywhere, not the value of the object being painted.
+        /// Shared by every instance of this editor; it holds the last pattern picked anywhere and
+        /// seeds the picker.
         /// </summary>
         static object objBrushValue = 0;
 
@@ -35,35 +35,35 @@ namespace ScreenInformation {
 
             // Index 0 means no pattern and paints plain white. A string value is parsed here, and
             // a non-numeric one throws.
-            if (Convert.ToByte(objBrushValue) == 0) {
+            if (Convert.ToByte(e.Value) == 0) {
                 e.Graphics.FillRectangle(new SolidBrush(Color.White), R);
             }
             else {
                 var intPattern = 0;
                 // Index to HatchStyle code. Example: index 1 gives code 14 and index 7 gives 48.
                 // Any index above 7 keeps 0 and draws HatchStyle 0.
-                if (Convert.ToInt32(objBrushValue) == 0) {
+                if (Convert.ToInt32(e.Value) == 0) {
                     intPattern = 0;
                 }
-                else if (Convert.ToInt32(objBrushValue) == 1) {
+                else if (Convert.ToInt32(e.Value) == 1) {
                     intPattern = 14;
                 }
-                else if (Convert.ToInt32(objBrushValue) == 2) {
+                else if (Convert.ToInt32(e.Value) == 2) {
                     intPattern = 16;
                 }
-                else if (Convert.ToInt32(objBrushValue) == 3) {
+                else if (Convert.ToInt32(e.Value) == 3) {
                     intPattern = 7;
                 }
-                else if (Convert.ToInt32(objBrushValue) == 4) {
+                else if (Convert.ToInt32(e.Value) == 4) {
                     intPattern = 12;
                 }
-                else if (Convert.ToInt32(objBrushValue) == 5) {
+                else if (Convert.ToInt32(e.Value) == 5) {
                     intPattern = 25;
                 }
-                else if (Convert.ToInt32(objBrushValue) == 6) {
+                else if (Convert.ToInt32(e.Value) == 6) {
                     intPattern = 24;
                 }
-                else if (Convert.ToInt32(objBrushValue) == 7) {
+                else if (Convert.ToInt32(e.Value) == 7) {
                     intPattern = 48;
                 }
 
@@ -93,9 +93,7 @@ namespace ScreenInformation {
                 // The picker's code is turned back into the stored index. Example: code 25 is
                 // returned as "5". A code not in the table is returned unchanged.
                 value = objPatternDialog.SelectedPattern.ToString();
-                // This keeps the raw picker code, not the index, so the next preview reads a code
-                // through the index table. Example: code 14 is stored and read as index 14, which
-                // is not in the table and paints HatchStyle 0.
+                // This first holds the raw picker code; it is replaced by the mapped index below.
                 objBrushValue = objPatternDialog.SelectedPattern.ToString();
 
                 // A code of 0 stays "0", meaning no pattern.
@@ -124,6 +122,7 @@ namespace ScreenInformation {
                 else if (Convert.ToInt32(value) == 48) {
                     value = "7";
                 }
+                objBrushValue = value;
             }
 
             return value;
