@@ -569,10 +569,11 @@ namespace ScreenInformation
                     _bbPropTagName = BitButtonList.TagName.GetValue(0).ToString();
                 }
                 else
+                {
                     _bbPropTagAddress = BitButtonList.TagAddress.GetValue(bbIndex).ToString();
-                // The name is stored as given, even when the address was taken from entry 0, and
-                // it is also published to SelTagName.
-                _bbPropTagName = value;
+                    _bbPropTagName = value;
+                }
+                // The name matching the stored address is also published to SelTagName.
                 SelTagName = _bbPropTagName;
 
             }
