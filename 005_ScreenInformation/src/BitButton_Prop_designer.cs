@@ -867,17 +867,14 @@ namespace ScreenInformation
             // static value, not the value passed in.
             Rectangle rect = e.Bounds;
             Bitmap bitmap = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     bitmap.SetPixel(i, j, ColorEditorColor);
                 }
             }
 
-            // MakeTransparent clears the colour of the bottom-left pixel, so that colour does not
-            // show in the swatch.
-            bitmap.MakeTransparent();
             e.Graphics.DrawImage(bitmap, rect);
         }
 
@@ -951,15 +948,14 @@ namespace ScreenInformation
 
             Rectangle rect = e.Bounds;
             Bitmap bitmap = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     bitmap.SetPixel(i, j, ColorEditorColor);
                 }
             }
 
-            bitmap.MakeTransparent();
             e.Graphics.DrawImage(bitmap, rect);
         }
 
@@ -1033,15 +1029,14 @@ namespace ScreenInformation
 
             Rectangle rect = e.Bounds;
             Bitmap bitmap = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     bitmap.SetPixel(i, j, ColorEditorColor);
                 }
             }
 
-            bitmap.MakeTransparent();
             e.Graphics.DrawImage(bitmap, rect);
         }
 
