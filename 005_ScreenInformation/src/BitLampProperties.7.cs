@@ -1351,12 +1351,13 @@ namespace ScreenInformation
 				// In case Tag Name was not selected from BrowseList entry
 				if(Loc == -1)
 				{
-					// A name not found in the list resets both fields to the first list entry, but
-					// _blPropTagName is then overwritten with the unmatched value below. Tag name
-					// and tag address can therefore disagree until a name from the list is chosen.
+					// A name not found in the list resets both fields to the first list entry, and
+					// the value saved below is that first entry's name, so tag name and tag address
+					// stay paired.
 					// An empty _blListTagName or _blListTagAddress throws here.
 					this._blPropTagAddress = BitLampList._blListTagAddress.GetValue(0).ToString();
 					this._blPropTagName = BitLampList._blListTagName.GetValue(0).ToString();
+					value = this._blPropTagName;
 				}
 				else
 				{
