@@ -43,11 +43,11 @@ namespace ScreenInformation
                 this.lvBitTagBrowser_TagInfo.Items.Add((i + 1).ToString());
                 this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._TagName);
                 comID = ((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._ComID;
-                if (comID == 0)
+                if (comID == 1)
                 {
                     this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(this._bitTagBrowserResMgr.GetString("strCom1"));
                 }
-                else if (comID == 0)
+                else if (comID == 2)
                 {
                     this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(this._bitTagBrowserResMgr.GetString("strCom2"));
                 }
