@@ -53,16 +53,13 @@ namespace ScreenInformation
             System.Drawing.Rectangle objRect = e.Bounds;
             System.Drawing.Bitmap colorbmp = new System.Drawing.Bitmap(objRect.Width, objRect.Height);
 
-            // Each pixel is filled with the shared color. The loop bounds come from e.Bounds,
-            // while the bitmap is sized only by its width and height.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            // Each pixel is filled with the shared color. The loop bounds are the bitmap's own
+            // width and height, starting at zero.
+            for (int i = 0; i < objRect.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < objRect.Height; j++)
                     colorbmp.SetPixel(i, j, objCurrColor);
             }
-            // MakeTransparent is called after the fill. If its chosen transparent color matches
-            // the fill, the swatch draws as see-through.
-            colorbmp.MakeTransparent();
             e.Graphics.DrawImage(colorbmp, objRect);
 
         }
@@ -128,12 +125,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle objRect = e.Bounds;
             System.Drawing.Bitmap colorbmp = new System.Drawing.Bitmap(objRect.Width, objRect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     colorbmp.SetPixel(i, j, objCurrColor);
             }
-            colorbmp.MakeTransparent();
             e.Graphics.DrawImage(colorbmp, objRect);
 
         }
@@ -190,12 +186,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle objRect = e.Bounds;
             System.Drawing.Bitmap colorbmp = new System.Drawing.Bitmap(objRect.Width, objRect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     colorbmp.SetPixel(i, j, objCurrColor);
             }
-            colorbmp.MakeTransparent();
             e.Graphics.DrawImage(colorbmp, objRect);
 
         }
@@ -252,12 +247,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle objRect = e.Bounds;
             System.Drawing.Bitmap colorbmp = new System.Drawing.Bitmap(objRect.Width, objRect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     colorbmp.SetPixel(i, j, objCurrColor);
             }
-            colorbmp.MakeTransparent();
             e.Graphics.DrawImage(colorbmp, objRect);
 
         }
@@ -313,12 +307,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle objRect = e.Bounds;
             System.Drawing.Bitmap colorbmp = new System.Drawing.Bitmap(objRect.Width, objRect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     colorbmp.SetPixel(i, j, objCurrColor);
             }
-            colorbmp.MakeTransparent();
             e.Graphics.DrawImage(colorbmp, objRect);
 
         }
@@ -375,12 +368,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle objRect = e.Bounds;
             System.Drawing.Bitmap colorbmp = new System.Drawing.Bitmap(objRect.Width, objRect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     colorbmp.SetPixel(i, j, objCurrColor);
             }
-            colorbmp.MakeTransparent();
             e.Graphics.DrawImage(colorbmp, objRect);
 
         }
@@ -437,12 +429,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle objRect = e.Bounds;
             System.Drawing.Bitmap colorbmp = new System.Drawing.Bitmap(objRect.Width, objRect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     colorbmp.SetPixel(i, j, objCurrColor);
             }
-            colorbmp.MakeTransparent();
             e.Graphics.DrawImage(colorbmp, objRect);
 
         }
