@@ -341,8 +341,8 @@ namespace ScreenInformation
                 // The preview copy is the original name plus "_01", and "\Picture" is removed from
                 // the path, so it lands in the parent folder. For example,
                 // C:\Proj\Picture\logo.bmp gives C:\Proj\logo_01.bmp. ChangeColor_FormClosing
-                // rebuilds this same base path, so the two must stay in step.
-                filename_previewimagepath = filename.Replace(Path.GetFileNameWithoutExtension(filename), filenameNew);
+                // uses the final path kept in filename_previewimagepath.
+                filename_previewimagepath = Path.Combine(Path.GetDirectoryName(filename), filenameNew + Path.GetExtension(filename));
                 filename_previewimagepath = filename_previewimagepath.Replace("\\Picture", string.Empty);
 
                 #region Edited file increments
@@ -365,7 +365,7 @@ namespace ScreenInformation
                         strResourceFilePath = filenameNew;
                         
                         // "_T" is removed before splitting. The full original stem, kept in
-                        // strResourceFilePath, is what gets replaced in the path, so the "_T" does
+                        // strResourceFilePath, is what gets replaced in the name, so the "_T" does
                         // not appear in the editing copy's name.
                         filenameNew = filenameNew.Replace("_T", "");
                         //split the string of the resource name
@@ -381,9 +381,7 @@ namespace ScreenInformation
                         else
                             filenameNew = "_edited_edited" + counter;
 
-                        // This replaces every occurrence of the stem in the full path, not only
-                        // the file name part.
-                        filename_editingimagepath = filename.Replace(strResourceFilePath, filenameNew);
+                        filename_editingimagepath = Path.Combine(Path.GetDirectoryName(filename), Path.GetFileName(filename).Replace(strResourceFilePath, filenameNew));
                         filename_editingimagepath = filename_editingimagepath.Replace("\\Picture", string.Empty);
 
                         //check if resource file edited already exists
@@ -420,7 +418,7 @@ namespace ScreenInformation
                         else
                             filenameNew = "_edited_edited" + counter;
 
-                        filename_editingimagepath = filename.Replace(Path.GetFileNameWithoutExtension(filename), filenameNew);
+                        filename_editingimagepath = Path.Combine(Path.GetDirectoryName(filename), filenameNew + Path.GetExtension(filename));
                         filename_editingimagepath = filename_editingimagepath.Replace("\\Picture", string.Empty);
 
                         //check if resource file edited already exists
@@ -447,7 +445,7 @@ namespace ScreenInformation
                 {
                     filenameNew = Path.GetFileNameWithoutExtension(filename);
                     filenameNew = filenameNew + "_edited";
-                    filename_editingimagepath = filename.Replace(Path.GetFileNameWithoutExtension(filename), filenameNew);
+                    filename_editingimagepath = Path.Combine(Path.GetDirectoryName(filename), filenameNew + Path.GetExtension(filename));
                     filename_editingimagepath = filename_editingimagepath.Replace("\\Picture", string.Empty);
                 }                
                 #endregion
@@ -706,12 +704,7 @@ namespace ScreenInformation
 
         private void ChangeColor_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The preview path is rebuilt from the original name with "_01" and without the "1"
-            // suffixes that Accept_name may add.
-            string filenameNew = Path.GetFileNameWithoutExtension(filename);
-            filenameNew = filenameNew + "_01";
-            filename_previewimagepath = filename.Replace(Path.GetFileNameWithoutExtension(filename), filenameNew);
-            filename_previewimagepath = filename_previewimagepath.Replace("\\Picture", string.Empty);
+            // The preview path is the one Accept_name created, including any "1" suffixes.
             if (File.Exists(filename_previewimagepath))
             {
                 // When a change was made, the preview is dropped and the editing copy is kept for
