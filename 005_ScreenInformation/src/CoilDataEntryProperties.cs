@@ -888,7 +888,7 @@ Editor("ScreenInformation.CoilDataEntryTagListNameEditor, ScreenInformation", ty
                         break;
                     }
                 }
-                if (itemp == -1)
+                if (itemp == -1 || itemp >= DataEntryList.CoilTagAddress.Length)
                 {
                 }
                 else
