@@ -42,12 +42,10 @@ namespace ScreenInformation
         {
             Rectangle recColor = e.Bounds;
             Bitmap bmp = new Bitmap(recColor.Width, recColor.Height);
-            // The loops run from the bounds origin to the bounds size; where the origin is not
-            // zero, fewer pixels than the bitmap holds are filled.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            // The loops cover every pixel of the bitmap, which is sized to the bounds.
+            for (int i = 0; i < recColor.Width; i++)
+                for (int j = 0; j < recColor.Height; j++)
                     bmp.SetPixel(i, j, objCurrColor);
-            bmp.MakeTransparent();
 
             e.Graphics.DrawImage(bmp, recColor);
         }
