@@ -1309,9 +1309,14 @@ namespace ScreenInformation
                 }
 
 
+                // Under IEC ladder the name array may have been replaced, so the position is taken
+                // from the name list built together with the address array.
+                if (CommonConstants.g_Support_IEC_Ladder)
+                    index = RegTagNamesList.IndexOf(value);
+
                 // An unknown name keeps the previous address. A known name takes the address at
                 // the same position in the parallel array.
-                if (index == -1)
+                if (index == -1 || index >= DisplayDataList.CoilTagAddress.Length)
                 {
                 }
                 else
