@@ -56,18 +56,15 @@ namespace ScreenInformation
             Rectangle bounds = e.Bounds;
             Bitmap bBMP = new Bitmap(bounds.Width, bounds.Height);
            
-            // The loops start at the bounds origin but stop at its width and height, while the
-            // bitmap itself is sized from zero; when the origin is 0, 0 every pixel is filled.
-            for (int wdx = e.Bounds.X; wdx < e.Bounds.Width; wdx++)
+            // The loops run over the bitmap, which is sized from zero, so every pixel is filled
+            // whatever the origin of the bounds.
+            for (int wdx = 0; wdx < bBMP.Width; wdx++)
             {
-                for (int hdx = e.Bounds.Y; hdx < e.Bounds.Height; hdx++)
+                for (int hdx = 0; hdx < bBMP.Height; hdx++)
                 {
                     bBMP.SetPixel(wdx, hdx, ColorEditorColor);
                 }
             }
-            // MakeTransparent with no argument makes the colour of the bitmap's lower-left pixel
-            // transparent, which here is the chosen colour.
-            bBMP.MakeTransparent();
 
             // The bitmap is drawn at the bounds supplied by the property grid, so the swatch fills
             // the small box beside the value.
@@ -107,18 +104,20 @@ namespace ScreenInformation
                 // is always passed as the third argument.
                 ColorDialog objDlg = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 objDlg.WindowFormEdService = objService;
-                objService.ShowDialog(objDlg);
-                // The property stores the palette index as text, not the colour itself, so a
-                // choice of entry 3 is saved as "3".
-                value = objDlg.SelectedColorIndex.ToString();
-                // The palette index chosen in the dialog selects a row of ColorArray; columns 0, 1
-                // and 2 are its red, green and blue parts, so row 3 holding 255, 0, 0 yields pure
-                // red with full alpha. The index must lie below the row count passed to the
-                // dialog, or the lookup throws.
-                objCurrColor = Color.FromArgb(
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 0],
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 1],
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 2]);
+                if (objService.ShowDialog(objDlg) == DialogResult.OK)
+                {
+                    // The property stores the palette index as text, not the colour itself, so a
+                    // choice of entry 3 is saved as "3".
+                    value = objDlg.SelectedColorIndex.ToString();
+                    // The palette index chosen in the dialog selects a row of ColorArray; columns 0, 1
+                    // and 2 are its red, green and blue parts, so row 3 holding 255, 0, 0 yields pure
+                    // red with full alpha. The index must lie below the row count passed to the
+                    // dialog, or the lookup throws.
+                    objCurrColor = Color.FromArgb(
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 0],
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 1],
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 2]);
+                }
             }
             return value;
         }
@@ -164,14 +163,13 @@ namespace ScreenInformation
             Rectangle bounds = e.Bounds;
             Bitmap bBMP = new Bitmap(bounds.Width, bounds.Height);
 
-            for (int wdx = e.Bounds.X; wdx < e.Bounds.Width; wdx++)
+            for (int wdx = 0; wdx < e.Bounds.Width; wdx++)
             {
-                for (int hdx = e.Bounds.Y; hdx < e.Bounds.Height; hdx++)
+                for (int hdx = 0; hdx < e.Bounds.Height; hdx++)
                 {
                     bBMP.SetPixel(wdx, hdx, ColorEditorColor);
                 }
             }
-            bBMP.MakeTransparent();
 
             e.Graphics.DrawImage(bBMP, bounds);
         }
@@ -204,15 +202,17 @@ namespace ScreenInformation
                 // The screen background colour is passed the same way as for the key background.
                 ColorDialog objDlg = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 objDlg.WindowFormEdService = objService;
-                objService.ShowDialog(objDlg);
-                // Stored as the index text, matching the other editors in this file.
-                value =  objDlg.SelectedColorIndex.ToString();
-                // Row of ColorArray for the chosen index gives red, green and blue in columns 0 to
-                // 2.
-                objCurrColor = Color.FromArgb(
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 0],
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 1],
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 2]);
+                if (objService.ShowDialog(objDlg) == DialogResult.OK)
+                {
+                    // Stored as the index text, matching the other editors in this file.
+                    value =  objDlg.SelectedColorIndex.ToString();
+                    // Row of ColorArray for the chosen index gives red, green and blue in columns 0 to
+                    // 2.
+                    objCurrColor = Color.FromArgb(
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 0],
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 1],
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 2]);
+                }
             }
             return value;
         }
@@ -256,14 +256,13 @@ namespace ScreenInformation
             Rectangle bounds = e.Bounds;
             Bitmap bBMP = new Bitmap(bounds.Width, bounds.Height);
 
-            for (int wdx = e.Bounds.X; wdx < e.Bounds.Width; wdx++)
+            for (int wdx = 0; wdx < e.Bounds.Width; wdx++)
             {
-                for (int hdx = e.Bounds.Y; hdx < e.Bounds.Height; hdx++)
+                for (int hdx = 0; hdx < e.Bounds.Height; hdx++)
                 {
                     bBMP.SetPixel(wdx, hdx, ColorEditorColor);
                 }
             }
-            bBMP.MakeTransparent();
 
             e.Graphics.DrawImage(bBMP, bounds);
         }
@@ -296,14 +295,16 @@ namespace ScreenInformation
                 // Takes the same arguments as the keypad key editors.
                 ColorDialog objDlg = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 objDlg.WindowFormEdService = objService;
-                objService.ShowDialog(objDlg);
-                value = objDlg.SelectedColorIndex.ToString();
-                // Converts the chosen palette row to a colour through its red, green and blue
-                // columns.
-                objCurrColor = Color.FromArgb(
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 0],
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 1],
-                    CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 2]);
+                if (objService.ShowDialog(objDlg) == DialogResult.OK)
+                {
+                    value = objDlg.SelectedColorIndex.ToString();
+                    // Converts the chosen palette row to a colour through its red, green and blue
+                    // columns.
+                    objCurrColor = Color.FromArgb(
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 0],
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 1],
+                        CommonConstants.ProductDataInfo.ColorArray[objDlg.SelectedColorIndex, 2]);
+                }
             }
             return value;
         }
