@@ -652,7 +652,7 @@ namespace ScreenInformation
         // # S9-2826: Label BackGround ColorProperties
 
         [Category("Keypad Properties"),
-            Browsable(false),
+            Browsable(true),
             GlobalizedCategoryDescriptor("dscLabelBackColor"),
         Editor(typeof(KeypadLabelBGColorEditor), typeof(UITypeEditor))]
         public string LabelBackColor
