@@ -56,7 +56,7 @@ namespace ScreenInformation
                 // The branches are tested in order, and the first match wins. The exact lamp
                 // markers come before the case-insensitive "on", "off" and "file" substring tests,
                 // because those broader tests would otherwise catch lamp properties. Text
-                // containing both "on" and "off" takes the ON button branch.
+                // containing both "on" and "off" takes the OFF button branch.
                 if (context.ToString().Contains("FromPictureLibraryON") || context.ToString().Contains("Lamp File Name"))//For Lamp File Name control
                 {
                     frmP.UserDefine = false;
@@ -99,7 +99,7 @@ namespace ScreenInformation
                         value = strFileName;
                     }//if (frmP.DialogResult == DialogResult.OK)
                 }
-                else if (context.ToString().ToLower().Contains("on"))
+                else if (context.ToString().ToLower().Contains("on") && !context.ToString().ToLower().Contains("off"))
                 {
                     frmP.UserDefine = false;
                     
