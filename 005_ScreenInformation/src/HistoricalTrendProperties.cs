@@ -650,15 +650,22 @@ namespace ScreenInformation
                     new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
                 });                
             }
-            // The digit count is hidden when both limits are constants. It is never re-shown here,
-            // so it becomes visible again only when this slot is rebuilt from its original
-            // descriptor.
+            // The digit count is hidden when both limits are constants and shown otherwise.
             if (Maximum == TagList._Max[0] && Minimum == TagList._Min[0])
             {
                 aintIndex = GetShowHideIndex("MaximumNumOfDigit");
                 _histrendPropProps[aintIndex] = TypeDescriptor.CreateProperty(this.GetType(),
                     _hisTrendPropGlobalizedProps[aintIndex], new System.Attribute[] {
                     new BrowsableAttribute(false),
+                    new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
+                });
+            }
+            else
+            {
+                aintIndex = GetShowHideIndex("MaximumNumOfDigit");
+                _histrendPropProps[aintIndex] = TypeDescriptor.CreateProperty(this.GetType(),
+                    _hisTrendPropGlobalizedProps[aintIndex], new System.Attribute[] {
+                    new BrowsableAttribute(true),
                     new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
                 });
             }
@@ -1352,11 +1359,11 @@ namespace ScreenInformation
                         value = Convert.ToByte(iMaxValue - 1);
                 }
 
-                if (value < Convert.ToInt32(hMaxValue)) { }
+                if (value < Convert.ToInt64(hMaxValue, 16)) { }
                 else
                 {
                     if (DataTypes == TagList._DataType[2].ToString())
-                        value = Convert.ToByte(Convert.ToInt32(hMaxValue) - 1);
+                        value = Convert.ToByte(Convert.ToInt32(hMaxValue, 16) - 1);
                 }
                 if (value < Convert.ToInt32(bMaxValue)) { }
                 else
@@ -1799,9 +1806,8 @@ namespace ScreenInformation
             get { return Convert.ToUInt32(_hisTrenddeUIMaxValue); }
             set
             {
-                // Compared against the shared min field that fMinValue, hMinValue and bMinValue
-                // write, not against uiMinValue.
-                if (Convert.ToUInt32(Math.Abs((Int64)(value))) < _hisTrendMinValue || Convert.ToUInt32(Math.Abs((Int64)(value))) == _hisTrendMinValue)
+                // Compared against the uint minimum that uiMinValue writes.
+                if (Convert.ToUInt32(Math.Abs((Int64)(value))) < _hisTrenddeUIMinValue || Convert.ToUInt32(Math.Abs((Int64)(value))) == _hisTrenddeUIMinValue)
                 {
                     if (!CommonConstants.RepeatMsg)
                     {
@@ -1821,8 +1827,6 @@ namespace ScreenInformation
                         }
                         else
                         {
-                            // The unsigned subtraction wraps when uiMinValue is above the value,
-                            // giving a large span that passes the grid check.
                             if (NoofYGrids < (Convert.ToUInt32(value) - Convert.ToUInt32(uiMinValue)))
                                 _hisTrenddeUIMaxValue = Convert.ToUInt32(value);
                         }
