@@ -52,14 +52,13 @@ namespace ScreenInformation
             Rectangle _Rectangle = e.Bounds;
             Bitmap BMP = new Bitmap(_Rectangle.Width, _Rectangle.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     BMP.SetPixel(i, j, objCurrColor);
                 }
             }
-            BMP.MakeTransparent();
             e.Graphics.DrawImage(BMP, _Rectangle);
         }
 
@@ -146,14 +145,13 @@ namespace ScreenInformation
             Rectangle _Rectangle = e.Bounds;
             Bitmap BMP = new Bitmap(_Rectangle.Width, _Rectangle.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     BMP.SetPixel(i, j, objCurrColor);
                 }
             }
-            BMP.MakeTransparent();
             e.Graphics.DrawImage(BMP, _Rectangle);
         }
 
@@ -232,15 +230,14 @@ namespace ScreenInformation
             Rectangle _Rectangle = e.Bounds;
             Bitmap BMP = new Bitmap(_Rectangle.Width, _Rectangle.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     BMP.SetPixel(i, j, objCurrColor);
                 }
             }
 
-            BMP.MakeTransparent();
             e.Graphics.DrawImage(BMP, _Rectangle);
         }
 
@@ -318,14 +315,13 @@ namespace ScreenInformation
             Rectangle _Rectangle = e.Bounds;
             Bitmap BMP = new Bitmap(_Rectangle.Width, _Rectangle.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     BMP.SetPixel(i, j, objCurrColor);
                 }
             }
-            BMP.MakeTransparent();
             e.Graphics.DrawImage(BMP, _Rectangle);
         }
 
@@ -403,14 +399,13 @@ namespace ScreenInformation
             Rectangle _Rectangle = e.Bounds;
             Bitmap BMP = new Bitmap(_Rectangle.Width, _Rectangle.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     BMP.SetPixel(i, j, objCurrColor);
                 }
             }
-            BMP.MakeTransparent();
             e.Graphics.DrawImage(BMP, _Rectangle);
         }
 
@@ -492,15 +487,14 @@ namespace ScreenInformation
             Rectangle _Rectangle = e.Bounds;
             Bitmap BMP = new Bitmap(_Rectangle.Width, _Rectangle.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     BMP.SetPixel(i, j, objCurrColor);
                 }
             }
 
-            BMP.MakeTransparent();
             e.Graphics.DrawImage(BMP, _Rectangle);
         }
 
@@ -576,14 +570,13 @@ namespace ScreenInformation
             Rectangle _Rectangle = e.Bounds;
             Bitmap BMP = new Bitmap(_Rectangle.Width, _Rectangle.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     BMP.SetPixel(i, j, objCurrColor);
                 }
             }
-            BMP.MakeTransparent();
             e.Graphics.DrawImage(BMP, _Rectangle);
         }
 
