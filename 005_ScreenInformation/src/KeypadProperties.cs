@@ -1040,8 +1040,8 @@ namespace ScreenInformation
                 else
                 {
                     // On other models, switching the label off hides the label colour and all
-                    // title settings. Switching it back to "Yes" does not show them again here,
-                    // because nothing in this method writes those slots with Browsable true.
+                    // title settings. Switching it back to "Yes" restores their original
+                    // descriptors, so they are shown again.
                     if (this.LabelCheck == "No")
                     {
                         if (_toPropGlobalizedProps[i].Name == "LabelTextColor")
@@ -1086,6 +1086,13 @@ namespace ScreenInformation
                                             new DesignerSerializationVisibilityAttribute(
                                             DesignerSerializationVisibility.Hidden)});
                         }
+                    }
+                    else if (_toPropGlobalizedProps[i].Name == "LabelTextColor" ||
+                             _toPropGlobalizedProps[i].Name == "TitleBarColor" ||
+                             _toPropGlobalizedProps[i].Name == "TitleText" ||
+                             _toPropGlobalizedProps[i].Name == "TitleFont")
+                    {
+                        _toPropProps[i] = _toPropGlobalizedProps[i];
                     }
                 }
 
