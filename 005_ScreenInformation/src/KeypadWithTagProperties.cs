@@ -298,10 +298,9 @@ namespace ScreenInformation
 
             // This check runs after the type choice and overrides it, so with no key selected
             // neither task property is shown whatever the type is.
-            intIndex = GetShowHideIndex("KeySelect");
-            // KeySelect is a bool, so Convert.ToBoolean reads it directly; it is read from its
-            // descriptor, not from the field.
-            if (!Convert.ToBoolean(_customKeypadPropGlobalizedProps[intIndex].GetValue(this)))
+            // KeySelect is a bool; it is read from the property itself, not from its
+            // descriptor.
+            if (!KeySelect)
             {
                 intIndex = GetShowHideIndex("KeypadKeyAsciiTask");
                 _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
@@ -375,7 +374,8 @@ namespace ScreenInformation
                 _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 intIndex = GetShowHideIndex("LabelBackColor");
-                _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                if (intIndex < _customKeypadPropGlobalizedProps.Count)
+                    _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 intIndex = GetShowHideIndex("TitleText");
                 _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
@@ -387,7 +387,8 @@ namespace ScreenInformation
                 _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 intIndex = GetShowHideIndex("LabelBackColor");
-                _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
+                if (intIndex < _customKeypadPropGlobalizedProps.Count)
+                    _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 
                 intIndex = GetShowHideIndex("TitleText");
                 _customKeypadPropProps[intIndex] = TypeDescriptor.CreateProperty(this.GetType(), _customKeypadPropGlobalizedProps[intIndex], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
