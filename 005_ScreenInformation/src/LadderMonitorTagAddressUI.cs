@@ -33,6 +33,10 @@ namespace ScreenInformation
         /// the upper half of a two-word value twice.
         /// </summary>
         private ArrayList _ListOfAddressWritten;
+        /// <summary>
+        /// Set when the last SetWriteQuery call failed to write.
+        /// </summary>
+        private bool m_b_WriteFailed;
 
         ResourceManager objResourceManager = new ResourceManager(typeof(LadderMonitorTagAddressUI));
         public delegate void WaitForUSBComm();
@@ -203,6 +207,9 @@ namespace ScreenInformation
                 else
                     return;
 
+                if (m_b_WriteFailed)
+                    return;
+
                 // DST value is written as a single unsigned word
                 if (m_InstType == InstructionType.DST_INST_DST_VALUE.ToString())
                 {
@@ -245,6 +252,8 @@ namespace ScreenInformation
                     nOperand1value = ActaulOperandValueToSet;
                     _waitforusbcomm();//stop the scanning process
                     SetWriteQuery(m_i_Datatype, m_i_DataSize, nOperand1value, ((CommonConstants.LadderMonitorTagInfo)m_i_AddressList[0]).TagAddress);
+                    if (m_b_WriteFailed)
+                        return;
                 }
                 else 
                     return;
@@ -260,6 +269,8 @@ namespace ScreenInformation
                     else 
                         return;
                 }
+                if (m_b_WriteFailed)
+                    return;
                 if (!IsAddressExistsInList(((CommonConstants.LadderMonitorTagInfo)m_i_AddressList[2]).TagAddress))
                 {
                     if (IsOperandValueValid(text_lMonitorValue3.Text, m_i_Datatype, m_i_DataSize, ref ActaulOperandValueToSet, m_i_OperandType))
@@ -272,6 +283,8 @@ namespace ScreenInformation
                         return;
                 }
             }
+            if (m_b_WriteFailed)
+                return;
             // wait according to the scan time before closing the dialogue box
             if(CommonConstants.g_ScanTime >=100)
             {
@@ -304,9 +317,10 @@ namespace ScreenInformation
 
             
             // Writes one value to TagAddress, and to the following address as well when the value
-            // is a two-word or REAL type. A failure is reported here with a message box, and the
-            // caller gets no result. A data type and size pair that matches no branch sends
-            // nothing.
+            // is a two-word or REAL type. A failure is reported here with a message box and
+            // recorded in m_b_WriteFailed for the caller. A data type and size pair that matches
+            // no branch sends nothing.
+            m_b_WriteFailed = false;
             byte[] tempMakeDWordByteArr = new byte[4];
             string tempTagAddr = string.Empty;
             uint tempMakeUWordVal1 = 0;
@@ -321,6 +335,7 @@ namespace ScreenInformation
                 if (!m_i_LadderMonitorObj.GetResponse_WriteQuery())
                 {
                     MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                    m_b_WriteFailed = true;
                     return;
                 }
                 else
@@ -343,6 +358,7 @@ namespace ScreenInformation
                 if (!m_i_LadderMonitorObj.GetResponse_WriteQuery()) //lower word
                 {
                     MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                    m_b_WriteFailed = true;
                     return;
                 }
                 else
@@ -355,6 +371,7 @@ namespace ScreenInformation
                     if (!m_i_LadderMonitorObj.GetResponse_WriteQuery()) //higher word
                     {
                         MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                        m_b_WriteFailed = true;
                         return;
                     }
                 }
@@ -367,6 +384,7 @@ namespace ScreenInformation
                 if (!m_i_LadderMonitorObj.GetResponse_WriteQuery())
                 {
                     MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                    m_b_WriteFailed = true;
                     return;
                 }
                 else
@@ -388,6 +406,7 @@ namespace ScreenInformation
                 if (!m_i_LadderMonitorObj.GetResponse_WriteQuery())
                 {
                     MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                    m_b_WriteFailed = true;
                     return;
                 }
                 else
@@ -403,6 +422,7 @@ namespace ScreenInformation
                     if (!m_i_LadderMonitorObj.GetResponse_WriteQuery())
                     {
                         MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                        m_b_WriteFailed = true;
                         return;
                     }
                     else
@@ -420,6 +440,7 @@ namespace ScreenInformation
                 if (!m_i_LadderMonitorObj.GetResponse_WriteQuery())
                 {
                     MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                    m_b_WriteFailed = true;
                     return;
                 }
                 else
@@ -442,6 +463,7 @@ namespace ScreenInformation
                 if (!m_i_LadderMonitorObj.ReadUSBData())
                 {
                     MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                    m_b_WriteFailed = true;
                     return;
                 }
                 else
@@ -451,6 +473,7 @@ namespace ScreenInformation
                     if (!m_i_LadderMonitorObj.ReadUSBData())
                     {
                         MessageBox.Show(objResourceManager.GetString("WriteOperation"));
+                        m_b_WriteFailed = true;
                         return;
                     }
                     else
@@ -748,12 +771,12 @@ namespace ScreenInformation
                 else if (m_i_AddressList.Count == 3)
                 {
                     text_lMonitorValue1.Enabled = true;
-                    label_lMonitorAddr2.Visible = false;
-                    label_lMonitorAddr3.Visible = false;
-                    text_lMonitorValue2.Visible = false;
-                    text_lMonitorValue3.Visible = false;
-                    label_lMonitorValue2.Visible = false;
-                    label_lMonitorValue3.Visible = false;
+                    label_lMonitorAddr2.Visible = true;
+                    label_lMonitorAddr3.Visible = true;
+                    text_lMonitorValue2.Visible = true;
+                    text_lMonitorValue3.Visible = true;
+                    label_lMonitorValue2.Visible = true;
+                    label_lMonitorValue3.Visible = true;
                     SetMaxMinValue(m_i_OperandType, m_i_Datatype, m_i_DataSize);
                     if (m_i_Datatype != (int)DataTypes.HEX)
                     {
@@ -776,6 +799,7 @@ namespace ScreenInformation
                         }
                         label_lMonitorAddr2.Text = ((CommonConstants.LadderMonitorTagInfo)m_i_AddressList[1]).TagAddress.ToString();
                         label_lMonitorValue2.Text = "(" + m_MinValue + "-" + m_MaxValue + ")";
+                        text_lMonitorValue2.Text = FormatTagValueString(((CommonConstants.LadderMonitorTagInfo)m_i_AddressList[0]).DataType, ((CommonConstants.LadderMonitorTagInfo)m_i_AddressList[0]).DataSize, ((CommonConstants.LadderMonitorTagInfo)m_i_AddressList[1]).value);
                         if (m_i_Datatype == (int)DataTypes.REAL)
                         {
                             label_lMonitorValue2.Text = "(" + 3.4e-38 + "-" + 3.4e+38 + ")";
