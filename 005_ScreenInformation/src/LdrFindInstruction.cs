@@ -79,9 +79,10 @@ namespace ScreenInformation
 				string strInstructionType = "";
 				strInstructionType = GetInstructionType(_objInstructionNameList, strInstructionName);
 				int ActualCount = CheckInstructionCountInList(strInstructionType, strOperandAddress);
-				// Detected before the scan, so the end message shows on the click after the last
-				// match was displayed, not on the click that displayed it.
-				if (_currentPosition == ActualCount) {
+				bool IsMatchFound = false;
+				// With no matching entry at all the end is reached at once; otherwise the end message
+				// shows on the click after the last match was displayed, when the scan finds no more.
+				if (ActualCount == 0) {
 				    IsEndReached = true;
 				}
 				// Covers a position already past every entry; the loop below then does nothing and
@@ -99,11 +100,15 @@ namespace ScreenInformation
 				            _objParent.ShowFindInstruction(objAddressInfo);
 				            _objParent.ShowSelectedInstruction(objAddressInfo.objRect);
 				            _currentPosition = _currentPosition + 1;
+				            IsMatchFound = true;
 				            break;
 				        }
 				        else
 				            _currentPosition = _currentPosition + 1;
 				    }
+				}
+				if (!IsMatchFound) {
+				    IsEndReached = true;
 				}
 			    // After the message the search restarts from the first entry on the next click.
 			    if (IsEndReached) {
@@ -116,7 +121,7 @@ namespace ScreenInformation
 		
 		/// <summary>
 		/// Counts entries matching both the instruction type and operand text; the caller treats
-		/// reaching this count as the end of the search.
+		/// a zero count as the end of the search.
 		/// </summary>
 		private int CheckInstructionCountInList(string InstructionName, string Address) {
 		    int ActualCount = 0;
