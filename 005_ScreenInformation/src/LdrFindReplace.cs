@@ -270,7 +270,10 @@ namespace ScreenInformation
                 {
                     btnFindNext_Click(null, null);
                 }
-                string Opid = comboBoxFind.SelectedText;
+                string Opid = comboBoxFind.Text;
+                if (Opid.Length > 6)
+                    Opid = Opid.Substring(0, 6);
+                _objListOperandInfo.Clear();
                 _objParent.GetMatchingOperandInfoList(intType, Opid, ref _objListOperandInfo);
                 // The count is taken once, so the loop runs at most once per current match; each
                 // pass replaces the match under the highlight.
