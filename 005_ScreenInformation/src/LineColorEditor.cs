@@ -38,17 +38,15 @@ namespace ScreenInformation
         {
             Rectangle rectangle = e.Bounds;
             Bitmap bitmap = new Bitmap(rectangle.Width, rectangle.Height);
-            // Loops run from Bounds.X/Y to Width/Height, so pixels before the offset are never
+            // Loops run from 0 to Width/Height, so every pixel of the bitmap is
             // filled.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     bitmap.SetPixel(i, j, LineColorEditor.objCurrColor);
                 }
             }
-            // Whatever color sits at pixel (0,0) becomes transparent.
-            bitmap.MakeTransparent();
             e.Graphics.DrawImage(bitmap, rectangle);
 
         }
