@@ -1312,9 +1312,10 @@ namespace ScreenInformation
                 }
                 else
                     _linePropStartXTagAddress = LineList.TagAddress.GetValue(iLineTagIndex).ToString();
-                // The name field always ends as the value passed in, in both branches, because
-                // this assignment comes after the lookup.
-                _linePropStartXTagName = value;
+                // The name field takes the value passed in only when that name was found in the
+                // list.
+                if (iLineTagIndex != -1)
+                    _linePropStartXTagName = value;
             }
         }
 
@@ -1403,9 +1404,9 @@ namespace ScreenInformation
                 }
                 else
                     _linePropStartYTagAddress = LineList.TagAddress.GetValue(iLineTagIndex).ToString();
-                // As with StartXTagName, the stored name is the value passed in, assigned after
-                // the lookup.
-                _linePropStartYTagName = value;
+                // As with StartXTagName, the stored name is the value passed in when it was found.
+                if (iLineTagIndex != -1)
+                    _linePropStartYTagName = value;
             }
         }
 
@@ -1493,8 +1494,9 @@ namespace ScreenInformation
                 }
                 else
                     _linePropEndXTagAddress = LineList.TagAddress.GetValue(iLineTagIndex).ToString();
-                // The stored name is the value passed in, assigned after the lookup.
-                _linePropEndXTagName = value;
+                // The stored name is the value passed in when it was found.
+                if (iLineTagIndex != -1)
+                    _linePropEndXTagName = value;
             }
         }
 
@@ -1582,8 +1584,9 @@ namespace ScreenInformation
                 }
                 else
                     _linePropEndYTagAddress = LineList.TagAddress.GetValue(iLineTagIndex).ToString();
-                // The stored name is the value passed in, assigned after the lookup.
-                _linePropEndYTagName = value;
+                // The stored name is the value passed in when it was found.
+                if (iLineTagIndex != -1)
+                    _linePropEndYTagName = value;
             }
         }
 
