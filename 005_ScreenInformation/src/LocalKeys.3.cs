@@ -231,11 +231,11 @@ namespace ScreenInformation
                 // the queue holds at least two buttons and uses the first two in queue order.
                 pFirstKeyNumber = Convert.ToByte(_lkQueue.Peek().Tag);
                 // Zero marks "no second key" for a single-key entry, and the single-key search
-                // compares only the first key number.
+                // matches only entries with that first key and no second key.
                 pSecondKeyNumber = 0;
                 for (int i = 0; i < ScreenKeysList.Count; i++)
                 {
-                    if (ScreenKeysList[i].FirstKeyNumber == pFirstKeyNumber)
+                    if ((ScreenKeysList[i].FirstKeyNumber == pFirstKeyNumber) && (ScreenKeysList[i].SecondKeyNumber == 0))
                     {
                         lIndex = i;
                         break;
@@ -316,7 +316,7 @@ namespace ScreenInformation
                         break;
                 }
 
-                cmbTasksList_ScreenNumber.SelectedIndex = j;
+                cmbTasksList_ScreenNumber.SelectedIndex = (j < ScreenNumbersList.Count) ? cmbTasksList_ScreenNumber.Items.IndexOf(Convert.ToInt32(ScreenNumbersList[j])) : -1;
             }
         }
 
@@ -331,7 +331,7 @@ namespace ScreenInformation
             if (pBitTask)
             {
                 // With system tags skipped, combo positions can drift from positions in
-                // pTagIDList, which the existing-task lookup below searches.
+                // pTagIDList, so the existing-task lookup below counts only the listed tags.
                 for (int i = 0; i < pTagInfoList.Count; i++)
                 {
                     if (!((Prizm3TagStructure)pTagInfoList[i])._IsTagSystem)
@@ -365,14 +365,18 @@ namespace ScreenInformation
 
                 int lTaskIndex = TaskManager.GetTaskIDIndex(lTaskID);
 
+                int lComboIndex = 0;
+
                 // With no matching tag ID, j ends at pTagIDList.Count.
                 for (j = 0; j < pTagIDList.Count; j++)
                 {
                     if (Convert.ToInt32(pTagIDList[j]) == TaskManager.TaskManagerTasks[lTaskIndex].Tag1)
                         break;
+                    if (!pBitTask || !((Prizm3TagStructure)pTagInfoList[j])._IsTagSystem)
+                        lComboIndex++;
                 }
 
-                cmbTasksList_BitOperTag.SelectedIndex = j;
+                cmbTasksList_BitOperTag.SelectedIndex = lComboIndex;
             }
         }
 
