@@ -413,6 +413,10 @@ namespace ScreenInformation
                         case TaskCode.SubtractInRetainedMem:
                             strTaskInformation = _lkResource.GetString("strSubtractTag") + GetTagAddress(RegisterTagInformationList, cmbTasksList_TagB.Text) + _lkResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, cmbTasksList_TagA.Text);
                             break;
+
+                        case TaskCode.WriteRegBitValue:
+                            strTaskInformation = _lkResource.GetString("strCopyTag") + GetTagAddress(RegisterTagInformationList, cmbTasksList_TagB.Text) + _lkResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, cmbTasksList_TagA.Text);
+                            break;
                     }
                 }
 
