@@ -620,7 +620,7 @@ namespace ScreenInformation
                     }
                     // A key whose three lists are all empty is dropped from the screen's key list,
                     // so keys with no tasks are not kept.
-                    if (PressTaskIDList.Count == 0 && PressedTaskIDList.Count == 0 && ReleasedTaskIDList.Count == 0)
+                    if (KeyIndex != -1 && PressTaskIDList.Count == 0 && PressedTaskIDList.Count == 0 && ReleasedTaskIDList.Count == 0)
                         ScreenKeysList.RemoveAt(KeyIndex);
                     // With no tasks left, the task selector is reset to its first item instead of
                     // selecting a row.
@@ -696,7 +696,7 @@ namespace ScreenInformation
                         PressedTaskIDList = ScreenKeysList[KeyIndex].PressedTaskIDList;
                         ReleasedTaskIDList = ScreenKeysList[KeyIndex].ReleasedTaskIDList;
                     }
-                    if (PressTaskIDList.Count == 0 && PressedTaskIDList.Count == 0 && ReleasedTaskIDList.Count == 0)
+                    if (KeyIndex != -1 && PressTaskIDList.Count == 0 && PressedTaskIDList.Count == 0 && ReleasedTaskIDList.Count == 0)
                         ScreenKeysList.RemoveAt(KeyIndex);
                     if (lbxTasksList_PressedTask.Items.Count == 0)
                     {
