@@ -44,17 +44,13 @@ namespace ScreenInformation
 			Bitmap Bmp1 = new Bitmap(rect.Width, rect.Height);
 
 
-			// The loops start at the bounds' X and Y but stop at Width and Height, so a non-zero
-			// origin shrinks the filled area inside the bitmap.
-			for (int Y = e.Bounds.X; Y < e.Bounds.Width; Y++)
+			// The loops cover the whole bitmap, from zero up to the bounds' Width and Height.
+			for (int Y = 0; Y < rect.Width; Y++)
 			{
-				for (int X = e.Bounds.Y; X < e.Bounds.Height; X++)
+				for (int X = 0; X < rect.Height; X++)
 					Bmp1.SetPixel(Y, X, objCurrColor);
 			}
 
-			// MakeTransparent without a colour uses the bitmap's lower-left pixel, so a fully
-			// filled swatch can turn transparent.
-			Bmp1.MakeTransparent();
 			e.Graphics.DrawImage(Bmp1, rect);
 		}
 
@@ -138,13 +134,12 @@ namespace ScreenInformation
 			Bitmap Bmp1 = new Bitmap(rect.Width, rect.Height);
 
 
-			for (int Y = e.Bounds.X; Y < e.Bounds.Width; Y++)
+			for (int Y = 0; Y < e.Bounds.Width; Y++)
 			{
-				for (int X = e.Bounds.Y; X < e.Bounds.Height; X++)
+				for (int X = 0; X < e.Bounds.Height; X++)
 					Bmp1.SetPixel(Y, X, objCurrColor);
 			}
 
-			Bmp1.MakeTransparent();
 			e.Graphics.DrawImage(Bmp1, rect);
 		}
 
@@ -386,9 +381,9 @@ namespace ScreenInformation
 
 						nIndex = nElementEnd + 1;
 						nElementEnd = szStr.IndexOf(',', nElementEnd + 1);
-						// A field is kept only when a comma follows it, so the last field of a
-						// string without a trailing comma is dropped and left empty.
-						if (nElementEnd == -1 || szStr.Length < 2 * nElementEnd - nIndex)
+						// A field is kept only when a comma follows it; the last field may also
+						// end the string.
+						if (nElementEnd == -1)
 						{
 						}
 						else
@@ -397,18 +392,20 @@ namespace ScreenInformation
 
 							nIndex = nElementEnd + 1;
 							nElementEnd = szStr.IndexOf(',', nElementEnd + 1);
-							if (!(nElementEnd == -1 || szStr.Length < 2 * nElementEnd - nIndex))
+							if (!(nElementEnd == -1))
 							{
 								szFontName = szStr.Substring(nIndex, nElementEnd - nIndex);
 								nIndex = nElementEnd + 1;
 								nElementEnd = szStr.IndexOf(',', nElementEnd + 1);
-								if (!(nElementEnd == -1 || szStr.Length < 2 * nElementEnd - nIndex))
+								if (!(nElementEnd == -1))
 								{
 									szFontColor = szStr.Substring(nIndex, nElementEnd - nIndex);
 
 									nIndex = nElementEnd + 1;
 									nElementEnd = szStr.IndexOf(',', nElementEnd + 1);
-									if (!(nElementEnd == -1 || szStr.Length < 2 * nElementEnd - nIndex))
+									if (nElementEnd == -1)
+										szLabelBackColor = szStr.Substring(nIndex);
+									else
 										szLabelBackColor = szStr.Substring(nIndex, nElementEnd - nIndex);
 								}
 							}
