@@ -89,12 +89,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -170,12 +169,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -240,12 +238,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -306,12 +303,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -372,12 +368,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -438,12 +433,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -504,12 +498,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -570,12 +563,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -636,12 +628,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
@@ -702,12 +693,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objBitImageColor = new Bitmap(rect.Width, rect.Height);
 
-            for (int nLoopX = e.Bounds.X; nLoopX < e.Bounds.Width; nLoopX++)
+            for (int nLoopX = 0; nLoopX < e.Bounds.Width; nLoopX++)
             {
-                for (int nLoopY = e.Bounds.Y; nLoopY < e.Bounds.Height; nLoopY++)
+                for (int nLoopY = 0; nLoopY < e.Bounds.Height; nLoopY++)
                     objBitImageColor.SetPixel(nLoopX, nLoopY, objCurrColor);
             }
-            objBitImageColor.MakeTransparent();
             e.Graphics.DrawImage(objBitImageColor, rect);
         }
 
