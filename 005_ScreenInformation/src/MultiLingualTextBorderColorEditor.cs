@@ -41,14 +41,10 @@ namespace ScreenInformation
         {
             Rectangle rc = e.Bounds;
             Bitmap bMap = new Bitmap(rc.Width, rc.Height);
-            // Loops start at the bounds origin but stop at width and height, so the bitmap, whose
-            // own origin is 0,0, is only fully filled when the bounds start at 0,0.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            // Loops cover the bitmap's own area, whose origin is 0,0.
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bMap.SetPixel(i, j, objCurrColor);
-            // With no argument MakeTransparent keys on the bitmap's lower-left pixel, so a fully
-            // filled swatch turns transparent entirely.
-            bMap.MakeTransparent();
             e.Graphics.DrawImage(bMap, rc);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
@@ -111,10 +107,9 @@ namespace ScreenInformation
         {
             Rectangle rc = e.Bounds;
             Bitmap bMap = new Bitmap(rc.Width, rc.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bMap.SetPixel(i, j, objCurrColor);
-            bMap.MakeTransparent();
             e.Graphics.DrawImage(bMap, rc);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
@@ -170,10 +165,9 @@ namespace ScreenInformation
         {
             Rectangle rc = e.Bounds;
             Bitmap bMap = new Bitmap(rc.Width, rc.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bMap.SetPixel(i, j, objCurrColor);
-            bMap.MakeTransparent();
             e.Graphics.DrawImage(bMap, rc);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
