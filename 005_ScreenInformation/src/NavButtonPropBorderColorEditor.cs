@@ -46,12 +46,11 @@ namespace ScreenInformation
             //fill the whole rectangle with a color
             Rectangle r = e.Bounds;
             Bitmap b = new Bitmap(r.Width,r.Height);
-            for (int _x = e.Bounds.X; _x < e.Bounds.Width; _x++)
+            for (int _x = 0; _x < e.Bounds.Width; _x++)
             {
-                for (int _y = e.Bounds.Y; _y < e.Bounds.Height; _y++)
+                for (int _y = 0; _y < e.Bounds.Height; _y++)
                     b.SetPixel(_x, _y, objCurrColor);
             }
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, r);
         }//public override void PaintValue(PaintValueEventArgs e)
 
