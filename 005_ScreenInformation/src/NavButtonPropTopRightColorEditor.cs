@@ -46,12 +46,11 @@ namespace ScreenInformation
             //fill the whole rectangle with a color
             Rectangle r = e.Bounds;
             Bitmap b = new Bitmap(r.Width,r.Height);
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     b.SetPixel(x, y, objCurrColor);
             }
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, r);
         }//public override void PaintValue(PaintValueEventArgs e)
 
