@@ -32,8 +32,8 @@ namespace ScreenInformation
                     }
                 }
 
-                // An unknown tag name takes the address of the first list entry, yet the name
-                // typed is still kept below, so name and address can disagree; an empty tag list
+                // An unknown tag name takes the name and address of the first list entry, so name
+                // and address stay in step; an empty tag list
                 // makes GetValue(0) throw.
                 if (index == -1)
                 {
@@ -41,10 +41,11 @@ namespace ScreenInformation
                     _nbPropTagName = BitButtonList.TagName.GetValue(0).ToString();
                 }
                 else
+                {
                     _nbPropTagAddr = BitButtonList.TagAddress.GetValue(index).ToString();
-                // This overwrites the first-entry name set above, so the stored name is always the
-                // value passed in.
-                _nbPropTagName = value;
+                    // A matched name is stored as the value passed in.
+                    _nbPropTagName = value;
+                }
                 SelTagName = _nbPropTagName;
             }
             get { return _nbPropTagName; }
