@@ -902,8 +902,6 @@ namespace ScreenInformation
         {
             if (_pictureLibraryUserdefined == true)
             {
-                SetItemIndex();
-
                 pnlPictureLibrary_RadioButton.Visible = false;
 
 
@@ -925,11 +923,10 @@ namespace ScreenInformation
                 // Setting the index raises SelectedIndexChanged, which fills the picture list for
                 // the first folder.
                 lbxPictureLibrary_FolderList.SelectedIndex = 0;
+                SetItemIndex();
             }
             else if (_pictureLibraryRequired == true)
             {
-                SetItemIndex();
-
                 if (_pictureLibraryOn == true)
                 {
 
@@ -937,6 +934,7 @@ namespace ScreenInformation
                     pnlPictureLibrary_RadioButton.Visible = false;
 
                     GetOnButtonPicture();
+                    SetItemIndex();
                     SetImageIndex(_pictureLibraryOnItemIndex);
                 }
                 else if (_pictureLibraryOn == false)
@@ -948,6 +946,7 @@ namespace ScreenInformation
                         pnlPictureLibrary_RadioButton.Visible = false;
 
                         GetOffButtonPicture();
+                        SetItemIndex();
                         SetImageIndex(_pictureLibraryOffItemIndex);
                     }
                 }
@@ -1315,7 +1314,7 @@ namespace ScreenInformation
             // 
             // btnPictureLibrary_Help
             // 
-            this.btnPictureLibrary_Help.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnPictureLibrary_Help.DialogResult = System.Windows.Forms.DialogResult.None;
             resources.ApplyResources(this.btnPictureLibrary_Help, "btnPictureLibrary_Help");
             this.btnPictureLibrary_Help.Name = "btnPictureLibrary_Help";
             this.btnPictureLibrary_Help.UseVisualStyleBackColor = true;
