@@ -153,7 +153,7 @@ namespace ScreenInformation
 					RecipeButtonList.TagAddressB[i] = ((CommonConstants.Prizm3TagStructure)regListBList[i])._TagAddress;
 				}
 				RegTagBList = new ArrayList(regListBList);
-				RegTagBNamesList = new ArrayList(RegTagBNamesList);
+				RegTagBNamesList = new ArrayList(RecipeButtonList.TagNameB);
 				//Seperate Recipe Download Tags
 				for (int i = 0; i < regTagAArrayList.Count; i++)
 				{
@@ -176,7 +176,7 @@ namespace ScreenInformation
 					RecipeButtonList.TagNameA[i] = ((CommonConstants.Prizm3TagStructure)regListAList[i])._TagName;
 					RecipeButtonList.TagAddressA[i] = ((CommonConstants.Prizm3TagStructure)regListAList[i])._TagAddress;
 					RegTagAList = new ArrayList(regListAList);
-					RegTagANamesList = new ArrayList(RegTagANamesList);
+					RegTagANamesList = new ArrayList(RecipeButtonList.TagNameA);
 				}
 			}
 		}
