@@ -1018,10 +1018,9 @@ namespace ScreenInformation
                         intIndex = intCount;
                         break;
                     }
-		    // Once the first entry fails to match, intIndex is set to 0 and never returns to -1.
-		    // So an unmatched B name ends up with index 0 and takes the address of the first B
-		    // entry. The "not found" branch below is reached only when the TagNameB list is empty.
-		    intIndex = 0;
+		    // A failed match leaves intIndex at -1, so an unmatched B name reaches the
+		    // "not found" branch below.
+		    intIndex = -1;
                 }
 		 _rButtonTagBIndex = intIndex;
                 if (_rButtonTagBIndex > -1)
@@ -1029,7 +1028,7 @@ namespace ScreenInformation
 
                 if (intIndex == -1)
                 {
-                    // This runs only when the TagNameB list is empty. The name field then still
+                    // This runs when the name is not in the TagNameB list. The name field then still
                     // holds the previous B name, and the address is built as the entered text
                     // followed by that name.
                     _rButtonPropTagBAdd = value + _rButtonsPropTagBName;
@@ -1075,9 +1074,9 @@ namespace ScreenInformation
                         intIndex = intCount;
                         break;
                     }
-		    // Same behaviour as in TagBPrizm: after one mismatch the index stays at 0. An
-		    // unmatched name therefore gets the first B address, not a registered undefined tag.
-		    intIndex = 0;
+		    // Same behaviour as in TagBPrizm: a mismatch leaves the index at -1, so an
+		    // unmatched name is registered as an undefined tag.
+		    intIndex = -1;
                 }
 		 _rButtonTagBIndex = intIndex;
                 if (_rButtonTagBIndex > -1)
@@ -1128,10 +1127,9 @@ namespace ScreenInformation
                         intIndex = intCount;
                         break;
                     }
-                    // After the first mismatch the index is 0, so an unknown B address keeps the
-                    // entered value but takes its name from the first TagNameB entry. The "Tag" +
-                    // address naming below happens only when the list is empty.
-                    intIndex = 0;
+                    // A mismatch leaves the index at -1, so an unknown B address keeps the
+                    // entered value and gets the "Tag" + address name below.
+                    intIndex = -1;
                 }
 
 		 _rButtonTagBIndex = intIndex;
@@ -1177,9 +1175,8 @@ namespace ScreenInformation
                         intIndex = intCount;
                         break;
                     }
-                    // Same as in TagBAddrPrizm: an unmatched address pulls the name of entry 0
-                    // rather than a generated "Tag" name.
-                    intIndex = 0;
+                    // Same as in TagBAddrPrizm: an unmatched address gets a generated "Tag" name.
+                    intIndex = -1;
                 }
 
 		 _rButtonTagBIndex = intIndex;
