@@ -90,8 +90,7 @@ namespace ScreenInformation
                 // Display the dialog and wait for user to select an item
                 edSvc.ShowDialog(colorDialog);
                 value = colorDialog.SelectedPattern.ToString();
-                // Holds the raw HatchStyle number rather than the code, so the next PaintValue
-                // maps a number that is already a HatchStyle.
+                // Holds the raw HatchStyle number until it is replaced by the mapped code below.
                 objBrushValue = colorDialog.SelectedPattern.ToString();
 
                 // Unmatched HatchStyle numbers are returned unchanged, as strings.
@@ -111,6 +110,8 @@ namespace ScreenInformation
                     value = "6";
                 else if (Convert.ToInt32(value) == 48)
                     value = "7";
+
+                objBrushValue = value;
             }
 
             
