@@ -1087,11 +1087,11 @@ namespace ScreenInformation
             
 			// The ladder mode decides which colour animation object may appear. In IEC ladder mode
 			// the plain ColorAnimation is always hidden, and IECColorAnimation follows
-			// ColorSelect. Otherwise IECColorAnimation is always hidden. In both modes
-			// ColorSelect, not IECColorSelect, drives the visibility.
+			// IECColorSelect. Otherwise IECColorAnimation is always hidden, and ColorSelect
+			// drives the visibility of ColorAnimation.
 			if(CommonConstants.g_Support_IEC_Ladder)
 			{
-				if (ColorSelect == List._listOfBoolValues[0])
+				if (IECColorSelect == List._listOfBoolValues[0])
 				{
 					idxOffset = GetShowHideIndex("IECColorAnimation");
 					_rectShapePropProps[idxOffset] = TypeDescriptor.CreateProperty(GetType(),
