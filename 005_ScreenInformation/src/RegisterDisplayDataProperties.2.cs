@@ -68,17 +68,14 @@ namespace ScreenInformation
             // constructor throw.
             Bitmap objColorNodeBmp = new Bitmap(rect.Width, rect.Height);
 
-            // The loops start at Bounds.X and Bounds.Y but stop at Width and Height, and SetPixel
-            // takes bitmap-local coordinates. With a nonzero origin, pixels below it stay unset.
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            // SetPixel takes bitmap-local coordinates, so the loops run from zero to Width and
+            // Height.
+            for (int x = 0; x < e.Bounds.Width; x++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                         objColorNodeBmp.SetPixel(x, y, objCurrColor);
 
-            // MakeTransparent with no argument makes the bitmap's lower-left pixel color
-            // transparent, so a fully filled swatch draws as transparent when every pixel matches
-            // it.
-            objColorNodeBmp.MakeTransparent();
             e.Graphics.DrawImage(objColorNodeBmp, rect);
+            objColorNodeBmp.Dispose();
         }
 
         //********************************************************
@@ -196,16 +193,13 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap objColorNodeBmp = new Bitmap(rect.Width, rect.Height);
 
-            // Same fill as the background editor: bitmap-local coordinates offset by the bounds
-            // origin.
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            // Same fill as the background editor: bitmap-local coordinates starting at zero.
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     objColorNodeBmp.SetPixel(x, y, objCurrColor);
 
-            // The lower-left pixel's color becomes transparent, which for a uniform fill covers
-            // the whole swatch.
-            objColorNodeBmp.MakeTransparent();
                 e.Graphics.DrawImage(objColorNodeBmp, rect);
+            objColorNodeBmp.Dispose();
         }
 
         //********************************************
