@@ -2023,11 +2023,11 @@ namespace ScreenInformation
                 //don't change the datatype of display object
                 if (i != -1)
                 {
-                    if (DisplayDataList.RegListTagDataType.Length > 1)
+                    if (DisplayDataList.RegListTagDataType.Length > 1 && i <= DisplayDataList.RegListTagDataType.Length - 1)
                         tagDt = System.Convert.ToByte(DisplayDataList.RegListTagDataType.GetValue(i));
                     else
                         tagDt = System.Convert.ToByte(DisplayDataList.RegListTagDataType.GetValue(0));
-                    if (DisplayDataList.RegListTagDataType.Length > 1)
+                    if (DisplayDataList.RegListTagDataType.Length > 1 && i <= DisplayDataList.RegListTagDataType.Length - 1)
                         tagDt = System.Convert.ToByte(DisplayDataList.RegListTagDataType.GetValue(i));
                     else
                         tagDt = System.Convert.ToByte(DisplayDataList.RegListTagDataType.GetValue(0));
@@ -2351,7 +2351,7 @@ namespace ScreenInformation
 
             }
             else if (pDataType == _rddResMngr.GetString("strHexadecimal") || pDataType == _rddResMngr.GetString("strHexadecimal32")
-                || pDataType == _rddResMngr.GetString("strSignedOneByte"))
+                || pDataType == _rddResMngr.GetString("strHexadecimalOneByte"))
             {
                 if (tagDt == 4 || tagDt == 8)
                     _intNoOfDigits = 8;
