@@ -24,11 +24,11 @@ using ComponentList;
         System.Drawing.Size _rtddPropSize;
         System.Drawing.Point _rtddPropTL;
         System.Drawing.Point _rtddPropBR;
-        string _rtddPropTagBrowser = DisplayDataList.RegListTagList[0];
+        string _rtddPropTagBrowser = FirstOrEmpty(DisplayDataList.RegListTagList);
 
-        string _rtddPropTagList = DisplayDataList.RegListTagList[0];
-        string _rtddPropTagAddress = DisplayDataList.RegTextTagAddress[0];
-        string _rtddPropTagName = DisplayDataList.RegTextTagName[0];
+        string _rtddPropTagList = FirstOrEmpty(DisplayDataList.RegListTagList);
+        string _rtddPropTagAddress = FirstOrEmpty(DisplayDataList.RegTextTagAddress);
+        string _rtddPropTagName = FirstOrEmpty(DisplayDataList.RegTextTagName);
         string _rtddPropBgColor;
         string _rtddPropTextColor;
         string _rtddPropBorder = DisplayDataList.ListofBorders[0];
@@ -75,6 +75,11 @@ using ComponentList;
 
         public static System.Collections.ArrayList RegTagList = new System.Collections.ArrayList();
         public static System.Collections.ArrayList RegTagNamesList = new System.Collections.ArrayList();
+
+        private static string FirstOrEmpty(string[] pList)
+        {
+            return pList.Length > 0 ? pList[0] : string.Empty;
+        }
 
         # endregion
 
@@ -668,8 +673,8 @@ using ComponentList;
             DisplayDataList.RegTextTagAddress = new string[_regTagBrowserList.Count];
 
             DisplayDataList.RegListTagBrowserList = _regTagBrowserList;
-            // The field initialisers at the top read element 0 of these arrays, so a new instance
-            // created after an update that produced no tags throws IndexOutOfRangeException.
+            // The field initialisers at the top read element 0 of these arrays, or an empty
+            // string when an update produced no tags.
             DisplayDataList.RegListTagList = new string[_regTagBrowserList.Count];
             for (int i = 0; i < _regTagBrowserList.Count; i++)
             {
