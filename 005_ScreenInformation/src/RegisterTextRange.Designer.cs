@@ -168,7 +168,7 @@ namespace ScreenInformation
             // 
             this.AcceptButton = this.btnRegTextRange_Close;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.CancelButton = this.btnRegTextRange_Close;
+            this.CancelButton = this.btnRegTextRange_Cancel;
             this.ClientSize = new System.Drawing.Size(429, 309);
             this.Controls.Add(this.btnRegTextRange_Help);
             this.Controls.Add(this.btnRegTextRange_Delete);

@@ -86,8 +86,7 @@ namespace ScreenInformation
 
         private void btnRegTextRange_Close_Click(object sender, EventArgs e)
         {
-            // AcceptButton and CancelButton are both this button, so Enter and Escape also run
-            // this handler and set OK to true.
+            // AcceptButton is this button, so Enter also runs this handler and sets OK to true.
             OK = true;
             AddItemsToDataGrid();  
             Close();
