@@ -199,6 +199,7 @@ namespace ScreenInformation
 
         private void dGridViewRegTextRange_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
+            e.Cancel = true;
             if (dGridViewRegTextRange.RowCount > 1)
             {
                 // Index handling matches the Delete menu: both lists first, then the row, then a
@@ -386,7 +387,7 @@ namespace ScreenInformation
                                 }
 
                             }
-                            else if (e.RowIndex < dGridViewRegTextRange.RowCount - 1)
+                            if (validate && e.RowIndex < dGridViewRegTextRange.RowCount - 1)
                             {
                                 if (Convert.ToUInt32(value) > Convert.ToUInt32(dGridViewRegTextRange.Rows[e.RowIndex + 1].Cells[e.ColumnIndex - 1].Value))
                                 {
@@ -420,7 +421,7 @@ namespace ScreenInformation
                                 }
 
                             }
-                            else if (e.RowIndex < dGridViewRegTextRange.RowCount - 1)
+                            if (validate && e.RowIndex < dGridViewRegTextRange.RowCount - 1)
                             {
                                 if (Convert.ToUInt32(value) > Convert.ToUInt32(dGridViewRegTextRange.Rows[e.RowIndex + 1].Cells[e.ColumnIndex - 1].Value))
                                 {
@@ -454,7 +455,7 @@ namespace ScreenInformation
                                 }
 
                             }
-                            else if (e.RowIndex < dGridViewRegTextRange.RowCount - 1)
+                            if (validate && e.RowIndex < dGridViewRegTextRange.RowCount - 1)
                             {
                                 if (Convert.ToUInt32(value) > Convert.ToUInt32(dGridViewRegTextRange.Rows[e.RowIndex + 1].Cells[e.ColumnIndex - 1].Value))
                                 {
