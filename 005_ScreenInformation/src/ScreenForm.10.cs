@@ -91,6 +91,7 @@ namespace ScreenInformation
                     if (strFBType != null && (strFBType.Contains(".") || strFBType.Contains("[") || strFBType.Contains("]")))
                     {
                         Ctrl.InsertSymbol(strFBType);
+                        ClassList.CommonConstants.g_SelectVar = false;
                         return;
                     }
                 }
