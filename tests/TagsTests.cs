@@ -707,5 +707,33 @@ namespace Tests
                 Assert.Equal("DINT", type(hGlobal));
             }
         }
+
+        // A file refused for a first line too short is let go: put right, the same file is imported.
+        [Fact]
+        public void AFileRefusedForItsFirstLineIsImportedOncePutRight()
+        {
+            string strFile = "Short tags.csv";
+            using (var main = NewMain(7650))
+            {
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Valve", "Internal Registers"));
+                Assert.Empty(Item(main, "Tags>Export tags", f =>
+                {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
+                    Get<TextBox>(f, "txtFile").Text = strFile;
+                    Click(f, "btnExport_Click");
+                }));
+                string strGood = System.IO.File.ReadAllText(strFile);
+                System.Func<List<string>> import = () => Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Get<CheckBox>(f, "chkBoxImportTags_ReplaceTags").Checked = true;
+                    Click(f, "btImportTagData_Import_Click");
+                });
+                System.IO.File.WriteAllText(strFile, "#\r\n");
+                import();
+                System.IO.File.WriteAllText(strFile, strGood);
+                Assert.Contains("1 tags imported", Assert.Single(import()));
+            }
+        }
     }
 }
