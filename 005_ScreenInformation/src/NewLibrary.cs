@@ -181,9 +181,9 @@ namespace ScreenInformation
 			FolderBrowserDialog fbd=new FolderBrowserDialog();
 			fbd.Description="Choose the folder, in which library to be created";
 			fbd.SelectedPath=cmbNewLibrary_Location.Text;
-			fbd.ShowDialog();
 			// The trailing backslash is what lets the OK handler concatenate the name directly.
-			this.cmbNewLibrary_Location.Text=fbd.SelectedPath+"\\";
+			if(fbd.ShowDialog()==DialogResult.OK)
+				this.cmbNewLibrary_Location.Text=fbd.SelectedPath+"\\";
 		}
 
 		private void NewLibrary_Load(object sender, System.EventArgs e)
