@@ -2483,14 +2483,23 @@ using ComponentList;
                                      new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
                         );
                     }
-                    // When both limits are fixed values the digit-count setting is hidden.
-                    // Otherwise it keeps whatever browsable state its descriptor last had.
+                    // When both limits are fixed values the digit-count setting is hidden, and
+                    // shown otherwise.
                     if ((TrendMaximum == TagList._Max[0]) && (TrendMinimum == TagList._Min[0]))
                     {
                         iIndex_2 = GetShowHideIndex("MaximumNumOfDigit");
                         this._trendPropProps[iIndex_2] = TypeDescriptor.CreateProperty(this.GetType(),
                                            this._trendPropGlobalizedProps[iIndex_2],
                                      new BrowsableAttribute(false),
+                                     new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
+                        );
+                    }
+                    else
+                    {
+                        iIndex_2 = GetShowHideIndex("MaximumNumOfDigit");
+                        this._trendPropProps[iIndex_2] = TypeDescriptor.CreateProperty(this.GetType(),
+                                           this._trendPropGlobalizedProps[iIndex_2],
+                                     new BrowsableAttribute(true),
                                      new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
                         );
                     }
