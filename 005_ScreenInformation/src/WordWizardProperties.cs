@@ -1118,8 +1118,8 @@ namespace ScreenInformation
                 return this._wwPropTagName;
             }
             // Looks up the first matching name. If it is not found, the index is -1 and the
-            // address falls back to entry 0. The stored name is always the given value, and it is
-            // copied to the static SelTagName.
+            // address and name fall back to entry 0. The stored name is copied to the static
+            // SelTagName.
             set
             {
                 int intIndex = -1;
@@ -1137,7 +1137,8 @@ namespace ScreenInformation
                 }
                 else
                     this._wwPropTagAddress = WordWizardList.TagAddress.GetValue(intIndex).ToString();
-                this._wwPropTagName = value;
+                if (intIndex != -1)
+                    this._wwPropTagName = value;
                 SelTagName = this._wwPropTagName;
             }
         }
