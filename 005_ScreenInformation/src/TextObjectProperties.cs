@@ -844,13 +844,13 @@ namespace ScreenInformation
                 _toPropProps[ifn] = TypeDescriptor.CreateProperty(this.GetType(), _toPropGlobalizedProps[ifn],
                     new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
             }
-            // With IEC ladder support, ColorSelect controls IECColorAnimation, and the ordinary
-            // ColorAnimation entry is always hidden. Without it, the roles are swapped and
-            // IECColorAnimation is always hidden.
+            // With IEC ladder support, IECColorSelect controls IECColorAnimation, and the ordinary
+            // ColorAnimation entry is always hidden. Without it, ColorSelect controls
+            // ColorAnimation and IECColorAnimation is always hidden.
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 //ColorAnimation
-                if (ColorSelect == List._listOfBoolValues[0])
+                if (IECColorSelect == List._listOfBoolValues[0])
                 {
                     ifn = GetShowHideIndex("IECColorAnimation");
 
