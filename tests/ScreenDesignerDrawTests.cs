@@ -545,5 +545,23 @@ namespace Tests
                 else groups["IsProductIsTextAndGraphicsBased"] = before;
             }
         }
+
+        // Issue 156: in Ranges with 0-100 and 101-200, a high limit of 300 typed for the first range (it would span the
+        // second) is refused with its warning, and the ranges stay as they were.
+        [Fact]
+        public void AHighLimitPastTheNextRangesLowLimitIsRefused()
+        {
+            using (var dlg = new RegisterTextRange { RangeList = new System.Collections.ArrayList { new CommonConstants.Range { iLowLimit = 0, iHighLimit = 100 } }, TextList = new System.Collections.ArrayList { "On" }, TagIndexType = 2 })
+            {
+                DialogDriver.Show(dlg);
+                DialogDriver.Run(dlg, "btnRegTextRange_Add_Click");
+                var cells = DialogDriver.Get<DataGridView>(dlg, "dGridViewRegTextRange");
+                var shown = Answered(delegate { cells.CurrentCell = cells[1, 0]; cells.BeginEdit(true); cells.EditingControl.Text = "300"; });
+                shown.AddRange(DialogDriver.Run(dlg, "btnRegTextRange_Close_Click"));
+
+                Assert.Equal(new[] { "Warning: The high limit must be smaller than the low limit of the next range." }, shown);
+                Assert.Equal("0-100,101-200", string.Join(",", dlg.RangeList.Cast<CommonConstants.Range>().Select(r => r.iLowLimit + "-" + r.iHighLimit)));
+            }
+        }
     }
 }
