@@ -611,14 +611,13 @@ namespace Ixravik
                                     }
 
                                 }
+                                // The writer is closed before the report is shown, so the report
+                                // has all its lines.
+                                _addTagAutoAddTagErrWr.Close();
                                 if (cbxAddTag_ShowErrorReport.Checked)
                                 {
                                     FileOpen(_addTagResources.GetString("strFileName"));
                                 }
-                                // This closes the writer even when the report was shown. FileOpen
-                                // runs before Close, so it may see the file before the final
-                                // buffered lines are written.
-                                _addTagAutoAddTagErrWr.Close();
 
                             }
                             else
@@ -1319,11 +1318,11 @@ namespace Ixravik
                                     }
 
                                 }
+                                _addTagAutoAddTagErrWr.Close();
                                 if(cbxAddTag_ShowErrorReport.Checked)
                                 {
                                     FileOpen(_addTagResources.GetString("strFileName"));
                                 }
-                                _addTagAutoAddTagErrWr.Close();
                                 
                             }
                         }
