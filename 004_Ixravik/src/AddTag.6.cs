@@ -962,8 +962,7 @@ namespace Ixravik
 
                                                         // On special Siemens two-part registers, the two
                                                         // parts are stored separately. Otherwise the limits
-                                                        // are joined into one number, and the second part
-                                                        // becomes the tag value.
+                                                        // and the tag value are each joined into one number.
                                                         strGentrateTagadd = GenerateTagAdderessSeimensSpecialTags(Prefix, str1, str2, strMin.Length, strMin2.Length);
                                                         _addTagTagStructure._TagAddress = strGentrateTagadd;
                                                         if (_addTagNoofParts == 2)
@@ -979,7 +978,7 @@ namespace Ixravik
                                                         {
                                                             _addTagTagStructure._RegMinRange = Convert.ToInt32(strMin + strMin2);
                                                             _addTagTagStructure._RegMaxRange = Convert.ToInt32(strRegMaxValue + strMax2);
-                                                            _addTagTagStructure._TagValue = str2;                                                            
+                                                            _addTagTagStructure._TagValue = Convert.ToInt32(str1.ToString().PadLeft(strMin.Length, '0') + str2.ToString().PadLeft(strMin2.Length, '0'));
                                                         }
                                                         if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
                                                         {
@@ -1099,10 +1098,9 @@ namespace Ixravik
                                                 else
                                                 {
 
-                                                    // The range test uses the word number only. The
-                                                    // second part of a two-part address is not bounded
-                                                    // here.
-                                                    if (Convert.ToInt32(str1) < (Convert.ToInt32(strRegMaxValue) + 1))
+                                                    // The range test bounds the word number and, for a
+                                                    // two-part address, the second part.
+                                                    if (Convert.ToInt32(str1) < (Convert.ToInt32(strRegMaxValue) + 1) && (_addTagNoofParts != 2 || str2 < (Convert.ToInt32(strMax2) + 1)))
                                                     {
                                                         strTagValue = "";
                                                         int iCount = 0;
@@ -1311,6 +1309,8 @@ namespace Ixravik
                                             {
                                                 if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
                                                     str1 = str1 + 2;
+                                                else if (_addTagNoofParts > 1)
+                                                    str2 = str2 + 1;
                                                 else
                                                     str1 = str1 + 1;
                                             }
