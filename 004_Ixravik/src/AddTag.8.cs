@@ -524,8 +524,8 @@ namespace Ixravik
         /// <summary>
         /// Splits the space left after prefix and suffix in half for the first number. The second
         /// number is then padded to fill the rest. The first number is read from
-        /// _addTagTagStructure._TagValue. The width of the second part is based on _TagValue2's
-        /// digit count, while the digits appended are pTagValue2.
+        /// _addTagTagStructure._TagValue. The width of the second part is based on the digit count
+        /// of pTagValue2, the digits appended.
         /// </summary>
         private string GenrateTagAddAllen(string pstrPrefix, int pTagValue, int pTagValue2, string pstrTagAddLength, string pstrSuffix)
         {
@@ -550,9 +550,9 @@ namespace Ixravik
             strPrefix = strPrefix + stgTagValue;
 
             int iTagAddress2 = strPrefix.Length;
-            // Continuing the example: with a 2-digit _TagValue2 and pTagValue2 = 10, 7-4-0-2 = 1
-            // zero is added, giving "N00510".
-            string striToTotalLength = System.Convert.ToString(iTagLength - iTagAddress2 - iSuffixLenght - iTagSecondTagValue);
+            // Continuing the example: with pTagValue2 = 10, 7-4-0-2 = 1 zero is added, giving
+            // "N00510".
+            string striToTotalLength = System.Convert.ToString(iTagLength - iTagAddress2 - iSuffixLenght - iTagValueSecond.ToString().Length);
             for (int intLoopCnt1 = 0; intLoopCnt1 < System.Convert.ToInt32(striToTotalLength); intLoopCnt1++)
             {
                 strPrefix = strPrefix + 0;
