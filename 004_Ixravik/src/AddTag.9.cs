@@ -426,9 +426,9 @@ namespace Ixravik
                         _addTagTagStructure._RegMinRange = Convert.ToInt32(this._addTagstrMinValue + this._addTagsstrMinValue2);
                         _addTagTagStructure._RegMaxRange = Convert.ToInt32(this._addTagstrMaxValue + this._addTagsstrMaxValue2);
 
-                        // The second part is passed straight from the spinner because _TagValue
-                        // already holds the joined number.
-                        if (IsValidTagAdderess(_addTagTagStructure._TagValue, Convert.ToInt32(this.nudAddTag_RegisterRange2.Value), true, _addTagTagStructure._NoOfBytes,
+                        // Both parts come straight from the spinners: _TagValue holds the joined
+                        // number, and the last-register test compares each part with its maximum.
+                        if (IsValidTagAdderess(Convert.ToInt32(this.nudAddTag_RegisterRange.Value), Convert.ToInt32(this.nudAddTag_RegisterRange2.Value), true, _addTagTagStructure._NoOfBytes,
                             _addTagstrMaxValue != "" ? Convert.ToInt32(_addTagstrMaxValue) : _addTagTagStructure._RegMaxRange,
                             _addTagsstrMaxValue2 != "" ? Convert.ToInt32(_addTagsstrMaxValue2) : _addTagTagStructure._RegMaxRange2) == false)
                         {
