@@ -615,7 +615,7 @@ namespace Ixravik
                 }
                 else
                 {
-                    this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + formatedAddress;
+                    this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + formatedAddress + this._addTagSuffix;
                 }
             }
             else
