@@ -340,10 +340,9 @@ namespace Ixravik
                                 // tag value above is always decimal.
                                 if (_addTagPart1Type == "H")
                                 {
-                                    for (int iRepeatCount = 0; iRepeatCount < _addTagPart1Length - iAddress.ToString().Length; iRepeatCount++) strDummy = strDummy + "0";
-                                    // Padding counts decimal digits but appends hex digits. With a
-                                    // part length of 4 and address 255, one zero is added before
-                                    // "FF", giving "0FF".
+                                    for (int iRepeatCount = 0; iRepeatCount < _addTagPart1Length - Microsoft.VisualBasic.Conversion.Hex(iAddress).Length; iRepeatCount++) strDummy = strDummy + "0";
+                                    // Padding counts hex digits. With a part length of 4 and
+                                    // address 255, two zeros are added before "FF", giving "00FF".
                                     strDummy = strDummy + Microsoft.VisualBasic.Conversion.Hex(iAddress);
                                 }
                                 else
@@ -357,7 +356,7 @@ namespace Ixravik
                                 {
                                     if (_addTagPart2Type == "H")
                                     {
-                                        for (int iRepeatCount = 0; iRepeatCount < _addTagPart2Length - I2Address.ToString().Length; iRepeatCount++) strDummy = strDummy + "0";
+                                        for (int iRepeatCount = 0; iRepeatCount < _addTagPart2Length - Microsoft.VisualBasic.Conversion.Hex(I2Address).Length; iRepeatCount++) strDummy = strDummy + "0";
                                         strDummy = strDummy + Microsoft.VisualBasic.Conversion.Hex(I2Address);
                                     }
                                     else
@@ -531,11 +530,11 @@ namespace Ixravik
                 }
             }
             // The report is only shown on request. The writer is closed in either case.
+            _addTagAutoAddTagErrWr.Close();
             if(cbxAddTag_ShowErrorReport.Checked)
             {
                 FileOpen(_addTagResources.GetString("strFileName"));
             }
-            _addTagAutoAddTagErrWr.Close();
             drDataRows = null;
         }
         #endregion
