@@ -318,8 +318,8 @@ namespace Ixravik
                         else
                         {
                             // Addresses are added while they do not exceed the register's maximum,
-                            // inclusive.
-                            if (iAddress < Convert.ToInt32(strRegMaxValue) + 1)
+                            // inclusive, nor a two-part register's second maximum.
+                            if (iAddress < Convert.ToInt32(strRegMaxValue) + 1 && (_addTagNoofParts != 2 || I2Address < Convert.ToInt32(strrMaxValue) + 1))
                             {
                                 string strDummy = "";
                                 // Pads to the width of the maximum value, so a maximum of "9999"
@@ -525,7 +525,10 @@ namespace Ixravik
                         WriteAutoTagErrorWaring(strGenrateName, strGentrateTagadd, strRegMaxValue, AddTagAutoAddTagErrorWarning.TAG_ADDERESS_NOTVALID);
                         // Invalid addresses are stepped past, even for bit tags, so the loop keeps
                         // going instead of stopping.
-                        iAddress++;
+                        if (_addTagNoofParts > 1)
+                            I2Address++;
+                        else
+                            iAddress++;
                     }
                 }
             }
