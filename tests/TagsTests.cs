@@ -735,5 +735,22 @@ namespace Tests
                 Assert.Contains("1 tags imported", Assert.Single(import()));
             }
         }
+
+        // Add system tag of an IEC project with the name left empty, OK: the dialog asks for a name and adds no tag.
+        [Fact]
+        public void AnIecSystemTagWithNoNameIsAskedForOne()
+        {
+            using (var main = NewMain(7648, true))
+            {
+                var msgs = Item(main, "Tags>Add system tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbSTDataType").SelectedItem = "DINT";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "";
+                    Click(f, "btnAddTag_Ok_Click");
+                });
+                Assert.Contains("Enter a tag name.", Assert.Single(msgs));
+                Assert.Empty(Tags());
+            }
+        }
     }
 }
