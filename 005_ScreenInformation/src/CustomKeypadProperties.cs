@@ -297,10 +297,9 @@ namespace ScreenInformation
 
             // When KeySelect is false, both task properties are hidden, whatever type is chosen.
             // This step must stay after the type branch, or it would be overwritten.
-            Index = GetShowHideIndex("KeySelect");
-            // Convert.ToBoolean works on the bool KeySelect. It would throw if the descriptor
-            // returned text that could not be parsed.
-            if (Convert.ToBoolean(_customKeypadPropGlobalizedProps[Index].GetValue(this)) == false)
+            // KeySelect is read from the property itself: it is not browsable, so the grid's
+            // list of browsable properties holds no descriptor for it.
+            if (KeySelect == false)
             { 
                 Index = GetShowHideIndex("KeypadKeyAsciiTask");
                 _customKeypadPropProps[Index] = TypeDescriptor.CreateProperty(GetType(), _customKeypadPropGlobalizedProps[Index], new BrowsableAttribute(false),
