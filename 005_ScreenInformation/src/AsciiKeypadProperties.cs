@@ -601,7 +601,7 @@ namespace ScreenInformation
         }
 
         [Editor(typeof(KeypadLabelBGColorEditor), typeof(UITypeEditor)), Category("Ascii Keypad Properties"),
-         GlobalizedCategoryDescriptor("dscLabelBackColor"), Browsable(false)]
+         GlobalizedCategoryDescriptor("dscLabelBackColor"), Browsable(true)]
         public string LabelBackColor
         {
             get
