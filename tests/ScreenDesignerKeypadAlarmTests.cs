@@ -435,5 +435,20 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 156: a keypad's label colour and title rows, hidden while its label is switched off, show in its grid
+        // again when the label is switched back on (on a unit outside the 4030MT group).
+        [Fact]
+        public void AKeypadsLabelRowsShowAgainWhenItsLabelIsSwitchedBackOn()
+        {
+            DialogDriver.InProgramFolder();
+            var p = new KeypadProperties();
+            System.Func<string[]> shown = () => System.ComponentModel.TypeDescriptor.GetProperties(p).Cast<System.ComponentModel.PropertyDescriptor>()
+                .Where(d => d.IsBrowsable && new[] { "LabelTextColor", "TitleBarColor", "TitleText", "TitleFont" }.Contains(d.Name)).Select(d => d.Name).ToArray();
+            p.LabelCheck = "No";
+            Assert.Empty(shown());
+            p.LabelCheck = "Yes";
+            Assert.Equal(4, shown().Length);
+        }
     }
 }
