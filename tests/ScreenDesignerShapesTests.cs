@@ -1551,5 +1551,26 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 156: a Transfer Recipe's tag B name list (its TagBPrizm editor's) holds the tags its tag B addresses
+        // offer, here the writeable RegB, not the names an earlier list held.
+        [Fact]
+        public void ATransferRecipesTagBNamesAreThoseOfItsTagBAddresses()
+        {
+            DialogDriver.NoProjectTags();
+            RecipeButtonProperties.RegTagBNamesList = new System.Collections.ArrayList();
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0002", _TagName = "RegB", _NoOfBytes = 2, _TagType = 1, _ReadWrite = 48 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "tsbSelector_Click");
+                DialogDriver.Run(form, "msmiTransferRecipe_Click");
+                Drag(form, 40, 100);
+                Assert.IsType<RecipeButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                Assert.Contains("RegB", RecipeButtonList.TagNameB);
+                Assert.Equal(RecipeButtonList.TagNameB, RecipeButtonProperties.RegTagBNamesList.Cast<string>());
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
