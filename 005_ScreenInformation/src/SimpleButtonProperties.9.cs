@@ -752,8 +752,7 @@ namespace ScreenInformation
             {
                 return _sbFbTagName;
             }
-            // For an unknown name, address and name first fall back to entry 0. The name is then
-            // overwritten with the value passed in, so the stored name may not be in the list.
+            // For an unknown name, address and name fall back to entry 0, so the two stay paired.
             set
             {
                 int iTagAddressIndex = -1;
@@ -776,9 +775,10 @@ namespace ScreenInformation
                     _sbFbTagName = BitButtonList.TagName.GetValue(0).ToString();
                 }
                 else
+                {
                     _sbFbTagAddr = BitButtonList.TagAddress.GetValue(iTagAddressIndex).ToString();
-
-                _sbFbTagName = value;
+                    _sbFbTagName = value;
+                }
                 SelFBTagName = _sbFbTagName;
             }
         }
