@@ -12,8 +12,8 @@ namespace ScreenInformation {
     public class BitButtonPropLabelTextPatternEditor : UITypeEditor {
 
         /// <summary>
-        /// Shared across instances, so the preview reflects the last pick from any label pattern
-        /// property.
+        /// Shared across instances; it holds the last pick from any label pattern property and
+        /// seeds the picker.
         /// </summary>
         static object objBrushValue = 0;
 
@@ -28,6 +28,7 @@ namespace ScreenInformation {
         }
 
         public override void PaintValue(PaintValueEventArgs e) {
+            object objBrushValue = e.Value;
             Rectangle R = e.Bounds;
             e.Graphics.DrawRectangle(Pens.Transparent, R);
 
