@@ -323,8 +323,6 @@ namespace ScreenInformation
                 // The property receives the dialog's code, which the chain below turns into the
                 // list index.
                 value = objDlgBox.SelectedPattern;
-                // The shared preview keeps the raw dialog code, not the index.
-                objBrushValue = objDlgBox.SelectedPattern;
 
                 // Code 0 becomes the string "0". The separate chain that follows leaves it alone
                 // because 0 matches none of its codes.
@@ -339,6 +337,7 @@ namespace ScreenInformation
                 else if (Convert.ToInt32(value) == 25) value = "5";
                 else if (Convert.ToInt32(value) == 24) value = "6";
                 else if (Convert.ToInt32(value) == 48) value = "7";
+                objBrushValue = value;
             }
             return value;
         }
@@ -735,8 +734,6 @@ namespace ScreenInformation
 
                 // Dialog code that is translated into the list index below.
                 value = objDlgBox.SelectedPattern;
-                // The preview keeps the raw dialog code.
-                objBrushValue = objDlgBox.SelectedPattern;
 
                 // Code 0 becomes "0" and is not touched by the next chain.
                 if (Convert.ToInt32(value) == 0) value = "0";
@@ -750,6 +747,7 @@ namespace ScreenInformation
                 else if (Convert.ToInt32(value) == 25) value = "5";
                 else if (Convert.ToInt32(value) == 24) value = "6";
                 else if (Convert.ToInt32(value) == 48) value = "7";
+                objBrushValue = value;
             }
             return value;
         }
@@ -1137,8 +1135,6 @@ namespace ScreenInformation
                 windowFormEditorService.ShowDialog(objDlgBox);
 
                 value = objDlgBox.SelectedPattern;
-                // The preview stores the raw dialog code.
-                objBrushValue = objDlgBox.SelectedPattern;
 
                 // Maps codes to index strings, for example 48 to "7". Here code 0 has no "0" step
                 // before this chain, so it is returned as the dialog's own object rather than as a
@@ -1150,6 +1146,7 @@ namespace ScreenInformation
                 else if (Convert.ToInt32(value) == 25) value = "5";
                 else if (Convert.ToInt32(value) == 24) value = "6";
                 else if (Convert.ToInt32(value) == 48) value = "7";
+                objBrushValue = value;
             }
             return value;
         }
