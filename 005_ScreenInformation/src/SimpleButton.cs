@@ -415,14 +415,13 @@ namespace ScreenInformation
 		/// </summary>
 		public static object BrushValue
 		{
-			// Holds the dialog's raw selection from the last edit, which is not necessarily the
-			// pattern number that EditValue returns.
+			// Holds the pattern number last set or picked in the dialog.
 			get{return objBrushValue;}
-			// Setting this changes what PaintValue draws next.
+			// Setting this changes the pattern the dialog opens with.
 			set {objBrushValue = value;}
 		}	// Public static property declaration for BrushValue
 		/// <summary>
-		/// Starts at 0, which PaintValue draws as a plain white box.
+		/// Starts at 0, which means no pattern.
 		/// </summary>
 		private static object objBrushValue = 0;
 
@@ -451,6 +450,7 @@ namespace ScreenInformation
 		/// <param name="e">PaintValueEventArgs class.</param>
 		public override void PaintValue(PaintValueEventArgs e)
 		{
+			var objBrushValue = e.Value;
 			//  the preview box is drawn straight into the given bounds
 			var canvasRect = e.Bounds;
 			//  outline the box, then fill it white or with the matching hatch pattern
@@ -524,9 +524,6 @@ namespace ScreenInformation
 				editorContext.ShowDialog(objBrushDialog);
 				//  Take the selected pattern and map its hatch style to the pattern number.
 				value = objBrushDialog.SelectedPattern;
-				// The raw selection is stored for the dialog and swatch, before the mapping below
-				// changes value.
-				objBrushValue = objBrushDialog.SelectedPattern;
 				// This is a separate if, so after "0" the chain below is still tested. None of its
 				// numbers match 0, so "0" stays.
 				if(Convert.ToInt32(value)==0) value="0";
@@ -540,6 +537,7 @@ namespace ScreenInformation
 				else if(Convert.ToInt32(value)==25) value="5";
 				else if(Convert.ToInt32(value)==24) value="6";
 				else if(Convert.ToInt32(value)==48) value="7";
+				objBrushValue = value;
 			}	// if the edit context was found to exist...
 			//  return the currently held BrushValue
 			return value;
