@@ -404,10 +404,6 @@ namespace ScreenInformation
 
 
 
-                // Keeps the raw dialog value, not the translated code, so PaintValue later reads a
-                // HatchStyle number through the code table.
-                objBrushValue = pttnDlg.SelectedPattern;
-
                 // A dialog value with no entry in the table below is returned unchanged.
                 if (Convert.ToInt32(value) == 0) value = "0";
 
@@ -418,6 +414,7 @@ namespace ScreenInformation
                 else if (Convert.ToInt32(value) == 25) value = "5";
                 else if (Convert.ToInt32(value) == 24) value = "6";
                 else if (Convert.ToInt32(value) == 48) value = "7";
+                objBrushValue = value;
 
 
             }
