@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -67,6 +68,22 @@ namespace Tests
 
             Assert.Equal(last.ToString(), value);
             Assert.Equal(Palette(last).ToArgb(), ScreenBGColorEditor.ColorEditorColor.ToArgb());
+        }
+
+        [Fact]
+        public void ClosingTheBitmapColourEditorKeepsAFileNamedLikeItsPreview()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "bmp_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string picture = Path.Combine(dir, "logo.bmp"), other = Path.Combine(dir, "logo_01.bmp");
+            using (var bmp = new Bitmap(4, 4)) { bmp.Save(picture); bmp.Save(other); }
+            ColorChangeEditor.Color_C = picture;
+
+            object value = new ColorChangeEditor().EditValue(null, new EditorService { User = dlg => dlg.Close() }, picture);
+
+            Assert.Equal(picture, value);
+            Assert.True(File.Exists(other));
+            Directory.Delete(dir, true);
         }
     }
 }
