@@ -85,5 +85,20 @@ namespace Tests
             Assert.True(File.Exists(other));
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void APictureInAFolderOfItsOwnNameComesBackFromTheBitmapColourEditor()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "logo" + Guid.NewGuid().ToString("N"));
+            string picture = Path.Combine(dir, Path.GetFileName(dir) + ".bmp");
+            Directory.CreateDirectory(dir);
+            using (var bmp = new Bitmap(4, 4)) bmp.Save(picture);
+            ColorChangeEditor.Color_C = picture;
+
+            object value = new ColorChangeEditor().EditValue(null, new EditorService { User = dlg => dlg.Close() }, picture);
+
+            Assert.Equal(picture, value);
+            Directory.Delete(dir, true);
+        }
     }
 }
