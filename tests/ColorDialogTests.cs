@@ -100,5 +100,21 @@ namespace Tests
             Assert.Equal(picture, value);
             Directory.Delete(dir, true);
         }
+
+        // The swatch beside a colour property shows the colour, whether the grid paints it at its origin or offset.
+        [Fact]
+        public void ThePaintedSwatchShowsTheColour()
+        {
+            Color white = Palette(CommonConstants.ProductDataInfo.ColorArray.GetLength(0) - 1);
+            RectangularFillColorEditor.ColorEditorColor = white;
+            foreach (var bounds in new[] { new System.Drawing.Rectangle(0, 0, 20, 14), new System.Drawing.Rectangle(30, 2, 20, 14) })
+                using (var canvas = new Bitmap(60, 20))
+                using (var g = Graphics.FromImage(canvas))
+                {
+                    g.Clear(Color.Black);
+                    new RectangularFillColorEditor().PaintValue(new System.Drawing.Design.PaintValueEventArgs(null, "0", g, bounds));
+                    Assert.Equal(bounds + " " + white.ToArgb(), bounds + " " + canvas.GetPixel(bounds.X + 1, bounds.Y + 1).ToArgb());
+                }
+        }
     }
 }
