@@ -31,15 +31,13 @@ namespace ScreenInformation {
             var bmColorBitMap = new Bitmap(R.Width, R.Height);
 
             int i;
-            // Only pixels inside X..Width by Y..Height are coloured. The rest stay transparent.
-            for (i = e.Bounds.X; i < e.Bounds.Width; i++) {
+            for (i = 0; i < e.Bounds.Width; i++) {
                 int j;
-                for (j = e.Bounds.Y; j < e.Bounds.Height; j++) {
+                for (j = 0; j < e.Bounds.Height; j++) {
                     bmColorBitMap.SetPixel(i, j, objCurrColor);
                 }
             }
 
-            bmColorBitMap.MakeTransparent();
             e.Graphics.DrawImage(bmColorBitMap, R);
         }
 
