@@ -1111,16 +1111,11 @@ namespace ScreenInformation
         {
             Rectangle r = e.Bounds;
             Bitmap bmp = new Bitmap(r.Width, r.Height);
-            // The loops start at the bounds offset but stop at the width and height, and the
-            // bitmap is sized to the width and height.
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     bmp.SetPixel(x, y, objCurrColor);
             }
-            // MakeTransparent with no argument uses the bitmap's own colour, so the swatch is
-            // built in a bitmap first and then drawn into the grid cell.
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, r);
         }
 
