@@ -42,14 +42,13 @@ namespace ScreenInformation
         {
             Rectangle bound = e.Bounds;
             Bitmap bitmap1 = new Bitmap(bound.Width, bound.Height);
-            for(int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)
+            for(int i1 = 0; i1 < e.Bounds.Width; i1++)
             {
-                for(int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+                for(int i2 = 0; i2 < e.Bounds.Height; i2++)
                 {
                     bitmap1.SetPixel(i1, i2, objCurrColor);
                 }
             }
-            bitmap1.MakeTransparent();
             e.Graphics.DrawImage(bitmap1, bound);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
@@ -107,14 +106,13 @@ namespace ScreenInformation
         {
             Rectangle bound = e.Bounds;
             Bitmap bitmap1 = new Bitmap(bound.Width, bound.Height);
-            for(int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)
+            for(int i1 = 0; i1 < e.Bounds.Width; i1++)
             {
-                for(int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+                for(int i2 = 0; i2 < e.Bounds.Height; i2++)
                 {
                     bitmap1.SetPixel(i1, i2, objCurrColor);
                 }
             }
-            bitmap1.MakeTransparent();
             e.Graphics.DrawImage(bitmap1, bound);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
