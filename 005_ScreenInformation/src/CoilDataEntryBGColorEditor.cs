@@ -46,15 +46,9 @@ namespace ScreenInformation
         {
             Rectangle recColor = e.Bounds;
             Bitmap bmp = new Bitmap(recColor.Width, recColor.Height);
-            // The loops run from Bounds.X and Bounds.Y up to Width and Height, using bitmap
-            // coordinates that start at zero; pixels are set only where the index lies below the
-            // bitmap size.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmp.SetPixel(i, j, objCurrColor);
-            // MakeTransparent with no argument takes its transparent colour from the bitmap
-            // itself, so an unset or matching pixel shows the grid background.
-            bmp.MakeTransparent();
 
             e.Graphics.DrawImage(bmp, recColor);
         }
