@@ -65,18 +65,15 @@ using Rectangle = System.Drawing.Rectangle;
             Rectangle rect = e.Bounds;
             Bitmap bm = new Bitmap(rect.Width, rect.Height);
             int x, y;
-            for (x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (x = 0; x < e.Bounds.Width; x++)
             {
-                for (y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (y = 0; y < e.Bounds.Height; y++)
                 {
                     // Every pixel takes the shared static colour, not anything derived from
                     // e.Value.
                     bm.SetPixel(x, y, objCurrColor);
                 }
             }
-            // Calling MakeTransparent with no argument turns pixels of the bitmap's transparency
-            // colour clear before the bitmap is drawn.
-            bm.MakeTransparent();
             e.Graphics.DrawImage(bm, rect);
         }
 
@@ -196,15 +193,14 @@ using Rectangle = System.Drawing.Rectangle;
             int x, y;
             // The loops fill the bitmap with the shared background colour, whatever the value
             // being painted.
-            for (x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (x = 0; x < e.Bounds.Width; x++)
             {
-                for (y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (y = 0; y < e.Bounds.Height; y++)
                 {
                     bm.SetPixel(x, y, objCurrColor);
                 }
             }
 
-            bm.MakeTransparent();
             // Draws the specified Image at the specified location and with the specified size.
             e.Graphics.DrawImage(bm, rect);
         }
