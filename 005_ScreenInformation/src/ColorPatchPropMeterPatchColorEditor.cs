@@ -38,15 +38,13 @@ namespace ScreenInformation
         {
             Rectangle rectangle = e.Bounds;
             Bitmap bitmap = new Bitmap(rectangle.Width, rectangle.Height);
-            // Filling starts at the bounds offset and stops at the width and height.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                 {
                     bitmap.SetPixel(i, j, ColorPatchPropMeterPatchColorEditor.objCurrColor );
                 }
             }
-            bitmap.MakeTransparent();
             e.Graphics.DrawImage(bitmap, rectangle);
 
         }
