@@ -38,16 +38,11 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
-            // Iteration runs from Bounds.X to Bounds.Width and from Bounds.Y to Bounds.Height, so
-            // an offset origin shrinks the filled area while indexes still start at zero.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmp.SetPixel(i, j, objCurrColor);
             }
-            // With no argument, the colour of one pixel becomes transparent; since all pixels
-            // share objCurrColor, the whole swatch can vanish.
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
 
         }
