@@ -36,12 +36,11 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     bmp.SetPixel(x, y, objCurrColor);
             }
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
         }
 
