@@ -45,16 +45,11 @@ namespace ScreenInformation
             Rectangle r = e.Bounds;
             Bitmap bitmap = new Bitmap(r.Width, r.Height);
 
-            // The loops run from Bounds.X and Bounds.Y up to Width and Height, so a non-zero
-            // origin leaves the left and top strips unfilled.
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bitmap.SetPixel(i, j, objCurrColor);
             }
-            // MakeTransparent with no argument keys on the lower-left pixel colour, so pixels of
-            // that colour draw transparent.
-            bitmap.MakeTransparent();
             e.Graphics.DrawImage(bitmap, r);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
