@@ -39,17 +39,13 @@ namespace ScreenInformation
         {
             Rectangle rectangle1 = e.Bounds;
             Bitmap bitmap1 = new Bitmap(rectangle1.Width, rectangle1.Height);
-            // Loops start at the bounds' X and Y but stop at Width and Height, so only pixels
-            // inside both ranges get the color.
-            for (int i = e.Bounds.X; i < (e.Bounds.Width); i++)
+            for (int i = 0; i < (e.Bounds.Width); i++)
             {
-                for (int index1 = e.Bounds.Y; index1 < (e.Bounds.Height); index1++)
+                for (int index1 = 0; index1 < (e.Bounds.Height); index1++)
                 {
                     bitmap1.SetPixel(i, index1, objCurrColor);
                 }
             }
-            // Turns the bitmap's lower-left pixel color transparent wherever it occurs.
-            bitmap1.MakeTransparent();
             e.Graphics.DrawImage(bitmap1, rectangle1);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
