@@ -37,16 +37,13 @@ namespace ScreenInformation
         {
             Rectangle rectangle1 = e.Bounds;
             Bitmap bitmap1 = new Bitmap(rectangle1.Width, rectangle1.Height);
-            // Pixels are filled only where the index is at least the bounds' X or Y and below
-            // Width or Height.
-            for (int i = e.Bounds.X; i < (e.Bounds.Width); i++)
+            for (int i = 0; i < (e.Bounds.Width); i++)
             {
-                for (int index1 = e.Bounds.Y; index1 < (e.Bounds.Height); index1++)
+                for (int index1 = 0; index1 < (e.Bounds.Height); index1++)
                 {
                     bitmap1.SetPixel(i, index1, objCurrColor);
                 }
             }
-            bitmap1.MakeTransparent();
             e.Graphics.DrawImage(bitmap1, rectangle1);
         }
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
