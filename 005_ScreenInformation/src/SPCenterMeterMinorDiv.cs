@@ -138,14 +138,11 @@ namespace ScreenInformation
         {
             Rectangle objBounds = e.Bounds;
             System.Drawing.Bitmap objBitmap = new System.Drawing.Bitmap(objBounds.Width, objBounds.Height);
-            for (int horizLoop = e.Bounds.X; horizLoop < e.Bounds.Width; horizLoop++)
+            for (int horizLoop = 0; horizLoop < e.Bounds.Width; horizLoop++)
             {
-                for (int vertLoop = e.Bounds.Y; vertLoop < e.Bounds.Height; vertLoop++)
+                for (int vertLoop = 0; vertLoop < e.Bounds.Height; vertLoop++)
                     objBitmap .SetPixel(horizLoop, vertLoop,objCurrColor);
             }
-            // MakeTransparent with no argument treats the bitmap's lower-left pixel colour as
-            // transparent.
-            objBitmap.MakeTransparent();
             e.Graphics.DrawImage(objBitmap, objBounds);
         }
 
