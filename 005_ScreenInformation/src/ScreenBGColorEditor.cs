@@ -57,19 +57,13 @@ namespace ScreenInformation
 
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);			
 			
-			// The loops run from Bounds.X/Y up to Width/Height, so when the bounds do not start at
-			// 0 only part of the bitmap is filled.
-			for(int x = e.Bounds.X; x < e.Bounds.Width; x++) 
+			for(int x = 0; x < e.Bounds.Width; x++) 
 			{
-				for(int y = e.Bounds.Y; y< e.Bounds.Height; y++) 
+				for(int y = 0; y< e.Bounds.Height; y++) 
 				{					
 					bmp.SetPixel( x, y, objCurrColor );					
 				}		
 			}
-
-			// MakeTransparent with no argument makes the colour of the bottom-left pixel
-			// transparent.
-			bmp.MakeTransparent();
 
             e.Graphics.DrawImage(bmp, rect); 
         }
