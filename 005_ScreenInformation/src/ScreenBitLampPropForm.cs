@@ -63,11 +63,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -174,11 +172,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                         drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -396,11 +392,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -494,11 +488,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -591,11 +583,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -803,11 +793,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -900,11 +888,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -996,11 +982,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
