@@ -148,11 +148,10 @@ namespace ScreenInformation
             // The bitmap is the same size as the swatch area, so pixel positions are relative to
             // it.
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             // Draws the bitmap scaled into the swatch rectangle.
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
@@ -216,11 +215,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
@@ -277,11 +275,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
@@ -336,11 +333,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
@@ -396,11 +392,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
@@ -455,11 +450,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
@@ -514,11 +508,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
@@ -575,11 +568,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
@@ -635,11 +627,10 @@ namespace ScreenInformation
         {
             Rectangle rect = e.Bounds;
             Bitmap bmat = new Bitmap(rect.Width, rect.Height);
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+            for (int i = 0; i < e.Bounds.Width; i++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmat.SetPixel(i, j, objCurrColor);
 
-            bmat.MakeTransparent();
             e.Graphics.DrawImage(bmat, rect);   //Display Image
         }
 
