@@ -82,15 +82,12 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Writes the shared color, not e.Value, so every TextColor swatch in the grid
 				// shows the same last-picked color.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// The bitmap is scaled into the grid's bounds; a bitmap with the same size as the
 			// bounds draws one to one.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
@@ -214,14 +211,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Fills with the shared color; e.Value is not read.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws the bitmap scaled into the grid's bounds.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -338,14 +332,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Uses the shared color, so all pattern-color swatches look alike.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Copies the swatch into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -604,14 +595,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Writes the shared color; the painted value is not used.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Puts the swatch into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -728,14 +716,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Fills with the shared color, not e.Value.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws the swatch into the cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -851,14 +836,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Uses the shared color for every pixel written.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -975,14 +957,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Fills with the shared color.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Copies the swatch into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -1098,14 +1077,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Every pixel written uses the shared color.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws the swatch into the cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
