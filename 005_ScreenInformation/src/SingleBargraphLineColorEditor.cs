@@ -60,15 +60,10 @@ namespace ScreenInformation
 
             Bitmap tmp = new Bitmap(rec.Width, rec.Height);
             // Fills the swatch with the current static colour, not with the value being painted,
-            // so every row using this editor shows the last colour picked here. The loop runs from
-            // Bounds.X to Bounds.Width in bitmap coordinates, which start at zero.
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            // so every row using this editor shows the last colour picked here.
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     tmp.SetPixel(x, y, objCurrColor);
-            // MakeTransparent with no argument uses the bitmap's lower-left pixel as the key
-            // colour. Because the swatch is a single colour, the whole image is keyed out whenever
-            // that pixel was filled.
-            tmp.MakeTransparent();
             e.Graphics.DrawImage(tmp, rec);
         }
         #endregion
@@ -165,10 +160,9 @@ namespace ScreenInformation
             Bitmap tmp = new Bitmap(rec.Width, rec.Height);
             // Same swatch fill as the line colour editor. It draws the last colour picked in this
             // editor, whatever value is being painted.
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     tmp.SetPixel(x, y, objCurrColor);
-            tmp.MakeTransparent();
             e.Graphics.DrawImage(tmp, rec);
         }
         #endregion
@@ -264,10 +258,9 @@ namespace ScreenInformation
 
             Bitmap tmp = new Bitmap(rec.Width, rec.Height);
             // Same swatch fill as the line colour editor, drawing the shared last-picked colour.
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     tmp.SetPixel(x, y, objCurrColor);
-            tmp.MakeTransparent();
             e.Graphics.DrawImage(tmp, rec);
         }
         #endregion
