@@ -72,20 +72,15 @@ namespace ScreenInformation
             Bitmap objBMPImage = new Bitmap(objBoundRectangle.Width, objBoundRectangle.Height);
 
             // Drawing pixels.
-            for (int indexX = e.Bounds.X; indexX < (e.Bounds.Width); indexX++)
+            for (int indexX = 0; indexX < (e.Bounds.Width); indexX++)
             {
-                // The loops start at the bounds' X and Y but stop at Width and Height, and
-                // SetPixel uses those values directly as bitmap coordinates.
-                for (int indexY = e.Bounds.Y; indexY < (e.Bounds.Height); indexY++)
+                for (int indexY = 0; indexY < (e.Bounds.Height); indexY++)
                 {
                     // SetPixel is called once per pixel, so painting cost grows with the swatch
                     // area.
                     objBMPImage.SetPixel(indexX, indexY, objCurrColor);
                 }
             }
-
-            // Making the background transparent.
-            objBMPImage.MakeTransparent();
 
             // Paints the image.
             e.Graphics.DrawImage(objBMPImage, objBoundRectangle);
