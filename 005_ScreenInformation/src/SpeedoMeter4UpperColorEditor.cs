@@ -43,15 +43,12 @@ namespace ScreenInformation
         public override void PaintValue(System.Drawing.Design.PaintValueEventArgs e)
         {
             System.Drawing.Rectangle rctPaintEditor = e.Bounds;
-            // The swatch is filled pixel by pixel, then the default transparent colour is removed
-            // before drawing.
+            // The swatch is filled pixel by pixel before drawing.
             System.Drawing.Bitmap bmpPropertyPaintArea = new System.Drawing.Bitmap(rctPaintEditor.Width, rctPaintEditor.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     bmpPropertyPaintArea.SetPixel(x, y, objCurrColor);
-
-            bmpPropertyPaintArea.MakeTransparent();
 
             e.Graphics.DrawImage(bmpPropertyPaintArea, rctPaintEditor);
         }
