@@ -123,15 +123,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColor);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
@@ -205,15 +203,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColor);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
@@ -421,15 +417,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColor);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
@@ -498,15 +492,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColor);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
@@ -574,15 +566,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColor);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
@@ -650,15 +640,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColor);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
@@ -815,15 +803,13 @@ namespace ScreenInformation
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
             // Set the bitmap to a solid color
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                 {
                     bmp.SetPixel(x, y, objCurrColorFillLeftArc);
                 }
             }
-
-            bmp.MakeTransparent();
 
             // Draw the bitmap
             e.Graphics.DrawImage(bmp, rect);
@@ -890,15 +876,13 @@ namespace ScreenInformation
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
             // Set the bitmap to a solid color
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                 {
                     bmp.SetPixel(x, y, objCurrColorFillRightArc);
                 }
             }
-
-            bmp.MakeTransparent();
 
             // Draw the bitmap
             e.Graphics.DrawImage(bmp, rect);
@@ -966,15 +950,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColorLeftArc);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
@@ -1010,15 +992,13 @@ namespace ScreenInformation
                 Bitmap bmp = new Bitmap(rect.Width, rect.Height);
 
                 // Set the bitmap to a solid color
-                for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+                for (int x = 0; x < e.Bounds.Width; x++)
                 {
-                    for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                    for (int y = 0; y < e.Bounds.Height; y++)
                     {
                         bmp.SetPixel(x, y, objCurrColorRightArc);
                     }
                 }
-
-                bmp.MakeTransparent();
 
                 // Draw the bitmap
                 e.Graphics.DrawImage(bmp, rect);
