@@ -98,14 +98,13 @@ using Rectangle = System.Drawing.Rectangle;
 				Rectangle bounds = e.Bounds;
 				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
 
-				for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+				for (int i = 0; i < e.Bounds.Width; i++)
 				{
-					for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+					for (int j = 0; j < e.Bounds.Height; j++)
 					{
 						bmp.SetPixel(i, j, objCurrColor);
 					}
 				}
-				bmp.MakeTransparent();
 				e.Graphics.DrawImage(bmp, bounds);
 			}
 
@@ -169,14 +168,13 @@ using Rectangle = System.Drawing.Rectangle;
 				Rectangle bounds = e.Bounds;
 				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
 
-				for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+				for (int i = 0; i < e.Bounds.Width; i++)
 				{
-					for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+					for (int j = 0; j < e.Bounds.Height; j++)
 					{
 						bmp.SetPixel(i, j, objCurrColor);
 					}
 				}
-				bmp.MakeTransparent();
 				e.Graphics.DrawImage(bmp, bounds);
 			}
 
@@ -235,14 +233,13 @@ using Rectangle = System.Drawing.Rectangle;
 				Rectangle bounds = e.Bounds;
 				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
 
-				for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+				for (int i = 0; i < e.Bounds.Width; i++)
 				{
-					for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+					for (int j = 0; j < e.Bounds.Height; j++)
 					{
 						bmp.SetPixel(i, j, objCurrColor);
 					}
 				}
-				bmp.MakeTransparent();
 				e.Graphics.DrawImage(bmp, bounds);
 			}
 
@@ -301,14 +298,13 @@ using Rectangle = System.Drawing.Rectangle;
 				Rectangle bounds = e.Bounds;
 				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
 
-				for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+				for (int i = 0; i < e.Bounds.Width; i++)
 				{
-					for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+					for (int j = 0; j < e.Bounds.Height; j++)
 					{
 						bmp.SetPixel(i, j, objCurrColor);
 					}
 				}
-				bmp.MakeTransparent();
 				e.Graphics.DrawImage(bmp, bounds);
 			}
 
@@ -364,14 +360,13 @@ using Rectangle = System.Drawing.Rectangle;
 				Rectangle bounds = e.Bounds;
 				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
 
-				for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+				for (int i = 0; i < e.Bounds.Width; i++)
 				{
-					for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+					for (int j = 0; j < e.Bounds.Height; j++)
 					{
 						bmp.SetPixel(i, j, objCurrColor);
 					}
 				}
-				bmp.MakeTransparent();
 				e.Graphics.DrawImage(bmp, bounds);
 			}
 
@@ -428,14 +423,13 @@ using Rectangle = System.Drawing.Rectangle;
 				Rectangle bounds = e.Bounds;
 				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
 
-				for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+				for (int i = 0; i < e.Bounds.Width; i++)
 				{
-					for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+					for (int j = 0; j < e.Bounds.Height; j++)
 					{
 						bmp.SetPixel(i, j, objCurrColor);
 					}
 				}
-				bmp.MakeTransparent();
 				e.Graphics.DrawImage(bmp, bounds);
 			}
 
@@ -491,14 +485,13 @@ using Rectangle = System.Drawing.Rectangle;
 				Rectangle bounds = e.Bounds;
 				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
 
-				for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+				for (int i = 0; i < e.Bounds.Width; i++)
 				{
-					for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+					for (int j = 0; j < e.Bounds.Height; j++)
 					{
 						bmp.SetPixel(i, j, objCurrColor);
 					}
 				}
-				bmp.MakeTransparent();
 				e.Graphics.DrawImage(bmp, bounds);
 			}
 
