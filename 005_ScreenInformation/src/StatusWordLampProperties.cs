@@ -110,11 +110,10 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap b = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     b.SetPixel(x, y, objCurrColor);
 
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, rect);
         }
         public override System.Drawing.Design.UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
@@ -174,11 +173,10 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap b = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     b.SetPixel(x, y, objCurrColor);
 
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, rect);
         }
 
@@ -234,11 +232,10 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap b = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     b.SetPixel(x, y, objCurrColor);
 
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, rect);
         }
         public override System.Drawing.Design.UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
@@ -293,11 +290,10 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap b = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     b.SetPixel(x, y, objCurrColor);
 
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, rect);
         }
         public override System.Drawing.Design.UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
@@ -351,11 +347,10 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap b = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     b.SetPixel(x, y, objCurrColor);
 
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, rect);
         }
         public override System.Drawing.Design.UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
@@ -410,11 +405,10 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap b = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     b.SetPixel(x, y, objCurrColor);
 
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, rect);
         }
         public override System.Drawing.Design.UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
