@@ -31,15 +31,10 @@ public class TextObjectBGColorEditor : UITypeEditor {
     public override void PaintValue(PaintValueEventArgs e) {
       Rectangle rec = e.Bounds;
       Bitmap picture = new Bitmap(rec.Width, rec.Height);
-      // The loop runs from Bounds.X to Bounds.Width in bitmap coordinates, so a nonzero X or Y
-      // leaves the leading pixels unset.
-      for(int i=e.Bounds.X; i < e.Bounds.Width; i++) {
-        for(int j=e.Bounds.Y; j < e.Bounds.Height; j++)
+      for(int i=0; i < e.Bounds.Width; i++) {
+        for(int j=0; j < e.Bounds.Height; j++)
           picture.SetPixel(i, j, objCurrColor);
       }
-      // Makes the bitmap's default transparent colour see-through, so the swatch can show partly
-      // empty.
-      picture.MakeTransparent();
       e.Graphics.DrawImage((Image)picture,rec);
     }
 
