@@ -27,13 +27,10 @@ namespace ScreenInformation {
     public override void PaintValue(PaintValueEventArgs e) {
         Rectangle rec = e.Bounds;
         Bitmap picture = new Bitmap(rec.Width, rec.Height);
-        // The swatch loop starts at Bounds.X and Bounds.Y but stops at Width and Height, so any
-        // offset shrinks the filled area.
-        for(int i=e.Bounds.X; i < e.Bounds.Width; i++) {
-        for(int j=e.Bounds.Y; j < e.Bounds.Height; j++)
+        for(int i=0; i < e.Bounds.Width; i++) {
+        for(int j=0; j < e.Bounds.Height; j++)
           picture.SetPixel(i, j, objCurrColor);
       }
-      picture.MakeTransparent();
       e.Graphics.DrawImage((Image)picture,rec);
     }
 
