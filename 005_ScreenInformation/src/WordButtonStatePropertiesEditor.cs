@@ -63,19 +63,11 @@ namespace ScreenInformation
 			// into place.
 			Bitmap objBmpPaint = new Bitmap(objRect.Width, objRect.Height);			
 
-			// The loops start at Bounds.X and Bounds.Y but stop at Width and Height, so with a
-			// non-zero origin the bitmap is filled only from that offset to the far edge; with
-			// origin (0,0) every pixel is set.
-			for (int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)			
+			for (int i1 = 0; i1 < e.Bounds.Width; i1++)			
 			{				
-				for (int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+				for (int i2 = 0; i2 < e.Bounds.Height; i2++)
 					objBmpPaint.SetPixel(i1, i2, objCurrColor);
 			}			
-
-			// MakeTransparent with no argument treats the bitmap's lower-left pixel colour as
-			// transparent; since every filled pixel shares that colour, the whole swatch becomes
-			// see-through if that pixel was filled.
-			objBmpPaint.MakeTransparent();			
 
 			e.Graphics.DrawImage(objBmpPaint, objRect);		
 		}        
@@ -182,13 +174,11 @@ namespace ScreenInformation
 
 			Bitmap objBmpPaint = new Bitmap(objRect.Width, objRect.Height);
 
-			for (int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)
+			for (int i1 = 0; i1 < e.Bounds.Width; i1++)
 			{
-				for (int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+				for (int i2 = 0; i2 < e.Bounds.Height; i2++)
 					objBmpPaint.SetPixel(i1, i2, objCurrColor);
 			}
-
-			objBmpPaint.MakeTransparent();                        
 
 			e.Graphics.DrawImage(objBmpPaint, objRect);
 		}      
@@ -289,13 +279,11 @@ namespace ScreenInformation
 
 			Bitmap objBmpPaint = new Bitmap(objRect.Width, objRect.Height);
 
-			for (int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)			
+			for (int i1 = 0; i1 < e.Bounds.Width; i1++)			
 			{				
-				for (int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+				for (int i2 = 0; i2 < e.Bounds.Height; i2++)
 					objBmpPaint.SetPixel(i1, i2, objCurrColor);
 			}			
-
-			objBmpPaint.MakeTransparent();			
 
 			e.Graphics.DrawImage(objBmpPaint, objRect);
 		}      
@@ -394,13 +382,11 @@ namespace ScreenInformation
 
 			Bitmap objBmpPaint = new Bitmap(objRect.Width, objRect.Height);
 
-			for (int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)			
+			for (int i1 = 0; i1 < e.Bounds.Width; i1++)			
 			{				
-				for (int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+				for (int i2 = 0; i2 < e.Bounds.Height; i2++)
 					objBmpPaint.SetPixel(i1, i2, objCurrColor);
 			}			
-
-			objBmpPaint.MakeTransparent();            
 
 			e.Graphics.DrawImage(objBmpPaint, objRect);
 		}    
@@ -497,13 +483,11 @@ namespace ScreenInformation
 
 			Bitmap objBmpPaint = new Bitmap(objRect.Width, objRect.Height);
 
-			for (int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)			
+			for (int i1 = 0; i1 < e.Bounds.Width; i1++)			
 			{				
-				for (int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+				for (int i2 = 0; i2 < e.Bounds.Height; i2++)
 					objBmpPaint.SetPixel(i1, i2, objCurrColor);
 			}			
-
-			objBmpPaint.MakeTransparent();
 
 			e.Graphics.DrawImage(objBmpPaint, objRect);
 		}
@@ -600,13 +584,11 @@ namespace ScreenInformation
 
 			Bitmap objBmpPaint = new Bitmap(objRect.Width, objRect.Height);
 
-			for (int i1 = e.Bounds.X; i1 < e.Bounds.Width; i1++)
+			for (int i1 = 0; i1 < e.Bounds.Width; i1++)
 			{
-				for (int i2 = e.Bounds.Y; i2 < e.Bounds.Height; i2++)
+				for (int i2 = 0; i2 < e.Bounds.Height; i2++)
 					objBmpPaint.SetPixel(i1, i2, objCurrColor);
 			}
-
-			objBmpPaint.MakeTransparent();            
 
 			e.Graphics.DrawImage(objBmpPaint, objRect);
 		}       
