@@ -65,13 +65,11 @@ namespace ScreenInformation
             // Fills a bitmap the size of the swatch area with the last picked background color.
             Rectangle rect = e.Bounds;
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
-            for (int x = e.Bounds.X; x < e.Bounds.Width; ++x)
+            for (int x = 0; x < e.Bounds.Width; ++x)
             {
-                for (int i = e.Bounds.Y; i < e.Bounds.Height; ++i)
+                for (int i = 0; i < e.Bounds.Height; ++i)
                     bmp.SetPixel(x, i, objCurrColor);
             }
-            // Without a color argument, the bottom-left pixel's color becomes transparent.
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
         }
         /// <summary>
