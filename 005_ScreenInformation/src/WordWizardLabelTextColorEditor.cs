@@ -69,14 +69,11 @@ namespace ScreenInformation
             // draws it.
             Rectangle rect = e.Bounds;
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
-            for (int x = e.Bounds.X; x < e.Bounds.Width; ++x)
+            for (int x = 0; x < e.Bounds.Width; ++x)
             {
-                for (int i = e.Bounds.Y; i < e.Bounds.Height; ++i)
+                for (int i = 0; i < e.Bounds.Height; ++i)
                     bmp.SetPixel(x, i, objCurrColor);
             }
-            // MakeTransparent with no argument takes the bitmap's bottom-left pixel as the
-            // transparent color.
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
         }
         /// <summary>
