@@ -43,12 +43,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle rect = e.Bounds;
             System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(rect.Width, rect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmp.SetPixel(i, j, objCurrColor);
             }
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
         }
 
@@ -122,12 +121,11 @@ namespace ScreenInformation
             System.Drawing.Rectangle rect = e.Bounds;
             System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(rect.Width, rect.Height);
 
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                     bmp.SetPixel(i, j, objCurrColor);
             }
-            bmp.MakeTransparent();
             e.Graphics.DrawImage(bmp, rect);
         }
 
