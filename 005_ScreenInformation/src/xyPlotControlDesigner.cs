@@ -66,19 +66,14 @@ namespace ScreenInformation
 			Rectangle rect = e.Bounds;
 			Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-			// The loops start at the bounds offset but stop at the width and height. With a
-			// non-zero X or Y, the first columns or rows of the bitmap stay unfilled.
-			for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+			for (int x = 0; x < e.Bounds.Width; x++)
 			{
-				for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+				for (int y = 0; y < e.Bounds.Height; y++)
 				{
 					bmap.SetPixel(x, y,objCurrColor);
 				}
 			}
 
-			// With no argument, MakeTransparent clears the colour found in the bitmap's lower-left
-			// pixel. When that pixel holds the fill colour, the whole swatch becomes transparent.
-			bmap.MakeTransparent();
 			e.Graphics.DrawImage(bmap, rect);
 		}
 
@@ -158,15 +153,14 @@ namespace ScreenInformation
 			Rectangle rect = e.Bounds;
 			Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-			for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+			for (int x = 0; x < e.Bounds.Width; x++)
 			{
-				for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+				for (int y = 0; y < e.Bounds.Height; y++)
 				{
 					bmap.SetPixel(x, y, objCurrColor);
 				}
 			}
 
-			bmap.MakeTransparent();
 			e.Graphics.DrawImage(bmap, rect);
 		}
 
@@ -282,15 +276,14 @@ namespace ScreenInformation
 			Rectangle rect = e.Bounds;
 			Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-			for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+			for (int x = 0; x < e.Bounds.Width; x++)
 			{
-				for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+				for (int y = 0; y < e.Bounds.Height; y++)
 				{
 					bmap.SetPixel(x, y, objCurrColor);
 				}
 			}
 
-			bmap.MakeTransparent();
 			e.Graphics.DrawImage(bmap, rect);
 		}
 
@@ -349,15 +342,14 @@ namespace ScreenInformation
 			Rectangle rect = e.Bounds;
 			Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-			for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+			for (int x = 0; x < e.Bounds.Width; x++)
 			{
-				for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+				for (int y = 0; y < e.Bounds.Height; y++)
 				{
 					bmap.SetPixel(x, y, objCurrColor);
 				}
 			}
 
-			bmap.MakeTransparent();
 			e.Graphics.DrawImage(bmap, rect);
 		}
 
@@ -418,15 +410,14 @@ namespace ScreenInformation
 			Rectangle rect = e.Bounds;
 			Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-			for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+			for (int x = 0; x < e.Bounds.Width; x++)
 			{
-				for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+				for (int y = 0; y < e.Bounds.Height; y++)
 				{
 					bmap.SetPixel(x, y, objCurrColor);
 				}
 			}
 
-			bmap.MakeTransparent();
 			e.Graphics.DrawImage(bmap, rect);
 		}
 
@@ -487,15 +478,14 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                 {
                     bmap.SetPixel(x, y, objCurrColor);
                 }
             }
 
-            bmap.MakeTransparent();
             e.Graphics.DrawImage(bmap, rect);
         }
 
@@ -555,15 +545,14 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                 {
                     bmap.SetPixel(x, y, objCurrColor);
                 }
             }
 
-            bmap.MakeTransparent();
             e.Graphics.DrawImage(bmap, rect);
         }
 
@@ -624,15 +613,14 @@ namespace ScreenInformation
             Rectangle rect = e.Bounds;
             Bitmap bmap = new Bitmap(rect.Width, rect.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
+            for (int x = 0; x < e.Bounds.Width; x++)
             {
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                 {
                     bmap.SetPixel(x, y, objCurrColor);
                 }
             }
 
-            bmap.MakeTransparent();
             e.Graphics.DrawImage(bmap, rect);
         }
 
