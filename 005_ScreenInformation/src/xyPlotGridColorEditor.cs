@@ -48,20 +48,14 @@ namespace ScreenInformation
         //***************************************************************************
         public override void PaintValue(PaintValueEventArgs e)
         {      // Start of PaintValue()
-            // Bitmap pixels run from 0 to Width-1 and 0 to Height-1, while the loops start at
-            // Bounds.X and Bounds.Y; with a bounds of (1,1,20,14) row 0 and column 0 stay
-            // unfilled.
             Rectangle rect = e.Bounds;
             Bitmap colors = new Bitmap(rect.Width, rect.Height);
             //* Iterate through the width and height and assign each pixel the current color
-            for (int i = e.Bounds.X; i < e.Bounds.Width; i++)
+            for (int i = 0; i < e.Bounds.Width; i++)
             {
-                for (int j = e.Bounds.Y; j < e.Bounds.Height; j++)
+                for (int j = 0; j < e.Bounds.Height; j++)
                   colors.SetPixel(i, j, objCurrColor);
             }
-            // Makes the color of the bottom-left pixel transparent, so a pixel there that the
-            // loops left unfilled keeps the edge see-through.
-            colors.MakeTransparent();
             //* Draw the colored bitmap to the graphics surface
             e.Graphics.DrawImage(colors, rect);
         }      // End of PaintValue()
