@@ -189,7 +189,7 @@ namespace ScreenInformation
                         ReleasedTaskIDList = ScreenKeysList [ keyIndex ].ReleasedTaskIDList;
                     }
                     // The key entry is removed once all three of its task lists are empty.
-                    if ( PressTaskIDList.Count == 0 && PressedTaskIDList.Count == 0 && ReleasedTaskIDList.Count == 0 )
+                    if ( keyIndex != -1 && PressTaskIDList.Count == 0 && PressedTaskIDList.Count == 0 && ReleasedTaskIDList.Count == 0 )
                         ScreenKeysList.RemoveAt ( keyIndex );
                     if ( lbxTasksList_ReleasedTask.Items.Count == 0 ) {
                         cmbTasksList_SelectTask.SelectedIndex = 0;
