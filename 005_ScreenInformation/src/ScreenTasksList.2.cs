@@ -475,7 +475,7 @@ namespace ScreenInformation
                         break;
                     i = i + 1;
                 }
-                cmbTasksList_ScreenNumber.SelectedIndex = i;
+                cmbTasksList_ScreenNumber.SelectedIndex = (i < ScreenNumbersList.Count) ? cmbTasksList_ScreenNumber.Items.IndexOf(Convert.ToInt32(ScreenNumbersList[i])) : -1;
             }
 
 
