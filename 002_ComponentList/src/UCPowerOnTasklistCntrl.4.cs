@@ -509,12 +509,12 @@ namespace ComponentList
                     int iIndex = TaskManager.GetTaskIDIndex(iTaskID);
 
                     // iRow is counted over the unfiltered source list, while the combo holds only
-                    // the screens that passed the filter. Once any screen has been skipped the two
-                    // positions no longer agree, and no match leaves iRow equal to Count.
+                    // the screens that passed the filter, so the screen found is looked up in the
+                    // combo; no match leaves iRow equal to Count and nothing selected.
                     for (iRow = 0; iRow < AccessZeroScreenNameNumbersList.Count; iRow++)
                         if ((Convert.ToInt32(AccessZeroScreenNameNumbersList[iRow].Value) == TaskManager.TaskManagerTasks[iIndex].ScreenNumber))
                             break;
-                    cmbTasksList_ScreenNumber.SelectedIndex = iRow;
+                    cmbTasksList_ScreenNumber.SelectedIndex = (iRow < AccessZeroScreenNameNumbersList.Count) ? cmbTasksList_ScreenNumber.Items.IndexOf(Convert.ToInt32(AccessZeroScreenNameNumbersList[iRow].Value)) : -1;
                 }
             }
             else
@@ -558,7 +558,7 @@ namespace ComponentList
                     for (iRow = 0; iRow < ScreenNumbersList.Count; iRow++)
                         if ((Convert.ToInt32(ScreenNumbersList[iRow]) == TaskManager.TaskManagerTasks[iIndex].ScreenNumber))
                             break;
-                    cmbTasksList_ScreenNumber.SelectedIndex = iRow;
+                    cmbTasksList_ScreenNumber.SelectedIndex = (iRow < ScreenNumbersList.Count) ? cmbTasksList_ScreenNumber.Items.IndexOf(Convert.ToInt32(ScreenNumbersList[iRow])) : -1;
                 }
             }
         }
