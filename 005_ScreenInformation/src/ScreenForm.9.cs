@@ -945,6 +945,7 @@ namespace ScreenInformation
 						{
 							//--- Insert Program Variable Symble ---//
 							Ctrl.InsertSymbol(SelectedVarName);
+							ClassList.CommonConstants.g_SelectVar = false;
 							return;
 						}
 					}
