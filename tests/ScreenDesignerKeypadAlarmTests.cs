@@ -450,5 +450,44 @@ namespace Tests
             p.LabelCheck = "Yes";
             Assert.Equal(4, shown().Length);
         }
+
+        // Issue 156: an alarm text width in pixels above 255 is kept when the alarm text column is deleted and added again.
+        [Fact]
+        public void AWideAlarmTextWidthIsKeptWhenItsColumnIsDeletedAndAddedAgain()
+        {
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                var alarm = Assert.IsType<NewAlarmWindow>(Draw(mdi, "msmiAlarm_Click"));
+                Exception failure = null;
+                Action<Action<Form>> edit = user =>
+                {
+                    object properties = ((PropertyGrid)Field(mdi, "pGridScreenMDI_Properties")).SelectedObject;
+                    var descriptor = System.ComponentModel.TypeDescriptor.GetProperties(properties)["SequenceIDs"];
+                    var service = new EditorService { User = dialog =>
+                    {
+                        ((ListBox)Field(dialog, "lbxAlarmSequenceBrowser_TextOptionsSelected")).SelectedIndex = 1;
+                        try { user(dialog); } catch (Exception e) { failure = e; }
+                        DialogDriver.Run(dialog, "btnAlarmSequenceBrowser_Ok_Click");
+                    } };
+                    descriptor.SetValue(properties, ((UITypeEditor)descriptor.GetEditor(typeof(UITypeEditor))).EditValue(null, service, descriptor.GetValue(properties)));
+                    GridEdited(mdi);
+                };
+                edit(dialog =>
+                {
+                    ((TextBox)Field(dialog, "txtAlarmSequenceBrowser_TextLength")).Text = "300";
+                    DialogDriver.Run(dialog, "txtAlarmSequenceBrowser_TextLength_Leave");
+                });
+                edit(dialog =>
+                {
+                    DialogDriver.Run(dialog, "btnAlarmSequenceBrowser_DeleteText_Click");
+                    DialogDriver.Run(dialog, "btnAlarmSequenceBrowser_AddText_Click");
+                });
+                Assert.Null(failure);
+                Assert.Equal(300, alarm.NoOfPixels);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
