@@ -126,5 +126,37 @@ namespace Tests
             Assert.Contains(" 7 ", rows[0]);
             Assert.Contains(" 12 ", rows[1]);
         }
+
+        // Issue 156: keys F1+F2 have a task; F1 alone shows none of it. Switched to a single key (F2, which has no
+        // entry) while the pair's task is listed, deleting that last task is no error.
+        [Fact]
+        public void APairsTaskIsNotShownForOneOfItsKeysAndIsDeletedAfterSwitchingToASingleKey()
+        {
+            Exception failure = null;
+            int shownForF1 = -1;
+            Open(new List<GlobalKeys>(), d =>
+            {
+                Action<string> mode = key => { Field<RadioButton>(d, "rbtnGK_" + key).Checked = true; Click(d, "rbtnGK_" + key + "_Click"); };
+                try
+                {
+                    mode("2SimultaneousKeys");
+                    PressKey(d, "F1Key");
+                    PressKey(d, "F2Key");
+                    AddGotoScreen(d, 0);
+                    mode("SingleKey");
+                    PressKey(d, "F1Key");
+                    shownForF1 = Field<ListBox>(d, "lbxTasksList_PressTask").Items.Count;
+                    mode("2SimultaneousKeys");
+                    PressKey(d, "F2Key");
+                    mode("SingleKey");
+                    Field<ListBox>(d, "lbxTasksList_PressTask").SelectedIndex = 0;
+                    Click(d, "btnTasksList_PressDelete_Click");
+                }
+                catch (Exception e) { failure = e; }
+                Click(d, "btnTasksList_OK_Click");
+            });
+            Assert.Null(failure);
+            Assert.Equal(0, shownForF1);
+        }
     }
 }
