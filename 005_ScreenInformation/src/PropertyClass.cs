@@ -579,16 +579,9 @@ namespace ScreenInformation
             Rectangle currRectLoc = e.Bounds;
             Bitmap colorBitmap = new Bitmap(currRectLoc.Width, currRectLoc.Height);
 
-            // The loops begin at Bounds.X and Bounds.Y and end at Width and Height, but the bitmap
-            // is indexed from 0. With a non-zero X or Y, the left and top columns are left
-            // unpainted.
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     colorBitmap.SetPixel(x, y, objCurrColor);
-
-            // With no argument, MakeTransparent turns the colour of the bottom-left pixel
-            // transparent.
-            colorBitmap.MakeTransparent();
             e.Graphics.DrawImage(colorBitmap, currRectLoc);
         }
 
@@ -667,11 +660,9 @@ namespace ScreenInformation
             Rectangle currRectLoc = e.Bounds;
             Bitmap colorBitmap = new Bitmap(currRectLoc.Width, currRectLoc.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     colorBitmap.SetPixel(x, y, objCurrColor);
-
-            colorBitmap.MakeTransparent();
             e.Graphics.DrawImage(colorBitmap, currRectLoc);
         }
 
@@ -743,11 +734,9 @@ namespace ScreenInformation
             Rectangle currRectLoc = e.Bounds;
             Bitmap colorBitmap = new Bitmap(currRectLoc.Width, currRectLoc.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     colorBitmap.SetPixel(x, y, objCurrColor);
-
-            colorBitmap.MakeTransparent();
             e.Graphics.DrawImage(colorBitmap, currRectLoc);
         }
 
@@ -954,11 +943,9 @@ namespace ScreenInformation
             Rectangle currRectLoc = e.Bounds;
             Bitmap colorBitmap = new Bitmap(currRectLoc.Width, currRectLoc.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     colorBitmap.SetPixel(x, y, objCurrColor);
-
-            colorBitmap.MakeTransparent();
             e.Graphics.DrawImage(colorBitmap, currRectLoc);
         }
 
