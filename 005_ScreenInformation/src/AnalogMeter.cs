@@ -73,14 +73,13 @@ using Rectangle = System.Drawing.Rectangle;
         {
             Rectangle r = e.Bounds;
             Bitmap b = new Bitmap(r.Width, r.Height);
-            for (int count = e.Bounds.X; count < e.Bounds.Width; count++)
+            for (int count = 0; count < e.Bounds.Width; count++)
             {
-                for (int count2 = e.Bounds.Y; count2 < e.Bounds.Height; count2++)
+                for (int count2 = 0; count2 < e.Bounds.Height; count2++)
                 {
                     b.SetPixel(count, count2, objCurrColor);
                 }
             }
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, r);
         }
 
@@ -145,14 +144,13 @@ using Rectangle = System.Drawing.Rectangle;
         {
             Rectangle r = e.Bounds;
             Bitmap b = new Bitmap(r.Width, r.Height);
-            for (int count = e.Bounds.X; count < e.Bounds.Width; count++)
+            for (int count = 0; count < e.Bounds.Width; count++)
             {
-                for (int count2 = e.Bounds.Y; count2 < e.Bounds.Height; count2++)
+                for (int count2 = 0; count2 < e.Bounds.Height; count2++)
                 {
                     b.SetPixel(count, count2, objCurrColor);
                 }
             }
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, r);
         }
 
@@ -217,14 +215,13 @@ using Rectangle = System.Drawing.Rectangle;
         {
             Rectangle r = e.Bounds;
             Bitmap b = new Bitmap(r.Width, r.Height);
-            for (int count = e.Bounds.X; count < e.Bounds.Width; count++)
+            for (int count = 0; count < e.Bounds.Width; count++)
             {
-                for (int count2 = e.Bounds.Y; count2 < e.Bounds.Height; count2++)
+                for (int count2 = 0; count2 < e.Bounds.Height; count2++)
                 {
                     b.SetPixel(count, count2, objCurrColor);
                 }
             }
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, r);
         }
 
@@ -289,14 +286,13 @@ using Rectangle = System.Drawing.Rectangle;
         {
             Rectangle r = e.Bounds;
             Bitmap b = new Bitmap(r.Width, r.Height);
-            for (int count = e.Bounds.X; count < e.Bounds.Width; count++)
+            for (int count = 0; count < e.Bounds.Width; count++)
             {
-                for (int count2 = e.Bounds.Y; count2 < e.Bounds.Height; count2++)
+                for (int count2 = 0; count2 < e.Bounds.Height; count2++)
                 {
                     b.SetPixel(count, count2, objCurrColor);
                 }
             }
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, r);
         }
 
@@ -361,14 +357,13 @@ using Rectangle = System.Drawing.Rectangle;
         {
             Rectangle r = e.Bounds;
             Bitmap b = new Bitmap(r.Width, r.Height);
-            for (int count = e.Bounds.X; count < e.Bounds.Width; count++)
+            for (int count = 0; count < e.Bounds.Width; count++)
             {
-                for (int count2 = e.Bounds.Y; count2 < e.Bounds.Height; count2++)
+                for (int count2 = 0; count2 < e.Bounds.Height; count2++)
                 {
                     b.SetPixel(count, count2, objCurrColor);
                 }
             }
-            b.MakeTransparent();
             e.Graphics.DrawImage(b, r);
         }
 
