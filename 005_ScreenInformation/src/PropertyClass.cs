@@ -878,9 +878,7 @@ namespace ScreenInformation
                 edSvc.ShowDialog((Form)popup);
 
                 value = popup.SelectedPattern;
-                // The static brush value keeps the raw HatchStyle value from the dialog, not the
-                // pattern number stored in the property. PaintValue reads it as a pattern number
-                // until the property getter sets it again.
+                // Holds the raw HatchStyle number until it is replaced by the mapped code below.
                 objBrushValue = popup.SelectedPattern;
                 // This is the reverse of the mapping in PaintValue. The dialog returns a
                 // HatchStyle value and the property stores the short pattern number, for example
@@ -902,6 +900,8 @@ namespace ScreenInformation
                     value = "6";
                 else if (System.Convert.ToInt32(value) == 48)
                     value = "7";
+
+                objBrushValue = value;
             }
             return value;
         }
