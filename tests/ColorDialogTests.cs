@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -67,6 +68,53 @@ namespace Tests
 
             Assert.Equal(last.ToString(), value);
             Assert.Equal(Palette(last).ToArgb(), ScreenBGColorEditor.ColorEditorColor.ToArgb());
+        }
+
+        [Fact]
+        public void ClosingTheBitmapColourEditorKeepsAFileNamedLikeItsPreview()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "bmp_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string picture = Path.Combine(dir, "logo.bmp"), other = Path.Combine(dir, "logo_01.bmp");
+            using (var bmp = new Bitmap(4, 4)) { bmp.Save(picture); bmp.Save(other); }
+            ColorChangeEditor.Color_C = picture;
+
+            object value = new ColorChangeEditor().EditValue(null, new EditorService { User = dlg => dlg.Close() }, picture);
+
+            Assert.Equal(picture, value);
+            Assert.True(File.Exists(other));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void APictureInAFolderOfItsOwnNameComesBackFromTheBitmapColourEditor()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "logo" + Guid.NewGuid().ToString("N"));
+            string picture = Path.Combine(dir, Path.GetFileName(dir) + ".bmp");
+            Directory.CreateDirectory(dir);
+            using (var bmp = new Bitmap(4, 4)) bmp.Save(picture);
+            ColorChangeEditor.Color_C = picture;
+
+            object value = new ColorChangeEditor().EditValue(null, new EditorService { User = dlg => dlg.Close() }, picture);
+
+            Assert.Equal(picture, value);
+            Directory.Delete(dir, true);
+        }
+
+        // The swatch beside a colour property shows the colour, whether the grid paints it at its origin or offset.
+        [Fact]
+        public void ThePaintedSwatchShowsTheColour()
+        {
+            Color white = Palette(CommonConstants.ProductDataInfo.ColorArray.GetLength(0) - 1);
+            RectangularFillColorEditor.ColorEditorColor = white;
+            foreach (var bounds in new[] { new System.Drawing.Rectangle(0, 0, 20, 14), new System.Drawing.Rectangle(30, 2, 20, 14) })
+                using (var canvas = new Bitmap(60, 20))
+                using (var g = Graphics.FromImage(canvas))
+                {
+                    g.Clear(Color.Black);
+                    new RectangularFillColorEditor().PaintValue(new System.Drawing.Design.PaintValueEventArgs(null, "0", g, bounds));
+                    Assert.Equal(bounds + " " + white.ToArgb(), bounds + " " + canvas.GetPixel(bounds.X + 1, bounds.Y + 1).ToArgb());
+                }
         }
     }
 }

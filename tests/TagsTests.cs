@@ -707,5 +707,50 @@ namespace Tests
                 Assert.Equal("DINT", type(hGlobal));
             }
         }
+
+        // A file refused for a first line too short is let go: put right, the same file is imported.
+        [Fact]
+        public void AFileRefusedForItsFirstLineIsImportedOncePutRight()
+        {
+            string strFile = "Short tags.csv";
+            using (var main = NewMain(7650))
+            {
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Valve", "Internal Registers"));
+                Assert.Empty(Item(main, "Tags>Export tags", f =>
+                {
+                    Get<CheckBox>(f, "chkUserdefUnused").Checked = true;
+                    Get<TextBox>(f, "txtFile").Text = strFile;
+                    Click(f, "btnExport_Click");
+                }));
+                string strGood = System.IO.File.ReadAllText(strFile);
+                System.Func<List<string>> import = () => Item(main, "Tags>Import tags", f =>
+                {
+                    Get<TextBox>(f, "tbImportTags_FileName").Text = strFile;
+                    Get<CheckBox>(f, "chkBoxImportTags_ReplaceTags").Checked = true;
+                    Click(f, "btImportTagData_Import_Click");
+                });
+                System.IO.File.WriteAllText(strFile, "#\r\n");
+                import();
+                System.IO.File.WriteAllText(strFile, strGood);
+                Assert.Contains("1 tags imported", Assert.Single(import()));
+            }
+        }
+
+        // Add system tag of an IEC project with the name left empty, OK: the dialog asks for a name and adds no tag.
+        [Fact]
+        public void AnIecSystemTagWithNoNameIsAskedForOne()
+        {
+            using (var main = NewMain(7648, true))
+            {
+                var msgs = Item(main, "Tags>Add system tag", f =>
+                {
+                    Get<ComboBox>(f, "cmbSTDataType").SelectedItem = "DINT";
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "";
+                    Click(f, "btnAddTag_Ok_Click");
+                });
+                Assert.Contains("Enter a tag name.", Assert.Single(msgs));
+                Assert.Empty(Tags());
+            }
+        }
     }
 }

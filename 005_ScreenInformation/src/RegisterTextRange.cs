@@ -86,8 +86,7 @@ namespace ScreenInformation
 
         private void btnRegTextRange_Close_Click(object sender, EventArgs e)
         {
-            // AcceptButton and CancelButton are both this button, so Enter and Escape also run
-            // this handler and set OK to true.
+            // AcceptButton is this button, so Enter also runs this handler and sets OK to true.
             OK = true;
             AddItemsToDataGrid();  
             Close();
@@ -200,6 +199,7 @@ namespace ScreenInformation
 
         private void dGridViewRegTextRange_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
+            e.Cancel = true;
             if (dGridViewRegTextRange.RowCount > 1)
             {
                 // Index handling matches the Delete menu: both lists first, then the row, then a
@@ -387,7 +387,7 @@ namespace ScreenInformation
                                 }
 
                             }
-                            else if (e.RowIndex < dGridViewRegTextRange.RowCount - 1)
+                            if (validate && e.RowIndex < dGridViewRegTextRange.RowCount - 1)
                             {
                                 if (Convert.ToUInt32(value) > Convert.ToUInt32(dGridViewRegTextRange.Rows[e.RowIndex + 1].Cells[e.ColumnIndex - 1].Value))
                                 {
@@ -421,7 +421,7 @@ namespace ScreenInformation
                                 }
 
                             }
-                            else if (e.RowIndex < dGridViewRegTextRange.RowCount - 1)
+                            if (validate && e.RowIndex < dGridViewRegTextRange.RowCount - 1)
                             {
                                 if (Convert.ToUInt32(value) > Convert.ToUInt32(dGridViewRegTextRange.Rows[e.RowIndex + 1].Cells[e.ColumnIndex - 1].Value))
                                 {
@@ -455,7 +455,7 @@ namespace ScreenInformation
                                 }
 
                             }
-                            else if (e.RowIndex < dGridViewRegTextRange.RowCount - 1)
+                            if (validate && e.RowIndex < dGridViewRegTextRange.RowCount - 1)
                             {
                                 if (Convert.ToUInt32(value) > Convert.ToUInt32(dGridViewRegTextRange.Rows[e.RowIndex + 1].Cells[e.ColumnIndex - 1].Value))
                                 {

@@ -63,11 +63,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -174,11 +172,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                         drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -323,8 +319,6 @@ namespace ScreenInformation
                 // The property receives the dialog's code, which the chain below turns into the
                 // list index.
                 value = objDlgBox.SelectedPattern;
-                // The shared preview keeps the raw dialog code, not the index.
-                objBrushValue = objDlgBox.SelectedPattern;
 
                 // Code 0 becomes the string "0". The separate chain that follows leaves it alone
                 // because 0 matches none of its codes.
@@ -339,6 +333,7 @@ namespace ScreenInformation
                 else if (Convert.ToInt32(value) == 25) value = "5";
                 else if (Convert.ToInt32(value) == 24) value = "6";
                 else if (Convert.ToInt32(value) == 48) value = "7";
+                objBrushValue = value;
             }
             return value;
         }
@@ -397,11 +392,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -495,11 +488,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -592,11 +583,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -735,8 +724,6 @@ namespace ScreenInformation
 
                 // Dialog code that is translated into the list index below.
                 value = objDlgBox.SelectedPattern;
-                // The preview keeps the raw dialog code.
-                objBrushValue = objDlgBox.SelectedPattern;
 
                 // Code 0 becomes "0" and is not touched by the next chain.
                 if (Convert.ToInt32(value) == 0) value = "0";
@@ -750,6 +737,7 @@ namespace ScreenInformation
                 else if (Convert.ToInt32(value) == 25) value = "5";
                 else if (Convert.ToInt32(value) == 24) value = "6";
                 else if (Convert.ToInt32(value) == 48) value = "7";
+                objBrushValue = value;
             }
             return value;
         }
@@ -805,11 +793,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -902,11 +888,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -998,11 +982,9 @@ namespace ScreenInformation
 
             Bitmap drawImageBMP = new Bitmap(drawImageSize.Width, drawImageSize.Height);
 
-            for (int x = e.Bounds.X; x < e.Bounds.Width; x++)
-                for (int y = e.Bounds.Y; y < e.Bounds.Height; y++)
+            for (int x = 0; x < e.Bounds.Width; x++)
+                for (int y = 0; y < e.Bounds.Height; y++)
                     drawImageBMP.SetPixel(x, y, objCurrColor);
-
-            drawImageBMP.MakeTransparent();
 
             e.Graphics.DrawImage(drawImageBMP, drawImageSize);
         }
@@ -1137,8 +1119,6 @@ namespace ScreenInformation
                 windowFormEditorService.ShowDialog(objDlgBox);
 
                 value = objDlgBox.SelectedPattern;
-                // The preview stores the raw dialog code.
-                objBrushValue = objDlgBox.SelectedPattern;
 
                 // Maps codes to index strings, for example 48 to "7". Here code 0 has no "0" step
                 // before this chain, so it is returned as the dialog's own object rather than as a
@@ -1150,6 +1130,7 @@ namespace ScreenInformation
                 else if (Convert.ToInt32(value) == 25) value = "5";
                 else if (Convert.ToInt32(value) == 24) value = "6";
                 else if (Convert.ToInt32(value) == 48) value = "7";
+                objBrushValue = value;
             }
             return value;
         }

@@ -82,15 +82,12 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Writes the shared color, not e.Value, so every TextColor swatch in the grid
 				// shows the same last-picked color.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// The bitmap is scaled into the grid's bounds; a bitmap with the same size as the
 			// bounds draws one to one.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
@@ -214,14 +211,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Fills with the shared color; e.Value is not read.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws the bitmap scaled into the grid's bounds.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -338,14 +332,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Uses the shared color, so all pattern-color swatches look alike.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Copies the swatch into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -415,14 +406,13 @@ namespace ScreenInformation
 		/// </summary>
 		public static object BrushValue
 		{
-			// Holds the dialog's raw selection from the last edit, which is not necessarily the
-			// pattern number that EditValue returns.
+			// Holds the pattern number last set or picked in the dialog.
 			get{return objBrushValue;}
-			// Setting this changes what PaintValue draws next.
+			// Setting this changes the pattern the dialog opens with.
 			set {objBrushValue = value;}
 		}	// Public static property declaration for BrushValue
 		/// <summary>
-		/// Starts at 0, which PaintValue draws as a plain white box.
+		/// Starts at 0, which means no pattern.
 		/// </summary>
 		private static object objBrushValue = 0;
 
@@ -451,6 +441,7 @@ namespace ScreenInformation
 		/// <param name="e">PaintValueEventArgs class.</param>
 		public override void PaintValue(PaintValueEventArgs e)
 		{
+			var objBrushValue = e.Value;
 			//  the preview box is drawn straight into the given bounds
 			var canvasRect = e.Bounds;
 			//  outline the box, then fill it white or with the matching hatch pattern
@@ -524,9 +515,6 @@ namespace ScreenInformation
 				editorContext.ShowDialog(objBrushDialog);
 				//  Take the selected pattern and map its hatch style to the pattern number.
 				value = objBrushDialog.SelectedPattern;
-				// The raw selection is stored for the dialog and swatch, before the mapping below
-				// changes value.
-				objBrushValue = objBrushDialog.SelectedPattern;
 				// This is a separate if, so after "0" the chain below is still tested. None of its
 				// numbers match 0, so "0" stays.
 				if(Convert.ToInt32(value)==0) value="0";
@@ -540,6 +528,7 @@ namespace ScreenInformation
 				else if(Convert.ToInt32(value)==25) value="5";
 				else if(Convert.ToInt32(value)==24) value="6";
 				else if(Convert.ToInt32(value)==48) value="7";
+				objBrushValue = value;
 			}	// if the edit context was found to exist...
 			//  return the currently held BrushValue
 			return value;
@@ -606,14 +595,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Writes the shared color; the painted value is not used.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Puts the swatch into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -730,14 +716,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Fills with the shared color, not e.Value.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws the swatch into the cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -853,14 +836,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Uses the shared color for every pixel written.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -977,14 +957,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Fills with the shared color.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Copies the swatch into the grid cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
@@ -1100,14 +1077,11 @@ namespace ScreenInformation
 			var objBitmap = new Bitmap(canvasRect.Width,canvasRect.Height);
 			//  Now whip through a double loop and set all the pixels in the
 			//  tiny bitmap so that it contains the color we want
-			for(var x=e.Bounds.X;x<e.Bounds.Width;x++)
+			for(var x=0;x<e.Bounds.Width;x++)
 			{
 				// Every pixel written uses the shared color.
-				for(var y=e.Bounds.Y;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
+				for(var y=0;y<e.Bounds.Height;y++) objBitmap.SetPixel(x,y,objCurrColor);
 			}	// Proper for loop through the height and width of the bounds
-			//  actually make that tiny bitmap we just filled transparent so that
-			//  when we copy it to the real canvas, it uses the current theme color.
-			objBitmap.MakeTransparent();
 			// Draws the swatch into the cell.
 			e.Graphics.DrawImage(objBitmap,canvasRect);
 		}	// PaintValue Override Method
