@@ -454,23 +454,7 @@ namespace ClassList
                     t02.ShowHideAnimation = false;
                     t02.ShapeBorder = 0;
                     t02.ShapeFont = (int)arFonts.MEDIUM_BOLD_ARIAL;
-                    if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))
-                    {
-                        t02.SetBottomRight(751, 208);
-                        t02.SetTopLeft(29, 163);
-                        t02.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
-                    {
-                        t02.SetBottomRight(741, 179);
-                        t02.SetTopLeft(21, 143);
-                        t02.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else
-                    {
-                        t02.SetBottomRight(305,119);
-                        t02.SetTopLeft(16,95);
-                    }
+                    SetRetentiveMessageLineBounds(t02, false);
                     t02.SetTotalSize();
                     t02.TextObjectText = "the Retentive Registers in the unit";
                     t02._shapeID = DrawingObjects.TEXTOBJECT;
@@ -491,23 +475,7 @@ namespace ClassList
                     t03.ShowHideAnimation = false;
                     t03.ShapeBorder = 0;
                     t03.ShapeFont = (int)arFonts.MEDIUM_BOLD_ARIAL;
-                    if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))
-                    {
-                        t03.SetBottomRight(777, 257);
-                        t03.SetTopLeft(32, 212);
-                        t03.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
-                    {
-                        t03.SetBottomRight(768, 231);
-                        t03.SetTopLeft(24, 193);
-                        t03.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else
-                    {
-                        t03.SetBottomRight(304,128);
-                        t03.SetTopLeft(16,111);
-                    }
+                    SetRetentiveMessageLineBounds(t03, true);
                     t03.SetTotalSize();
                     t03.TextObjectText = "and set them as 0xFF data.";
                     t03._shapeID = DrawingObjects.TEXTOBJECT;
@@ -538,23 +506,7 @@ namespace ClassList
                     t02.ShowHideAnimation = false;
                     t02.ShapeBorder = 0;
                     t02.ShapeFont = (int)arFonts.MEDIUM_BOLD_ARIAL;
-                    if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))
-                    {
-                        t02.SetBottomRight(751, 208);
-                        t02.SetTopLeft(29, 163);
-                        t02.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
-                    {
-                        t02.SetBottomRight(741, 179);
-                        t02.SetTopLeft(21, 143);
-                        t02.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else
-                    {
-                        t02.SetBottomRight(305, 119);
-                        t02.SetTopLeft(16, 95);
-                    }
+                    SetRetentiveMessageLineBounds(t02, false);
                     t02.SetTotalSize();
                     t02.TextObjectText = "the Retentive Registers in the";
                     t02._shapeID = DrawingObjects.TEXTOBJECT;
@@ -568,23 +520,7 @@ namespace ClassList
                     t03.ShowHideAnimation = false;
                     t03.ShapeBorder = 0;
                     t03.ShapeFont = (int)arFonts.MEDIUM_BOLD_ARIAL;
-                    if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))
-                    {
-                        t03.SetBottomRight(777, 257);
-                        t03.SetTopLeft(32, 212);
-                        t03.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
-                    {
-                        t03.SetBottomRight(768, 231);
-                        t03.SetTopLeft(24, 193);
-                        t03.ShapeFont = (int)arFonts.BIG14_ARIAL;
-                    }
-                    else
-                    {
-                        t03.SetBottomRight(304, 128);
-                        t03.SetTopLeft(16, 111);
-                    }
+                    SetRetentiveMessageLineBounds(t03, true);
                     t03.SetTotalSize();
                     t03.TextObjectText = "unit and set them as 0xFF data.";
                     t03._shapeID = DrawingObjects.TEXTOBJECT;
@@ -683,6 +619,32 @@ namespace ClassList
                 bw03.LanguageIndex = 0;
                 bw03.Draw(g);
                 g.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Sets the bounds of the message's third line (t02) or, with fourthLine, its fourth line
+        /// (t03), as the LP/VLP/FP/VFP and LVCDLL blocks place them: 4070 and 4121 units take their
+        /// own bounds in the big font, the others the small bounds in the font already set.
+        /// </summary>
+        private static void SetRetentiveMessageLineBounds(TextObject line, bool fourthLine)
+        {
+            if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))
+            {
+                line.SetBottomRight(fourthLine ? 777 : 751, fourthLine ? 257 : 208);
+                line.SetTopLeft(fourthLine ? 32 : 29, fourthLine ? 212 : 163);
+                line.ShapeFont = (int)arFonts.BIG14_ARIAL;
+            }
+            else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
+            {
+                line.SetBottomRight(fourthLine ? 768 : 741, fourthLine ? 231 : 179);
+                line.SetTopLeft(fourthLine ? 24 : 21, fourthLine ? 193 : 143);
+                line.ShapeFont = (int)arFonts.BIG14_ARIAL;
+            }
+            else
+            {
+                line.SetBottomRight(fourthLine ? 304 : 305, fourthLine ? 128 : 119);
+                line.SetTopLeft(16, fourthLine ? 111 : 95);
             }
         }
         #endregion
