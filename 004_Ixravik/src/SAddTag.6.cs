@@ -89,7 +89,6 @@ namespace Ixravik
                     }
                     int num4 = 0;
                     int num5 = 0;
-                    int num6 = 0;
                     foreach(DataRow row2 in rowArray)
                     {
                         int num7;
