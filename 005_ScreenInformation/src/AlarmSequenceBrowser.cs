@@ -41,6 +41,14 @@ namespace ScreenInformation
         private byte[] _alarmTempLengthArray = null;
         private ushort _alarmusNoOfPixels = 0;
         private ushort _alarmusTempNoOfPixels = 0;
+        /// <summary>
+        /// Newer (version above 60) 4020/4030-compatible projects keep the alarm text length in
+        /// characters; other products keep a pixel count.
+        /// </summary>
+        private static bool AlarmTextLengthInCharacters
+        {
+            get { return (ClassList.CommonConstants.ProjectCurrentVersion > 60) && ((ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier)) || (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier))); }
+        }
         public string _alarmstrFontSize = null;
         private byte[] _arrAlarmTempColumnLengths;
         public bool alarmheadingsupport=false;
@@ -430,7 +438,7 @@ namespace ScreenInformation
             else if (pSelectedIndex == 2)
             {
                 //  Alarm Text
-                if ((ClassList.CommonConstants.ProjectCurrentVersion > 60) && ((ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier))  || (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier) ) ))
+                if (AlarmTextLengthInCharacters)
                     this.lblAlarmSequenceBrowser_FormatLength.Text = _AlarmSequenceIDResource.GetString("AlarmTextDescription");
                 else
                     this.lblAlarmSequenceBrowser_FormatLength.Text = _AlarmSequenceIDResource.GetString("AlarmTextDescription1");
@@ -439,7 +447,7 @@ namespace ScreenInformation
                 // Newer 4020/4030-compatible projects store a character length in the per-id
                 // table. Other products use a pixel count that is kept in the separate ushort
                 // fields, because it can exceed a byte.
-                if ((ClassList.CommonConstants.ProjectCurrentVersion > 60) && ((ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier)) || (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier))))
+                if (AlarmTextLengthInCharacters)
                 {
                     // A zero length means the column has not been set yet, so it defaults to 10
                     // characters.
@@ -669,7 +677,7 @@ namespace ScreenInformation
                     _alarmTempLengthArray[nSequenceID] = Convert.ToByte(3); ;
                     break;
                 case 2:
-                    if ((ClassList.CommonConstants.ProjectCurrentVersion > 60) && ((ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier)) || (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier))))
+                    if (AlarmTextLengthInCharacters)
                         _alarmTempLengthArray[nSequenceID] = Convert.ToByte(this.txtAlarmSequenceBrowser_TextLength.Text);
                     break;
                 case 3:
@@ -763,13 +771,13 @@ namespace ScreenInformation
                 // For products that are not 4020/4030-compatible, or projects of version 60 or
                 // lower, the value is a pixel count limited to 0..65535. Anything larger reverts to
                 // the committed count.
-                if (!((ClassList.CommonConstants.ProjectCurrentVersion > 60) && ((ClassList.CommonConstants.IsProductCompatibleWith4020(ClassList.CommonConstants.ProductIdentifier)) || (ClassList.CommonConstants.IsProductCompatibleWith4030(ClassList.CommonConstants.ProductIdentifier)))))
+                if (!AlarmTextLengthInCharacters)
                 {
                     ushort usPixels;
                     // Not allowing values greater than Uint16.Max bcoz its character length and its equals number of pixels.
                     if (ushort.TryParse(this.txtAlarmSequenceBrowser_TextLength.Text, out usPixels))
                     {
-                        _alarmusTempNoOfPixels = Convert.ToUInt16(txtAlarmSequenceBrowser_TextLength.Text);
+                        _alarmusTempNoOfPixels = usPixels;
                     }
                     else
                     {
