@@ -124,10 +124,11 @@ namespace ScreenInformation
 								}
 
 								// While this flag is true, the variable event (low word 100) is
-								// ignored. It is cleared only when SelectVar returns a selection.
+								// ignored. It is cleared once SelectVar returns.
 								CommonConstants.g_SelectVar = true;
-								if (K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup)) {
-									CommonConstants.g_SelectVar = false;
+								bool varSelected = K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup);
+								CommonConstants.g_SelectVar = false;
+								if (varSelected) {
 									// For parameter, action and transition blocks, a name with
 									// member access or indexing ('.', '[' or ']') is inserted as
 									// it is. The break then leaves the case without creating a
@@ -483,8 +484,9 @@ namespace ScreenInformation
 								}
 
 								CommonConstants.g_SelectVar = true;
-								if (K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup)) {
-									CommonConstants.g_SelectVar = false;
+								bool varSelected = K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup);
+								CommonConstants.g_SelectVar = false;
+								if (varSelected) {
 									if (_IECBlockType == IECBlockType.IPAR | _IECBlockType == IECBlockType.OPAR) {
 										TempPtr = K5.DBSrv.GetSerBuffer(CommonConstants.g_hDBClient);
 										VarName = Marshal.PtrToStringAnsi(TempPtr);
@@ -622,8 +624,9 @@ namespace ScreenInformation
 								}
 
 								CommonConstants.g_SelectVar = true;
-								if (K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup)) {
-									CommonConstants.g_SelectVar = false;
+								bool varSelected = K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup);
+								CommonConstants.g_SelectVar = false;
+								if (varSelected) {
 									if (_IECBlockType == IECBlockType.IPAR | _IECBlockType == IECBlockType.OPAR | _IECBlockType == IECBlockType.TRANSITION) {
 										TempPtr = K5.DBSrv.GetSerBuffer(CommonConstants.g_hDBClient);
 										VarName = Marshal.PtrToStringAnsi(TempPtr);
@@ -755,8 +758,9 @@ namespace ScreenInformation
 								}
 
 								CommonConstants.g_SelectVar = true;
-								if (K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup)) {
-									CommonConstants.g_SelectVar = false;
+								bool varSelected = K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup);
+								CommonConstants.g_SelectVar = false;
+								if (varSelected) {
 									if (_IECBlockType == IECBlockType.IPAR | _IECBlockType == IECBlockType.OPAR | _IECBlockType == IECBlockType.ACTION_BLOCK |
 									_IECBlockType == IECBlockType.TRANSITION) {
 										TempPtr = K5.DBSrv.GetSerBuffer(CommonConstants.g_hDBClient);
@@ -912,8 +916,9 @@ namespace ScreenInformation
 								}
 
 								CommonConstants.g_SelectVar = true;
-								if (K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup)) {
-									CommonConstants.g_SelectVar = false;
+								bool varSelected = K5.DBSrv.SelectVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, VarName, ref KVarSelect, ref NewGroup);
+								CommonConstants.g_SelectVar = false;
+								if (varSelected) {
 									if (_IECBlockType == IECBlockType.IPAR | _IECBlockType == IECBlockType.OPAR | _IECBlockType == IECBlockType.ACTION_BLOCK |
 									_IECBlockType == IECBlockType.TRANSITION) {
 										TempPtr = K5.DBSrv.GetSerBuffer(CommonConstants.g_hDBClient);
