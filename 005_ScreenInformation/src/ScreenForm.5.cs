@@ -290,7 +290,7 @@ namespace ScreenInformation
 
             try
             {
-                System.IO.FileStream objFileStream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open);
+                System.IO.FileStream objFileStream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 objDataSet.ReadXml(objFileStream);
                 objFileStream.Close();
             }
