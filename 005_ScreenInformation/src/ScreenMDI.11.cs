@@ -609,10 +609,12 @@ namespace ScreenInformation
             switch (key)
             {
                 case Keys.Delete:
-                // The D key deletes like Delete; the node index is taken as the screen record
-                // index.
-                case Keys.D:
-                    DeleteScreen(Convert.ToInt32(_screenMDIScreenInfoList[tvScreenMDi_ScrExplorer.SelectedNode.Index].usScrNumber));
+                    // Only Delete removes a screen, and only when a node is selected; it deletes
+                    // as Screen > Delete Screen does (All Screens: the active screen, if any).
+                    if (tvScreenMDi_ScrExplorer.SelectedNode != null)
+                    {
+                        msmiDeleteScreen_Click(null, null);
+                    }
                     break;
                 case Keys.F2:
                     cmSMDI_Rename_Click(null, null);
