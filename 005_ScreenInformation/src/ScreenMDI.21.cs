@@ -43,8 +43,8 @@ namespace ScreenInformation
             sizeTemp.Height = cDispData.BottomRight.Y - cDispData.TopLeft.Y;
 
             // Checking for any changes in Top_Left and Bottom_Right points.
-            if (cDispData.BottomRight != ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR
-                || cDispData.TopLeft != ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+            if (cDispData.BottomRight != brPoint
+                || cDispData.TopLeft != tlPoint)
             {
                 // The grid Size is taken from the corners when the corners themselves change.
                 cDispData.Size = sizeTemp;
@@ -200,8 +200,8 @@ namespace ScreenInformation
             sizeTemp.Height = rDispData.BottomRight.Y - rDispData.TopLeft.Y;
 
             // Checking for any changes in Top_Left and Bottom_Right points.
-            if (rDispData.BottomRight != ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR
-                || rDispData.TopLeft != ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+            if (rDispData.BottomRight != brPoint
+                || rDispData.TopLeft != tlPoint)
             {
                 // The grid Size is taken from the corners when the corners themselves change.
                 rDispData.Size = sizeTemp;
@@ -361,6 +361,8 @@ namespace ScreenInformation
             RegisterTextDisplayDataProperties rTextDispData = (RegisterTextDisplayDataProperties)_screenMDIObjects[pPropertyGridObjectIndex];
 
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = rTextDispData.Name;
+            System.Drawing.Point tlPoint = ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL;
+            System.Drawing.Point brPoint = ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR;
             ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = rTextDispData.TopLeft;
             ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = rTextDispData.BottomRight;
             // Same corner-to-size derivation as the other display types. For example, TL (0,0) and
@@ -369,8 +371,8 @@ namespace ScreenInformation
             sizeTemp.Height = rTextDispData.BottomRight.Y - rTextDispData.TopLeft.Y;
 
             // Checking for any changes in Top_Left and Bottom_Right points.
-            if (rTextDispData.BottomRight != ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR
-                || rTextDispData.TopLeft != ((Shape)(Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+            if (rTextDispData.BottomRight != brPoint
+                || rTextDispData.TopLeft != tlPoint)
             {
                 // The grid Size is taken from the corners when the corners themselves change.
                 rTextDispData.Size = sizeTemp;
