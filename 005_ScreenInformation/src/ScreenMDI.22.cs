@@ -365,9 +365,9 @@ namespace ScreenInformation
                     ((Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex = i;
                 }
             }
-            // Compares the grid corners with the shape corners to decide whether the grid's Size
+            // Compares the grid corners with the shape's previous corners to decide whether the grid's Size
             // has to be rebuilt from the corners.
-            if ((hScreenMDIObjects.BottomRight != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR) || (hScreenMDIObjects.TopLeft != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL))
+            if ((hScreenMDIObjects.BottomRight != hTempShapeBRPoint) || (hScreenMDIObjects.TopLeft != hTempShapeTLPoint))
             {
                 hScreenMDIObjects.Size = hSelectedShapeSize;
                 ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = hScreenMDIObjects.TopLeft;
