@@ -50,7 +50,7 @@ namespace ScreenInformation
 					((Shape)this._screenMDIObjectList[pSelectedObjIndex]).LanguageIndex = i;
 				}
 			}
-			if (navigationButtonProperties.BottomRight != ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBR || navigationButtonProperties.TopLeft != ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+			if (navigationButtonProperties.BottomRight != point3 || navigationButtonProperties.TopLeft != point2)
 			{
 				navigationButtonProperties.Size = size;
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL = navigationButtonProperties.TopLeft;
@@ -353,7 +353,7 @@ namespace ScreenInformation
 						((Shape)this._screenMDIObjectList[pSelectedObjIndex]).LanguageIndex = i;
 					}
 				}
-				if (bitButtonProperties.BottomRight != ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBR || bitButtonProperties.TopLeft != ((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+				if (bitButtonProperties.BottomRight != point3 || bitButtonProperties.TopLeft != point2)
 				{
 					bitButtonProperties.Size = size;
 					((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeTL = bitButtonProperties.TopLeft;
