@@ -31,7 +31,7 @@ namespace ScreenInformation
             // Modify property grid
             TrendProperties c = (TrendProperties)_screenMDIObjects[pPropertyGridObjectIndex];
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = c.Name;
-            // These snapshots of the corners before the edit are not read again in this method.
+            // These snapshots of the corners before the edit are read by the resize check below.
             ShapeTLBeforeChange = new Point(((Shape) _screenMDIObjectList[pSelectedObjIndex]).ShapeTL.X,
                 ((Shape) _screenMDIObjectList[pSelectedObjIndex]).ShapeTL.Y);
             ShapeBRBeforeChange = new Point(((Shape) _screenMDIObjectList[pSelectedObjIndex]).ShapeBR.X,
@@ -83,7 +83,7 @@ namespace ScreenInformation
 	            }
 	        }
             // shape resize
-            if ((c.BottomRight != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR) || (c.TopLeft != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL))
+            if ((c.BottomRight != ShapeBRBeforeChange) || (c.TopLeft != ShapeTLBeforeChange))
             {
                 // When a corner moved, the width and height taken from the corners win over the
                 // Size row, which keeps the next size check from firing.
@@ -318,7 +318,7 @@ namespace ScreenInformation
             // Modify property grid
             AsciiKeypadProperties c = (AsciiKeypadProperties)_screenMDIObjects[pPropertyGridObjectIndex];
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = c.Name;
-            // This snapshot of the corners before the edit is not read again in this method.
+            // This snapshot of the corners before the edit is read by the resize check below.
             ShapeTLBeforeChange = new Point(((Shape) _screenMDIObjectList[pSelectedObjIndex]).ShapeTL.X,
                 ((Shape) _screenMDIObjectList[pSelectedObjIndex]).ShapeTL.Y);
             ShapeBRBeforeChange = new Point(((Shape) _screenMDIObjectList[pSelectedObjIndex]).ShapeBR.X,
@@ -331,7 +331,7 @@ namespace ScreenInformation
             objSize.Height = c.BottomRight.Y - c.TopLeft.Y;
 
             // shape resize
-            if ((c.BottomRight != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR) || (c.TopLeft != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL))
+            if ((c.BottomRight != ShapeBRBeforeChange) || (c.TopLeft != ShapeTLBeforeChange))
             {
                 // When a corner moved, the size from the corners replaces the one in the grid, so
                 // the size check below is skipped.
