@@ -300,9 +300,10 @@ namespace ScreenInformation
         private void msmiDeleteScreen_Click(object sender, EventArgs e)
         {
             int p_iScnID = -1;
-            // As with Close, the number is looked up by the selected node's index before the All
-            // Screens check, so the selection must map to an existing entry.
-            p_iScnID = Convert.ToInt32(_screenMDIScreenInfoList[tvScreenMDi_ScrExplorer.SelectedNode.Index].usScrNumber);
+            // Unless the All Screens node is selected, the number is looked up by the selected
+            // node's index, so the selection must map to an existing entry.
+            if (tvScreenMDi_ScrExplorer.SelectedNode.Text != _screenMDIResource.GetString("strAllScreens"))
+                p_iScnID = Convert.ToInt32(_screenMDIScreenInfoList[tvScreenMDi_ScrExplorer.SelectedNode.Index].usScrNumber);
 
             // Selecting the All Screens node deletes the currently active screen, not a screen at
             // the node's position.
@@ -310,7 +311,7 @@ namespace ScreenInformation
             {
                 DeleteScreen(CommonConstants.iActiveScreenNumber);
             }
-            else
+            else if (p_iScnID != -1)
             {
                 DeleteScreen(p_iScnID);
             }
