@@ -107,9 +107,11 @@ namespace ScreenInformation
 				((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpeed(((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Flash.Speed);
 			}		
 			else
+			{
 				((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
 
-			((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).FlashSpeed);		
+				((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).FlashSpeed);
+			}
 		
 			// Show / Hide Animation Parameters setting
 			if(((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).ShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.True))))

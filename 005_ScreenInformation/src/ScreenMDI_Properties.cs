@@ -196,7 +196,8 @@ namespace ScreenInformation
             _screenMDIPieProp.ColorSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)]);
             _screenMDIPieProp.ShowHideSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)]);
             _screenMDIPieProp.FlashSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation)]);
-            _screenMDIPieProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            _screenMDIPieProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation ? (byte)0 : ((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
 
             if (((Shape)_screenMDIObjectList[pIndex]).ColorAnimation == true)
             {
