@@ -2912,7 +2912,7 @@ namespace ScreenInformation
 			// 
 			this.tsmiTextDataEntry.Name = "tsmiTextDataEntry";
 			resources.ApplyResources(this.tsmiTextDataEntry, "tsmiTextDataEntry");
-			this.tsmiTextDataEntry.Click += new System.EventHandler(this.tsmiMessageDataDisplay_Click);
+			this.tsmiTextDataEntry.Click += new System.EventHandler(this.msmiTextDataEntry_Click);
 			// 
 			// tssbDisplayData
 			// 
