@@ -847,8 +847,9 @@ namespace ScreenInformation
                 if (pTagID == ((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[index])._TagTagID)
                     break;
             }
-            // Unlike GetTagName, there is no not-found check here: an ID absent from the list
-            // leaves index equal to Count and the indexer throws.
+            // As in GetTagName, an unknown tag ID falls back to the address of the first entry.
+            if (index >= _screenMDITagInformation.Count)
+                return ((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagAddress;
             return ((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[index])._TagAddress;
         }
 
