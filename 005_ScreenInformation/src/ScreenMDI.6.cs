@@ -110,8 +110,7 @@ namespace ScreenInformation
             {
                 if (((Trend)_screenMDIObjectList[i]).Tagid[j] == -1)
                 {
-                    _screenMDItrend.TagName = GetTagName(((ClassList.CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID);
-                    ((Trend)_screenMDIObjectList[i]).Tagid[j] = GetTagIdByname(_screenMDItrend.TagName);
+                    ((Trend)_screenMDIObjectList[i]).Tagid[j] = GetTagIdByname(GetTagName(((ClassList.CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID));
                 }
             }
         }
