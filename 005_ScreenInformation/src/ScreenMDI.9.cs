@@ -164,23 +164,23 @@ namespace ScreenInformation
                             {
                                 for (ilp3 = 0; ilp3 < ((Group)_screenMDIObjectList[ilp2]).ShapesInGroup.Count; ilp3++)
                                 {
-                                    if (((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])
+                                    if (((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3])
                                                 .IsShapeTypeisNotAllowedOverlappedobjects())
                                     {
                                         if (((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).Rectangle()
-                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3]).Rectangle()))
+                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3]).Rectangle()))
                                         {
                                             MessageBox.Show(this, (_screenMDIResource.GetString("NotAllowedOverlap")), (_screenMDIResource.GetString("strError")), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                             return true;
                                         }
                                     }
-                                    else if (!((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])
+                                    else if (!((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3])
                                             .IsShapeTypeisNotAllowedOverlappedobjects())
                                     {
-                                        if (((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])._shapeZLevel > ((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])._shapeZLevel)
+                                        if (((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3])._shapeZLevel > ((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])])._shapeZLevel)
                                         {
                                             if (((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).Rectangle()
-                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3]).Rectangle()))
+                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3]).Rectangle()))
                                             {
                                                 MessageBox.Show(this, (_screenMDIResource.GetString("NotAllowedOverlap")), (_screenMDIResource.GetString("strError")), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                                 return true;
@@ -195,10 +195,10 @@ namespace ScreenInformation
                             {
                                 for (ilp3 = 0; ilp3 < ((Group)_screenMDIObjectList[ilp2]).ShapesInGroup.Count; ilp3++)
                                 {
-                                    if (((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])._shapeZLevel > ((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])._shapeZLevel)
+                                    if (((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3])._shapeZLevel > ((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])])._shapeZLevel)
                                     {
                                         if (((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).Rectangle()
-                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3]).Rectangle()))
+                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3]).Rectangle()))
                                         {
                                             MessageBox.Show(this, (_screenMDIResource.GetString("NotAllowedOverlap")), (_screenMDIResource.GetString("strError")), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                             return true;
@@ -214,13 +214,13 @@ namespace ScreenInformation
                             {
                                 for (ilp3 = 0; ilp3 < ((Group)_screenMDIObjectList[ilp2]).ShapesInGroup.Count; ilp3++)
                                 {
-                                    if (((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])
+                                    if (((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3])
                                                 .IsShapeTypeisNotAllowedOverlappedobjects())
                                     {
-                                        if (((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])._shapeZLevel < ((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3])._shapeZLevel)
+                                        if (((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3])._shapeZLevel < ((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])])._shapeZLevel)
                                         {
                                             if (((Shape)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).Rectangle()
-                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[Convert.ToInt32(_screenMDISelectedObjList[ilp1])]).ShapesInGroup[ilp3]).Rectangle()))
+                                .IntersectsWith(((Shape)((Group)_screenMDIObjectList[ilp2]).ShapesInGroup[ilp3]).Rectangle()))
                                             {
                                                 MessageBox.Show(this, (_screenMDIResource.GetString("NotAllowedOverlap")), (_screenMDIResource.GetString("strError")), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                                 return true;
@@ -367,6 +367,8 @@ namespace ScreenInformation
                     break;
                 }
             }
+            if ((ilp1 >= _screenMDIRegTagInformation.Count))
+                return ((ClassList.CommonConstants.Prizm3TagStructure)_screenMDIRegTagInformation[0])._TagAddress;
             return ((ClassList.CommonConstants.Prizm3TagStructure)_screenMDIRegTagInformation[ilp1])._TagAddress;
         }
 
