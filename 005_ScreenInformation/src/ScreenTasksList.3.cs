@@ -78,10 +78,10 @@ namespace ScreenInformation
             {
                 for (int iCnt = 0; iCnt < pTagInfoList.Count; iCnt++)
                 {
-                    // && binds tighter than |, so this reads as (code 50 and non-zero bytes) or
+                    // && binds tighter than ||, so this reads as (code 50 and non-zero bytes) or
                     // (code 48 and non-zero bytes). Zero-byte bit tags are therefore never listed
                     // for a non-bit task.
-                    if (((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._ReadWrite == 50 && ((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._NoOfBytes != 0 | ((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._ReadWrite == 48 && ((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._NoOfBytes != 0)
+                    if (((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._ReadWrite == 50 && ((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._NoOfBytes != 0 || ((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._ReadWrite == 48 && ((CommonConstants.Prizm3TagStructure)pTagInfoList[iCnt])._NoOfBytes != 0)
                     {
                         if (CommonConstants.g_Support_IEC_Ladder)
                         {
@@ -523,6 +523,10 @@ namespace ScreenInformation
                     {
                         break;
                     }
+                }
+                if (iIndex == RegisterTagIDList.Count)
+                {
+                    iIndex = 0;
                 }
 
                 if (CommonConstants.g_Support_IEC_Ladder)
