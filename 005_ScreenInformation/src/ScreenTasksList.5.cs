@@ -133,8 +133,9 @@ namespace ScreenInformation {
 					cmbTasksList_CopyBlockTagA.SelectedItem = (((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmPLCTaskInfoList[selectedIndex2]))._TagAddress.ToString() + " (" + ((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmPLCTaskInfoList[selectedIndex2]))._TagName + ")");
 				}
 
-				// selectedIndex2 is reused for tag B and keeps its earlier value when no tag B ID
+				// selectedIndex2 is reused for tag B and starts again at 0 when no tag B ID
 				// matches.
+				selectedIndex2 = 0;
 				for (i = 0; i < _stlRegPrizmTaskInfoList.Count; i++) {
 					if (((((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmTaskInfoList[i]))._ReadWrite == 50) | (((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmTaskInfoList[i]))._ReadWrite == 48)) && ((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmTaskInfoList[i]))._NoOfBytes > 0) {
 						if (System.Convert.ToInt32(_stlRegPrizmTaskIDList[i]) == ClassList.TaskManager.TaskManagerTasks[taskIDIndex].Tag2) {
@@ -373,7 +374,8 @@ namespace ScreenInformation {
 				} else {
 					cmbTasksList_CopyBlockTagA.SelectedItem = (((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmTaskInfoList[selectedIndex2]))._TagAddress.ToString() + " (" + ((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmTaskInfoList[selectedIndex2]))._TagName + ")");
 				}
-				// selectedIndex2 carries over from the tag A search when no tag B ID matches.
+				// selectedIndex2 starts again at 0 for the tag B search when no tag B ID matches.
+				selectedIndex2 = 0;
 				for (i = 0; i < _stlRegPrizmPLCTaskInfoList.Count; i++) {
 					if (((((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmPLCTaskInfoList[i]))._ReadWrite == 50) | (((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmPLCTaskInfoList[i]))._ReadWrite == 48)) && ((ClassList.CommonConstants.Prizm3TagStructure)(_stlRegPrizmPLCTaskInfoList[i]))._NoOfBytes > 0) {
 						if (System.Convert.ToInt32(_stlRegPrizmPLCTaskIDList[i]) == ClassList.TaskManager.TaskManagerTasks[taskIDIndex].Tag2) {
