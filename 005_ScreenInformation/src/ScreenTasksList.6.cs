@@ -157,8 +157,8 @@ namespace ScreenInformation
             int iLocationIndex;
             if (CommonConstants.g_Support_IEC_Ladder)
             {
-                // IEC mode rebuilds _stlRegBitTaskIDList from the validated bit list. The update
-                // method below rebuilds _stlRegTagIDList instead.
+                // IEC mode rebuilds _stlRegBitTaskIDList from the validated bit list, as the
+                // update method below does.
                 _stlRegBitTaskInfoList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, _stlRegBitTaskInfoList);
                 _stlRegBitTaskIDList.Clear();
                 for (iLocationIndex = 0; iLocationIndex < _stlRegBitTaskInfoList.Count; iLocationIndex++)
@@ -282,11 +282,12 @@ namespace ScreenInformation
                 int iIndex = TaskManager.GetTaskIDIndex(iTaskID);
 
                 // If no wait tag matches Tag1, the loop ends with iTag1Index equal to the count,
-                // which is past the last combo item.
+                // which is past the last combo item, and no wait tag is selected.
                 for (iTag1Index = 0; iTag1Index < _stlWaitTagList.Count; iTag1Index++)
                     if (Convert.ToInt32(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[iTag1Index])._TagTagID) == TaskManager.TaskManagerTasks[iIndex].Tag1)
                         break;
-                cmbTaskList_WaitTag.SelectedIndex = iTag1Index;
+                if (iTag1Index < cmbTaskList_WaitTag.Items.Count)
+                    cmbTaskList_WaitTag.SelectedIndex = iTag1Index;
 
                 // OperationType and NumberType are used directly as combo indices, so these enum
                 // values must line up with the order of the combo items.
@@ -387,13 +388,13 @@ namespace ScreenInformation
             int iLocationIndex;
             if (CommonConstants.g_Support_IEC_Ladder)
             {
-                // Unlike the add path, this rebuilds _stlRegTagIDList from the bit task list. That
-                // list is the same one the operand-tag lookup in AddWaitTaskInformation indexes.
+                // As in the add path, this rebuilds _stlRegBitTaskIDList from the validated bit
+                // list.
                 _stlRegBitTaskInfoList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, _stlRegBitTaskInfoList);
-                _stlRegTagIDList.Clear();
+                _stlRegBitTaskIDList.Clear();
                 for (iLocationIndex = 0; iLocationIndex < _stlRegBitTaskInfoList.Count; iLocationIndex++)
                 {
-                    _stlRegTagIDList.Add(((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[iLocationIndex])._TagTagID);
+                    _stlRegBitTaskIDList.Add(((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[iLocationIndex])._TagTagID);
                 }
             }
             for (int iCount = 0; iCount < _stlRegBitTaskInfoList.Count; iCount++)
@@ -404,9 +405,8 @@ namespace ScreenInformation
             for (int iCount = 0; iCount < _stlWaitTagList.Count; iCount++)
             {
                 string strConvert = "";
-                // Register-bit items use the address_bit format here even in IEC mode, unlike the
-                // add path. A previous IEC-mode selection saved as a plain name will therefore not
-                // be found when the selection is restored for bit tags.
+                // Register-bit items use the same formats as the add path: the plain tag name in
+                // IEC mode, and the address_bit format otherwise.
                 if (((CommonConstants.Prizm3TagStructure)_stlWaitTagList[iCount])._TagType == (int)ComponentList.GeneralType.COMPONENT_PRIZM_54_REGISTER_BIT)
                 {
                     string strLocConvert = "";
@@ -421,8 +421,15 @@ namespace ScreenInformation
                     {
                         strLocConvert += (strConvert);
                     }
-                    cmbTaskList_WaitTag.Items.Add(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[iCount])._TagAddress.ToString()
-                        + "_" + strLocConvert + " (" + ((CommonConstants.Prizm3TagStructure)_stlWaitTagList[iCount])._TagName + ")");
+                    if (CommonConstants.g_Support_IEC_Ladder)
+                    {
+                        cmbTaskList_WaitTag.Items.Add(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[iCount])._TagName);
+                    }
+                    else
+                    {
+                        cmbTaskList_WaitTag.Items.Add(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[iCount])._TagAddress.ToString()
+                            + "_" + strLocConvert + " (" + ((CommonConstants.Prizm3TagStructure)_stlWaitTagList[iCount])._TagName + ")");
+                    }
                 }
                 else
                 {
