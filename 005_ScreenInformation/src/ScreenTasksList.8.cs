@@ -28,10 +28,10 @@ namespace ScreenInformation
             {
                 // Without IEC ladder support the combo text holds the tag between the first "("
                 // and the last ")". For example, "Level(D100)" gives pos 6 and the last ")" at 10,
-                // so Substring(6, 4) yields "D100". The text must contain both brackets, in that
-                // order.
+                // so Substring(6, 4) yields "D100". Other text must contain both brackets, in that
+                // order; empty text is kept as it is, so the warning below is shown.
                 int pos = text.IndexOf("(") + 1;
-                sStringTag = text.Substring(pos, text.LastIndexOf(")") - pos);
+                sStringTag = text.Length == 0 ? text : text.Substring(pos, text.LastIndexOf(")") - pos);
             }
 
             string text1 = cmbTaskList_WaitOperandTag.Text;
@@ -43,7 +43,7 @@ namespace ScreenInformation
             else
             {
                 int pos = text1.IndexOf("(") + 1;
-                sStringOperand = text1.Substring(pos, text1.LastIndexOf(")") - pos);
+                sStringOperand = text1.Length == 0 ? text1 : text1.Substring(pos, text1.LastIndexOf(")") - pos);
             }
             // Filled from the data type combo in the tag-operand branch, where the position of the
             // trimmed text in its item list is taken. It stays 0 when the text matches no item.
@@ -314,7 +314,7 @@ namespace ScreenInformation
             else
             {
                 int pos = text.IndexOf("(") + 1;
-                sText = text.Substring(pos, text.LastIndexOf(")") - pos);
+                sText = text.Length == 0 ? text : text.Substring(pos, text.LastIndexOf(")") - pos);
             }
             if (cmbTasksList_Tag.Text != "" && tbxTasksList_Number.Text != "")
             {
@@ -430,7 +430,7 @@ namespace ScreenInformation
             else
             {
                 int pos = textA.IndexOf("(") + 1;
-                sTextA = textA.Substring(pos, textA.LastIndexOf(")") - pos);
+                sTextA = textA.Length == 0 ? textA : textA.Substring(pos, textA.LastIndexOf(")") - pos);
             }
             string textB = this.cmbTasksList_TagB.Text;
             string sTextB;
@@ -441,7 +441,7 @@ namespace ScreenInformation
             else
             {
                 int pos = textB.IndexOf("(") + 1;
-                sTextB = textB.Substring(pos, textB.LastIndexOf(")") - pos);
+                sTextB = textB.Length == 0 ? textB : textB.Substring(pos, textB.LastIndexOf(")") - pos);
             }
 
             int index = pTaskType.SelectedIndex;
