@@ -292,8 +292,10 @@ namespace ScreenInformation
             {
                 // Values above 3600 lose their last typed digit, so "4000" becomes "400" and
                 // "36001" becomes "3600". The delay unit is fixed to seconds in
-                // AddItemsToDelayValueType, so 3600 is the cap in seconds.
-                if (Convert.ToInt64(tbxTaskList_Delay.Text) > 3600)
+                // AddItemsToDelayValueType, so 3600 is the cap in seconds. Pasted text that is
+                // not a number is left as it is; adding the task then shows the delay warning.
+                long lDelay;
+                if (long.TryParse(tbxTaskList_Delay.Text, out lDelay) && lDelay > 3600)
                 {
                     int i;
                     char[] cArr = delayText.ToCharArray();
