@@ -207,6 +207,7 @@ namespace ScreenInformation
 			// 
 			// btnScript_OK
 			// 
+			this.btnScript_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnScript_OK.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.btnScript_OK.Location = new System.Drawing.Point(344, 456);
 			this.btnScript_OK.Name = "btnScript_OK";
