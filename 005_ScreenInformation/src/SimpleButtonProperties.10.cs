@@ -59,6 +59,10 @@ namespace ScreenInformation
 					{
 						_sButtonNumber = 4294967295;
 					}
+					else if (tagDt == 1)
+					{
+						_sButtonNumber = 255;
+					}
 					else
 					{
 						_sButtonNumber = 65535;
@@ -71,6 +75,8 @@ namespace ScreenInformation
 					e.Message.ToString();
 					if (tagDt == 4) // DINT
 						_sButtonNumber = 4294967295;
+					else if (tagDt == 1)
+						_sButtonNumber = 255;
 					else
 						_sButtonNumber = 65535;
 				}
@@ -123,9 +129,14 @@ namespace ScreenInformation
 				catch (OverflowException e)
 				{
 					e.Message.ToString();
-					// This catch only writes a value when the bits fit in 32 bits but exceed
-					// 65535. In that case it stores 65535. Otherwise the previous value stays.
-					if (Convert.ToUInt32(value, 2) > 65535)
+					// A byte tag stores 255. Otherwise this catch only writes a value when the bits
+					// fit in 32 bits but exceed 65535. In that case it stores 65535. Otherwise the
+					// previous value stays.
+					if (tagDt == 1)
+					{
+						_sButtonNumber = 255;
+					}
+					else if (Convert.ToUInt32(value, 2) > 65535)
 					{
 						_sButtonNumber = 65535;
 					}
