@@ -99,12 +99,31 @@ namespace ScreenInformation
 
                 index = GetShowHideIndex("OffTextBorderStyle");
                 _sButtonsProps[index] = TypeDescriptor.CreateProperty(GetType(), _sButtonsGlobalizedProps[index], new BrowsableAttribute(false), DesignerSerializationVisibilityAttribute.Hidden);
+
+                index = GetShowHideIndex("OffTextFrameAlignment");
+                _sButtonsProps[index] = TypeDescriptor.CreateProperty(GetType(), _sButtonsGlobalizedProps[index], new BrowsableAttribute(false), DesignerSerializationVisibilityAttribute.Hidden);
+
+                index = GetShowHideIndex("OffTextTopLeftColor");
+                _sButtonsProps[index] = TypeDescriptor.CreateProperty(GetType(), _sButtonsGlobalizedProps[index], new BrowsableAttribute(false), DesignerSerializationVisibilityAttribute.Hidden);
+
+                index = GetShowHideIndex("OffTextBottomRightColor");
+                _sButtonsProps[index] = TypeDescriptor.CreateProperty(GetType(), _sButtonsGlobalizedProps[index], new BrowsableAttribute(false), DesignerSerializationVisibilityAttribute.Hidden);
+
+                index = GetShowHideIndex("OffTextTopRightColor");
+                _sButtonsProps[index] = TypeDescriptor.CreateProperty(GetType(), _sButtonsGlobalizedProps[index], new BrowsableAttribute(false), DesignerSerializationVisibilityAttribute.Hidden);
+
+                index = GetShowHideIndex("OffTextBottomLeftColor");
+                _sButtonsProps[index] = TypeDescriptor.CreateProperty(GetType(), _sButtonsGlobalizedProps[index], new BrowsableAttribute(false), DesignerSerializationVisibilityAttribute.Hidden);
+
+                index = GetShowHideIndex("OffTextFrameWidth");
+                _sButtonsProps[index] = TypeDescriptor.CreateProperty(GetType(), _sButtonsGlobalizedProps[index], new BrowsableAttribute(false), DesignerSerializationVisibilityAttribute.Hidden);
             }
 
-            // The off-text border options are evaluated after the feedback block on both paths, so
-            // the frame colours, width and alignment always follow the current OffTextBorderStyle
-            // once feedback visibility changes.
-            ShowHideOffTextBorderStyleProperties();
+            // The off-text border options are evaluated after the feedback block while feedback is
+            // enabled, so the frame colours, width and alignment follow the current
+            // OffTextBorderStyle; otherwise they stay hidden with the other off-text properties.
+            if (_sbPropFbTag == Convert.ToString(List._listOfBoolValues.GetValue((byte)BoolValues.True)))
+                ShowHideOffTextBorderStyleProperties();
         }
 
         /// <summary>
