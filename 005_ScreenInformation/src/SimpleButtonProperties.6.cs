@@ -61,6 +61,14 @@ namespace ScreenInformation
                     _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
                         new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(
                             DesignerSerializationVisibility.Hidden));
+                    ci = GetShowHideIndex("FeedbackTag");
+                    _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
+                        new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(
+                            DesignerSerializationVisibility.Hidden));
+                    ci = GetShowHideIndex("Language");
+                    _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
+                        new ReadOnlyAttribute(false), new DesignerSerializationVisibilityAttribute(
+                            DesignerSerializationVisibility.Visible));
                     break;
 
                 // Circle and rounded shapes keep text, font and colours but drop the pattern
@@ -96,6 +104,14 @@ namespace ScreenInformation
                     _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
                         new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(
                             DesignerSerializationVisibility.Hidden));
+                    ci = GetShowHideIndex("FeedbackTag");
+                    _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
+                        new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(
+                            DesignerSerializationVisibility.Hidden));
+                    ci = GetShowHideIndex("Language");
+                    _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
+                        new ReadOnlyAttribute(false), new DesignerSerializationVisibilityAttribute(
+                            DesignerSerializationVisibility.Visible));
                     break;
 
                 // An invisible button has nothing drawn, so every text, colour and pattern setting
@@ -127,8 +143,7 @@ namespace ScreenInformation
                         new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(
                             DesignerSerializationVisibility.Hidden));
                     // Unlike the other cases, this one also hides FeedbackTag and clears its value
-                    // below. Switching back to another style makes the property browsable again
-                    // only if that case touches it, and none of the shown cases do.
+                    // below. Switching back to another style makes the property browsable again.
                     ci = GetShowHideIndex("FeedbackTag");
                     _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
                         new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(
@@ -138,7 +153,7 @@ namespace ScreenInformation
                     _sbPropFbTag = List._listOfBoolValues[0];
 
                     // Language stays listed but is made read-only instead of being hidden. The
-                    // other styles shown never restore it to editable.
+                    // shape styles restore it to editable.
                     ci = GetShowHideIndex("Language");
                     _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
                         new ReadOnlyAttribute(true), new DesignerSerializationVisibilityAttribute(
@@ -184,6 +199,10 @@ namespace ScreenInformation
                     _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
                         new ReadOnlyAttribute(true), new DesignerSerializationVisibilityAttribute(
                             DesignerSerializationVisibility.Visible));
+                    ci = GetShowHideIndex("FeedbackTag");
+                    _sButtonsProps[ci] = TypeDescriptor.CreateProperty(this.GetType(), _sButtonsGlobalizedProps[ci],
+                        new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(
+                            DesignerSerializationVisibility.Hidden));
 
                     // On products that support two colours, Change_Color is always hidden, and the
                     // break skips the image-name test below. The break leaves the whole switch,
