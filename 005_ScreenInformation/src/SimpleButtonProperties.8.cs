@@ -439,9 +439,9 @@ namespace ScreenInformation
                   _sblstPrizm3TagStructure.Add(((ClassList.CommonConstants.Prizm3TagStructure)pArrayList[i]));
               }
 
-              // RegTagList gets every tag that passed the IEC filter. RegTagNamesList gets only
-              // the names of the writable subset.
-              RegTagList = new ArrayList(pTagBrowserList);
+              // RegTagList gets the writable subset and RegTagNamesList gets the names of that
+              // same subset, in the same order.
+              RegTagList = new ArrayList(pArrayList);
               RegTagNamesList = new ArrayList(SimpleList._simpleListTagName);
 
           }
