@@ -651,11 +651,10 @@ namespace ScreenInformation
                 }
                 _sButtonTagAddress = value;
                 _sButtonTagIndex = checker;
-                // This counting pass calls ToString without the null check the first loop uses, so
-                // a null entry here throws.
+                // This counting pass skips null entries, as the first loop does.
                 for (int j = 0; j < SimpleList._simpleListTagAddress.Length; j++)
                 {
-                    if (SimpleList._simpleListTagAddress.GetValue(j).ToString() == value)
+                    if (SimpleList._simpleListTagAddress.GetValue(j) != null && SimpleList._simpleListTagAddress.GetValue(j).ToString() == value)
                     {
                         iTagAddressCount++;
                     }
