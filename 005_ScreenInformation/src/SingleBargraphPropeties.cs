@@ -389,6 +389,14 @@ namespace ScreenInformation
             // both entries.
             if (this.StyleCircular == ListValue._style[0])
             {
+                if (!Convert.ToBoolean(CommonConstants.IsProductIsTextBased(CommonConstants.ProductDataInfo.iProductID)))
+                {
+                    iIndex = GetShowHideIndex("FillPattern");
+                    _sbgraphPropProps[iIndex] = TypeDescriptor.CreateProperty(this.GetType(), _sbgraphPropGlobalizedProps[iIndex], new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+
+                    iIndex = GetShowHideIndex("FillPatternColor");
+                    _sbgraphPropProps[iIndex] = TypeDescriptor.CreateProperty(this.GetType(), _sbgraphPropGlobalizedProps[iIndex], new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+                }
             }
             else
             {
@@ -1154,8 +1162,8 @@ namespace ScreenInformation
         {
             set
             {
-                // The raw value is stored first. If the error branch below fires while the flag is
-                // already set, that raw value is kept.
+                // The raw value is stored first. If the error branch below fires, it is replaced
+                // with 0.
                 _sbgraphMinPercentage = (uint)value;
                 int iTagIndex = 0;
                 for (int i = 0; i < SimpleList._simpleListTagAddress.Length; i++)
@@ -1183,8 +1191,8 @@ namespace ScreenInformation
                             {
                                 MessageBox.Show(_sbgraphPropMessage.GetString("Invalid entry"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 CommonConstants.SingleBarGraphMaximumRangeMsg = true;
-                                _sbgraphMinPercentage = 0;
                             }
+                            _sbgraphMinPercentage = 0;
                         }
 
                         else
@@ -1212,8 +1220,8 @@ namespace ScreenInformation
                             {
                                 MessageBox.Show(_sbgraphPropMessage.GetString("Invalid entry"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 CommonConstants.SingleBarGraphMaximumRangeMsg = true;
-                                _sbgraphMinPercentage = 0;
                             }
+                            _sbgraphMinPercentage = 0;
                         }
 
                         else
@@ -1568,12 +1576,12 @@ namespace ScreenInformation
                 // replaces it.
                 ListValue.MaxPercentage = (float)value;
 
-                // A maximum below the current minimum resets the maximum to 100, without showing a
-                // message.
+                // A maximum below the current minimum resets the maximum to 100, or to the minimum
+                // if that is higher, without showing a message.
                 if (value < _sbgraphMinPercentage)
                 {
                     value = 100;
-                    _sbgraphMaxPercentage = (float)value;
+                    _sbgraphMaxPercentage = Math.Max((float)value, _sbgraphMinPercentage);
                 }
                 else _sbgraphMaxPercentage = (float)value;
             }
