@@ -89,8 +89,8 @@ namespace ScreenInformation
         {
             get
             {
-               SpeedoMeterRightArcColorEditor.ColorEditorColor = _leftArcFillColorValue;
-                _rightArcFillColor = CommonConstants.GetColorIndex(_leftArcFillColorValue).ToString();
+               SpeedoMeterRightArcColorEditor.ColorEditorColor = _rightArcFillColorValue;
+                _rightArcFillColor = CommonConstants.GetColorIndex(_rightArcFillColorValue).ToString();
                 return _rightArcFillColor;
             }
             set
@@ -98,7 +98,7 @@ namespace ScreenInformation
                 Color col;
                 col = List.GetLineColor(value);
                 SpeedoMeterRightArcColorEditor.ColorEditorColor = col;
-                _leftArcFillColorValue = col;
+                _rightArcFillColorValue = col;
                 _rightArcFillColor = value;
             }
         }
@@ -112,13 +112,13 @@ namespace ScreenInformation
         {
             get
             {
-                AnalogMeterNeedleColorEditor.ColorEditorColor = _leftArcFillColorValue;
-                return _leftArcFillColorValue;
+                AnalogMeterNeedleColorEditor.ColorEditorColor = _rightArcFillColorValue;
+                return _rightArcFillColorValue;
             }
             set
             {
                 AnalogMeterNeedleColorEditor.ColorEditorColor = value;
-                _leftArcFillColorValue = value;
+                _rightArcFillColorValue = value;
             }
         }
 
