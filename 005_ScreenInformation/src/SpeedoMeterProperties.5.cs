@@ -104,9 +104,9 @@ namespace ScreenInformation
 					// first block.
 					if (Convert.ToString(_speedoPropGlobalizedProps[(int)i].GetValue(this)) == Convert.ToString(List._listOfBoolValues.GetValue((int)System.Convert.ToByte(BoolValues.EnableType))))
 					{
-						t = GetShowHideIndex("uiMinimumDisplayRange");
+						t = GetShowHideIndex("iMinimumDisplayRange");
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
-						t = GetShowHideIndex("uiMaximumDisplayRange");
+						t = GetShowHideIndex("iMaximumDisplayRange");
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
