@@ -92,7 +92,7 @@ namespace ScreenInformation
                 _speedoPropProps[iIndex] =TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[iIndex],new BrowsableAttribute(false),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
                 iIndex = GetShowHideIndex("MeterColor");
-                _speedoPropProps[iIndex] =TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[iIndex],new BrowsableAttribute(false),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+                _speedoPropProps[iIndex] =TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[iIndex],new BrowsableAttribute(true),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
                 iIndex = GetShowHideIndex("ColorPatchPropertiesBrowser");
                 _speedoPropProps[iIndex] = TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[iIndex],new BrowsableAttribute(false),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
