@@ -558,10 +558,9 @@ namespace ScreenInformation
 
 
             AnimationList._animListTagList = new string[AnimationListTagList.Count];
-            // This array is sized for the animation list, but when IEC ladder is not supported it
-            // is filled from TagListTagList in the loop further down. If the meter tag list is
-            // longer than the animation list, that fill overruns this array.
-            AnalogMeterValue._speedoListTagStruct = new Prizm3TagStructure[AnimationListTagList.Count];
+            // This array is sized for the meter tag list, which fills it from TagListTagList in
+            // the loop further down.
+            AnalogMeterValue._speedoListTagStruct = new Prizm3TagStructure[TagListTagList.Count];
             string[] AnimationTagNameList = new string[AnimationListTagList.Count];
             for (int Count = 0; Count < AnimationListTagList.Count; Count++)
             {
