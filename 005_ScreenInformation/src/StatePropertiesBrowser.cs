@@ -99,8 +99,8 @@ namespace ScreenInformation
         /// <summary>
         /// The grid has already written the new value into the state object when this runs, so a
         /// rejected value is undone by writing e.OldValue back. Checks run in order: overlap with
-        /// another state, then low above high, then, for HighLimit only, reaching into the next
-        /// state. With states [5,10] and [30,35], a HighLimit of 32 on state 1 fails the overlap
+        /// another state, then low above high, then reaching into the next state (HighLimit) or the
+        /// previous state (LowLimit). With states [5,10] and [30,35], a HighLimit of 32 on state 1 fails the overlap
         /// check, while 40 passes it and fails the next-range check.
         /// </summary>
         private void pGridStateProperties_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
@@ -121,6 +121,11 @@ namespace ScreenInformation
                             MessageBox.Show(_spbResource.GetString("strNumberGreaterThanHighLimitWarning"), _spbResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             WordLampStatePropertiesList[_spbSelectedIndex].LowLimit = Convert.ToUInt16(e.OldValue);
                         }
+                        else if ((_spbSelectedIndex > 0) && (Convert.ToUInt16(e.ChangedItem.Value) < WordLampStatePropertiesList[_spbSelectedIndex - 1].HighLimit))
+                        {
+                            MessageBox.Show(_spbResource.GetString("strNumberwithinalreadydefinedrangeWarning"), _spbResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            WordLampStatePropertiesList[_spbSelectedIndex].LowLimit = Convert.ToUInt16(e.OldValue);
+                        }
                     }
                     else
                     {
@@ -133,6 +138,11 @@ namespace ScreenInformation
                         else if (Convert.ToUInt16(e.ChangedItem.Value) > WordButtonStatePropertiesList[_spbSelectedIndex].HighLimit)
                         {
                             MessageBox.Show(_spbResource.GetString("strNumberGreaterThanHighLimitWarning"), _spbResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            WordButtonStatePropertiesList[_spbSelectedIndex].LowLimit = Convert.ToUInt16(e.OldValue);
+                        }
+                        else if ((_spbSelectedIndex > 0) && (Convert.ToUInt16(e.ChangedItem.Value) < WordButtonStatePropertiesList[_spbSelectedIndex - 1].HighLimit))
+                        {
+                            MessageBox.Show(_spbResource.GetString("strNumberwithinalreadydefinedrangeWarning"), _spbResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             WordButtonStatePropertiesList[_spbSelectedIndex].LowLimit = Convert.ToUInt16(e.OldValue);
                         }
                     }
