@@ -219,13 +219,13 @@ namespace ScreenInformation
         private void AddDelayTask(System.Windows.Forms.ListBox pTaskType, List<int> pTaskTypeIDList, TaskCode pTaskCode)
 		{
 			string temp = "";
-			if(this.tbxTaskList_Delay.Text != "")
+			short l_Delay = 0;
+			if(this.tbxTaskList_Delay.Text != "" && Int16.TryParse(this.tbxTaskList_Delay.Text, out l_Delay))
 			{
 				temp = _tstlResource.GetString("strDelayOf") + this.tbxTaskList_Delay.Text + _tstlResource.GetString("strDelayTime");
-				// The delay text is only checked for being non-empty. Text that is not numeric, or
-				// outside the Int16 range, throws here after the display text is built but before
-				// anything is added.
-				pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, Convert.ToByte(this.cmbTaskList_DelayUnit.SelectedIndex), Convert.ToInt16(this.tbxTaskList_Delay.Text) ));
+				// The delay text must be non-empty and parse as an Int16. Otherwise the warning
+				// is shown and nothing is added.
+				pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, Convert.ToByte(this.cmbTaskList_DelayUnit.SelectedIndex), l_Delay ));
 				pTaskType.Items.Add(temp);
 			}
 			else
@@ -239,6 +239,7 @@ namespace ScreenInformation
 			string temp = "";
 			// The number type is always 0 for wait tasks.
 			byte l_NumType = 0;
+			ushort l_WaitNumber = 0;
 
 			// A bit tag waits on a coil state. Otherwise the wait compares a tag against either a
 			// fixed number or a second tag, depending on the radio button.
@@ -260,21 +261,20 @@ namespace ScreenInformation
 				    #region Wait number and action
 				    if (this.rbtnTaskList_WaitOperandTypeNumber.Checked == true)
 				    {
-					    // This branch checks the operand tag combo, but the task and its text use
-					    // the wait tag combo, whose text is not checked here. An empty wait tag
-					    // reaches GetSeparateTagNameFromTagList.
-					    if((this.cmbTaskList_WaitOperandTag.Text != "") && (this.tbxTaskList_WaitOperandNumber.Text != ""))
+					    // This branch checks the wait tag combo, which the task and its text use,
+					    // and the number box.
+					    if((this.cmbTaskList_WaitTag.Text != "") && (this.tbxTaskList_WaitOperandNumber.Text != "") && UInt16.TryParse(this.tbxTaskList_WaitOperandNumber.Text, out l_WaitNumber))
 					    {
                             temp = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)) + _tstlResource.GetString("strSpace") + this.cmbTaskList_WaitOperation.Text + _tstlResource.GetString("strSpace") + this.tbxTaskList_WaitOperandNumber.Text;
 
 						    // The number must parse as a UInt16, so values from 0 to 65535.
-						    // Anything else throws before the id is added.
-						    pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, GetTagID(this._tstlRegBitTaskInfoList, this._tstlRegBitTaskIDList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)), Convert.ToByte(this.cmbTaskList_WaitOperation.SelectedIndex), Convert.ToByte(OperandType.Number), Convert.ToUInt16(this.tbxTaskList_WaitOperandNumber.Text), l_NumType));
+						    // Anything else shows the number warning and adds nothing.
+						    pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, GetTagID(this._tstlRegBitTaskInfoList, this._tstlRegBitTaskIDList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)), Convert.ToByte(this.cmbTaskList_WaitOperation.SelectedIndex), Convert.ToByte(OperandType.Number), l_WaitNumber, l_NumType));
 						    pTaskType.Items.Add(temp);
 					    }
 					    else
 					    {
-						    if(this.cmbTaskList_WaitOperandTag.Text == "")
+						    if(this.cmbTaskList_WaitTag.Text == "")
 							    MessageBox.Show(_tstlResource.GetString("strWaitTaskTagWarning"),_tstlResource.GetString("strWarning"),MessageBoxButtons.OK,MessageBoxIcon.Warning);
 						    else
 							    MessageBox.Show(_tstlResource.GetString("strWaitTaskNumberWarning"),_tstlResource.GetString("strWarning"),MessageBoxButtons.OK,MessageBoxIcon.Warning);
