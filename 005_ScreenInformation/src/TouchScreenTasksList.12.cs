@@ -91,7 +91,7 @@ namespace ScreenInformation
                 // radio button decides which, and each branch checks only the inputs it needs.
                 if (rbtnTaskList_WaitOperandTypeNumber.Checked == true)
                 {
-                    if (this.cmbTaskList_WaitOperandTag.Text == "" && tbxTaskList_WaitOperandNumber.Text != "")
+                    if (this.cmbTaskList_WaitTag.Text != "" && tbxTaskList_WaitOperandNumber.Text != "")
                     {
                         // The constant must fit in an unsigned 16-bit value, so "65535" is
                         // accepted and "65536" or "-1" makes Convert throw. iTempVal2 is always 0
@@ -975,15 +975,15 @@ namespace ScreenInformation
                 {
                     if (regLen == 4)
                     {
-                        int x = 0;
+                        long x = 0;
                         // A lone "-" is left as it is so that a negative number can still be
                         // typed.
                         if (tbxTasksList_Number.Text != "-")
                         {
-                            // int.TryParse filters the text first, so the Int64 range check runs
+                            // long.TryParse filters the text first, so the Int64 range check runs
                             // only on text that parses. Text that does not parse goes to the
                             // minus-sign handling below.
-                            if (int.TryParse(tbxTasksList_Number.Text, out x))
+                            if (long.TryParse(tbxTasksList_Number.Text, out x))
                             {
                                 if (Convert.ToInt64(tbxTasksList_Number.Text) > 2147483647 || Convert.ToInt64(tbxTasksList_Number.Text) < -2147483648)
                                 {
