@@ -228,7 +228,8 @@ namespace ScreenInformation
 				// Setting Text raises TextChanged, which calls this method again. Digits are
 				// therefore dropped one at a time until the value is 3600 or less. For example,
 				// "99999" becomes "9999", then "999". "36001" becomes "3600" in one step.
-				if (Convert.ToInt64(tbxTaskList_Delay.Text) > 3600)
+				long ls64Delay = 0;
+				if (Int64.TryParse(tbxTaskList_Delay.Text, out ls64Delay) && ls64Delay > 3600)
 				{
 					int ls32Length = str23456.Length;
 
@@ -661,7 +662,7 @@ namespace ScreenInformation
 				_tagselectionGUI.SelectedTagName = getTagNameFromAnimation(Convert.ToString(cmbTasksList_StatusRegister.SelectedItem));
 
 			// Rev4.54: Fix -> To move all the default tags to TagSelectionGUI window
-			for (int i = 0; i < TagCDefaultTagList.Count; i++)
+			for (int i = 0; i < TagDDefaultTagList.Count; i++)
 			{
 				_tagselectionGUI.DefaultTagList.Add(TagDDefaultTagList[i]);
 				_tagselectionGUI.DefaultTagNamesList.Add(TagDDefaultTagNameList[i]);
@@ -695,7 +696,7 @@ namespace ScreenInformation
 
 			_tagselectionGUI.DefaultTagList.Clear(); 
 			_tagselectionGUI.DefaultTagNamesList.Clear();
-			for (int i = 0; i < TagCDefaultTagList.Count; i++)
+			for (int i = 0; i < TagDDefaultTagList.Count; i++)
 			{
 				_tagselectionGUI.DefaultTagList.Add(TagDDefaultTagList[i]);
 				_tagselectionGUI.DefaultTagNamesList.Add(TagDDefaultTagNameList[i]);
