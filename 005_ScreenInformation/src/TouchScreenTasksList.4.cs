@@ -890,6 +890,9 @@ namespace ScreenInformation
 					}
 				}
 
+				if (i >= pTagIDList.Count)
+					return;
+
 				// The tag is selected by its text, so this string must be built exactly as the
 				// combo items were built above.
 				if (CommonConstants.g_Support_IEC_Ladder) {
