@@ -626,18 +626,22 @@ namespace ScreenInformation
 
                 int _TaskIDIndex = TaskManager.GetTaskIDIndex(_TaskID);
 
-                // The search leaves _iIndex on the entry whose ID equals Tag1. With no match it
-                // ends at the list's count.
-                for (_iIndex = 0; _iIndex < _tstlRegRWBitTaskIDList.Count; _iIndex++)
+                // The search counts only entries that pass the same test used when filling TagA,
+                // so _iIndex is a combo position. With no match it ends at the item count.
+                for (int i = 0; i < _tstlRegRWBitTaskIDList.Count; i++)
                 {
-                    if (Convert.ToInt32(_tstlRegRWBitTaskIDList[_iIndex]) == TaskManager.TaskManagerTasks[_TaskIDIndex].Tag1)
+                    if ((((CommonConstants.Prizm3TagStructure)_tstlRegRWBitTaskInfoList[i])._ReadWrite == (byte)(CommonConstants.eTagReadWrite.READWRITE))
+                        || ((CommonConstants.Prizm3TagStructure)_tstlRegRWBitTaskInfoList[i])._ReadWrite == (byte)(CommonConstants.eTagReadWrite.WRITEONLY))
                     {
-                        break;
+                        if (Convert.ToInt32(_tstlRegRWBitTaskIDList[i]) == TaskManager.TaskManagerTasks[_TaskIDIndex].Tag1)
+                        {
+                            break;
+                        }
+                        _iIndex++;
                     }
                 }
-                // The index is a position in _tstlRegRWBitTaskIDList and is used directly as the
-                // TagA combo position.
-                cmbTasksList_TagA.SelectedIndex = _iIndex;
+                // A missing Tag1 falls back to the first TagA item, if any.
+                cmbTasksList_TagA.SelectedIndex = (_iIndex < cmbTasksList_TagA.Items.Count) ? _iIndex : (cmbTasksList_TagA.Items.Count > 0 ? 0 : -1);
                 _iIndex = 0;
                 for (int i = 0; i < _tstlRegBitTaskIDList.Count; i++)
                 {
@@ -655,9 +659,8 @@ namespace ScreenInformation
                     }
                     
                 }
-                // If Tag2 is not found, the index equals the number of listed entries, which is
-                // past the last combo item.
-                cmbTasksList_TagB.SelectedIndex = _iIndex;
+                // If Tag2 is not found, the first TagB item is selected, if any.
+                cmbTasksList_TagB.SelectedIndex = (_iIndex < cmbTasksList_TagB.Items.Count) ? _iIndex : (cmbTasksList_TagB.Items.Count > 0 ? 0 : -1);
             } 
         }
         #endregion
