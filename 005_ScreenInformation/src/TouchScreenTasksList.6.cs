@@ -253,15 +253,15 @@ namespace ScreenInformation
 				Int32 selectedTaskID = ClassList.TaskManager.GetTaskIDIndex(taskID);
 
 				// The loop index doubles as the combo index. When no ID matches, loop ends equal
-				// to Count, which is one past the last item. So the stored tag must be present in
-				// the list.
+				// to Count, which is one past the last item. In that case the combo is left
+				// without a selection.
 				for (loop = 0; loop < _tstlRegRWBitTaskIDList.Count; loop++) {
 					if (Convert.ToInt32(_tstlRegRWBitTaskIDList[loop]) == ClassList.TaskManager.TaskManagerTasks[selectedTaskID].Tag1) {
 						break;
 					}
 				}
 
-				cmbTasksList_TagA.SelectedIndex = loop;
+				cmbTasksList_TagA.SelectedIndex = (loop < cmbTasksList_TagA.Items.Count) ? loop : -1;
 
 				for (loop = 0; loop < _tstlRegRWBitTaskIDList.Count; loop++) {
 					if (Convert.ToInt32(_tstlRegRWBitTaskIDList[loop]) == ClassList.TaskManager.TaskManagerTasks[selectedTaskID].Tag2) {
@@ -269,7 +269,7 @@ namespace ScreenInformation
 					}
 				}
 
-				cmbTasksList_TagB.SelectedIndex = loop;
+				cmbTasksList_TagB.SelectedIndex = (loop < cmbTasksList_TagB.Items.Count) ? loop : -1;
 
 
 
@@ -399,14 +399,14 @@ namespace ScreenInformation
 				Int32 selectedTaskID = ClassList.TaskManager.GetTaskIDIndex(taskID);
 
 				// As with swap tags, the matching position in the ID list is used directly as the
-				// combo index. The stored Tag1 and Tag2 must be present in the lists.
+				// combo index. A stored tag missing from its list leaves that combo unselected.
 				for (loop = 0; loop < _tstlRegPrizmPLCTaskIDList.Count; loop++) {
 					if (Convert.ToInt32(_tstlRegPrizmPLCTaskIDList[loop]) == ClassList.TaskManager.TaskManagerTasks[selectedTaskID].Tag1) {
 						break;
 					}
 				}
 
-				cmbTasksList_CopyBlockTagA.SelectedIndex = loop;
+				cmbTasksList_CopyBlockTagA.SelectedIndex = (loop < cmbTasksList_CopyBlockTagA.Items.Count) ? loop : -1;
 
 				for (loop = 0; loop < _tstlRegPrizmTaskIDList.Count; loop++) {
 					if (Convert.ToInt32(_tstlRegPrizmTaskIDList[loop]) == ClassList.TaskManager.TaskManagerTasks[selectedTaskID].Tag2) {
@@ -414,7 +414,7 @@ namespace ScreenInformation
 					}
 				}
 
-				cmbTasksList_CopyBlockTagB.SelectedIndex = loop;
+				cmbTasksList_CopyBlockTagB.SelectedIndex = (loop < cmbTasksList_CopyBlockTagB.Items.Count) ? loop : -1;
 
 				// Task Parameters
 				nudTasksList_CopyBlockBlockSize.Value = Convert.ToDecimal(ClassList.TaskManager.TaskManagerTasks[selectedTaskID].NumberOfBlocks);
@@ -572,8 +572,9 @@ namespace ScreenInformation
 
 
 
-				// selectedTagID is reused here without a reset. If Tag2 has no match, the index
-				// kept from the Tag1 search is applied to the panel list.
+				// selectedTagID is reset here, so if Tag2 has no match the first panel info entry
+				// is the one chosen, as with Tag1.
+				selectedTagID = 0;
 				for (loop = 0; loop < _tstlRegPrizmTaskInfoList.Count; loop++) {
 					if (((ClassList.CommonConstants.Prizm3TagStructure)_tstlRegPrizmTaskInfoList[loop])._ReadWrite == 0x32 | ((ClassList.CommonConstants.Prizm3TagStructure)_tstlRegPrizmTaskInfoList[loop])._ReadWrite == 0x30) {
 
