@@ -183,6 +183,7 @@ namespace ScreenInformation
                          ((CommonConstants.Prizm3TagStructure) _tstlRegPrizmTaskInfoList[tagIndex])._TagName + ")");
                 }
 
+                tagIndex = 0;
                 for (var i = 0; i < _tstlRegPrizmPLCTaskInfoList.Count; i++)
                 {
                     if ((((CommonConstants.Prizm3TagStructure) _tstlRegPrizmPLCTaskInfoList[i])._ReadWrite == 50
@@ -193,9 +194,8 @@ namespace ScreenInformation
                         if (System.Convert.ToInt32(_tstlRegPrizmPLCTaskIDList[i]) ==
                             TaskManager.TaskManagerTasks[taskTaskIndex].Tag2)
                         {
-                            // tagIndex is not reset before this search. With no match it keeps the
-                            // index found for Tag A, and that index is then applied to the PLC
-                            // list.
+                            // tagIndex is reset to 0 before this search. With no match it stays at
+                            // 0, as for Tag A above.
                             tagIndex = i;
                             break;
                         }
@@ -466,6 +466,7 @@ namespace ScreenInformation
                             {
                                 break;
                             }
+                        if (tagIndex < _tstlRegTagIDList.Count)
                         if (CommonConstants.g_Support_IEC_Ladder)
                         {
                             // The position found in _tstlRegTagIDList indexes
