@@ -525,9 +525,8 @@ namespace ScreenInformation
 						//Get Float
 						fltConstValue = Convert.ToSingle(tbxTasksList_Number.Text);
 
-						// The double is parsed as a single and then widened, so it carries single
-						// precision. For example, "0.1" becomes 0.100000001490116.
-						doubleConstValue = Convert.ToSingle(tbxTasksList_Number.Text);
+						// The double is parsed with full double precision.
+						doubleConstValue = Convert.ToDouble(tbxTasksList_Number.Text);
 						d = Convert.ToSingle(tbxTasksList_Number.Text);
 						// The display text is rounded to at most four decimals with a '.'
 						// separator, so 3.14159 shows as "3.1416". The stored constant is not
