@@ -844,12 +844,12 @@ namespace ScreenInformation
                     {
                         // isdotrepeated counts key presses made while the text already holds a
                         // '.', and resets to 0 when it holds none. A '.' is dropped only once the
-                        // count is above 1.
+                        // count is above 0.
                         if (tbxTasksList_Number.Text.Contains("."))
                             isdotrepeated++;
                         else
                             isdotrepeated = 0;
-                        if (isdotrepeated > 1 && e.KeyChar == 46)
+                        if (isdotrepeated > 0 && e.KeyChar == 46)
                             e.KeyChar = '\0';
                     }
                     else //if not the Characters 0x08 and 0x7F
