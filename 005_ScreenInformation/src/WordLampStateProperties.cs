@@ -345,9 +345,9 @@ namespace ScreenInformation
             _wlButtonsBorderColorValue = pobjWrButtonLampProperties._wlButtonsBorderColorValue;
             _wlFileName = pobjWrButtonLampProperties._wlFileName;
             _wlPicFileName = pobjWrButtonLampProperties._wlPicFileName;
-            // The frame colour values copied above are replaced here by the same defaults the
-            // first constructor uses. The copied colour index strings are kept, but each colour
-            // property getter rebuilds its string from the Color value.
+            // The frame colour values are set here to the same defaults the first constructor
+            // uses and then taken from the source again. The copied colour index strings are kept,
+            // but each colour property getter rebuilds its string from the Color value.
             int cColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
             _wlTopLeftColorValue = Color.FromArgb(Convert.ToInt32(CommonConstants.ProductDataInfo.ColorArray[cColorIndex, 0])
                                                             , Convert.ToInt32(CommonConstants.ProductDataInfo.ColorArray[cColorIndex, 1])
@@ -366,6 +366,11 @@ namespace ScreenInformation
             _wlButtonsBorderColorValue = Color.FromArgb(Convert.ToInt32(CommonConstants.ProductDataInfo.ColorArray[cColorIndex, 0])
                                                        , Convert.ToInt32(CommonConstants.ProductDataInfo.ColorArray[cColorIndex, 1])
                                                        , Convert.ToInt32(CommonConstants.ProductDataInfo.ColorArray[cColorIndex, 2]));
+            _wlTopLeftColorValue = pobjWrButtonLampProperties._wlTopLeftColorValue;
+            _wlTopRightColorValue = pobjWrButtonLampProperties._wlTopRightColorValue;
+            _wlBottamLeftColorValue = pobjWrButtonLampProperties._wlBottamLeftColorValue;
+            _wlBottamRightColorValue = pobjWrButtonLampProperties._wlBottamRightColorValue;
+            _wlButtonsBorderColorValue = pobjWrButtonLampProperties._wlButtonsBorderColorValue;
             // The texts are copied into this object's own 9-slot array, so editing the copy's
             // languages leaves the source alone. The loop runs over the source length, so a source
             // array longer than 9 would throw here.
