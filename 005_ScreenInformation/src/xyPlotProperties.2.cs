@@ -473,7 +473,7 @@ namespace ScreenInformation
                 }
 
                 // An unknown address is replaced by the first list entry's address and name.
-                // Unlike TagName, this setter never changes the byte size.
+                // As in TagName, the byte size is only updated when the address is found.
                 if( index == -1)
                 {
                     _xyPlotPropTagAddress = SimpleList._simpleListTagAddress.GetValue(0).ToString();
@@ -482,6 +482,7 @@ namespace ScreenInformation
                 else
                 {
                     _xyPlotPropTagName = SimpleList._simpleListTagName.GetValue(index).ToString();
+                    _xyPlotNoOfBytesOfTag = SimpleList._simpleListTagStruct[index]._NoOfBytes;
                 }
             }
         }
@@ -581,6 +582,7 @@ namespace ScreenInformation
                 else
                 {
                     _xyPlotPropTagName_Y = SimpleList._simpleListTagName.GetValue(index).ToString();
+                    _xyPlotNoOfBytesOfTagY = SimpleList._simpleListTagStruct[index]._NoOfBytes;
                 }
             }
         }
@@ -844,7 +846,7 @@ namespace ScreenInformation
             {
                 // The entry is stored BCD-encoded, and only when its decimal distance from the BCD
                 // maximum exceeds the X grid count. This setter has no error box.
-                if (_xyPlotNoofXGrids < Convert.ToUInt32(this.bMaxValue_X) - Convert.ToUInt32(value))
+                if (Convert.ToUInt32(value) < Convert.ToUInt32(this.bMaxValue_X) && _xyPlotNoofXGrids < Convert.ToUInt32(this.bMaxValue_X) - Convert.ToUInt32(value))
                     _xyPlotMinValue_X = Convert.ToUInt32(CommonConstants.ConvertToBCD(Convert.ToUInt32(value), 10, 16));
             }
 
