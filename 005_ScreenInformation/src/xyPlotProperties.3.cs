@@ -716,7 +716,7 @@ namespace ScreenInformation
                 // There is no range check and no dialog here. The entry is kept only when the span
                 // to bMaxValue_Y exceeds the grid count. The decimal entry is passed through
                 // ConvertToBCD before it is stored.
-                if (((uint)_xyPlotNoofXGrids) < (Convert.ToUInt32(bMaxValue_Y) - Convert.ToUInt32(value)))
+                if (((uint)_xyPlotNoofXGrids) < ((long)Convert.ToUInt32(bMaxValue_Y) - Convert.ToUInt32(value)))
                     _xyPlotMinValue_Y = Convert.ToUInt32(ClassList.CommonConstants.ConvertToBCD(Convert.ToUInt32(value), 10, 16));
             }
         }
