@@ -224,9 +224,8 @@ namespace ScreenInformation
             }
 
 
-            // Both name and address arrays are sized from TempList2, the simple tag list, but the
-            // loop below runs over TempList1. The loop writes TempList2 entries at each index of
-            // TempList1, so it assumes TempList1 has no more items than TempList2.
+            // Both name and address arrays are sized from TempList2, the simple tag list, and are
+            // filled below from TempList2 over its own count.
             SimpleList._simpleListTagName = new string[TempList2.Count];
             SimpleList._simpleListTagAddress = new string[TempList2.Count];
             SimpleList._simpleListTagStruct = new ClassList.CommonConstants.Prizm3TagStructure[TempList2.Count];
@@ -234,13 +233,12 @@ namespace ScreenInformation
 
             TagList._trendTagBrowserList = TempList1;
             TagList._trendListTagList = new string[TempList1.Count];
-            // One loop fills the trend list from TempList1 and the simple lists from TempList2 by
-            // the same index. If TempList1 is longer, the TempList2 reads and the writes into the
-            // simple arrays go out of range. If it is shorter, the trailing simple entries stay
-            // null.
+            // The trend list is filled from TempList1 and the simple lists from TempList2, each
+            // over its own count.
             for (i = 0; (i <= (TempList1.Count - 1)); i++)
-            {
                 TagList._trendListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList1[i])._TagAddress.ToString();
+            for (i = 0; (i <= (TempList2.Count - 1)); i++)
+            {
                 SimpleList._simpleListTagName[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagName;
                 SimpleList._simpleListTagAddress[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagAddress.ToString();
                 SimpleList._simpleListTagStruct[i] = (ClassList.CommonConstants.Prizm3TagStructure)TempList2[i];
