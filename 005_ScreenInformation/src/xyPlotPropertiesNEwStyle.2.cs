@@ -265,7 +265,7 @@ using ComponentList;
 			{
                 // This setter shows no range message. The entry is kept, BCD-converted, only when
                 // the span to bMaxValue_Y is larger than the grid count.
-                if (this._xyPlotNoofXGrids < System.Convert.ToUInt32(this.bMaxValue_Y) - System.Convert.ToUInt32(value))
+                if (this._xyPlotNoofXGrids < (long)System.Convert.ToUInt32(this.bMaxValue_Y) - System.Convert.ToUInt32(value))
                     this._xyPlotMinValue_Y = System.Convert.ToUInt32(ClassList.CommonConstants.ConvertToBCD(System.Convert.ToUInt32(value), 10, 16));
 			}
 		}
@@ -356,10 +356,10 @@ using ComponentList;
 		{
 			get
 			{
-				// Reading this property truncates the shared minimum in place. For example, -2.7
-				// becomes -2 in the field, and 2 is returned because of Abs.
-				this._xyPlotMinValue_Y = Math.Truncate(this._xyPlotMinValue_Y);
-				return System.Convert.ToUInt32(Math.Abs(this._xyPlotMinValue_Y));
+				// Reading this property truncates a copy of the shared minimum. For example, -2.7
+				// becomes -2, and 2 is returned because of Abs.
+				double truncatedMin = Math.Truncate(this._xyPlotMinValue_Y);
+				return System.Convert.ToUInt32(Math.Abs(truncatedMin));
 			}
 			set
 			{
