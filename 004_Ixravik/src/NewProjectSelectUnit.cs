@@ -226,7 +226,7 @@ namespace Ixravik
             // This reads the first byte of Product.bin from the working directory, and a missing
             // file throws. ReadByte returns -1 on an empty file. That value, like any value
             // without a case, leaves every flag below false.
-            FileStream filestr = new FileStream(filename, FileMode.Open);
+            FileStream filestr = new FileStream(filename, FileMode.Open, FileAccess.Read);
             Value = filestr.ReadByte();
 
             // Every flag is cleared first so that at most one, the one chosen by the byte, is set
@@ -786,7 +786,7 @@ namespace Ixravik
             {
                 // Configure.xml is read again from the working directory on every call, not from
                 // dsRecentProjectList.
-                fs = new FileStream(filename, FileMode.Open);
+                fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
             }
             catch(Exception exp)
             {
@@ -916,7 +916,7 @@ namespace Ixravik
             DataSet ds = new System.Data.DataSet();
             try
             {
-                fs = new FileStream(filename, FileMode.Open);
+                fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
             }
             catch (Exception exp)
             {
