@@ -1460,7 +1460,7 @@ namespace Ixravik
             {
                 // The file is opened relative to the working directory. If it cannot be opened the
                 // error is only logged, and reading a null stream below then throws.
-                fileRecordStream = new FileStream(strCatalogueName, FileMode.Open);
+                fileRecordStream = new FileStream(strCatalogueName, FileMode.Open, FileAccess.Read);
             }
             catch (Exception exp)
             {
