@@ -239,7 +239,7 @@ namespace Ixravik
                     try
                     {
                         //ISSUE NO - 000233 % 233
-                        FileStream fs = new FileStream(strFilePath, FileMode.Open);
+                        FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
 
                         DataSet objDsSymbolTypes = new DataSet();
                         objDsSymbolTypes.ReadXml(fs);
