@@ -66,7 +66,8 @@ namespace ScreenInformation
             _screenMDIArcProp.ColorSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)]);
             _screenMDIArcProp.ShowHideSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)]);
             _screenMDIArcProp.FlashSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation)]);
-            _screenMDIArcProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
+            // While flash is selected, FlashSpeed holds Flash.Speed and the FlashSpeed row reads No Flash.
+            _screenMDIArcProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashAnimation ? (byte)0 : ((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
 
             // The colour-animation colours are only copied when the animation is on. Otherwise the
             // grid keeps its own defaults.
@@ -517,9 +518,11 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpeed(arcProp.Flash.Speed);
             }
             else
+            {
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashAnimation = false;
 
-            ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(arcProp.FlashSpeed);
+                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).FlashSpeed = GetFlashSpd(arcProp.FlashSpeed);
+            }
 
             if (arcProp.ShowHideSelect == Convert.ToString(List._listOfBoolValues.GetValue(Convert.ToByte(BoolValues.YES))))
             {
