@@ -386,7 +386,7 @@ namespace ScreenInformation
         private void getsetTag(int i, TrendProperties _screenMDItrend)
         {
             // Tag is compared with the _taglist entries to pick slot 0 to 3. A value matching none
-            // of them leaves the color and tag name untouched except through the loop at the end.
+            // of them leaves the color and tag name untouched.
             if (((ClassList.Trend)_screenMDIObjectList[i]).Tag == TagList._taglist[0])
             {
                 // Opaque color built from the palette RGB at the stored tag color index.
@@ -437,15 +437,13 @@ namespace ScreenInformation
                     ((ClassList.Trend)_screenMDIObjectList[i]).Tagid[3] = GetTagIdByname(_screenMDItrend.TagName);
                 }
             }
-            // Fills every still-unset slot up to NoofTags with the default tag. When any slot is
-            // filled here, the panel TagName shows the default tag name afterwards, not the name
-            // of the chosen slot.
+            // Fills every still-unset slot up to NoofTags with the default tag; the panel TagName
+            // keeps the name of the chosen slot.
             for (int j = 0; j < _screenMDItrend.NoofTags; j++)
             {
                 if (((ClassList.Trend)_screenMDIObjectList[i]).Tagid[j] == -1)
                 {
-                    _screenMDItrend.TagName = GetTagName(((ClassList.CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID);
-                    ((ClassList.Trend)_screenMDIObjectList[i]).Tagid[j] = GetTagIdByname(_screenMDItrend.TagName);
+                    ((ClassList.Trend)_screenMDIObjectList[i]).Tagid[j] = GetTagIdByname(GetTagName(((ClassList.CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID));
                 }
             }
         }
