@@ -489,5 +489,26 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: with All Screens selected in the explorer and no screen open (Screen > Close), Screen > Delete
+        // Screen deletes no screen; the first screen was offered for deletion as if it were the one chosen.
+        [Fact]
+        public void DeleteScreenWithAllScreensSelectedAndNoScreenOpenDeletesNothing()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                DialogDriver.Run(mdi, "msmiClose_Click");
+                var tree = Field<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                tree.SelectedNode = tree.Nodes[0];
+
+                var shown = DialogDriver.Run(mdi, "msmiDeleteScreen_Click", DialogResult.Yes);
+
+                Assert.Empty(shown);
+                Assert.Single(mdi.ScreenInformationList);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
