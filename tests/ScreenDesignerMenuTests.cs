@@ -510,5 +510,24 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: the Delete key in the explorer with no node selected (the explorer built anew) deletes nothing and
+        // throws nothing; the selected node was read regardless.
+        [Fact]
+        public void TheDeleteKeyInTheExplorerWithNoNodeSelectedDoesNothing()
+        {
+            ClassList.Screen screen;
+            var mdi = DesignerWith(out screen);
+            try
+            {
+                var tree = Field<TreeView>(mdi, "tvScreenMDi_ScrExplorer");
+                tree.SelectedNode = null;
+
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new KeyEventArgs(Keys.Delete) });
+
+                Assert.Single(mdi.ScreenInformationList);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
