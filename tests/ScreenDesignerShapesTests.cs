@@ -1572,5 +1572,28 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: a pie's or an arc's flash speed Medium, picked in its grid with flash selected, is the shape's, and
+        // its grid reads it back with flash still selected.
+        [Theory]
+        [InlineData("msmiPie_Click")]
+        [InlineData("msmiArc_Click")]
+        public void APiesOrArcsFlashSpeedPickedInTheGridIsKept(string pstrTool)
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var shape = Draw(mdi, pstrTool);
+                System.Func<ArcProperties> props = () => Assert.IsType<ArcProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.Speed = AnimationList._flashAnimListSpeedList[1];
+                GridEdited(mdi);
+                Assert.Equal(1, shape.FlashSpeed);
+                Assert.Equal(new[] { "Yes", AnimationList._flashAnimListSpeedList[1] }, new[] { props().FlashSelect, props().Flash.Speed });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
