@@ -257,6 +257,8 @@ namespace ScreenInformation
             RegDataEntryProperties lRegDataEntryProperties = (RegDataEntryProperties)_screenMDIObjects[pPropertyGridObjectIndex];
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = lRegDataEntryProperties.Name;
 			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lRegDataEntryProperties.ShowHideSelect, lRegDataEntryProperties.ShowHide, lRegDataEntryProperties.EnableTaskBit, lRegDataEntryProperties.EBTagAddress);
+			Point lOldTL = ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL;
+			Point lOldBR = ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lRegDataEntryProperties.TopLeft;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lRegDataEntryProperties.BottomRight;
             // Width and height come from the corners, so TopLeft (10,20) and BottomRight (110,60)
@@ -265,8 +267,8 @@ namespace ScreenInformation
             lSize.Height = lRegDataEntryProperties.BottomRight.Y - lRegDataEntryProperties.TopLeft.Y;
 			// A changed corner makes the corner-derived size authoritative and overwrites the
 			// grid's Size. This is why the later size check only acts when Size alone was edited.
-			if (lRegDataEntryProperties.BottomRight != ((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR ||
-                lRegDataEntryProperties.TopLeft != ((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+			if (lRegDataEntryProperties.BottomRight != lOldBR ||
+                lRegDataEntryProperties.TopLeft != lOldTL)
             {
                 // After this assignment the size check below finds no difference, so the corners
                 // are not recomputed.
@@ -363,14 +365,16 @@ namespace ScreenInformation
             CoilDataEntryProperties lCoilDataEntryProperties = (CoilDataEntryProperties)_screenMDIObjects[pPropertyGridObjectIndex];
 			((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = lCoilDataEntryProperties.Name;
 			this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], lCoilDataEntryProperties.ShowHideSelect, lCoilDataEntryProperties.ShowHide, lCoilDataEntryProperties.EnableTaskBit, lCoilDataEntryProperties.EBTagAddress);
+			Point lOldTL = ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL;
+			Point lOldBR = ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lCoilDataEntryProperties.TopLeft;
 			((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = lCoilDataEntryProperties.BottomRight;
             // Size is derived the same way as for register entry. TopLeft (10,20) and BottomRight
             // (110,60) give 100 x 40.
             lSize.Width = lCoilDataEntryProperties.BottomRight.X - lCoilDataEntryProperties.TopLeft.X;
             lSize.Height = lCoilDataEntryProperties.BottomRight.Y - lCoilDataEntryProperties.TopLeft.Y;
-			if (lCoilDataEntryProperties.BottomRight != ((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR ||
-                lCoilDataEntryProperties.TopLeft != ((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+			if (lCoilDataEntryProperties.BottomRight != lOldBR ||
+                lCoilDataEntryProperties.TopLeft != lOldTL)
             {
                 lCoilDataEntryProperties.Size = lSize;
 				((ClassList.Shape)(ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = lCoilDataEntryProperties.TopLeft;
