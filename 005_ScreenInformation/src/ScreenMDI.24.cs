@@ -88,6 +88,8 @@ namespace ScreenInformation
             {
                 ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = temp.Name;
                 this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], temp.ShowHideSelect, temp.ShowHide, temp.EnableTaskBit, temp.EBTagAddress);
+                System.Drawing.Point oldTL = ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL;
+                System.Drawing.Point oldBR = ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR;
                 ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = temp.TopLeft;
                 ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = temp.BottomRight;
                 // The size is worked out from the corners. For example, top-left (10,20) and
@@ -115,7 +117,7 @@ namespace ScreenInformation
                     }
                 }
 
-                if (temp.BottomRight != ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR || temp.TopLeft != ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+                if (temp.BottomRight != oldBR || temp.TopLeft != oldTL)
                 {
                     temp.Size = sz;
                     ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = temp.TopLeft;
