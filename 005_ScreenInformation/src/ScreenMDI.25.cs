@@ -22,6 +22,8 @@ namespace ScreenInformation
             // casts throw if either entry is not of the expected type.
             WordWizardProperties wordWizardProperty = (WordWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex];
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = wordWizardProperty.Name;
+            Point oldTL = ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL;
+            Point oldBR = ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR;
             ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = wordWizardProperty.TopLeft;
             ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = wordWizardProperty.BottomRight;
             // Size is derived from the corners as BR minus TL. For example, (10,20)-(110,60) gives
@@ -47,11 +49,10 @@ namespace ScreenInformation
                     wordWizardProperty.LanguageIndex = (int)langIndex;
                 }
             }
-            // When either corner moved, the size is taken from the corners. Because both corners
-            // were already copied onto the shape above, this comparison cannot see a change made
-            // in this same call.
-            if ((wordWizardProperty.BottomRight != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR)
-                || (wordWizardProperty.TopLeft != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL))
+            // When either corner moved from where the shape had it before this edit, the size is
+            // taken from the corners.
+            if ((wordWizardProperty.BottomRight != oldBR)
+                || (wordWizardProperty.TopLeft != oldTL))
             {
                 // When a corner moved, Size is replaced by the corner-derived size, so the size
                 // check below then sees no difference.
@@ -256,14 +257,16 @@ namespace ScreenInformation
                 // This is the same grid object that is recast on each access below.
                 TextWizardProperties textWizardProperty = (TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex];
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Name;
+                Point oldTL = ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL;
+                Point oldBR = ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR;
                 ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft;
                 ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).BottomRight;
                 // As with word objects, Size = BR - TL. For example, (0,0)-(50,20) gives 50x20.
                 size.Width = ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).BottomRight.X - ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft.X;
                 size.Height = ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).BottomRight.Y - ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft.Y;
                 // A moved corner wins over an edited Size.
-                if ((((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).BottomRight != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR)
-                   || (((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft != ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL))
+                if ((((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).BottomRight != oldBR)
+                   || (((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft != oldTL))
                 {
                     ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Size = size;
                     ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = ((TextWizardProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft;
