@@ -185,11 +185,10 @@ namespace ScreenInformation
                 }
             }
 
-            // The shape's corners were assigned from these same grid values just above, so this
-            // block only runs when the ShapeTL or ShapeBR setter stores something other than the
-            // value it was given.
-            if (((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).BottomRight != ((ClassList.Rectangular)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR ||
-                ((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft != ((ClassList.Rectangular)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL)
+            // A corner moved from the old corners captured above: the size is taken from the
+            // corners.
+            if (((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).BottomRight != _oldbottomright ||
+                ((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TopLeft != _oldtopleft)
             {
                 ((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Size = _selectedObjectSize;
                 ((ClassList.Rectangular)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL =
