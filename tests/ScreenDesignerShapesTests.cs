@@ -1595,5 +1595,33 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: a TopLeft edited in the grid (whose Size row shows, BottomRight hidden) moves that corner only and
+        // the size follows, as a rectangle's does; the setters compared the grid's corners with the shape's after copying
+        // them there, so the old Size moved the bottom-right corner along.
+        [Theory]
+        [InlineData("msmiSetBit_Click")]
+        [InlineData("msmiGotoScreen_Click")]
+        [InlineData("msmiAdvancedBitButton_Click")]
+        [InlineData("msmiBitLamp_Click")]
+        [InlineData("msmiWordLamp_Click")]
+        [InlineData("msmiMultilingual_Click")]
+        [InlineData("msmiHistoricalTrend_Click")]
+        [InlineData("msmiRealTimeTrend_Click")]
+        public void ATopLeftEditedInTheGridKeepsTheBottomRight(string pstrTool)
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                var corners = new[] { new System.Drawing.Point(shape.ShapeTL.X - 10, shape.ShapeTL.Y - 5), shape.ShapeBR };
+                object props = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
+                props.GetType().GetProperties().First(p => p.Name == "TopLeft").SetValue(props, corners[0]);
+                GridEdited(mdi);
+                Assert.Equal(corners, new[] { shape.ShapeTL, shape.ShapeBR });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
