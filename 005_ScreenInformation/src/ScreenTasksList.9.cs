@@ -24,9 +24,9 @@ namespace ScreenInformation
             string selectedItem = cmbTasksList_BitOperTag.Text;
             string BitTagName;
 
-            // This parse runs before the empty-text check below, so with IEC support off an empty
-            // combo throws at the Substring call instead of showing the warning.
-            if (CommonConstants.g_Support_IEC_Ladder)
+            // This parse runs before the empty-text check below, so an empty combo is kept as it
+            // is and the check shows the warning.
+            if (CommonConstants.g_Support_IEC_Ladder || selectedItem == "")
             {
                 BitTagName = selectedItem;
             }
@@ -241,12 +241,12 @@ namespace ScreenInformation
             strTag = cmbTaskList_WaitOperandTag.Text;
 
 
-            // The wait tag is parsed before any emptiness check, so an empty combo throws here
-            // when IEC support is off.
+            // The wait tag is parsed before any emptiness check, so an empty combo is kept as it
+            // is and the checks below show the warning.
             string selectedItem2 = cmbTaskList_WaitTag.Text;
             string cmbTaskList_WaitTagText;
 
-            if (CommonConstants.g_Support_IEC_Ladder)
+            if (CommonConstants.g_Support_IEC_Ladder || selectedItem2 == "")
             {
                 cmbTaskList_WaitTagText = selectedItem2;
             }
@@ -257,11 +257,11 @@ namespace ScreenInformation
             }
 
 
-            // The operand tag is parsed only for register waits. With IEC support off, an operand
-            // combo without parentheses throws here, even when the number operand is selected.
+            // The operand tag is parsed only for register waits. An empty operand combo is kept as
+            // it is, as a number operand needs no operand tag.
             if (!IsBitTag())
             {
-                if (CommonConstants.g_Support_IEC_Ladder)
+                if (CommonConstants.g_Support_IEC_Ladder || strTag == "")
                 {
                     strConstTag = strTag;
                 }
@@ -382,12 +382,18 @@ namespace ScreenInformation
             string cUSBFilename = string.Empty;
             int pTaskID = 0;
             int iSelIndex = pTaskType.SelectedIndex;
+            if (cmbTasksList_StartEndDateTime.Text == "" || cmbTasksList_DataLoggerGrp.Text == "" || cmbTasksList_StatusRegister.Text == ""
+                || (rbtnTasksList_StartRegisterFileName.Checked && cmbTasksList_StartRegisterFileName.Text == ""))
+            {
+                MessageBox.Show(_stlResource.GetString("strRegTaskWarning"), _stlResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
 
             string strStartEndDateTime;
             string selectedItem = cmbTasksList_StartEndDateTime.Text;
             int ilen;
-            // The four tag combos are parsed with no emptiness check, so empty or unbracketed text
-            // throws when IEC support is off, and there is no warning path.
+            // The tag combos in use are not empty here; unbracketed text would still throw when
+            // IEC support is off.
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 strStartEndDateTime = selectedItem;
