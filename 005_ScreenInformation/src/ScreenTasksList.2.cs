@@ -137,11 +137,17 @@ namespace ScreenInformation
             cmbTasksList_DataLoggerGrp.Items.Clear();
             cmbTasksList_StartRegisterFileName.Items.Clear();
             cmbTasksList_StatusRegister.Items.Clear();
-            // In IEC mode the tag list is first narrowed by the IEC task validation. Every combo
-            // index and the ID lookups below then refer to the narrowed list.
+            // In IEC mode the tag list is first narrowed by the IEC task validation, and the ID
+            // list rebuilt from it. Every combo index and the ID lookups below then refer to the
+            // narrowed list.
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 InternalTwoByteTagInformationList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
+                {
+                    InternalTwoByteTagIDList.Add(((CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[i])._TagTagID);
+                }
             }
 
 
@@ -341,6 +347,11 @@ namespace ScreenInformation
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 InternalTwoByteTagInformationList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
+                {
+                    InternalTwoByteTagIDList.Add(((CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[i])._TagTagID);
+                }
             }
 
             for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
@@ -624,8 +635,13 @@ namespace ScreenInformation
                 }
 
                 // The selection is made by display text because the combo holds only the filtered
-                // tags, so its indexes differ from pTagInfoList.
-                if (CommonConstants.g_Support_IEC_Ladder)
+                // tags, so its indexes differ from pTagInfoList. A Tag1 no longer listed leaves no
+                // tag selected.
+                if (i >= pTagIDList.Count)
+                {
+                    cmbTasksList_BitOperTag.SelectedIndex = -1;
+                }
+                else if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_BitOperTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)pTagInfoList[i])._TagName;
                 }
