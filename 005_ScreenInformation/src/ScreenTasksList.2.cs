@@ -22,6 +22,12 @@ namespace ScreenInformation
         /// <param name="pTaskCode">Task code</param>
         private void AddUSBDataLogUploadTask(ListBox pTaskType, List<int> pTaskTypeIDList, TaskCode pTaskCode)
         {
+            if (cmbTasksList_StartEndDateTime.Text == "" || cmbTasksList_DataLoggerGrp.Text == "" || cmbTasksList_StatusRegister.Text == ""
+                || (rbtnTasksList_StartRegisterFileName.Checked && cmbTasksList_StartRegisterFileName.Text == ""))
+            {
+                MessageBox.Show(_stlResource.GetString("strRegTaskWarning"), _stlResource.GetString("strWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string strFilenameTagorYes = "";
             string strStartEndDateTime = cmbTasksList_StartEndDateTime.Text;
             string strStartEndDateTempTag;
