@@ -153,7 +153,8 @@ namespace ScreenInformation
                     }
                     tempindex++;
                 }
-                cmbTasksList_TagA.SelectedIndex = tempindex;
+                if (tempindex < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = tempindex;
 
                 //Destination tag in dropdownlist/combobox
                 tempindex = 0;
@@ -169,7 +170,8 @@ namespace ScreenInformation
                         tempindex++;
                     }
                 }
-                cmbTasksList_TagB.SelectedIndex = tempindex;
+                if (tempindex < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = tempindex;
 
                 i = 0;
                 tempindex = 0;
@@ -428,7 +430,8 @@ namespace ScreenInformation
 
                     tempindex++;
                 }
-                cmbTasksList_TagA.SelectedIndex = tempindex;
+                if (tempindex < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = tempindex;
 
                 //Destination tag in dropdownlist/combobox
                 tempindex = 0;
@@ -439,7 +442,8 @@ namespace ScreenInformation
                     }                        
                     tempindex++;
                 }
-                cmbTasksList_TagB.SelectedIndex = tempindex;
+                if (tempindex < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = tempindex;
 
                 i = 0;
                 tempindex = 0;
