@@ -994,8 +994,10 @@ namespace ComponentList
         private void tbxTaskList_Delay_Validated(object sender, EventArgs e)
         {
             string delayText = tbxTaskList_Delay.Text;
-            // Values above 3600 seconds lose their last typed digit.
-            if (delayText != "" && Convert.ToInt64(delayText) > 3600)
+            // Values above 3600 seconds lose their last typed digit. Pasted text that is not a
+            // number is left as it is; adding the task then shows the delay warning.
+            long lDelay;
+            if (delayText != "" && long.TryParse(delayText, out lDelay) && lDelay > 3600)
             {
                 tbxTaskList_Delay.Text = delayText.Substring(0, delayText.Length - 1);
                 tbxTaskList_Delay.SelectionStart = tbxTaskList_Delay.Text.Length;
