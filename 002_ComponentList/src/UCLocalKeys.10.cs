@@ -383,6 +383,10 @@ namespace ComponentList
 			// task. The combo boxes are then filled from the replaced list.
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder) {
 				InternalTwoByteTagInformationList = ClassList.CommonConstants.IECTasksTagValidation(ClassList.CommonConstants.strIECTaskName,InternalTwoByteTagInformationList);
+				InternalTwoByteTagIDList.Clear();
+				for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++) {
+					InternalTwoByteTagIDList.Add(((ClassList.CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+				}
 			}
 
 			// The display text depends on the mode. IEC mode shows only the name; otherwise the
@@ -567,6 +571,10 @@ namespace ComponentList
             // validation cannot be restored.
             if (ClassList.CommonConstants.g_Support_IEC_Ladder) {
                 InternalTwoByteTagInformationList = ClassList.CommonConstants.IECTasksTagValidation(ClassList.CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++) {
+                    InternalTwoByteTagIDList.Add(((ClassList.CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+                }
             }
 
             // The display text must be built exactly as in AddUSBDataLogUploadTaskInformation.
