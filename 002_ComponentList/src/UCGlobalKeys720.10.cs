@@ -389,6 +389,11 @@ namespace ComponentList
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 InternalTwoByteTagInformationList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++)
+                {
+                    InternalTwoByteTagIDList.Add(((CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+                }
             }
             for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
             {
@@ -582,6 +587,11 @@ namespace ComponentList
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 InternalTwoByteTagInformationList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++)
+                {
+                    InternalTwoByteTagIDList.Add(((CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+                }
             }
             for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
             {
