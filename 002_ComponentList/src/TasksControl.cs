@@ -397,6 +397,11 @@ namespace ComponentList
                 // accepted for the current task name, and that name must be set beforehand. The
                 // combos and the default lists are then filled from the filtered list.
                 InternalTwoByteTagInformationList = ClassList.CommonConstants.IECTasksTagValidation(ClassList.CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++)
+                {
+                    InternalTwoByteTagIDList.Add(((ClassList.CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+                }
             }
             for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
             {
@@ -604,6 +609,11 @@ namespace ComponentList
                 // The same IEC filtering as in AddUSBDataLogUploadTaskInformation is applied here,
                 // so both paths offer the same tags.
                 InternalTwoByteTagInformationList = ClassList.CommonConstants.IECTasksTagValidation(ClassList.CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++)
+                {
+                    InternalTwoByteTagIDList.Add(((ClassList.CommonConstants.Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+                }
             }
 
             // RESET THE OLD STORED TASK VALUES, INorDER TO DISPLAY NEW VALUES
