@@ -402,6 +402,11 @@ namespace ComponentList
                 // In IEC mode the two-byte tag list is replaced by its validated form before it
                 // fills all four pickers.
                 InternalTwoByteTagInformationList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++)
+                {
+                    InternalTwoByteTagIDList.Add(((Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+                }
             }
             // All four combos receive the same items in the same order as
             // InternalTwoByteTagInformationList. A list index is therefore also a valid combo
@@ -575,6 +580,11 @@ namespace ComponentList
             if (CommonConstants.g_Support_IEC_Ladder)
             {
                 InternalTwoByteTagInformationList = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, InternalTwoByteTagInformationList);
+                InternalTwoByteTagIDList.Clear();
+                for (int j = 0; j < InternalTwoByteTagInformationList.Count; j++)
+                {
+                    InternalTwoByteTagIDList.Add(((Prizm3TagStructure)InternalTwoByteTagInformationList[j])._TagTagID);
+                }
             }
             for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
             {
