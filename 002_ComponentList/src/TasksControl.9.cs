@@ -248,7 +248,7 @@ namespace ComponentList
             String cmbWaitTag = cmbTaskList_WaitTag.Text;
             String strWaitTag;
 
-            if (CommonConstants.g_Support_IEC_Ladder == true)
+            if (CommonConstants.g_Support_IEC_Ladder == true || cmbWaitTag == "")
                 strWaitTag = cmbWaitTag;
             else
             {
