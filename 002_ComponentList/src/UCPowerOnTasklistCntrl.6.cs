@@ -193,7 +193,8 @@ namespace ComponentList
                         TagA_Index++;
                     }
                 }
-                cmbTasksList_TagA.SelectedIndex = TagA_Index;
+                if (TagA_Index < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = TagA_Index;
 
                 TagA_Index = 0;
                 // Same counting as for Tag A, but using the Read_Write or Read_Only filter that
@@ -211,7 +212,8 @@ namespace ComponentList
                         TagA_Index++;
                     }
                 }
-                cmbTasksList_TagB.SelectedIndex = TagA_Index;
+                if (TagA_Index < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = TagA_Index;
 
                 TagA_Index = 0;
                 int TagB_Index = 0;
