@@ -156,8 +156,9 @@ namespace ComponentList
                 // TaskATagIndex counts only the tags that passed the same read/write filter used
                 // to fill the combo, so it lines up with combo positions rather than with raw list
                 // positions. If no tag matches Tag1, the counter ends equal to the item count and
-                // this assignment throws.
-                cmbTasksList_TagA.SelectedIndex = TaskATagIndex;
+                // no tag is selected.
+                if (TaskATagIndex < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = TaskATagIndex;
 
 
                 int TaskBTagIndex = 0;
@@ -180,7 +181,8 @@ namespace ComponentList
                 }
                 // This works the same way as tag A: TaskBTagIndex counts the entries that passed
                 // the 50/48 filter, so it matches the order in which TagB items were added above.
-                cmbTasksList_TagB.SelectedIndex = TaskBTagIndex;
+                if (TaskBTagIndex < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = TaskBTagIndex;
 
 
                 int j = 0;
@@ -422,8 +424,9 @@ namespace ComponentList
                     }
                 // TaskATagIndex counts only the entries with _ReadWrite == 50, the same filter
                 // that filled the swap combo, so it lines up with combo positions. A missing
-                // Tag1 leaves it equal to the item count, which is out of range.
-                cmbTasksList_TagA.SelectedIndex = TaskATagIndex;
+                // Tag1 leaves it equal to the item count, and no tag is selected.
+                if (TaskATagIndex < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = TaskATagIndex;
                 int TaskBTagIndex = 0;
                 for (i = 0; i < _stlRegRWBitTaskIDList.Count; i++)
                     if (Convert.ToInt32(_stlRegRWBitTaskIDList[i]) == TaskManager.TaskManagerTasks[TaskIDIndex].Tag2)
@@ -436,7 +439,8 @@ namespace ComponentList
                     }
                 // The same counting applies to tag B: the swap lists A and B are
                 // filled from the same source in the same order, so one ID list serves both.
-                cmbTasksList_TagB.SelectedIndex = TaskBTagIndex;
+                if (TaskBTagIndex < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = TaskBTagIndex;
 
                 int j = 0;
                 int enableTagIndex = 0;
@@ -588,8 +592,9 @@ namespace ComponentList
 
                 // In the block copy, the combo and the ID list are indexed one-to-one because
                 // every entry of _stlRegPrizmPLCTaskInfoList is added without a filter. A Tag1
-                // that is not found gives i equal to Count, and setting SelectedIndex then throws.
-                cmbTasksList_CopyBlockTagA.SelectedIndex = i;
+                // that is not found gives i equal to Count, and no tag is selected.
+                if (i < cmbTasksList_CopyBlockTagA.Items.Count)
+                    cmbTasksList_CopyBlockTagA.SelectedIndex = i;
 
                 for (i = 0; i < _stlRegPrizmTaskIDList.Count; i++)
                     if (Convert.ToInt32(_stlRegPrizmTaskIDList[i]) == TaskManager.TaskManagerTasks[TaskIDIndex].Tag2)
@@ -597,7 +602,8 @@ namespace ComponentList
 
                 // Tag B is looked up in _stlRegPrizmTaskIDList, which is parallel to
                 // _stlRegPrizmTaskInfoList, the list that filled CopyBlockTagB.
-                cmbTasksList_CopyBlockTagB.SelectedIndex = i;
+                if (i < cmbTasksList_CopyBlockTagB.Items.Count)
+                    cmbTasksList_CopyBlockTagB.SelectedIndex = i;
 
                 // The saved block count goes straight into the numeric box. A value outside the
                 // control's Minimum/Maximum makes NumericUpDown.Value throw.
