@@ -508,7 +508,8 @@ namespace ScreenInformation
                     }
                 }
 
-                cmbTasksList_TagA.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = lIndex;
 
                 lIndex = 0;
 
@@ -521,7 +522,8 @@ namespace ScreenInformation
                         break;
                     }
                 }
-                cmbTasksList_TagB.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = lIndex;
             }
         }
 
@@ -575,7 +577,8 @@ namespace ScreenInformation
                     }
                 }
 
-                cmbTasksList_TagA.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = lIndex;
 
                 lIndex = 0;
 
@@ -588,7 +591,8 @@ namespace ScreenInformation
                         break;
                     }
                 }
-                cmbTasksList_TagB.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = lIndex;
             }
         }
 
@@ -639,7 +643,8 @@ namespace ScreenInformation
                         break;
                     }
                 }
-                cmbTasksList_TagA.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_TagA.Items.Count)
+                    cmbTasksList_TagA.SelectedIndex = lIndex;
                 lIndex = 0;
                 for (lIndex = 0; lIndex < _lkRegRWBitTaskIDList.Count; lIndex++)
                 {
@@ -648,7 +653,8 @@ namespace ScreenInformation
                         break;
                     }
                 }
-                cmbTasksList_TagB.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_TagB.Items.Count)
+                    cmbTasksList_TagB.SelectedIndex = lIndex;
             }
         }
 
@@ -697,7 +703,8 @@ namespace ScreenInformation
                         break;
                     }
                 }
-                cmbTasksList_CopyBlockTagA.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_CopyBlockTagA.Items.Count)
+                    cmbTasksList_CopyBlockTagA.SelectedIndex = lIndex;
 
                 lIndex = 0;
 
@@ -708,7 +715,8 @@ namespace ScreenInformation
                         break;
                     }
                 }
-                cmbTasksList_CopyBlockTagB.SelectedIndex = lIndex;
+                if (lIndex < cmbTasksList_CopyBlockTagB.Items.Count)
+                    cmbTasksList_CopyBlockTagB.SelectedIndex = lIndex;
 
                 // Block size must lie within the control's Minimum and Maximum, or setting Value
                 // throws ArgumentOutOfRangeException.
