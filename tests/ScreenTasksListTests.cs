@@ -148,5 +148,39 @@ namespace Tests
             Assert.Equal(TaskCode.CopyPLCToPrizm, TaskManager.GetTaskCode(ids[0]));
             Assert.Equal(TaskCode.CopyPrizmToPLC, TaskManager.GetTaskCode(ids[1]));
         }
+
+        // Issue 158: a turn-bit-on task whose tag was made read-only since is shown with no tag (the
+        // combo lists only writable bits); Edit then warns instead of cutting the empty tag text.
+        [Fact]
+        public void EditingABitTaskWithNoTagChosenShowsTheWarning()
+        {
+            ScreensOfTheProject();
+            CommonConstants.g_Support_IEC_Ladder = false;
+            EditScreenPropertiesList._editScrBitTagInformationList.Clear();
+            EditScreenPropertiesList._editScrBitTagIDList.Clear();
+            EditScreenPropertiesList._editScrBitTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 90, _TagName = "Run", _TagAddress = "M0001", _ReadWrite = 48 });
+            EditScreenPropertiesList._editScrBitTagIDList.Add(90);
+            EditScreenPropertiesList._editScrInternalBitTagInformationList.Clear();
+            EditScreenPropertiesList._editScrInternalBitTagIDList.Clear();
+            EditScreenPropertiesList._editScrInternalBitTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 91, _TagName = "Busy", _TagAddress = "S0001", _ReadWrite = 50 });
+            EditScreenPropertiesList._editScrInternalBitTagIDList.Add(91);
+            int existing = TaskManager.AddTask(TaskCode.TURN_BIT_ON, 90);
+            EditScreenPropertiesList._editScrBeforeShowingTaskIDList.Add(existing);
+            System.Collections.Generic.List<string> shown = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Field<ListBox>(dlg, "lbxTasksList_BeforeShowingTask").SelectedIndex = 0;
+                    shown = DialogDriver.Run(dlg, "btnTasksList_EditTask_Click");
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new TaskListEditor().EditValue(null, service, "1 Tasks");
+
+            Assert.Contains("Warning: Select the bit tag of the task.", shown);
+            Assert.Equal(new[] { existing }, EditScreenPropertiesList._editScrBeforeShowingTaskIDList.ToArray());
+        }
     }
 }
