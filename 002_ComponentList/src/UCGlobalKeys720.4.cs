@@ -128,12 +128,12 @@ namespace ComponentList
                     {
                         // The counter grows with each keystroke while the text already holds a
                         // '.', and resets when it holds none. A '.' is dropped only when the
-                        // counter is above 1.
+                        // counter is above 0.
                         if (tbxTasksList_Number.Text.Contains("."))
                             isdotrepeated++;
                         else
                             isdotrepeated = 0;
-                        if (isdotrepeated > 1 && (e.KeyChar == 46))
+                        if (isdotrepeated > 0 && (e.KeyChar == 46))
                             e.KeyChar = '\0';
                     }
                     else
