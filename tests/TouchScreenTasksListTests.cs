@@ -245,5 +245,33 @@ namespace Tests
             Assert.Equal(TaskCode.CopyTagBToTagA, TaskManager.GetTaskCode(BitButtonList.PressTaskIDList[0]));
             Assert.Equal(TaskCode.SwapTagAandTagBBoth, TaskManager.GetTaskCode(BitButtonList.PressTaskIDList[1]));
         }
+
+        // Issue 158: a copy task edited after a read-only register keeps its destination tag.
+        [Fact]
+        public void EditingACopyTaskAfterAReadOnlyRegisterKeepsItsDestination()
+        {
+            Registers();
+            var first = (CommonConstants.Prizm3TagStructure)WizardList.RegisterTagInformationList[0];
+            first._ReadWrite = 49;
+            WizardList.RegisterTagInformationList[0] = first;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Choose(dlg, "strCopyTagBToTagA");
+                    Field<ComboBox>(dlg, "cmbTasksList_TagA").SelectedIndex = 0;
+                    Field<ComboBox>(dlg, "cmbTasksList_TagB").SelectedIndex = 0;
+                    Click(dlg, "btnTasksList_AddTask_Click");
+                    Field<ListBox>(dlg, "lbxTasksList_PressTask").SelectedIndex = 0;
+                    Click(dlg, "btnTasksList_EditTask_Click");
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Equal(92, TaskManager.GetTagID1(Assert.Single(BitButtonList.PressTaskIDList)));
+        }
+
     }
 }
