@@ -273,5 +273,36 @@ namespace Tests
             Assert.Equal(92, TaskManager.GetTagID1(Assert.Single(BitButtonList.PressTaskIDList)));
         }
 
+        // Issue 158: a Long Float constant is stored with double precision.
+        [Fact]
+        public void ALongFloatConstantIsStoredWithDoublePrecision()
+        {
+            CommonConstants.g_Support_IEC_Ladder = false;
+            WizardList.RegisterTagInformationList.Clear();
+            WizardList.RegisterTagIDList.Clear();
+            WizardList.RegisterTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagName = "Total", _TagAddress = "D0001", _ReadWrite = 50, _NoOfBytes = 8 });
+            WizardList.RegisterTagIDList.Add(44);
+            BitButtonList.PressTaskIDList.Clear();
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Choose(dlg, "strWriteValueToTag");
+                    Field<ComboBox>(dlg, "cmbTasksList_Tag").SelectedIndex = 0;
+                    Field<ComboBox>(dlg, "cmbTasksList_NumberType").SelectedItem = "Long Float";
+                    // The box's TextChanged builds a culture from the keyboard layout, which Mono's
+                    // invariant culture lacks; the text is set before it throws.
+                    try { Field<TextBox>(dlg, "tbxTasksList_Number").Text = "0.1"; }
+                    catch (System.Globalization.CultureNotFoundException) { }
+                    Click(dlg, "btnTasksList_AddTask_Click");
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            int id = Assert.Single(BitButtonList.PressTaskIDList);
+            Assert.Equal(0.1, TaskManager.TaskManagerTasks.Find(t => t.TaskID == id).FloatNumber_double);
+        }
     }
 }
