@@ -194,12 +194,43 @@ using ClassList;
                 this._nButtonsProps[i] = TypeDescriptor.CreateProperty(this.GetType(), this._nButtonsGlobalizedProps[i],
                         new BrowsableAttribute(false),
                         new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+
+                i = GetShowHideIndex("OffTextFrameAlignment");
+                this._nButtonsProps[i] = TypeDescriptor.CreateProperty(this.GetType(), this._nButtonsGlobalizedProps[i],
+                        new BrowsableAttribute(false),
+                        new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+
+                i = GetShowHideIndex("OffTextTopLeftColor");
+                this._nButtonsProps[i] = TypeDescriptor.CreateProperty(this.GetType(), this._nButtonsGlobalizedProps[i],
+                        new BrowsableAttribute(false),
+                        new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+
+                i = GetShowHideIndex("OffTextBottomRightColor");
+                this._nButtonsProps[i] = TypeDescriptor.CreateProperty(this.GetType(), this._nButtonsGlobalizedProps[i],
+                        new BrowsableAttribute(false),
+                        new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+
+                i = GetShowHideIndex("OffTextTopRightColor");
+                this._nButtonsProps[i] = TypeDescriptor.CreateProperty(this.GetType(), this._nButtonsGlobalizedProps[i],
+                        new BrowsableAttribute(false),
+                        new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+
+                i = GetShowHideIndex("OffTextBottomLeftColor");
+                this._nButtonsProps[i] = TypeDescriptor.CreateProperty(this.GetType(), this._nButtonsGlobalizedProps[i],
+                        new BrowsableAttribute(false),
+                        new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+
+                i = GetShowHideIndex("OffTextFrameWidth");
+                this._nButtonsProps[i] = TypeDescriptor.CreateProperty(this.GetType(), this._nButtonsGlobalizedProps[i],
+                        new BrowsableAttribute(false),
+                        new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
             }
 
-            // This runs after both branches, so the border pass always gets the last word on the
-            // corner colours, frame alignment, frame width and BorderColor slots. It runs even
-            // when feedback is off.
-            ShowHideOffTextBorderStyleProperties();
+            // With feedback on, the border pass runs after both branches, so it gets the last word
+            // on the corner colours, frame alignment, frame width and BorderColor slots. With
+            // feedback off they stay hidden with the other off-text properties.
+            if (this._nbPropFbTag == Convert.ToString(List._listOfBoolValues.GetValue(((byte)(ClassList.BoolValues.TrueVal)))))
+                ShowHideOffTextBorderStyleProperties();
         }
         /**********************************************************/
         private void ShowHideOffTextBorderStyleProperties()
