@@ -229,9 +229,8 @@ namespace ScreenInformation
             _wbFileName = pobjWrButtonStateProperties._wbFileName;
             _wbPictureLibraryFileName = pobjWrButtonStateProperties._wbPictureLibraryFileName;
 
-            // After the copy, the frame colours and border colour are set back to palette
-            // defaults. This overwrites the values copied just above, so a copied state starts
-            // with default frame and border colours.
+            // The frame colours and border colour are set here to palette defaults and then taken
+            // from the source again, so a copied state keeps the source's frame and border colours.
             Int32 colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
             _wbPropOnTextTopLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
@@ -244,6 +243,11 @@ namespace ScreenInformation
 
             colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
             _wbButtonsBorderColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextTopLeftColorValue = pobjWrButtonStateProperties._wbPropOnTextTopLeftColorValue;
+            _wbPropOnTextTopRightColorValue = pobjWrButtonStateProperties._wbPropOnTextTopRightColorValue;
+            _wbPropOnTextBottamLeftColorvalue = pobjWrButtonStateProperties._wbPropOnTextBottamLeftColorvalue;
+            _wbPropOnTextBottamRightColorValue = pobjWrButtonStateProperties._wbPropOnTextBottamRightColorValue;
+            _wbButtonsBorderColorValue = pobjWrButtonStateProperties._wbButtonsBorderColorValue;
 
             // Copies element by element into this instance's own nine-slot array. A source array
             // longer than nine would throw here.
