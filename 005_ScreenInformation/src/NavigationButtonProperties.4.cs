@@ -18,8 +18,18 @@ namespace ScreenInformation
             int ind;
             // The style name comes from the current value of the property at pIndex, converted
             // with ToString. Only the exact strings below are matched, including case and spacing.
-            // Any other style leaves every descriptor as it was. A null value throws before any
-            // descriptor is touched.
+            // Any other style leaves every other descriptor as it was. A null value throws after
+            // FeedbackTag and Language were made editable.
+            // FeedbackTag and Language start editable on every style; Invisible hides FeedbackTag
+            // again, and Invisible and the image styles make Language read-only again.
+            ind = GetShowHideIndex("FeedbackTag");
+            _nButtonsProps[ind] = TypeDescriptor.CreateProperty(GetType(), _nButtonsGlobalizedProps[ind],
+                new BrowsableAttribute(true),
+                new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+            ind = GetShowHideIndex("Language");
+            _nButtonsProps[ind] = TypeDescriptor.CreateProperty(GetType(), _nButtonsGlobalizedProps[ind],
+                new ReadOnlyAttribute(false),
+                new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible));
             switch (_nButtonsGlobalizedProps[pIndex].GetValue(this).ToString())
             {
                     //GenericSquare
@@ -249,7 +259,7 @@ namespace ScreenInformation
                     //Invisible
                 case "Invisible":
                     // Invisible hides everything this method controls except Language, including
-                    // FeedbackTag, which no other style in this method touches.
+                    // FeedbackTag, which the other styles leave editable.
                     foreach (string _str in new string[] {"OnText", "Font", "PatternColor", "Pattern", "BackgroundColor", "TextColor", "PatternColor", "Pattern",
 				        "Language", "FeedbackTag", "OffTextTopLeftColor", "OffTextBottomRightColor", "OffTextTopRightColor", "OffTextBottomLeftColor", "OffTextFrameAlignment",
 				        "OffTextFrameWidth", "TopLeftColor", "BottomRightColor", "TopRightColor", "BottomLeftColor", "FrameWidth", "FrameAlignment", "Change_Color" })
@@ -311,7 +321,7 @@ namespace ScreenInformation
                         else if (_str == "FeedbackTag")
                         {
                             // FeedbackTag is hidden only for the Invisible style. Other styles
-                            // leave it with the descriptor it already had.
+                            // leave it editable.
                             _nButtonsProps[ind] = TypeDescriptor.CreateProperty(GetType(), _nButtonsGlobalizedProps[ind],
                                 new BrowsableAttribute(false),
                                 new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
