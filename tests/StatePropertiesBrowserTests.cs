@@ -348,5 +348,42 @@ namespace Tests
             Assert.Equal("1", value);
             Assert.Single(WordWizardList.WordButtonStatePropertiesList);
         }
+
+        // Issue 158: with states [5,10] and [30,35], state 2's LowLimit lowered to 2 in the browser's grid reaches over
+        // state 1 and is refused: state 2 keeps 30.
+        [Fact]
+        public void ALowLimitReachingOverThePreviousStateIsRefused()
+        {
+            WordWizardList.WordButtonStatePropertiesList = new List<WordButtonStateProperties> { new WordButtonStateProperties(5, 10, true), new WordButtonStateProperties(30, 35, true) };
+            var service = new EditorService { User = dlg =>
+            {
+                var tree = DialogDriver.Get<TreeView>(dlg, "tvCustCollEdForm_StateList");
+                tree.SelectedNode = tree.Nodes[1];
+                var grid = DialogDriver.Get<PropertyGrid>(dlg, "pGridStateProperties");
+                ((WordButtonStateProperties)grid.SelectedObject).LowLimit = 2;
+                grid.Refresh();
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                Func<GridItem, IEnumerable<GridItem>> all = null;
+                all = g => new[] { g }.Concat(g.GridItems.Cast<GridItem>().SelectMany(c => all(c)));
+                GridItem low = all(root).Single(i => i.PropertyDescriptor != null && i.PropertyDescriptor.Name == "LowLimit");
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                        f.Close();
+                };
+                timer.Start();
+                try { dlg.GetType().GetMethod("pGridStateProperties_PropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { grid, new PropertyValueChangedEventArgs(low, (ushort)30) }); }
+                finally { timer.Dispose(); }
+                Click(dlg, "btnCustCollEdForm_OK_Click");
+            } };
+            var mdi = new ScreenMDI(ClassList.ProjectType.C1240);
+            mdi.Show();
+            try { new WordButtonStatePropertiesEditor().EditValue(null, service, "2"); }
+            finally { mdi.Close(); }
+
+            Assert.Equal(30, WordWizardList.WordButtonStatePropertiesList[1].LowLimit);
+        }
     }
 }
