@@ -1623,5 +1623,26 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: a hexadecimal write-value button on a one-byte tag given 1FFFF, too large for its tag, writes the
+        // byte's largest value 255.
+        [Fact]
+        public void AWriteValueButtonOnAByteTagClampsAnOversizedHexNumberTo255()
+        {
+            DialogDriver.NoProjectTags();
+            typeof(SimpleList).TypeInitializer.Invoke(null, null);
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0004", _TagName = "RegByte", _NoOfBytes = 1, _TagType = 1, _ReadWrite = 50 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiWriteValueToTag_Click"));
+                var props = Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TagName = "RegByte";
+                props.hNumber = "1FFFF";
+                GridEdited(mdi);
+                Assert.Equal(255u, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(button.GetPressTaskIDList()[0])].UnsignedNumber);
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
