@@ -417,8 +417,8 @@ using ComponentList;
                     }
                 }
 
-                // An unknown name is kept and registered as an undefined tag after a warning. The
-                // address used for the lookup is the current span-time address.
+                // An unknown name is kept and, after a warning, gets the placeholder address of the
+                // name plus " Tagaddress" and is registered as an undefined tag under that pair.
                 if (iCmp1 == -1)
                 {
                     MessageBox.Show(_trendPropMessage.GetString("strNewTag") + " " + _trendPropMessage.GetString("strAddTagDlg"),
@@ -426,7 +426,7 @@ using ComponentList;
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     //id shall be from Tag class of prizm
-                    _trendPropTagAddress = value + " Tagaddress";
+                    _trendPropSpanTimeTagAddress = value + " Tagaddress";
 
                     if (!(_isUndefinedTagPresent(value, _trendPropSpanTimeTagAddress)))
                     {
@@ -992,7 +992,7 @@ using ComponentList;
             {
                 // Stored only when the grid count fits. The decimal text is converted with
                 // ConvertToBCD(…, 10, 16) before storing, so the getter shows its BCD form in hex.
-                if ((NoofYGrids) < (Convert.ToUInt32(bMaxValue) - Convert.ToUInt32(value)))
+                if ((NoofYGrids) < (Convert.ToInt64(bMaxValue) - Convert.ToInt64(value)))
                     _trendMinValue = Convert.ToUInt32(CommonConstants.ConvertToBCD(Convert.ToUInt32(value), 10, 16));
             }
         }
@@ -1676,9 +1676,12 @@ using ComponentList;
 ;
                 }
                 else
+                {
                     _trendPropTagName = SimpleList._simpleListTagName.GetValue(iFlag).ToString()
 
 ;
+                    _trendNoOfBytesOfTag = SimpleList._simpleListTagStruct[iFlag]._NoOfBytes;
+                }
                 }
         }
         /// <summary>
@@ -1967,8 +1970,8 @@ using ComponentList;
         private string _trendLastCulture = "";
         PropertyDescriptor[] _trendPropProps = null;
         /// <summary>
-        /// Byte width of the selected tag. It starts at 2 and changes only when TagName matches a
-        /// known tag. It selects 16-bit or 32-bit limits in the min/max setters.
+        /// Byte width of the selected tag. It starts at 2 and changes only when TagName or
+        /// TagAddress matches a known tag. It selects 16-bit or 32-bit limits in the min/max setters.
         /// </summary>
         private int _trendNoOfBytesOfTag = 2;
 
@@ -1982,8 +1985,8 @@ using ComponentList;
         private string _trendPropMinTagName = SimpleList._simpleListTagName[0];
         private string _trendPropMaxTagAddress = SimpleList._simpleListTagAddress[0];
         private string _trendPropMaxTagName = SimpleList._simpleListTagName[0];
-        private string _trendPropSpanTimeTagName = SimpleList._simpleListTagAddress[0];
-        private string _trendPropSpanTimeTagAddress = SimpleList._simpleListTagName[0];
+        private string _trendPropSpanTimeTagName = SimpleList._simpleListTagName[0];
+        private string _trendPropSpanTimeTagAddress = SimpleList._simpleListTagAddress[0];
         private int _hisTrendMaximumDigit = 4;
         //backUp of current Access level
         private byte _trendAccessLevelToShow = 0;
