@@ -420,15 +420,17 @@ namespace ScreenInformation
 				{
                     MessageBox.Show(_xyPlotPropMessage.GetString("strSameTagaddressInfo"), _xyPlotPropMessage.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
-				// Unlike TagName, this setter never changes the byte size. Picking by address
-				// keeps the range limits of the earlier tag.
+				// As in TagName, the byte size is only updated when the address is found.
 				if (_index == -1)
 				{
                     _xyPlotPropTagAddress = SimpleList._simpleListTagAddress.GetValue(0).ToString();
                     _xyPlotPropTagName = SimpleList._simpleListTagName.GetValue(0).ToString();
 				}
 				else
+				{
                     _xyPlotPropTagName = SimpleList._simpleListTagName.GetValue(_index).ToString();
+                    _xyPlotNoOfBytesOfTag = SimpleList._simpleListTagStruct[_index]._NoOfBytes;
+				}
 			}
 		}
 
@@ -508,7 +510,10 @@ namespace ScreenInformation
                     _xyPlotPropTagName_Y = SimpleList._simpleListTagName.GetValue(0).ToString();
 				}
 				else
+				{
                     _xyPlotPropTagName_Y = SimpleList._simpleListTagName.GetValue(_index).ToString();
+                    _xyPlotNoOfBytesOfTagY = SimpleList._simpleListTagStruct[_index]._NoOfBytes;
+				}
 			}
 		}
 		#endregion
