@@ -722,7 +722,7 @@ namespace ScreenInformation
 			{
 				// The span against bMaxValue_X must be larger than the grid count before the entry
 				// is converted by ConvertToBCD and stored. No message is shown when it is not.
-				if (_xyPlotNoofXGrids < (Convert.ToUInt32(bMaxValue_X)) - Convert.ToUInt32(value))
+				if (_xyPlotNoofXGrids < (long)(Convert.ToUInt32(bMaxValue_X)) - Convert.ToUInt32(value))
 					_xyPlotMinValue_X = Convert.ToUInt32(ClassList.CommonConstants.ConvertToBCD(Convert.ToUInt32(value), 10, 16));
 			}
 		}
