@@ -124,8 +124,9 @@ namespace ScreenInformation
         /// </summary>
         int _hisTrendMaximumDigit = 4;
         /// <summary>
-        /// Byte size of the selected tag, set by TagName. The min and max setters use it to choose
-        /// between 2-byte and 4-byte limits. Any other size falls into their 4-byte branches.
+        /// Byte size of the selected tag, set by TagName or TagAddress. The min and max setters use
+        /// it to choose between 2-byte and 4-byte limits. Any other size falls into their 4-byte
+        /// branches.
         /// </summary>
         int _hisTrendNoOfBytesOfTag = 2;
         /// <summary>
@@ -2070,8 +2071,8 @@ namespace ScreenInformation
         public string TagAddress
         {
             get { return _hisTrendPropTagAddress; }
-            // The address is stored even when it is not in the simple list. The name changes only
-            // on a match, and the byte size is left as it was.
+            // The address is stored even when it is not in the simple list. The name and the byte
+            // size change only on a match.
             set
             {
                 int lTemp = -1;
@@ -2087,7 +2088,10 @@ namespace ScreenInformation
 
                 if (lTemp == -1) { }
                 else
+                {
                     _hisTrendPropTagName = SimpleList._simpleListTagName.GetValue(lTemp).ToString();
+                    _hisTrendNoOfBytesOfTag = SimpleList._simpleListTagStruct[lTemp]._NoOfBytes;
+                }
             }
         }
 
