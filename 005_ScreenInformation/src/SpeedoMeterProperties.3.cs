@@ -661,7 +661,10 @@ namespace ScreenInformation
                         _speedoPropTagName = AnalogMeterValue._TagName.GetValue(0).ToString();
                     }
                     else
+                    {
                         _speedoPropTagName = AnalogMeterValue._TagName.GetValue(index).ToString();
+                        _speedoNoOfBytesOfTag = AnalogMeterValue._speedoListTagStruct[index]._NoOfBytes;
+                    }
                 }
             }
         }
