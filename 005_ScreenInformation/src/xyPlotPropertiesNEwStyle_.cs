@@ -308,12 +308,12 @@ namespace ScreenInformation
 
             TagList._trendTagBrowserList = tempTrendTagBrowserList;
             TagList._trendListTagList = new string[tempTrendTagBrowserList.Count];
-            // This loop is bounded by the trend list count but also indexes the tag browser list.
-            // If the trend list is longer, the SimpleList lines throw. If it is shorter, the
-            // remaining SimpleList slots stay null.
+            // The trend list is filled from the trend tag list and the SimpleList arrays from the
+            // tag browser list, each over its own count.
             for (i = 0; i < tempTrendTagBrowserList.Count; i++)
-            {
                 TagList._trendListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTrendTagBrowserList[i])._TagAddress.ToString();
+            for (i = 0; i < tempTagBrowserList.Count; i++)
+            {
                 SimpleList._simpleListTagName[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagName;
                 SimpleList._simpleListTagAddress[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagAddress.ToString();
                 SimpleList._simpleListTagStruct[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i]);
