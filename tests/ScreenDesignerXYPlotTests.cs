@@ -427,5 +427,35 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: an address the project lacks typed as a Style 2 plot's X maximum tag is kept as an undefined tag
+        // (the warning answered); the plot selected again and a Style 1 plot drawn after it still show their grids (the
+        // grids filled their tag lists, of the tags with the undefined ones and of the register tags, by one count).
+        [Fact]
+        public void AnXYPlotsGridShowsWithAnUndefinedTagInTheProject()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = Plot("style2ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.xyPlotMaximum_X = TagList._Max[1];
+                grid = Edited(mdi);
+                Form form = mdi.MdiChildren[0];
+                // The warnings (of the typed address, and of its tag when the plot is selected again) answered OK.
+                typeof(DialogDriver).GetMethod("Answering", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { DialogResult.OK, (System.Action)(() =>
+                {
+                    grid.MaxAddress_X = "D0099";
+                    Assert.IsType<xyPlotPropertiesNEwStyle>((object)Edited(mdi));
+                    DialogDriver.Run(form, "style1ToolStripMenuItem_Click");
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 250 : 450, step == "OnMouseDown" ? 20 : 180, 0) });
+                }) });
+                Assert.IsType<xyPlotProperties>(Grid(mdi));
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
