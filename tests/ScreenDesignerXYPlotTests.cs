@@ -457,5 +457,28 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: a BCD X or Y minimum typed above the BCD maximum (60 above 50) is not taken; the plot keeps 0.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsBCDMinimumAboveItsMaximumIsNotTaken(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.DataTypesx_axis = grid.DataTypesy_axis = TagList._DataType[3];
+                grid.bMaxValue_X = grid.bMaxValue_Y = "50";
+                grid = Edited(mdi);
+                grid.bMinValue_X = grid.bMinValue_Y = "60";
+                Edited(mdi);
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                Assert.Equal(new[] { 0.0, 0.0 }, new[] { xy._xyPlotLowLimitValue_X, xy._xyPlotLowLimitValue_Y });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
