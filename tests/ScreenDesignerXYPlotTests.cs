@@ -480,5 +480,30 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: a 4-byte X and Y tag picked in the grid by its address takes an unsigned maximum of 100000 (the
+        // grid kept the first tag's 2 bytes and put 100 for it).
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsFourByteTagPickedByAddressTakesAFourByteMaximum(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0010", _TagName = "Flow", _NoOfBytes = 4, _TagType = 1 });
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.TagAddress = "D0010";
+                grid.TagAddress_Y = "D0010";
+                grid.uiMaxValue_X = 100000u;
+                grid.uiMaxValue_Y = 100000u;
+                Edited(mdi);
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                Assert.Equal(new[] { 100000.0, 100000.0 }, new[] { xy._xyPlotHighLimitValue_X, xy._xyPlotHighLimitValue_Y });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
