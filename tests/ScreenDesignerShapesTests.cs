@@ -1644,5 +1644,35 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: a span-time tag name the project lacks, typed in a real-time trend's grid (its warnings answered),
+        // leaves the trend's first pen on its tag RegC (the grid put the name's placeholder address on the pen's tag, so
+        // the pen took the first tag, Language).
+        [Fact]
+        public void ATrendsUnknownSpanTimeTagNameLeavesItsPensTag()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var trend = Assert.IsType<Trend>(Draw(mdi, "msmiRealTimeTrend_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<TrendProperties>(grid.SelectedObject).TagName = "RegC";
+                GridEdited(mdi);
+                int iRegC = trend.Tagid[0];
+                var props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                props.Span = TagList._Span[1];
+                // The warnings (of the typed name, and of its tag when the grid is loaded again) answered OK.
+                typeof(DialogDriver).GetMethod("Answering", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { DialogResult.OK, (System.Action)(() =>
+                {
+                    props.SpanTimeName = "Speed";
+                    GridEdited(mdi);
+                }) });
+                props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                Assert.Equal(new object[] { "RegC", "D0003", iRegC }, new object[] { props.TagName, props.TagAddress, trend.Tagid[0] });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
