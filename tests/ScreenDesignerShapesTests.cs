@@ -1572,5 +1572,107 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: a pie's or an arc's flash speed Medium, picked in its grid with flash selected, is the shape's, and
+        // its grid reads it back with flash still selected.
+        [Theory]
+        [InlineData("msmiPie_Click")]
+        [InlineData("msmiArc_Click")]
+        public void APiesOrArcsFlashSpeedPickedInTheGridIsKept(string pstrTool)
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var shape = Draw(mdi, pstrTool);
+                System.Func<ArcProperties> props = () => Assert.IsType<ArcProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props().FlashSelect = "Yes";
+                GridEdited(mdi);
+                props().Flash.Speed = AnimationList._flashAnimListSpeedList[1];
+                GridEdited(mdi);
+                Assert.Equal(1, shape.FlashSpeed);
+                Assert.Equal(new[] { "Yes", AnimationList._flashAnimListSpeedList[1] }, new[] { props().FlashSelect, props().Flash.Speed });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 158: a TopLeft edited in the grid (whose Size row shows, BottomRight hidden) moves that corner only and
+        // the size follows, as a rectangle's does; the setters compared the grid's corners with the shape's after copying
+        // them there, so the old Size moved the bottom-right corner along.
+        [Theory]
+        [InlineData("msmiSetBit_Click")]
+        [InlineData("msmiGotoScreen_Click")]
+        [InlineData("msmiAdvancedBitButton_Click")]
+        [InlineData("msmiBitLamp_Click")]
+        [InlineData("msmiWordLamp_Click")]
+        [InlineData("msmiMultilingual_Click")]
+        [InlineData("msmiHistoricalTrend_Click")]
+        [InlineData("msmiRealTimeTrend_Click")]
+        public void ATopLeftEditedInTheGridKeepsTheBottomRight(string pstrTool)
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Shape shape = Draw(mdi, pstrTool);
+                var corners = new[] { new System.Drawing.Point(shape.ShapeTL.X - 10, shape.ShapeTL.Y - 5), shape.ShapeBR };
+                object props = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject;
+                props.GetType().GetProperties().First(p => p.Name == "TopLeft").SetValue(props, corners[0]);
+                GridEdited(mdi);
+                Assert.Equal(corners, new[] { shape.ShapeTL, shape.ShapeBR });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 158: a hexadecimal write-value button on a one-byte tag given 1FFFF, too large for its tag, writes the
+        // byte's largest value 255.
+        [Fact]
+        public void AWriteValueButtonOnAByteTagClampsAnOversizedHexNumberTo255()
+        {
+            DialogDriver.NoProjectTags();
+            typeof(SimpleList).TypeInitializer.Invoke(null, null);
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0004", _TagName = "RegByte", _NoOfBytes = 1, _TagType = 1, _ReadWrite = 50 });
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var button = Assert.IsType<BitWizard>(Draw(mdi, "msmiWriteValueToTag_Click"));
+                var props = Assert.IsType<SimpleButtonProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TagName = "RegByte";
+                props.hNumber = "1FFFF";
+                GridEdited(mdi);
+                Assert.Equal(255u, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(button.GetPressTaskIDList()[0])].UnsignedNumber);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 158: a span-time tag name the project lacks, typed in a real-time trend's grid (its warnings answered),
+        // leaves the trend's first pen on its tag RegC (the grid put the name's placeholder address on the pen's tag, so
+        // the pen took the first tag, Language).
+        [Fact]
+        public void ATrendsUnknownSpanTimeTagNameLeavesItsPensTag()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var trend = Assert.IsType<Trend>(Draw(mdi, "msmiRealTimeTrend_Click"));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<TrendProperties>(grid.SelectedObject).TagName = "RegC";
+                GridEdited(mdi);
+                int iRegC = trend.Tagid[0];
+                var props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                props.Span = TagList._Span[1];
+                // The warnings (of the typed name, and of its tag when the grid is loaded again) answered OK.
+                typeof(DialogDriver).GetMethod("Answering", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { DialogResult.OK, (System.Action)(() =>
+                {
+                    props.SpanTimeName = "Speed";
+                    GridEdited(mdi);
+                }) });
+                props = Assert.IsType<TrendProperties>(grid.SelectedObject);
+                Assert.Equal(new object[] { "RegC", "D0003", iRegC }, new object[] { props.TagName, props.TagAddress, trend.Tagid[0] });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }

@@ -427,5 +427,83 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // Issue 158: an address the project lacks typed as a Style 2 plot's X maximum tag is kept as an undefined tag
+        // (the warning answered); the plot selected again and a Style 1 plot drawn after it still show their grids (the
+        // grids filled their tag lists, of the tags with the undefined ones and of the register tags, by one count).
+        [Fact]
+        public void AnXYPlotsGridShowsWithAnUndefinedTagInTheProject()
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0001", _TagName = "RegA", _NoOfBytes = 2, _TagType = 1 });
+            var mdi = Plot("style2ToolStripMenuItem_Click");
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.xyPlotMaximum_X = TagList._Max[1];
+                grid = Edited(mdi);
+                Form form = mdi.MdiChildren[0];
+                // The warnings (of the typed address, and of its tag when the plot is selected again) answered OK.
+                typeof(DialogDriver).GetMethod("Answering", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { DialogResult.OK, (System.Action)(() =>
+                {
+                    grid.MaxAddress_X = "D0099";
+                    Assert.IsType<xyPlotPropertiesNEwStyle>((object)Edited(mdi));
+                    DialogDriver.Run(form, "style1ToolStripMenuItem_Click");
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                        typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 250 : 450, step == "OnMouseDown" ? 20 : 180, 0) });
+                }) });
+                Assert.IsType<xyPlotProperties>(Grid(mdi));
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 158: a BCD X or Y minimum typed above the BCD maximum (60 above 50) is not taken; the plot keeps 0.
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsBCDMinimumAboveItsMaximumIsNotTaken(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.DataTypesx_axis = grid.DataTypesy_axis = TagList._DataType[3];
+                grid.bMaxValue_X = grid.bMaxValue_Y = "50";
+                grid = Edited(mdi);
+                grid.bMinValue_X = grid.bMinValue_Y = "60";
+                Edited(mdi);
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                Assert.Equal(new[] { 0.0, 0.0 }, new[] { xy._xyPlotLowLimitValue_X, xy._xyPlotLowLimitValue_Y });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // Issue 158: a 4-byte X and Y tag picked in the grid by its address takes an unsigned maximum of 100000 (the
+        // grid kept the first tag's 2 bytes and put 100 for it).
+        [Theory]
+        [InlineData("style1ToolStripMenuItem_Click")]
+        [InlineData("style2ToolStripMenuItem_Click")]
+        public void AnXYPlotsFourByteTagPickedByAddressTakesAFourByteMaximum(string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            CommonConstants.SelectedProjectID = 0;
+            ProjectTagInformation.AddTag(0, new CommonConstants.Prizm3TagStructure { _TagAddress = "D0010", _TagName = "Flow", _NoOfBytes = 4, _TagType = 1 });
+            var mdi = Plot(pstrStyle);
+            try
+            {
+                dynamic grid = Grid(mdi);
+                grid.TagAddress = "D0010";
+                grid.TagAddress_Y = "D0010";
+                grid.uiMaxValue_X = 100000u;
+                grid.uiMaxValue_Y = 100000u;
+                Edited(mdi);
+                var xy = (XYTrend)Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes);
+                Assert.Equal(new[] { 100000.0, 100000.0 }, new[] { xy._xyPlotHighLimitValue_X, xy._xyPlotHighLimitValue_Y });
+            }
+            finally { mdi.Close(); }
+        }
     }
 }
