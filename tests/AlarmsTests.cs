@@ -664,7 +664,7 @@ namespace Tests
                 Assert.Throws<System.ArgumentException>(() => Item(main, "Alarms>Printer port", f => { }));
         }
 
-        // Issue 154: an assigned alarm compared with a constant is deleted also when its constant box was emptied first.
+        // An assigned alarm compared with a constant is deleted also when its constant box was emptied first.
         [Fact]
         public void AnAlarmWhoseConstantBoxWasEmptiedIsDeleted()
         {

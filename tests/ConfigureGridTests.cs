@@ -54,7 +54,7 @@ namespace Tests
             Assert.False(sent);
         }
 
-        // Issue 29: Draw > Configure Grid, the custom grid released at another size, then Cancel: the grid is as it was.
+        // Draw > Configure Grid, the custom grid released at another size, then Cancel: the grid is as it was.
         [Fact]
         public void CancelAfterTheCustomGridKeepsTheOldGrid()
         {

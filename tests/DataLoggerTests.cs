@@ -116,7 +116,7 @@ namespace Tests
             }
         }
 
-        // Issue 80: one of two groups without tags; OK warns of a group without tags.
+        // One of two groups without tags; OK warns of a group without tags.
         [Fact]
         public void TheExternalLoggersOkWarnsOfAGroupWithoutTags()
         {
@@ -135,7 +135,7 @@ namespace Tests
             }
         }
 
-        // Issue 97: four groups, each logging a tag, set to 1 group in one step (as typed); OK keeps group 1 alone.
+        // Four groups, each logging a tag, set to 1 group in one step (as typed); OK keeps group 1 alone.
         [Fact]
         public void LoweringTheExternalLoggerFromFourGroupsToOneKeepsGroupOne()
         {
@@ -326,7 +326,7 @@ namespace Tests
             }
         }
 
-        // Issue 137: the data logger with one group, FIFO and 512 KB; Setup data logger shows them, and its OK with
+        // The data logger with one group, FIFO and 512 KB; Setup data logger shows them, and its OK with
         // two groups, Stop Logging and 256 KB is kept (and shown when it opens again).
         [Fact]
         public void SetupDataLoggerShowsTheLoggersSettingsAndKeepsWhatItsOkStores()
@@ -359,7 +359,7 @@ namespace Tests
             }
         }
 
-        // Issue 137: RegC moved Up above RegA in group 1, then group 2 and group 1 clicked; either logger shows RegC, RegA.
+        // RegC moved Up above RegA in group 1, then group 2 and group 1 clicked; either logger shows RegC, RegA.
         [Fact]
         public void ATagOrderSetWithUpIsKeptThroughAGroupClick()
         {
@@ -386,7 +386,7 @@ namespace Tests
             Assert.Equal(new[] { "D0001(RegC)", "D0000(RegA)", "D0001(RegC)", "D0000(RegA)" }, shown);
         }
 
-        // Issue 137: group 1 of two left without a file name while group 2 is shown; OK refuses it.
+        // Group 1 of two left without a file name while group 2 is shown; OK refuses it.
         [Fact]
         public void TheExternalLoggersOkRefusesAGroupWithoutAFileNameWhileAnotherIsShown()
         {
@@ -414,7 +414,7 @@ namespace Tests
             }
         }
 
-        // Issue 145: the Number of Groups typed 1 -> 4 -> 2 -> 4 in the Data logger (group 1 logging L1, group 4 L4),
+        // The Number of Groups typed 1 -> 4 -> 2 -> 4 in the Data logger (group 1 logging L1, group 4 L4),
         // then 1, 3 and 2 in Setup data logger; each count gives that many groups with their print properties and tags.
         [Fact]
         public void GroupCountsTypedUpAndDownGiveThatManyGroups()
@@ -479,7 +479,7 @@ namespace Tests
             Assert.Equal(new[] { 4, 2 }, counts);
         }
 
-        // Issue 151: group 1 of either logger set to log every 15 s from 08:00 to 09:30, the Number of Groups raised
+        // Group 1 of either logger set to log every 15 s from 08:00 to 09:30, the Number of Groups raised
         // and lowered while it is shown; group 1 clicked again shows its own times.
         [Fact]
         public void AShownGroupsLogTimesAreKeptThroughAGroupCountChange()
@@ -507,7 +507,7 @@ namespace Tests
             Assert.Equal(new[] { "00:00:15", "08:00:00", "09:30:00", "00:00:15", "08:00:00", "09:30:00" }, shown);
         }
 
-        // Issue 154: two logged tags selected for delete, the first held back (a historical trend shows it): the other
+        // Two logged tags selected for delete, the first held back (a historical trend shows it): the other
         // is deleted, in either logger (each pass took the held-back tag again).
         [Fact]
         public void DeletingTwoLoggedTagsWhoseFirstIsHeldBackDeletesTheSecond()

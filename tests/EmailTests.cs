@@ -79,7 +79,7 @@ namespace Tests
             finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
         }
 
-        // Issue 118: three groups, group3's member added before group2's: group3 shows its member when picked again,
+        // Three groups, group3's member added before group2's: group3 shows its member when picked again,
         // and opened again the groups are listed in their numbers' order, also in the e-mail's Select group.
         [Fact]
         public void EachGroupShowsItsMembersAndTheGroupsAreListedInTheirNumbersOrder()
@@ -132,7 +132,7 @@ namespace Tests
             finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
         }
 
-        // Issue 138: an OK of Contact groups with no contacts leaves none listed on the next opening (not the form's
+        // An OK of Contact groups with no contacts leaves none listed on the next opening (not the form's
         // designer sample rows), and a contact added then is listed after its OK.
         [Fact]
         public void AfterAnOkWithNoContactsNoneIsListedAndOneAddedThenIs()
@@ -169,7 +169,7 @@ namespace Tests
             finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
         }
 
-        // Issue 154: a tag picked for the To list is added to the empty list, and beside an entry whose name it begins
+        // A tag picked for the To list is added to the empty list, and beside an entry whose name it begins
         // (the duplicate check matched by prefix, so "Tank1" was not added beside "Tank10").
         [Fact]
         public void APickedTagIsAddedToAnEmptyToListAndBesideATagItsNameBegins()
@@ -194,7 +194,7 @@ namespace Tests
             }
         }
 
-        // Issue 154: editing a stored e-mail tag shows its data type and digits: a one-field (ASCII) tag lost both, and
+        // Editing a stored e-mail tag shows its data type and digits: a one-field (ASCII) tag lost both, and
         // an IEC unsigned double word became signed.
         [Theory]
         [InlineData(false, "", 2, "Level:7:12", 7, "12")]

@@ -102,7 +102,7 @@ namespace Tests
                 Assert.Equal("FPEA0400L Upgrade", module);
                 Assert.Equal("Slot 1 (module 8) received FPEA0400L_1.05.abs (300 bytes).", report);
 
-                // Converted to the Prizm 545 (no expansion slots), Configure PLC shows the 545's tabs (issue 86).
+                // Converted to the Prizm 545 (no expansion slots), Configure PLC shows the 545's tabs.
                 typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
                 FromMenu<ConvertApplication>(main, "OpenConvertApplication", new object[0], frm =>
                 {
@@ -122,7 +122,7 @@ namespace Tests
             }
         }
 
-        // Tags, Expansion tag address errors: the expansion tags the module in their slot does not give, made anew at each opening (issue 107).
+        // Tags, Expansion tag address errors: the expansion tags the module in their slot does not give, made anew at each opening.
         [Fact]
         public void ExpansionTagAddressErrorsListsTheTagsWhoseSlotLostItsModuleEachTimeItOpens()
         {
@@ -178,7 +178,7 @@ namespace Tests
             }
         }
 
-        // A vertical 760's page shows both units turned (issue 86).
+        // A vertical 760's page shows both units turned.
         [Fact]
         public void TheResolutionPageOfAConversionToTheCE545ShowsItsScreenSize()
         {
@@ -253,7 +253,7 @@ namespace Tests
                 typeof(PrizmMDI).GetField("_projectOpen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node1", _btPort = 1, _strPortName = "COM1" });
                 main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "Node2", _btPort = 2, _strPortName = "COM2" });
-                // Issue 86: a 200x150 popup at 10,10 made in the designer (not saved), the designer open during the
+                // A 200x150 popup at 10,10 made in the designer (not saved), the designer open during the
                 // conversion; Keep same size (the default).
                 MainWindowDriver.Call(main, "ShowScreenDesigner");
                 var designer = Get<ScreenInformation.ScreenMDI>(main, "_screenDesigner");
@@ -293,7 +293,7 @@ namespace Tests
             }
         }
 
-        // Issue 92: a 760's 200x150 popup converted to the 720, renamed in its grid, saved and reopened, keeps its converted
+        // A 760's 200x150 popup converted to the 720, renamed in its grid, saved and reopened, keeps its converted
         // size; a width typed past the unit is still refused.
         [Fact]
         public void AConvertedPopupKeepsItsSizeThroughARenameInTheGrid()
@@ -456,7 +456,7 @@ namespace Tests
             }
         }
 
-        // Issue 154: a 760's 100x30 popup at 40,20, which already fits the 720 (240x64), converted to the 720: its
+        // A 760's 100x30 popup at 40,20, which already fits the 720 (240x64), converted to the 720: its
         // corner follows the 720's scale and it keeps its size, also after a save and reopen.
         [Fact]
         public void AConvertedPopupThatFitsTheNewUnitKeepsItsSize()

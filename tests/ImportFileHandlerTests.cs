@@ -109,7 +109,7 @@ namespace Tests
             finally { File.Delete(path); }
         }
 
-        // Issue 154: a file in Unicode (UTF-16) of an IEC project, whose tag header row of 21 columns is over 500 bytes, is
+        // A file in Unicode (UTF-16) of an IEC project, whose tag header row of 21 columns is over 500 bytes, is
         // read by the import.
         [Fact]
         public void AUnicodeFileWithTheIECTagHeaderIsRead()

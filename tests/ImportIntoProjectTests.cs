@@ -125,7 +125,7 @@ namespace Tests
             foreach (Form f in Application.OpenForms) yield return f;
         }
 
-        // Issue 69: the open project has a screen "Start" (3) too; the imported one gets a free number and name, and
+        // The open project has a screen "Start" (3) too; the imported one gets a free number and name, and
         // Screens > Import texts from CSV reaches the texts of each.
         [Fact]
         public void AScreenOfTheOtherProjectComesWithItsObjectsAndTasksUnderAFreeNumberAndName()
@@ -164,7 +164,7 @@ namespace Tests
             finally { File.Delete(csv); }
         }
 
-        // Issue 115: the source's RegA (R0100) and RegB (R0101) have the IDs of the open project's Other (R0101) and Filler
+        // The source's RegA (R0100) and RegB (R0101) have the IDs of the open project's Other (R0101) and Filler
         // (R0200): RegB's lamp takes Other, the tag at its address; RegA's the ID RegA is added under.
         [Fact]
         public void TheImportedObjectsShowTheTagsTheyHadInTheSource()
@@ -180,7 +180,7 @@ namespace Tests
             }
         }
 
-        // Issue 115: PlcD of node PLC1, which the open project does not have; in ImportNodeSelection "Add a new node".
+        // PlcD of node PLC1, which the open project does not have; in ImportNodeSelection "Add a new node".
         [Fact]
         public void APLCTagWhoseNodeTheProjectLacksComesOnTheNodeAddedInImportNodeSelection()
         {
@@ -203,7 +203,7 @@ namespace Tests
             }
         }
 
-        // Issue 115: the progress window is the import's own (Import screens shows it); the Import menu has no item for it.
+        // The progress window is the import's own (Import screens shows it); the Import menu has no item for it.
         [Fact]
         public void TheImportMenuDoesNotOpenTheImportsProgressWindow()
         {
@@ -274,7 +274,7 @@ namespace Tests
             }
         }
 
-        // Issue 122: no kind of tags ticked; the source's RegA (R0100) and PlcD (D0010 of PLC1) have the IDs of the open project's
+        // No kind of tags ticked; the source's RegA (R0100) and PlcD (D0010 of PLC1) have the IDs of the open project's
         // Other and X2: RegA's lamp takes the project's RegA, the tag at its address, PlcD's the default tag.
         [Fact]
         public void WithNoKindOfTagsTickedTheObjectsTakeTheProjectsTagAtTheirAddressOrTheDefaultTag()
@@ -292,7 +292,7 @@ namespace Tests
             }
         }
 
-        // Issue 128: the open project's node MyPLC has DestD at D0010, the address of PlcD of the source's PLC1; PLC1 is
+        // The open project's node MyPLC has DestD at D0010, the address of PlcD of the source's PLC1; PLC1 is
         // added in ImportNodeSelection: PlcD's lamp shows PlcD on PLC1, as PlcE's shows PlcE, not MyPLC's DestD.
         [Fact]
         public void APLCTagIsMatchedByAddressOnlyOnTheNodeItsSourceNodeWentTo()
@@ -318,7 +318,7 @@ namespace Tests
             }
         }
 
-        // Issue 146: the open project has an internal PlcD (R0500) and PlcE on its node MyPLC (D0020); PLC1's PlcD and PlcE,
+        // The open project has an internal PlcD (R0500) and PlcE on its node MyPLC (D0020); PLC1's PlcD and PlcE,
         // imported on PLC1 added in ImportNodeSelection, take the names Import tags gives a tag whose name is taken.
         [Fact]
         public void ATagImportedUnderANameTheProjectHasTakesAFreeName()

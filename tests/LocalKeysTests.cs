@@ -96,7 +96,7 @@ namespace Tests
             Assert.Equal(TaskCode.GoToScreen, TaskManager.GetTaskCode(id));
             Assert.Equal(3, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(id)].ScreenNumber);
             Assert.Equal(0, f1.SecondKeyNumber);
-            // The designer hands the keys to the screen (ScreenMDIScreens): a block copy is kept as itself (issue 64).
+            // The designer hands the keys to the screen (ScreenMDIScreens): a block copy is kept as itself.
             var screen = new ClassList.Screen();
             screen.SetScreenKeysList(dlg.ScreenKeysList);
             GlobalKeys f2 = screen.ScreenKeys.Find(k => k.FirstKeyNumber == (byte)KeysPress.GlobalKeys.F2);
@@ -127,7 +127,7 @@ namespace Tests
             Assert.Contains(" 12 ", rows[1]);
         }
 
-        // Issue 156: keys F1+F2 have a task; F1 alone shows none of it. Switched to a single key (F2, which has no
+        // Keys F1+F2 have a task; F1 alone shows none of it. Switched to a single key (F2, which has no
         // entry) while the pair's task is listed, deleting that last task is no error.
         [Fact]
         public void APairsTaskIsNotShownForOneOfItsKeysAndIsDeletedAfterSwitchingToASingleKey()

@@ -48,7 +48,7 @@ namespace Tests
             }
         }
 
-        // Issue 91: in a Main SFC program's sheet, Step 1 and then Transition 1 double-clicked open their action
+        // In a Main SFC program's sheet, Step 1 and then Transition 1 double-clicked open their action
         // (ST) and condition panes; the texts typed there are the step's and the transition's code.
         [Fact]
         public void AnSfcStepAndTransitionOpenTheirPanes()

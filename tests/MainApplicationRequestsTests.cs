@@ -80,7 +80,7 @@ namespace Tests
             }
         }
 
-        // Issue 92: Screen > Duplicate in the designer opened from the main window: the copy is a screen of the project at
+        // Screen > Duplicate in the designer opened from the main window: the copy is a screen of the project at
         // once, and Tasks > Screen tasks with the copy active edits the copy's tasks.
         [Fact]
         public void ADuplicatedScreenIsAScreenOfTheProjectAtOnce()

@@ -87,7 +87,7 @@ namespace Tests
                     Assert.False(string.IsNullOrEmpty(node._strModel));
                 var items = Get<List<ToolStripMenuItem>>(main, "_projectMenuItems");
                 Assert.NotEmpty(items);
-                // Global and local keys only for a unit with function keys (issues 64, 102).
+                // Global and local keys only for a unit with function keys.
                 Assert.All(items, item => Assert.True(item.Enabled || item.Text == "&Global keys..." || item.Text == "&Local keys...", item.Text));
             }
             finally

@@ -135,7 +135,7 @@ namespace Tests
             System.IO.Directory.Delete(dir, true);
         }
 
-        // Issue 117: an interrupt program's group, Group B for channel 7 falling (another program's channel in group A),
+        // An interrupt program's group, Group B for channel 7 falling (another program's channel in group A),
         // comes back with its channel when the project is opened again.
         [Fact]
         public void TheInterruptGroupsComeBackAfterReopen()
@@ -176,7 +176,7 @@ namespace Tests
             System.IO.Directory.Delete(dir, true);
         }
 
-        // Issue 117: in a native ladder project (the FL005's other choice than IEC61131-3) a program's sheet hosts the
+        // In a native ladder project (the FL005's other choice than IEC61131-3) a program's sheet hosts the
         // editor of its language, and what is typed there is saved with the project and comes back after reopen.
         [Fact]
         public void ANativeProjectsSheetKeepsWhatIsTypedAfterReopen()
@@ -208,7 +208,7 @@ namespace Tests
             System.IO.Directory.Delete(dir, true);
         }
 
-        // Issue 117: a native ladder project's program sheet lays its editor out as an IEC project's does: the editor
+        // A native ladder project's program sheet lays its editor out as an IEC project's does: the editor
         // fills the sheet (not a 100x100 window under the local definitions pane).
         [Fact]
         public void ANativeProjectsSheetIsFilledByItsEditor()

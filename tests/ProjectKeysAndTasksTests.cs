@@ -45,7 +45,7 @@ namespace Tests
             PrizmMDI main = NewProject(721);
             var ctl = Open<UCGlobalKeys720>(main, "NewGlobalKeys720");
             AddTurnBitOn(ctl, "_gkResource", "Y0007");
-            // F3, Two Keys Together, F4 (issue 80): both keys are marked and the task is the pair's.
+            // F3, Two Keys Together, F4: both keys are marked and the task is the pair's.
             Func<UCGlobalKeys720, Button[]> pair = c =>
             {
                 Button f3 = Get<Button>(c, "btnGK_Prizm720_F3"), f4 = Get<Button>(c, "btnGK_Prizm720_F4");
@@ -131,7 +131,7 @@ namespace Tests
             again.FindForm().Close();
         }
 
-        // Issue 64: Keys > Global keys is offered for a unit with function keys (Prizm 720) only.
+        // Keys > Global keys is offered for a unit with function keys (Prizm 720) only.
         [Fact]
         public void GlobalKeysAreOfferedForThePrizm720AndNotForThe545()
         {
@@ -159,7 +159,7 @@ namespace Tests
             }
         }
 
-        // Issue 134: Copy Tag To STR and Copy Tag To LED take a register tag; adding either to the screen tasks, or Copy Tag
+        // Copy Tag To STR and Copy Tag To LED take a register tag; adding either to the screen tasks, or Copy Tag
         // To STR to a 720's local keys (which offer no Copy Tag To LED), threw (the tag was looked up among the bit tags).
         [Fact]
         public void CopyTagToSTRAndToLEDAreAddedToTheScreenTasksAndTheLocalKeysWithTheirRegisterTag()
@@ -200,7 +200,7 @@ namespace Tests
             Assert.All(screen.BeforeShowingTaskIDList.Concat(screen.GetScreenKeysList()[0].PressTaskIDList), id => Assert.Equal(iReg, TaskManager.GetTagID1(id)));
         }
 
-        // Issue 134: a Set RTC global key task was listed, once the keys opened again, under the text of the task before it.
+        // A Set RTC global key task was listed, once the keys opened again, under the text of the task before it.
         [Fact]
         public void ASetRTCGlobalKeyTaskIsListedAsSetRTCWhenTheKeysOpenAgain()
         {
@@ -220,7 +220,7 @@ namespace Tests
             again.FindForm().Close();
         }
 
-        // Issue 134: a refused OK (every language deleted) emptied the list Cancel then handed on, leaving the project no language.
+        // A refused OK (every language deleted) emptied the list Cancel then handed on, leaving the project no language.
         [Fact]
         public void CancelAfterARefusedOkLeavesTheLanguagesAsTheyWere()
         {
@@ -240,7 +240,7 @@ namespace Tests
             Assert.Equal(languages, CommonConstants.LanguageIdList);
         }
 
-        // Issue 154: an Add Tag B To Tag A task added with the Binary number type shows Binary when it is selected again
+        // An Add Tag B To Tag A task added with the Binary number type shows Binary when it is selected again
         // (the entry two places further on, or none, was selected); a Copy Tag B To Tag A task selected and edited keeps
         // its text in the list (it was replaced with an empty text).
         [Fact]
@@ -274,7 +274,7 @@ namespace Tests
             ctl.FindForm().Close();
         }
 
-        // Issue 154: the global keys and the local keys (on F1, the key the user chooses there) opened.
+        // The global keys and the local keys (on F1, the key the user chooses there) opened.
         static IEnumerable<Func<Control>> KeysHosts(PrizmMDI pMain)
         {
             yield return () => Open<Control>(pMain, "NewGlobalKeys720");
@@ -291,7 +291,7 @@ namespace Tests
             return pKeys is UCLocalKeys ? "_lkResource" : "_gkResource";
         }
 
-        // Issue 154: a Go to Screen key task was opened on the screen at its place among all the project's screens,
+        // A Go to Screen key task was opened on the screen at its place among all the project's screens,
         // template screens included, so with a template screen before its screen it showed the screen after it.
         [Fact]
         public void AGotoScreenKeyTaskOpensOnItsScreenWhenATemplateScreenComesBeforeIt()
@@ -318,7 +318,7 @@ namespace Tests
             }
         }
 
-        // Issue 154: a signed value above 32767 for a word tag lost its first digit ("40000" became "0000") instead of
+        // A signed value above 32767 for a word tag lost its first digit ("40000" became "0000") instead of
         // the digit typed last.
         [Fact]
         public void ASignedValueTooLargeForAWordTagLosesTheDigitTypedLast()

@@ -454,7 +454,7 @@ namespace Tests
             }
         }
 
-        // Issue 117: Gateway > Control word's Cancel leaves the control words as they were; OK keeps the change, also
+        // Gateway > Control word's Cancel leaves the control words as they were; OK keeps the change, also
         // after reopen.
         [Fact]
         public void AControlWordChangeIsKeptByOkAndNotByCancel()

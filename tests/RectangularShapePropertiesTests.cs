@@ -51,7 +51,7 @@ namespace Tests
             Assert.Equal("3", System.Convert.ToString(rect.ShapeBrushValue));
         }
 
-        // Issue 104: a rectangle given the toolbar's Pattern tile 0 (No Fill) stays unfilled after a LineColor grid edit, and is
+        // A rectangle given the toolbar's Pattern tile 0 (No Fill) stays unfilled after a LineColor grid edit, and is
         // filled again only when its Pattern is edited; a new rectangle's grid edit with Pattern 0 leaves it filled.
         [Fact]
         public void AGridEditChangesTheFillOnlyWhenThePatternIsEdited()

@@ -90,7 +90,7 @@ namespace Tests
             Assert.Equal((byte)WarningType.OUTSIDE_SCREEN_BOUNDARY, warning.btWarningType);
         }
 
-        // Issue 57: Compile in the designer lists the rows after an error its list leaves out (an Open popup button
+        // Compile in the designer lists the rows after an error its list leaves out (an Open popup button
         // to no screen), with their counts.
         [Fact]
         public void TheDesignersListKeepsTheRowsAfterAnErrorItDoesNotList()
@@ -113,7 +113,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 118: a popup moved to 20,30 in its grid compiles with no warning for its own screen-level wizard (no drawn
+        // A popup moved to 20,30 in its grid compiles with no warning for its own screen-level wizard (no drawn
         // object), also after the project is saved and opened again; a rectangle past its left edge is still warned about.
         [Fact]
         public void AMovedPopupWarnsOfADrawnObjectPastItsEdgeOnly()
@@ -149,7 +149,7 @@ namespace Tests
             }
         }
 
-        // Issue 121: a popup moved to 20,30 in its grid keeps a rectangle and an ellipse (past its right and bottom edges) drawn
+        // A popup moved to 20,30 in its grid keeps a rectangle and an ellipse (past its right and bottom edges) drawn
         // in it where they were drawn, with the corners their grids show, through two saves and reopens; Compile warns of the
         // ellipse alone each time.
         [Fact]

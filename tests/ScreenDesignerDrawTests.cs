@@ -62,7 +62,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 81: a drawn message display starts with the Ranges dialog's first range, so the dialog's Add adds after it.
+        // A drawn message display starts with the Ranges dialog's first range, so the dialog's Add adds after it.
         [Fact]
         public void AMessageDisplaysRangesTakeAdd()
         {
@@ -87,7 +87,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 104: Ranges with "9x" left unfinished in a cell (of the first range, or of the one Add adds), Add, a click on
+        // Ranges with "9x" left unfinished in a cell (of the first range, or of the one Add adds), Add, a click on
         // the new row's header, Delete (Yes) or not, Close: the dialog closes with no exception, with the ranges its checks accept.
         [Fact]
         public void RangesCloseAfterAnUnfinishedCellAndADelete()
@@ -143,7 +143,7 @@ namespace Tests
             return (System.Collections.Generic.List<string>)typeof(DialogDriver).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { DialogResult.OK, pAction });
         }
 
-        // Issue 81: the grid's Ranges of a message display on a 2-byte tag, used twice: Add, an overlapping limit
+        // The grid's Ranges of a message display on a 2-byte tag, used twice: Add, an overlapping limit
         // refused, Close; Add, texts typed in the cells, Close. The grid shows the 3 ranges and the display keeps them.
         [Fact]
         public void AMessageDisplaysRangesAreSetInItsGrid()
@@ -189,7 +189,7 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
-        // Issue 33: a drawn Set Bit button's Pattern set in the grid is shown again when the button is selected again
+        // A drawn Set Bit button's Pattern set in the grid is shown again when the button is selected again
         // (the designer reads the grid's object anew from the button).
         [Fact]
         public void ASetBitButtonsPatternShowsWhenItIsSelectedAgain()
@@ -229,7 +229,7 @@ namespace Tests
             }
         }
 
-        // Issue 95: Screen > New in a designer with the register tag RegB; pstrTool (the designer's, or the screen's for an
+        // Screen > New in a designer with the register tag RegB; pstrTool (the designer's, or the screen's for an
         // XY plot's style) and a drag from (40, 40) to (200, 120) draw the object returned. The product is one whose screens
         // are not of a fixed grid (where a date's font is read-only), whatever product a test before this one left.
         static ScreenMDI NewScreen()
@@ -382,7 +382,7 @@ namespace Tests
             Assert.NotEqual(0, Pixels(new RoundRect(40, 40, 200, 120), System.Drawing.Color.Black));
         }
 
-        // Issue 129: a text is drawn in the font its grid sets.
+        // A text is drawn in the font its grid sets.
         [Fact]
         public void ATextIsDrawnInTheFontItsGridSets()
         {
@@ -400,7 +400,7 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
-        // Issue 129: "20 x 28" picked from the Font list of a text's grid or a date's is kept by the object.
+        // "20 x 28" picked from the Font list of a text's grid or a date's is kept by the object.
         [Theory]
         [InlineData("msmiText_Click")]
         [InlineData("msmiDate_Click")]
@@ -421,7 +421,7 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
-        // Issue 129: a blank Text in a text's grid is refused with a box that says why, and the text is kept.
+        // A blank Text in a text's grid is refused with a box that says why, and the text is kept.
         [Fact]
         public void ABlankTextIsRefusedSayingWhy()
         {
@@ -436,7 +436,7 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
-        // Issue 142: the font toolbar offers a text only the fonts of its grid's Font list, and one picked there is the
+        // The font toolbar offers a text only the fonts of its grid's Font list, and one picked there is the
         // text's font that its grid shows.
         [Fact]
         public void TheFontToolbarOffersATextTheFontsOfItsGrid()
@@ -496,7 +496,7 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
-        // Issue 150 item 2: a real-time or historical trend's label (ShowLabel Yes) is drawn in the LabelColor its grid sets.
+        // A real-time or historical trend's label (ShowLabel Yes) is drawn in the LabelColor its grid sets.
         [Theory]
         [InlineData("msmiRealTimeTrend_Click")]
         [InlineData("msmiHistoricalTrend_Click")]
@@ -514,7 +514,7 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
-        // Issue 154: a REAL bar graph whose axis starts below 0 draws in each of its four layouts, on a colour unit and on
+        // A REAL bar graph whose axis starts below 0 draws in each of its four layouts, on a colour unit and on
         // a black-and-white (text and graphics) one, and its axis caption stays switched on.
         [Fact]
         public void ARealBarGraphWithANegativeMinimumDrawsInEachLayout()
@@ -546,7 +546,7 @@ namespace Tests
             }
         }
 
-        // Issue 156: in Ranges with 0-100 and 101-200, a high limit of 300 typed for the first range (it would span the
+        // In Ranges with 0-100 and 101-200, a high limit of 300 typed for the first range (it would span the
         // second) is refused with its warning, and the ranges stay as they were.
         [Fact]
         public void AHighLimitPastTheNextRangesLowLimitIsRefused()

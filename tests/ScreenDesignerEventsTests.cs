@@ -63,7 +63,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 21: the grid's edit of a popup screen keeps it a popup.
+        // The grid's edit of a popup screen keeps it a popup.
         [Fact]
         public void APopupScreenRenamedInThePropertyGridStaysAPopup()
         {
@@ -81,7 +81,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 82: Rename (F2) of the second screen's node in the Screen Explorer, the name typed in its box: the host
+        // Rename (F2) of the second screen's node in the Screen Explorer, the name typed in its box: the host
         // gets the screen's old name (the node's Tag) and the node is labelled as the explorer labels it; a blank name
         // leaves the node as it was.
         [Fact]
@@ -154,7 +154,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 71: a Go to drawn on a second screen, its target edited in the grid, then Edit > Undo and Redo step by step:
+        // A Go to drawn on a second screen, its target edited in the grid, then Edit > Undo and Redo step by step:
         // no task is added, the button keeps its own task, Undo brings back the old target and Redo the new one.
         [Fact]
         public void UndoAndRedoOfAGotosGridEditMakeNoTasks()
@@ -194,7 +194,7 @@ namespace Tests
                 typeof(Control).GetMethod(step, ALL).Invoke(mdi.ActiveMdiChild, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? x : x2, step == "OnMouseDown" ? y : y2, 0) });
         }
 
-        // Issue 82 (tried in the program): the Right arrow on the screen's window, as the window gets the key, moves the
+        // The Right arrow on the screen's window, as the window gets the key, moves the
         // rectangle drawn there by 1 pixel; the designer took it as a move of the focus to its next control.
         [Fact]
         public void TheRightArrowOnTheScreensWindowMovesTheDrawnRectangle()
@@ -226,7 +226,7 @@ namespace Tests
             }
         }
 
-        // Issue 116: the Delete key on the screen's window deletes the drawn rectangle; the window's key release did nothing.
+        // The Delete key on the screen's window deletes the drawn rectangle; the window's key release did nothing.
         [Fact]
         public void TheDeleteKeyOnTheScreensWindowDeletesTheSelection()
         {
@@ -241,7 +241,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 116: three rectangles moved by two Right presses come back step by step with Undo, each with its size, go
+        // Three rectangles moved by two Right presses come back step by step with Undo, each with its size, go
         // again with Redo, and Edit > Delete then deletes all three.
         [Fact]
         public void ThreeObjectsMovedByArrowsComeBackStepByStepAndAreDeletedTogether()
@@ -280,7 +280,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 116: Edit > Paste with a popup (screen 65001) active pastes the copied rectangle into the popup; the paste
+        // Edit > Paste with a popup (screen 65001) active pastes the copied rectangle into the popup; the paste
         // threw OverflowException.
         [Fact]
         public void PasteIntoAPopupAddsTheCopy()
@@ -299,7 +299,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 116: of three rectangles the first brought forward and sent backward, each step undone and redone: the
+        // Of three rectangles the first brought forward and sent backward, each step undone and redone: the
         // screen has each rectangle once, in the order before each step; Undo took the third away and Redo doubled one.
         [Fact]
         public void UndoAndRedoOfBringForwardAndSendBackwardKeepEachObjectOnce()
@@ -327,7 +327,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 77: a group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
+        // A group's Width edited in the grid, then the group resized with the mouse, each undone and redone step by step:
         // the group keeps its name and its own members, which come back to their places each time.
         [Fact]
         public void UndoAndRedoOfAGroupsWidthEditAndResizeKeepItsNameAndMembers()
@@ -369,7 +369,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 77: a data entry's DataType edited in the grid and undone, the entry clicked to select it again: Redo gives the edit back.
+        // A data entry's DataType edited in the grid and undone, the entry clicked to select it again: Redo gives the edit back.
         [Fact]
         public void RedoAfterAClickOnTheObjectGivesItsGridEditBack()
         {
@@ -390,7 +390,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 71: a Go to copied and pasted (through the clipboard) has its fonts, so the screen's XML writer saves it.
+        // A Go to copied and pasted (through the clipboard) has its fonts, so the screen's XML writer saves it.
         [Fact]
         public void APastedGotoIsWrittenWithTheScreen()
         {
@@ -421,7 +421,7 @@ namespace Tests
             finally { mdi.Close(); if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true); }
         }
 
-        // Issue 71: an ellipse drawn, its LineColor edited in the grid and the edit undone is as transparent as it was.
+        // An ellipse drawn, its LineColor edited in the grid and the edit undone is as transparent as it was.
         [Fact]
         public void UndoOfAnEllipsesLineColorKeepsItsTransparency()
         {
@@ -481,7 +481,7 @@ namespace Tests
             }
         }
 
-        // Issue 127: three selected rectangles dragged +40,+30 by the middle one's centre each move by +40,+30; the temporary
+        // Three selected rectangles dragged +40,+30 by the middle one's centre each move by +40,+30; the temporary
         // group they move as had no start point, so its top-left went to the mouse point.
         [Fact]
         public void SeveralSelectedObjectsDraggedMoveByTheMousesDistance()

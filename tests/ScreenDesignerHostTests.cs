@@ -43,7 +43,7 @@ namespace Tests
             finally { main.Close(); }
         }
 
-        // Issue 108: the designer of a project takes its unit's tool layout (ScreenMDI.EnableDisableToolbar switches
+        // The designer of a project takes its unit's tool layout (ScreenMDI.EnableDisableToolbar switches
         // on the unit's model series): the 545 layout for the Prizm 545, CE545, 760 and 760E (no thumbwheel, no Control
         // Action, no local keys), the 720 layout for the Prizm 720 (its local keys); the unit's register ranges file is there.
         [Theory]
@@ -71,7 +71,7 @@ namespace Tests
             finally { main.Close(); }
         }
 
-        // Issue 111: each screen's right-click drawing menu takes the unit's layout as the Draw menu does (the designer's
+        // Each screen's right-click drawing menu takes the unit's layout as the Draw menu does (the designer's
         // layout lays out every open screen's menu): on the Prizm 760 Word Button and Word Lamp are offered, Text Data
         // Entry and the Alarm Actions not, and Historical Trend only once the project logs a tag (an external data logger's, at the menu's opening).
         [Fact]

@@ -72,7 +72,7 @@ namespace Tests
             typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", ALL).Invoke(mdi, new object[] { null, null });
         }
 
-        // Issue 83: a drawn numerical data entry takes Keypad Yes in the grid (its keypad press task is linked to its
+        // A drawn numerical data entry takes Keypad Yes in the grid (its keypad press task is linked to its
         // screen and object); with no keypad screen, Compile's row names the keypad screen, not the entry's.
         [Fact]
         public void ADrawnDataEntryTakesKeypadYesAndCompileNamesItsKeypadScreen()
@@ -93,7 +93,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 83 (tried in the program): with two popup screens, a data entry's grid offers both as its keypad screen
+        // With two popup screens, a data entry's grid offers both as its keypad screen
         // (its lists were handed to the grid before the popups were added to them, so no keypad screen could be picked).
         [Fact]
         public void ADataEntrysGridOffersThePopupScreensAsItsKeypad()
@@ -124,7 +124,7 @@ namespace Tests
 
         static Task PressTask(Shape pEntry) { return TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(pEntry.GetPressTaskIDList()[0])]; }
 
-        // Issue 89: a data entry's keypad press task opens the keypad screen picked in its grid (it kept screen 0).
+        // A data entry's keypad press task opens the keypad screen picked in its grid (it kept screen 0).
         [Fact]
         public void ADataEntrysPressTaskOpensTheKeypadScreenPickedInItsGrid()
         {
@@ -143,7 +143,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 89: a data entry pasted to another screen has its own press task: the copy's keypad screen leaves the
+        // A data entry pasted to another screen has its own press task: the copy's keypad screen leaves the
         // original's task on the original's screen and keypad (both shared one task).
         [Fact]
         public void APastedDataEntryHasItsOwnPressTask()
@@ -170,7 +170,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 104: a data entry's grid edits add no task, and Undo and Redo leave it on its own press task with the
+        // A data entry's grid edits add no task, and Undo and Redo leave it on its own press task with the
         // keypad screen of each step (the undo snapshot kept the task copies its copy constructor made).
         [Fact]
         public void ADataEntrysGridEditsAddNoTaskAndUndoKeepsItsOwnTask()
@@ -199,7 +199,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 89: with Keypad Yes and no keypad screen picked, the grid shows the entry's screen 0 that Compile names
+        // With Keypad Yes and no keypad screen picked, the grid shows the entry's screen 0 that Compile names
         // (it showed the first popup screen).
         [Fact]
         public void AKeypadEntryWithNoKeypadScreenShowsTheScreenCompileNames()
@@ -219,7 +219,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 83: with the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
+        // With the project's tags, a bit data entry takes the bit tag BitB, and a write value button on the
         // two-byte RegA keeps the value 1234 (a one-byte tag's list capped it at 255).
         [Fact]
         public void ABitEntryTakesAProjectBitTagAndAWriteValueButtonATwoByteValue()
@@ -246,7 +246,7 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
-        // Issue 83: a password keypad (Draw > Keypad) copied and pasted is added as a copy with its colour.
+        // A password keypad (Draw > Keypad) copied and pasted is added as a copy with its colour.
         [Fact]
         public void APasswordKeypadIsCopiedAndPasted()
         {
@@ -380,7 +380,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 105: a custom keypad drawn from the screen's right-click menu takes 4 rows by 3 columns, keypad colour 12,
+        // A custom keypad drawn from the screen's right-click menu takes 4 rows by 3 columns, keypad colour 12,
         // a label in label colour 5 in its grid, kept when selected again, in its copy and after the screen is written
         // and read; 11 rows and a key gap of 60 are still refused.
         [Fact]
@@ -436,7 +436,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 156: a keypad's label colour and title rows, hidden while its label is switched off, show in its grid
+        // A keypad's label colour and title rows, hidden while its label is switched off, show in its grid
         // again when the label is switched back on (on a unit outside the 4030MT group).
         [Fact]
         public void AKeypadsLabelRowsShowAgainWhenItsLabelIsSwitchedBackOn()
@@ -451,7 +451,7 @@ namespace Tests
             Assert.Equal(4, shown().Length);
         }
 
-        // Issue 156: an alarm text width in pixels above 255 is kept when the alarm text column is deleted and added again.
+        // An alarm text width in pixels above 255 is kept when the alarm text column is deleted and added again.
         [Fact]
         public void AWideAlarmTextWidthIsKeptWhenItsColumnIsDeletedAndAddedAgain()
         {

@@ -42,7 +42,7 @@ namespace Tests
             var mdi = DesignerWith(out screen, rect);
             try
             {
-                // Issue 82: as the grid stores a description and Bookmark Yes in the screen's record.
+                // As the grid stores a description and Bookmark Yes in the screen's record.
                 var info = mdi.ScreenInformationList[0];
                 info.strDescription = "Pumps";
                 info.btBookmarks = 1;
@@ -62,7 +62,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 102: the copy gets copies of the screen's tasks (one before showing, two while showing) and of its local
+        // The copy gets copies of the screen's tasks (one before showing, two while showing) and of its local
         // key: the same tasks under ids of their own, so a change to one screen's tasks leaves the other's as they were.
         [Fact]
         public void DuplicateCopiesTheScreensTasksAndLocalKeys()
@@ -113,7 +113,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 70: Layout > Line Width > Single Line gives the selected line a single line's width.
+        // Layout > Line Width > Single Line gives the selected line a single line's width.
         [Fact]
         public void LayoutLineWidthSingleLineSetsTheSelectedLinesWidth()
         {
@@ -177,7 +177,7 @@ namespace Tests
             try
             {
                 DialogDriver.Run(mdi, "msmiNew_Click");
-                // Issue 72: the screen deleted is the open one, with a numerical display drawn on it and selected.
+                // The screen deleted is the open one, with a numerical display drawn on it and selected.
                 DialogDriver.Run(mdi, "msmiNumerical_Click");
                 Form form = mdi.ScreenObjects.Find(f => f.ScreeenNumber == 2);
                 foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
@@ -196,7 +196,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 70: a text object and a multilingual text drawn from the Draw menu, Edit > Copy and Paste: the copies
+        // A text object and a multilingual text drawn from the Draw menu, Edit > Copy and Paste: the copies
         // are added and selected with no message, and the screens switch after it.
         [Fact]
         public void PastedTextsAreAddedAndTheScreensSwitchAfterIt()
@@ -230,7 +230,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 70: an Open popup button with no target, as the screen reader gives it back (its ScreenNumber the screen
+        // An Open popup button with no target, as the screen reader gives it back (its ScreenNumber the screen
         // it is on), is selected with no message and its grid keeps "no target" (0).
         [Fact]
         public void AReopenedPopupButtonWithNoTargetIsSelectedWithNoMessage()
@@ -252,7 +252,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 49: an open screen behind another, shown again (as Screen > Open, a compile error's row or a
+        // An open screen behind another, shown again (as Screen > Open, a compile error's row or a
         // bookmark do), comes to the front with its properties in the grid.
         [Fact]
         public void ShowingAnOpenScreenBehindAnotherBringsItToTheFront()
@@ -269,7 +269,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 94: a grid edit undone, empty space and then the object clicked: Redo gives the edit back;
+        // A grid edit undone, empty space and then the object clicked: Redo gives the edit back;
         // an edit undone and a new edit made: Redo is off and the new value stays.
         [Fact]
         public void RedoEndsAtANewEditNotAtAClick()
@@ -296,7 +296,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 94: an edit undone and then the shape deleted (Edit > Delete, also a new change): Redo is off.
+        // An edit undone and then the shape deleted (Edit > Delete, also a new change): Redo is off.
         [Fact]
         public void RedoEndsAtADelete()
         {
@@ -322,7 +322,7 @@ namespace Tests
             public DialogResult ShowDialog(Form f) { DialogDriver.Show(f); Use(f); return DialogResult.OK; }
         }
 
-        // Issue 94: a drawn message display's Ranges opened from its grid, only a text changed (the count kept), Close:
+        // A drawn message display's Ranges opened from its grid, only a text changed (the count kept), Close:
         // the display takes the text; opened again, Add, a refused limit left in a cell, Close: no exception, and
         // the display keeps the ranges of the dialog.
         [Fact]
@@ -360,7 +360,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 94: Generate HTML on a screen's right-click menu writes that screen's page in HTML of the project's folder and says where.
+        // Generate HTML on a screen's right-click menu writes that screen's page in HTML of the project's folder and says where.
         [Fact]
         public void GenerateHTMLOnAScreensMenuWritesItsPage()
         {
@@ -376,7 +376,7 @@ namespace Tests
             finally { mdi.Close(); CommonConstants._sequencialScreenMap.Clear(); }
         }
 
-        // Issue 104: Generate HTML in the designer alone writes the page in the screen's colour, the one its record holds:
+        // Generate HTML in the designer alone writes the page in the screen's colour, the one its record holds:
         // a new screen's white (it wrote #000000), then colour 12.
         [Fact]
         public void GenerateHTMLWritesThePageInTheScreensColour()
@@ -399,7 +399,7 @@ namespace Tests
             finally { mdi.Close(); CommonConstants._sequencialScreenMap.Clear(); }
         }
 
-        // Issue 130: Draw > Input Objects offers no Slider, Dropdown List, Radio Buttons or Selection Box, which draw
+        // Draw > Input Objects offers no Slider, Dropdown List, Radio Buttons or Selection Box, which draw
         // nothing, as the screen's right-click menu does not; Keypad is still offered.
         [Fact]
         public void TheDrawMenuOffersNoInputObjectThatDrawsNothing()
@@ -415,7 +415,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 142: the designer alone (it has no product) offers no Thumbwheel Switch, Scale or Text Data Entry, which draw
+        // The designer alone (it has no product) offers no Thumbwheel Switch, Scale or Text Data Entry, which draw
         // nothing, in its Draw menu, its toolbar or a screen's right-click menu; each object its Draw menu offers draws.
         [Fact]
         public void EachObjectTheDesignerAloneOffersDraws()
@@ -467,7 +467,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 149: each button the designer's Draw toolbar offers (the selector aside) picks a tool to draw with; the Dot
+        // Each button the designer's Draw toolbar offers (the selector aside) picks a tool to draw with; the Dot
         // button, which draws nothing, is off.
         [Fact]
         public void EachButtonTheDrawToolbarOffersPicksATool()
@@ -490,7 +490,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: with All Screens selected in the explorer and no screen open (Screen > Close), Screen > Delete
+        // With All Screens selected in the explorer and no screen open (Screen > Close), Screen > Delete
         // Screen deletes no screen; the first screen was offered for deletion as if it were the one chosen.
         [Fact]
         public void DeleteScreenWithAllScreensSelectedAndNoScreenOpenDeletesNothing()
@@ -511,7 +511,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: the Delete key in the explorer with no node selected (the explorer built anew) deletes nothing and
+        // The Delete key in the explorer with no node selected (the explorer built anew) deletes nothing and
         // throws nothing; the selected node was read regardless.
         [Fact]
         public void TheDeleteKeyInTheExplorerWithNoNodeSelectedDoesNothing()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 14: a dragged pie, the Draw menu's alarm actions and simple buttons, Libraries > New Library, undo of a paste.
+    // A dragged pie, the Draw menu's alarm actions and simple buttons, Libraries > New Library, undo of a paste.
     public class ScreenDesignerShapesTests
     {
         const BindingFlags ALL = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -102,7 +102,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 106: a pie's grid given FirstAngle 100, then SecondAngle 350, shows them and the pie sweeps 100 to 350.
+        // A pie's grid given FirstAngle 100, then SecondAngle 350, shows them and the pie sweeps 100 to 350.
         [Fact]
         public void APiesSecondAngleSetAfterItsFirstIsTaken()
         {
@@ -122,7 +122,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 106: Draw > Chord draws a chord; its grid's angles 45 / 270, line colour 12 and fill 9 are shown when it
+        // Draw > Chord draws a chord; its grid's angles 45 / 270, line colour 12 and fill 9 are shown when it
         // is selected again and drawn: the line between its ends closes it (right of the centre, outside the pie of these
         // angles, is filled); Copy and Paste give a chord of them.
         [Fact]
@@ -154,7 +154,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 29: after the Selector toolbar button a click selects an object and drags it.
+        // After the Selector toolbar button a click selects an object and drags it.
         [Fact]
         public void TheSelectorThenAClickSelectsAndDragsAnObject()
         {
@@ -170,7 +170,7 @@ namespace Tests
                     typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 100 : 130, step == "OnMouseDown" ? 100 : 120, 0) });
                 Assert.Equal(new object[] { 0 }, mdi.GetScreenData(CommonConstants.iActiveScreenNumber).SelectedShapes.ToArray());
                 Assert.Equal(new System.Drawing.Point(tl.X + 30, tl.Y + 20), rect.ShapeTL);
-                // Issue 41: a plain click then Undo undoes the drag, not the click.
+                // A plain click then Undo undoes the drag, not the click.
                 foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
                     typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 130, 120, 0) });
                 DialogDriver.Run(mdi, "msmiUndo_Click");
@@ -229,7 +229,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 49: a hexadecimal write-value button's press task writes its number, 1F as 31.
+        // A hexadecimal write-value button's press task writes its number, 1F as 31.
         [Fact]
         public void AHexadecimalWriteValueButtonWritesItsNumber()
         {
@@ -321,7 +321,7 @@ namespace Tests
             Assert.Equal(new[] { typeof(Ellipse), typeof(ClassList.Rectangle) }, screen.ScreenShapes.Cast<Shape>().Select(s => s.GetType()));
         }
 
-        // Issue 21: Draw > Display Objects > Word Lamp draws a lamp with its default states; the grid switches its state.
+        // Draw > Display Objects > Word Lamp draws a lamp with its default states; the grid switches its state.
         [Fact]
         public void ADrawnWordLampIsSwitchedToItsSecondStateInTheGrid()
         {
@@ -339,7 +339,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 29: a word lamp whose two states show the texts Low and High (in its state browser) draws
+        // A word lamp whose two states show the texts Low and High (in its state browser) draws
         // High in its second state.
         [Fact]
         public void AWordLampDrawsItsSecondStatesText()
@@ -363,7 +363,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 21: a polyline ended with a double-click is held as its line group; the screen's memory
+        // A polyline ended with a double-click is held as its line group; the screen's memory
         // sizing takes it back to the polyline and groups it again.
         [Fact]
         public void AScreenWithAPolylineIsSizedAndKeepsItsLineGroup()
@@ -383,7 +383,7 @@ namespace Tests
             Assert.Equal(poly.ManyLines.Cast<Shape>(), group.ShapesInGroup);
         }
 
-        // Issue 33: each Edit > Undo takes away the object its drawing added (also once redone), each Redo puts one back.
+        // Each Edit > Undo takes away the object its drawing added (also once redone), each Redo puts one back.
         [Fact]
         public void TwoDrawnObjectsAreUndoneOneByOneAndRedoneInTurn()
         {
@@ -411,7 +411,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 37: after the ellipse is moved in the grid and the move undone, Undo still takes the drawn objects away.
+        // After the ellipse is moved in the grid and the move undone, Undo still takes the drawn objects away.
         [Fact]
         public void DrawnObjectsAreUndoneAndRedoneAfterAGridEdit()
         {
@@ -439,7 +439,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 41: a grid edit undone and redone with nothing selected (a click on an empty spot) comes back.
+        // A grid edit undone and redone with nothing selected (a click on an empty spot) comes back.
         [Fact]
         public void RedoOfAGridEditWithNothingSelectedPutsTheEditBack()
         {
@@ -464,7 +464,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 45: Draw > Polygon and four clicks at four corners, the fourth a double-click, as the mouse
+        // Draw > Polygon and four clicks at four corners, the fourth a double-click, as the mouse
         // moves between them: the polygon has the four corners.
         [Fact]
         public void APolygonOfFourClicksTheLastADoubleClickHasFourCorners()
@@ -492,7 +492,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 49: Draw > Polygon, three clicks and then Return with the mouse elsewhere: the polygon has
+        // Draw > Polygon, three clicks and then Return with the mouse elsewhere: the polygon has
         // the three corners, and the screen has let the mouse go.
         [Fact]
         public void APolygonOfThreeClicksEndedByReturnHasThreeCorners()
@@ -517,7 +517,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 53: a polyline of three clicks ended by a right click, then a polygon of three clicks ended
+        // A polyline of three clicks ended by a right click, then a polygon of three clicks ended
         // by Return: the screen lets the mouse go as each ends, before any move, so a click that comes with
         // the pointer's first move goes where the pointer is.
         [Fact]
@@ -546,7 +546,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 45: Draw > Polygon with nothing drawn, then Screen > New opens the new screen.
+        // Draw > Polygon with nothing drawn, then Screen > New opens the new screen.
         [Fact]
         public void ThePolygonToolThenScreenNewOpensTheNewScreen()
         {
@@ -563,7 +563,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 45: the grid's values read as their plain texts, not as the resource keys they come from.
+        // The grid's values read as their plain texts, not as the resource keys they come from.
         [Fact]
         public void ADrawnRectanglesGridReadsNoFlashAndTheLanguageTag()
         {
@@ -579,7 +579,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 49: a numerical display's data type picked in the grid is the object's, and the grid reads it back.
+        // A numerical display's data type picked in the grid is the object's, and the grid reads it back.
         [Fact]
         public void ANumericalDisplaysDataTypePickedInTheGridIsTheObjects()
         {
@@ -598,7 +598,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 49: ASCII, picked in a 16-bit tag's list (which has no Float), is a data entry's NumberType ASCII, with its Length.
+        // ASCII, picked in a 16-bit tag's list (which has no Float), is a data entry's NumberType ASCII, with its Length.
         [Fact]
         public void ADataEntrysAsciiPickedInTheGridIsTheObjectsWithItsLength()
         {
@@ -619,7 +619,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 57: a numerical display switched to ASCII in the grid reads, and keeps, the grid's default Length of 10.
+        // A numerical display switched to ASCII in the grid reads, and keeps, the grid's default Length of 10.
         [Fact]
         public void ANumericalDisplaySwitchedToAsciiHasLength10()
         {
@@ -637,7 +637,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 53: an ASCII data entry's ByteOrder and ClearAsciiBuff and a numerical display's ByteOrder picked in
+        // An ASCII data entry's ByteOrder and ClearAsciiBuff and a numerical display's ByteOrder picked in
         // the grid are the objects', and their grids read them back when each is selected again.
         [Fact]
         public void ByteOrderAndClearAsciiBuffPickedInTheGridAreTheObjects()
@@ -677,7 +677,7 @@ namespace Tests
             void Go(object sender, System.EventArgs e) { Act(); }
         }
 
-        // Issue 45: a text cut to its limit says that limit.
+        // A text cut to its limit says that limit.
         [Fact]
         public void A160CharacterMultilingualTextIsCutTo150AndItsWarningSaysSo()
         {
@@ -694,7 +694,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 49: after a date (its grid loads the panel fonts in the font box), a multilingual text's grid
+        // After a date (its grid loads the panel fonts in the font box), a multilingual text's grid
         // sets the font boxes without the toolbar sending that font, so its FlashSpeed edit applies.
         [Fact]
         public void AMultilingualTextsFlashSpeedAfterADateAppliesFromTheGrid()
@@ -714,7 +714,7 @@ namespace Tests
         }
 
 
-        // Issue 65: a multiple bar graph of three bars, bar 1 on RegB in colour 12 with maximum 500 and bar 2 on RegC in
+        // A multiple bar graph of three bars, bar 1 on RegB in colour 12 with maximum 500 and bar 2 on RegC in
         // colour 9 with maximum 300, each set in the grid with its bar chosen, and the axis's maximum 500: its grid shows
         // them when it is selected again, in the fields it shows for unsigned and then signed data.
         [Fact]
@@ -762,7 +762,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 65: a new real-time trend's first pen takes RegB and colour 12 from the grid, and two pens are then
+        // A new real-time trend's first pen takes RegB and colour 12 from the grid, and two pens are then
         // taken; a historical trend's first pen takes RegC.
         [Fact]
         public void ANewTrendsFirstPenTakesItsTagAndColourAndTwoPensAreTaken()
@@ -795,7 +795,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 65: a meter on RegC with major division 8 and needle colour 12 set in the grid shows them when it is
+        // A meter on RegC with major division 8 and needle colour 12 set in the grid shows them when it is
         // selected again.
         [Fact]
         public void AMetersTagDivisionsAndNeedleColourSetInTheGridAreKept()
@@ -820,7 +820,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 65: a bit lamp and a meter on RegC with major division 8, needle colour 12 (and background 5, issue 106), drawn in a project's
+        // A bit lamp and a meter on RegC with major division 8, needle colour 12 (and background 5), drawn in a project's
         // designer, come back after File > Save, Close project and the start page's recent project: the lamp a lamp
         // (object type 62, which the screen reader reads as a lamp), the meter with its tag, division and colour.
         [Fact]
@@ -867,7 +867,7 @@ namespace Tests
             }
         }
 
-        // Issue 106: a new historical trend's grid shows the white background it is drawn on; given background 5 it is
+        // A new historical trend's grid shows the white background it is drawn on; given background 5 it is
         // drawn on 5.
         [Fact]
         public void AHistoricalTrendStartsOnWhiteAndIsDrawnOnItsBackground()
@@ -887,7 +887,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 76: a multilingual text given text colour 12, background 5, a border in colour 9 and a 20 pt font in its
+        // A multilingual text given text colour 12, background 5, a border in colour 9 and a 20 pt font in its
         // grid is drawn in them.
         [Fact]
         public void AMultilingualTextIsDrawnInItsGridsColoursAndFont()
@@ -913,7 +913,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 76: a bar graph given fill colour 12 in its grid is drawn with its bar in it.
+        // A bar graph given fill colour 12 in its grid is drawn with its bar in it.
         [Fact]
         public void ABarGraphsBarIsDrawnInItsGridsFillColour()
         {
@@ -933,7 +933,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 76: a Go to given text colour 12 and background 5, and a Toggle Bit button given pattern 3 in colour 9, in
+        // A Go to given text colour 12 and background 5, and a Toggle Bit button given pattern 3 in colour 9, in
         // their grids are drawn in them.
         [Fact]
         public void AGotoAndAToggleButtonAreDrawnInTheirGridsColoursAndPattern()
@@ -981,7 +981,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 76: a numerical display given text colour 12, background 5, the 20 x 28 font and 1 decimal, an ASCII data
+        // A numerical display given text colour 12, background 5, the 20 x 28 font and 1 decimal, an ASCII data
         // entry of Length 6 and a bit display given text colour 12 and the 10 x 14 font, in their grids, are drawn in them
         // and with their masks.
         [Fact]
@@ -1025,7 +1025,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 76: a multilingual text given a bold font in its grid keeps it when the grid fills the font toolbar and
+        // A multilingual text given a bold font in its grid keeps it when the grid fills the font toolbar and
         // when it is selected again; a toolbar Bold click on an italic one makes it bold italic.
         [Fact]
         public void AMultilingualTextsFontKeepsItsStyleThroughTheFontToolbar()
@@ -1049,7 +1049,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 76: a multiple bar graph of 3 bars showing Bar3, and a real-time and a historical trend of 4 pens showing
+        // A multiple bar graph of 3 bars showing Bar3, and a real-time and a historical trend of 4 pens showing
         // Tag 4, cut to 2 bars or pens in their grids, show their first bar or pen, also when selected again, with no error.
         [Fact]
         public void ABarOrPenPastTheNewCountFallsBackToTheFirst()
@@ -1092,7 +1092,7 @@ namespace Tests
             finally { timer.Dispose(); mdi.Close(); }
         }
 
-        // Issue 105: a speedometer drawn from the screen's right-click menu takes two meters, each with its tag and arc
+        // A speedometer drawn from the screen's right-click menu takes two meters, each with its tag and arc
         // share, and a label in the meter grid, shown again when selected again, in its copy and after the screen is
         // written and read; StartAngle 400 is refused; Compile names it while its arcs pass 100 percent or it is under
         // 40 pixels, else lists nothing for it.
@@ -1160,7 +1160,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 131: a rectangle's flash (speed, tag, range) and show/hide (tag, condition) on a register tag, set in its grid,
+        // A rectangle's flash (speed, tag, range) and show/hide (tag, condition) on a register tag, set in its grid,
         // come back after File > Save, Close project and the start page's recent project.
         [Fact]
         public void ARectanglesFlashAndShowHideTagsComeBackAfterSaveAndReopen()
@@ -1208,7 +1208,7 @@ namespace Tests
             }
         }
 
-        // Issue 131: a line's flash speed Medium, picked in its grid with flash selected, is the line's, and its grid
+        // A line's flash speed Medium, picked in its grid with flash selected, is the line's, and its grid
         // reads it back with flash still selected.
         [Fact]
         public void ALinesFlashSpeedPickedInTheGridIsKept()
@@ -1229,7 +1229,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 131: a polyline's colour, flash and show/hide animations selected in its grid are still selected when
+        // A polyline's colour, flash and show/hide animations selected in its grid are still selected when
         // it is selected again.
         [Fact]
         public void APolylinesAnimationsSelectedInTheGridAreKept()
@@ -1255,7 +1255,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 133: Hidedataflag Yes and the operands 1 and 2 given in the grids of a numerical data entry and display
+        // Hidedataflag Yes and the operands 1 and 2 given in the grids of a numerical data entry and display
         // show when each is selected again, and are read back with the screen's objects.
         [Fact]
         public void ADataEntrysAndDisplaysHideDataAndOperandsAreKept()
@@ -1299,7 +1299,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 130: each button kind drawn shows in its grid the Task the project reader gives it after reopen; the grid's
+        // Each button kind drawn shows in its grid the Task the project reader gives it after reopen; the grid's
         // Task was empty until then.
         [Fact]
         public void ANewButtonsGridShowsItsTask()
@@ -1327,7 +1327,7 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
-        // Issue 131: a line whose flash tag is set to a bit tag in its grid (which sends the edit before it reads the
+        // A line whose flash tag is set to a bit tag in its grid (which sends the edit before it reads the
         // tag's rows again) is selected again and shows that tag.
         [Fact]
         public void ALineWithABitFlashTagIsSelectedAgain()
@@ -1350,7 +1350,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 131: a line's start and end tag rows offer the register tags, and the tags picked there come back after
+        // A line's start and end tag rows offer the register tags, and the tags picked there come back after
         // File > Save, Close project and the start page's recent project.
         [Fact]
         public void ALinesEndTagsComeBackAfterSaveAndReopen()
@@ -1389,7 +1389,7 @@ namespace Tests
             }
         }
 
-        // Issue 131: a numerical data entry's show/hide on a bit tag and its enable task bit, set in its grid, come back
+        // A numerical data entry's show/hide on a bit tag and its enable task bit, set in its grid, come back
         // when it is selected again and after File > Save, Close project and the start page's recent project.
         [Fact]
         public void ADataEntrysShowHideAndEnableBitComeBackAfterSaveAndReopen()
@@ -1437,7 +1437,7 @@ namespace Tests
             }
         }
 
-        // Issue 142: on a screen with a polyline and a polygon drawn in this session, two rectangles and the polyline
+        // On a screen with a polyline and a polygon drawn in this session, two rectangles and the polyline
         // dragged together and the drag undone and redone: each object goes back and forward to its own place.
         [Fact]
         public void ADragOfSeveralObjectsBesideANewPolylineIsUndoneAndRedoneObjectByObject()
@@ -1484,7 +1484,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 150: a bit data entry and a bit display left as drawn paint, and keep, the Off and On texts their grids show.
+        // A bit data entry and a bit display left as drawn paint, and keep, the Off and On texts their grids show.
         [Fact]
         public void ABitEntryAndABitDisplayLeftAsDrawnKeepTheOnAndOffTextsTheirGridsShow()
         {
@@ -1502,7 +1502,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 149: a rectangle, a polyline, a rectangle and a polygon drawn on a new screen are taken away by Undo one at a
+        // A rectangle, a polyline, a rectangle and a polygon drawn on a new screen are taken away by Undo one at a
         // time, last drawn first (each polyline or polygon as one step), and put back by Redo, each once and in its place.
         [Fact]
         public void DrawnPolylinesAndPolygonsAreUndoneAndRedoneObjectByObject()
@@ -1552,7 +1552,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 156: a Transfer Recipe's tag B name list (its TagBPrizm editor's) holds the tags its tag B addresses
+        // A Transfer Recipe's tag B name list (its TagBPrizm editor's) holds the tags its tag B addresses
         // offer, here the writeable RegB, not the names an earlier list held.
         [Fact]
         public void ATransferRecipesTagBNamesAreThoseOfItsTagBAddresses()
@@ -1573,7 +1573,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: a pie's or an arc's flash speed Medium, picked in its grid with flash selected, is the shape's, and
+        // A pie's or an arc's flash speed Medium, picked in its grid with flash selected, is the shape's, and
         // its grid reads it back with flash still selected.
         [Theory]
         [InlineData("msmiPie_Click")]
@@ -1596,7 +1596,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: a TopLeft edited in the grid (whose Size row shows, BottomRight hidden) moves that corner only and
+        // A TopLeft edited in the grid (whose Size row shows, BottomRight hidden) moves that corner only and
         // the size follows, as a rectangle's does; the setters compared the grid's corners with the shape's after copying
         // them there, so the old Size moved the bottom-right corner along.
         [Theory]
@@ -1624,7 +1624,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: a hexadecimal write-value button on a one-byte tag given 1FFFF, too large for its tag, writes the
+        // A hexadecimal write-value button on a one-byte tag given 1FFFF, too large for its tag, writes the
         // byte's largest value 255.
         [Fact]
         public void AWriteValueButtonOnAByteTagClampsAnOversizedHexNumberTo255()
@@ -1645,7 +1645,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: a span-time tag name the project lacks, typed in a real-time trend's grid (its warnings answered),
+        // A span-time tag name the project lacks, typed in a real-time trend's grid (its warnings answered),
         // leaves the trend's first pen on its tag RegC (the grid put the name's placeholder address on the pen's tag, so
         // the pen took the first tag, Language).
         [Fact]

@@ -34,7 +34,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 72: View > Toolbars > Button Wizard Toolbar hides and shows that toolbar.
+        // View > Toolbars > Button Wizard Toolbar hides and shows that toolbar.
         [Fact]
         public void TheButtonWizardToolbarFollowsItsViewItem()
         {
@@ -52,7 +52,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 72: the designer as its own program (ScreenMDI.Main) ends at Screen > Exit.
+        // The designer as its own program (ScreenMDI.Main) ends at Screen > Exit.
         [Fact]
         public void TheDesignerOnItsOwnEndsAtExit()
         {

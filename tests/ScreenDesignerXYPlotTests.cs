@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 78: an XY plot drawn from the screen's right-click XY Plot > Style 1 or Style 2 shows its XY plot grid,
+    // An XY plot drawn from the screen's right-click XY Plot > Style 1 or Style 2 shows its XY plot grid,
     // whose edits reach the plot and come back when it is selected again, copied and pasted, and after Undo.
     public class ScreenDesignerXYPlotTests
     {
@@ -45,7 +45,7 @@ namespace Tests
                 .Where(n => !n.StartsWith("Ref") && n.EndsWith("Value_X") || n == "iMaxValue").OrderBy(n => n).ToArray();
         }
 
-        // Issue 90: an unsigned X tag's range is typed in the unsigned fields the grid shows (a hex one's in the hex fields)
+        // An unsigned X tag's range is typed in the unsigned fields the grid shows (a hex one's in the hex fields)
         // and kept; a minimum above the maximum is refused.
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click")]
@@ -77,7 +77,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 90: two reference lines, each with its colour and label, and the array tag come back when the plot is
+        // Two reference lines, each with its colour and label, and the array tag come back when the plot is
         // selected again and when the screen is read back.
         [Fact]
         public void AnXYPlotsReferenceLinesAndArrayTagAreKept()
@@ -122,7 +122,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 100: in a 545 project a Style 1 plot on colour 5, a Style 2 plot on colour 3 with its pasted copy and a new
+        // In a 545 project a Style 1 plot on colour 5, a Style 2 plot on colour 3 with its pasted copy and a new
         // plot left white keep their backgrounds (the grid and the drawing read them) when the project is saved and opened.
         [Fact]
         public void AnXYPlotsBackgroundIsKeptAfterReopen()
@@ -240,7 +240,7 @@ namespace Tests
             return read;
         }
 
-        // Issue 133: a Style 2 plot's label font picked in the grid, drawn on the screen, is read back in its own face
+        // A Style 2 plot's label font picked in the grid, drawn on the screen, is read back in its own face
         // (the drawing kept the face under a name the writer did not write).
         [Fact]
         public void AnXYPlotsLabelFontIsReadBackInItsFace()
@@ -262,7 +262,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 133: the error message font, the action when the memory is full, the point style and a reference line
+        // The error message font, the action when the memory is full, the point style and a reference line
         // point's X and Y maximum from a tag, set in the grid of either style, show when the plot is selected again and
         // are read back.
         [Theory]
@@ -290,7 +290,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 144 item 2: on the second point of the second reference line, the X and Y tags picked with its maxima set
+        // On the second point of the second reference line, the X and Y tags picked with its maxima set
         // to Tag, and the line's control feature with its bit tag, rows the grid offers, show when the plot is selected
         // again and are read back.
         [Theory]
@@ -330,7 +330,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 144 item 3: a Style 2 plot's Divisions colours, All (the points) 5 and Last Plotted 12, show when the plot
+        // A Style 2 plot's Divisions colours, All (the points) 5 and Last Plotted 12, show when the plot
         // is selected again and are read back.
         [Fact]
         public void AStyle2PlotsDivisionColoursAreKept()
@@ -403,7 +403,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 150 item 3: the control feature's TagAddress row of either style lists the bit addresses, and the bit tag
+        // The control feature's TagAddress row of either style lists the bit addresses, and the bit tag
         // picked there is the one the plot keeps.
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click")]
@@ -428,7 +428,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: an address the project lacks typed as a Style 2 plot's X maximum tag is kept as an undefined tag
+        // An address the project lacks typed as a Style 2 plot's X maximum tag is kept as an undefined tag
         // (the warning answered); the plot selected again and a Style 1 plot drawn after it still show their grids (the
         // grids filled their tag lists, of the tags with the undefined ones and of the register tags, by one count).
         [Fact]
@@ -458,7 +458,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: a BCD X or Y minimum typed above the BCD maximum (60 above 50) is not taken; the plot keeps 0.
+        // A BCD X or Y minimum typed above the BCD maximum (60 above 50) is not taken; the plot keeps 0.
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click")]
         [InlineData("style2ToolStripMenuItem_Click")]
@@ -481,7 +481,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 158: a 4-byte X and Y tag picked in the grid by its address takes an unsigned maximum of 100000 (the
+        // A 4-byte X and Y tag picked in the grid by its address takes an unsigned maximum of 100000 (the
         // grid kept the first tag's 2 bytes and put 100 for it).
         [Theory]
         [InlineData("style1ToolStripMenuItem_Click")]

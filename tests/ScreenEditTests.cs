@@ -121,7 +121,7 @@ namespace Tests
             screen.UndoAction();
             Assert.Equal(new System.Drawing.Point(10, 10), a.ShapeTL);
         }
-        // Issue 82: a rectangle selected by a click moves one pixel on Right, a clicked line one grid step on Down with
+        // A rectangle selected by a click moves one pixel on Right, a clicked line one grid step on Down with
         // snap on, from where each is (not by the distance from the click).
         [Fact]
         public void ArrowKeysMoveAClickedRectangleAndLineFromWhereTheyAre()
@@ -157,7 +157,7 @@ namespace Tests
                 CommonConstants.ProductDataInfo.SzAlphanumericGridSize = grid;
             }
         }
-        // Issue 70: a pie of 30 to 200 degrees, copied and pasted one gap down and right, keeps its angles.
+        // A pie of 30 to 200 degrees, copied and pasted one gap down and right, keeps its angles.
         [Fact]
         public void APastedPieKeepsItsAngles()
         {

@@ -21,7 +21,7 @@ namespace Tests
         {
             short product = (short)CommonConstants.ProductDataInfo.iProductID;
             var screen = new Screen();
-            // Issues 65 and 70: a line's LineColor, a bar graph's FillColor, a message's colours, border and font and a
+            // A line's LineColor, a bar graph's FillColor, a message's colours, border and font and a
             // text's FontColor and BackgroundColor, as their grids set them.
             screen.ScreenShapes.Add(new Line(10, 20, 110, 80) { ShapeLineColor = Palette(12) });
             screen.ScreenShapes.Add(new ClassList.Rectangle(30, 40, 130, 90));
@@ -123,7 +123,7 @@ namespace Tests
             screen.SelectedShapes.Add(0);
             screen.SelectedShapes.Add(1);
             screen.MakeGroup();
-            // Issue 77: a second group, and an object after both.
+            // A second group, and an object after both.
             screen.SelectedShapes.Clear();
             screen.SelectedShapes.Add(1);
             screen.SelectedShapes.Add(2);
@@ -177,7 +177,7 @@ namespace Tests
             return Color.FromArgb(c[i, 0], c[i, 1], c[i, 2]);
         }
 
-        // Issue 65: an alarm window's BackColor and a date's and a time's FontColor set in the grid show again when
+        // An alarm window's BackColor and a date's and a time's FontColor set in the grid show again when
         // each is selected again, after the others.
         [Fact]
         public void GridColoursOfAnAlarmADateAndATimeShowWhenSelectedAgain()
@@ -205,7 +205,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 129: a text drawn in the designer and left as drawn is read back black on white, as it was painted.
+        // A text drawn in the designer and left as drawn is read back black on white, as it was painted.
         [Fact]
         public void ATextLeftAsDrawnIsReadBackBlackOnWhite()
         {
@@ -229,7 +229,7 @@ namespace Tests
             finally { mdi.Close(); File.Delete(path); }
         }
 
-        // Issue 154: a bar graph on a popup at 20,30 written twice (a second download, or a save after one) gives the same
+        // A bar graph on a popup at 20,30 written twice (a second download, or a save after one) gives the same
         // bytes both times and keeps its bars' corners and, on a unit that reverses colours, its label colours.
         [Fact]
         public void APopupsBarGraphIsWrittenTheSameEachTime()
@@ -260,7 +260,7 @@ namespace Tests
             }
         }
 
-        // Issue 154: a data entry read back under a display it overlaps is moved above it; two overlapping data
+        // A data entry read back under a display it overlaps is moved above it; two overlapping data
         // entries keep their order.
         [Fact]
         public void ADataEntryOverlappingADisplayIsReadBackAboveIt()

@@ -117,7 +117,7 @@ namespace Tests
             Assert.Equal(new object[] { c, a, b }, screen.ScreenShapes.ToArray());
         }
 
-        // Issue 71: a grid edit undone keeps the ellipse's level, so Bring to front of another and its Undo leave the order.
+        // A grid edit undone keeps the ellipse's level, so Bring to front of another and its Undo leave the order.
         [Fact]
         public void UndoOfAGridEditAndOfBringToFrontKeepTheOtherShapesInTheirOrder()
         {
@@ -139,7 +139,7 @@ namespace Tests
             Assert.Equal(new object[] { e, c, a }, screen.ScreenShapes.ToArray());
         }
 
-        // Issue 71: Redo of Send to back and of Bring to front moves only the shapes between the shape's two places, so each Undo and Redo keeps the others' order.
+        // Redo of Send to back and of Bring to front moves only the shapes between the shape's two places, so each Undo and Redo keeps the others' order.
         [Fact]
         public void RedoOfSendToBackAndOfBringToFrontKeepTheOtherShapesInTheirOrder()
         {
@@ -208,7 +208,7 @@ namespace Tests
             Assert.Equal(new Point(50, 50), a.ShapeBR);
             Assert.Equal(new Point(110, 130), b.ShapeBR);
         }
-        // Issue 77: a group moved with the mouse, the move undone and redone step by step: its members go with its frame each time.
+        // A group moved with the mouse, the move undone and redone step by step: its members go with its frame each time.
         [Fact]
         public void UndoAndRedoOfAGroupsMoveMoveItsMembers()
         {
@@ -234,7 +234,7 @@ namespace Tests
                 Assert.Equal(new[] { new Point(40, 30), new Point(90, 90) }, new[] { a.ShapeTL, b.ShapeBR });
             }
         }
-        // Issue 104: the ellipse moved, the rectangle clicked, then Undo and Redo twice: Undo and Redo move the ellipse, not the clicked rectangle.
+        // The ellipse moved, the rectangle clicked, then Undo and Redo twice: Undo and Redo move the ellipse, not the clicked rectangle.
         [Fact]
         public void UndoAndRedoOfAMoveMoveTheMovedShapeWhateverIsSelected()
         {
@@ -296,7 +296,7 @@ namespace Tests
             Assert.Equal(new Point(60, 0), right.ShapeTL);
         }
 
-        // Issue 154: Undo after placing equally vertically (or horizontally), the shapes selected out of order, puts
+        // Undo after placing equally vertically (or horizontally), the shapes selected out of order, puts
         // the moved shape back.
         [Fact]
         public void UndoOfPlacingEquallyPutsTheMovedShapeBack()

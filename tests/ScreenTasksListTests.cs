@@ -111,7 +111,7 @@ namespace Tests
             Assert.Equal(new[] { existing }, EditScreenPropertiesList._editScrAfterHidingTaskIDList.ToArray());
         }
 
-        // Issue 64: both block copies (a PLC node's tags) are added.
+        // Both block copies (a PLC node's tags) are added.
         [Fact]
         public void BothBlockCopiesAreAddedAsBeforeShowingTasks()
         {
@@ -149,7 +149,7 @@ namespace Tests
             Assert.Equal(TaskCode.CopyPrizmToPLC, TaskManager.GetTaskCode(ids[1]));
         }
 
-        // Issue 158: a turn-bit-on task whose tag was made read-only since is shown with no tag (the
+        // A turn-bit-on task whose tag was made read-only since is shown with no tag (the
         // combo lists only writable bits); Edit then warns instead of cutting the empty tag text.
         [Fact]
         public void EditingABitTaskWithNoTagChosenShowsTheWarning()

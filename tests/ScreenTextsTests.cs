@@ -80,7 +80,7 @@ namespace Tests
             finally { File.Delete(csv); }
         }
 
-        // Issue 33: Screens > Export texts writes a word lamp's label and state texts (the rows the import reads:
+        // Screens > Export texts writes a word lamp's label and state texts (the rows the import reads:
         // the label, then the 32 states); a state text changed in the CSV comes back to the lamp.
         [Fact]
         public void AWordLampsStateTextsGoToTheCsvAndAChangedOneComesBack()

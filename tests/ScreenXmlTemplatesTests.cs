@@ -64,7 +64,7 @@ namespace Tests
             }
         }
 
-        // Issue 154: a bar graph of twelve bars, each with its own tag and caption, written to the project's folder and read
+        // A bar graph of twelve bars, each with its own tag and caption, written to the project's folder and read
         // back has each bar's tag and caption on its own bar (bars 10 and 11 after bar 9), and the graph read back, with
         // texts of one language only, can be copied.
         [Fact]

@@ -26,7 +26,7 @@ namespace Tests
             Call(designer, "pGridScreenMDI_Properties_PropertyValueChanged", null, null);
         }
 
-        // Issue 69: in the designer of a 545 (320x240) project a popup at 20,30 of 150x100, a new popup left as it is
+        // In the designer of a 545 (320x240) project a popup at 20,30 of 150x100, a new popup left as it is
         // (its size fits the unit) and a base screen with password 3 and bookmark Yes; File, Save, the project closed
         // and opened again: the designer lists them so.
         [Fact]

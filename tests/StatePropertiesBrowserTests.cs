@@ -60,7 +60,7 @@ namespace Tests
             Assert.Equal(11, WordWizardList.WordButtonStatePropertiesList[1].HighLimit);
         }
 
-        // Issue 29: a drawn word button's browser opened from its grid (the grid entry's EditValue, which the
+        // A drawn word button's browser opened from its grid (the grid entry's EditValue, which the
         // grid's button runs), Add State, OK: the button has three states.
         [Fact]
         public void AStateAddedInADrawnWordButtonsBrowserReachesTheButton()
@@ -123,7 +123,7 @@ namespace Tests
             return ClassList.CommonConstants.UShortArrayToString(lamp.TextChar[state][lamp.IndexSimLang]);
         }
 
-        // Issue 70: in a drawn word lamp's state browser, DisplayText Yes shows the state's text colour and font; the
+        // In a drawn word lamp's state browser, DisplayText Yes shows the state's text colour and font; the
         // colour set there (12) reaches the lamp on OK.
         [Fact]
         public void AWordLampStatesTextColourIsShownWithItsTextAndKept()
@@ -154,7 +154,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 33: a new word lamp's states start apart, as the browser's Add State adds them.
+        // A new word lamp's states start apart, as the browser's Add State adds them.
         [Fact]
         public void ANewWordLampsStatesStartApart()
         {
@@ -170,7 +170,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 33: state 1's text set in the lamp's browser ("Low"), then changed in a second edit of the same
+        // State 1's text set in the lamp's browser ("Low"), then changed in a second edit of the same
         // selected lamp ("Idle"), the number of states unchanged. The designer reloads the grid's object after an
         // edit only while a screen is selected in its explorer; with none (the explorer built anew), the grid keeps
         // the object, and Mono's grid raises PropertyValueChanged only for a value other than the one it shows.
@@ -191,7 +191,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 33: Screen > Duplicate: the copy of a word lamp shows its state texts, not the default caption.
+        // Screen > Duplicate: the copy of a word lamp shows its state texts, not the default caption.
         [Fact]
         public void ADuplicatedScreensWordLampShowsItsStateTexts()
         {
@@ -210,7 +210,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 45: Screen > Duplicate of a screen with a word lamp and a word button: the copies show, before any
+        // Screen > Duplicate of a screen with a word lamp and a word button: the copies show, before any
         // click, what their sources show ("Word Lamp", "Word Button"), not names of their own.
         [Fact]
         public void ADuplicatedScreensWordLampAndWordButtonShowWhatTheirSourcesShow()
@@ -231,7 +231,7 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // Issue 45: a multilingual text drawn while the project had one language, a second one added (the main
+        // A multilingual text drawn while the project had one language, a second one added (the main
         // application shows the designer again), the designer switched to it: the text shows there what its grid shows.
         [Fact]
         public void AMultilingualTextDrawnBeforeASecondLanguageShowsInItWhatItsGridShows()
@@ -265,7 +265,7 @@ namespace Tests
             }
         }
 
-        // Issue 37: with the designer's language switched to the project's second one, a multilingual text and a word
+        // With the designer's language switched to the project's second one, a multilingual text and a word
         // lamp show that language's texts, and texts typed in the grid or the lamp's browser there leave the first one's.
         [Fact]
         public void InTheSecondLanguageTheGridShowsAndEditsThatLanguagesTexts()
@@ -302,7 +302,7 @@ namespace Tests
             }
         }
 
-        // Issue 41: after the screen's memory is counted (which draws each language's picture), a multilingual text's
+        // After the screen's memory is counted (which draws each language's picture), a multilingual text's
         // Text typed in the grid in the first language lands in the first language and the second keeps its text.
         [Fact]
         public void AfterTheMemoryCountTheGridEditsTheFirstLanguagesText()
@@ -349,7 +349,7 @@ namespace Tests
             Assert.Single(WordWizardList.WordButtonStatePropertiesList);
         }
 
-        // Issue 158: with states [5,10] and [30,35], state 2's LowLimit lowered to 2 in the browser's grid reaches over
+        // With states [5,10] and [30,35], state 2's LowLimit lowered to 2 in the browser's grid reaches over
         // state 1 and is refused: state 2 keeps 30.
         [Fact]
         public void ALowLimitReachingOverThePreviousStateIsRefused()

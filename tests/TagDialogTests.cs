@@ -299,7 +299,7 @@ namespace Tests
             }
         }
 
-        // Issue 138: on a project that is not IEC, Add system tag shows the register box its OK stores, and the tag is
+        // On a project that is not IEC, Add system tag shows the register box its OK stores, and the tag is
         // stored at the register and size chosen there.
         [Fact]
         public void ASystemTagOfANonIecProjectIsAddedAtTheRegisterChosenInTheDialog()

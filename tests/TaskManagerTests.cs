@@ -119,7 +119,7 @@ namespace Tests
             finally { File.Delete(path); }
         }
 
-        // Issue 154: an add-constant task of number type REAL (FLOAT) reads back its value, and the task written after it
+        // An add-constant task of number type REAL (FLOAT) reads back its value, and the task written after it
         // reads back whole.
         [Fact]
         public void ARealAddConstantTaskAndTheTaskAfterItReadBackTheSame()

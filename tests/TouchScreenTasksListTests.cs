@@ -140,7 +140,7 @@ namespace Tests
             Assert.Equal(new object[] { "M0001 (Motor)", "Y0001 (Lamp)" }, turnOn);
         }
 
-        // Issue 45: the number types read as their names, and Long Float on an 8-byte tag is stored as long float (9).
+        // The number types read as their names, and Long Float on an 8-byte tag is stored as long float (9).
         [Fact]
         public void WriteValueToAnEightByteTagOffersLongFloatByNameAndStoresItAsLongFloat()
         {
@@ -192,7 +192,7 @@ namespace Tests
             task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(TouchScreenTasksList)).GetString(pstrTask));
         }
 
-        // Issue 64: a stored Copy PLC block is listed as itself, and a Key task is added.
+        // A stored Copy PLC block is listed as itself, and a Key task is added.
         [Fact]
         public void AStoredPLCBlockCopyIsListedAsItselfAndAKeyTaskIsAdded()
         {
@@ -217,7 +217,7 @@ namespace Tests
             Assert.Equal(TaskCode.KeySpecificTask, TaskManager.GetTaskCode(BitButtonList.PressTaskIDList[1]));
         }
 
-        // Issue 64: a copy and a swap of two registers are not refused as of different types.
+        // A copy and a swap of two registers are not refused as of different types.
         [Fact]
         public void ACopyAndASwapOfTwoRegistersAreAdded()
         {
@@ -246,7 +246,7 @@ namespace Tests
             Assert.Equal(TaskCode.SwapTagAandTagBBoth, TaskManager.GetTaskCode(BitButtonList.PressTaskIDList[1]));
         }
 
-        // Issue 158: a copy task edited after a read-only register keeps its destination tag.
+        // A copy task edited after a read-only register keeps its destination tag.
         [Fact]
         public void EditingACopyTaskAfterAReadOnlyRegisterKeepsItsDestination()
         {
@@ -273,7 +273,7 @@ namespace Tests
             Assert.Equal(92, TaskManager.GetTagID1(Assert.Single(BitButtonList.PressTaskIDList)));
         }
 
-        // Issue 158: a Long Float constant is stored with double precision.
+        // A Long Float constant is stored with double precision.
         [Fact]
         public void ALongFloatConstantIsStoredWithDoublePrecision()
         {

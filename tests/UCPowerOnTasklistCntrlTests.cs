@@ -88,7 +88,7 @@ namespace Tests
             ctl.FindForm().Close();
         }
 
-        // Issue 64: a stored swap of two registers is listed as a swap when the tasks open again.
+        // A stored swap of two registers is listed as a swap when the tasks open again.
         [Fact]
         public void AStoredSwapOfTwoRegistersIsListedAsASwap()
         {
@@ -102,7 +102,7 @@ namespace Tests
             ctl.FindForm().Close();
         }
 
-        // Issue 154: stored tasks whose tags were deleted from the project are still listed when the tasks open.
+        // Stored tasks whose tags were deleted from the project are still listed when the tasks open.
         [Fact]
         public void StoredTasksWhoseTagsWereDeletedAreStillListed()
         {
@@ -119,7 +119,7 @@ namespace Tests
             ctl.FindForm().Close();
         }
 
-        // Issue 154: a stored swap opened for editing shows its own two tags when a read-only tag comes first in the list.
+        // A stored swap opened for editing shows its own two tags when a read-only tag comes first in the list.
         [Fact]
         public void AStoredSwapShowsItsOwnTagsWhenAReadOnlyTagComesFirst()
         {

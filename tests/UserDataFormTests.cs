@@ -25,7 +25,7 @@ namespace Tests
         {
             using (var frm = NewUserDialog())
             {
-                // The password boxes show masks (issue 80).
+                // The password boxes show masks.
                 foreach (string box in new[] { "tbxUserInfo_ChangePass", "tbxUserInfo_Password", "tbxUserInfo_ReenterPass" })
                     Assert.Equal('*', Get<TextBox>(frm, box).PasswordChar);
                 Get<TextBox>(frm, "tbxUserInfo_Name").Text = "Operator";

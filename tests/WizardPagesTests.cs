@@ -76,7 +76,7 @@ namespace Tests
             }
         }
 
-        // Issue 92: the unit page offers Vertical for a unit that turns; ticked, it shows the unit's turned picture and makes a vertical project.
+        // The unit page offers Vertical for a unit that turns; ticked, it shows the unit's turned picture and makes a vertical project.
         [Fact]
         public void VerticalOnTheUnitPageMakesAVerticalProject()
         {
