@@ -915,7 +915,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             return ipropertyIndex;
         }
          
-        //CMRS ID:20291
         /// <summary>
         /// Get the index of the tag
         /// </summary>
@@ -1011,7 +1010,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 }
             }
         }
-        //Bug 16241
         /// <summary>Bargraph Background color </summary>
         [GlobalizedCategoryDescriptor("dscBargraphBackColor"), System.ComponentModel.Editor(typeof(MultiBargraphBGColorEditor), typeof(System.Drawing.Design.UITypeEditor)), System.ComponentModel.Category("Appearance") ]
         public string BargraphBackColor
@@ -1133,7 +1131,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 // previous font is kept.
                 if (value != null)
                 {
-                    //Bug 15108 
                     if (value.Size > 350)
                         return;
                     _mbargraphLabelFont = value;
@@ -1142,7 +1139,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
 
         }
 
-        //CMRS ID:20702
         /// <summary>
         /// Show/Hide the Label
         /// </summary>
@@ -1153,8 +1149,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             set { _mbargraphShowLabel = value; }
         }
 
-        //CMRS ID:16441 
-
         /// <summary>
         /// Label position
         /// </summary>
@@ -1164,7 +1158,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             get { return _mbargraphLabelposition; }
             set { _mbargraphLabelposition = value; }
         }
-        // Bug 16241
         /// <summary>Text color </summary>
         [GlobalizedCategoryDescriptor("dscLabelColor"), System.ComponentModel.Editor(typeof(MultiBargraphLabelColorEditor), typeof(System.Drawing.Design.UITypeEditor)), System.ComponentModel.Category("Appearance") ]
         public string LabelColor
@@ -1341,9 +1334,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
         }
 
-        // CMRS ID: 20058
         //For Dword /UINT
-        //CMRS ID : 20311 
         /// <summary>
         /// Maximum value of the axis for REAL Data type
         /// </summary>
@@ -1356,7 +1347,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
             set
             {
-                //42174 check the bargraf maximayRange less than Mini
+                //check the bargraf maximayRange less than Mini
                 if (value <= _mbargraphDisplayRangeProperties.MinimumDisplayRange)
                 {
                     if (!CommonConstants.MultiBarGraphMsg)
@@ -1383,7 +1374,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
         /// Minimum value of the axis for REAL Data type
         /// </summary>
         [GlobalizedCategoryDescriptor("dscfMinimumDisplayRange"),  System.ComponentModel.Category("Axis Attributes")]
-        //CMRS ID : 20311 
         public float fMinimumDisplayRange
         {
             get
@@ -2205,7 +2195,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
         }
 
-        //Bug 16241 
         /// <summary>
         /// Line color of the Bar Graph
         /// </summary>
@@ -2284,8 +2273,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 _mbargraphXaxisText = value;
             }
         }
-
-        //CMRS ID:42748 : BarGraph hMax Value for Min Value
 
         /// <summary>
         /// Maximum value that will be used to calculate the size of the bar for a REAL
@@ -2448,9 +2435,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
         }
 
-        //CMRS ID:20311 :Bargraph INT property issue
-        //CMRS ID:42748 : BarGraph hMax Value for Min Value
-
         /// <summary>
         /// Maximum value that will be used to calculate the size of the bar for a INT
         /// </summary>
@@ -2543,7 +2527,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
         /// Minimum value that will be used to calculate the size of the bar for a INT
         /// </summary>
         [GlobalizedCategoryDescriptor("dscfMinTagValue"), System.ComponentModel.Category("Bar Attributes"), ]
-        //42174: BarGraph issue1  ***
         public int iMinTagValue
         {
             get { return Convert.ToInt32(_mbargraphMinTagValue); }
@@ -2561,7 +2544,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
 
                 if (SimpleList._simpleListTagStruct[index]._NoOfBytes == 4)
                 {
-                    //42174 : BarGraph issue1  ***
                     if (value < int.MinValue || value > int.MaxValue)
                     {
                         value = 0;
@@ -2620,9 +2602,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 }
             }
         }
-
-        //CMRS ID:20311 :Bargraph DWORD property issue
-        //CMRS ID:42748 : BarGraph hMax Value for Min Value
 
         /// <summary>
         /// Maximum value that will be used to calculate the size of the bar for a DWORD
@@ -2715,8 +2694,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
         }
 
-        // CMRS ID : 20311 , CMRS ID: 20507,  CMRS ID: 20058
-        //CMRS ID: 20506 (For DWORD data type)
         /// <summary>
         /// Minimum value that will be used to calculate the size of the bar for a DWORD
         /// </summary>
@@ -2759,7 +2736,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                         else
                         {
                             //Min<Max is wrong
-                            //CMRS ID:42744
                             if ((value >= _mbargraphdeUIMaxTagValue))
                             {
                                 value = 100;
@@ -3059,7 +3035,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                     if (CommonConstants.MultiBarGraphMsg)
                         CommonConstants.MultiBarGraphMsg = false;
                 }
-                //Issue Id-20477 ,48419 The min value for bargraph is not updated properly
                 if (_mbargraphFPropSimulation > _mbargraphdeBCDMaxTagValue)
                     _mbargraphFPropSimulation = Convert.ToSingle(_mbargraphdeBCDMaxTagValue);
 
@@ -3238,7 +3213,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
 
         /// <summary>TagAddress</summary>
         [GlobalizedCategoryDescriptor("dscTagAddress"), TypeConverter(typeof(TagListAddressConverter)), System.ComponentModel.Category("Bar Attributes"), MergableProperty(false)]
-        //Issue resolved for PIC Tag Browser
         public string TagAddress
         {
             get { return _mbargraphPropTagAddress; }
@@ -3255,7 +3229,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                         break;
                     }
                 }
-                //CMRS ID:20398
                 _mbargraphPropTagAddress = value;
 
                 _mbargraphTagIndex = index;
@@ -3274,8 +3247,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                     MessageBox.Show(_mbargraphPropMessage.GetString("strSameTagaddressInfo"), _mbargraphPropMessage.GetString("strInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                //CMRS:20398
-
                 if (index == -1)
                 {
                     _mbargraphPropTagAddress = SimpleList._simpleListTagAddress.GetValue(0).ToString();
@@ -3286,7 +3257,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
         }
 
-        //CMRS ID: 20404
         /// <summary>
         /// TagName
         /// </summary>
@@ -3443,7 +3413,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
         }
 
         //For DWORD / UINT
-        //CMRS ID:20507, CMRS ID:20506
         /// <summary>
         /// Used for Simulation for DWORD
         /// </summary>
@@ -3547,8 +3516,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
         }
 
-        //CMRS : ID 20507
-
         /// <summary>
         /// Used for Simulation for Hex
         /// </summary>
@@ -3605,7 +3572,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
         {
             get
             {
-                //CMRS ID:20698
                 //To show the default value if value is not in MinMAx range
                 return Conversion.Hex(_mbargraphdeBCDMaxTagValue);
             }
@@ -3644,12 +3610,10 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 }
                 else
                 {
-                    //CMRS ID:20314
                     //to Avoids conflicts between the MIN and MAX values
                     _mbargraphFPropSimulation = Convert.ToSingle(_mbargraphdeBCDMaxTagValue);
                 }
 
-                //Issue Id-20477,48419 The min value for bargraph is not updated properly
                 if (_mbargraphFPropSimulation > _mbargraphdeBCDMaxTagValue)
                     _mbargraphFPropSimulation = Convert.ToSingle(_mbargraphdeBCDMaxTagValue);
             }
@@ -3699,7 +3663,6 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
             }
         }
 
-        //CMRS ID:20404
         /// <summary>
         /// Taglist
         /// </summary>
@@ -3710,13 +3673,11 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
         /// </summary>
         public static string SelTagName = "";
 
-        //CMRS ID:20112 : Tag browser list
         /// <summary>
         /// List to save the actual tags from the Tag browser
         /// </summary>
         public static ArrayList RegTagList = new ArrayList();
 
-        //CMRS ID:92106
         /// <summary>
         /// Update the ULC and TagBrowser list
         /// </summary>
