@@ -599,7 +599,7 @@ namespace ScreenInformation
         }
 
 
-        private string GetFloatToStringValue(float f)//PR#235109
+        private string GetFloatToStringValue(float f)
         {
             // Formats with up to four decimals in the en-US culture, so the separator is always
             // '.'. 3.14159f gives "3.1416", and 2f gives "2".
@@ -661,7 +661,7 @@ namespace ScreenInformation
             }
             else if (strDataType == _stlResource.GetString("strFloat"))
             {
-                iDataType = Convert.ToByte(DataType.FLOAT);//PR#235109
+                iDataType = Convert.ToByte(DataType.FLOAT);
             }
 
             return iDataType;

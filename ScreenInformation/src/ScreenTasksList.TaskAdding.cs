@@ -53,7 +53,6 @@ namespace ScreenInformation
 			// one of three paths: unsigned-style, signed or float. Each path adds one task ID and
 			// one list line.
 			var strTask = string.Empty;
-			//PV-47332
 			string strTagConnector = cmbTasksList_Tag.Text;
 			string strTagName;
 			// In IEC ladder mode the combo text is already the tag name. Otherwise the text has
@@ -181,7 +180,6 @@ namespace ScreenInformation
 			// Adds a task that works on two register tags: copy, swap, add or subtract. Tags A and
 			// B are resolved from their combo text in the same way as a single tag.
 			var strTask = string.Empty;
-			//Added For PV-41724 for Copy Task
 			string strTagConnectorA = cmbTasksList_TagA.Text;
 			string strTagName;
 			if (ClassList.CommonConstants.g_Support_IEC_Ladder == true || strTagConnectorA == "")
@@ -235,7 +233,6 @@ namespace ScreenInformation
 					//Added for Swap Utility task
 				else if (pTaskCode == ClassList.TaskCode.shSWAP_REGISTER)
 				{
-					//Added For PV-41724 for Copy Task
 					if ((IsTagTypeSame(GetTagID(_stlRegRWBitTaskInfoList, _stlRegRWBitTaskIDList, strTagName), GetTagID(_stlRegRWBitTaskInfoList, _stlRegRWBitTaskIDList, strTagNameB))))
 					{
 						if (rbtnTasksList_WhileShowingTask.Checked)
@@ -404,9 +401,8 @@ namespace ScreenInformation
 					// _PLCCode is 0 and the destination address starts with 'R', the task is
 					// refused and nothing is added.
 					if (rbtnTasksList_WhileShowingTask.Checked)
-					{   //PV-39584 block writes are not allowed to Retentive area else it sets busy bit and then stops.
+					{   //block writes are not allowed to Retentive area else it sets busy bit and then stops.
 						ClassList.CommonConstants.Prizm3TagStructure tDestInfo;
-						//PV-58715 PV58242 reported, on checking this found to be source tag.
 						tDestInfo = GetTagInfo(_stlRegPrizmPLCTaskInfoList, _stlRegPrizmPLCTaskIDList, strTagNameA);
 						if (tDestInfo._PLCCode == 0)//all HMI except PV1000
 						{
@@ -424,7 +420,6 @@ namespace ScreenInformation
 
 					//Add Tag value in Br.
 					var strAddA = GetTagAddressByTagName(strTagNameA);
-					//PV-39324 when selecting 2 block of 1 bytes then second value in listed in task wrongly.
 					var strAddB = GetTagAddressByTagName(strTagNameB);
 					// The list text uses tag names rather than addresses, with B written as the
 					// source and A as the destination.
