@@ -22,7 +22,7 @@ namespace ScreenInformation
         // Each ID gives both the task code and the index of its record in
         // TaskManager.TaskManagerTasks; every case below reads that record through taskIdIndex.
         int int32 = Convert.ToInt32(pTaskTypeIDList[index]);
-        TaskCode taskCode = (TaskCode) TaskManager.GetTaskCode(int32);
+        TaskCode taskCode = TaskManager.GetTaskCode(int32);
         int taskIdIndex = TaskManager.GetTaskIDIndex(int32);
         // A task code with no case below still adds an empty line, so the list count always equals
         // the ID count.
@@ -30,7 +30,7 @@ namespace ScreenInformation
         switch (taskCode)
         {
           case TaskCode.TC_GOTO:
-            str = this._lkResource.GetString("strGotoScreen") + (object) this.GetGotoTaskInformation(taskIdIndex);
+            str = this._lkResource.GetString("strGotoScreen") + this.GetGotoTaskInformation(taskIdIndex);
             break;
           case TaskCode.TC_NEXT_SCR:
             str = this._lkResource.GetString("strNextScreen");
@@ -42,16 +42,16 @@ namespace ScreenInformation
             // Integer, BCD and binary number types are shown with SignedNumber; any other number
             // type is shown with UnsignedNumber. The same rule applies to the add and subtract
             // constant cases below.
-            str = TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_INT) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_BCD) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_BIN) ? this._lkResource.GetString("strWriteToTag") + (object) TaskManager.TaskManagerTasks[taskIdIndex].UnsignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex) : this._lkResource.GetString("strWriteToTag") + (object) TaskManager.TaskManagerTasks[taskIdIndex].SignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex);
+            str = TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_INT) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_BCD) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_BIN) ? this._lkResource.GetString("strWriteToTag") + TaskManager.TaskManagerTasks[taskIdIndex].UnsignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex) : this._lkResource.GetString("strWriteToTag") + TaskManager.TaskManagerTasks[taskIdIndex].SignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex);
             break;
           case TaskCode.TC_ADD_CONST2REG:
             // Same signed-or-unsigned choice as the write case; only the leading text differs.
-            str = TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_INT) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_BCD) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_BIN) ? this._lkResource.GetString("strAddAConstantToATag") + (object) TaskManager.TaskManagerTasks[taskIdIndex].UnsignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex) : this._lkResource.GetString("strAddAConstantToATag") + (object) TaskManager.TaskManagerTasks[taskIdIndex].SignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex);
+            str = TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_INT) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_BCD) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_BIN) ? this._lkResource.GetString("strAddAConstantToATag") + TaskManager.TaskManagerTasks[taskIdIndex].UnsignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex) : this._lkResource.GetString("strAddAConstantToATag") + TaskManager.TaskManagerTasks[taskIdIndex].SignedNumber + this._lkResource.GetString("strValueToTag") + this.GetRegisterConstantTagAddress(taskIdIndex);
             break;
           case TaskCode.TC_SUB_CONST2REG:
             // Subtract reads "from tag" rather than "to tag"; the value choice is the same as
             // above.
-            str = TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_INT) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_BCD) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte((object) NumberType.NT_BIN) ? this._lkResource.GetString("strSubtractAConstantFromATag") + (object) TaskManager.TaskManagerTasks[taskIdIndex].UnsignedNumber + this._lkResource.GetString("strValueFromTag") + this.GetRegisterConstantTagAddress(taskIdIndex) : this._lkResource.GetString("strSubtractAConstantFromATag") + (object) TaskManager.TaskManagerTasks[taskIdIndex].SignedNumber + this._lkResource.GetString("strValueFromTag") + this.GetRegisterConstantTagAddress(taskIdIndex);
+            str = TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_INT) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_BCD) && TaskManager.TaskManagerTasks[taskIdIndex].NumberType != Convert.ToByte(NumberType.NT_BIN) ? this._lkResource.GetString("strSubtractAConstantFromATag") + TaskManager.TaskManagerTasks[taskIdIndex].UnsignedNumber + this._lkResource.GetString("strValueFromTag") + this.GetRegisterConstantTagAddress(taskIdIndex) : this._lkResource.GetString("strSubtractAConstantFromATag") + TaskManager.TaskManagerTasks[taskIdIndex].SignedNumber + this._lkResource.GetString("strValueFromTag") + this.GetRegisterConstantTagAddress(taskIdIndex);
             break;
           case TaskCode.TC_ADDREG2REG:
             // Tag2 is the other register and Tag1 is the target, which is looked up through
@@ -102,7 +102,7 @@ namespace ScreenInformation
             str = this._lkResource.GetString("strCopyPLCToPrizm");
             break;
         }
-        pTaskType.Items.Add((object) str);
+        pTaskType.Items.Add(str);
       }
     }
 
@@ -304,7 +304,7 @@ namespace ScreenInformation
     {
       ArrayList arrayList = new ArrayList();
       for (int index = 0; index < this.ScreenNumbersList.Count; ++index)
-        arrayList.Add((object) this.ScreenNumbersList[index]);
+        arrayList.Add(this.ScreenNumbersList[index]);
       arrayList.Sort();
       return Convert.ToInt16(arrayList[arrayList.Count - 1]);
     }
@@ -362,7 +362,7 @@ namespace ScreenInformation
     {
       for (int index = 0; index < this.ScreenNumbersList.Count; ++index)
       {
-        if ((int) Convert.ToInt16(this.ScreenNumbersList[index]) == (int) TaskManager.TaskManagerTasks[pTaskIndex].ScreenNumber)
+        if (Convert.ToInt16(this.ScreenNumbersList[index]) == TaskManager.TaskManagerTasks[pTaskIndex].ScreenNumber)
           break;
       }
       // The result is always the stored screen number; the loop above does not change it.

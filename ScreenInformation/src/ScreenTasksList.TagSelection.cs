@@ -159,13 +159,13 @@ namespace ScreenInformation
             // Setting SelectedItem selects an entry only if the combo already holds a matching
             // item. That is why the lists are refreshed before this point.
             if(CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_TagA.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_TagA.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 // Outside IEC ladder mode the chosen name is converted back into the combo's
                 // display form, the reverse of getTagNameFromAnimation.
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_TagA.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_TagA.SelectedItem = strTag.ToString();
             }
             
         }
@@ -221,11 +221,11 @@ namespace ScreenInformation
             _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_TagB.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_TagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_TagB.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_TagB.SelectedItem = strTag.ToString();
             }
     
         }
@@ -275,11 +275,11 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
 
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_BitOperTag.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_BitOperTag.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_BitOperTag.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_BitOperTag.SelectedItem = strTag.ToString();
             }
         }
 
@@ -322,11 +322,11 @@ namespace ScreenInformation
             _tagselectionGUI.ShowDialog();
 
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_Tag.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_Tag.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_Tag.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_Tag.SelectedItem = strTag.ToString();
             }
             
         }
@@ -379,11 +379,11 @@ namespace ScreenInformation
             _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_CopyBlockTagA.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_CopyBlockTagA.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_CopyBlockTagA.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_CopyBlockTagA.SelectedItem = strTag.ToString();
             }
         }
 
@@ -435,11 +435,11 @@ namespace ScreenInformation
             _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_CopyBlockTagB.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_CopyBlockTagB.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_CopyBlockTagB.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_CopyBlockTagB.SelectedItem = strTag.ToString();
             }
         }
 
@@ -491,11 +491,11 @@ namespace ScreenInformation
             _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTaskList_WaitTag.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTaskList_WaitTag.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTaskList_WaitTag.SelectedItem = (object)strTag.ToString();
+                this.cmbTaskList_WaitTag.SelectedItem = strTag.ToString();
             }
         }
 
@@ -548,11 +548,11 @@ namespace ScreenInformation
             // The selected name is passed through Convert.ToString, so a null name becomes an
             // empty string instead of staying null.
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTaskList_WaitOperandTag.SelectedItem = (object)Convert.ToString(_tagselectionGUI.SelectedTagName);
+                this.cmbTaskList_WaitOperandTag.SelectedItem = Convert.ToString(_tagselectionGUI.SelectedTagName);
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTaskList_WaitOperandTag.SelectedItem = (object)strTag.ToString();
+                this.cmbTaskList_WaitOperandTag.SelectedItem = strTag.ToString();
             }
             
         }
@@ -605,11 +605,11 @@ namespace ScreenInformation
             _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_StartEndDateTime.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_StartEndDateTime.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_StartEndDateTime.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_StartEndDateTime.SelectedItem = strTag.ToString();
             }
         }
 
@@ -661,11 +661,11 @@ namespace ScreenInformation
             _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
             
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_DataLoggerGrp.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_DataLoggerGrp.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_DataLoggerGrp.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_DataLoggerGrp.SelectedItem = strTag.ToString();
             }   
         }
 
@@ -717,11 +717,11 @@ namespace ScreenInformation
             _TempTagNameList = new ArrayList(_tagselectionGUI.DefaultTagNamesList);
 
             if (CommonConstants.g_Support_IEC_Ladder)
-                this.cmbTasksList_StartRegisterFileName.SelectedItem = (object)_tagselectionGUI.SelectedTagName;
+                this.cmbTasksList_StartRegisterFileName.SelectedItem = _tagselectionGUI.SelectedTagName;
             else
             {
                 string strTag = getTagNameForAnimation(_tagselectionGUI.SelectedTagName);
-                this.cmbTasksList_StartRegisterFileName.SelectedItem = (object)strTag.ToString();
+                this.cmbTasksList_StartRegisterFileName.SelectedItem = strTag.ToString();
             }
         }
 
