@@ -91,7 +91,7 @@ namespace ScreenInformation
                 pTaskTypeIDList.Insert(iSelIndex, pTaskID);
 
                 pTaskType.Items.RemoveAt(iSelIndex);
-                pTaskType.Items.Insert(iSelIndex, (string)strTaskDescription);
+                pTaskType.Items.Insert(iSelIndex, strTaskDescription);
 
 
             }
@@ -181,7 +181,7 @@ namespace ScreenInformation
                     pTaskTypeIDList.Insert(pTaskType.SelectedIndex, pTaskID);
 
                     pTaskType.Items.RemoveAt(iSelIndex);
-                    pTaskType.Items.Insert(iSelIndex, (string)strTaskDescription);
+                    pTaskType.Items.Insert(iSelIndex, strTaskDescription);
                 }
                 else
                 {
@@ -215,7 +215,7 @@ namespace ScreenInformation
                 pTaskTypeIDList.Insert(iSelIndex, pTaskID);
 
                 pTaskType.Items.RemoveAt(iSelIndex);
-                pTaskType.Items.Insert(iSelIndex, (string)strTaskDescription);
+                pTaskType.Items.Insert(iSelIndex, strTaskDescription);
 
             }
             else
@@ -286,7 +286,7 @@ namespace ScreenInformation
                     pTaskTypeIDList.Insert(iSelIndex, pTaskID);
 
                     pTaskType.Items.RemoveAt(iSelIndex);
-                    pTaskType.Items.Insert(iSelIndex, (string)strTaskDescription);
+                    pTaskType.Items.Insert(iSelIndex, strTaskDescription);
                 }
                 else
                 {
@@ -326,7 +326,7 @@ namespace ScreenInformation
                         pTaskTypeIDList.Insert(iSelIndex, pTaskID);
 
                         pTaskType.Items.RemoveAt(iSelIndex);
-                        pTaskType.Items.Insert(iSelIndex, (string)strTaskDescription);
+                        pTaskType.Items.Insert(iSelIndex, strTaskDescription);
                     }
                     else
                     {
@@ -354,7 +354,7 @@ namespace ScreenInformation
                             pTaskTypeIDList.Insert(iSelIndex, pTaskID);
 
                             pTaskType.Items.RemoveAt(iSelIndex);
-                            pTaskType.Items.Insert(iSelIndex, (string)strTaskDescription);
+                            pTaskType.Items.Insert(iSelIndex, strTaskDescription);
                         }
                         else
                         {
@@ -491,7 +491,7 @@ namespace ScreenInformation
             for (int i = 0; (i <= (pTaskTypeIDList.Count - 1)); i++)
             {
                 iTaskID = pTaskTypeIDList[i];
-                pTaskCode = (TaskCode)TaskManager.GetTaskCode(iTaskID);
+                pTaskCode = TaskManager.GetTaskCode(iTaskID);
                 if (pTaskCode == TaskCode.DELAY)
                     DelayTaskCount = DelayTaskCount + 1;
             }

@@ -143,7 +143,7 @@ namespace ScreenInformation
         private void EditTask(ListBox pTaskType, List<int> pTaskTypeIDList)
         {
             int TaskIndexID = pTaskTypeIDList[pTaskType.SelectedIndex];
-            string sSelectedTask = GetTaskName((ClassList.TaskCode)TaskManager.GetTaskCode(TaskIndexID));
+            string sSelectedTask = GetTaskName(TaskManager.GetTaskCode(TaskIndexID));
             // strEnableControl is set here, before any editor runs, because the editors pass it on
             // when they build "while showing" tasks.
             if (this.rbtnTasksList_Yes.Checked == true)

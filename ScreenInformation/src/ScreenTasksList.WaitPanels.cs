@@ -131,11 +131,11 @@ namespace ScreenInformation
                 // neither "before showing" nor "while showing" is checked, the after-hiding list
                 // is used.
                 if (rbtnTasksList_BeforeShowingTask.Checked)
-                    iTaskID = (int)BeforeShowingTaskIDList[pSelectedIndex];
+                    iTaskID = BeforeShowingTaskIDList[pSelectedIndex];
                 else if (rbtnTasksList_WhileShowingTask.Checked)
-                    iTaskID = (int)WhileShowingTaskIDList[pSelectedIndex];
+                    iTaskID = WhileShowingTaskIDList[pSelectedIndex];
                 else
-                    iTaskID = (int)AfterHidingTaskIDList[pSelectedIndex];
+                    iTaskID = AfterHidingTaskIDList[pSelectedIndex];
                 int iIndex = TaskManager.GetTaskIDIndex(iTaskID);
                 tbxTaskList_Delay.Text = Convert.ToString(TaskManager.TaskManagerTasks[iIndex].DelayValue);
             }
@@ -501,47 +501,47 @@ namespace ScreenInformation
         {
             TaskCode tcNewTask = TaskCode.GO_TO_SCREEN;
             if (pTaskText == this._stlResource.GetString("strGotoScreen"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("GoTo Screen");
+                tcNewTask = TaskManager.GetTaskCode("GoTo Screen");
             else if (pTaskText == this._stlResource.GetString("strNextScreen"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("Goto Next Screen");
+                tcNewTask = TaskManager.GetTaskCode("Goto Next Screen");
             else if (pTaskText == this._stlResource.GetString("strPreviousScreen"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("Goto Previous Screen");
+                tcNewTask = TaskManager.GetTaskCode("Goto Previous Screen");
             else if (pTaskText == this._stlResource.GetString("strWriteValueToTag"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
             else if (pTaskText == this._stlResource.GetString("strAddAConstantValueToATag"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
             else if (pTaskText == this._stlResource.GetString("strSubtractAConstantValueFromATag"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
             else if (pTaskText == this._stlResource.GetString("strAddTagBToTagA"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
             else if (pTaskText == this._stlResource.GetString("strSubtractTagBFromTagA"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
             else if (pTaskText == this._stlResource.GetString("strTurnBitON"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("Set");
+                tcNewTask = TaskManager.GetTaskCode("Set");
             else if (pTaskText == this._stlResource.GetString("strTurnBitOFF"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("Reset");
+                tcNewTask = TaskManager.GetTaskCode("Reset");
             else if (pTaskText == this._stlResource.GetString("strToggleBit"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("Toggle");
+                tcNewTask = TaskManager.GetTaskCode("Toggle");
             else if (pTaskText == this._stlResource.GetString("strCopyTagBToTagA"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
             else if (pTaskText == this._stlResource.GetString("strSwapTagAAndTagB"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
             else if (pTaskText == this._stlResource.GetString("strCopyTagToSTR"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
             else if (pTaskText == this._stlResource.GetString("strCopyTagToLED"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagToLED);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.CopyTagToLED);
             else if (pTaskText == this._stlResource.GetString("strCopyPrizmBlockToPrizmOrPLCBlock"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
             else if (pTaskText == this._stlResource.GetString("strCopyPLCToPrizm"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
             else if (pTaskText == this._stlResource.GetString("strWait"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("Wait");
+                tcNewTask = TaskManager.GetTaskCode("Wait");
             else if (pTaskText == this._stlResource.GetString("strDelay"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode("Delay");
+                tcNewTask = TaskManager.GetTaskCode("Delay");
             else if (pTaskText == this._stlResource.GetString("strExecutePLCLogicBlock"))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.ExecutePLCLogicBlock);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.ExecutePLCLogicBlock);
             else if ((pTaskText == this._stlResource.GetString("strUSBDataLogUpload")) || (pTaskText == this._stlResource.GetString("strSDCardDataLogUpload")))
-                tcNewTask = (TaskCode)TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
+                tcNewTask = TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
 
             return tcNewTask;
         }
