@@ -143,7 +143,7 @@ namespace ScreenInformation
             // The stored code is turned into its name and then back into a code, so the branch
             // taken below follows the mapping in GetNewTaskCode for that name rather than the
             // stored value itself.
-            string strTaskName = GetTaskName((TaskCode)TaskManager.GetTaskCode(nTaskID));   //Retrieve Current Task Name
+            string strTaskName = GetTaskName(TaskManager.GetTaskCode(nTaskID));   //Retrieve Current Task Name
             TaskCode tOldTaskCode = GetNewTaskCode(strTaskName); //Retrieve Current Task Code
 
             // A code with no case here leaves both lists unchanged.

@@ -394,8 +394,8 @@ namespace ScreenInformation
                 rbtnTasksList_PressTask.Select();
                 for (int iInd = 0; iInd < CommonConstants.lstCopyTaskIDs.Count; iInd++)
                 {
-                    iCopyTaskID = (int)CommonConstants.lstCopyTaskIDs[iInd];
-                    tCode = (TaskCode)TaskManager.GetTaskCode(iCopyTaskID);
+                    iCopyTaskID = CommonConstants.lstCopyTaskIDs[iInd];
+                    tCode = TaskManager.GetTaskCode(iCopyTaskID);
                     blTaskFound = false;
                     // A copied task is pasted only when its code matches one of the entries in
                     // cmbTasksList_SelectTask. Any other code is reported and skipped, and the
@@ -438,8 +438,8 @@ namespace ScreenInformation
                 rbtnTasksList_PressedTask.Select();
                 for (int iInd = 0; iInd < CommonConstants.lstCopyTaskIDs.Count; iInd++)
                 {
-                    iCopyTaskID = (int)CommonConstants.lstCopyTaskIDs[iInd];
-                    tCode = (TaskCode)TaskManager.GetTaskCode(iCopyTaskID);
+                    iCopyTaskID = CommonConstants.lstCopyTaskIDs[iInd];
+                    tCode = TaskManager.GetTaskCode(iCopyTaskID);
                     blTaskFound = false;
                     for (iNMLIndex = 0; iNMLIndex < cmbTasksList_SelectTask.Items.Count; iNMLIndex++)
                     {
@@ -485,8 +485,8 @@ namespace ScreenInformation
                 rbtnTasksList_ReleasedTask.Select();
                 for (int iInd = 0; iInd < CommonConstants.lstCopyTaskIDs.Count; iInd++)
                 {
-                    iCopyTaskID = (int)CommonConstants.lstCopyTaskIDs[iInd];
-                    tCode = (TaskCode)TaskManager.GetTaskCode(iCopyTaskID);
+                    iCopyTaskID = CommonConstants.lstCopyTaskIDs[iInd];
+                    tCode = TaskManager.GetTaskCode(iCopyTaskID);
                     blTaskFound = false;
                     for (iNMLIndex = 0; iNMLIndex < cmbTasksList_SelectTask.Items.Count; iNMLIndex++)
                     {

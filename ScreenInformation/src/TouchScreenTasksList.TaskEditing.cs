@@ -241,7 +241,7 @@ namespace ScreenInformation
             // The selected list box index is also the index into pTaskTypeIDList, so both lists
             // must hold the same number of entries in the same order.
             int lTaskTypeID = Convert.ToInt32(pTaskTypeIDList[pTaskType.SelectedIndex]);
-            string lTaskName = GetTaskName((ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(lTaskTypeID)); ///Gets the task name
+            string lTaskName = GetTaskName(ClassList.TaskManager.GetTaskCode(lTaskTypeID)); ///Gets the task name
             // The task code is rebuilt from the displayed task name. The edit path followed
             // therefore depends on that name-to-code mapping.
             ClassList.TaskCode lTaskCode = GetNewTaskCode(lTaskName);///Gets the task code corresponding to the task name

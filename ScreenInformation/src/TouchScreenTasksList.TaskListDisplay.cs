@@ -162,7 +162,7 @@ namespace ScreenInformation
             for (int i = 0, loopTo = pTaskTypeIDList.Count - 1; i <= loopTo; i++)
             {
                 TaskID = Convert.ToInt32(pTaskTypeIDList[i]);
-                TaskTypes = (TaskCode)TaskManager.GetTaskCode(TaskID);
+                TaskTypes = TaskManager.GetTaskCode(TaskID);
                 I = TaskManager.GetTaskIDIndex(TaskID);
                 switch (TaskTypes)
                 {

@@ -287,67 +287,67 @@ namespace ScreenInformation
 			TaskCode tskCode = TaskCode.End_of_Task_List;
             
             if (pTaskText == _tstlResource.GetString("strGotoScreen"))
-                tskCode = (TaskCode) TaskManager.GetTaskCode("GoTo Screen");
+                tskCode = TaskManager.GetTaskCode("GoTo Screen");
 			
             else if (pTaskText == _tstlResource.GetString("strNextScreen"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode("Goto Next Screen");
+                tskCode = TaskManager.GetTaskCode("Goto Next Screen");
 			
             else if (pTaskText == _tstlResource.GetString("strPreviousScreen"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode("Goto Previous Screen");
+                tskCode = TaskManager.GetTaskCode("Goto Previous Screen");
 			
             else if (pTaskText == _tstlResource.GetString("strWriteValueToTag"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
 			
             else if (pTaskText == _tstlResource.GetString("strAddAConstantValueToATag"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
 			
             else if (pTaskText == _tstlResource.GetString("strSubtractAConstantValueFromATag"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
 			
             else if (pTaskText == _tstlResource.GetString("strAddTagBToTagA"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
 			
             else if (pTaskText == _tstlResource.GetString("strSubtractTagBFromTagA"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
 			
             else if (pTaskText == _tstlResource.GetString("strTurnBitON"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode("Set");
+                tskCode = TaskManager.GetTaskCode("Set");
 			
             else if (pTaskText == _tstlResource.GetString("strTurnBitOFF"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode("Reset");
+                tskCode = TaskManager.GetTaskCode("Reset");
 			
             else if (pTaskText == _tstlResource.GetString("strToggleBit"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode("Toggle");
+                tskCode = TaskManager.GetTaskCode("Toggle");
 			
             else if (pTaskText == _tstlResource.GetString("strCopyTagBToTagA"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
 			
             else if (pTaskText == _tstlResource.GetString("strSwapTagAAndTagB"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
 			
             else if (pTaskText == _tstlResource.GetString("strCopyTagToSTR"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
 			
             else if (pTaskText == _tstlResource.GetString("strCopyPrizmBlockToPrizmOrPLCBlock"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
 			
             else if (pTaskText == _tstlResource.GetString("strCopyPLCToPrizm"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
+                tskCode = TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
 			
             else if (pTaskText == _tstlResource.GetString("strSetRTC"))
-                tskCode = (TaskCode) TaskManager.GetTaskCode("Set RTC");
+                tskCode = TaskManager.GetTaskCode("Set RTC");
 			
             else if (pTaskText == _tstlResource.GetString("strPrintData"))
-                tskCode = (TaskCode) TaskManager.GetTaskCode("Print Data");
+                tskCode = TaskManager.GetTaskCode("Print Data");
 			
             else if (pTaskText == _tstlResource.GetString("strKeysSpecificTask"))
-                tskCode = (TaskCode) TaskManager.GetTaskCode("Key's Specific Task");
+                tskCode = TaskManager.GetTaskCode("Key's Specific Task");
 			
             else if (pTaskText == _tstlResource.GetString("strGotoPopUpScreen"))
-                tskCode = (TaskCode)TaskManager.GetTaskCode("Goto Popup Screen");
+                tskCode = TaskManager.GetTaskCode("Goto Popup Screen");
 			
             else if ((pTaskText == _tstlResource.GetString("strUSBDataLogUpload")) || (pTaskText == _tstlResource.GetString("strSDCardDataLogUpload")))
-				tskCode = (TaskCode) TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
+				tskCode = TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
 			
             return tskCode;
 		}

@@ -216,7 +216,7 @@ namespace ScreenInformation
                         int iTaskID = PressTaskIDList[lbxTasksList_PressTask.SelectedIndex];
                         // The name put into the combo comes from the task code stored for this ID,
                         // not from the list box text.
-                        string taskName = this.GetTaskName((ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(iTaskID));
+                        string taskName = this.GetTaskName(ClassList.TaskManager.GetTaskCode(iTaskID));
                         cmbTasksList_SelectTask.Text = taskName;
                         DisplaySelectedTask(taskName, lbxTasksList_PressTask.SelectedIndex, false);
                         btnTasksList_AddTask.Enabled = false;
@@ -249,7 +249,7 @@ namespace ScreenInformation
                 if (!(lbxTasksList_PressedTask.SelectedIndex == -1))
                 {
                     int iTaskID = PressedTaskIDList[lbxTasksList_PressedTask.SelectedIndex];
-                    string taskName = this.GetTaskName((ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(iTaskID));
+                    string taskName = this.GetTaskName(ClassList.TaskManager.GetTaskCode(iTaskID));
                     cmbTasksList_SelectTask.Text = taskName;
                     DisplaySelectedTask(taskName, lbxTasksList_PressedTask.SelectedIndex, false);
                     btnTasksList_AddTask.Enabled = false;
@@ -273,7 +273,7 @@ namespace ScreenInformation
                     if (!(lbxTasksList_ReleasedTask.SelectedIndex == -1))
                     {
                         int iTaskID = ReleasedTaskIDList[lbxTasksList_ReleasedTask.SelectedIndex];
-                        string taskName = this.GetTaskName((ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(iTaskID));
+                        string taskName = this.GetTaskName(ClassList.TaskManager.GetTaskCode(iTaskID));
                         cmbTasksList_SelectTask.Text = taskName;
                         DisplaySelectedTask(taskName, lbxTasksList_ReleasedTask.SelectedIndex, false);
                         btnTasksList_AddTask.Enabled = false;
