@@ -70,7 +70,7 @@ namespace ScreenInformation
                             // Entries with _TagType 51 also carry a bit number. For example,
                             // address 100, bit 3 and name Start give "100_3 (Start)", while other
                             // types give "100 (Start)".
-                            if ((((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagType == 51)) {
+                            if ((((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit)) {
                                 cmbTasksList_TagA.Items.Add(((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagAddress.ToString()
                                     + "_" + ((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._BitNumber + " (" + ((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagName + ")");
                         }                          
@@ -95,7 +95,7 @@ namespace ScreenInformation
                     }
                     else
                     {
-                            if ((((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagType == 51)) {
+                            if ((((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit)) {
                                 cmbTasksList_TagB.Items.Add(((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagAddress.ToString()
                                     + "_" + ((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._BitNumber + " (" +  ((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagName + ")");
                         } 
@@ -293,7 +293,7 @@ namespace ScreenInformation
                     }
                     else
                     {
-                            if ((((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagType == 51)) {
+                            if ((((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit)) {
                                 cmbTasksList_TagA.Items.Add(((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagAddress.ToString()
                                     + "_" + ((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._BitNumber + " (" + ((CommonConstants.Prizm3TagStructure)_stlRegRWBitTaskInfoList[j])._TagName + ")");
                         }                   
@@ -315,7 +315,7 @@ namespace ScreenInformation
                     }
                     else
                     {
-                            if ((((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagType == 51)) {
+                            if ((((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit)) {
                                 cmbTasksList_TagB.Items.Add(((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagAddress.ToString()
                                     + "_" + ((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._BitNumber + " (" + ((CommonConstants.Prizm3TagStructure)_stlRegBitTaskInfoList[j])._TagName + ")");
                         }

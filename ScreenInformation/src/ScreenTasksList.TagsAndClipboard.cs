@@ -275,7 +275,7 @@ namespace ScreenInformation
                         // A type 51 tag gets its bit number added only for the Copy Tag B To Tag A
                         // task. For example, address D100, bit 3 and name Motor give "D100_3
                         // (Motor)", while every other case gives "D100 (Motor)".
-                        if (((ClassList.CommonConstants.Prizm3TagStructure)_TempTagList[j])._TagType == 51)
+                        if (((ClassList.CommonConstants.Prizm3TagStructure)_TempTagList[j])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit)
                         {
                             s = ((ClassList.CommonConstants.Prizm3TagStructure)_TempTagList[j])._TagAddress + "_" + ((ClassList.CommonConstants.Prizm3TagStructure)_TempTagList[j])._BitNumber + " (" + pstrTagnm + ")";
                         }

@@ -172,7 +172,7 @@ namespace ScreenInformation
                         // For the Copy TagB to TagA task, a tag of type 51 shows its bit number
                         // too. For example, address 100, bit 3 and name "Run" give "100_3 (Run)".
                         // Every other case gives "100 (Run)".
-                        if (((CommonConstants.Prizm3TagStructure)_TempTagList[i])._TagType == 51)
+                        if (((CommonConstants.Prizm3TagStructure)_TempTagList[i])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit)
                         {
                             string[] array = new string[6];
                             array[0] = ((CommonConstants.Prizm3TagStructure)_TempTagList[i])._TagAddress.ToString();

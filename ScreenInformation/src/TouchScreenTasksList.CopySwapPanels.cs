@@ -121,7 +121,7 @@ namespace ScreenInformation
 
 						// Entries of tag type 0x33 also show their bit number, as "address_bit
 						// (name)". Other types show "address (name)".
-						if (((ClassList.CommonConstants.Prizm3TagStructure)_tstlRegRWBitTaskInfoList[index])._TagType == 0x33) {
+						if (((ClassList.CommonConstants.Prizm3TagStructure)_tstlRegRWBitTaskInfoList[index])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit) {
 							cmbTasksList_TagA.Items.Add(((ClassList.CommonConstants.Prizm3TagStructure)_tstlRegRWBitTaskInfoList[index])._TagAddress.ToString() + @"_" + ((ClassList.CommonConstants.Prizm3TagStructure)_tstlRegRWBitTaskInfoList[index])._BitNumber.ToString() + " (" + ((ClassList.CommonConstants.Prizm3TagStructure)_tstlRegRWBitTaskInfoList[index])._TagName + ")");
 						}
 
