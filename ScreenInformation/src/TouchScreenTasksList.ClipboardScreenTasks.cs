@@ -177,10 +177,8 @@ namespace ScreenInformation
                             string[] array = new string[6];
                             array[0] = ((CommonConstants.Prizm3TagStructure)_TempTagList[i])._TagAddress.ToString();
                             array[1] = "_";
-                            string[] array2 = array;
-                            int num = 2;
                             byte bitNumber = ((CommonConstants.Prizm3TagStructure)_TempTagList[i])._BitNumber;
-                            array2[num] = bitNumber.ToString();
+                            array[2] = bitNumber.ToString();
                             array[3] = " (";
                             array[4] = pstrTagnm;
                             array[5] = ")";
