@@ -34,16 +34,16 @@ namespace ScreenInformation
                 sStringTag = text.Length == 0 ? text : text.Substring(pos, text.LastIndexOf(")") - pos);
             }
 
-            string text1 = cmbTaskList_WaitOperandTag.Text;
+            string operandText = cmbTaskList_WaitOperandTag.Text;
             string sStringOperand;
             if (ClassList.CommonConstants.g_Support_IEC_Ladder)
             {
-                sStringOperand = text1;
+                sStringOperand = operandText;
             }
             else
             {
-                int pos = text1.IndexOf("(") + 1;
-                sStringOperand = text1.Length == 0 ? text1 : text1.Substring(pos, text1.LastIndexOf(")") - pos);
+                int pos = operandText.IndexOf("(") + 1;
+                sStringOperand = operandText.Length == 0 ? operandText : operandText.Substring(pos, operandText.LastIndexOf(")") - pos);
             }
             // Filled from the data type combo in the tag-operand branch, where the position of the
             // trimmed text in its item list is taken. It stays 0 when the text matches no item.
@@ -269,13 +269,13 @@ namespace ScreenInformation
             {
                 // Convert.ToUInt16 throws on text that is not a number or is above 65535, and that
                 // happens before either list is changed.
-                int TempIndex = TaskManager.AddTask(TaskCode.GotoTask, Convert.ToUInt16(cmbTasksList_ScreenNumber.Text), ActionOnExit, ActionOnVisible);
+                int iTaskID = TaskManager.AddTask(TaskCode.GotoTask, Convert.ToUInt16(cmbTasksList_ScreenNumber.Text), ActionOnExit, ActionOnVisible);
 
                 // Removing and then inserting at the same index keeps the ID list and the ListBox
                 // aligned and preserves the task's position in the order.
                 int Index = pTaskType.SelectedIndex;
                 pTaskTypeIDList.RemoveAt(Index);
-                pTaskTypeIDList.Insert(Index, TempIndex);
+                pTaskTypeIDList.Insert(Index, iTaskID);
                 string ListEntry = _stlResource.GetString("strGotoScreen") + Convert.ToUInt16(this.cmbTasksList_ScreenNumber.Text);
                 pTaskType.Items.RemoveAt(Index);
                 pTaskType.Items.Insert(Index, ListEntry);
@@ -318,16 +318,16 @@ namespace ScreenInformation
             }
             if (cmbTasksList_Tag.Text != "" && tbxTasksList_Number.Text != "")
             {
-                int TempIndex;
+                int iTaskID;
                 if (cmbTasksList_NumberType.Text == _stlResource.GetString("strUnsigned") || cmbTasksList_NumberType.Text == _stlResource.GetString("strHexadecimal") || cmbTasksList_NumberType.Text == _stlResource.GetString("strBinary") || cmbTasksList_NumberType.Text == _stlResource.GetString("strBCD"))
                 {
                     // The enable, done and error bit tags, with strEnableControl, are stored only
                     // when the task runs while the screen is showing and the selected task is one
                     // of the three constant tasks. Otherwise the shorter overload is used.
                     if (rbtnTasksList_WhileShowingTask.Checked == true && (cmbTasksList_SelectTask.Text == _stlResource.GetString("strWriteValueToTag") || cmbTasksList_SelectTask.Text == _stlResource.GetString("strAddAConstantValueToATag") || cmbTasksList_SelectTask.Text == _stlResource.GetString("strSubtractAConstantValueFromATag")))
-                        TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetUnsignedConstantValue(), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
+                        iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetUnsignedConstantValue(), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
                     else
-                        TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetUnsignedConstantValue());
+                        iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetUnsignedConstantValue());
 
 
                     // Only the three constant task codes produce a description. Any other code
@@ -352,9 +352,9 @@ namespace ScreenInformation
                     if ((this.cmbTasksList_NumberType.Text == _stlResource.GetString("strSigned")))
                     {
                         if (rbtnTasksList_WhileShowingTask.Checked == true && (cmbTasksList_SelectTask.Text == _stlResource.GetString("strWriteValueToTag") || cmbTasksList_SelectTask.Text == _stlResource.GetString("strAddAConstantValueToATag") || cmbTasksList_SelectTask.Text == _stlResource.GetString("strSubtractAConstantValueFromATag")))
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetSignedConstantValue(), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetSignedConstantValue(), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
                         else
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetSignedConstantValue());
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), GetSignedConstantValue());
 
 
                         switch (pTaskCode)
@@ -376,10 +376,10 @@ namespace ScreenInformation
                         // An unparseable entry throws here, before any list is changed.
                         float decValue = Convert.ToSingle(this.tbxTasksList_Number.Text);
                         if (rbtnTasksList_WhileShowingTask.Checked == true && (cmbTasksList_SelectTask.Text == _stlResource.GetString("strWriteValueToTag") || cmbTasksList_SelectTask.Text == _stlResource.GetString("strAddAConstantValueToATag") || cmbTasksList_SelectTask.Text == _stlResource.GetString("strSubtractAConstantValueFromATag")))
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), decValue, strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), decValue, strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
 
                         else
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), decValue);
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, sText), Convert.ToByte(this.cmbTasksList_NumberType.SelectedIndex), decValue);
 
 
 
@@ -400,7 +400,7 @@ namespace ScreenInformation
                 // The new task ID and its description are written to the same index, so the two
                 // lists stay in step.
                 pTaskTypeIDList.RemoveAt(index);
-                pTaskTypeIDList.Insert(index, TempIndex);
+                pTaskTypeIDList.Insert(index, iTaskID);
                 pTaskType.Items.RemoveAt(index);
                 pTaskType.Items.Insert(index, listEntry);
             }
@@ -449,7 +449,7 @@ namespace ScreenInformation
             // Both tags are required. A single warning covers either one being empty.
             if (cmbTasksList_TagA.Text != "" && cmbTasksList_TagB.Text != "")
             {
-                int TempIndex = 0;
+                int iTaskID = 0;
                 // For copy, tag A is looked up among read/write tags as the destination and tag B
                 // among readable tags as the source. The description therefore reads "B to A".
                 if (pTaskCode == TaskCode.CopyTagTask)
@@ -459,9 +459,9 @@ namespace ScreenInformation
                     if (IsCopyTagTypeSame(this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegBitTaskInfoList, this._stlRegBitTaskIDList, sTextB)))
                     {
                         if (rbtnTasksList_WhileShowingTask.Checked == true)
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegBitTaskInfoList, this._stlRegBitTaskIDList, sTextB), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegBitTaskInfoList, this._stlRegBitTaskIDList, sTextB), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
                         else
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegBitTaskInfoList, this._stlRegBitTaskIDList, sTextB));
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegBitTaskInfoList, this._stlRegBitTaskIDList, sTextB));
 
                         listEntry = _stlResource.GetString("strCopyTag") + GetTagAddress(this._stlRegBitTaskInfoList, sTextB) + _stlResource.GetString("strValueToTag") + GetTagAddress(this._stlRegRWBitTaskInfoList, sTextA);
                     }
@@ -477,9 +477,9 @@ namespace ScreenInformation
                     if (IsTagTypeSame(this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextB)))
                     {
                         if (rbtnTasksList_WhileShowingTask.Checked == true)
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextB), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextB), strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
                         else
-                            TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextB));
+                            iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextA), this.GetTagID(this._stlRegRWBitTaskInfoList, this._stlRegRWBitTaskIDList, sTextB));
 
                         listEntry = _stlResource.GetString("strSwapTag") + GetTagAddress(this._stlRegRWBitTaskInfoList, sTextA) + _stlResource.GetString("strAndTag") + GetTagAddress(this._stlRegRWBitTaskInfoList, sTextB);
                     }
@@ -491,14 +491,14 @@ namespace ScreenInformation
                 }
                 else
                 {
-                    byte index2 = 0; //initialisation
+                    byte dataTypeIndex = 0; //initialisation
                     // The data type is the position in CBDataType and is stored with the add,
                     // subtract or write task.
-                    index2 = (byte)this.CBDataType.SelectedIndex;
+                    dataTypeIndex = (byte)this.CBDataType.SelectedIndex;
 
                     // Position 5 is the type the message calls float. Both tags must then be 4
                     // bytes wide; otherwise the method returns and leaves both lists unchanged.
-                    if (index2 == 5)
+                    if (dataTypeIndex == 5)
                     {
                         if (!ClassList.CommonConstants.IsBothTagOf4Bytes(this.RegisterTagInformationList, sTextA, sTextB))
                         {
@@ -508,9 +508,9 @@ namespace ScreenInformation
                     }
 
                     if (rbtnTasksList_WhileShowingTask.Checked == true)
-                        TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextA), this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextB), index2, strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
+                        iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextA), this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextB), dataTypeIndex, strEnableControl, GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_EnableTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_DoneTag.Text), GetTagID(InternalBitTagInformationList, InternalBitTagIDList, this.cmbxTaskList_ErrorTag.Text));
                     else
-                        TempIndex = TaskManager.AddTask(pTaskCode, this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextA), this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextB), index2);
+                        iTaskID = TaskManager.AddTask(pTaskCode, this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextA), this.GetTagID(this.RegisterTagInformationList, this.RegisterTagIDList, sTextB), dataTypeIndex);
 
 
                     // Only add and subtract set a description here. Other codes reaching this
@@ -530,7 +530,7 @@ namespace ScreenInformation
                 if (ErrorFlag != true)
                 {
                     pTaskTypeIDList.RemoveAt(index);
-                    pTaskTypeIDList.Insert(index, TempIndex);
+                    pTaskTypeIDList.Insert(index, iTaskID);
                     pTaskType.Items.RemoveAt(index);
                     pTaskType.Items.Insert(index, listEntry);
                 }

@@ -207,12 +207,12 @@ namespace ScreenInformation
         private string getTagNameFromAnimation(string pstrTagName)
         {
             string text = pstrTagName;
-            int num = pstrTagName.IndexOf('(');
-            int num2 = pstrTagName.LastIndexOf(')');
-            if (num != -1 && num2 != -1 && num2 > num)
+            int openIndex = pstrTagName.IndexOf('(');
+            int closeIndex = pstrTagName.LastIndexOf(')');
+            if (openIndex != -1 && closeIndex != -1 && closeIndex > openIndex)
             {
-                int length = num2 - (num + 1);
-                pstrTagName = pstrTagName.Substring(++num, length);
+                int length = closeIndex - (openIndex + 1);
+                pstrTagName = pstrTagName.Substring(++openIndex, length);
                 text = pstrTagName.Trim();
             }
             else

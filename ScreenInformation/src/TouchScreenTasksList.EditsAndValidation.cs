@@ -31,18 +31,18 @@ namespace ScreenInformation
             // task ID as they were.
             if (tbxTaskList_Delay.Text != "")
             {
-                Int32 iTemp = 0;
+                Int32 iTaskID = 0;
                 // The selected index of the unit combo is passed as the unit byte, so the item
                 // order in cmbTaskList_DelayUnit is part of the stored value. The delay text must
                 // parse as a 16-bit signed number, or Convert throws.
-                iTemp = TaskManager.AddTask(pTaskCode, System.Convert.ToByte(cmbTaskList_DelayUnit.SelectedIndex), System.Convert.ToInt16(tbxTaskList_Delay.Text));
+                iTaskID = TaskManager.AddTask(pTaskCode, System.Convert.ToByte(cmbTaskList_DelayUnit.SelectedIndex), System.Convert.ToInt16(tbxTaskList_Delay.Text));
                 strTask = _tstlResource.GetString("strDelayOf") + tbxTaskList_Delay.Text + _tstlResource.GetString("strDelayTime");
 
                 // Removing and then inserting at the same index keeps the task in its position in
                 // the list. The ID list and the list box are changed in the same order so they
                 // stay aligned.
                 pTaskTypeIDList.RemoveAt(iTaskListCurrIndex);
-                pTaskTypeIDList.Insert(iTaskListCurrIndex, iTemp);
+                pTaskTypeIDList.Insert(iTaskListCurrIndex, iTaskID);
                 pTaskType.Items.RemoveAt(iTaskListCurrIndex);
                 pTaskType.Items.Insert(iTaskListCurrIndex, strTask);
             }
@@ -61,7 +61,7 @@ namespace ScreenInformation
         {
             string strTask = string.Empty;
             int iTaskListCurrIndex = pTaskType.SelectedIndex;
-            Int32 iTemp = 0;
+            Int32 iTaskID = 0;
             byte iTempVal2 = 0;
 
             // When IsBitTag is true, the wait compares a coil with a fixed state, so no operand
@@ -73,11 +73,11 @@ namespace ScreenInformation
                 {
                     // The selected index of the operation combo is stored as the operation code,
                     // so the combo item order must match the codes the task expects.
-                    iTemp = TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, cmbTaskList_WaitTag.Text), System.Convert.ToByte(cmbTaskList_WaitOperation.SelectedIndex), System.Convert.ToByte(OperandType.TAG_Constant));
+                    iTaskID = TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, cmbTaskList_WaitTag.Text), System.Convert.ToByte(cmbTaskList_WaitOperation.SelectedIndex), System.Convert.ToByte(OperandType.TAG_Constant));
                     strTask = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strCoil") + GetTagAddress(_tstlRegBitTaskInfoList, cmbTaskList_WaitTag.Text) + _tstlResource.GetString("strIs") + cmbTaskList_WaitOperation.Text;
 
                     pTaskTypeIDList.RemoveAt(iTaskListCurrIndex);
-                    pTaskTypeIDList.Insert(iTaskListCurrIndex, iTemp);
+                    pTaskTypeIDList.Insert(iTaskListCurrIndex, iTaskID);
                     pTaskType.Items.RemoveAt(iTaskListCurrIndex);
                     pTaskType.Items.Insert(iTaskListCurrIndex, strTask);
                 }
@@ -96,11 +96,11 @@ namespace ScreenInformation
                         // The constant must fit in an unsigned 16-bit value, so "65535" is
                         // accepted and "65536" or "-1" makes Convert throw. iTempVal2 is always 0
                         // here.
-                        iTemp = TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, cmbTaskList_WaitTag.Text), System.Convert.ToByte(cmbTaskList_WaitOperation.SelectedIndex), System.Convert.ToByte(OperandType.Constant), System.Convert.ToUInt16(tbxTaskList_WaitOperandNumber.Text), iTempVal2);
+                        iTaskID = TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, cmbTaskList_WaitTag.Text), System.Convert.ToByte(cmbTaskList_WaitOperation.SelectedIndex), System.Convert.ToByte(OperandType.Constant), System.Convert.ToUInt16(tbxTaskList_WaitOperandNumber.Text), iTempVal2);
                         strTask = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegBitTaskInfoList, cmbTaskList_WaitTag.Text) + _tstlResource.GetString("strSpace") + cmbTaskList_WaitOperation.Text + _tstlResource.GetString("strSpace") + tbxTaskList_WaitOperandNumber.Text;
 
                         pTaskTypeIDList.RemoveAt(iTaskListCurrIndex);
-                        pTaskTypeIDList.Insert(iTaskListCurrIndex, iTemp);
+                        pTaskTypeIDList.Insert(iTaskListCurrIndex, iTaskID);
                         pTaskType.Items.RemoveAt(iTaskListCurrIndex);
                         pTaskType.Items.Insert(iTaskListCurrIndex, strTask);
                     }
@@ -115,11 +115,11 @@ namespace ScreenInformation
                     {
                         // The second tag ID is looked up in the register tag lists, while the
                         // waited tag is still looked up in the bit-task lists.
-                        iTemp = TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, cmbTaskList_WaitTag.Text), System.Convert.ToByte(cmbTaskList_WaitOperation.SelectedIndex), System.Convert.ToByte(OperandType.TAG), GetTagID(_tstlRegTagInformationList, _tstlRegTagIDList, cmbTaskList_WaitOperandTag.Text), iTempVal2);
+                        iTaskID = TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, cmbTaskList_WaitTag.Text), System.Convert.ToByte(cmbTaskList_WaitOperation.SelectedIndex), System.Convert.ToByte(OperandType.TAG), GetTagID(_tstlRegTagInformationList, _tstlRegTagIDList, cmbTaskList_WaitOperandTag.Text), iTempVal2);
                         strTask = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegBitTaskInfoList, cmbTaskList_WaitTag.Text) + _tstlResource.GetString("strSpace") + cmbTaskList_WaitOperation.Text + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegTagInformationList, cmbTaskList_WaitOperandTag.Text);
 
                         pTaskTypeIDList.RemoveAt(iTaskListCurrIndex);
-                        pTaskTypeIDList.Insert(iTaskListCurrIndex, iTemp);
+                        pTaskTypeIDList.Insert(iTaskListCurrIndex, iTaskID);
                         pTaskType.Items.RemoveAt(iTaskListCurrIndex);
                         pTaskType.Items.Insert(iTaskListCurrIndex, strTask);
                     }
@@ -149,10 +149,10 @@ namespace ScreenInformation
             {
                 // The screen number text must fit in an unsigned 16-bit value. The two remaining
                 // parameters are always 0 for this task.
-                int iTemp = TaskManager.AddTask(TaskCode.TOUCH_TASK_GOTO_POPUP_SCREEN, System.Convert.ToUInt16(cmbTasksList_PopUpScreenNumber.Text), tempParameter, tempParameter2);
+                int iTaskID = TaskManager.AddTask(TaskCode.TOUCH_TASK_GOTO_POPUP_SCREEN, System.Convert.ToUInt16(cmbTasksList_PopUpScreenNumber.Text), tempParameter, tempParameter2);
                 int iTaskListCurrIndex = pTaskType.SelectedIndex;
                 pTaskTypeIDList.RemoveAt(iTaskListCurrIndex);
-                pTaskTypeIDList.Insert(iTaskListCurrIndex, iTemp);
+                pTaskTypeIDList.Insert(iTaskListCurrIndex, iTaskID);
                 String strTask = _tstlResource.GetString("strGotoPopUpScreen") + Convert.ToInt32(cmbTasksList_PopUpScreenNumber.Text);
                 pTaskType.Items.RemoveAt(iTaskListCurrIndex);
                 pTaskType.Items.Insert(iTaskListCurrIndex, strTask);
@@ -192,11 +192,11 @@ namespace ScreenInformation
             // built back from that same number, so the row matches what was saved.
             uRTCNumber = GetRTCNumber();
 
-            int iTemp = TaskManager.AddTask(pTaskCode, uRTCNumber, sParam3, sParam4);
+            int iTaskID = TaskManager.AddTask(pTaskCode, uRTCNumber, sParam3, sParam4);
             int iTaskListCurrIndex = pTaskType.SelectedIndex;
 
             pTaskTypeIDList.RemoveAt(iTaskListCurrIndex);
-            pTaskTypeIDList.Insert(iTaskListCurrIndex, iTemp);
+            pTaskTypeIDList.Insert(iTaskListCurrIndex, iTaskID);
             string strRTCType = GetRTCTaskInformation(uRTCNumber); //get the rtc tag information
             pTaskType.Items.RemoveAt(iTaskListCurrIndex);
             pTaskType.Items.Insert(iTaskListCurrIndex, strRTCType);
@@ -253,7 +253,7 @@ namespace ScreenInformation
             // group.
             if (IsValidTouchScreenKeyTask(iKeyCode, iDataLoggingParam))
             {
-                int iTemp;
+                int iTaskID;
                 // The logging and print key codes use the AddTask overload that takes the group,
                 // the port and the key code. All other key codes use the two-value overload
                 // without a port.
@@ -264,15 +264,15 @@ namespace ScreenInformation
                     || iKeyCode == Convert.ToByte(KeyTaskCode.NUMERIC_TASK_START_ON_PRINT)
                     || iKeyCode == Convert.ToByte(KeyTaskCode.NUMERIC_TASK_STOP_ON_PRINT))
                 {
-                    iTemp = TaskManager.AddTask(TaskCode.TOUCH_TASK_KEY_SPECIFIC, Convert.ToInt16(iDataLoggingParam), Convert.ToInt16(iPort), Convert.ToByte(iKeyCode));
+                    iTaskID = TaskManager.AddTask(TaskCode.TOUCH_TASK_KEY_SPECIFIC, Convert.ToInt16(iDataLoggingParam), Convert.ToInt16(iPort), Convert.ToByte(iKeyCode));
                 }
                 else
                 {
-                    iTemp = TaskManager.AddTask(TaskCode.TOUCH_TASK_KEY_SPECIFIC, (int)iDataLoggingParam, (short)iKeyCode);
+                    iTaskID = TaskManager.AddTask(TaskCode.TOUCH_TASK_KEY_SPECIFIC, (int)iDataLoggingParam, (short)iKeyCode);
                 }
                 int iTaskListCurrIndex = pTaskType.SelectedIndex;
                 pTaskTypeIDList.RemoveAt(iTaskListCurrIndex);
-                pTaskTypeIDList.Insert(iTaskListCurrIndex, iTemp);
+                pTaskTypeIDList.Insert(iTaskListCurrIndex, iTaskID);
                 // The row text is built from the same key code, group and port that were stored,
                 // so the list shows what was saved.
                 strTask = GetKeysSpecificTaskName(iKeyCode, iDataLoggingParam, false, iPort); //method returns corresponding string for key code.
@@ -292,7 +292,7 @@ namespace ScreenInformation
         {
             string taskName = string.Empty;
             string FileName = "";
-            int temp = 0;
+            int iTaskID = 0;
             // The row is taken before any parsing, and it is replaced only at the end, after the
             // task has been created.
             int TaskListCurrIndex = pTaskType.SelectedIndex;
@@ -367,11 +367,11 @@ namespace ScreenInformation
             if (rbtnTasksList_StartRegisterFileName.Checked == true)
             {
 
-                temp = TaskManager.AddTask(pTaskCode, FileName, GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, StartDatetime), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, dataLogGrp), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, regFileName), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, statusReg));
+                iTaskID = TaskManager.AddTask(pTaskCode, FileName, GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, StartDatetime), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, dataLogGrp), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, regFileName), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, statusReg));
             }
             else
             {
-                temp = TaskManager.AddTask(pTaskCode, FileName, GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, StartDatetime), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, dataLogGrp), tbxfilename, GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, statusReg));
+                iTaskID = TaskManager.AddTask(pTaskCode, FileName, GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, StartDatetime), GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, dataLogGrp), tbxfilename, GetTagID(InternalTwoByteTagInformationList, InternalTwoByteTagIDList, statusReg));
             }
             // The row label depends only on whether the product supports SD card log upload. The
             // task code passed in stays the same either way.
@@ -385,7 +385,7 @@ namespace ScreenInformation
             }
 
             pTaskTypeIDList.RemoveAt(TaskListCurrIndex);
-            pTaskTypeIDList.Insert(TaskListCurrIndex, temp);
+            pTaskTypeIDList.Insert(TaskListCurrIndex, iTaskID);
             pTaskType.Items.RemoveAt(TaskListCurrIndex);
             pTaskType.Items.Insert(TaskListCurrIndex, taskName);
         }

@@ -221,7 +221,7 @@ namespace ScreenInformation
 		/// </summary>
 		private void tbxTaskList_Delay_Validated(object sender, EventArgs e)	//Task List Delay
 		{
-			string str23456 = tbxTaskList_Delay.Text;
+			string delayText = tbxTaskList_Delay.Text;
 			string strtemp = "";
 			if (tbxTaskList_Delay.Text != "")
 			{
@@ -231,23 +231,23 @@ namespace ScreenInformation
 				long ls64Delay = 0;
 				if (Int64.TryParse(tbxTaskList_Delay.Text, out ls64Delay) && ls64Delay > 3600)
 				{
-					int ls32Length = str23456.Length;
+					int ls32Length = delayText.Length;
 
-					char[] chName = str23456.ToCharArray();
+					char[] chName = delayText.ToCharArray();
 
 					// The loop stops one short of the length. The last assignment leaves every
 					// character except the final one.
-					for (int i = 0; i < str23456.Length-1; i++)
+					for (int i = 0; i < delayText.Length-1; i++)
 					{
 						strtemp = strtemp + chName[i].ToString();
 						tbxTaskList_Delay.Text = strtemp;
 					}
 				}
 				else
-					tbxTaskList_Delay.Text = str23456;
+					tbxTaskList_Delay.Text = delayText;
 			}
 			else
-				tbxTaskList_Delay.Text = str23456;
+				tbxTaskList_Delay.Text = delayText;
 		}
 
 		private void rbtnTasksList_StopLoggerofGroup_CheckedChanged(object sender, EventArgs e)

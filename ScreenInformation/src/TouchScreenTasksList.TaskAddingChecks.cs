@@ -31,8 +31,8 @@ namespace ScreenInformation
                         pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, this.GetTagID(_tstlRegRWBitTaskInfoList, _tstlRegRWBitTaskIDList, GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text)), this.GetTagID(this._tstlRegBitTaskInfoList, this._tstlRegBitTaskIDList, this.GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text))));
                         // The display text reads from B into A, so B is the source and A the
                         // destination of the copy.
-                        string temp = _tstlResource.GetString("strCopyTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
-                        pTaskType.Items.Add(temp);
+                        string strTask = _tstlResource.GetString("strCopyTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
+                        pTaskType.Items.Add(strTask);
                     }
                     else
                     {
@@ -44,8 +44,8 @@ namespace ScreenInformation
                     if ((IsTagTypeSame(GetTagID(this._tstlRegRWBitTaskInfoList, this._tstlRegRWBitTaskIDList, this.GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text)), GetTagID(this._tstlRegRWBitTaskInfoList, this._tstlRegRWBitTaskIDList, this.GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text)))))
                     {
                         pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, this.GetTagID(this._tstlRegRWBitTaskInfoList,this._tstlRegRWBitTaskIDList,this.GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text)), this.GetTagID(this._tstlRegRWBitTaskInfoList, this._tstlRegRWBitTaskIDList,this.GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text))));
-                        string temp = _tstlResource.GetString("strSwapTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)) + _tstlResource.GetString("strAndTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text));
-                        pTaskType.Items.Add(temp);
+                        string strTask = _tstlResource.GetString("strSwapTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)) + _tstlResource.GetString("strAndTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text));
+                        pTaskType.Items.Add(strTask);
                     }
                     else
                     {
@@ -93,20 +93,20 @@ namespace ScreenInformation
                     // Add and subtract resolve both tags against the general register list, unlike
                     // copy and swap, which use the read/write and bit lists.
                     pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text)), this.GetTagID(RegisterTagInformationList, RegisterTagIDList, GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text)), l_SelectedIndex));
-					string temp = "";
+					string strTask = "";
 					switch (pTaskCode)
 					{
 						case TaskCode.AddToTag :
-							temp = _tstlResource.GetString("strAddTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text));
+							strTask = _tstlResource.GetString("strAddTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text));
 							break;
 
 						case TaskCode.SubtractFromTag :
-							temp = _tstlResource.GetString("strSubtractTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text));
+							strTask = _tstlResource.GetString("strSubtractTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_TagA.Text));
 							break;
 					}
 					// Any other task code reaching here leaves the text empty, but the task id is
 					// still added. The list box and the id list must stay index-aligned.
-					pTaskType.Items.Add(temp);
+					pTaskType.Items.Add(strTask);
 				}
 			}
 			else
@@ -125,13 +125,13 @@ namespace ScreenInformation
                     // changes the field for every later caller, not just this task.
                     RegisterTagInformationList  = CommonConstants.IECTasksTagValidation(CommonConstants.strIECTaskName, RegisterTagInformationList);
                 }
-                string temp = "";
+                string strTask = "";
 				
 				//if taskcode is switch screen, add 'Tag' to taskname else add the bit operation to taskname 
 				if(pTaskCode == TaskCode.SwitchScreen)
 				{
 					pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, this.GetTagID(RegisterTagInformationList, RegisterTagIDList, GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text))));
-					temp = _tstlResource.GetString("strSwitchScreenfromTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strTag");
+					strTask = _tstlResource.GetString("strSwitchScreenfromTag") + GetTagAddress(RegisterTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strTag");
 				}
 				else
 				{
@@ -139,21 +139,21 @@ namespace ScreenInformation
 					switch (pTaskCode)
 					{
 						case TaskCode.BitOn :
-							temp = _tstlResource.GetString("strTurnBit") + this.GetTagAddress(this.BitTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitON");
+							strTask = _tstlResource.GetString("strTurnBit") + this.GetTagAddress(this.BitTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitON");
 							break;
 
 						case TaskCode.BitOff :
-							temp = _tstlResource.GetString("strTurnBit") + this.GetTagAddress(this.BitTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitOFF");
+							strTask = _tstlResource.GetString("strTurnBit") + this.GetTagAddress(this.BitTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitOFF");
 							break;
 
 						case TaskCode.Toggle :
-							temp = _tstlResource.GetString("strToggleBit") + this.GetTagAddress(this.BitTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text));
+							strTask = _tstlResource.GetString("strToggleBit") + this.GetTagAddress(this.BitTagInformationList,GetSeparateTagNameFromTagList(this.cmbTasksList_BitOperTag.Text));
 							break;
 					}
 				}
 				// The display line is added only after the id, so both lists grow together. An
 				// unmatched bit task code would add an empty line.
-				pTaskType.Items.Add(temp);
+				pTaskType.Items.Add(strTask);
 			}
 			else
 				MessageBox.Show(_tstlResource.GetString("strBitTagTaskWarning"),_tstlResource.GetString("strWarning"),MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -218,15 +218,15 @@ namespace ScreenInformation
         #region AddDelayTask
         private void AddDelayTask(System.Windows.Forms.ListBox pTaskType, List<int> pTaskTypeIDList, TaskCode pTaskCode)
 		{
-			string temp = "";
+			string strTask = "";
 			short l_Delay = 0;
 			if(this.tbxTaskList_Delay.Text != "" && Int16.TryParse(this.tbxTaskList_Delay.Text, out l_Delay))
 			{
-				temp = _tstlResource.GetString("strDelayOf") + this.tbxTaskList_Delay.Text + _tstlResource.GetString("strDelayTime");
+				strTask = _tstlResource.GetString("strDelayOf") + this.tbxTaskList_Delay.Text + _tstlResource.GetString("strDelayTime");
 				// The delay text must be non-empty and parse as an Int16. Otherwise the warning
 				// is shown and nothing is added.
 				pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, Convert.ToByte(this.cmbTaskList_DelayUnit.SelectedIndex), l_Delay ));
-				pTaskType.Items.Add(temp);
+				pTaskType.Items.Add(strTask);
 			}
 			else
 				MessageBox.Show(_tstlResource.GetString("strDelayTaskWarning"),_tstlResource.GetString("strWarning"),MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -236,7 +236,7 @@ namespace ScreenInformation
 		#region AddWaitTask
 		private void AddWaitTask(System.Windows.Forms.ListBox pTaskType, List<Int32> pTaskTypeIDList, TaskCode pTaskCode)
 		{
-			string temp = "";
+			string strTask = "";
 			// The number type is always 0 for wait tasks.
 			byte l_NumType = 0;
 			ushort l_WaitNumber = 0;
@@ -248,9 +248,9 @@ namespace ScreenInformation
 				#region ...  Wait logical or alarm tag verification and action
 				if (this.cmbTaskList_WaitTag.Text != "")
 				{
-                    temp = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strCoil") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTaskList_WaitTag.Text)) + _tstlResource.GetString("strIs") + GetSeparateTagNameFromTagList(cmbTaskList_WaitOperation.Text);
+                    strTask = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strCoil") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTaskList_WaitTag.Text)) + _tstlResource.GetString("strIs") + GetSeparateTagNameFromTagList(cmbTaskList_WaitOperation.Text);
 					pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, GetTagID(this._tstlRegBitTaskInfoList, this._tstlRegBitTaskIDList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)), Convert.ToByte(this.cmbTaskList_WaitOperation.SelectedIndex), Convert.ToByte(OperandType.Coil)));
-					pTaskType.Items.Add(temp);
+					pTaskType.Items.Add(strTask);
 				}
 				else
 					MessageBox.Show(_tstlResource.GetString("strWaitTaskTagWarning"),_tstlResource.GetString("strWarning"),MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -265,12 +265,12 @@ namespace ScreenInformation
 					    // and the number box.
 					    if((this.cmbTaskList_WaitTag.Text != "") && (this.tbxTaskList_WaitOperandNumber.Text != "") && UInt16.TryParse(this.tbxTaskList_WaitOperandNumber.Text, out l_WaitNumber))
 					    {
-                            temp = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)) + _tstlResource.GetString("strSpace") + this.cmbTaskList_WaitOperation.Text + _tstlResource.GetString("strSpace") + this.tbxTaskList_WaitOperandNumber.Text;
+                            strTask = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)) + _tstlResource.GetString("strSpace") + this.cmbTaskList_WaitOperation.Text + _tstlResource.GetString("strSpace") + this.tbxTaskList_WaitOperandNumber.Text;
 
 						    // The number must parse as a UInt16, so values from 0 to 65535.
 						    // Anything else shows the number warning and adds nothing.
 						    pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, GetTagID(this._tstlRegBitTaskInfoList, this._tstlRegBitTaskIDList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)), Convert.ToByte(this.cmbTaskList_WaitOperation.SelectedIndex), Convert.ToByte(OperandType.Number), l_WaitNumber, l_NumType));
-						    pTaskType.Items.Add(temp);
+						    pTaskType.Items.Add(strTask);
 					    }
 					    else
 					    {
@@ -284,10 +284,10 @@ namespace ScreenInformation
 				    {
 					    if((this.cmbTaskList_WaitTag.Text != "") && (this.cmbTaskList_WaitOperandTag.Text != ""))
 					    {
-                            temp = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)) + _tstlResource.GetString("strSpace") + this.cmbTaskList_WaitOperation.Text + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegTagInformationList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitOperandTag.Text));
+                            strTask = _tstlResource.GetString("strWaitTill") + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)) + _tstlResource.GetString("strSpace") + this.cmbTaskList_WaitOperation.Text + _tstlResource.GetString("strTag") + GetTagAddress(_tstlRegTagInformationList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitOperandTag.Text));
 
 						    pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, GetTagID(this._tstlRegBitTaskInfoList, this._tstlRegBitTaskIDList, GetSeparateTagNameFromTagList(this.cmbTaskList_WaitTag.Text)), Convert.ToByte(this.cmbTaskList_WaitOperation.SelectedIndex), Convert.ToByte(OperandType.Tag), GetTagID(this._tstlRegTagInformationList, this._tstlRegTagIDList,GetSeparateTagNameFromTagList(this.cmbTaskList_WaitOperandTag.Text)), l_NumType));
-						    pTaskType.Items.Add(temp);
+						    pTaskType.Items.Add(strTask);
 					    }
 					    else
 					    {
@@ -331,14 +331,14 @@ namespace ScreenInformation
 		{
 			ushort l_ItemIndex = 0;
 			ushort l_ItemNumber = 0;
-			string temp = "";
+			string strTask = "";
 			if(this.cmbTasksList_PopUpScreenNumber.Text != "" && this.cmbTasksList_PopUpScreenName.Text != "")
 			{	
 				// The item index and item number are always 0 for a pop-up screen task. The screen
 				// number must parse as a UInt16.
 				pTaskTypeIDList.Add(TaskManager.AddTask(TaskCode.GotoPopUpScreen,Convert.ToUInt16(this.cmbTasksList_PopUpScreenNumber.Text),l_ItemIndex ,l_ItemNumber));
-				temp = _tstlResource.GetString("strGotoPopUpScreen") + Convert.ToUInt16(this.cmbTasksList_PopUpScreenNumber.Text);
-				pTaskType.Items.Add(temp);
+				strTask = _tstlResource.GetString("strGotoPopUpScreen") + Convert.ToUInt16(this.cmbTasksList_PopUpScreenNumber.Text);
+				pTaskType.Items.Add(strTask);
 			}
 			else
 			{
@@ -363,13 +363,13 @@ namespace ScreenInformation
         {
             ushort l_ItemIndex = 0;
             ushort l_ItemNumber = 0;
-            string temp = "";
+            string strTask = "";
             // The RTC number is stored as the task's first argument, with the item index and item
             // number both left at 0.
             ushort l_RTCNumber = GetRTCNumber();
             pTaskTypeIDList.Add(TaskManager.AddTask(pTaskCode, l_RTCNumber, l_ItemIndex, l_ItemNumber));
-            temp = GetRTCTaskInformation(l_RTCNumber);
-            pTaskType.Items.Add(temp);
+            strTask = GetRTCTaskInformation(l_RTCNumber);
+            pTaskType.Items.Add(strTask);
         }
         #endregion
 
