@@ -21,9 +21,9 @@ namespace ScreenInformation
       {
         // Each ID gives both the task code and the index of its record in
         // TaskManager.TaskManagerTasks; every case below reads that record through taskIdIndex.
-        int int32 = Convert.ToInt32(pTaskTypeIDList[index]);
-        TaskCode taskCode = TaskManager.GetTaskCode(int32);
-        int taskIdIndex = TaskManager.GetTaskIDIndex(int32);
+        int taskId = Convert.ToInt32(pTaskTypeIDList[index]);
+        TaskCode taskCode = TaskManager.GetTaskCode(taskId);
+        int taskIdIndex = TaskManager.GetTaskIDIndex(taskId);
         // A task code with no case below still adds an empty line, so the list count always equals
         // the ID count.
         string str = string.Empty;
@@ -240,13 +240,13 @@ namespace ScreenInformation
     /// </summary>
     private int GetSignedConstantValue()
     {
-      int num = 0;
-      string str = this.cmbTasksList_NumberType.Text;
-      if (str == this._lkResource.GetString("strSigned"))
-        num = Convert.ToInt16(this.tbxTasksList_Number.Text);
-      else if (str == this._lkResource.GetString("strBCD"))
-        num = Convert.ToInt16(this.tbxTasksList_Number.Text);
-      return num;
+      int constantValue = 0;
+      string numberType = this.cmbTasksList_NumberType.Text;
+      if (numberType == this._lkResource.GetString("strSigned"))
+        constantValue = Convert.ToInt16(this.tbxTasksList_Number.Text);
+      else if (numberType == this._lkResource.GetString("strBCD"))
+        constantValue = Convert.ToInt16(this.tbxTasksList_Number.Text);
+      return constantValue;
     }
 
     /// <summary>
@@ -256,15 +256,15 @@ namespace ScreenInformation
     /// </summary>
     private ushort GetUnsignedConstantValue()
     {
-      ushort num = 0;
-      string str = this.cmbTasksList_NumberType.Text;
-      if (str == this._lkResource.GetString("strUnsigned"))
-        num = Convert.ToUInt16(this.tbxTasksList_Number.Text);
-      else if (str == this._lkResource.GetString("strHexadecimal"))
-        num = Convert.ToUInt16(this.tbxTasksList_Number.Text, 16);
-      else if (str == this._lkResource.GetString("strBinary"))
-        num = Convert.ToUInt16(this.tbxTasksList_Number.Text, 2);
-      return num;
+      ushort constantValue = 0;
+      string numberType = this.cmbTasksList_NumberType.Text;
+      if (numberType == this._lkResource.GetString("strUnsigned"))
+        constantValue = Convert.ToUInt16(this.tbxTasksList_Number.Text);
+      else if (numberType == this._lkResource.GetString("strHexadecimal"))
+        constantValue = Convert.ToUInt16(this.tbxTasksList_Number.Text, 16);
+      else if (numberType == this._lkResource.GetString("strBinary"))
+        constantValue = Convert.ToUInt16(this.tbxTasksList_Number.Text, 2);
+      return constantValue;
     }
 
     /// <summary>
