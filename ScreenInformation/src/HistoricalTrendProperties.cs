@@ -1431,8 +1431,7 @@ namespace ScreenInformation
                 }
                 else
                 {
-                    double ftemp = value;
-                    string temp = Convert.ToString(ftemp);
+                    string temp = Convert.ToString(value);
                     // Truncates to one decimal place: 12.37 becomes "12.3" and then 12.3. The
                     // warning about digits after the point fires for any value with more than one
                     // decimal.
@@ -1445,8 +1444,7 @@ namespace ScreenInformation
                             MessageBox.Show("Only 1 digit is allowed after decimal point.");
                         }
                     }
-                    double ldblTemp = Convert.ToDouble(TempString);
-                    value = Convert.ToDouble(ldblTemp);
+                    value = Convert.ToDouble(TempString);
 
                     // Checked again after truncation, since the stored value is the truncated one.
                     if (value > _hisTrenddeMaxValue || value == _hisTrenddeMaxValue)
@@ -1700,8 +1698,7 @@ namespace ScreenInformation
                 }
                 else
                 {
-                    double ftemp = value;
-                    string temp = Convert.ToString(ftemp);
+                    string temp = Convert.ToString(value);
                     // Truncated to one decimal place like the minimum: 55.99 is stored as 55.9.
                     string TempString = String.Format("{0:0.0}", Math.Truncate(value * 10) / 10);
                     if (temp.Contains("."))
@@ -1712,8 +1709,7 @@ namespace ScreenInformation
                             MessageBox.Show("Only 1 digit is allowed after decimal point.");
                         }
                     }
-                    double ldblTemp = Convert.ToDouble(TempString);
-                    value = Convert.ToDouble(ldblTemp);
+                    value = Convert.ToDouble(TempString);
                     // Values above 9999999999 fall back to 100.
                     if (value <= 9999999999)
                     {

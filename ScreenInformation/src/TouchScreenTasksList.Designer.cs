@@ -233,8 +233,7 @@ namespace ScreenInformation
 
 
             val = Convert.ToSingle(f);
-            string s = string.Format(val.ToString("#0.####", CultureInfo.CreateSpecificCulture("en-us")));
-            return s;
+            return string.Format(val.ToString("#0.####", CultureInfo.CreateSpecificCulture("en-us")));
         }
 
         private string GetFloatDoubleToStringValue(double f)
@@ -243,8 +242,7 @@ namespace ScreenInformation
 
 
             val = Convert.ToSingle(f);
-            string s = string.Format(val.ToString("#0.####", CultureInfo.CreateSpecificCulture("en-us")));
-            return s;
+            return string.Format(val.ToString("#0.####", CultureInfo.CreateSpecificCulture("en-us")));
         }
 
         private void SetSignedConstantValue(int pConstValue)
