@@ -1146,7 +1146,7 @@ namespace ScreenInformation
                             // Integer types are read as decimal in the current culture. A fraction
                             // such as "1.5" throws FormatException and falls into the InvalidVal
                             // message below.
-                            nOperandValue = (long)Convert.ToInt64(OpValue);
+                            nOperandValue = Convert.ToInt64(OpValue);
                             break;
                         case (int)DataTypes.HEX:
                             nOperandValue = SetHexValue(OpValue, DataSize, ref ValidityOfNumber);
@@ -1156,7 +1156,7 @@ namespace ScreenInformation
                         case (int)DataTypes.REAL:
                             // REAL uses the current culture, so the decimal separator depends on
                             // the user's regional settings.
-                            nOperandValue = (double)Convert.ToDouble(OpValue);                  //check for value beyond scope
+                            nOperandValue = Convert.ToDouble(OpValue);                  //check for value beyond scope
                             break;
                         default:
                             break;
