@@ -976,9 +976,9 @@ namespace ScreenInformation
             // returned as 12 pt and stays at 12 from then on.
             get
             {
-                double aintmtemp = Math.Round(Convert.ToDouble(_hisTrendLabelFont.Size));
-                float adbl = Convert.ToSingle(aintmtemp);
-                _hisTrendLabelFont = new System.Drawing.Font(_hisTrendLabelFont.FontFamily, adbl, _hisTrendLabelFont.Style, System.Drawing.GraphicsUnit.Point, _hisTrendLabelFont.GdiCharSet, _hisTrendLabelFont.GdiVerticalFont);
+                double roundedSize = Math.Round(Convert.ToDouble(_hisTrendLabelFont.Size));
+                float fontSize = Convert.ToSingle(roundedSize);
+                _hisTrendLabelFont = new System.Drawing.Font(_hisTrendLabelFont.FontFamily, fontSize, _hisTrendLabelFont.Style, System.Drawing.GraphicsUnit.Point, _hisTrendLabelFont.GdiCharSet, _hisTrendLabelFont.GdiVerticalFont);
                 return _hisTrendLabelFont;
             }
             set

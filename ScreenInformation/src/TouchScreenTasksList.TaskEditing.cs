@@ -342,9 +342,9 @@ namespace ScreenInformation
                 int lSelectedIndex = pTaskType.SelectedIndex;
                 pTaskTypeIDList.RemoveAt(lSelectedIndex);
                 pTaskTypeIDList.Insert(lSelectedIndex, hTaskID);
-                string myStr = _tstlResource.GetString("strGotoScreen") + Convert.ToUInt16(cmbTasksList_ScreenNumber.Text);
+                string strTask = _tstlResource.GetString("strGotoScreen") + Convert.ToUInt16(cmbTasksList_ScreenNumber.Text);
                 pTaskType.Items.RemoveAt(lSelectedIndex);
-                pTaskType.Items.Insert(lSelectedIndex, myStr);
+                pTaskType.Items.Insert(lSelectedIndex, strTask);
             }
             else
             {
@@ -369,7 +369,7 @@ namespace ScreenInformation
         {
             // Read before any edit, because the items are removed and reinserted at this index.
             int lSelectedIndex = pTaskType.SelectedIndex;
-            string lmyStr = string.Empty;
+            string strTask = string.Empty;
             if (cmbTasksList_Tag.Text != "" && tbxTasksList_Number.Text != "")
             {
                 int htaskID;
@@ -388,13 +388,13 @@ namespace ScreenInformation
                     switch (pTaskCode)
                     {
                         case ClassList.TaskCode.WriteConstValue_to_Tag:
-                            lmyStr = _tstlResource.GetString("strWriteToTag") + GetUnsignedStringValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                            strTask = _tstlResource.GetString("strWriteToTag") + GetUnsignedStringValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                             break;
                         case ClassList.TaskCode.AddConstValue_to_Tag:
-                            lmyStr = _tstlResource.GetString("strAddAConstantToATag") + GetUnsignedStringValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                            strTask = _tstlResource.GetString("strAddAConstantToATag") + GetUnsignedStringValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                             break;
                         case ClassList.TaskCode.SubtractConstValue_from_Tag:
-                            lmyStr = _tstlResource.GetString("strSubtractAConstantFromATag") + GetUnsignedStringValue() + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                            strTask = _tstlResource.GetString("strSubtractAConstantFromATag") + GetUnsignedStringValue() + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                             break;
                     }
                 }
@@ -410,13 +410,13 @@ namespace ScreenInformation
                         switch (pTaskCode)
                         {
                             case ClassList.TaskCode.WriteConstValue_to_Tag:
-                                lmyStr = _tstlResource.GetString("strWriteToTag") + GetSignedConstantValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                                strTask = _tstlResource.GetString("strWriteToTag") + GetSignedConstantValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                                 break;
                             case ClassList.TaskCode.AddConstValue_to_Tag:
-                                lmyStr = _tstlResource.GetString("strAddAConstantToATag") + GetSignedConstantValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                                strTask = _tstlResource.GetString("strAddAConstantToATag") + GetSignedConstantValue() + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                                 break;
                             case ClassList.TaskCode.SubtractConstValue_from_Tag:
-                                lmyStr = _tstlResource.GetString("strSubtractAConstantFromATag") + GetSignedConstantValue() + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                                strTask = _tstlResource.GetString("strSubtractAConstantFromATag") + GetSignedConstantValue() + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                                 break;
                         }
                     }
@@ -445,13 +445,13 @@ namespace ScreenInformation
                         switch (pTaskCode)
                         {
                             case ClassList.TaskCode.WriteConstValue_to_Tag:
-                                lmyStr = _tstlResource.GetString("strWriteToTag") + tbxTasksList_Number.Text + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                                strTask = _tstlResource.GetString("strWriteToTag") + tbxTasksList_Number.Text + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                                 break;
                             case ClassList.TaskCode.AddConstValue_to_Tag:
-                                lmyStr = _tstlResource.GetString("strAddAConstantToATag") + tbxTasksList_Number.Text + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                                strTask = _tstlResource.GetString("strAddAConstantToATag") + tbxTasksList_Number.Text + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                                 break;
                             case ClassList.TaskCode.SubtractConstValue_from_Tag:
-                                lmyStr = _tstlResource.GetString("strSubtractAConstantFromATag") + tbxTasksList_Number.Text + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
+                                strTask = _tstlResource.GetString("strSubtractAConstantFromATag") + tbxTasksList_Number.Text + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_Tag.Text));
                                 break;
                         }
                     }
@@ -463,7 +463,7 @@ namespace ScreenInformation
                 pTaskTypeIDList.Insert(lSelectedIndex, htaskID);
 
                 pTaskType.Items.RemoveAt(lSelectedIndex);
-                pTaskType.Items.Insert(lSelectedIndex, lmyStr);
+                pTaskType.Items.Insert(lSelectedIndex, strTask);
             }
             else
             {
@@ -483,7 +483,7 @@ namespace ScreenInformation
         void EditRegTask(ListBox pTaskType, List<int> pTaskTypeIDList, ClassList.TaskCode pTaskCode)
         {
             int lSelectedIndex = pTaskType.SelectedIndex;
-            string lmyStr = string.Empty;
+            string strTask = string.Empty;
             // Set when a type check fails, so that the lists are not replaced with a task ID of 0
             // and an empty label.
             bool lbError = false;
@@ -498,7 +498,7 @@ namespace ScreenInformation
                     if (IsCopyTagTypeSame(GetTagID(_tstlRegRWBitTaskInfoList, _tstlRegRWBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)), GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text))))
                     {
                         htaskID = ClassList.TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegRWBitTaskInfoList, _tstlRegRWBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)), GetTagID(_tstlRegBitTaskInfoList, _tstlRegBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)));
-                        lmyStr = _tstlResource.GetString("strCopyTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
+                        strTask = _tstlResource.GetString("strCopyTag") + GetTagAddress(_tstlRegBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
                     }
                     else
                     {
@@ -513,7 +513,7 @@ namespace ScreenInformation
                     if (IsTagTypeSame(GetTagID(_tstlRegRWBitTaskInfoList, _tstlRegRWBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)), GetTagID(_tstlRegRWBitTaskInfoList, _tstlRegRWBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text))))
                     {
                         htaskID = ClassList.TaskManager.AddTask(pTaskCode, GetTagID(_tstlRegRWBitTaskInfoList, _tstlRegRWBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)), GetTagID(_tstlRegRWBitTaskInfoList, _tstlRegRWBitTaskIDList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)));
-                        lmyStr = _tstlResource.GetString("strSwapTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)) + _tstlResource.GetString("strAndTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text));
+                        strTask = _tstlResource.GetString("strSwapTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text)) + _tstlResource.GetString("strAndTag") + GetTagAddress(_tstlRegRWBitTaskInfoList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text));
                     }
                     else
                     {
@@ -557,10 +557,10 @@ namespace ScreenInformation
                     switch (pTaskCode)
                     {
                         case ClassList.TaskCode.AddTag_To_Tag:
-                            lmyStr = _tstlResource.GetString("strAddTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
+                            strTask = _tstlResource.GetString("strAddTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueToTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
                             break;
                         case ClassList.TaskCode.SubtractTag_from_Tag:
-                            lmyStr = _tstlResource.GetString("strSubtractTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
+                            strTask = _tstlResource.GetString("strSubtractTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagB.Text)) + _tstlResource.GetString("strValueFromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_TagA.Text));
                             break;
                     }
                 }
@@ -570,7 +570,7 @@ namespace ScreenInformation
                     pTaskTypeIDList.RemoveAt(lSelectedIndex);
                     pTaskTypeIDList.Insert(lSelectedIndex, htaskID);
                     pTaskType.Items.RemoveAt(lSelectedIndex);
-                    pTaskType.Items.Insert(lSelectedIndex, lmyStr);
+                    pTaskType.Items.Insert(lSelectedIndex, strTask);
                 }
             }
             else
@@ -585,7 +585,7 @@ namespace ScreenInformation
         /// </summary>
         void EditBitTagTask(ListBox pTaskType, List<int> pTaskTypeIDList, ClassList.TaskCode pTaskCode)
         {
-            string lmyStr = string.Empty;
+            string strTask = string.Empty;
             int lSelectedIndex = pTaskType.SelectedIndex;
             if (cmbTasksList_BitOperTag.Text != "")
             {
@@ -595,7 +595,7 @@ namespace ScreenInformation
                 if (pTaskCode == ClassList.TaskCode.SwitchTo_Screen_From_Tag)
                 {
                     htaskID = ClassList.TaskManager.AddTask(pTaskCode, GetTagID(RegisterTagInformationList, RegisterTagIDList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text)));
-                    lmyStr = _tstlResource.GetString("strSwitchScreenfromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strTag");
+                    strTask = _tstlResource.GetString("strSwitchScreenfromTag") + GetTagAddress(RegisterTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strTag");
                 }
                 else
                 {
@@ -603,20 +603,20 @@ namespace ScreenInformation
                     switch (pTaskCode)
                     {
                         case ClassList.TaskCode.Turn_Tag_ON:
-                            lmyStr = _tstlResource.GetString("strTurnBit") + GetTagAddress(BitTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitON");
+                            strTask = _tstlResource.GetString("strTurnBit") + GetTagAddress(BitTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitON");
                             break;
                         case ClassList.TaskCode.Turn_Tag_OFF:
-                            lmyStr = _tstlResource.GetString("strTurnBit") + GetTagAddress(BitTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitOFF");
+                            strTask = _tstlResource.GetString("strTurnBit") + GetTagAddress(BitTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text)) + _tstlResource.GetString("strBitOFF");
                             break;
                         case ClassList.TaskCode.Toggle_Tag:
-                            lmyStr = _tstlResource.GetString("strToggleBit") + GetTagAddress(BitTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text));
+                            strTask = _tstlResource.GetString("strToggleBit") + GetTagAddress(BitTagInformationList, GetSeparateTagNameFromTagList(cmbTasksList_BitOperTag.Text));
                             break;
                     }
                 }
                 pTaskTypeIDList.RemoveAt(lSelectedIndex);
                 pTaskTypeIDList.Insert(lSelectedIndex, htaskID);
                 pTaskType.Items.RemoveAt(lSelectedIndex);
-                pTaskType.Items.Insert(lSelectedIndex, lmyStr);
+                pTaskType.Items.Insert(lSelectedIndex, strTask);
             }
             else
                 MessageBox.Show(_tstlResource.GetString("strBitTagTaskWarning"), _tstlResource.GetString("strWarning"),
@@ -631,7 +631,7 @@ namespace ScreenInformation
             if (cmbTasksList_CopyBlockTagA.Text != "" && cmbTasksList_CopyBlockTagB.Text != "")
             {
                 int htaskID = 0;
-                string lmyStr = string.Empty;
+                string strTask = string.Empty;
                 int lSelectedIndex = pTaskType.SelectedIndex;
                 string lstrTagAValue = "";
                 string lstrTagBValue = "";
@@ -648,9 +648,9 @@ namespace ScreenInformation
                     // The label shows tag names, not addresses, with TagB as the source block and
                     // TagA as the destination.
                     if (cmbTasksList_SelectTask.Text == _tstlResource.GetString("strCopyPrizmBlockToPrizmOrPLCBlock"))
-                        lmyStr = "Copy HMI Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagB.Text) + " of " + nudTasksList_CopyBlockBlockSize.Value + " to HMI/PLC Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagA.Text);
+                        strTask = "Copy HMI Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagB.Text) + " of " + nudTasksList_CopyBlockBlockSize.Value + " to HMI/PLC Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagA.Text);
                     else
-                        lmyStr = "Copy HMI Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagB.Text) + " of " + nudTasksList_CopyBlockBlockSize.Value + " to HMI/PLC Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagA.Text);
+                        strTask = "Copy HMI Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagB.Text) + " of " + nudTasksList_CopyBlockBlockSize.Value + " to HMI/PLC Block " + GetSeparateTagNameFromTagList(cmbTasksList_CopyBlockTagA.Text);
 
                     // Uses the current SelectedIndex for the ID list and lSelectedIndex for the
                     // list box. Both hold the same index at this point, so the two lists stay
@@ -658,7 +658,7 @@ namespace ScreenInformation
                     pTaskTypeIDList.RemoveAt(pTaskType.SelectedIndex);
                     pTaskTypeIDList.Insert(pTaskType.SelectedIndex, htaskID);
                     pTaskType.Items.RemoveAt(lSelectedIndex);
-                    pTaskType.Items.Insert(lSelectedIndex, lmyStr);
+                    pTaskType.Items.Insert(lSelectedIndex, strTask);
                 }
                 else
                     MessageBox.Show(_tstlResource.GetString("strSameDataTypeError"), _tstlResource.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -434,14 +434,14 @@ namespace ScreenInformation
 		private void AddGotoTask(ListBox pTaskType, List<int> pTaskTypeIDList)
 		{
 			// These two zero values are passed as the task's unused extra parameters.
-			UInt16 uI_C1 = 0;
-			UInt16 uI_16S1 = 0;
+			UInt16 lDummy1 = 0;
+			UInt16 lDummy2 = 0;
 			string strTask = string.Empty;
 			// Both screen number and screen name must be filled before a goto task is created.
 			if ((cmbTasksList_ScreenNumber.Text != "") && (cmbTasksList_ScreenName.Text != ""))
 			{
 				// Convert.ToUInt16 throws on text that is not a whole number from 0 to 65535.
-				pTaskTypeIDList.Add(TaskManager.AddTask(TaskCode.GoTo_Screen, Convert.ToUInt16(cmbTasksList_ScreenNumber.Text), uI_C1, uI_16S1));
+				pTaskTypeIDList.Add(TaskManager.AddTask(TaskCode.GoTo_Screen, Convert.ToUInt16(cmbTasksList_ScreenNumber.Text), lDummy1, lDummy2));
 				// The display text is the localized goto label followed by the screen number, for
 				// example the label plus "12" for screen 12.
 				strTask = Convert.ToString(_tstlResource.GetString("strGotoScreen")) + Convert.ToUInt16(cmbTasksList_ScreenNumber.Text);
