@@ -1164,7 +1164,7 @@ namespace ScreenInformation
 
                     // RefValue changes only when the value is in range, and it keeps its old value
                     // on any failure.
-                    if (CheckValueInRange((double)nOperandValue, ref RefValue, DataType, DataSize))
+                    if (CheckValueInRange(nOperandValue, ref RefValue, DataType, DataSize))
                     {
                         return true;
                     }
