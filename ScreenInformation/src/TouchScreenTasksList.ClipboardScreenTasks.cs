@@ -172,15 +172,13 @@ namespace ScreenInformation
                         // For the Copy TagB to TagA task, a tag of type 51 shows its bit number
                         // too. For example, address 100, bit 3 and name "Run" give "100_3 (Run)".
                         // Every other case gives "100 (Run)".
-                        if (((CommonConstants.Prizm3TagStructure)_TempTagList[i])._TagType == 51)
+                        if (((CommonConstants.Prizm3TagStructure)_TempTagList[i])._TagType == (byte)ClassList.PLCTagTypes.RegisterBit)
                         {
                             string[] array = new string[6];
                             array[0] = ((CommonConstants.Prizm3TagStructure)_TempTagList[i])._TagAddress.ToString();
                             array[1] = "_";
-                            string[] array2 = array;
-                            int num = 2;
                             byte bitNumber = ((CommonConstants.Prizm3TagStructure)_TempTagList[i])._BitNumber;
-                            array2[num] = bitNumber.ToString();
+                            array[2] = bitNumber.ToString();
                             array[3] = " (";
                             array[4] = pstrTagnm;
                             array[5] = ")";
@@ -209,12 +207,12 @@ namespace ScreenInformation
         private string getTagNameFromAnimation(string pstrTagName)
         {
             string text = pstrTagName;
-            int num = pstrTagName.IndexOf('(');
-            int num2 = pstrTagName.LastIndexOf(')');
-            if (num != -1 && num2 != -1 && num2 > num)
+            int openIndex = pstrTagName.IndexOf('(');
+            int closeIndex = pstrTagName.LastIndexOf(')');
+            if (openIndex != -1 && closeIndex != -1 && closeIndex > openIndex)
             {
-                int length = num2 - (num + 1);
-                pstrTagName = pstrTagName.Substring(++num, length);
+                int length = closeIndex - (openIndex + 1);
+                pstrTagName = pstrTagName.Substring(++openIndex, length);
                 text = pstrTagName.Trim();
             }
             else
@@ -394,8 +392,8 @@ namespace ScreenInformation
                 rbtnTasksList_PressTask.Select();
                 for (int iInd = 0; iInd < CommonConstants.lstCopyTaskIDs.Count; iInd++)
                 {
-                    iCopyTaskID = (int)CommonConstants.lstCopyTaskIDs[iInd];
-                    tCode = (TaskCode)TaskManager.GetTaskCode(iCopyTaskID);
+                    iCopyTaskID = CommonConstants.lstCopyTaskIDs[iInd];
+                    tCode = TaskManager.GetTaskCode(iCopyTaskID);
                     blTaskFound = false;
                     // A copied task is pasted only when its code matches one of the entries in
                     // cmbTasksList_SelectTask. Any other code is reported and skipped, and the
@@ -438,8 +436,8 @@ namespace ScreenInformation
                 rbtnTasksList_PressedTask.Select();
                 for (int iInd = 0; iInd < CommonConstants.lstCopyTaskIDs.Count; iInd++)
                 {
-                    iCopyTaskID = (int)CommonConstants.lstCopyTaskIDs[iInd];
-                    tCode = (TaskCode)TaskManager.GetTaskCode(iCopyTaskID);
+                    iCopyTaskID = CommonConstants.lstCopyTaskIDs[iInd];
+                    tCode = TaskManager.GetTaskCode(iCopyTaskID);
                     blTaskFound = false;
                     for (iNMLIndex = 0; iNMLIndex < cmbTasksList_SelectTask.Items.Count; iNMLIndex++)
                     {
@@ -485,8 +483,8 @@ namespace ScreenInformation
                 rbtnTasksList_ReleasedTask.Select();
                 for (int iInd = 0; iInd < CommonConstants.lstCopyTaskIDs.Count; iInd++)
                 {
-                    iCopyTaskID = (int)CommonConstants.lstCopyTaskIDs[iInd];
-                    tCode = (TaskCode)TaskManager.GetTaskCode(iCopyTaskID);
+                    iCopyTaskID = CommonConstants.lstCopyTaskIDs[iInd];
+                    tCode = TaskManager.GetTaskCode(iCopyTaskID);
                     blTaskFound = false;
                     for (iNMLIndex = 0; iNMLIndex < cmbTasksList_SelectTask.Items.Count; iNMLIndex++)
                     {
