@@ -736,7 +736,7 @@ namespace ComponentList
             {
                 int pTaskID = pTaskTypeIDList[pTaskIndex];
                 int pIndex = TaskManager.GetTaskIDIndex(pTaskID);
-                TaskCode pTaskCode = (TaskCode)TaskManager.GetTaskCode(pTaskID);
+                TaskCode pTaskCode = TaskManager.GetTaskCode(pTaskID);
                 string pTaskName = GetTaskName(pTaskCode);
                 if (pIndex == -1)
                 {

@@ -314,7 +314,7 @@ namespace ComponentList
                 this.rbtnTasksList_PressTask.Select();
                 for (int i = 0; i < CommonConstants.lstCopyTaskIDs.Count; i++)
                 {
-                    intTskCode = (TaskCode)(TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]));
+                    intTskCode = TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
                     blnTskFnd = false;
                     iLayerNo = 0;
                     iGrpNo = 0;
@@ -373,7 +373,7 @@ namespace ComponentList
 
                 for (int i = 0; i < CommonConstants.lstCopyTaskIDs.Count; i++)
                 {
-                    intTskCode = (TaskCode)(TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]));
+                    intTskCode = TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
                     blnTskFnd = false;
                     for (int j = 0; j < this.cmbTasksList_SelectTask.Items.Count; j++)
                     {
@@ -437,7 +437,7 @@ namespace ComponentList
                 this.rbtnTasksList_ReleasedTask.Select();
                 for (int i = 0; i < CommonConstants.lstCopyTaskIDs.Count; i++)
                 {
-                    intTskCode = (TaskCode)(TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]));
+                    intTskCode = TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
                     blnTskFnd = false;
                     iLayerNo = 0;
                     iGrpNo = 0;

@@ -128,7 +128,7 @@ namespace ComponentList
         private void EditTask(ListBox pTaskType, List<int> pTaskTypeIDList)
         {
             int lTaskID = Convert.ToInt32(pTaskTypeIDList[pTaskType.SelectedIndex]);
-            string strTaskName = GetTaskName((TaskCode)TaskManager.GetTaskCode(lTaskID));
+            string strTaskName = GetTaskName(TaskManager.GetTaskCode(lTaskID));
 
             TaskCode objTaskCode = GetNewTaskCode(strTaskName);
             switch (objTaskCode)

@@ -35,7 +35,7 @@ namespace ComponentList
                 pTaskID = Convert.ToInt32(pTaskTypeIDList[pTaskIndex]);
                 // TaskManager entries are looked up by task ID, not by list position. pIndex is
                 // the slot in TaskManagerTasks used for every field read in this iteration.
-                pTaskCode = (TaskCode)TaskManager.GetTaskCode(pTaskID);
+                pTaskCode = TaskManager.GetTaskCode(pTaskID);
                 pIndex = TaskManager.GetTaskIDIndex(pTaskID);
 
                 switch (pTaskCode)

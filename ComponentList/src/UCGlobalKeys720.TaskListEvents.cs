@@ -598,7 +598,7 @@ namespace ComponentList
                         // The selected row maps to the task ID at the same position in
                         // PressTaskIDList.
                         int selectedKeyTaskId = PressTaskIDList[this.lbxTasksList_PressTask.SelectedIndex];
-                        string selectedKeyTaskName = GetTaskName((TaskCode)TaskManager.GetTaskCode(selectedKeyTaskId));
+                        string selectedKeyTaskName = GetTaskName(TaskManager.GetTaskCode(selectedKeyTaskId));
                         this.cmbTasksList_SelectTask.Text = selectedKeyTaskName;
 
                         // false marks this as showing an existing task from the list, where the
@@ -642,7 +642,7 @@ namespace ComponentList
                         // The selected row maps to the task ID at the same position in
                         // PressedTaskIDList.
                         int selectedKeyTaskId = this.PressedTaskIDList[this.lbxTasksList_PressedTask.SelectedIndex];
-                        string selectedKeyTaskName = this.GetTaskName((TaskCode)TaskManager.GetTaskCode(selectedKeyTaskId));
+                        string selectedKeyTaskName = this.GetTaskName(TaskManager.GetTaskCode(selectedKeyTaskId));
                         this.cmbTasksList_SelectTask.Text = selectedKeyTaskName;
 
                         this.DisplaySelectedTask(selectedKeyTaskName, this.lbxTasksList_PressedTask.SelectedIndex, false);
@@ -683,7 +683,7 @@ namespace ComponentList
                         // The selected row maps to the task ID at the same position in
                         // ReleasedTaskIDList.
                         int selectedKeyTaskId = this.ReleasedTaskIDList[this.lbxTasksList_ReleasedTask.SelectedIndex];
-                        string selectedKeyTaskName = this.GetTaskName((TaskCode)TaskManager.GetTaskCode(selectedKeyTaskId));
+                        string selectedKeyTaskName = this.GetTaskName(TaskManager.GetTaskCode(selectedKeyTaskId));
                         this.cmbTasksList_SelectTask.Text = selectedKeyTaskName;
 
                         this.DisplaySelectedTask(selectedKeyTaskName, this.lbxTasksList_ReleasedTask.SelectedIndex, false);

@@ -264,7 +264,7 @@ namespace ComponentList {
             // The stored task code is mapped to its display name and then back to a task code
             // before dispatch. The switch therefore acts on the code that the name resolves to. A
             // code with no case here leaves the task untouched.
-            string _strTaskName = GetTaskName((TaskCode)TaskManager.GetTaskCode(_ilbiTaskTypeIDList));
+            string _strTaskName = GetTaskName(TaskManager.GetTaskCode(_ilbiTaskTypeIDList));
 
             switch (GetNewTaskCode(_strTaskName)) {
                 case TaskCode.Goto:

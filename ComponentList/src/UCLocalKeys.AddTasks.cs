@@ -33,47 +33,47 @@ namespace ComponentList
             // Each branch compares the combo text with a localized resource string, so the match
             // only works when the combo items were filled from the same resource set and culture.
             if (pTaskText == _lkResource.GetString("strGotoScreen"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("GoTo Screen");
+                liTaskCode = TaskManager.GetTaskCode("GoTo Screen");
             else if (pTaskText == _lkResource.GetString("strNextScreen"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Goto Next Screen");
+                liTaskCode = TaskManager.GetTaskCode("Goto Next Screen");
             else if (pTaskText == _lkResource.GetString("strPreviousScreen"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Goto Previous Screen");
+                liTaskCode = TaskManager.GetTaskCode("Goto Previous Screen");
             else if (pTaskText == _lkResource.GetString("strWriteValueToTag"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
             else if (pTaskText == _lkResource.GetString("strAddAConstantValueToATag"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
             else if (pTaskText == _lkResource.GetString("strSubtractAConstantValueFromATag"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
             else if (pTaskText == _lkResource.GetString("strAddTagBToTagA"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
             else if (pTaskText == _lkResource.GetString("strSubtractTagBFromTagA"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
             else if (pTaskText == _lkResource.GetString("strTurnBitON"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Set");
+                liTaskCode = TaskManager.GetTaskCode("Set");
             else if (pTaskText == _lkResource.GetString("strTurnBitOFF"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Reset");
+                liTaskCode = TaskManager.GetTaskCode("Reset");
             else if (pTaskText == _lkResource.GetString("strToggleBit"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Toggle");
+                liTaskCode = TaskManager.GetTaskCode("Toggle");
             else if (pTaskText == _lkResource.GetString("strCopyTagBToTagA"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
             else if (pTaskText == _lkResource.GetString("strSwapTagAAndTagB"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
             else if (pTaskText == _lkResource.GetString("strCopyTagToSTR"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
             else if (pTaskText == _lkResource.GetString("strCopyTagToLED"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagToLED);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagToLED);
             else if (pTaskText == _lkResource.GetString("strCopyPrizmBlockToPrizmOrPLCBlock"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
             else if (pTaskText == _lkResource.GetString("strCopyPLCToPrizm"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
             else if (pTaskText == _lkResource.GetString("strSetRTC"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Set RTC");
+                liTaskCode = TaskManager.GetTaskCode("Set RTC");
             else if (pTaskText == _lkResource.GetString("strPrintData"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Print Data");
+                liTaskCode = TaskManager.GetTaskCode("Print Data");
             else if (pTaskText == _lkResource.GetString("strKeysSpecificTask"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode("Key's Specific Task");
+                liTaskCode = TaskManager.GetTaskCode("Key's Specific Task");
             else if (pTaskText == _lkResource.GetString("strUSBDataLogUpload"))
-                liTaskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
+                liTaskCode = TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
 
             return liTaskCode;
         }

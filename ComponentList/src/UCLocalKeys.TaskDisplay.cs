@@ -169,7 +169,7 @@ namespace ComponentList
                 // The stored ID is turned into a task code to pick the wording, and into a
                 // position in TaskManagerTasks. Every case below reads the task's fields through
                 // that position, not through the ID.
-                tskCode = (TaskCode)TaskManager.GetTaskCode(talskId);
+                tskCode = TaskManager.GetTaskCode(talskId);
                 talskIndex = TaskManager.GetTaskIDIndex(talskId);
 
                 switch (tskCode)

@@ -596,7 +596,7 @@ namespace ComponentList
                         int _taskId = PressTaskIDList[lbxTasksList_PressTask.SelectedIndex];
 
                         // function returns the task name (key's specific task, max, min .. etc) corresponding to the taskid passed to  it
-                        string strftskname = GetTaskName((TaskCode)TaskManager.GetTaskCode(_taskId));
+                        string strftskname = GetTaskName(TaskManager.GetTaskCode(_taskId));
 
                         // Shows the selected task's type in the combo box.
                         cmbTasksList_SelectTask.Text = strftskname;
@@ -645,7 +645,7 @@ namespace ComponentList
                         int _taskId = PressedTaskIDList[lbxTasksList_PressedTask.SelectedIndex];
 
                         // function returns the task name (key's specific task, max, min .. etc) corresponding to the taskid passed to  it
-                        string strftskname = GetTaskName((TaskCode)TaskManager.GetTaskCode(_taskId));
+                        string strftskname = GetTaskName(TaskManager.GetTaskCode(_taskId));
 
                         cmbTasksList_SelectTask.Text = strftskname;
 
@@ -692,7 +692,7 @@ namespace ComponentList
                         int _taskId = ReleasedTaskIDList[lbxTasksList_ReleasedTask.SelectedIndex];
 
                         // function returns the task name (key's specific task, max, min .. etc) corresponding to the taskid passed to  it
-                        string strftskname = GetTaskName((TaskCode)TaskManager.GetTaskCode(_taskId));
+                        string strftskname = GetTaskName(TaskManager.GetTaskCode(_taskId));
 
                         cmbTasksList_SelectTask.Text = strftskname;
 

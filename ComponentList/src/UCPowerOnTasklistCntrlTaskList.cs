@@ -408,7 +408,7 @@ namespace ComponentList
                 if (rbtnTasksList_PowerOnTask.Checked && lbxTasksList_PowerOnTask.SelectedIndex != -1)
                 {
                     int iTaskID = PowerOnTaskIDList[lbxTasksList_PowerOnTask.SelectedIndex];
-                    string taskName = GetTaskName((TaskCode)TaskManager.GetTaskCode(iTaskID));
+                    string taskName = GetTaskName(TaskManager.GetTaskCode(iTaskID));
                     cmbTasksList_SelectTask.Text = taskName;
                     DisplaySelectedTask(taskName, lbxTasksList_PowerOnTask.SelectedIndex, false);
                     btnTasksList_AddTask.Enabled = false;
@@ -437,7 +437,7 @@ namespace ComponentList
                     // error tags of the task being shown.
                     iGlobalFlag = 1;
                     int iTaskID = GlobalTaskIDList[lbxTasksList_GlobalTask.SelectedIndex];
-                    string taskName = GetTaskName((TaskCode)TaskManager.GetTaskCode(iTaskID));
+                    string taskName = GetTaskName(TaskManager.GetTaskCode(iTaskID));
                     cmbTasksList_SelectTask.Text = taskName;
                     DisplaySelectedTask(taskName, lbxTasksList_GlobalTask.SelectedIndex, false);
                     btnTasksList_AddTask.Enabled = false;
