@@ -446,7 +446,6 @@ namespace ComponentList
                     }
                 }
 
-                ///Bug 2281 - Bit/Register Constant Task - Needs Full tag and address name
                 if (j >= 0)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
@@ -647,7 +646,6 @@ namespace ComponentList
                     }
                 }
 
-                ///Bug 2281 - Bit/Register Constant Task - Needs Full tag and address name
                 if (j >= 0)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
@@ -670,7 +668,6 @@ namespace ComponentList
                     j++;
                 }
 
-                ///Bug 2281 - Bit/Register Constant Task - Needs Full tag and address name
                 if (j < RegisterTagInformationList.Count)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
