@@ -1950,7 +1950,7 @@ namespace ComponentList
                     }
                     else if ((item.LoggerFrequencyHour <= 0) && (item.LoggerFrequencyMinute <= 0))
                     {
-                        item.LoggerFrequencySecond = Convert.ToByte((int) 5);
+                        item.LoggerFrequencySecond = Convert.ToByte(5);
                         this.dtpDataLogger_LogEvery.Text = Convert.ToString(item.LoggerFrequencyHour) + ":" + Convert.ToString(item.LoggerFrequencyMinute) + ":" + Convert.ToString(item.LoggerFrequencySecond);
                     }
                     else
@@ -3303,7 +3303,7 @@ namespace ComponentList
                 }
                 // A new group starts with a 5-second interval and an empty file name. Only the
                 // very first group copies the data type selection.
-                item.LoggerFrequencySecond = Convert.ToByte((int) 5);
+                item.LoggerFrequencySecond = Convert.ToByte(5);
                 if (this._LogGrpinfo.Count == 0)
                 {
                     item.DataType = Convert.ToByte(this.cbDataLogger_DataType.SelectedIndex);

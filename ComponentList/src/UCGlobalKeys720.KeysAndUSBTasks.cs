@@ -622,10 +622,10 @@ namespace ComponentList
             // The selection is restored by matching display text against the rebuilt items. A tag
             // whose text changed, for example between "address (name)" and name-only display, is
             // not matched.
-            cmbTasksList_StartEndDateTime.SelectedItem  = (object)startEndComboBoxSelectedValue;
-            cmbTasksList_DataLoggerGrp.SelectedItem = (object)dataLoggerComboBoxSelectedValue;
-            cmbTasksList_StartRegisterFileName.SelectedItem = (object)statTagComboBoxSelectedValue;
-            cmbTasksList_StatusRegister.SelectedItem = (object)statRegComboBoxSelectedValue;
+            cmbTasksList_StartEndDateTime.SelectedItem  = startEndComboBoxSelectedValue;
+            cmbTasksList_DataLoggerGrp.SelectedItem = dataLoggerComboBoxSelectedValue;
+            cmbTasksList_StartRegisterFileName.SelectedItem = statTagComboBoxSelectedValue;
+            cmbTasksList_StatusRegister.SelectedItem = statRegComboBoxSelectedValue;
             
         }
         #endregion
