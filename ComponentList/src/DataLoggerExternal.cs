@@ -388,15 +388,15 @@ namespace ComponentList
         /// <summary>
         /// Moves the selected defined tags into the current group's logged list. Each tag is
         /// checked in this order: already in this group, already in any group, data type size, and
-        /// the 30-tag limit. The num3 codes are the ShowErrorMessage indexes: 1 already present, 2
+        /// the 30-tag limit. The errorCode values are the ShowErrorMessage indexes: 1 already present, 2
         /// limit reached, 3 size mismatch, 5 nothing selected.
         /// </summary>
         private void AddDefinedTagsToLoggedTags()
         {
-            int num;
-            int num2;
-            int num3 = 1;
-            int num4 = 2;
+            int groupIndex;
+            int selectedTagId;
+            int errorCode = 1;
+            int tagSize = 2;
             int groupNo = 1;
             // Combo box positions 0 and 2 are the two-byte types and 1, 3 and 4 are the four-byte
             // types, following the order they are added in AddMemSizeAndLogModeItems. Reordering
@@ -405,20 +405,20 @@ namespace ComponentList
             {
                 case 0:
                 case 2:
-                    num4 = 2;
+                    tagSize = 2;
                     break;
 
                 case 1:
                 case 3:
                 case 4:
-                    num4 = 4;
+                    tagSize = 4;
                     break;
             }
-            bool flag2 = false;
-            bool flag3 = false;
+            bool isAlreadyLogged = false;
+            bool anyRejected = false;
             if (this.lbDataLogger_DefinedTags.SelectedItems.Count < 1)
             {
-                num3 = 5;
+                errorCode = 5;
             }
             for (int i = 0; i < this.lbDataLogger_DefinedTags.SelectedItems.Count; i++)
             {
@@ -428,30 +428,30 @@ namespace ComponentList
                     // as a duplicate.
                     if (this.lbDataLogger_DefinedTags.SelectedItems[i] == this.lbDataLogger_LogTags.Items[a])
                     {
-                        flag2 = true;
+                        isAlreadyLogged = true;
                         groupNo = this.lbDataLogger_Groups.SelectedIndex + 1;
                     }
                 }
-                if (!flag2)
+                if (!isAlreadyLogged)
                 {
                     // The group search scans every stored group in _tagList, not just the visible
                     // list. This is how a tag logged in another group is rejected, with groupNo
                     // set to that group's 1-based number for the message.
-                    for (num = 0; num < this._LogGrpinfo.Count; num++)
+                    for (groupIndex = 0; groupIndex < this._LogGrpinfo.Count; groupIndex++)
                     {
-                        num2 = this.GetTagId(this._addTagList, this.lbDataLogger_DefinedTags.SelectedItems[i].ToString());
-                        for (int j = 0; j < this._LogGrpinfo[num].LoggedTags; j++)
+                        selectedTagId = this.GetTagId(this._addTagList, this.lbDataLogger_DefinedTags.SelectedItems[i].ToString());
+                        for (int j = 0; j < this._LogGrpinfo[groupIndex].LoggedTags; j++)
                         {
-                            if (num2 == this._tagList[num, j])
+                            if (selectedTagId == this._tagList[groupIndex, j])
                             {
-                                flag2 = true;
-                                groupNo = num + 1;
+                                isAlreadyLogged = true;
+                                groupNo = groupIndex + 1;
                             }
                         }
                     }
-                    if (!flag2)
+                    if (!isAlreadyLogged)
                     {
-                        if (this.GetNoofBytesfromTagList(this._addTagList, this.lbDataLogger_DefinedTags.SelectedItems[i].ToString()) == Convert.ToByte(num4))
+                        if (this.GetNoofBytesfromTagList(this._addTagList, this.lbDataLogger_DefinedTags.SelectedItems[i].ToString()) == Convert.ToByte(tagSize))
                         {
                             // A group holds at most 30 logged tags. Example: with 29 already
                             // listed, selecting 3 tags adds one and reports code 2 for the other
@@ -467,40 +467,40 @@ namespace ComponentList
                             }
                             else
                             {
-                                flag3 = true;
-                                num3 = 2;
+                                anyRejected = true;
+                                errorCode = 2;
                             }
                         }
                         else
                         {
-                            flag3 = true;
-                            num3 = 3;
+                            anyRejected = true;
+                            errorCode = 3;
                         }
                     }
                     else
                     {
-                        // This tag is already in another group. num3 keeps its last value here, so
+                        // This tag is already in another group. errorCode keeps its last value here, so
                         // the message shown depends on the earlier tags in the same selection.
-                        flag3 = true;
+                        anyRejected = true;
                     }
                 }
                 else
                 {
-                    flag3 = true;
-                    num3 = 1;
+                    anyRejected = true;
+                    errorCode = 1;
                 }
                 // Reset for the next selected tag, so one duplicate does not mark the rest.
-                flag2 = false;
+                isAlreadyLogged = false;
             }
-            if (flag3)
+            if (anyRejected)
             {
-                if (num3 == 1)
+                if (errorCode == 1)
                 {
                     // Several rejected tags get the generic message. A single rejected tag gets a
                     // message that names the group holding it.
                     if (this.lbDataLogger_DefinedTags.SelectedItems.Count > 1)
                     {
-                        this.ShowErrorMessage(num3);
+                        this.ShowErrorMessage(errorCode);
                     }
                     else
                     {
@@ -509,7 +509,7 @@ namespace ComponentList
                 }
                 else
                 {
-                    this.ShowErrorMessage(num3);
+                    this.ShowErrorMessage(errorCode);
                 }
             }
         }
@@ -847,8 +847,8 @@ namespace ComponentList
                     }
                     else if (((CommonConstants.Prizm3TagStructure) pTagList[i])._NoOfBytes == 4)
                     {
-                        string str2 = this.getTagNameFromAnimation(((CommonConstants.Prizm3TagStructure) pTagList[i])._TagName);
-                        if (((this.InputDefinedTagname == "Enter tag name..") || (this.InputDefinedTagname == "")) || str2.ToLower().StartsWith(this.InputDefinedTagname.ToLower()))
+                        string strippedName = this.getTagNameFromAnimation(((CommonConstants.Prizm3TagStructure) pTagList[i])._TagName);
+                        if (((this.InputDefinedTagname == "Enter tag name..") || (this.InputDefinedTagname == "")) || strippedName.ToLower().StartsWith(this.InputDefinedTagname.ToLower()))
                         {
                             this.lbDataLogger_DefinedTags.Items.Add(((CommonConstants.Prizm3TagStructure) pTagList[i])._TagAddress.ToString() + "(" + ((CommonConstants.Prizm3TagStructure) pTagList[i])._TagName.ToString() + ")");
                             this.DefaulDefinedTagsList.Add((CommonConstants.Prizm3TagStructure) pTagList[i]);
@@ -910,8 +910,8 @@ namespace ComponentList
         private void btDataLogger_Delete_Click(object sender, EventArgs e)
         {
             bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
+            bool anyKept = false;
+            bool isUsedInTrend = false;
             if (this.lbDataLogger_LogTags.SelectedIndex > -1)
             {
                 int selectedItems = this.lbDataLogger_LogTags.SelectedItems.Count;
@@ -928,18 +928,18 @@ namespace ComponentList
                             {
                                 if ((this.lbDataLogger_LogTags.SelectedItems[0].ToString() == ((CommonConstants.Prizm3TagStructure) this._addTagList[j])._TagName.ToString()) && this._isTagPresentInHistoricalTrend(((CommonConstants.Prizm3TagStructure) this._addTagList[j])._TagTagID))
                                 {
-                                    flag3 = true;
+                                    isUsedInTrend = true;
                                     break;
                                 }
                             }
                             else if ((this.lbDataLogger_LogTags.SelectedItems[0].ToString() == (((CommonConstants.Prizm3TagStructure) this._addTagList[j])._TagAddress.ToString() + "(" + ((CommonConstants.Prizm3TagStructure) this._addTagList[j])._TagName.ToString() + ")")) && this._isTagPresentInHistoricalTrend(((CommonConstants.Prizm3TagStructure) this._addTagList[j])._TagTagID))
                             {
-                                flag3 = true;
+                                isUsedInTrend = true;
                                 break;
                             }
                         }
                     }
-                    if (!flag && !flag3)
+                    if (!flag && !isUsedInTrend)
                     {
                         if (!this.lbDataLogger_DefinedTags.Items.Contains(this.lbDataLogger_LogTags.SelectedItems[0]))
                         {
@@ -950,11 +950,11 @@ namespace ComponentList
                     }
                     else
                     {
-                        flag2 = true;
+                        anyKept = true;
                         this.lbDataLogger_LogTags.SetSelected(this.lbDataLogger_LogTags.SelectedIndices[0], false);
                     }
                     flag = false;
-                    flag3 = false;
+                    isUsedInTrend = false;
                 }
                 // The filter text is cleared before SetDataLoggerGroupsInfo and restored after it.
                 // A filtered list box would otherwise write only the visible tags into the group
@@ -977,7 +977,7 @@ namespace ComponentList
             {
                 this.ShowErrorMessage(6);
             }
-            if (flag2)
+            if (anyKept)
             {
                 this.ShowErrorMessage(4);
             }
@@ -1008,10 +1008,10 @@ namespace ComponentList
             }
             if (this.IsLoggedTagsPresentInAnyGroups())
             {
-                int num2;
+                int groupIndex;
                 // nudDataLogger_NoofGroups.Value is decimal, so the int counter is compared as
                 // decimal.
-                for (num2 = 0; num2 < this.nudDataLogger_NoofGroups.Value; num2++)
+                for (groupIndex = 0; groupIndex < this.nudDataLogger_NoofGroups.Value; groupIndex++)
                 {
                     if (this.cbMemoryUsedInKB.SelectedIndex < 0)
                     {
@@ -1035,47 +1035,47 @@ namespace ComponentList
                         return;
                     }
                 }
-                bool flag = false;
-                List<int> list = new List<int>();
-                for (num2 = 0; num2 < this.nudDataLogger_NoofGroups.Value; num2++)
+                bool anyStartAfterStop = false;
+                List<int> startAfterStopGroups = new List<int>();
+                for (groupIndex = 0; groupIndex < this.nudDataLogger_NoofGroups.Value; groupIndex++)
                 {
                     // Mode 4, or mode 2 while the list shows Bit Task, is bit-triggered logging,
                     // which needs a group control bit. With the 4-entry list, mode 2 is Bit Task,
                     // so the text check is needed.
-                    if (((this._LogGrpinfo[num2].LoggerMode == 4) || ((this._LogGrpinfo[num2].LoggerMode == 2) && (this.cbDataLogger_LogMode.Text == this._DataLoggerResMngr.GetString("strBitTask")))) && (this.cbGroupControlBit.SelectedIndex < 0))
+                    if (((this._LogGrpinfo[groupIndex].LoggerMode == 4) || ((this._LogGrpinfo[groupIndex].LoggerMode == 2) && (this.cbDataLogger_LogMode.Text == this._DataLoggerResMngr.GetString("strBitTask")))) && (this.cbGroupControlBit.SelectedIndex < 0))
                     {
                         MessageBox.Show(this._DataLoggerResMngr.GetString("strGroupControlBitAbsent"), this._DataLoggerResMngr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.cbGroupControlBit.Focus();
                         this.cbGroupControlBit.SelectAll();
                         return;
                     }
-                    if (this._LogGrpinfo[num2].LoggerMode == 1)
+                    if (this._LogGrpinfo[groupIndex].LoggerMode == 1)
                     {
                         // Start and stop are compared as hour, then minute, then second. Example:
                         // start 10:30:00 and stop 10:15:00 is reported. Equal times pass.
-                        if (this._LogGrpinfo[num2].LoggerStartTimeHour > this._LogGrpinfo[num2].LoggerStopTimeHour)
+                        if (this._LogGrpinfo[groupIndex].LoggerStartTimeHour > this._LogGrpinfo[groupIndex].LoggerStopTimeHour)
                         {
-                            flag = true;
-                            list.Add(num2 + 1);
+                            anyStartAfterStop = true;
+                            startAfterStopGroups.Add(groupIndex + 1);
                         }
-                        else if (this._LogGrpinfo[num2].LoggerStartTimeHour == this._LogGrpinfo[num2].LoggerStopTimeHour)
+                        else if (this._LogGrpinfo[groupIndex].LoggerStartTimeHour == this._LogGrpinfo[groupIndex].LoggerStopTimeHour)
                         {
-                            if (this._LogGrpinfo[num2].LoggerStartTimeMinute > this._LogGrpinfo[num2].LoggerStopTimeMinute)
+                            if (this._LogGrpinfo[groupIndex].LoggerStartTimeMinute > this._LogGrpinfo[groupIndex].LoggerStopTimeMinute)
                             {
-                                flag = true;
-                                list.Add(num2 + 1);
+                                anyStartAfterStop = true;
+                                startAfterStopGroups.Add(groupIndex + 1);
                             }
-                            else if (this._LogGrpinfo[num2].LoggerStartTimeMinute == this._LogGrpinfo[num2].LoggerStopTimeMinute)
+                            else if (this._LogGrpinfo[groupIndex].LoggerStartTimeMinute == this._LogGrpinfo[groupIndex].LoggerStopTimeMinute)
                             {
-                                if (this._LogGrpinfo[num2].LoggerStartTimeSecond > this._LogGrpinfo[num2].LoggerStopTimeSecond)
+                                if (this._LogGrpinfo[groupIndex].LoggerStartTimeSecond > this._LogGrpinfo[groupIndex].LoggerStopTimeSecond)
                                 {
-                                    flag = true;
-                                    list.Add(num2 + 1);
+                                    anyStartAfterStop = true;
+                                    startAfterStopGroups.Add(groupIndex + 1);
                                 }
                             }
                         }
                     }
-                    if (string.IsNullOrEmpty(this._LogGrpinfo[num2].LoggingFileName))
+                    if (string.IsNullOrEmpty(this._LogGrpinfo[groupIndex].LoggingFileName))
                     {
                         MessageBox.Show(this._DataLoggerResMngr.GetString("strFileNameAbsent"), this._DataLoggerResMngr.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.txtbxFileName.Focus();
@@ -1083,28 +1083,28 @@ namespace ComponentList
                         return;
                     }
                 }
-                if (flag)
+                if (anyStartAfterStop)
                 {
                     // Builds the group list in natural English. Groups 1, 3 and 4 give "...
                     // defined for Group1, Group3 and Group4."
-                    string text = "Logger Start time cannot be greater than Logger Stop time defined for";
-                    for (int i = 0; i < list.Count; i++)
+                    string message = "Logger Start time cannot be greater than Logger Stop time defined for";
+                    for (int i = 0; i < startAfterStopGroups.Count; i++)
                     {
-                        if (!text.Contains("Group"))
+                        if (!message.Contains("Group"))
                         {
-                            text = text + " Group" + list[i];
+                            message = message + " Group" + startAfterStopGroups[i];
                         }
-                        else if (i == (list.Count - 1))
+                        else if (i == (startAfterStopGroups.Count - 1))
                         {
-                            text = text + " and Group" + list[i];
+                            message = message + " and Group" + startAfterStopGroups[i];
                         }
                         else
                         {
-                            text = text + ", Group" + list[i];
+                            message = message + ", Group" + startAfterStopGroups[i];
                         }
                     }
-                    text = text + ".";
-                    MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    message = message + ".";
+                    MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 if (this.cbDataLogger_LoggingDevice.SelectedIndex == 0)
@@ -1311,8 +1311,8 @@ namespace ComponentList
         /// </summary>
         private void btnexplorertaglist_Click(object sender, EventArgs e)
         {
-            bool flag = false;
-            string str = string.Empty;
+            bool isAlreadyLogged = false;
+            string selectedTagName = string.Empty;
             this.objTagListForTagSelectionGUI.Clear();
             CommonConstants._isTagsSelected.Clear();
             this.txtbxDefinedTags.Text = "";
@@ -1323,28 +1323,28 @@ namespace ComponentList
             CommonConstants._TagSelectionGUIFromDataLogger = true;
             window.ShowDialog();
             CommonConstants._TagSelectionGUIFromDataLogger = false;
-            ArrayList list4 = CommonConstants._isTagsSelected;
+            ArrayList selectedTags = CommonConstants._isTagsSelected;
             // Reset so the 30-tag message shows at most once for this batch.
             this._flagtagg8thn30 = false;
-            for (int i = 0; i < list4.Count; i++)
+            for (int i = 0; i < selectedTags.Count; i++)
             {
-                str = (string) list4[i];
-                flag = false;
+                selectedTagName = (string) selectedTags[i];
+                isAlreadyLogged = false;
                 for (int j = 0; j < this.lbDataLogger_LogTags.Items.Count; j++)
                 {
                     // Matching is on the name inside the parentheses of the display text.
-                    if (this.lbDataLogger_LogTags.Items[j].ToString() == str || this.getTagNameFromAnimation(this.lbDataLogger_LogTags.Items[j].ToString()) == str)
+                    if (this.lbDataLogger_LogTags.Items[j].ToString() == selectedTagName || this.getTagNameFromAnimation(this.lbDataLogger_LogTags.Items[j].ToString()) == selectedTagName)
                     {
-                        flag = true;
+                        isAlreadyLogged = true;
                     }
                     break;
                 }
-                if (!flag)
+                if (!isAlreadyLogged)
                 {
                     this.txtbxLoggedTags.Text = "Enter tag name..";
                     for (int k = 0; k < this.lbDataLogger_DefinedTags.Items.Count; k++)
                     {
-                        if (this.lbDataLogger_DefinedTags.Items[k].ToString() == str || this.getTagNameFromAnimation(this.lbDataLogger_DefinedTags.Items[k].ToString()) == str)
+                        if (this.lbDataLogger_DefinedTags.Items[k].ToString() == selectedTagName || this.getTagNameFromAnimation(this.lbDataLogger_DefinedTags.Items[k].ToString()) == selectedTagName)
                         {
                             this.lbDataLogger_DefinedTags.SelectedIndex = k;
                             break;
@@ -1420,19 +1420,19 @@ namespace ComponentList
             {
                 if ((this._arrLoggedTagsList.Count > 1) && ((this.lbDataLogger_LogTags.SelectedItem != null) && (this.lbDataLogger_LogTags.SelectedIndices[i] < (this.lbDataLogger_LogTags.Items.Count - 1))))
                 {
-                    string str = this.lbDataLogger_LogTags.Items[this.lbDataLogger_LogTags.SelectedIndices[i] + 1].ToString();
-                    int index = this._arrLoggedTagsList.IndexOf(str);
-                    int num3 = index + 1;
-                    string str2 = this._arrLoggedTagsList[this._arrLoggedTagsList.IndexOf(this.lbDataLogger_LogTags.SelectedItems[i])].ToString();
-                    this._arrLoggedTagsList.Insert(num3, str2);
+                    string nextTagName = this.lbDataLogger_LogTags.Items[this.lbDataLogger_LogTags.SelectedIndices[i] + 1].ToString();
+                    int index = this._arrLoggedTagsList.IndexOf(nextTagName);
+                    int insertIndex = index + 1;
+                    string movedTagName = this._arrLoggedTagsList[this._arrLoggedTagsList.IndexOf(this.lbDataLogger_LogTags.SelectedItems[i])].ToString();
+                    this._arrLoggedTagsList.Insert(insertIndex, movedTagName);
                     this._arrLoggedTagsList.RemoveAt(this._arrLoggedTagsList.IndexOf(this.lbDataLogger_LogTags.SelectedItems[i]));
                     // The item is inserted two places ahead first, then the original is removed.
                     // That leaves it exactly one place lower. Example: moving index 2 inserts at
                     // 4, removes 2, and selects 3.
-                    int num4 = this.lbDataLogger_LogTags.SelectedIndices[i] + 2;
-                    this.lbDataLogger_LogTags.Items.Insert(num4, this.lbDataLogger_LogTags.SelectedItems[i]);
-                    this.lbDataLogger_LogTags.Items.RemoveAt(num4 - 2);
-                    this.lbDataLogger_LogTags.SelectedIndex = num4 - 1;
+                    int listInsertIndex = this.lbDataLogger_LogTags.SelectedIndices[i] + 2;
+                    this.lbDataLogger_LogTags.Items.Insert(listInsertIndex, this.lbDataLogger_LogTags.SelectedItems[i]);
+                    this.lbDataLogger_LogTags.Items.RemoveAt(listInsertIndex - 2);
+                    this.lbDataLogger_LogTags.SelectedIndex = listInsertIndex - 1;
                 }
             }
             this.SetLoggedTagsOrder();
@@ -1459,18 +1459,18 @@ namespace ComponentList
                 if ((this._arrLoggedTagsList.Count > 1) && (this.lbDataLogger_LogTags.SelectedIndices[i] > 0))
                 {
                     int index = this._arrLoggedTagsList.IndexOf(this.lbDataLogger_LogTags.SelectedItems[i]);
-                    string str = this._arrLoggedTagsList[index].ToString();
-                    string str2 = this.lbDataLogger_LogTags.Items[this.lbDataLogger_LogTags.SelectedIndices[i] - 1].ToString();
-                    int num4 = this._arrLoggedTagsList.IndexOf(str2);
-                    int num5 = num4;
+                    string movedTagName = this._arrLoggedTagsList[index].ToString();
+                    string previousTagName = this.lbDataLogger_LogTags.Items[this.lbDataLogger_LogTags.SelectedIndices[i] - 1].ToString();
+                    int previousIndex = this._arrLoggedTagsList.IndexOf(previousTagName);
+                    int num5 = previousIndex;
                     // The item is inserted before its upper neighbour, then the old copy, now one
                     // place further down, is removed. Example: index 3 inserts at 2 and removes 4.
-                    this._arrLoggedTagsList.Insert(num5, str);
+                    this._arrLoggedTagsList.Insert(num5, movedTagName);
                     this._arrLoggedTagsList.RemoveAt(index + 1);
-                    int num6 = this.lbDataLogger_LogTags.SelectedIndices[i] - 1;
-                    this.lbDataLogger_LogTags.Items.Insert(num6, this.lbDataLogger_LogTags.SelectedItems[i]);
-                    this.lbDataLogger_LogTags.Items.RemoveAt(num6 + 2);
-                    this.lbDataLogger_LogTags.SelectedIndex = num6;
+                    int listInsertIndex = this.lbDataLogger_LogTags.SelectedIndices[i] - 1;
+                    this.lbDataLogger_LogTags.Items.Insert(listInsertIndex, this.lbDataLogger_LogTags.SelectedItems[i]);
+                    this.lbDataLogger_LogTags.Items.RemoveAt(listInsertIndex + 2);
+                    this.lbDataLogger_LogTags.SelectedIndex = listInsertIndex;
                 }
             }
             this.SetLoggedTagsOrder();
@@ -2382,19 +2382,19 @@ namespace ComponentList
         /// </summary>
         private string getTagNameFromAnimation(string pstrTagName)
         {
-            string str = pstrTagName;
+            string originalTagName = pstrTagName;
             int index = pstrTagName.IndexOf('(');
-            int num2 = pstrTagName.LastIndexOf(')');
-            if ((index != -1) && ((num2 != -1) && (num2 > index)))
+            int closeIndex = pstrTagName.LastIndexOf(')');
+            if ((index != -1) && ((closeIndex != -1) && (closeIndex > index)))
             {
                 // Counts the characters strictly between the brackets. For "R100(Speed)", index is
-                // 4 and num2 is 10, so length is 5.
-                int length = num2 - (index + 1);
+                // 4 and closeIndex is 10, so length is 5.
+                int length = closeIndex - (index + 1);
                 index++;
                 pstrTagName = pstrTagName.Substring(index, length);
                 return pstrTagName.Trim();
             }
-            return str;
+            return originalTagName;
         }
 
         /// <summary>
@@ -2422,13 +2422,13 @@ namespace ComponentList
         /// </summary>
         private int GetGroupBytes(int pIndex)
         {
-            int num = 0;
-            num += Marshal.SizeOf(typeof(CommonConstants.LoggerGroupInfoExternal));
+            int groupBytes = 0;
+            groupBytes += Marshal.SizeOf(typeof(CommonConstants.LoggerGroupInfoExternal));
             for (int i = 0; i < Convert.ToInt16(this._LogGrpinfo[pIndex].LoggedTags); i++)
             {
-                num += 12;
+                groupBytes += 12;
             }
-            return num;
+            return groupBytes;
         }
 
         /// <summary>
@@ -2490,28 +2490,28 @@ namespace ComponentList
         /// </summary>
         private byte GetNoofBytesfromTagList(ArrayList pTagList, string pstrTagNameTagAddr)
         {
-            foreach (object obj2 in pTagList)
+            foreach (object tag in pTagList)
             {
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
-                    if (((CommonConstants.Prizm3TagStructure) obj2)._TagName == pstrTagNameTagAddr)
+                    if (((CommonConstants.Prizm3TagStructure) tag)._TagName == pstrTagNameTagAddr)
                     {
                         // One-byte tags are reported as two bytes, so they pass the size check for
                         // the two-byte data types in AddDefinedTagsToLoggedTags.
-                        if (((CommonConstants.Prizm3TagStructure) obj2)._NoOfBytes == 1)
+                        if (((CommonConstants.Prizm3TagStructure) tag)._NoOfBytes == 1)
                         {
                             return 2;
                         }
-                        return ((CommonConstants.Prizm3TagStructure) obj2)._NoOfBytes;
+                        return ((CommonConstants.Prizm3TagStructure) tag)._NoOfBytes;
                     }
                 }
-                else if ((((CommonConstants.Prizm3TagStructure) obj2)._TagAddress.ToString() + "(" + ((CommonConstants.Prizm3TagStructure) obj2)._TagName.ToString() + ")") == pstrTagNameTagAddr)
+                else if ((((CommonConstants.Prizm3TagStructure) tag)._TagAddress.ToString() + "(" + ((CommonConstants.Prizm3TagStructure) tag)._TagName.ToString() + ")") == pstrTagNameTagAddr)
                 {
-                    if (((CommonConstants.Prizm3TagStructure) obj2)._NoOfBytes == 1)
+                    if (((CommonConstants.Prizm3TagStructure) tag)._NoOfBytes == 1)
                     {
                         return 2;
                     }
-                    return ((CommonConstants.Prizm3TagStructure) obj2)._NoOfBytes;
+                    return ((CommonConstants.Prizm3TagStructure) tag)._NoOfBytes;
                 }
             }
             return 0;
@@ -2523,18 +2523,18 @@ namespace ComponentList
         /// </summary>
         private int GetTagId(ArrayList pTagList, string pstrTagNameTagAddr)
         {
-            foreach (object obj2 in pTagList)
+            foreach (object tag in pTagList)
             {
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
-                    if (((CommonConstants.Prizm3TagStructure) obj2)._TagName == pstrTagNameTagAddr)
+                    if (((CommonConstants.Prizm3TagStructure) tag)._TagName == pstrTagNameTagAddr)
                     {
-                        return ((CommonConstants.Prizm3TagStructure) obj2)._TagTagID;
+                        return ((CommonConstants.Prizm3TagStructure) tag)._TagTagID;
                     }
                 }
-                else if ((((CommonConstants.Prizm3TagStructure) obj2)._TagAddress.ToString() + "(" + ((CommonConstants.Prizm3TagStructure) obj2)._TagName.ToString() + ")") == pstrTagNameTagAddr)
+                else if ((((CommonConstants.Prizm3TagStructure) tag)._TagAddress.ToString() + "(" + ((CommonConstants.Prizm3TagStructure) tag)._TagName.ToString() + ")") == pstrTagNameTagAddr)
                 {
-                    return ((CommonConstants.Prizm3TagStructure) obj2)._TagTagID;
+                    return ((CommonConstants.Prizm3TagStructure) tag)._TagTagID;
                 }
             }
             return -1;
