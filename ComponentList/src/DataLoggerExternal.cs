@@ -1233,8 +1233,7 @@ namespace ComponentList
             }
             else
             {
-                string str = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
-                this.cbDataLogClearBit.SelectedItem = str;
+                this.cbDataLogClearBit.SelectedItem = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
             }
         }
 
@@ -1299,8 +1298,7 @@ namespace ComponentList
             }
             else
             {
-                string str = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
-                this.cbDeviceSafeRemoveBit.SelectedItem = str;
+                this.cbDeviceSafeRemoveBit.SelectedItem = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
             }
         }
 
@@ -1402,8 +1400,7 @@ namespace ComponentList
             }
             else
             {
-                string str = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
-                this.cbGroupControlBit.SelectedItem = str;
+                this.cbGroupControlBit.SelectedItem = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
             }
         }
 
@@ -1462,10 +1459,9 @@ namespace ComponentList
                     string movedTagName = this._arrLoggedTagsList[index].ToString();
                     string previousTagName = this.lbDataLogger_LogTags.Items[this.lbDataLogger_LogTags.SelectedIndices[i] - 1].ToString();
                     int previousIndex = this._arrLoggedTagsList.IndexOf(previousTagName);
-                    int num5 = previousIndex;
                     // The item is inserted before its upper neighbour, then the old copy, now one
                     // place further down, is removed. Example: index 3 inserts at 2 and removes 4.
-                    this._arrLoggedTagsList.Insert(num5, movedTagName);
+                    this._arrLoggedTagsList.Insert(previousIndex, movedTagName);
                     this._arrLoggedTagsList.RemoveAt(index + 1);
                     int listInsertIndex = this.lbDataLogger_LogTags.SelectedIndices[i] - 1;
                     this.lbDataLogger_LogTags.Items.Insert(listInsertIndex, this.lbDataLogger_LogTags.SelectedItems[i]);
