@@ -1528,8 +1528,8 @@ namespace ComponentList
             }
             else
             {
-                string str = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
-                this.cbDataLogger_LoggingBit.SelectedItem = str.ToString();
+                string displayName = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
+                this.cbDataLogger_LoggingBit.SelectedItem = displayName.ToString();
             }
         }
 
@@ -1557,8 +1557,8 @@ namespace ComponentList
             }
             else
             {
-                string str = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
-                this.cbMemoryUsedInKB.SelectedItem = str.ToString();
+                string displayName = this.getTagNameForAnimation1(this._tagselectionGUI.SelectedTagName);
+                this.cbMemoryUsedInKB.SelectedItem = displayName.ToString();
             }
         }
 
@@ -1917,16 +1917,16 @@ namespace ComponentList
         /// </summary>
         private void dtpDataLogger_LogEvery_ValueChanged(object sender, EventArgs e)
         {
-            bool flag;
+            bool isIntervalSet;
             if ((this.dtpDataLogger_LogEvery.Value.Hour == 0) && (this.dtpDataLogger_LogEvery.Value.Minute == 0))
             {
-                flag = this.dtpDataLogger_LogEvery.Value.Second != 0;
+                isIntervalSet = this.dtpDataLogger_LogEvery.Value.Second != 0;
             }
             else
             {
-                flag = true;
+                isIntervalSet = true;
             }
-            if (!flag)
+            if (!isIntervalSet)
             {
                 this.dtpDataLogger_LogEvery.Text = "00:00:01";
             }
@@ -2003,7 +2003,7 @@ namespace ComponentList
         /// </summary>
         private void dtpLogStartLogStopEnableDisable(bool TrueFalse)
         {
-            string str = this._DataLoggerResMngr.GetString("strFrequencyTag");
+            string frequencyTagText = this._DataLoggerResMngr.GetString("strFrequencyTag");
             this.dtpDataLogger_LogStart.Visible = true;
             this.dtpDataLogger_LogEvery.Enabled = true;
             this.dtpDataLogger_LogStart.Enabled = TrueFalse;
@@ -2023,7 +2023,7 @@ namespace ComponentList
             this.lbDataLogger_LoggingEvent.Visible = false;
             if (this.cbDataLogger_LogMode.SelectedIndex > -1)
             {
-                if (this.cbDataLogger_LogMode.SelectedItem.ToString() == str)
+                if (this.cbDataLogger_LogMode.SelectedItem.ToString() == frequencyTagText)
                 {
                     this.dtpDataLogger_LogEvery.Enabled = false;
                     this.dtpDataLogger_LogStart.Enabled = false;
@@ -2340,17 +2340,17 @@ namespace ComponentList
         /// </summary>
         private string getTagNameForAnimation(string pstrTagnm)
         {
-            string str = pstrTagnm;
+            string displayName = pstrTagnm;
             for (int i = 0; i < this._TempTagList.Count; i++)
             {
                 if (((CommonConstants.Prizm3TagStructure) this._TempTagList[i])._TagName == pstrTagnm)
                 {
                     // If several tags share a name, the last match wins because the loop does not
                     // stop.
-                    str = ((CommonConstants.Prizm3TagStructure) this._TempTagList[i])._TagAddress + "(" + pstrTagnm + ")";
+                    displayName = ((CommonConstants.Prizm3TagStructure) this._TempTagList[i])._TagAddress + "(" + pstrTagnm + ")";
                 }
             }
-            return str;
+            return displayName;
         }
 
         /// <summary>
@@ -2360,15 +2360,15 @@ namespace ComponentList
         /// </summary>
         private string getTagNameForAnimation1(string pstrTagnm)
         {
-            string str = pstrTagnm;
+            string displayName = pstrTagnm;
             for (int i = 0; i < this._TempTagList.Count; i++)
             {
                 if (((CommonConstants.Prizm3TagStructure) this._TempTagList[i])._TagName == pstrTagnm)
                 {
-                    str = ((CommonConstants.Prizm3TagStructure) this._TempTagList[i])._TagAddress + " (" + pstrTagnm + ")";
+                    displayName = ((CommonConstants.Prizm3TagStructure) this._TempTagList[i])._TagAddress + " (" + pstrTagnm + ")";
                 }
             }
-            return str;
+            return displayName;
         }
 
         /// <summary>
@@ -2463,21 +2463,21 @@ namespace ComponentList
 
         private string GetLongestString(ComboBox pCombobox)
         {
-            string str = "";
+            string longest = "";
             int length = 0;
             if (pCombobox.Items.Count > 0)
             {
-                str = pCombobox.Items[0].ToString();
+                longest = pCombobox.Items[0].ToString();
             }
             for (int i = 0; i < pCombobox.Items.Count; i++)
             {
                 if (pCombobox.Items[i].ToString().Length > length)
                 {
                     length = pCombobox.Items[i].ToString().Length;
-                    str = pCombobox.Items[i].ToString();
+                    longest = pCombobox.Items[i].ToString();
                 }
             }
-            return str;
+            return longest;
         }
 
         /// <summary>
@@ -3236,8 +3236,8 @@ namespace ComponentList
             CommonConstants.LoggerGroupInfoExternal item = new CommonConstants.LoggerGroupInfoExternal();
             if (this.nudDataLogger_NoofGroups.Value < this._LogGrpinfo.Count)
             {
-                bool flag = this._isLoggingTaskPresentForGroupExternal(this._LogGrpinfo.Count - 1);
-                if (flag)
+                bool isLoggingTaskPresent = this._isLoggingTaskPresentForGroupExternal(this._LogGrpinfo.Count - 1);
+                if (isLoggingTaskPresent)
                 {
                     MessageBox.Show(this._DataLoggerResMngr.GetString("strEraseGroupMessage"), this._DataLoggerResMngr.GetString("strDatalogError"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // Resetting Value re-enters this handler. With the count then equal, it falls
