@@ -32,10 +32,10 @@ namespace ComponentList
                 // This holds the tag's byte count: 4 and 1 get their own ranges, and every other
                 // value goes to the word (two-byte) branch. That includes 0, which comes back when
                 // the tag is not found.
-                Byte TempInt = GetTypeOfTag(strTag);
+                Byte tagSize = GetTypeOfTag(strTag);
                 
                 //'Adding and removing float to numbertype combo depending on Tag type
-                if (TempInt == 4)
+                if (tagSize == 4)
                 {
                     if (!cmbTasksList_NumberType.Items.Contains(_gkResource.GetString("strFloat")))
                         cmbTasksList_NumberType.Items.Add(_gkResource.GetString("strFloat"));
@@ -47,14 +47,14 @@ namespace ComponentList
                 // not change that choice.
                 if (strCurrNumberTypeSel == _gkResource.GetString("strUnsigned"))
                 {
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "0-4294967295";
                         // Ten characters is the digit count of 4294967295, the largest unsigned
                         // 32-bit value.
                         tbxTasksList_Number.MaxLength = 10;
                     }
-                    else if (TempInt == 1)
+                    else if (tagSize == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = _gkResource.GetString("strOneByteUnsigned");
                         // Three characters fit 255, the largest one-byte unsigned value.
@@ -69,13 +69,13 @@ namespace ComponentList
                 }
                 else if (strCurrNumberTypeSel == _gkResource.GetString("strSigned"))
                 {
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[-2147483648 to 2147483647]";
                         // Ten characters hold 2147483647 without a sign.
                         tbxTasksList_Number.MaxLength = 10;
                     }
-                    else if (TempInt == 1)
+                    else if (tagSize == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = _gkResource.GetString("strOneBytesigned");
                         // Four characters leave room for the sign, as in "-128".
@@ -90,7 +90,7 @@ namespace ComponentList
                 }
                 else if (strCurrNumberTypeSel == _gkResource.GetString("strHexadecimal"))
                 {
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[0000 to FFFFFFFF]";
                         // Eight hex digits make 32 bits. Upper casing makes typed hex letters
@@ -98,7 +98,7 @@ namespace ComponentList
                         tbxTasksList_Number.MaxLength = 8;
                         tbxTasksList_Number.CharacterCasing = CharacterCasing.Upper;
                     }
-                    else if (TempInt == 1)
+                    else if (tagSize == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = _gkResource.GetString("strOneByteHexadecimal");
                         // Two hex digits make one byte.
@@ -113,14 +113,14 @@ namespace ComponentList
                 }
                 else if (strCurrNumberTypeSel == _gkResource.GetString("strBCD"))
                 {
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[0 to 99999999]";
                         // BCD packs two decimal digits into each byte, so 4 bytes give 8 digits
                         // and 1 byte gives 2.
                         tbxTasksList_Number.MaxLength = 8;
                     }
-                    else if (TempInt == 1)
+                    else if (tagSize == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = _gkResource.GetString("strOneByteBCD");
                         tbxTasksList_Number.MaxLength = 2;
@@ -133,12 +133,12 @@ namespace ComponentList
                 }
                 else if (strCurrNumberTypeSel == _gkResource.GetString("strBinary"))
                 {
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[16 Bits]";
                         tbxTasksList_Number.MaxLength = 16;
                     }
-                    else if (TempInt == 1)
+                    else if (tagSize == 1)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[8 Bits]";
                         tbxTasksList_Number.MaxLength = 8;
@@ -152,7 +152,7 @@ namespace ComponentList
                 else if (strCurrNumberTypeSel == _gkResource.GetString("strFloat"))
                 {
                     // Float gets the same nine-digit limit whatever the tag size.
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         lblTasksList_RegOperNumberMaxVal.Text = "[Max 9 Digits]";
                         tbxTasksList_Number.MaxLength = 9;
@@ -533,11 +533,11 @@ namespace ComponentList
         {
             // The number type is read from the combo text here, not from strCurrNumberTypeSel.
             string _strCurrNumberTypeSel = cmbTasksList_NumberType.Text;
-            int TempInt = 0;
+            int tagSize = 0;
             string OldText = tbxTasksList_Number.Text;
             string strValue = "";
       
-            TempInt = GetTypeOfTag(strTag);
+            tagSize = GetTypeOfTag(strTag);
             // Empty text is skipped so that Convert is never given an empty string.
             if (tbxTasksList_Number.Text != "")
             {
@@ -546,7 +546,7 @@ namespace ComponentList
                 ulong ulValue;
                 if (_strCurrNumberTypeSel == _gkResource.GetString("strUnsigned") && ulong.TryParse(tbxTasksList_Number.Text, out ulValue))
                 {
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         // Text that is not digits, such as a leading minus, is skipped above and
                         // left as it is.
@@ -564,7 +564,7 @@ namespace ComponentList
                             tbxTasksList_Number.SelectAll();
                         }
                     }
-                    else if (TempInt == 1)
+                    else if (tagSize == 1)
                     {
                         if (Convert.ToUInt64(tbxTasksList_Number.Text) > 255)
                         {
@@ -594,7 +594,7 @@ namespace ComponentList
                 {
                     int retn;
                     long lRetn;
-                    if (TempInt == 4)
+                    if (tagSize == 4)
                     {
                         retn = 0;
                         // A lone "-" is left as it is so that a negative number can still be
@@ -634,7 +634,7 @@ namespace ComponentList
                             }
                         }
                     }
-                    else if (TempInt == 1)
+                    else if (tagSize == 1)
                     {
                         short RetVal = 0;
                         if (this.tbxTasksList_Number.Text != "-")

@@ -23,7 +23,7 @@ namespace ComponentList
         //// <param name="pNewTask">flag to check whether the task is new task or existing task added for update</param>
         private void AddGotoScreenInformation(int pSelectedIndex, bool pNewTask)
         {
-            int temp1 = 0;
+            int screenNumber = 0;
             // Both combos are cleared and refilled together, so the name and number at one index
             // describe the same screen.
             cmbTasksList_ScreenNumber.Items.Clear();
@@ -37,8 +37,8 @@ namespace ComponentList
                 {
                     // ScreenNumbersList and ScreenNamesList are read with the same index, so they
                     // must stay parallel. Both hold objects and are converted on each read.
-                    temp1 = Convert.ToInt32(ScreenNumbersList[i]);
-                    if (!CommonConstants.IsLadderScreen(temp1) && !CommonConstants.IsWebScreen(temp1))
+                    screenNumber = Convert.ToInt32(ScreenNumbersList[i]);
+                    if (!CommonConstants.IsLadderScreen(screenNumber) && !CommonConstants.IsWebScreen(screenNumber))
                     {
                         cmbTasksList_ScreenName.Items.Add(Convert.ToString(ScreenNamesList[i]));
                         cmbTasksList_ScreenNumber.Items.Add(Convert.ToInt32(ScreenNumbersList[i]));
@@ -49,8 +49,8 @@ namespace ComponentList
             {
                 for (int i = 0; i < ScreenNumbersList.Count; i++)
                 {
-                    temp1 = Convert.ToInt32(ScreenNumbersList[i]);
-                    if (!CommonConstants.IsLadderScreen(temp1))
+                    screenNumber = Convert.ToInt32(ScreenNumbersList[i]);
+                    if (!CommonConstants.IsLadderScreen(screenNumber))
                     {
                         if (Convert.ToInt32(ScreenNumbersList[i]) < 64991 && Convert.ToInt32(ScreenNumbersList[i]) < 64901)
                         {
