@@ -21,8 +21,8 @@ namespace ComponentList {
                     // "(" and the last ")". For example, "Name (TagX)" gives start index 6 and
                     // length 4, so the result is "TagX". Text without both brackets makes
                     // Substring throw.
-                    int _ilbiaA = _strTagTextA.IndexOf("(") + 1;
-                    _strBlockTagA = _strTagTextA.Substring(_ilbiaA, _strTagTextA.LastIndexOf(")") - _ilbiaA);
+                    int _ilbiTagA = _strTagTextA.IndexOf("(") + 1;
+                    _strBlockTagA = _strTagTextA.Substring(_ilbiTagA, _strTagTextA.LastIndexOf(")") - _ilbiTagA);
                 }
 
                 string _strBlockTagB;
@@ -32,8 +32,8 @@ namespace ComponentList {
                     _strBlockTagB = _strTagTextB;
                 }
                 else {
-                    int _ilbiaB = _strTagTextB.IndexOf("(") + 1;
-                    _strBlockTagB = _strTagTextB.Substring(_ilbiaB, _strTagTextB.LastIndexOf(")") - _ilbiaB);
+                    int _ilbiTagB = _strTagTextB.IndexOf("(") + 1;
+                    _strBlockTagB = _strTagTextB.Substring(_ilbiTagB, _strTagTextB.LastIndexOf(")") - _ilbiTagB);
                 }
 
                 // Both block tags are resolved through the same HMI/PLC list. The copy is added
@@ -260,11 +260,11 @@ namespace ComponentList {
         }
 
         private void EditTask(ListBox pTaskType, List<int> pTaskTypeIDList) {
-            int _ilbiTaskTypeIDList = Convert.ToInt32(pTaskTypeIDList[pTaskType.SelectedIndex]);
+            int _iTaskID = Convert.ToInt32(pTaskTypeIDList[pTaskType.SelectedIndex]);
             // The stored task code is mapped to its display name and then back to a task code
             // before dispatch. The switch therefore acts on the code that the name resolves to. A
             // code with no case here leaves the task untouched.
-            string _strTaskName = GetTaskName(TaskManager.GetTaskCode(_ilbiTaskTypeIDList));
+            string _strTaskName = GetTaskName(TaskManager.GetTaskCode(_iTaskID));
 
             switch (GetNewTaskCode(_strTaskName)) {
                 case TaskCode.Goto:
@@ -391,9 +391,9 @@ namespace ComponentList {
                 _strTagTask = _strTagText;
             }
             else {
-                int _ilbitt = _strTagText.IndexOf("(") + 1;
+                int _ilbiTag = _strTagText.IndexOf("(") + 1;
 
-                _strTagTask = _strTagText == "" ? "" : _strTagText.Substring(_ilbitt, _strTagText.LastIndexOf(")") - _ilbitt);
+                _strTagTask = _strTagText == "" ? "" : _strTagText.Substring(_ilbiTag, _strTagText.LastIndexOf(")") - _ilbiTag);
             }
 
             if (cmbTasksList_Tag.Text != "" && tbxTasksList_Number.Text != "") {
@@ -485,14 +485,14 @@ namespace ComponentList {
 
             string _strTagA = cmbTasksList_TagA.Text;
             string _strRegA;
-            int _ilbismra;
+            int _ilbiRegA;
 
             if (CommonConstants.g_Support_IEC_Ladder) {
                 _strRegA = _strTagA;
             }
             else {
-                _ilbismra = _strTagA.IndexOf("(") + 1;
-                _strRegA = _strTagA == "" ? "" : _strTagA.Substring(_ilbismra, _strTagA.LastIndexOf(")") - _ilbismra);
+                _ilbiRegA = _strTagA.IndexOf("(") + 1;
+                _strRegA = _strTagA == "" ? "" : _strTagA.Substring(_ilbiRegA, _strTagA.LastIndexOf(")") - _ilbiRegA);
             }
 
             string _strTagB = cmbTasksList_TagB.Text;
@@ -502,8 +502,8 @@ namespace ComponentList {
                 _strRegB = _strTagB;
             }
             else {
-                int _ilrbismra = _strTagB.IndexOf("(") + 1;
-                _strRegB = _strTagB == "" ? "" : _strTagB.Substring(_ilrbismra, _strTagB.LastIndexOf(")") - _ilrbismra);
+                int _ilbiRegB = _strTagB.IndexOf("(") + 1;
+                _strRegB = _strTagB == "" ? "" : _strTagB.Substring(_ilbiRegB, _strTagB.LastIndexOf(")") - _ilbiRegB);
             }
 
             if (cmbTasksList_TagA.Text != "" && cmbTasksList_TagB.Text != "") {
@@ -599,9 +599,9 @@ namespace ComponentList {
                 _strTag = _strTagText;
             }
             else {
-                int _ilbiaA = _strTagText.IndexOf("(") + 1;
+                int _ilbiTag = _strTagText.IndexOf("(") + 1;
 
-                _strTag = _strTagText == "" ? "" : _strTagText.Substring(_ilbiaA, _strTagText.LastIndexOf(")") - _ilbiaA);
+                _strTag = _strTagText == "" ? "" : _strTagText.Substring(_ilbiTag, _strTagText.LastIndexOf(")") - _ilbiTag);
             }
 
             if (cmbTasksList_BitOperTag.Text != "") {
@@ -655,8 +655,8 @@ namespace ComponentList {
                 _strBlockTagA = _strTagTextA;
             }
             else {
-                int _ilbiaA = _strTagTextA.IndexOf("(") + 1;
-                _strBlockTagA = _strTagTextA == "" ? "" : _strTagTextA.Substring(_ilbiaA, _strTagTextA.LastIndexOf(")") - _ilbiaA);
+                int _ilbiTagA = _strTagTextA.IndexOf("(") + 1;
+                _strBlockTagA = _strTagTextA == "" ? "" : _strTagTextA.Substring(_ilbiTagA, _strTagTextA.LastIndexOf(")") - _ilbiTagA);
             }
 
             string _strBlockTagB;
@@ -666,8 +666,8 @@ namespace ComponentList {
                 _strBlockTagB = _strTagTextB;
             }
             else {
-                int _ilbiaB = _strTagTextB.IndexOf("(") + 1;
-                _strBlockTagB = _strTagTextB == "" ? "" : _strTagTextB.Substring(_ilbiaB, _strTagTextB.LastIndexOf(")") - _ilbiaB);
+                int _ilbiTagB = _strTagTextB.IndexOf("(") + 1;
+                _strBlockTagB = _strTagTextB == "" ? "" : _strTagTextB.Substring(_ilbiTagB, _strTagTextB.LastIndexOf(")") - _ilbiTagB);
             }
 
             if (cmbTasksList_CopyBlockTagA.Text != "" && cmbTasksList_CopyBlockTagB.Text != "") {

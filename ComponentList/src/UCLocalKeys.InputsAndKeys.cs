@@ -21,10 +21,10 @@ namespace ComponentList
         {
             // VARIABLE 
             string strVal = cmbTasksList_NumberType.Text;
-            // strTagSize is looked up here but not used by this handler. The tag-size limits are
+            // tagSize is looked up here but not used by this handler. The tag-size limits are
             // applied through MaxLength in cmbTasksList_NumberType_SelectedIndexChanged.
-            byte strTagSize = 0;
-            strTagSize = GetTypeOfTag(strTag);
+            byte tagSize = 0;
+            tagSize = GetTypeOfTag(strTag);
             // FUNCTION'S PROCESSING STARTS HERE 
 
             try
@@ -214,10 +214,10 @@ namespace ComponentList
 
             #region Tag Size conversion of Tag
             //Variable decares
-            byte strTagSize = 0;
+            byte tagSize = 0;
             // Tag size in bytes selects the hint label and MaxLength. Sizes other than 1 and 4
             // fall through to the 2-byte settings.
-            strTagSize = GetTypeOfTag(strTag);
+            tagSize = GetTypeOfTag(strTag);
             #endregion Tag Size conversion of Tag
 
             //Display the range depends on tag and number type
@@ -225,13 +225,13 @@ namespace ComponentList
             //Unsigned
             if (strCurrNumberTypeSel == _lkResource.GetString("strUnsigned"))
             {
-                if (strTagSize == 4)
+                if (tagSize == 4)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strUnsignedValFor4ByteTag");
                     // MaxLength of 10 fits 4294967295, the largest 4-byte unsigned value.
                     tbxTasksList_Number.MaxLength = 10;
                 }
-                else if (strTagSize == 1)
+                else if (tagSize == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strOneByteUnsigned");
                     // MaxLength of 3 fits 255.
@@ -247,13 +247,13 @@ namespace ComponentList
             //Signed
             else if (strCurrNumberTypeSel == _lkResource.GetString("strSigned"))
             {
-                if (strTagSize == 4)
+                if (tagSize == 4)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strSignedValFor4ByteTag");
                     // MaxLength of 11 fits "-2147483648", which is ten digits plus the sign.
                     tbxTasksList_Number.MaxLength = 11;
                 }
-                else if (strTagSize == 1)
+                else if (tagSize == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strOneBytesigned");
                     // MaxLength of 4 fits "-128".
@@ -269,7 +269,7 @@ namespace ComponentList
             //Hexadecimal
             else if (strCurrNumberTypeSel == _lkResource.GetString("strHexadecimal"))
             {
-                if (strTagSize == 4)
+                if (tagSize == 4)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strHexadecimalValFor4ByteTag");
                     // Eight hex digits make 4 bytes. Upper casing is set only for 4- and 2-byte
@@ -278,7 +278,7 @@ namespace ComponentList
                     tbxTasksList_Number.MaxLength = 8;
                     tbxTasksList_Number.CharacterCasing = CharacterCasing.Upper;
                 }
-                else if (strTagSize == 1)
+                else if (tagSize == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strOneByteHexadecimal");
                     // Two hex digits make one byte.
@@ -294,13 +294,13 @@ namespace ComponentList
             //BCD
             else if (strCurrNumberTypeSel == _lkResource.GetString("strBCD"))
             {
-                if (strTagSize == 4)
+                if (tagSize == 4)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strBCDValFor4ByteTag");
                     // Eight BCD digits fill 4 bytes at two digits per byte.
                     tbxTasksList_Number.MaxLength = 8;
                 }
-                else if (strTagSize == 1)
+                else if (tagSize == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = _lkResource.GetString("strOneByteBCD");
                     tbxTasksList_Number.MaxLength = 2;
@@ -314,14 +314,14 @@ namespace ComponentList
             //Binary
             else if (strCurrNumberTypeSel == _lkResource.GetString("strBinary"))
             {
-                if (strTagSize == 4)
+                if (tagSize == 4)
                 {
                     // The 4-byte binary case shows the same label and length as 2-byte: 16 bits
                     // and MaxLength 16.
                     lblTasksList_RegOperNumberMaxVal.Text = @"[16 Bits]";
                     tbxTasksList_Number.MaxLength = 16;
                 }
-                else if (strTagSize == 1)
+                else if (tagSize == 1)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = @"[8 Bits]";
                     // MaxLength of 8 fits the 8 bits shown in the label.
@@ -337,7 +337,7 @@ namespace ComponentList
             else if (strCurrNumberTypeSel == _lkResource.GetString("strFloat"))
             {
                 // Both float branches are identical, so tag size has no effect here.
-                if (strTagSize == 4)
+                if (tagSize == 4)
                 {
                     lblTasksList_RegOperNumberMaxVal.Text = @"[Max 9 Digits]";
                     tbxTasksList_Number.MaxLength = 9;
