@@ -448,12 +448,12 @@ namespace ComponentList
                     // Bit tags have no bytes; Toggle Bit needs a read/write tag ('2'), the other
                     // bit tasks also take write-only tags ('1').
                     if (cmbTasksList_SelectTask.Text != _stlResource.GetString("strToggleBit"))
-                        _blList = (_tag._ReadWrite == (char)'2' || _tag._ReadWrite == (char)'1') && _tag._NoOfBytes == 0;
+                        _blList = (_tag._ReadWrite == '2' || _tag._ReadWrite == '1') && _tag._NoOfBytes == 0;
                     else
-                        _blList = _tag._ReadWrite == (char)'2' && _tag._NoOfBytes == 0;
+                        _blList = _tag._ReadWrite == '2' && _tag._NoOfBytes == 0;
                 }
                 else
-                    _blList = (_tag._ReadWrite == (char)'2' || _tag._ReadWrite == (char)'0') && _tag._NoOfBytes != 0;
+                    _blList = (_tag._ReadWrite == '2' || _tag._ReadWrite == '0') && _tag._NoOfBytes != 0;
 
                 if (_blList)
                 {

@@ -39,7 +39,7 @@ namespace ComponentList
             rbtnGK_SingleKey.Checked = true;
             // Called by hand because setting Checked in code does not raise the Click event. A
             // null sender and null args are passed, so the handler must not rely on either one.
-            rbtnGK_SingleKey_Click((object)null, (EventArgs)null);
+            rbtnGK_SingleKey_Click(null, null);
 
             lblTasksList_BitOperTagBrowser.Visible = false;
             lblTasksList_RegisterOperationsTagBrowser.Visible = false;
