@@ -11,17 +11,17 @@ namespace ComponentList
         private void btnAssign_Click(object sender, EventArgs e)
         {
             CommonConstants.AlarmInfo info;
-            byte num = 0;
-            int num2 = 0;
+            byte groupNumber = 0;
+            int alarmNumber = 0;
             int index = 0;
-            ushort num3 = 0;
-            int num5 = 0;
-            int num7 = 0;
-            int num9 = 0;
-            int num15 = 0;
+            ushort alarmIndex = 0;
+            int j = 0;
+            int tagIndex = 0;
+            int tagCounter = 0;
+            int constValue = 0;
             this._tempAlarmTagId = this.cmbTagList.SelectedIndex + 1;
-            AddAlarmTag tag = AddAlarmTag.Assigned;
-            DialogResult cancel = DialogResult.Cancel;
+            AddAlarmTag addResult = AddAlarmTag.Assigned;
+            DialogResult answer = DialogResult.Cancel;
             info = new CommonConstants.AlarmInfo();
             if (this._alarmProjectConfigProperties.almAutoAck == 0)
             {
@@ -57,27 +57,27 @@ namespace ComponentList
                 }
                 if (this._alarmInfoList.Count == 0)
                 {
-                    for (num3 = 0; num3 < 0x100; num3++)
+                    for (alarmIndex = 0; alarmIndex < 0x100; alarmIndex++)
                     {
                         info.IsAlarmAssign = Convert.ToByte(0);
-                        info.AlarmNumber = Convert.ToByte(num3);
-                        info.GroupNumber = num;
+                        info.AlarmNumber = Convert.ToByte(alarmIndex);
+                        info.GroupNumber = groupNumber;
                         info.TagId = this._AlarmTagId;
-                        info.BitAlarmNumber = Convert.ToByte(num3);
+                        info.BitAlarmNumber = Convert.ToByte(alarmIndex);
                         info.NoOfLanguges = Convert.ToByte(CommonConstants.LanguageIdList.Count);
                         info.LanguageIndex = new byte[info.NoOfLanguges];
                         info.AlarmText = new string[info.NoOfLanguges];
-                        for (num5 = 0; num5 < info.NoOfLanguges; num5++)
+                        for (j = 0; j < info.NoOfLanguges; j++)
                         {
-                            if (num5 == this.cmbLanguage.SelectedIndex)
+                            if (j == this.cmbLanguage.SelectedIndex)
                             {
-                                info.LanguageIndex[num5] = Convert.ToByte(num5);
-                                info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num3;
+                                info.LanguageIndex[j] = Convert.ToByte(j);
+                                info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarmIndex;
                             }
                             else
                             {
-                                info.LanguageIndex[num5] = Convert.ToByte(num5);
-                                info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num3;
+                                info.LanguageIndex[j] = Convert.ToByte(j);
+                                info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarmIndex;
                             }
                         }
                         info.Severity = 0;
@@ -102,15 +102,15 @@ namespace ComponentList
                                 this.chkbxAckSelect.Checked = false;
                             }
                         }
-                        num2++;
-                        if ((num2 % 0x10) == 0)
+                        alarmNumber++;
+                        if ((alarmNumber % 0x10) == 0)
                         {
-                            num++;
+                            groupNumber++;
                             this._AlarmTagId++;
                             this._tempAlarmTagList.Clear();
-                            for (num7 = 0; num7 < this._alarmTagList.Count; num7++)
+                            for (tagIndex = 0; tagIndex < this._alarmTagList.Count; tagIndex++)
                             {
-                                this._tempAlarmTagList.Add(this._alarmTagList[num7]._TagTagID);
+                                this._tempAlarmTagList.Add(this._alarmTagList[tagIndex]._TagTagID);
                             }
                             if (CommonConstants.g_Support_IEC_Ladder)
                             {
@@ -118,7 +118,7 @@ namespace ComponentList
                                 {
                                     this._tempAlarmTagId = 0;
                                 }
-                                for (num9 = 1; num9 < this._alarmTagList.Count; num9++)
+                                for (tagCounter = 1; tagCounter < this._alarmTagList.Count; tagCounter++)
                                 {
                                     this._AlarmTagId = this._tempAlarmTagList[this._tempAlarmTagId];
                                 }
@@ -130,43 +130,43 @@ namespace ComponentList
                 }
                 else
                 {
-                    for (num3 = 0; num3 < 0x100; num3++)
+                    for (alarmIndex = 0; alarmIndex < 0x100; alarmIndex++)
                     {
-                        info.IsAlarmAssign = this._alarmInfoList[num3].IsAlarmAssign;
-                        info.AlarmNumber = this._alarmInfoList[num3].AlarmNumber;
-                        info.GroupNumber = this._alarmInfoList[num3].GroupNumber;
+                        info.IsAlarmAssign = this._alarmInfoList[alarmIndex].IsAlarmAssign;
+                        info.AlarmNumber = this._alarmInfoList[alarmIndex].AlarmNumber;
+                        info.GroupNumber = this._alarmInfoList[alarmIndex].GroupNumber;
                         info.TagId = this._AlarmTagId;
-                        info.BitAlarmNumber = this._alarmInfoList[num3].BitAlarmNumber;
-                        info.NoOfLanguges = this._alarmInfoList[num3].NoOfLanguges;
+                        info.BitAlarmNumber = this._alarmInfoList[alarmIndex].BitAlarmNumber;
+                        info.NoOfLanguges = this._alarmInfoList[alarmIndex].NoOfLanguges;
                         info.LanguageIndex = new byte[info.NoOfLanguges];
                         info.AlarmText = new string[info.NoOfLanguges];
-                        for (num5 = 0; num5 < info.NoOfLanguges; num5++)
+                        for (j = 0; j < info.NoOfLanguges; j++)
                         {
-                            if (this._alarmInfoList[num3].AlarmText[num5] == "")
+                            if (this._alarmInfoList[alarmIndex].AlarmText[j] == "")
                             {
-                                info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num3;
+                                info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarmIndex;
                             }
                             else
                             {
-                                info.LanguageIndex[num5] = this._alarmInfoList[num3].LanguageIndex[num5];
-                                info.AlarmText[num5] = this._alarmInfoList[num3].AlarmText[num5];
+                                info.LanguageIndex[j] = this._alarmInfoList[alarmIndex].LanguageIndex[j];
+                                info.AlarmText[j] = this._alarmInfoList[alarmIndex].AlarmText[j];
                             }
                         }
-                        info.Severity = this._alarmInfoList[num3].Severity;
-                        info.AlarmAttribute = this._alarmInfoList[num3].AlarmAttribute;
-                        info.Print = this._alarmInfoList[num3].Print;
-                        info.ConditionAlarmFlag = this._alarmInfoList[num3].ConditionAlarmFlag;
-                        info.AutoAck = this._alarmInfoList[num3].AutoAck;
-                        info.AutoAckTagId = this._alarmInfoList[num3].AutoAckTagId;
-                        num2++;
-                        if ((num2 % 0x10) == 0)
+                        info.Severity = this._alarmInfoList[alarmIndex].Severity;
+                        info.AlarmAttribute = this._alarmInfoList[alarmIndex].AlarmAttribute;
+                        info.Print = this._alarmInfoList[alarmIndex].Print;
+                        info.ConditionAlarmFlag = this._alarmInfoList[alarmIndex].ConditionAlarmFlag;
+                        info.AutoAck = this._alarmInfoList[alarmIndex].AutoAck;
+                        info.AutoAckTagId = this._alarmInfoList[alarmIndex].AutoAckTagId;
+                        alarmNumber++;
+                        if ((alarmNumber % 0x10) == 0)
                         {
-                            num++;
+                            groupNumber++;
                             this._AlarmTagId++;
                             this._tempAlarmTagList.Clear();
-                            for (num7 = 0; num7 < this._alarmTagList.Count; num7++)
+                            for (tagIndex = 0; tagIndex < this._alarmTagList.Count; tagIndex++)
                             {
-                                this._tempAlarmTagList.Add(this._alarmTagList[num7]._TagTagID);
+                                this._tempAlarmTagList.Add(this._alarmTagList[tagIndex]._TagTagID);
                             }
                             if (CommonConstants.g_Support_IEC_Ladder)
                             {
@@ -174,7 +174,7 @@ namespace ComponentList
                                 {
                                     this._tempAlarmTagId = 0;
                                 }
-                                for (num9 = 1; num9 < this._alarmTagList.Count; num9++)
+                                for (tagCounter = 1; tagCounter < this._alarmTagList.Count; tagCounter++)
                                 {
                                     this._AlarmTagId = this._tempAlarmTagList[this._tempAlarmTagId];
                                 }
@@ -187,111 +187,111 @@ namespace ComponentList
             }
             else if (this._alarmProjectConfigProperties.almType == Convert.ToByte(AlarmType.Word))
             {
-                num = Convert.ToByte(this.cmbAlarmWord.SelectedIndex);
-                num2 = Convert.ToByte(this.nudBitNumber.Value);
+                groupNumber = Convert.ToByte(this.cmbAlarmWord.SelectedIndex);
+                alarmNumber = Convert.ToByte(this.nudBitNumber.Value);
                 this._alarmInfoList = this.bu();
-                ushort num6 = 0;
-                ushort num8 = 0;
-                int num10 = 0;
-                int num11 = 0;
-                switch (num)
+                ushort firstAlarm = 0;
+                ushort endAlarm = 0;
+                int alarm = 0;
+                int groupStart = 0;
+                switch (groupNumber)
                 {
                     case 0:
-                        num6 = 0;
-                        num8 = 0x10;
+                        firstAlarm = 0;
+                        endAlarm = 0x10;
                         break;
 
                     case 1:
-                        num6 = 0x10;
-                        num8 = 0x20;
+                        firstAlarm = 0x10;
+                        endAlarm = 0x20;
                         break;
 
                     case 2:
-                        num6 = 0x20;
-                        num8 = 0x30;
+                        firstAlarm = 0x20;
+                        endAlarm = 0x30;
                         break;
 
                     case 3:
-                        num6 = 0x30;
-                        num8 = 0x40;
+                        firstAlarm = 0x30;
+                        endAlarm = 0x40;
                         break;
 
                     case 4:
-                        num6 = 0x40;
-                        num8 = 80;
+                        firstAlarm = 0x40;
+                        endAlarm = 80;
                         break;
 
                     case 5:
-                        num6 = 80;
-                        num8 = 0x60;
+                        firstAlarm = 80;
+                        endAlarm = 0x60;
                         break;
 
                     case 6:
-                        num6 = 0x60;
-                        num8 = 0x70;
+                        firstAlarm = 0x60;
+                        endAlarm = 0x70;
                         break;
 
                     case 7:
-                        num6 = 0x70;
-                        num8 = 0x80;
+                        firstAlarm = 0x70;
+                        endAlarm = 0x80;
                         break;
 
                     case 8:
-                        num6 = 0x80;
-                        num8 = 0x90;
+                        firstAlarm = 0x80;
+                        endAlarm = 0x90;
                         break;
 
                     case 9:
-                        num6 = 0x90;
-                        num8 = 160;
+                        firstAlarm = 0x90;
+                        endAlarm = 160;
                         break;
 
                     case 10:
-                        num6 = 160;
-                        num8 = 0xb0;
+                        firstAlarm = 160;
+                        endAlarm = 0xb0;
                         break;
 
                     case 11:
-                        num6 = 0xb0;
-                        num8 = 0xc0;
+                        firstAlarm = 0xb0;
+                        endAlarm = 0xc0;
                         break;
 
                     case 12:
-                        num6 = 0xc0;
-                        num8 = 0xd0;
+                        firstAlarm = 0xc0;
+                        endAlarm = 0xd0;
                         break;
 
                     case 13:
-                        num6 = 0xd0;
-                        num8 = 0xe0;
+                        firstAlarm = 0xd0;
+                        endAlarm = 0xe0;
                         break;
 
                     case 14:
-                        num6 = 0xe0;
-                        num8 = 240;
+                        firstAlarm = 0xe0;
+                        endAlarm = 240;
                         break;
 
                     case 15:
-                        num6 = 240;
-                        num8 = 0x100;
+                        firstAlarm = 240;
+                        endAlarm = 0x100;
                         break;
                 }
-                for (int num16 = 0; num16 < 0x10; num16++)
+                for (int group = 0; group < 0x10; group++)
                 {
-                    this._GrAssignTag[num16] = 0;
+                    this._GrAssignTag[group] = 0;
                 }
                 if (this._alarmInfoList.Count > 0)
                 {
-                    for (ushort num17 = 0x10; num17 <= this._alarmInfoList.Count; num17 = (ushort) (num17 + 0x10))
+                    for (ushort blockEnd = 0x10; blockEnd <= this._alarmInfoList.Count; blockEnd = (ushort) (blockEnd + 0x10))
                     {
-                        this._GrAssignTag[this._alarmInfoList[num17 - 0x10].GroupNumber] = 1;
+                        this._GrAssignTag[this._alarmInfoList[blockEnd - 0x10].GroupNumber] = 1;
                     }
                 }
-                if (this._GrAssignTag[num] == 1)
+                if (this._GrAssignTag[groupNumber] == 1)
                 {
                     for (index = 0; index < this._alarmInfoList.Count; index++)
                     {
-                        if (this._alarmInfoList[index].GroupNumber != num)
+                        if (this._alarmInfoList[index].GroupNumber != groupNumber)
                         {
                             if (this._alarmInfoList[index].TagId == this._AlarmTagId)
                             {
@@ -302,64 +302,64 @@ namespace ComponentList
                     }
                     for (index = 0; index < this._alarmInfoList.Count; index++)
                     {
-                        if (this._alarmInfoList[index].AlarmNumber == num6)
+                        if (this._alarmInfoList[index].AlarmNumber == firstAlarm)
                         {
-                            num11 = index;
+                            groupStart = index;
                             break;
                         }
                     }
-                    for (num10 = num11; num10 < num11 + 0x10; num10++)
+                    for (alarm = groupStart; alarm < groupStart + 0x10; alarm++)
                     {
-                        if ((this._alarmInfoList[num10].GroupNumber == num) && (this._alarmInfoList[num10].TagId == this._AlarmTagId))
+                        if ((this._alarmInfoList[alarm].GroupNumber == groupNumber) && (this._alarmInfoList[alarm].TagId == this._AlarmTagId))
                         {
-                            cancel = MessageBox.Show(this._addAlarmResources.GetString("strAlarmGroupError"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            answer = MessageBox.Show(this._addAlarmResources.GetString("strAlarmGroupError"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
-                        info.IsAlarmAssign = this._alarmInfoList[num10].IsAlarmAssign;
-                        info.AlarmNumber = this._alarmInfoList[num10].AlarmNumber;
-                        info.GroupNumber = this._alarmInfoList[num10].GroupNumber;
+                        info.IsAlarmAssign = this._alarmInfoList[alarm].IsAlarmAssign;
+                        info.AlarmNumber = this._alarmInfoList[alarm].AlarmNumber;
+                        info.GroupNumber = this._alarmInfoList[alarm].GroupNumber;
                         info.TagId = this._AlarmTagId;
-                        info.BitAlarmNumber = this._alarmInfoList[num10].BitAlarmNumber;
-                        info.NoOfLanguges = this._alarmInfoList[num10].NoOfLanguges;
+                        info.BitAlarmNumber = this._alarmInfoList[alarm].BitAlarmNumber;
+                        info.NoOfLanguges = this._alarmInfoList[alarm].NoOfLanguges;
                         info.LanguageIndex = new byte[info.NoOfLanguges];
                         info.AlarmText = new string[info.NoOfLanguges];
-                        for (num5 = 0; num5 < info.NoOfLanguges; num5++)
+                        for (j = 0; j < info.NoOfLanguges; j++)
                         {
-                            info.LanguageIndex[num5] = this._alarmInfoList[num10].LanguageIndex[num5];
-                            info.AlarmText[num5] = this._alarmInfoList[num10].AlarmText[num5];
+                            info.LanguageIndex[j] = this._alarmInfoList[alarm].LanguageIndex[j];
+                            info.AlarmText[j] = this._alarmInfoList[alarm].AlarmText[j];
                         }
-                        info.Severity = this._alarmInfoList[num10].Severity;
-                        info.AlarmAttribute = this._alarmInfoList[num10].AlarmAttribute;
-                        info.Print = this._alarmInfoList[num10].Print;
-                        info.ConditionAlarmFlag = this._alarmInfoList[num10].ConditionAlarmFlag;
-                        info.AutoAck = this._alarmInfoList[num10].AutoAck;
-                        info.AutoAckTagId = this._alarmInfoList[num10].AutoAckTagId;
+                        info.Severity = this._alarmInfoList[alarm].Severity;
+                        info.AlarmAttribute = this._alarmInfoList[alarm].AlarmAttribute;
+                        info.Print = this._alarmInfoList[alarm].Print;
+                        info.ConditionAlarmFlag = this._alarmInfoList[alarm].ConditionAlarmFlag;
+                        info.AutoAck = this._alarmInfoList[alarm].AutoAck;
+                        info.AutoAckTagId = this._alarmInfoList[alarm].AutoAckTagId;
                         this.bz(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
                     }
                 }
                 else
                 {
-                    for (num10 = num6; num10 < num8; num10++)
+                    for (alarm = firstAlarm; alarm < endAlarm; alarm++)
                     {
                         info.IsAlarmAssign = Convert.ToByte(0);
-                        info.AlarmNumber = Convert.ToByte(num10);
-                        info.GroupNumber = num;
+                        info.AlarmNumber = Convert.ToByte(alarm);
+                        info.GroupNumber = groupNumber;
                         info.TagId = this._AlarmTagId;
-                        info.BitAlarmNumber = Convert.ToByte(num10);
+                        info.BitAlarmNumber = Convert.ToByte(alarm);
                         info.NoOfLanguges = Convert.ToByte(CommonConstants.LanguageIdList.Count);
                         info.LanguageIndex = new byte[info.NoOfLanguges];
                         info.AlarmText = new string[info.NoOfLanguges];
-                        for (num5 = 0; num5 < info.NoOfLanguges; num5++)
+                        for (j = 0; j < info.NoOfLanguges; j++)
                         {
-                            if (num5 == this.cmbLanguage.SelectedIndex)
+                            if (j == this.cmbLanguage.SelectedIndex)
                             {
-                                info.LanguageIndex[num5] = Convert.ToByte(num5);
-                                info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num10;
+                                info.LanguageIndex[j] = Convert.ToByte(j);
+                                info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarm;
                             }
                             else
                             {
-                                info.LanguageIndex[num5] = Convert.ToByte(num5);
-                                info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num10;
+                                info.LanguageIndex[j] = Convert.ToByte(j);
+                                info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarm;
                             }
                         }
                         info.Severity = 0;
@@ -384,20 +384,20 @@ namespace ComponentList
                                 this.chkbxAckSelect.Checked = false;
                             }
                         }
-                        tag = this.bv(info);
-                        if (tag == AddAlarmTag.AlarmExists)
+                        addResult = this.bv(info);
+                        if (addResult == AddAlarmTag.AlarmExists)
                         {
-                            cancel = MessageBox.Show(this._addAlarmResources.GetString("strAlarmError"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            answer = MessageBox.Show(this._addAlarmResources.GetString("strAlarmError"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
-                        if (tag == AddAlarmTag.TagExists)
+                        if (addResult == AddAlarmTag.TagExists)
                         {
-                            cancel = MessageBox.Show(this._addAlarmResources.GetString("strTagMsg"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            answer = MessageBox.Show(this._addAlarmResources.GetString("strTagMsg"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
-                        if (tag == AddAlarmTag.GroupExists)
+                        if (addResult == AddAlarmTag.GroupExists)
                         {
-                            cancel = MessageBox.Show(this._addAlarmResources.GetString("strGroup"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OKCancel, MessageBoxIcon.Hand);
+                            answer = MessageBox.Show(this._addAlarmResources.GetString("strGroup"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OKCancel, MessageBoxIcon.Hand);
                         }
-                        if (cancel == DialogResult.OK)
+                        if (answer == DialogResult.OK)
                         {
                             return;
                         }
@@ -411,29 +411,29 @@ namespace ComponentList
                     MessageBox.Show(this._addAlarmResources.GetString("strConstValueError"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                num = Convert.ToByte(this.cmbAlarmNo.SelectedIndex);
-                num2 = Convert.ToByte(this.cmbAlarmNo.SelectedIndex);
-                int num13 = 0;
-                int num14 = 0;
+                groupNumber = Convert.ToByte(this.cmbAlarmNo.SelectedIndex);
+                alarmNumber = Convert.ToByte(this.cmbAlarmNo.SelectedIndex);
+                int groupFound = 0;
+                int foundIndex = 0;
                 this._alarmInfoList = this.bu();
                 if (this._alarmInfoList.Count > 0)
                 {
-                    for (num5 = 0; num5 < this._alarmInfoList.Count; num5++)
+                    for (j = 0; j < this._alarmInfoList.Count; j++)
                     {
-                        if (this._alarmInfoList[num5].GroupNumber == num)
+                        if (this._alarmInfoList[j].GroupNumber == groupNumber)
                         {
-                            num13 = 1;
-                            num14 = num5;
+                            groupFound = 1;
+                            foundIndex = j;
                             break;
                         }
                     }
-                    if (num13 == 1)
+                    if (groupFound == 1)
                     {
                         info.CompareWith = this._CompareWithFlag;
                         if (info.CompareWith == 0)
                         {
-                            num15 = Convert.ToInt32(this._strConditionalConstValue);
-                            if (num15 <= 0xffff)
+                            constValue = Convert.ToInt32(this._strConditionalConstValue);
+                            if (constValue <= 0xffff)
                             {
                                 info.CondConstantValue = Convert.ToUInt16(this._strConditionalConstValue);
                             }
@@ -448,26 +448,26 @@ namespace ComponentList
                             info.DirectAddressTag = this._CompareWithTagDirectAddress;
                             info.IndirectAddressTag = this._CompareWithTagInDirectAddress;
                         }
-                        info.IsAlarmAssign = this._alarmInfoList[num14].IsAlarmAssign;
-                        info.AlarmNumber = this._alarmInfoList[num14].AlarmNumber;
-                        info.GroupNumber = num;
+                        info.IsAlarmAssign = this._alarmInfoList[foundIndex].IsAlarmAssign;
+                        info.AlarmNumber = this._alarmInfoList[foundIndex].AlarmNumber;
+                        info.GroupNumber = groupNumber;
                         info.TagId = this._AlarmTagId;
-                        info.BitAlarmNumber = this._alarmInfoList[num14].BitAlarmNumber;
-                        info.NoOfLanguges = this._alarmInfoList[num14].NoOfLanguges;
+                        info.BitAlarmNumber = this._alarmInfoList[foundIndex].BitAlarmNumber;
+                        info.NoOfLanguges = this._alarmInfoList[foundIndex].NoOfLanguges;
                         info.LanguageIndex = new byte[info.NoOfLanguges];
                         info.AlarmText = new string[info.NoOfLanguges];
-                        for (num5 = 0; num5 < info.NoOfLanguges; num5++)
+                        for (j = 0; j < info.NoOfLanguges; j++)
                         {
-                            info.LanguageIndex[num5] = this._alarmInfoList[num14].LanguageIndex[num5];
-                            info.AlarmText[num5] = this._alarmInfoList[num14].AlarmText[num5];
+                            info.LanguageIndex[j] = this._alarmInfoList[foundIndex].LanguageIndex[j];
+                            info.AlarmText[j] = this._alarmInfoList[foundIndex].AlarmText[j];
                         }
-                        info.Severity = this._alarmInfoList[num14].Severity;
-                        info.AlarmAttribute = this._alarmInfoList[num14].AlarmAttribute;
-                        info.Print = this._alarmInfoList[num14].Print;
+                        info.Severity = this._alarmInfoList[foundIndex].Severity;
+                        info.AlarmAttribute = this._alarmInfoList[foundIndex].AlarmAttribute;
+                        info.Print = this._alarmInfoList[foundIndex].Print;
                         info.ConditionAlarmFlag = 1;
                         info.ConditionalOpretor = this._AlarmCondOpr;
-                        info.AutoAck = this._alarmInfoList[num14].AutoAck;
-                        info.AutoAckTagId = this._alarmInfoList[num14].AutoAckTagId;
+                        info.AutoAck = this._alarmInfoList[foundIndex].AutoAck;
+                        info.AutoAckTagId = this._alarmInfoList[foundIndex].AutoAckTagId;
                         this.bz(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
                     }
                     else
@@ -475,8 +475,8 @@ namespace ComponentList
                         info.CompareWith = this._CompareWithFlag;
                         if (info.CompareWith == 0)
                         {
-                            num15 = Convert.ToInt32(this._strConditionalConstValue);
-                            if (num15 <= 0xffff)
+                            constValue = Convert.ToInt32(this._strConditionalConstValue);
+                            if (constValue <= 0xffff)
                             {
                                 info.CondConstantValue = Convert.ToUInt16(this._strConditionalConstValue);
                             }
@@ -492,24 +492,24 @@ namespace ComponentList
                             info.IndirectAddressTag = this._CompareWithTagInDirectAddress;
                         }
                         info.IsAlarmAssign = 0;
-                        info.AlarmNumber = Convert.ToByte(num2);
-                        info.GroupNumber = num;
+                        info.AlarmNumber = Convert.ToByte(alarmNumber);
+                        info.GroupNumber = groupNumber;
                         info.TagId = this._AlarmTagId;
-                        info.BitAlarmNumber = Convert.ToByte(num2);
+                        info.BitAlarmNumber = Convert.ToByte(alarmNumber);
                         info.NoOfLanguges = Convert.ToByte(CommonConstants.LanguageIdList.Count);
                         info.LanguageIndex = new byte[info.NoOfLanguges];
                         info.AlarmText = new string[info.NoOfLanguges];
-                        for (num5 = 0; num5 < info.NoOfLanguges; num5++)
+                        for (j = 0; j < info.NoOfLanguges; j++)
                         {
-                            if (num5 == this.cmbLanguage.SelectedIndex)
+                            if (j == this.cmbLanguage.SelectedIndex)
                             {
-                                info.LanguageIndex[num5] = Convert.ToByte(num5);
-                                info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num2;
+                                info.LanguageIndex[j] = Convert.ToByte(j);
+                                info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarmNumber;
                             }
                             else
                             {
-                                info.LanguageIndex[num5] = Convert.ToByte(num5);
-                                info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num2;
+                                info.LanguageIndex[j] = Convert.ToByte(j);
+                                info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarmNumber;
                             }
                         }
                         info.Severity = 0;
@@ -531,7 +531,7 @@ namespace ComponentList
                         {
                             info.AutoAck = 2;
                         }
-                        num2++;
+                        alarmNumber++;
                         this.bv(info);
                     }
                 }
@@ -540,8 +540,8 @@ namespace ComponentList
                     info.CompareWith = this._CompareWithFlag;
                     if (info.CompareWith == 0)
                     {
-                        num15 = Convert.ToInt32(this._strConditionalConstValue);
-                        if (num15 <= 0xffff)
+                        constValue = Convert.ToInt32(this._strConditionalConstValue);
+                        if (constValue <= 0xffff)
                         {
                             info.CondConstantValue = Convert.ToUInt16(this._strConditionalConstValue);
                         }
@@ -557,24 +557,24 @@ namespace ComponentList
                         info.IndirectAddressTag = this._CompareWithTagInDirectAddress;
                     }
                     info.IsAlarmAssign = 0;
-                    info.AlarmNumber = Convert.ToByte(num2);
-                    info.GroupNumber = num;
+                    info.AlarmNumber = Convert.ToByte(alarmNumber);
+                    info.GroupNumber = groupNumber;
                     info.TagId = this._AlarmTagId;
-                    info.BitAlarmNumber = Convert.ToByte(num2);
+                    info.BitAlarmNumber = Convert.ToByte(alarmNumber);
                     info.NoOfLanguges = Convert.ToByte(CommonConstants.LanguageIdList.Count);
                     info.LanguageIndex = new byte[info.NoOfLanguges];
                     info.AlarmText = new string[info.NoOfLanguges];
-                    for (num5 = 0; num5 < info.NoOfLanguges; num5++)
+                    for (j = 0; j < info.NoOfLanguges; j++)
                     {
-                        if (num5 == this.cmbLanguage.SelectedIndex)
+                        if (j == this.cmbLanguage.SelectedIndex)
                         {
-                            info.LanguageIndex[num5] = Convert.ToByte(num5);
-                            info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num2;
+                            info.LanguageIndex[j] = Convert.ToByte(j);
+                            info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarmNumber;
                         }
                         else
                         {
-                            info.LanguageIndex[num5] = Convert.ToByte(num5);
-                            info.AlarmText[num5] = this._addAlarmResources.GetString("strAlarmText") + num2;
+                            info.LanguageIndex[j] = Convert.ToByte(j);
+                            info.AlarmText[j] = this._addAlarmResources.GetString("strAlarmText") + alarmNumber;
                         }
                     }
                     info.Severity = 0;
@@ -596,7 +596,7 @@ namespace ComponentList
                     {
                         info.AutoAck = 2;
                     }
-                    num2++;
+                    alarmNumber++;
                     this.bv(info);
                 }
             }
