@@ -535,7 +535,7 @@ namespace ComponentList
             for (int cnoTasks = 0; cnoTasks < pTaskTypeIDList.Count; cnoTasks++)
             {
                 newTaskID = Convert.ToInt32(pTaskTypeIDList[cnoTasks]);
-                TempTaskCode = (TaskCode)TaskManager.GetTaskCode(newTaskID);
+                TempTaskCode = TaskManager.GetTaskCode(newTaskID);
                 if ((int)TempTaskCode == (int)TaskCode.DELAY_TASK)
                     RetVal++;
             }

@@ -147,7 +147,7 @@ namespace ComponentList
 
             // The task is dispatched on the name of its stored code, mapped back through
             // GetNewTaskCode. The code itself is only kept in CommonConstants.SelectedTaskCode.
-            string taskName = this.GetTaskName((TaskCode)ClassList.TaskManager.GetTaskCode(SelectedIndex));
+            string taskName = this.GetTaskName(ClassList.TaskManager.GetTaskCode(SelectedIndex));
             
 
             // strEnableControl is set before dispatch because the edit methods pass it to

@@ -560,7 +560,7 @@ namespace ComponentList
                 rbtnTasksList_BeforeShowingTask.Select();   // Select the list box
                 for (int ctr = 0; ctr < ClassList.CommonConstants.lstCopyTaskIDs.Count; ++ctr)
                 {
-                    taskCode = (ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
+                    taskCode = ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
                     bIsFound = false;
                     // A destination list takes at most 255 tasks, checked before each task. Once
                     // it is full, the rest of the copied tasks are dropped and the loop stops.
@@ -612,7 +612,7 @@ namespace ComponentList
                 rbtnTasksList_WhileShowingTask.Select();    // Select the list box
                 for (int ctr = 0; ctr < ClassList.CommonConstants.lstCopyTaskIDs.Count; ++ctr)
                 {
-                    taskCode = (ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
+                    taskCode = ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
                     bIsFound = false;
                     // The while-showing list allows up to 32767 tasks, far more than the
                     // before-showing and after-hiding lists, which stop at 255.
@@ -657,7 +657,7 @@ namespace ComponentList
                 rbtnTasksList_AfterHidingTask.Select();     // Select the list box
                 for (int ctr = 0; ctr < ClassList.CommonConstants.lstCopyTaskIDs.Count; ++ctr)
                 {
-                    taskCode = (ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
+                    taskCode = ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
                     bIsFound = false;
                     // The same 255-task limit as the before-showing list.
                     if (AfterHidingTaskIDList.Count < 255)

@@ -675,7 +675,7 @@ namespace ComponentList
                     if (!(lbxTasksList_BeforeShowingTask.SelectedIndex == -1))
                     {
                         int _iTaskID = BeforeShowingTaskIDList[lbxTasksList_BeforeShowingTask.SelectedIndex];
-                        string _sTask = GetTaskName((ClassList.TaskCode)(ClassList.TaskManager.GetTaskCode(_iTaskID)));
+                        string _sTask = GetTaskName(ClassList.TaskManager.GetTaskCode(_iTaskID));
 
                         // _blCallHandler is turned off while the task combo text is set, so the
                         // combo's own change handling does not run for this programmatic change.
@@ -723,7 +723,7 @@ namespace ComponentList
                         // is being displayed - see EnableDisableControl()
                         iGlobalFlag = 1;
                         int _iTaskID = WhileShowingTaskIDList[lbxTasksList_WhileShowingTask.SelectedIndex];
-                        string _sTask = GetTaskName((ClassList.TaskCode)(ClassList.TaskManager.GetTaskCode(_iTaskID)));
+                        string _sTask = GetTaskName(ClassList.TaskManager.GetTaskCode(_iTaskID));
 
                         _blCallHandler = false;
                         cmbTasksList_SelectTask.Text = _sTask;
@@ -763,7 +763,7 @@ namespace ComponentList
                     if (!(lbxTasksList_AfterHidingTask.SelectedIndex == -1))
                     {
                         int _iTaskID = AfterHidingTaskIDList[lbxTasksList_AfterHidingTask.SelectedIndex];
-                        string _sTask = GetTaskName((ClassList.TaskCode)(ClassList.TaskManager.GetTaskCode(_iTaskID)));
+                        string _sTask = GetTaskName(ClassList.TaskManager.GetTaskCode(_iTaskID));
 
                         _blCallHandler = false;
                         cmbTasksList_SelectTask.Text = _sTask;

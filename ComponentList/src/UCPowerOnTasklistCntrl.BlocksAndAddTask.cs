@@ -513,49 +513,49 @@ namespace ComponentList
         {
             TaskCode taskCode = TaskCode.gotoscreen;
             if (pTaskText == _tasksListResource.GetString("strGotoScreen"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.TASKGOTOSCREEN);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.TASKGOTOSCREEN);
             else if (pTaskText == _tasksListResource.GetString("strNextScreen"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.TASKNEXTSCREEN);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.TASKNEXTSCREEN);
             else if (pTaskText == _tasksListResource.GetString("strPreviousScreen"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.TASKPREVIOUSSCREEN);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.TASKPREVIOUSSCREEN);
             else if (pTaskText == _tasksListResource.GetString("strWriteValueToTag"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.WriteValueToTag);
             else if (pTaskText == _tasksListResource.GetString("strAddAConstantValueToATag"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.AddAConstantValueToATag);
             else if (pTaskText == _tasksListResource.GetString("strSubtractAConstantValueFromATag"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.SubtractAConstantValueFromATag);
             else if (pTaskText == _tasksListResource.GetString("strAddTagBToTagA"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.AddTagBToTagA);
             else if (pTaskText == _tasksListResource.GetString("strSubtractTagBFromTagA"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.SubtractTagBFromTagA);
             else if (pTaskText == _tasksListResource.GetString("strTurnBitON"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SETTAG);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.SETTAG);
             else if (pTaskText == _tasksListResource.GetString("strTurnBitOFF"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.RESETTAG);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.RESETTAG);
             else if (pTaskText == _tasksListResource.GetString("strToggleBit"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.TASKTOGGLETAG);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.TASKTOGGLETAG);
             else if (pTaskText == _tasksListResource.GetString("strCopyTagBToTagA"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagBToTagA);
             else if (pTaskText == _tasksListResource.GetString("strSwapTagAAndTagB"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.SwapTagAAndTagB);
             else if (pTaskText == _tasksListResource.GetString("strCopyTagToSTR"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagToSTR);
             else if (pTaskText == _tasksListResource.GetString("strCopyTagToLED"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyTagToLED);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.CopyTagToLED);
             else if (pTaskText == _tasksListResource.GetString("strCopyPrizmBlockToPrizmOrPLCBlock") || pTaskText == _tasksListResource.GetString("strCopyPrizmBlockToPrizmOrPLCBlockFL"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.CopyPrizmToPLC);
             else if (pTaskText == _tasksListResource.GetString("strCopyPLCToPrizm") || pTaskText == _tasksListResource.GetString("strCopyPLCToPrizmFL"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.CopyPLCToPrizm);
             else if (pTaskText == _tasksListResource.GetString("strCopyRTCToPLC"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.CopyRTCToPLC);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.CopyRTCToPLC);
             else if (pTaskText == _tasksListResource.GetString("strExecutePLCLogicBlock"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.ExecutePLCLogicBlock);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.ExecutePLCLogicBlock);
             else if (pTaskText == _tasksListResource.GetString("strUSBDataLogUpload") || pTaskText == _tasksListResource.GetString("strSDCardDataLogUpload"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.USBDataLogUpload);
             else if (pTaskText == _tasksListResource.GetString("strUSBHostUpload"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.USBHostUpload);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.USBHostUpload);
             else if (pTaskText == _tasksListResource.GetString("strSDCardUpload"))
-                taskCode = (TaskCode)TaskManager.GetTaskCode(CommonConstants.SDCardUpload);
+                taskCode = TaskManager.GetTaskCode(CommonConstants.SDCardUpload);
             return taskCode;
         }
 

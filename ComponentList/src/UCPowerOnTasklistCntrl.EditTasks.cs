@@ -23,7 +23,7 @@ namespace ComponentList
             // The stored task code is turned into its display name and then back into a code by
             // GetNewTaskCode. The dispatch below therefore runs on whichever code that name maps
             // to now.
-            strSelectTask = GetTaskName((TaskCode)ClassList.TaskManager.GetTaskCode(pTaskNoId));
+            strSelectTask = GetTaskName(ClassList.TaskManager.GetTaskCode(pTaskNoId));
 
             // On PLC products, the two block-copy tasks are refused unless the product is MX
             // special-case based or an FL005 micro PLC base. In that case nothing is changed.

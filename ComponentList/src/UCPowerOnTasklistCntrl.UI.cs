@@ -211,7 +211,7 @@ namespace ComponentList
                 
                 for (int i = 0; i < CommonConstants.lstCopyTaskIDs.Count; i++)
                 {
-                    TaskCode t = (TaskCode)TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
+                    TaskCode t = TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
                     bool fExact = false;
                     for (int j = 0; j < cmbTasksList_SelectTask.Items.Count; j++)
                     {
@@ -248,7 +248,7 @@ namespace ComponentList
 
                 for (int i = 0; i < CommonConstants.lstCopyTaskIDs.Count; i++)
                 {
-                    TaskCode t = (TaskCode)TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
+                    TaskCode t = TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
                     bool fExact = false;
                     for (int j = 0; j < cmbTasksList_SelectTask.Items.Count; j++)
                     {
