@@ -50,8 +50,8 @@ namespace ComponentList
             // size. Zero-byte tags are never offered.
             for (int i = 0; i < _stlRegPrizmPLCTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
                 {
                     // The item text depends on the IEC setting: the name alone, or "address
                     // (name)". The edit branch rebuilds the same text to select the stored tag, so
@@ -75,8 +75,8 @@ namespace ComponentList
             // size.
             for (int i = 0; i < _stlRegPrizmTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
                 {
 
                     if (CommonConstants.g_Support_IEC_Ladder)
@@ -141,8 +141,8 @@ namespace ComponentList
                 // no readable tag matches Tag1, count1 stays 0 and entry 0 is used.
                 for (int j = 0; j < _stlRegPrizmPLCTaskInfoList.Count; j++)
                 {
-                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                        ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._NoOfBytes != 0)
+                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                        ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._NoOfBytes != 0)
                     {
                         // The stored tag is matched by ID, not by name, through the ID list that
                         // runs parallel to the info list.
@@ -170,8 +170,8 @@ namespace ComponentList
                 count1 = 0;
                 for (int j = 0; j < _stlRegPrizmTaskInfoList.Count; j++)
                 {
-                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._NoOfBytes != 0)
+                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._NoOfBytes != 0)
                     {
                         if (Convert.ToInt32(_stlRegPrizmTaskIDList[j])  == TaskManager.TaskManagerTasks[index].Tag2)
                         {
@@ -303,8 +303,8 @@ namespace ComponentList
             }
             for (int i = 0; i < _stlRegPrizmPLCTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
                 {
                     if (CommonConstants.g_Support_IEC_Ladder)
                     {
@@ -323,8 +323,8 @@ namespace ComponentList
 
             for (int i = 0; i < _stlRegPrizmTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
                 {
 
                     if (CommonConstants.g_Support_IEC_Ladder)
@@ -391,8 +391,8 @@ namespace ComponentList
             //from the PLC to the Prizm
             for (int i = 0; i < _stlRegPrizmTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
                 {
                     if (CommonConstants.g_Support_IEC_Ladder)
                     {
@@ -410,8 +410,8 @@ namespace ComponentList
 
             for (int i = 0; i < _stlRegPrizmPLCTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
                 {
 
                     if (CommonConstants.g_Support_IEC_Ladder)
@@ -464,8 +464,8 @@ namespace ComponentList
                 // above. Otherwise the stored tag's text would not be among the items.
                 for (int j = 0; j < _stlRegPrizmTaskInfoList.Count; j++)
                 {
-                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                        ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._NoOfBytes != 0)
+                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                        ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[j])._NoOfBytes != 0)
                     {
                         if (Convert.ToInt32(_stlRegPrizmTaskIDList[j])  == TaskManager.TaskManagerTasks[index].Tag1)
                         {
@@ -489,8 +489,8 @@ namespace ComponentList
                 count1 = 0;
                 for (int j = 0; j < _stlRegPrizmPLCTaskInfoList.Count; j++)
                 {
-                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._NoOfBytes != 0)
+                    if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._ReadWrite == (int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[j])._NoOfBytes != 0)
                     {
                         if (Convert.ToInt32(_stlRegPrizmPLCTaskIDList[j])  == TaskManager.TaskManagerTasks[index].Tag2)
                         {
@@ -611,8 +611,8 @@ namespace ComponentList
             // Tag A is the readable panel-side tag, and zero-byte tags are skipped.
             for (int i = 0; i < _stlRegPrizmTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmTaskInfoList[i])._NoOfBytes != 0)
                 {
                     if (CommonConstants.g_Support_IEC_Ladder)
                     {
@@ -632,8 +632,8 @@ namespace ComponentList
             // Tag B is the writable controller-side tag, and zero-byte tags are skipped.
             for (int i = 0; i < _stlRegPrizmPLCTaskInfoList.Count; i++)
             {
-                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.ReadWrite ||
-                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)(int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
+                if ((((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.ReadWrite ||
+                    ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._ReadWrite == (int)CommonConstants.ReadWriteType.WriteOnly) && ((CommonConstants.Prizm3TagStructure)_stlRegPrizmPLCTaskInfoList[i])._NoOfBytes != 0)
                 {
 
                     if (CommonConstants.g_Support_IEC_Ladder)

@@ -133,7 +133,7 @@ namespace ComponentList
 
                 // The cast assumes GetTaskIDIndex returns a usable index into TaskManagerTasks for
                 // an ID taken from these lists.
-                int TaskIDIndex = (int)TaskManager.GetTaskIDIndex(TaskID);
+                int TaskIDIndex = TaskManager.GetTaskIDIndex(TaskID);
 
                 int TaskATagIndex = 0;
                 for (i = 0; i < _stlRegRWBitTaskInfoList.Count; i++)
@@ -410,7 +410,7 @@ namespace ComponentList
                 else
                     TaskID = AfterHidingTaskIDList[pSelectedIndex];
 
-                int TaskIDIndex = (int)TaskManager.GetTaskIDIndex(TaskID);
+                int TaskIDIndex = TaskManager.GetTaskIDIndex(TaskID);
 
                 int TaskATagIndex = 0;
                 for (i = 0; i < _stlRegRWBitTaskIDList.Count; i++)
@@ -584,7 +584,7 @@ namespace ComponentList
                 else
                     TaskID = AfterHidingTaskIDList[pSelectedIndex];
 
-                int TaskIDIndex = (int)TaskManager.GetTaskIDIndex(TaskID);
+                int TaskIDIndex = TaskManager.GetTaskIDIndex(TaskID);
 
                 for (i = 0; i < _stlRegPrizmPLCTaskIDList.Count; i++)
                     if (Convert.ToInt32(_stlRegPrizmPLCTaskIDList[i]) == TaskManager.TaskManagerTasks[TaskIDIndex].Tag1)

@@ -173,11 +173,11 @@ namespace ComponentList
 				// The checked radio button decides which of the three ID lists pSelectedIndex
 				// refers to.
 				if(rbtnTasksList_BeforeShowingTask.Checked)
-					lngTaskID = (int)BeforeShowingTaskIDList[pSelectedIndex];
+					lngTaskID = BeforeShowingTaskIDList[pSelectedIndex];
 				else if(rbtnTasksList_WhileShowingTask.Checked)
-					lngTaskID = (int)WhileShowingTaskIDList[pSelectedIndex];
+					lngTaskID = WhileShowingTaskIDList[pSelectedIndex];
 				else
-					lngTaskID = (int)AfterHidingTaskIDList[pSelectedIndex];
+					lngTaskID = AfterHidingTaskIDList[pSelectedIndex];
 
 				lngTaskIDIndex = TaskManager.GetTaskIDIndex( lngTaskID );
 

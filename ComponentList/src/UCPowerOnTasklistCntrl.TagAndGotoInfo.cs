@@ -538,7 +538,7 @@ namespace ComponentList
                         continue;
                     }
 
-                    cmbTasksList_ScreenName.Items.Add((string)ScreenNamesList[iRow]);
+                    cmbTasksList_ScreenName.Items.Add(ScreenNamesList[iRow]);
                     cmbTasksList_ScreenNumber.Items.Add(Convert.ToInt32(ScreenNumbersList[iRow]));
                 }
                 if (pNewTask == true)
