@@ -654,9 +654,7 @@ namespace ComponentList
 
             double fl = Convert.ToSingle(f);
 
-            String value = (String.Format(fl.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")), 0));
-
-            return value;
+            return (String.Format(fl.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")), 0));
         }
         /// <summary>
         /// Writes the value back only for Signed or BCD. For other types the box is left as it is.

@@ -245,8 +245,7 @@ namespace ComponentList
             // The value is formatted with en-US rules so the decimal separator is always '.',
             // whatever the user's culture. "#0.####" keeps at least one integer digit and at most
             // four decimals, so 3.14159 becomes "3.1416" and 0.5 becomes "0.5".
-            string stmp = string.Format(tmp.ToString("#0.####", CultureInfo.CreateSpecificCulture("en-us")));
-            return stmp;
+            return string.Format(tmp.ToString("#0.####", CultureInfo.CreateSpecificCulture("en-us")));
         }
 
         /// <summary>

@@ -479,8 +479,7 @@ namespace ComponentList
         private string GetFloatToStringValue(float f)
         {            
             double afAmt = Convert.ToSingle(f);
-            string s7 = String.Format(afAmt.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")));
-            return s7;
+            return String.Format(afAmt.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")));
         } 
         #endregion
 
@@ -490,8 +489,7 @@ namespace ComponentList
         private string GetDoubleToStringValue(double f)
         {
             double afAmt = Convert.ToDouble(f);
-            string s7 = String.Format(afAmt.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")));
-            return s7;
+            return String.Format(afAmt.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")));
         }
 
         #region SetUnsignedConstantValue
