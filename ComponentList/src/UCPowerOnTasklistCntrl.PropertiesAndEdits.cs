@@ -543,26 +543,26 @@ namespace ComponentList
         private bool IsTagTypeSame(int piTagAId, int piTagBId)
         {
             byte biTagAType = 0;
-            bool flag1 = false;
+            bool TagAFound = false;
 
             byte biTagBType = 0;
-            bool flag2 = false;
+            bool TagBFound = false;
 
             for (int i = 0; i < _tasksListRegRWBitTaskInfoList.Count; i++)
             {
                 if (((ClassList.CommonConstants.Prizm3TagStructure)_tasksListRegRWBitTaskInfoList[i])._TagTagID == piTagAId)
                 {
                     biTagAType = ((ClassList.CommonConstants.Prizm3TagStructure)_tasksListRegRWBitTaskInfoList[i])._TagType;
-                    flag1 = true;
+                    TagAFound = true;
                 }
                 if (((ClassList.CommonConstants.Prizm3TagStructure)_tasksListRegRWBitTaskInfoList[i])._TagTagID == piTagBId)
                 {
                     biTagBType = ((ClassList.CommonConstants.Prizm3TagStructure)_tasksListRegRWBitTaskInfoList[i])._TagType;
-                    flag2 = true;
+                    TagBFound = true;
                 }
                 // The loop stops once both tags are found. If A and B are the same ID, both flags
                 // are set on the same item.
-                if (flag1 && flag2)
+                if (TagAFound && TagBFound)
                     break;
             }
             if ((((biTagAType == 49) || (biTagAType == 51)) && ((biTagBType == 49) || (biTagBType == 51))) || ((biTagAType == 50) && (biTagBType == 50)))
@@ -615,10 +615,10 @@ namespace ComponentList
             else
             {
                 byte biTagAType = 0;
-                bool flag1 = false;
+                bool TagAFound = false;
 
                 byte biTagBType = 0;
-                bool flag2 = false;
+                bool TagBFound = false;
 
                 string strTagAType = "";//Straton TagA DataType
                 string strTagBType = "";//Straton TagB Datatype
@@ -645,7 +645,7 @@ namespace ComponentList
                         }
                         else
                             biTagAType = ((ClassList.CommonConstants.Prizm3TagStructure)_tasksListRegPrizmPLCTaskInfoList[i])._NoOfBytes;
-                        flag1 = true;
+                        TagAFound = true;
                     }
                     if (((ClassList.CommonConstants.Prizm3TagStructure)_tasksListRegPrizmPLCTaskInfoList[i])._TagTagID == piTagBId)
                     {
@@ -656,9 +656,9 @@ namespace ComponentList
                         }
                         else
                             biTagBType = ((ClassList.CommonConstants.Prizm3TagStructure)_tasksListRegPrizmPLCTaskInfoList[i])._NoOfBytes;
-                        flag2 = true;
+                        TagBFound = true;
                     }
-                    if (flag1 && flag2)
+                    if (TagAFound && TagBFound)
                         break;
                 }
 
