@@ -511,7 +511,6 @@ namespace ComponentList
 			else if (ClassList.TaskManager.TaskManagerTasks[pIndex].NumberType == Convert.ToByte(ClassList.NumberType.Binary))
 			{
 				tbxTasksList_Number.Text = CommonConstants.DecimalToBinary(pConstValue);
-                //Fix #1520090: KPIDH-1*binary doesn't show! ~ PermanentFlag
 				if (pConstValue == 0)
 				{
 					tbxTasksList_Number.Text = pConstValue.ToString();
@@ -940,13 +939,11 @@ namespace ComponentList
 
 			if (strNumberType == _stlResource.GetString("strUnsigned"))
 			{
-				//Modify for Bug Fix #753027
 				if (!(uint.TryParse(((TextBox)(sender)).Text, out iNum_uint)))
 					((TextBox)(sender)).Text = "";
 			}
 			else if (strNumberType == _stlResource.GetString("strSigned"))
 			{
-				//Modify for Bug Fix #753027
 				if (!(int.TryParse(((TextBox)(sender)).Text, out iNum)))
 				{
 					// A single "-" is kept so the user can start typing a negative number.
@@ -962,7 +959,6 @@ namespace ComponentList
 			}
 			else if (strNumberType == _stlResource.GetString("strBCD"))
 			{
-				//Modify for Bug Fix #753027
 				if (!(uint.TryParse(((TextBox)(sender)).Text, out iNum_uint)))
 					((TextBox)(sender)).Text = "";
 			}
@@ -972,7 +968,6 @@ namespace ComponentList
 					((TextBox)(sender)).Text = "";
 				else
 				{
-					//For Bug Fix #753027
 					if (((TextBox)(sender)).Text.Length > 16)
 						((TextBox)(sender)).Text = "";
 				}

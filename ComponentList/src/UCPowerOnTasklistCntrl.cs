@@ -507,8 +507,8 @@ namespace ComponentList
             // The selections captured before the lists were cleared are restored by their display
             // text, so a tag keeps its selection only if its text (tag name in IEC mode, otherwise
             // "address (name)") is the same after the rebuild.
-            cmbTasksList_CopyBlockTagA.SelectedItem = selTagANameItem;//Bug810
-            cmbTasksList_CopyBlockTagB.SelectedItem = selTagBNameItem;//Bug810
+            cmbTasksList_CopyBlockTagA.SelectedItem = selTagANameItem;
+            cmbTasksList_CopyBlockTagB.SelectedItem = selTagBNameItem;
         }
         #endregion private functions...
     }
