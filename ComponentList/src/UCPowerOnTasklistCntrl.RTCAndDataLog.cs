@@ -558,20 +558,20 @@ namespace ComponentList
             TagCDefaultTagNameList.Clear();
             TagDDefaultTagList.Clear();
             TagDDefaultTagNameList.Clear();
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
+            string _itemSTARTENDDATETIME = "";
+            string _itemUSBDATALOGGROUP = "";
+            string _itemUSBDATALOGSTART = "";
+            string _itemUSBDATALOGSTATUS = "";
             // Each selection is saved as text before the items are cleared, and reapplied by value
             // after the refill.
             if (cmbTasksList_StartEndDateTime.SelectedItem != null)
-                str1 = cmbTasksList_StartEndDateTime.SelectedItem.ToString();
+                _itemSTARTENDDATETIME = cmbTasksList_StartEndDateTime.SelectedItem.ToString();
             if (cmbTasksList_DataLoggerGrp.SelectedItem != null)
-                str2 = cmbTasksList_DataLoggerGrp.SelectedItem.ToString();
+                _itemUSBDATALOGGROUP = cmbTasksList_DataLoggerGrp.SelectedItem.ToString();
             if (cmbTasksList_StartRegisterFileName.SelectedItem != null)
-                str3 = cmbTasksList_StartRegisterFileName.SelectedItem.ToString();
+                _itemUSBDATALOGSTART = cmbTasksList_StartRegisterFileName.SelectedItem.ToString();
             if (cmbTasksList_StatusRegister.SelectedItem != null)
-                str4 = cmbTasksList_StatusRegister.SelectedItem.ToString();
+                _itemUSBDATALOGSTATUS = cmbTasksList_StatusRegister.SelectedItem.ToString();
             cmbTasksList_StartEndDateTime.Items.Clear();
             cmbTasksList_DataLoggerGrp.Items.Clear();
             cmbTasksList_StartRegisterFileName.Items.Clear();
@@ -616,10 +616,10 @@ namespace ComponentList
 
             // A saved text that no longer appears in the rebuilt list gives no matching selection
             // for that combo.
-            cmbTasksList_StartEndDateTime.SelectedItem = str1;
-            cmbTasksList_DataLoggerGrp.SelectedItem = str2;
-            cmbTasksList_StartRegisterFileName.SelectedItem = str3;
-            cmbTasksList_StatusRegister.SelectedItem = str4;
+            cmbTasksList_StartEndDateTime.SelectedItem = _itemSTARTENDDATETIME;
+            cmbTasksList_DataLoggerGrp.SelectedItem = _itemUSBDATALOGGROUP;
+            cmbTasksList_StartRegisterFileName.SelectedItem = _itemUSBDATALOGSTART;
+            cmbTasksList_StatusRegister.SelectedItem = _itemUSBDATALOGSTATUS;
         }
         #endregion
 
