@@ -267,15 +267,15 @@ namespace ComponentList
             TagBDefaultTagList.Clear(); TagBDefaultTagNameList.Clear();
             _TempTagList.Clear(); _TempTagNameList.Clear();
 
-            string temp = "";
-            string temp2 = "";           
+            string selTagANameItem = "";
+            string selTagBNameItem = "";           
 
             // The selected text is captured before the items are cleared, because clearing the
             // list drops the selection.
             if (cmbTasksList_CopyBlockTagA.SelectedItem != null)
-                temp = cmbTasksList_CopyBlockTagA.SelectedItem.ToString();
+                selTagANameItem = cmbTasksList_CopyBlockTagA.SelectedItem.ToString();
             if (cmbTasksList_CopyBlockTagB.SelectedItem != null)
-                temp2 = cmbTasksList_CopyBlockTagB.SelectedItem.ToString();
+                selTagBNameItem = cmbTasksList_CopyBlockTagB.SelectedItem.ToString();
 
             cmbTasksList_CopyBlockTagA.Items.Clear();
             cmbTasksList_CopyBlockTagB.Items.Clear();
@@ -346,8 +346,8 @@ namespace ComponentList
             // The previous choice is restored by text. It is selected again only if the same text
             // is still listed after the refresh, which also depends on the IEC format being
             // unchanged.
-            cmbTasksList_CopyBlockTagA.SelectedItem = temp;
-            cmbTasksList_CopyBlockTagB.SelectedItem = temp2;
+            cmbTasksList_CopyBlockTagA.SelectedItem = selTagANameItem;
+            cmbTasksList_CopyBlockTagB.SelectedItem = selTagBNameItem;
 
         }
 
@@ -575,16 +575,16 @@ namespace ComponentList
             TagBDefaultTagList.Clear(); TagBDefaultTagNameList.Clear();
             _TempTagList.Clear(); _TempTagNameList.Clear();
 
-            string temp = "";
-            string temp2 = "";
+            string selTagANameItem = "";
+            string selTagBNameItem = "";
             
 
             // The current choices are saved before Clear, because the items and their selection
             // are discarded by it.
             if (cmbTasksList_CopyBlockTagA.SelectedItem != null)
-                temp = cmbTasksList_CopyBlockTagA.SelectedItem.ToString();
+                selTagANameItem = cmbTasksList_CopyBlockTagA.SelectedItem.ToString();
             if (cmbTasksList_CopyBlockTagB.SelectedItem != null)
-                temp2 = cmbTasksList_CopyBlockTagB.SelectedItem.ToString();
+                selTagBNameItem = cmbTasksList_CopyBlockTagB.SelectedItem.ToString();
 
             cmbTasksList_CopyBlockTagA.Items.Clear();
             cmbTasksList_CopyBlockTagB.Items.Clear();
@@ -654,8 +654,8 @@ namespace ComponentList
             }
 
             // A saved choice reappears only if a matching item text exists in the rebuilt list.
-            cmbTasksList_CopyBlockTagA.SelectedItem = temp;
-            cmbTasksList_CopyBlockTagB.SelectedItem = temp2;
+            cmbTasksList_CopyBlockTagA.SelectedItem = selTagANameItem;
+            cmbTasksList_CopyBlockTagB.SelectedItem = selTagBNameItem;
 
         }
 

@@ -283,14 +283,14 @@ namespace ComponentList
 
 			// The current selections are saved as text before the items are cleared, because
 			// clearing the items also drops the selection.
-			string lTagName = "";
-			string lTagName1 = "";
+			string selTagANameItem = "";
+			string selTagBNameItem = "";
 
 			if ( cmbTasksList_CopyBlockTagA.SelectedItem != null )
-				lTagName = cmbTasksList_CopyBlockTagA.SelectedItem.ToString();
+				selTagANameItem = cmbTasksList_CopyBlockTagA.SelectedItem.ToString();
 
             if (cmbTasksList_CopyBlockTagB.SelectedItem != null)
-				lTagName1 = cmbTasksList_CopyBlockTagB.SelectedItem.ToString();
+				selTagBNameItem = cmbTasksList_CopyBlockTagB.SelectedItem.ToString();
 
 			cmbTasksList_CopyBlockTagA.Items.Clear();
 			cmbTasksList_CopyBlockTagB.Items.Clear(); 
@@ -357,8 +357,8 @@ namespace ComponentList
             // Reselecting by text keeps the choice only if the same item text is still in the
             // rebuilt list. Otherwise no item is selected, and an empty saved string never matches
             // any item.
-            cmbTasksList_CopyBlockTagA.SelectedItem = lTagName;
-            cmbTasksList_CopyBlockTagB.SelectedItem = lTagName1;
+            cmbTasksList_CopyBlockTagA.SelectedItem = selTagANameItem;
+            cmbTasksList_CopyBlockTagB.SelectedItem = selTagBNameItem;
         }
 		#endregion Add/Update Component
 	}
