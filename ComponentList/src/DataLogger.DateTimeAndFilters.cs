@@ -320,15 +320,15 @@ namespace ComponentList
         private string getTagNameForAnimation(string pstrTagnm)
         {
 
-            string strName2 = pstrTagnm;
+            string strName = pstrTagnm;
             for (int ncount = 0; ncount < _TempTagList.Count; ncount = ncount + 1)
             {
                 if (((CommonConstants.Prizm3TagStructure)_TempTagList[ncount])._TagName == pstrTagnm)
                 {
-                    strName2 = ((CommonConstants.Prizm3TagStructure)_TempTagList[ncount])._TagAddress + "(" + pstrTagnm + ")";
+                    strName = ((CommonConstants.Prizm3TagStructure)_TempTagList[ncount])._TagAddress + "(" + pstrTagnm + ")";
                 }
             }
-            return strName2;
+            return strName;
         }
 
         /// <summary>
@@ -338,15 +338,15 @@ namespace ComponentList
         private string getTagNameForAnimation1(string pstrTagnm)
         {
 
-            string strName2 = pstrTagnm;
+            string strName = pstrTagnm;
             for (int ncount = 0; ncount < _TempTagList.Count; ncount = ncount + 1)
             {
                 if (((CommonConstants.Prizm3TagStructure)_TempTagList[ncount])._TagName == pstrTagnm)
                 {
-                    strName2 = ((CommonConstants.Prizm3TagStructure)_TempTagList[ncount])._TagAddress + " (" + pstrTagnm + ")";
+                    strName = ((CommonConstants.Prizm3TagStructure)_TempTagList[ncount])._TagAddress + " (" + pstrTagnm + ")";
                 }
             }
-            return strName2;
+            return strName;
         }
         #endregion
 
