@@ -273,13 +273,13 @@ namespace ComponentList
         private void btnTasksList_OK_Click(object sender, EventArgs e)
         {
             _stlOK = true;
-            ar(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
+            addTasks(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
         }
 
         private void btnTasksList_Cancel_Click(object sender, EventArgs e)
         {
             _stlOK = false;
-            at( true );
+            cancelTaskControl( true );
             btnTasksList_AddTask.Enabled = true;
         }
 

@@ -602,7 +602,7 @@ namespace ComponentList
                 {
                     // All three ID lists are passed for the selected screen, even though only one
                     // of them changed here.
-                    ar(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
+                    addTasks(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
                     AddExistingTasks(BeforeShowingTaskIDList, lbxTasksList_BeforeShowingTask);
                 }
                 lbxTasksList_BeforeShowingTask.Focus();
@@ -647,7 +647,7 @@ namespace ComponentList
                 }
                 if (blTaskPasted == true)
                 {
-                    ar(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
+                    addTasks(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
                     AddExistingTasks(WhileShowingTaskIDList, lbxTasksList_WhileShowingTask);
                 }
                 lbxTasksList_WhileShowingTask.Focus();
@@ -690,7 +690,7 @@ namespace ComponentList
                 }
                 if (blTaskPasted == true)
                 {
-                    ar(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
+                    addTasks(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
                     AddExistingTasks(AfterHidingTaskIDList, lbxTasksList_AfterHidingTask);
                 }
                 lbxTasksList_AfterHidingTask.Focus();

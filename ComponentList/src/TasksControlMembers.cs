@@ -11,12 +11,12 @@ namespace ComponentList
 
         // Raised by OK with the screen number and the three task ID lists; the handlers are kept
         // in the field the OK code invokes.
-        private AddTasks ar;
-        public event AddTasks _addTasks { add { ar += value; } remove { ar -= value; } }
+        private AddTasks addTasks;
+        public event AddTasks _addTasks { add { addTasks += value; } remove { addTasks -= value; } }
 
         // Raised by Cancel.
-        private CancelTaskControl at;
-        public event CancelTaskControl _cancelTaskControl { add { at += value; } remove { at -= value; } }
+        private CancelTaskControl cancelTaskControl;
+        public event CancelTaskControl _cancelTaskControl { add { cancelTaskControl += value; } remove { cancelTaskControl -= value; } }
 
         #endregion
 

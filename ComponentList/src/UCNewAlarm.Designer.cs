@@ -33,7 +33,7 @@ namespace ComponentList
             }
             if (this._alarmProjectConfigProperties.almType == Convert.ToByte(AlarmType.Bit))
             {
-                this._alarmInfoList = this.bu();
+                this._alarmInfoList = this.alarmDataInfo();
                 if (this.cmbTagList.SelectedIndex != -1)
                 {
                     for (index = 0; index < this._alarmTagList.Count; index++)
@@ -125,7 +125,7 @@ namespace ComponentList
                                 this._tempAlarmTagId++;
                             }
                         }
-                        this.bv(info);
+                        this.addAlarmData(info);
                     }
                 }
                 else
@@ -181,7 +181,7 @@ namespace ComponentList
                                 this._tempAlarmTagId++;
                             }
                         }
-                        this.bz(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
+                        this.replacePreviousAlarmsWithCurrentTag(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
                     }
                 }
             }
@@ -189,7 +189,7 @@ namespace ComponentList
             {
                 groupNumber = Convert.ToByte(this.cmbAlarmWord.SelectedIndex);
                 alarmNumber = Convert.ToByte(this.nudBitNumber.Value);
-                this._alarmInfoList = this.bu();
+                this._alarmInfoList = this.alarmDataInfo();
                 ushort firstAlarm = 0;
                 ushort endAlarm = 0;
                 int alarm = 0;
@@ -334,7 +334,7 @@ namespace ComponentList
                         info.ConditionAlarmFlag = this._alarmInfoList[alarm].ConditionAlarmFlag;
                         info.AutoAck = this._alarmInfoList[alarm].AutoAck;
                         info.AutoAckTagId = this._alarmInfoList[alarm].AutoAckTagId;
-                        this.bz(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
+                        this.replacePreviousAlarmsWithCurrentTag(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
                     }
                 }
                 else
@@ -384,7 +384,7 @@ namespace ComponentList
                                 this.chkbxAckSelect.Checked = false;
                             }
                         }
-                        addResult = this.bv(info);
+                        addResult = this.addAlarmData(info);
                         if (addResult == AddAlarmTag.AlarmExists)
                         {
                             answer = MessageBox.Show(this._addAlarmResources.GetString("strAlarmError"), this._addAlarmResources.GetString("strErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -415,7 +415,7 @@ namespace ComponentList
                 alarmNumber = Convert.ToByte(this.cmbAlarmNo.SelectedIndex);
                 int groupFound = 0;
                 int foundIndex = 0;
-                this._alarmInfoList = this.bu();
+                this._alarmInfoList = this.alarmDataInfo();
                 if (this._alarmInfoList.Count > 0)
                 {
                     for (j = 0; j < this._alarmInfoList.Count; j++)
@@ -468,7 +468,7 @@ namespace ComponentList
                         info.ConditionalOpretor = this._AlarmCondOpr;
                         info.AutoAck = this._alarmInfoList[foundIndex].AutoAck;
                         info.AutoAckTagId = this._alarmInfoList[foundIndex].AutoAckTagId;
-                        this.bz(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
+                        this.replacePreviousAlarmsWithCurrentTag(info, this._addAlarmResources.GetString("strEdit"), info.AlarmNumber);
                     }
                     else
                     {
@@ -532,7 +532,7 @@ namespace ComponentList
                             info.AutoAck = 2;
                         }
                         alarmNumber++;
-                        this.bv(info);
+                        this.addAlarmData(info);
                     }
                 }
                 else
@@ -597,7 +597,7 @@ namespace ComponentList
                         info.AutoAck = 2;
                     }
                     alarmNumber++;
-                    this.bv(info);
+                    this.addAlarmData(info);
                 }
             }
             if (this._alarmProjectConfigProperties.almType == Convert.ToByte(AlarmType.Conditional))

@@ -62,7 +62,7 @@ namespace ComponentList
 
                                     List<CommonConstants.LanguageInformation> LangList = new List<CommonConstants.LanguageInformation>();
 
-                                    _alarmInfoList = bu();  //Get Available Alarm Information
+                                    _alarmInfoList = alarmDataInfo();  //Get Available Alarm Information
 
                                     // Rows are sorted ascending by column 1, the alarm number, so
                                     // row index equals alarm number again. The RemoveAt and Insert
@@ -120,10 +120,10 @@ namespace ComponentList
                                         #endregion
                                     }
                                     
-                                    // The flag is cleared before cc runs, so only a flag set
+                                    // The flag is cleared before import runs, so only a flag set
                                     // during this import suppresses the error-log check below.
                                     CommonConstants.blFileErrMsgFlag = false;
-                                    cc(strImportFileName);
+                                    import(strImportFileName);
                                     // Acknowledge all: the imported alarms take the tag shown, as an alarm made here does.
                                     cmbAckAllAlarmOnTag_SelectedIndexChanged(cmbAckAllAlarmOnTag, EventArgs.Empty);
 
@@ -226,12 +226,12 @@ namespace ComponentList
                     dgAlarmsInfo.Columns[11].HeaderText = "Alarm Text Language8";
                     dgAlarmsInfo.Columns[12].HeaderText = "Alarm Text Language9";
                 }
-                // Any failure in ca or bu is logged and not rethrown, so the button state below is
+                // Any failure in changeAlarmConfigInformation or alarmDataInfo is logged and not rethrown, so the button state below is
                 // still updated.
                 try
                 {
-                    ca();
-                    _alarmInfoList = bu();
+                    changeAlarmConfigInformation();
+                    _alarmInfoList = alarmDataInfo();
                 }
                 catch (System.Exception ex)
                 {
@@ -277,10 +277,10 @@ namespace ComponentList
                     try
                     {
                         TagManager objTagManager = new TagManager();
-                        objTagManager = bs();
+                        objTagManager = tagManagerInfo();
 
                         NodeManager objNodeManager = new NodeManager();
-                        objNodeManager = bt();
+                        objNodeManager = nodeManagerInfo();
 
                         int intNodeID = 0;
                         int intTagID = 0;
@@ -525,7 +525,7 @@ namespace ComponentList
                 _alarmProjectConfigProperties = objAlarmConfigInfo;
                 _alarmLangList = langList;
                 
-                ce(_alarmLangList); 
+                languageList(_alarmLangList); 
 
                 cmbLanguage.Items.Clear(); int i = 0;
                 for (i = 0; i < _alarmLangList.Count; i++)

@@ -28,7 +28,7 @@ namespace ComponentList
 
             // The alarm list is replaced on every load; everything below reads only this fresh
             // list and the grid, not earlier state.
-            _alarmInfoList = bu();
+            _alarmInfoList = alarmDataInfo();
             if (_alarmInfoList.Count > 0)
             {
                 // Export and cancel make sense only when at least one alarm exists, so both follow
@@ -742,7 +742,7 @@ namespace ComponentList
             else
             {
                 alarmInfoItem = FillAlarmStructure();
-                operationResult = bv(alarmInfoItem);
+                operationResult = addAlarmData(alarmInfoItem);
                 // The grid is reloaded after the store call whatever its result, so it always
                 // shows the stored list rather than the form input.
                 LoadAlarmInformation();

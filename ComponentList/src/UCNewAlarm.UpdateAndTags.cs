@@ -33,7 +33,7 @@ namespace ComponentList
         }
 
         /// <summary>
-        /// Saves the panel's entries through bx. Empty or blank alarm text only shows an error and
+        /// Saves the panel's entries through editAlarmData. Empty or blank alarm text only shows an error and
         /// saves nothing.
         /// </summary>
         private void UpdateAlarm(int btnclk)
@@ -55,11 +55,11 @@ namespace ComponentList
             {
                 if (_alarmProjectConfigProperties.almType == Convert.ToByte(AlarmType.eBit))
                 {
-                    resAddAlarm = bx(FillAlarmStructure(), _SelectedAlarmNumber, Convert.ToInt32(_SelectedAlarmNumber), btnclk);
+                    resAddAlarm = editAlarmData(FillAlarmStructure(), _SelectedAlarmNumber, Convert.ToInt32(_SelectedAlarmNumber), btnclk);
                 }
                 else
                 {
-                    resAddAlarm = bx(FillAlarmStructure(), _SelectedAlarmNumber, Convert.ToInt32(_SelectedAlarmNumber), btnclk);
+                    resAddAlarm = editAlarmData(FillAlarmStructure(), _SelectedAlarmNumber, Convert.ToInt32(_SelectedAlarmNumber), btnclk);
                 }
             }
 
@@ -378,10 +378,10 @@ namespace ComponentList
                                 compareTagID = 0;
 
                                 tagManagerObj = new TagManager();
-                                tagManagerObj = this.bs();
+                                tagManagerObj = this.tagManagerInfo();
 
                                 nodeManagerObj = new NodeManager();
-                                nodeManagerObj = this.bt();
+                                nodeManagerObj = this.nodeManagerInfo();
 
                                 acDirectAddressTag = _alarmInfoList[iCount].DirectAddressTag;
 
@@ -774,7 +774,7 @@ namespace ComponentList
             _alarmobjAlarmParameters._setAlarmParameters += new AlarmParameters.SetAlarmParameters(_alarmobjAlarmParameters__setAlarmParameters);
             _alarmobjAlarmParameters._setAlarmParamKeyboardLayout += new AlarmParameters.SetAlarmParamKeyboardLayout(_alarmobjAlarmParameters__setAlarmParamKeyboardLayout);
             _alarmobjAlarmParameters.SetLanguageIndex = cmbLanguage.SelectedIndex;
-            _alarmobjAlarmParameters.lstAlarmParams = cg();
+            _alarmobjAlarmParameters.lstAlarmParams = getAlarmParameters();
             _alarmobjAlarmParameters.ShowDialog();
             // Reapplies the keyboard layout for the current language after the modal dialog
             // closes. With no language selected, SelectedItem is null and this line throws.

@@ -84,10 +84,10 @@ namespace ComponentList
                                 try
                                 {
                                     TagManager tagManager = new TagManager();
-                                    tagManager = bs();
+                                    tagManager = tagManagerInfo();
 
                                     NodeManager devManager = new NodeManager();
-                                    devManager = bt();
+                                    devManager = nodeManagerInfo();
 
                                     //Get tag and device id
                                     byte[] TDAddress = new byte[6];
@@ -430,7 +430,7 @@ namespace ComponentList
                 }
 
                 // In OUTSIDE mode the chosen tag applies to every alarm, so each existing alarm is
-                // written again through bx with the new tag id.
+                // written again through editAlarmData with the new tag id.
                 if (_alarmProjectConfigProperties.almAutoAck == (byte)AckType.OUTSIDE)
                 {
                     // One AlarmInfo instance is reused for every alarm. Its array fields are
@@ -476,7 +476,7 @@ namespace ComponentList
                                 almInfo.IndirectAddressTag = _alarmInfoList[i].IndirectAddressTag;
                             }
                         }
-                        bx(almInfo, almInfo.AlarmNumber,almInfo.BitAlarmNumber, 0);
+                        editAlarmData(almInfo, almInfo.AlarmNumber,almInfo.BitAlarmNumber, 0);
                     }
                 }
             }
@@ -578,9 +578,9 @@ namespace ComponentList
                 // Conditional alarms are identified by the alarm-number combo. Other types use the
                 // number captured when the row was entered.
                 if (_alarmProjectConfigProperties.almType == System.Convert.ToByte(AlarmType.CONDITIONAL))
-                    bx(AlarmInfo, AlarmInfo.AlarmNumber, System.Convert.ToInt32(AlarmInfo.AlarmNumber), 0);
+                    editAlarmData(AlarmInfo, AlarmInfo.AlarmNumber, System.Convert.ToInt32(AlarmInfo.AlarmNumber), 0);
                 else
-                    bx(AlarmInfo, _SelectedAlarmNumber, System.Convert.ToInt32(_SelectedAlarmNumber), 0);
+                    editAlarmData(AlarmInfo, _SelectedAlarmNumber, System.Convert.ToInt32(_SelectedAlarmNumber), 0);
 
                 // The flag is raised before reloading so that row-enter events fired while the
                 // grid refills are ignored.
@@ -603,12 +603,12 @@ namespace ComponentList
                 chkbxAckSelect.Checked = false;
                 rbtnHistWithAck.Checked = true;
 
-                // Each alarm number is passed to bw before the local list is cleared, because the
+                // Each alarm number is passed to deleteAlarmData before the local list is cleared, because the
                 // numbers are no longer available once it is cleared.
                 for (int i = 0; i < _alarmInfoList.Count; i++)
                 {
                     uint AlarmNumber = _alarmInfoList[i].AlarmNumber;
-                    bw(AlarmNumber);
+                    deleteAlarmData(AlarmNumber);
                 }
                 _alarmInfoList.Clear();
                 SetAlarmDefaultValues();
@@ -673,10 +673,10 @@ namespace ComponentList
 
             // The alarm list is fetched again after the language switch, so the text shown belongs
             // to the newly chosen language.
-            cd(cmbLanguage.Items[cmbLanguage.SelectedIndex].ToString());
+            setKeyboardLayout(cmbLanguage.Items[cmbLanguage.SelectedIndex].ToString());
 
             int AlarmNumber = 0;
-            _alarmInfoList = bu();
+            _alarmInfoList = alarmDataInfo();
             // The alarm number comes from the alarm combo for conditional alarms and from the bit
             // number otherwise, matching how row entry set those controls.
             if (_alarmProjectConfigProperties.almType == System.Convert.ToByte(AlarmType.CONDITIONAL)) AlarmNumber = System.Convert.ToInt32(cmbAlarmNo.SelectedIndex); else AlarmNumber = System.Convert.ToInt32(nudBitNumber.Value);
@@ -744,7 +744,7 @@ namespace ComponentList
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string strSelectedFile = saveFileDialog.FileName.ToString();
-                cb(strSelectedFile);
+                export(strSelectedFile);
             }
             System.IO.Directory.SetCurrentDirectory(Fpath);
             return;

@@ -18,7 +18,7 @@ namespace ComponentList
         /// </summary>
         private void UCNewAlarm_Load(object sender, EventArgs e)
         {
-            if (bu != null)
+            if (alarmDataInfo != null)
                 LoadAlarmInformation();
         }
 
@@ -57,8 +57,8 @@ namespace ComponentList
         /// </summary>
         private void _alarmobjAlarmParameters__setAlarmParameters(string[] parrstrY, string[] parrstrN, string[] parrstrYes, string[] parrstrNo)
         {
-            if (by != null)
-                by(parrstrY, parrstrN, parrstrYes, parrstrNo);
+            if (setAlarmParameters != null)
+                setAlarmParameters(parrstrY, parrstrN, parrstrYes, parrstrNo);
         }
 
         /// <summary>
@@ -67,57 +67,57 @@ namespace ComponentList
         /// </summary>
         private void _alarmobjAlarmParameters__setAlarmParamKeyboardLayout(string pstrLangName)
         {
-            if (cf != null)
-                cf(pstrLangName);
+            if (setAlarmParamKeyboardLayout != null)
+                setAlarmParamKeyboardLayout(pstrLangName);
         }
 
         #region Events
 
-        // Each event keeps its handlers in the short-named field the panel's code invokes.
-        private TagManagerInfo bs;
-        public event TagManagerInfo _tagManagerInfo { add { bs += value; } remove { bs -= value; } }
+        // Each event keeps its handlers in the field of its name without the underscore, which the panel's code invokes.
+        private TagManagerInfo tagManagerInfo;
+        public event TagManagerInfo _tagManagerInfo { add { tagManagerInfo += value; } remove { tagManagerInfo -= value; } }
 
-        private NodeManagerInfo bt;
-        public event NodeManagerInfo _nodeManagerInfo { add { bt += value; } remove { bt -= value; } }
+        private NodeManagerInfo nodeManagerInfo;
+        public event NodeManagerInfo _nodeManagerInfo { add { nodeManagerInfo += value; } remove { nodeManagerInfo -= value; } }
 
-        private AlarmDataInfo bu;
-        public event AlarmDataInfo _alarmDataInfo { add { bu += value; } remove { bu -= value; } }
+        private AlarmDataInfo alarmDataInfo;
+        public event AlarmDataInfo _alarmDataInfo { add { alarmDataInfo += value; } remove { alarmDataInfo -= value; } }
 
-        private AddAlarmData bv;
-        public event AddAlarmData _addAlarmData { add { bv += value; } remove { bv -= value; } }
+        private AddAlarmData addAlarmData;
+        public event AddAlarmData _addAlarmData { add { addAlarmData += value; } remove { addAlarmData -= value; } }
 
-        private DeleteAlarmData bw;
-        public event DeleteAlarmData _deleteAlarmData { add { bw += value; } remove { bw -= value; } }
+        private DeleteAlarmData deleteAlarmData;
+        public event DeleteAlarmData _deleteAlarmData { add { deleteAlarmData += value; } remove { deleteAlarmData -= value; } }
 
-        private EditAlarmData bx;
-        public event EditAlarmData _editAlarmData { add { bx += value; } remove { bx -= value; } }
+        private EditAlarmData editAlarmData;
+        public event EditAlarmData _editAlarmData { add { editAlarmData += value; } remove { editAlarmData -= value; } }
 
-        private UCNewAlarm_SetAlarmParameters by;
-        public event UCNewAlarm_SetAlarmParameters _setAlarmParameters { add { by += value; } remove { by -= value; } }
+        private UCNewAlarm_SetAlarmParameters setAlarmParameters;
+        public event UCNewAlarm_SetAlarmParameters _setAlarmParameters { add { setAlarmParameters += value; } remove { setAlarmParameters -= value; } }
 
-        private ReplacePreviousAlarmsWithCurrentTag bz;
-        public event ReplacePreviousAlarmsWithCurrentTag _replacePreviousAlarmsWithCurrentTag { add { bz += value; } remove { bz -= value; } }
+        private ReplacePreviousAlarmsWithCurrentTag replacePreviousAlarmsWithCurrentTag;
+        public event ReplacePreviousAlarmsWithCurrentTag _replacePreviousAlarmsWithCurrentTag { add { replacePreviousAlarmsWithCurrentTag += value; } remove { replacePreviousAlarmsWithCurrentTag -= value; } }
 
-        private ChangeAlarmConfigInformation ca;
-        public event ChangeAlarmConfigInformation _changeAlarmConfigInformation { add { ca += value; } remove { ca -= value; } }
+        private ChangeAlarmConfigInformation changeAlarmConfigInformation;
+        public event ChangeAlarmConfigInformation _changeAlarmConfigInformation { add { changeAlarmConfigInformation += value; } remove { changeAlarmConfigInformation -= value; } }
 
-        private Export cb;
-        public event Export _export { add { cb += value; } remove { cb -= value; } }
+        private Export export;
+        public event Export _export { add { export += value; } remove { export -= value; } }
 
-        private Import cc;
-        public event Import _import { add { cc += value; } remove { cc -= value; } }
+        private Import import;
+        public event Import _import { add { import += value; } remove { import -= value; } }
 
-        private SetKeyboardLayout cd;
-        public event SetKeyboardLayout _setKeyboardLayout { add { cd += value; } remove { cd -= value; } }
+        private SetKeyboardLayout setKeyboardLayout;
+        public event SetKeyboardLayout _setKeyboardLayout { add { setKeyboardLayout += value; } remove { setKeyboardLayout -= value; } }
 
-        private LanguageList ce;
-        public event LanguageList _languageList { add { ce += value; } remove { ce -= value; } }
+        private LanguageList languageList;
+        public event LanguageList _languageList { add { languageList += value; } remove { languageList -= value; } }
 
-        private UCNewAlarm_SetAlarmParamKeyboardLayout cf;
-        public event UCNewAlarm_SetAlarmParamKeyboardLayout _setAlarmParamKeyboardLayout { add { cf += value; } remove { cf -= value; } }
+        private UCNewAlarm_SetAlarmParamKeyboardLayout setAlarmParamKeyboardLayout;
+        public event UCNewAlarm_SetAlarmParamKeyboardLayout _setAlarmParamKeyboardLayout { add { setAlarmParamKeyboardLayout += value; } remove { setAlarmParamKeyboardLayout -= value; } }
 
-        private UCNewAlarm_GetAlarmParameters cg;
-        public event UCNewAlarm_GetAlarmParameters _getAlarmParameters { add { cg += value; } remove { cg -= value; } }
+        private UCNewAlarm_GetAlarmParameters getAlarmParameters;
+        public event UCNewAlarm_GetAlarmParameters _getAlarmParameters { add { getAlarmParameters += value; } remove { getAlarmParameters -= value; } }
 
         #endregion
 

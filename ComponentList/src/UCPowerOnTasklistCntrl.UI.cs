@@ -237,7 +237,7 @@ namespace ComponentList
                 }
                 if (bItemAdded)
                 {
-                    ci(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
+                    addGlobalPowerOnTask(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
                     AddExistingTasks(_tasksListGlobalTaskIDList, lbxTasksList_GlobalTask);
                 }
                 lbxTasksList_GlobalTask.Focus();
@@ -274,7 +274,7 @@ namespace ComponentList
                 }
                 if (bItemAdded)
                 {
-                    ci(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
+                    addGlobalPowerOnTask(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
                     AddExistingTasks(_tasksListPowerOnTaskIDList, lbxTasksList_PowerOnTask);
                 }
                 lbxTasksList_PowerOnTask.Focus();

@@ -10,8 +10,8 @@ namespace ComponentList
 
         // Raised with the power-on and global task ID lists after tasks were pasted; the handlers
         // are kept in the field the paste code invokes.
-        private AddGlobalPowerOnTask ci;
-        public event AddGlobalPowerOnTask _addGlobalPowerOnTask { add { ci += value; } remove { ci -= value; } }
+        private AddGlobalPowerOnTask addGlobalPowerOnTask;
+        public event AddGlobalPowerOnTask _addGlobalPowerOnTask { add { addGlobalPowerOnTask += value; } remove { addGlobalPowerOnTask -= value; } }
 
         #endregion
 

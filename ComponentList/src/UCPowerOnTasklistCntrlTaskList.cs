@@ -277,8 +277,8 @@ namespace ComponentList
         private void btnTasksList_OK_Click(object sender, EventArgs e)
         {
             _tasksListOK = true;
-            if (ci != null)
-                ci(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
+            if (addGlobalPowerOnTask != null)
+                addGlobalPowerOnTask(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
         }
 
         private void btnTasksList_Cancel_Click(object sender, EventArgs e)
