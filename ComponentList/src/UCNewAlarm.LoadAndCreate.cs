@@ -50,11 +50,11 @@ namespace ComponentList
                 {
                     try
                     {
-                        for(int iall1=0;iall1<_alarmReadOnlyTagList.Count;iall1++)
+                        for(int ackTagIndex=0;ackTagIndex<_alarmReadOnlyTagList.Count;ackTagIndex++)
                         {
-                            if (_alarmReadOnlyTagList[ iall1]._TagTagID == _alarmInfoList[0].AutoAckTagId)
+                            if (_alarmReadOnlyTagList[ ackTagIndex]._TagTagID == _alarmInfoList[0].AutoAckTagId)
                             {
-                                cmbAckAllAlarmOnTag.SelectedIndex = iall1;
+                                cmbAckAllAlarmOnTag.SelectedIndex = ackTagIndex;
                                 // Stops at the first tag with a matching ID; later duplicates of
                                 // that ID are never selected.
                                 break;

@@ -169,14 +169,14 @@ namespace ComponentList
                                 string strCmbTag = lblFirstWord.Text;
                                 for (int i = 0; i < cmbTagList.Items.Count; i++)
                                 {
-                                    string s1 = ""; string[] s2 = new string[5];
-                                    s1 = System.Convert.ToString(cmbTagList.Items[i]);
+                                    string itemText = ""; string[] itemParts = new string[5];
+                                    itemText = System.Convert.ToString(cmbTagList.Items[i]);
                                     // Items have the form "address(name)" unless the IEC ladder
                                     // mode is on. The text before the first '(' is compared with
                                     // the first-word label.
-                                    s2 = s1.Split('(');
+                                    itemParts = itemText.Split('(');
 
-                                    if (s2[0] == strCmbTag)
+                                    if (itemParts[0] == strCmbTag)
                                     {
                                         cmbTagList.SelectedIndex = i;
                                         break;
@@ -262,14 +262,14 @@ namespace ComponentList
 
                 btnAccept.Enabled = true;
 
-                int i1 = 0;
+                int tagColumn = 0;
                 // The placeholder tag cell sits in column 2 for conditional rows and column 3 for
                 // word and bit rows, matching the row layouts built in btnCancel_Click.
-                if (_alarmProjectConfigProperties.almType == System.Convert.ToByte(AlarmType.CONDITIONAL)) i1 = 2; else i1 = 3;
+                if (_alarmProjectConfigProperties.almType == System.Convert.ToByte(AlarmType.CONDITIONAL)) tagColumn = 2; else tagColumn = 3;
 
                 // A row whose tag cell still holds the localized "Tag" placeholder has no tag
                 // assigned, so accept, delete and the description group are all disabled.
-                if (dgAlarmsInfo.Rows[e.RowIndex].Cells[i1].Value.ToString().CompareTo(_addAlarmResources.GetString("strTag")) != 0)
+                if (dgAlarmsInfo.Rows[e.RowIndex].Cells[tagColumn].Value.ToString().CompareTo(_addAlarmResources.GetString("strTag")) != 0)
                 {
                     btnAccept.Enabled = true;
                     // Column 0 reading the localized "No" marks an alarm that is not yet assigned.

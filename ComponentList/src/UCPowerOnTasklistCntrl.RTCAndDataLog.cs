@@ -155,7 +155,7 @@ namespace ComponentList
                 cmbTasksList_CopyRTCToPLC.SelectedIndex = itagid;
                 tbxTasksList_DownloadTime.Text = Convert.ToString(TaskManager.TaskManagerTasks[init].DownloadTime);
 
-                int j = 0, i1 = 0, j1 = 0, k1 = 0;
+                int j = 0, doneTagIndex = 0, errorTagIndex = 0, enableTagIndex = 0;
                 // EnableControl holds the text "Yes" or something else. Any value other than "Yes"
                 // selects the No button.
                 if (TaskManager.TaskManagerTasks[init].EnableControl == "Yes")
@@ -176,7 +176,7 @@ namespace ComponentList
                 {
                     if (TaskManager.TaskManagerTasks[init].EnableTag == Convert.ToInt32(InternalBitTagIDList[i]))
                     {
-                        k1 = i;
+                        enableTagIndex = i;
                         break;
                     }
                 }
@@ -185,7 +185,7 @@ namespace ComponentList
                 {
                     if (TaskManager.TaskManagerTasks[init].DoneTag == Convert.ToInt32(InternalBitTagIDList[i]))
                     {
-                        i1 = i;
+                        doneTagIndex = i;
                         break;
                     }
                 }
@@ -194,15 +194,15 @@ namespace ComponentList
                 {
                     if (TaskManager.TaskManagerTasks[init].ErrorTag == Convert.ToInt32(InternalBitTagIDList[i]))
                     {
-                        j1 = i;
+                        errorTagIndex = i;
                         break;
                     }
                 }
                 // If InternalBitTagInformationList is empty, index 0 throws
                 // ArgumentOutOfRangeException.
-                cmbxTaskList_EnableTag.SelectedItem = ((Prizm3TagStructure)InternalBitTagInformationList[k1])._TagName;
-                cmbxTaskList_DoneTag.SelectedItem = ((Prizm3TagStructure)InternalBitTagInformationList[i1])._TagName;
-                cmbxTaskList_ErrorTag.SelectedItem = ((Prizm3TagStructure)InternalBitTagInformationList[j1])._TagName;
+                cmbxTaskList_EnableTag.SelectedItem = ((Prizm3TagStructure)InternalBitTagInformationList[enableTagIndex])._TagName;
+                cmbxTaskList_DoneTag.SelectedItem = ((Prizm3TagStructure)InternalBitTagInformationList[doneTagIndex])._TagName;
+                cmbxTaskList_ErrorTag.SelectedItem = ((Prizm3TagStructure)InternalBitTagInformationList[errorTagIndex])._TagName;
             }
         }
 
@@ -479,7 +479,7 @@ namespace ComponentList
                 if (rbtnTasksList_PowerOnTask.Checked) iGivenTaskID = PowerOnTaskIDList[pSelectedIndex];
                 else iGivenTaskID = GlobalTaskIDList[pSelectedIndex];
                 int init = TaskManager.GetTaskIDIndex(iGivenTaskID);
-                int j = 0, i1 = 0, j1 = 0, k1 = 0, l1 = 0;
+                int j = 0, startEndDateTimeIndex = 0, dataLoggerGroupIndex = 0, startRegisterIndex = 0, statusRegisterIndex = 0;
                 // "Yes" in FilenameOrTag means a typed file name. Any other value selects the
                 // start-register option, matching how AddUSBDataLogUploadTask stores it.
                 if (TaskManager.TaskManagerTasks[init].FilenameOrTag == "Yes")
@@ -499,33 +499,33 @@ namespace ComponentList
                 {
                     if (TaskManager.TaskManagerTasks[init].StartEndDateTimeTag == Convert.ToInt32(InternalTwoByteTagIDList[i]))
                     {
-                        i1 = i;
+                        startEndDateTimeIndex = i;
                         break;
                     }
                 }
                 // Setting SelectedIndex to 0 on an empty combo throws ArgumentOutOfRangeException,
                 // so restoring needs at least one two-byte tag.
-                cmbTasksList_StartEndDateTime.SelectedIndex = i1;
+                cmbTasksList_StartEndDateTime.SelectedIndex = startEndDateTimeIndex;
                 j = 0;
                 for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
                 {
                     if (TaskManager.TaskManagerTasks[init].DataLoggerGroupTag == Convert.ToInt32(InternalTwoByteTagIDList[i]))
                     {
-                        j1 = i;
+                        dataLoggerGroupIndex = i;
                         break;
                     }
                 }
-                cmbTasksList_DataLoggerGrp.SelectedIndex = j1;
+                cmbTasksList_DataLoggerGrp.SelectedIndex = dataLoggerGroupIndex;
                 j = 0;
                 for (int i = 0; i < InternalTwoByteTagInformationList.Count; i++)
                 {
                     if (TaskManager.TaskManagerTasks[init].StartRegisterFilenameTag == Convert.ToInt32(InternalTwoByteTagIDList[i]))
                     {
-                        k1 = i;
+                        startRegisterIndex = i;
                         break;
                     }
                 }
-                cmbTasksList_StartRegisterFileName.SelectedIndex = k1;
+                cmbTasksList_StartRegisterFileName.SelectedIndex = startRegisterIndex;
                 // The file name text is restored even in start-register mode, so switching the
                 // option shows the stored value.
                 tbxTasksList_Filename.Text = TaskManager.TaskManagerTasks[init].Filename;
@@ -534,11 +534,11 @@ namespace ComponentList
                 {
                     if (TaskManager.TaskManagerTasks[init].StatusRegisterTag == Convert.ToInt32(InternalTwoByteTagIDList[i]))
                     {
-                        l1 = i;
+                        statusRegisterIndex = i;
                         break;
                     }
                 }
-                cmbTasksList_StatusRegister.SelectedIndex = l1;
+                cmbTasksList_StatusRegister.SelectedIndex = statusRegisterIndex;
             }
         }
 
