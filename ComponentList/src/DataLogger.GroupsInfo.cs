@@ -501,9 +501,9 @@ namespace ComponentList
         private void SetDataLoggerGroupsInfo(int pGroupIndex)
         {
             int iCount = 0;
-            CommonConstants.LoggerGroupInfo temp = new CommonConstants.LoggerGroupInfo();
+            CommonConstants.LoggerGroupInfo groupInfo = new CommonConstants.LoggerGroupInfo();
             // Convert.ToByte throws an OverflowException if more than 255 tags are listed.
-            temp.LoggedTags = Convert.ToByte(lbDataLogger_LogTags.Items.Count);         
+            groupInfo.LoggedTags = Convert.ToByte(lbDataLogger_LogTags.Items.Count);         
             // With no mode selected, the first mode is selected before saving, so a group is
             // always stored with a valid mode.
             if (cbDataLogger_LogMode.SelectedIndex == -1)
@@ -512,73 +512,73 @@ namespace ComponentList
             if (CommonConstants.IsProductMXSpecialCase_Based(CommonConstants.ProductIdentifier) || 970 == CommonConstants.ProductIdentifier
                     || 920 == CommonConstants.ProductIdentifier)
             {
-                temp.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex);
+                groupInfo.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex);
             }
             else
             {
                 if (cbDataLogger_LogMode.Items.Count == 6)
-                    temp.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex);
+                    groupInfo.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex);
                 else
                 {
                     // This reverses the four-item mapping used on load: combo index 3 is stored as
                     // mode 4, while indexes 0 to 2 are stored unchanged.
                     if (cbDataLogger_LogMode.SelectedIndex <= 2)
-                        temp.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex);
+                        groupInfo.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex);
                     else
                     {
-                        temp.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex + 1);
+                        groupInfo.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex + 1);
                     }
                 }
             }
               
             // Outside the special products, mode 3 stores no timing, event or logging-mode values,
             // so those fields stay at their defaults in the new struct.
-            if (temp.LoggerMode != 3 || CommonConstants.IsProductMXSpecialCase_Based(CommonConstants.ProductIdentifier) ||
+            if (groupInfo.LoggerMode != 3 || CommonConstants.IsProductMXSpecialCase_Based(CommonConstants.ProductIdentifier) ||
                 970 == CommonConstants.ProductIdentifier || 920 == CommonConstants.ProductIdentifier)
             {
-                temp.LoggerFrequencyHour = Convert.ToByte(dtpDataLogger_LogEvery.Value.Hour);
-                temp.LoggerFrequencyMinute = Convert.ToByte(dtpDataLogger_LogEvery.Value.Minute);
-                temp.LoggerFrequencySecond = Convert.ToByte(dtpDataLogger_LogEvery.Value.Second);
-                temp.LoggerStartTimeHour = Convert.ToByte(dtpDataLogger_LogStart.Value.Hour);
-                temp.LoggerStartTimeMinute = Convert.ToByte(dtpDataLogger_LogStart.Value.Minute);
-                temp.LoggerStartTimeSecond = Convert.ToByte(dtpDataLogger_LogStart.Value.Second);
-                temp.LoggerStopTimeHour = Convert.ToByte(dtpDataLogger_LogStop.Value.Hour);
-                temp.LoggerStopTimeMinute = Convert.ToByte(dtpDataLogger_LogStop.Value.Minute);
-                temp.LoggerStopTimeSecond = Convert.ToByte(dtpDataLogger_LogStop.Value.Second);
+                groupInfo.LoggerFrequencyHour = Convert.ToByte(dtpDataLogger_LogEvery.Value.Hour);
+                groupInfo.LoggerFrequencyMinute = Convert.ToByte(dtpDataLogger_LogEvery.Value.Minute);
+                groupInfo.LoggerFrequencySecond = Convert.ToByte(dtpDataLogger_LogEvery.Value.Second);
+                groupInfo.LoggerStartTimeHour = Convert.ToByte(dtpDataLogger_LogStart.Value.Hour);
+                groupInfo.LoggerStartTimeMinute = Convert.ToByte(dtpDataLogger_LogStart.Value.Minute);
+                groupInfo.LoggerStartTimeSecond = Convert.ToByte(dtpDataLogger_LogStart.Value.Second);
+                groupInfo.LoggerStopTimeHour = Convert.ToByte(dtpDataLogger_LogStop.Value.Hour);
+                groupInfo.LoggerStopTimeMinute = Convert.ToByte(dtpDataLogger_LogStop.Value.Minute);
+                groupInfo.LoggerStopTimeSecond = Convert.ToByte(dtpDataLogger_LogStop.Value.Second);
                
                 // Event settings are stored for mode 5, or for mode 3 when the selected combo text
                 // is the event-based entry.
-                if (temp.LoggerMode == 5 || (temp.LoggerMode == 3 && cbDataLogger_LogMode.Text == _DataLoggerResMngr.GetString("strEventBased")))
+                if (groupInfo.LoggerMode == 5 || (groupInfo.LoggerMode == 3 && cbDataLogger_LogMode.Text == _DataLoggerResMngr.GetString("strEventBased")))
                 {
-                    temp.Reserved3 = Convert.ToByte(cbDatalogger_LoggingEvent.SelectedIndex);
+                    groupInfo.Reserved3 = Convert.ToByte(cbDatalogger_LoggingEvent.SelectedIndex);
                     if (rbNormalLogging.Checked)
-                        temp.LoggingMode = 0;
+                        groupInfo.LoggingMode = 0;
                     else
-                        temp.LoggingMode = 1;
+                        groupInfo.LoggingMode = 1;
                 }
-                else if (temp.LoggerMode == 3 && CommonConstants.IsProductMXSpecialCase_Based(CommonConstants.ProductIdentifier) ||
+                else if (groupInfo.LoggerMode == 3 && CommonConstants.IsProductMXSpecialCase_Based(CommonConstants.ProductIdentifier) ||
                 970 == CommonConstants.ProductIdentifier || 920 == CommonConstants.ProductIdentifier)//for event based
                 {
-                    temp.Reserved3 = Convert.ToByte(cbDatalogger_LoggingEvent.SelectedIndex);
+                    groupInfo.Reserved3 = Convert.ToByte(cbDatalogger_LoggingEvent.SelectedIndex);
                     if (rbNormalLogging.Checked)
-                        temp.LoggingMode = 0;
+                        groupInfo.LoggingMode = 0;
                     else
-                        temp.LoggingMode = 1;
+                        groupInfo.LoggingMode = 1;
                 }
             }
 
-            temp.DataType = Convert.ToByte(GetDataTypeGUIToCore(cbDataLogger_DataType.SelectedIndex));
+            groupInfo.DataType = Convert.ToByte(GetDataTypeGUIToCore(cbDataLogger_DataType.SelectedIndex));
             // An index at or past the end appends a new group. Its logging bit ID is stored under
             // the newly added group's position.
             if (pGroupIndex >= _LogGrpinfo.Count)
             {
-                _LogGrpinfo.Add(temp);
+                _LogGrpinfo.Add(groupInfo);
                 if(cbDataLogger_LoggingBit.SelectedIndex > -1)
                     _dataLoggerLoggingBitTagId[_LogGrpinfo.Count-1] = ((CommonConstants.Prizm3TagStructure)_dataLogger_LoggingBitTags[cbDataLogger_LoggingBit.SelectedIndex])._TagTagID;
             }
             else
             {
-                _LogGrpinfo[pGroupIndex] = temp;
+                _LogGrpinfo[pGroupIndex] = groupInfo;
                 if (cbDataLogger_LoggingBit.SelectedIndex > -1)
                     _dataLoggerLoggingBitTagId[pGroupIndex] = ((CommonConstants.Prizm3TagStructure)_dataLogger_LoggingBitTags[cbDataLogger_LoggingBit.SelectedIndex])._TagTagID;
             }
