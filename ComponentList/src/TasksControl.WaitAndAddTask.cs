@@ -59,7 +59,7 @@ namespace ComponentList
 				if(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._TagType == (byte)TaskTagType.AsicRealTime)
 				{
 					string strTemp = "";
-					byte tempByteNumber = (byte)((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
+					byte tempByteNumber = ((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
 					strTemp = tempByteNumber.ToString();
 					// The bit number is padded to two digits so real-time tags read alike. For
 					// example, address 100 with bit 5 shows as "100_05 (Name)", and bit 12 shows
@@ -323,7 +323,7 @@ namespace ComponentList
 				if(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._TagType == (byte)TaskTagType.AsicRealTime)
 				{
 					string strTemp = "";
-					byte tempByteNumber = (byte)((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
+					byte tempByteNumber = ((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
 					strTemp = tempByteNumber.ToString();
 					if(strTemp.Length == 1)
 					{
