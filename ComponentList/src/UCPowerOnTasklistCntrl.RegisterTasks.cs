@@ -279,9 +279,9 @@ namespace ComponentList
                 // Each of these stays 0 when no ID matches, which selects the first internal bit
                 // tag. This needs InternalBitTagInformationList to be non-empty, and parallel to
                 // InternalBitTagIDList.
-                int ls = 0;
-                int le = 0;
-                int lt = 0;
+                int enableTagIndex = 0;
+                int doneTagIndex = 0;
+                int errorTagIndex = 0;
 
                 //enable control 
                 if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].EnableControl == "Yes")
@@ -299,7 +299,7 @@ namespace ComponentList
                 {
                     if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].EnableTag == Convert.ToInt32(InternalBitTagIDList[j]))
                     {
-                        ls = j;
+                        enableTagIndex = j;
                         break;
                     }
                 }
@@ -307,7 +307,7 @@ namespace ComponentList
                 {
                     if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].DoneTag == Convert.ToInt32(InternalBitTagIDList[j1]))
                     {
-                        le = j1;
+                        doneTagIndex = j1;
                         break;
                     }
                 }
@@ -315,14 +315,14 @@ namespace ComponentList
                 {
                     if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].ErrorTag == Convert.ToInt32(InternalBitTagIDList[j2]))
                     {
-                        lt = j2;
+                        errorTagIndex = j2;
                         break;
                     }
                 }
 
-                cmbxTaskList_EnableTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[ls])._TagName;
-                cmbxTaskList_DoneTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[le])._TagName;
-                cmbxTaskList_ErrorTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[lt])._TagName;
+                cmbxTaskList_EnableTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[enableTagIndex])._TagName;
+                cmbxTaskList_DoneTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[doneTagIndex])._TagName;
+                cmbxTaskList_ErrorTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[errorTagIndex])._TagName;
             }
 
             // In IEC mode the register list is restored from TempRegisterTagInformationList after
@@ -619,7 +619,7 @@ namespace ComponentList
                 {
                     cmbTasksList_TagB.SelectedItem = ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[iTag])._TagAddress.ToString() + " (" + ((CommonConstants.Prizm3TagStructure)RegisterTagInformationList[iTag])._TagName + ")";
                 }
-                int ls = 0, le = 0, lt = 0;
+                int enableTagIndex = 0, doneTagIndex = 0, errorTagIndex = 0;
 
                 // As in the constant task, anything other than "Yes" shows as No.
                 if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].EnableControl == "Yes")
@@ -637,7 +637,7 @@ namespace ComponentList
                 {
                     if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].EnableTag == Convert.ToInt32(InternalBitTagIDList[j]))
                     {
-                        ls = j;
+                        enableTagIndex = j;
                         break;
                     }
                 }
@@ -645,7 +645,7 @@ namespace ComponentList
                 {
                     if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].DoneTag == Convert.ToInt32(InternalBitTagIDList[j]))
                     {
-                        le = j;
+                        doneTagIndex = j;
                         break;
                     }
                 }
@@ -653,13 +653,13 @@ namespace ComponentList
                 {
                     if (ClassList.TaskManager.TaskManagerTasks[iFoundTask].ErrorTag == Convert.ToInt32(InternalBitTagIDList[j]))
                     {
-                        lt = j;
+                        errorTagIndex = j;
                         break;
                     }
                 }
-                cmbxTaskList_EnableTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[ls])._TagName;
-                cmbxTaskList_DoneTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[le])._TagName;
-                cmbxTaskList_ErrorTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[lt])._TagName;
+                cmbxTaskList_EnableTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[enableTagIndex])._TagName;
+                cmbxTaskList_DoneTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[doneTagIndex])._TagName;
+                cmbxTaskList_ErrorTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)InternalBitTagInformationList[errorTagIndex])._TagName;
             }
         }
 
