@@ -211,7 +211,7 @@ namespace ComponentList
                 
                 for (int i = 0; i < CommonConstants.lstCopyTaskIDs.Count; i++)
                 {
-                    TaskCode t = (TaskCode)TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
+                    TaskCode t = TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
                     bool fExact = false;
                     for (int j = 0; j < cmbTasksList_SelectTask.Items.Count; j++)
                     {
@@ -237,7 +237,7 @@ namespace ComponentList
                 }
                 if (bItemAdded)
                 {
-                    ci(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
+                    addGlobalPowerOnTask(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
                     AddExistingTasks(_tasksListGlobalTaskIDList, lbxTasksList_GlobalTask);
                 }
                 lbxTasksList_GlobalTask.Focus();
@@ -248,7 +248,7 @@ namespace ComponentList
 
                 for (int i = 0; i < CommonConstants.lstCopyTaskIDs.Count; i++)
                 {
-                    TaskCode t = (TaskCode)TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
+                    TaskCode t = TaskManager.GetTaskCode(CommonConstants.lstCopyTaskIDs[i]);
                     bool fExact = false;
                     for (int j = 0; j < cmbTasksList_SelectTask.Items.Count; j++)
                     {
@@ -274,7 +274,7 @@ namespace ComponentList
                 }
                 if (bItemAdded)
                 {
-                    ci(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
+                    addGlobalPowerOnTask(_tasksListPowerOnTaskIDList, _tasksListGlobalTaskIDList);
                     AddExistingTasks(_tasksListPowerOnTaskIDList, lbxTasksList_PowerOnTask);
                 }
                 lbxTasksList_PowerOnTask.Focus();

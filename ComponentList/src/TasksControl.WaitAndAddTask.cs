@@ -59,7 +59,7 @@ namespace ComponentList
 				if(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._TagType == (byte)TaskTagType.AsicRealTime)
 				{
 					string strTemp = "";
-					byte tempByteNumber = (byte)((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
+					byte tempByteNumber = ((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
 					strTemp = tempByteNumber.ToString();
 					// The bit number is padded to two digits so real-time tags read alike. For
 					// example, address 100 with bit 5 shows as "100_05 (Name)", and bit 12 shows
@@ -173,11 +173,11 @@ namespace ComponentList
 				// The checked radio button decides which of the three ID lists pSelectedIndex
 				// refers to.
 				if(rbtnTasksList_BeforeShowingTask.Checked)
-					lngTaskID = (int)BeforeShowingTaskIDList[pSelectedIndex];
+					lngTaskID = BeforeShowingTaskIDList[pSelectedIndex];
 				else if(rbtnTasksList_WhileShowingTask.Checked)
-					lngTaskID = (int)WhileShowingTaskIDList[pSelectedIndex];
+					lngTaskID = WhileShowingTaskIDList[pSelectedIndex];
 				else
-					lngTaskID = (int)AfterHidingTaskIDList[pSelectedIndex];
+					lngTaskID = AfterHidingTaskIDList[pSelectedIndex];
 
 				lngTaskIDIndex = TaskManager.GetTaskIDIndex( lngTaskID );
 
@@ -323,7 +323,7 @@ namespace ComponentList
 				if(((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._TagType == (byte)TaskTagType.AsicRealTime)
 				{
 					string strTemp = "";
-					byte tempByteNumber = (byte)((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
+					byte tempByteNumber = ((CommonConstants.Prizm3TagStructure)_stlWaitTagList[i])._BitNumber;
 					strTemp = tempByteNumber.ToString();
 					if(strTemp.Length == 1)
 					{

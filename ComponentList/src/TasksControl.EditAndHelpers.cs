@@ -535,7 +535,7 @@ namespace ComponentList
             for (int cnoTasks = 0; cnoTasks < pTaskTypeIDList.Count; cnoTasks++)
             {
                 newTaskID = Convert.ToInt32(pTaskTypeIDList[cnoTasks]);
-                TempTaskCode = (TaskCode)TaskManager.GetTaskCode(newTaskID);
+                TempTaskCode = TaskManager.GetTaskCode(newTaskID);
                 if ((int)TempTaskCode == (int)TaskCode.DELAY_TASK)
                     RetVal++;
             }
@@ -654,9 +654,7 @@ namespace ComponentList
 
             double fl = Convert.ToSingle(f);
 
-            String value = (String.Format(fl.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")), 0));
-
-            return value;
+            return (String.Format(fl.ToString("#0.####", System.Globalization.CultureInfo.CreateSpecificCulture("en-us")), 0));
         }
         /// <summary>
         /// Writes the value back only for Signed or BCD. For other types the box is left as it is.

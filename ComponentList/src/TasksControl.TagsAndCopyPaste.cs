@@ -560,7 +560,7 @@ namespace ComponentList
                 rbtnTasksList_BeforeShowingTask.Select();   // Select the list box
                 for (int ctr = 0; ctr < ClassList.CommonConstants.lstCopyTaskIDs.Count; ++ctr)
                 {
-                    taskCode = (ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
+                    taskCode = ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
                     bIsFound = false;
                     // A destination list takes at most 255 tasks, checked before each task. Once
                     // it is full, the rest of the copied tasks are dropped and the loop stops.
@@ -602,7 +602,7 @@ namespace ComponentList
                 {
                     // All three ID lists are passed for the selected screen, even though only one
                     // of them changed here.
-                    ar(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
+                    addTasks(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
                     AddExistingTasks(BeforeShowingTaskIDList, lbxTasksList_BeforeShowingTask);
                 }
                 lbxTasksList_BeforeShowingTask.Focus();
@@ -612,7 +612,7 @@ namespace ComponentList
                 rbtnTasksList_WhileShowingTask.Select();    // Select the list box
                 for (int ctr = 0; ctr < ClassList.CommonConstants.lstCopyTaskIDs.Count; ++ctr)
                 {
-                    taskCode = (ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
+                    taskCode = ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
                     bIsFound = false;
                     // The while-showing list allows up to 32767 tasks, far more than the
                     // before-showing and after-hiding lists, which stop at 255.
@@ -647,7 +647,7 @@ namespace ComponentList
                 }
                 if (blTaskPasted == true)
                 {
-                    ar(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
+                    addTasks(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
                     AddExistingTasks(WhileShowingTaskIDList, lbxTasksList_WhileShowingTask);
                 }
                 lbxTasksList_WhileShowingTask.Focus();
@@ -657,7 +657,7 @@ namespace ComponentList
                 rbtnTasksList_AfterHidingTask.Select();     // Select the list box
                 for (int ctr = 0; ctr < ClassList.CommonConstants.lstCopyTaskIDs.Count; ++ctr)
                 {
-                    taskCode = (ClassList.TaskCode)ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
+                    taskCode = ClassList.TaskManager.GetTaskCode(ClassList.CommonConstants.lstCopyTaskIDs[ctr]);
                     bIsFound = false;
                     // The same 255-task limit as the before-showing list.
                     if (AfterHidingTaskIDList.Count < 255)
@@ -690,7 +690,7 @@ namespace ComponentList
                 }
                 if (blTaskPasted == true)
                 {
-                    ar(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
+                    addTasks(SelScreenNo, BeforeShowingTaskIDList, AfterHidingTaskIDList, WhileShowingTaskIDList);
                     AddExistingTasks(AfterHidingTaskIDList, lbxTasksList_AfterHidingTask);
                 }
                 lbxTasksList_AfterHidingTask.Focus();

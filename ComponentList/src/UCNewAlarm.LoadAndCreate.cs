@@ -28,7 +28,7 @@ namespace ComponentList
 
             // The alarm list is replaced on every load; everything below reads only this fresh
             // list and the grid, not earlier state.
-            _alarmInfoList = bu();
+            _alarmInfoList = alarmDataInfo();
             if (_alarmInfoList.Count > 0)
             {
                 // Export and cancel make sense only when at least one alarm exists, so both follow
@@ -50,11 +50,11 @@ namespace ComponentList
                 {
                     try
                     {
-                        for(int iall1=0;iall1<_alarmReadOnlyTagList.Count;iall1++)
+                        for(int ackTagIndex=0;ackTagIndex<_alarmReadOnlyTagList.Count;ackTagIndex++)
                         {
-                            if (_alarmReadOnlyTagList[ iall1]._TagTagID == _alarmInfoList[0].AutoAckTagId)
+                            if (_alarmReadOnlyTagList[ ackTagIndex]._TagTagID == _alarmInfoList[0].AutoAckTagId)
                             {
-                                cmbAckAllAlarmOnTag.SelectedIndex = iall1;
+                                cmbAckAllAlarmOnTag.SelectedIndex = ackTagIndex;
                                 // Stops at the first tag with a matching ID; later duplicates of
                                 // that ID are never selected.
                                 break;
@@ -742,7 +742,7 @@ namespace ComponentList
             else
             {
                 alarmInfoItem = FillAlarmStructure();
-                operationResult = bv(alarmInfoItem);
+                operationResult = addAlarmData(alarmInfoItem);
                 // The grid is reloaded after the store call whatever its result, so it always
                 // shows the stored list rather than the form input.
                 LoadAlarmInformation();
