@@ -681,9 +681,6 @@ namespace Ixravik
         /// </summary>
         private void btnCancel_Click(object sender, System.EventArgs e)
         {
-            /*Bug Details: 2756692	Convert application,If check is applied for any port in next page and it is cancelled, Project name is 
-             *changed to source project.it works fine for other tabs.
-              So it is changed to avoid converting name in project attributes,using CancelClick Flag*/
             CancelClick = true;
             Close();
         }

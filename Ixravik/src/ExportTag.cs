@@ -221,7 +221,6 @@ namespace Ixravik
             _exportTagExportTagInfo._UserdefUsedTags = chkUserdefUsed.Checked;
             _exportTagExportTagInfo._UserdefUnusedTags = chkUserdefUnused.Checked;
 			_exportTagExportTagInfo._CheckedExportListTags = chkCheckedExportList.Checked;
-			//Bug923 - Export Tags - Ascii flag set
 			_exportTagExportTagInfo._Ascii = rdbAscii.Checked; 
 			_exportTagExportTagInfo._OverWrite = rdbOverwrite.Checked;
 			_exportTagExportTagInfo._FileName = txtFile.Text;
@@ -290,7 +289,6 @@ namespace Ixravik
 		/// </summary>
 		private bool IsFileNameCorrect(string psFileName)
 		{
-			//Bug661 ex-tag: symbol allowed by parser and not by FO: Implemented to remove all symbols from the file name
 			string filename = psFileName;
 
 			if (filename.Contains(_exportTagResources.GetString("strFileSeparator")))
@@ -308,7 +306,6 @@ namespace Ixravik
 				}
 			}
 
-			//End of Bug 661
 			if (filename == _exportTagResources.GetString("strDefaultExt") || filename == "")
 				return false;
 			else if (filename.Contains("/"))
@@ -394,12 +391,10 @@ namespace Ixravik
 
 			InitializeComponent();
 
-			//Bug598 : A short line is getting shown in the dialog box..
 			btExportTags_Append.Text = "Append >>";
 			// The button label must match the state left by the toggle below.
 			// btExportTags_Append_Click pairs ">>" with a collapsed area.
 			_shArea = new ShrinkArea(this, grpbfile.Bottom, groupBox4.Bottom);
-			//End of Bug598
 			//To retain its original height while opening for the first time
 			_shArea.Toggle();
 		}
@@ -408,7 +403,6 @@ namespace Ixravik
 		//Loading Dialog Box
 		private void ExportTag_Load(object sender, System.EventArgs e)
 		{
-			//Bug534 - Selected Tag Export "Used" filter Not working for V2
 			chkUsed.Visible = true;
 			chkUsed.Enabled = true;
 
@@ -428,14 +422,11 @@ namespace Ixravik
 			// A bare default name is resolved against the process's current directory.
 			_exportTagFileName = System.IO.Directory.GetCurrentDirectory() + _exportTagResources.GetString("strFileSeparator") + txtFile.Text;
 
-			//Bug1028: Selected tags is the default
+			//Selected tags is the default
 			rdbAlltags.Checked = false;
 			rdbSelectedtags.Checked = true;
 			
-			//Bug989-ExportTags-Default need to set selected tags and all tags is not clicked
 			chkSystem.Checked = false;
-			//Bug530-Selected Tags Export "Unused and used" filter Not Working
-			//Bug580-Selected Tag Export "Used" filter Not Working for Prizm2 & 3 Unused(Ref Ver-(3.4.0.0) Added V3 extended only) XTAGS added via Export Tags option are not exported to the V2 file. Unused tags of other types are exported. And if Used tags option is selected then all tags are not exported to the file.
 			chkUnused.Checked = false;
 			chkUsed.Checked = false;
 
@@ -476,7 +467,7 @@ namespace Ixravik
 				{
 					if (File.Exists(openFileDialogExport.FileName))
 					{
-						txtFile.Text = openFileDialogExport.FileName; //Bug:529: Import-Export
+						txtFile.Text = openFileDialogExport.FileName;
 						_exportTagFileName = txtFile.Text;
 					}
 					else
@@ -515,7 +506,7 @@ namespace Ixravik
 			{
                 //V2v3 Import-Export Issue
                 //Overwrite only resets the Tag Columns
-                if (rdbOverwrite.Checked == true) //Bug- 764:Accuracy - New Import and Export Features
+                if (rdbOverwrite.Checked == true)
                     DefaultColumnSelection();
 
 				ArrayList _tagInformation = new ArrayList();
@@ -631,7 +622,6 @@ namespace Ixravik
 		//Changed for Master Tag Implementation
 		private void txtfile_Leave(object sender, System.EventArgs e)
 		{
-			//Bug098 Export Tags -  The format is not being detect properly while overwriting which uses an encoding not similar to Prizm3 and Prizm2
 			if (txtFile.Text.Trim() == "")
 				return;
 			rdbAscii.Enabled = true;
@@ -656,7 +646,7 @@ namespace Ixravik
 						fs1.Read(b, 0, 4);
 						if (
 							(b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF) || // utf-8
-							(b[0] == 0xFF && b[1] == 0xFE) || // ucs-2le, ucs-4le, and ucs-16le //Bug649 - [IEC] :Export : Exported tags in file are not getting imported (O Strings)
+							(b[0] == 0xFF && b[1] == 0xFE) || // ucs-2le, ucs-4le, and ucs-16le
 							(b[0] == 0xFE && b[1] == 0xFF) || // utf-16 and ucs-2
 							(b[0] == 0 && b[1] == 0 && b[2] == 0xFE && b[3] == 0xFF)
 							) // ucs-4
@@ -691,7 +681,6 @@ namespace Ixravik
 
 		private void rdbOverwrite_CheckedChanged(object sender, EventArgs e)
 		{
-			//Bug098 Export Tags -  The format is not being detect properly while overwriting which uses an encoding not similar to Prizm3 and Prizm2
 			if (rdbOverwrite.Checked)
 			{
 				rdbAscii.Enabled = true;
@@ -703,7 +692,6 @@ namespace Ixravik
 			}
 		}
 
-		//Bug596:Colum Match Feature On Import Window is not enabled
 		private void rdbAppend_CheckedChanged(object sender, EventArgs e)
 		{
 			if (rdbAppend.Checked)
@@ -714,7 +702,6 @@ namespace Ixravik
 
 		private void btExportTags_Append_Click(object sender, EventArgs e)
 		{
-			//Bug598 : A short line is getting shown in the dialog box.
 			_shArea.Toggle();
 			if (!_shArea.Expanded)
 				btExportTags_Append.Text = "Append >>";
@@ -858,7 +845,6 @@ namespace Ixravik
         private System.Windows.Forms.RadioButton rdbAlltags;
         private System.Windows.Forms.GroupBox grptypes;
         private System.Windows.Forms.CheckBox chkSystem;
-        //Bug1050 - Export Tags: Unused Tag filter enabled by default but there are unused tags in the project which does not get displayed
         //Created new Check box to show all tags irrespective of whether it is used or unused
         private CheckBox chkUnused;
         private System.Windows.Forms.CheckBox chkUsed;

@@ -499,7 +499,7 @@ namespace Ixravik
         private bool IsSpecialRangeForSeimensS7300Series()
         {
             // A two-part area counts as special whatever the controller is.
-            if (_addTagNoofParts == 2)             //Bug 000236 fixed on 4-7-2016
+            if (_addTagNoofParts == 2)
             {
                 return true;
             }
@@ -524,8 +524,7 @@ namespace Ixravik
 
         public bool IsPLCsCOil_DotNeeded(string strCoilName)
         {
-            //Bug 000236 Implemented on 4-7-2016
-            if (_addTagPlcCode == 29 || _addTagPlcCode == 78)            //Bug 000236
+            if (_addTagPlcCode == 29 || _addTagPlcCode == 78)
             {
                 // Only controller codes 29 and 78 use the dotted format, and only for areas whose
                 // name contains "bits".
@@ -772,7 +771,7 @@ namespace Ixravik
                 pstrRegCoilType == "Input Words" ||
                 pstrRegCoilType == "Output Words" ||
                 pstrRegCoilType == "Special memory Words" ||
-                pstrRegCoilType == "Analog Input   Words" ||//bug fix#000081
+                pstrRegCoilType == "Analog Input   Words" ||
                 pstrRegCoilType == "Analog Output  Words"
                 )
             {
