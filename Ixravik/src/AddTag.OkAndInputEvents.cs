@@ -23,8 +23,8 @@ namespace Ixravik
             if (this.cmbAddTag_RegisterCoilType.Text == "STRING")
             {
                 int length = this.txtBxInitalValue.Text.Length;
-                int num2 = Convert.ToInt32(this.nuAddTag_StringLength.Value);
-                if (num2 < length)
+                int stringLength = Convert.ToInt32(this.nuAddTag_StringLength.Value);
+                if (stringLength < length)
                 {
                     MessageBox.Show(this._addTagResources.GetString("strStringLengthValidation"), this._addTagResources.GetString("strError"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.txtBxInitalValue.Text = "";
@@ -164,7 +164,7 @@ namespace Ixravik
             this._flag = 0;
             if (CommonConstants.g_Support_IEC_Ladder && this.cbxAddTag_AutoAdd.Checked)
             {
-                int num6 = 0;
+                int autoAddTagsMemory = 0;
                 this._tagDatatype = this.cmbAddTag_RegisterCoilType.Text;
                 if (this.cbxAddTag_AutoAdd.Checked)
                 {
@@ -190,8 +190,8 @@ namespace Ixravik
                 {
                     // Memory for the tags being added counts toward the retentive total only when
                     // the retentive option is selected.
-                    this.getAutoaddTagmemory(this._tagDatatype, this.AutoaddTag_No, ref num6);
-                    this.TotalRetentiveTagsize += num6;
+                    this.getAutoaddTagmemory(this._tagDatatype, this.AutoaddTag_No, ref autoAddTagsMemory);
+                    this.TotalRetentiveTagsize += autoAddTagsMemory;
                 }
                 this.RetentiveTagMemory = this.AvailableRetentiveTagSize();
                 this.TotalRetentiveTagsize = 0;
@@ -199,20 +199,20 @@ namespace Ixravik
                 {
                     if (!this._autoadd)
                     {
-                        DataSet set2;
+                        DataSet dsConfigure;
                         this.AutoAddMemCheck = false;
                         this._GETtaginfo(ref this.Totaltag);
                         this.GetTagtotalSize(ref this.Tagtotalsize, this.Totaltag);
                         this.Tagtotalsize += this.InstanceMemory;
-                        this.getAutoaddTagmemory(this._tagDatatype, this.AutoaddTag_No, ref num6);
+                        this.getAutoaddTagmemory(this._tagDatatype, this.AutoaddTag_No, ref autoAddTagsMemory);
                         // The new tags' memory joins the overall total only when _flag is 1 after
                         // getAutoaddTagmemory.
                         if (this._flag == 1)
                         {
-                            this.Tagtotalsize += num6;
+                            this.Tagtotalsize += autoAddTagsMemory;
                         }
-                        (set2 = new DataSet()).ReadXml("Configure.xml");
-                        DataTable table = set2.Tables["UnitInformation"];
+                        (dsConfigure = new DataSet()).ReadXml("Configure.xml");
+                        DataTable table = dsConfigure.Tables["UnitInformation"];
                         for (int j = 0; j < table.Rows.Count; j++)
                         {
                             // Column 13 of UnitInformation is matched against the current product
@@ -371,16 +371,16 @@ namespace Ixravik
         /// </summary>
         public int GetNextOctalNumber(int number)
         {
-            int num = Convert.ToInt32(this._addTagsstrMaxValue2);
-            int num3 = 0;
-            for (int i = number; i < num; i++)
+            int maxValue = Convert.ToInt32(this._addTagsstrMaxValue2);
+            int notFound = 0;
+            for (int i = number; i < maxValue; i++)
             {
                 if (IsOctalNumber(i))
                 {
                     return i;
                 }
             }
-            return num3;
+            return notFound;
         }
 
         /// <summary>
@@ -391,10 +391,10 @@ namespace Ixravik
         /// </summary>
         public string GetFormatedAddress()
         {
-            int length = 0;
-            int num2 = 0;
-            length = this._addTagPart1Length;
-            num2 = this._addTagPart2Length;
+            int part1Length = 0;
+            int part2Length = 0;
+            part1Length = this._addTagPart1Length;
+            part2Length = this._addTagPart2Length;
             // An octal part 2 is snapped upward to the next value that passes IsOctalNumber.
             // Changing Value raises nudAddTag_RegisterRange2_ValueChanged, which can call this
             // method again.
@@ -405,43 +405,43 @@ namespace Ixravik
                     this.nudAddTag_RegisterRange2.Value = this.GetNextOctalNumber((int) this.nudAddTag_RegisterRange2.Value);
                 }
             }
-            string str = this.nudAddTag_RegisterRange.Value.ToString();
-            string str2 = this.nudAddTag_RegisterRange2.Value.ToString();
+            string part1Text = this.nudAddTag_RegisterRange.Value.ToString();
+            string part2Text = this.nudAddTag_RegisterRange2.Value.ToString();
             if (this._addTagPart1Type == "H")
             {
                 // Hex parts are converted before padding, so the length applies to the hex digits.
                 // For example, 255 becomes "FF" and, with length 4, "00FF".
-                str = Conversion.Hex(str);
+                part1Text = Conversion.Hex(part1Text);
             }
             if (this._addTagPart2Type == "H")
             {
-                str2 = Conversion.Hex(str2);
+                part2Text = Conversion.Hex(part2Text);
             }
-            string str3 = "";
-            int num4 = 0;
+            string address = "";
+            int zeroCount = 0;
             while (true)
             {
-                if (num4 >= (length - str.Length))
+                if (zeroCount >= (part1Length - part1Text.Length))
                 {
-                    str3 = str3 + str;
+                    address = address + part1Text;
                     if (this.IsPLCsCOil_DotNeeded(this.cmbAddTag_RegisterCoilType.Text))
                     {
-                        str3 = str3 + ".";
+                        address = address + ".";
                     }
-                    num4 = 0;
+                    zeroCount = 0;
                     while (true)
                     {
-                        if (num4 >= (num2 - str2.Length))
+                        if (zeroCount >= (part2Length - part2Text.Length))
                         {
-                            str3 = str3 + str2;
-                            return str3;
+                            address = address + part2Text;
+                            return address;
                         }
-                        str3 = str3 + "0";
-                        num4++;
+                        address = address + "0";
+                        zeroCount++;
                     }
                 }
-                str3 = str3 + "0";
-                num4++;
+                address = address + "0";
+                zeroCount++;
             }
         }
 
@@ -457,18 +457,18 @@ namespace Ixravik
                 formatedAddress = this.GetFormatedAddress();
                 if (this.rbtnAddTag_CoilOrBitAddRegister.Checked && this.nudAddTag_BitNumber.Visible)
                 {
-                    string str2;
+                    string bitText;
                     // Bit numbers are shown with two digits: 5 becomes "05" and 12 stays "12".
                     if (this.nudAddTag_BitNumber.Value < 10M)
                     {
-                        str2 = "0" + this.nudAddTag_BitNumber.Value.ToString();
+                        bitText = "0" + this.nudAddTag_BitNumber.Value.ToString();
                     }
                     else
                     {
-                        str2 = this.nudAddTag_BitNumber.Value.ToString();
+                        bitText = this.nudAddTag_BitNumber.Value.ToString();
                     }
                     Label lblAddTag_RegisterValue = this.lblAddTag_RegisterValue;
-                    string[] textArray1 = new string[] { this._addTagstrStartCharacter, formatedAddress, this._addTagSuffix, "_", str2 };
+                    string[] textArray1 = new string[] { this._addTagstrStartCharacter, formatedAddress, this._addTagSuffix, "_", bitText };
                     lblAddTag_RegisterValue.Text = string.Concat(textArray1);
                 }
                 else
@@ -481,13 +481,13 @@ namespace Ixravik
                 string str = "";
                 if (this._addTagNoofParts == 2)
                 {
-                    int num2;
+                    int zeroCount;
                     str = "";
                     // Part 2 is padded like part 1 and stored in _addTagstrSelValue2, so later
                     // handlers reuse it without rebuilding it.
                     if (this._addTagPart2Type == "H")
                     {
-                        for (num2 = 0; num2 < (this._addTagPart2Length - Conversion.Hex(this.nudAddTag_RegisterRange2.Value).Length); num2++)
+                        for (zeroCount = 0; zeroCount < (this._addTagPart2Length - Conversion.Hex(this.nudAddTag_RegisterRange2.Value).Length); zeroCount++)
                         {
                             str = str + "0";
                         }
@@ -496,7 +496,7 @@ namespace Ixravik
                     }
                     else
                     {
-                        for (num2 = 0; num2 < (this._addTagPart2Length - this.nudAddTag_RegisterRange2.Value.ToString().Length); num2++)
+                        for (zeroCount = 0; zeroCount < (this._addTagPart2Length - this.nudAddTag_RegisterRange2.Value.ToString().Length); zeroCount++)
                         {
                             str = str + "0";
                         }
@@ -504,8 +504,8 @@ namespace Ixravik
                         this._addTagstrSelValue2 = str;
                     }
                 }
-                string str3 = (this.nudAddTag_BitNumber.Value < 10M) ? ("0" + this.nudAddTag_BitNumber.Value.ToString()) : this.nudAddTag_BitNumber.Value.ToString();
-                this._addTagstrBitValue = str3;
+                string bitText = (this.nudAddTag_BitNumber.Value < 10M) ? ("0" + this.nudAddTag_BitNumber.Value.ToString()) : this.nudAddTag_BitNumber.Value.ToString();
+                this._addTagstrBitValue = bitText;
                 Label label2 = this.lblAddTag_RegisterValue;
                 // The label reads start character, part 1, part 2 (only when there are two parts),
                 // suffix, "_", then the bit. For example, "D" + "0010" + "" + "" + "_" + "03"
@@ -600,17 +600,17 @@ namespace Ixravik
                 formatedAddress = this.GetFormatedAddress();
                 if (this.rbtnAddTag_CoilOrBitAddRegister.Checked && this.nudAddTag_BitNumber.Visible)
                 {
-                    string str3;
+                    string bitText;
                     if (this.nudAddTag_BitNumber.Value < 10M)
                     {
-                        str3 = "0" + this.nudAddTag_BitNumber.Value.ToString();
+                        bitText = "0" + this.nudAddTag_BitNumber.Value.ToString();
                     }
                     else
                     {
-                        str3 = this.nudAddTag_BitNumber.Value.ToString();
+                        bitText = this.nudAddTag_BitNumber.Value.ToString();
                     }
                     Label lblAddTag_RegisterValue = this.lblAddTag_RegisterValue;
-                    string[] textArray1 = new string[] { this._addTagstrStartCharacter, formatedAddress, this._addTagSuffix, "_", str3 };
+                    string[] textArray1 = new string[] { this._addTagstrStartCharacter, formatedAddress, this._addTagSuffix, "_", bitText };
                     lblAddTag_RegisterValue.Text = string.Concat(textArray1);
                 }
                 else
@@ -752,24 +752,24 @@ namespace Ixravik
             }
             else if (this.IsSpecialRangeForSeimensS7300Series())
             {
-                string str2 = "";
-                str2 = this.GetFormatedAddress();
+                string formatedAddress = "";
+                formatedAddress = this.GetFormatedAddress();
                 if (this.rbtnAddTag_CoilOrBitAddRegister.Checked && this.nudAddTag_BitNumber.Visible)
                 {
-                    string str5;
+                    string bitText;
                     if (this.nudAddTag_BitNumber.Value < 10M)
                     {
-                        str5 = "0" + this.nudAddTag_BitNumber.Value.ToString();
+                        bitText = "0" + this.nudAddTag_BitNumber.Value.ToString();
                     }
                     else
                     {
-                        str5 = this.nudAddTag_BitNumber.Value.ToString();
+                        bitText = this.nudAddTag_BitNumber.Value.ToString();
                     }
-                    this.lblAddTag_RegisterValue.Text = ((this._addTagstrStartCharacter + str2) + this._addTagSuffix) + "_" + str5;
+                    this.lblAddTag_RegisterValue.Text = ((this._addTagstrStartCharacter + formatedAddress) + this._addTagSuffix) + "_" + bitText;
                 }
                 else
                 {
-                    this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + str2 + this._addTagSuffix;
+                    this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + formatedAddress + this._addTagSuffix;
                 }
             }
             else

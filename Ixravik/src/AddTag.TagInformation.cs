@@ -623,15 +623,15 @@ namespace Ixravik
                             else
                             {
 
-                                int str1;
-                                int str2;
-                                int str3;
-                                // str1 is the word number, str2 is the second part, and str3 is
+                                int wordNumber;
+                                int part2Number;
+                                int bitNumber;
+                                // wordNumber is the word number, part2Number is the second part, and bitNumber is
                                 // the bit number. Each loop pass advances only the counter that
                                 // matches the address kind.
-                                str2 = Convert.ToInt32(nudAddTag_RegisterRange2.Value);
-                                str1 = Convert.ToInt32(nudAddTag_RegisterRange.Value);
-                                str3 = Convert.ToInt32(nudAddTag_BitNumber.Value);
+                                part2Number = Convert.ToInt32(nudAddTag_RegisterRange2.Value);
+                                wordNumber = Convert.ToInt32(nudAddTag_RegisterRange.Value);
+                                bitNumber = Convert.ToInt32(nudAddTag_BitNumber.Value);
 
                                 // The tag count is capped at the size of the range that the run
                                 // walks: the second part for split addresses, otherwise the word
@@ -677,10 +677,10 @@ namespace Ixravik
                                     for (tagIndex = 1; tagIndex <= Convert.ToInt32(strNoofTags); tagIndex++)
                                     {
                                         // The start address is checked on every pass, but the loop
-                                        // only updates str1 and str2, which are the values passed
+                                        // only updates wordNumber and part2Number, which are the values passed
                                         // in. An invalid address is reported and then skipped past
                                         // by the same step sizes.
-                                        if ((IsValidTagAdderess(str1, str2, _isSpecialNodePresent, _addTagTagStructure._NoOfBytes, _addTagTagStructure._RegMaxRange, _addTagTagStructure._RegMaxRange2)))
+                                        if ((IsValidTagAdderess(wordNumber, part2Number, _isSpecialNodePresent, _addTagTagStructure._NoOfBytes, _addTagTagStructure._RegMaxRange, _addTagTagStructure._RegMaxRange2)))
                                         {
 
                                             // Retentive registers on the local node get a ladder
@@ -714,9 +714,9 @@ namespace Ixravik
                                                     // control allows. Bits past that limit are not
                                                     // reported. The out-of-range report is written only
                                                     // when the bit number reaches the tag count plus 2.
-                                                    if (Convert.ToInt32(str3) < Convert.ToInt32(Convert.ToInt32(nuAddTag_NoOfTag.Value) + 2))
+                                                    if (Convert.ToInt32(bitNumber) < Convert.ToInt32(Convert.ToInt32(nuAddTag_NoOfTag.Value) + 2))
                                                     {
-                                                        if (!(str3 > Convert.ToInt32(nudAddTag_BitNumber.Maximum)))
+                                                        if (!(bitNumber > Convert.ToInt32(nudAddTag_BitNumber.Maximum)))
                                                         {
 
                                                             strTagaddMin = lblAddTag_RegisterValue.Text;
@@ -725,7 +725,7 @@ namespace Ixravik
                                                             // is split on "_" again into address and bit, so it
                                                             // must contain exactly that separator.
                                                             strTagsValue = strTagaddMin.Split('_');
-                                                            strGentrateTagadd = GenrateTagAddForBitTagAddress(strTagsValue[0], str3, strBitTagadd, tempSuffix);
+                                                            strGentrateTagadd = GenrateTagAddForBitTagAddress(strTagsValue[0], bitNumber, strBitTagadd, tempSuffix);
 
                                                             strTagsValue = strGentrateTagadd.Split('_');
                                                             _addTagTagStructure._TagAddress = strTagsValue[0];
@@ -741,7 +741,7 @@ namespace Ixravik
                                                                 // the bit. Names in one run can therefore repeat,
                                                                 // and only the address is checked for duplicates
                                                                 // here.
-                                                                strGenrateName = GenrateTagName(nTagName, str1);
+                                                                strGenrateName = GenrateTagName(nTagName, wordNumber);
                                                                 _addTagTagStructure._TagName = strGenrateName;
                                                                 TagAddressAdd(_addTagTagStructure, 
                                                                     _addTagBlockStructure, 
@@ -768,7 +768,7 @@ namespace Ixravik
                                                     }
                                                     IncrementProgressBar(progressMax, tagIndex);
 
-                                                    str3 = str3 + 1;
+                                                    bitNumber = bitNumber + 1;
                                                 }
                                                 else
                                                 {
@@ -776,22 +776,22 @@ namespace Ixravik
                                                     // The run stops at the end of the second part. It
                                                     // does not carry over into the next word number.
                                                     // Later passes only write OUT_OF_RANGE entries.
-                                                    if (str2 < (Convert.ToInt32(strMax2) + 1))
+                                                    if (part2Number < (Convert.ToInt32(strMax2) + 1))
                                                     {
-                                                        _addTagTagStructure._TagValue2 = str2;
-                                                        strGentrateTagadd = GenrateTagAddAllen(Prefix, str1, str2, strBitTagadd, tempSuffix);
+                                                        _addTagTagStructure._TagValue2 = part2Number;
+                                                        strGentrateTagadd = GenrateTagAddAllen(Prefix, wordNumber, part2Number, strBitTagadd, tempSuffix);
                                                         _addTagTagStructure._TagAddress = strGentrateTagadd;
                                                         // SelectedIndex 2 is the 4-byte entry. A 4-byte tag
                                                         // covers two consecutive addresses, so it needs its
                                                         // own fit check, and the run advances by 2.
                                                         if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
                                                         {
-                                                            if (IsValidTagAdressForAllen4ByteTag(Prefix, str1, str2, strBitTagadd, tempSuffix))
+                                                            if (IsValidTagAdressForAllen4ByteTag(Prefix, wordNumber, part2Number, strBitTagadd, tempSuffix))
                                                             {
                                                                 if (!TagAddressExists(strGentrateTagadd, _addTagTagStructure))
                                                                 {
                                                                     _addTagTagStructure._TagAddress = strGentrateTagadd;
-                                                                    strGenrateName = GenrateTagName(nTagName, str2);
+                                                                    strGenrateName = GenrateTagName(nTagName, part2Number);
                                                                     _addTagTagStructure._TagName = strGenrateName;
                                                                     TagAddressAdd(_addTagTagStructure, 
                                                                         _addTagBlockStructure, 
@@ -818,7 +818,7 @@ namespace Ixravik
                                                             if (!TagAddressExists(strGentrateTagadd, _addTagTagStructure))
                                                             {
                                                                 _addTagTagStructure._TagAddress = strGentrateTagadd;
-                                                                strGenrateName = GenrateTagName(nTagName, str2);
+                                                                strGenrateName = GenrateTagName(nTagName, part2Number);
                                                                 _addTagTagStructure._TagName = strGenrateName;
                                                                 TagAddressAdd(_addTagTagStructure, 
                                                                     _addTagBlockStructure, 
@@ -845,38 +845,38 @@ namespace Ixravik
                                                     // starts right after the one just made. For example,
                                                     // 4-byte tags at second part 10 go on to 12.
                                                     if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
-                                                        str2 = str2 + 2;
+                                                        part2Number = part2Number + 2;
                                                     else
-                                                        str2 = str2 + 1;
+                                                        part2Number = part2Number + 1;
                                                 }
                                             }
                                             else if (IsPLCsCOil_DotNeeded(cmbAddTag_RegisterCoilType.Text))
                                             {
                                                 strTagValue = "";
                                                 nuAddTag_NoOfTag.Maximum = Convert.ToInt32(strMax2) + 1;
-                                                if (str2 < (Convert.ToInt32(strMax2) + 1))
+                                                if (part2Number < (Convert.ToInt32(strMax2) + 1))
                                                 {
-                                                    _addTagTagStructure._TagValue2 = str2;
+                                                    _addTagTagStructure._TagValue2 = part2Number;
                                                     int iCount = 0;
                                                     // Dotted coil addresses take the form prefix +
                                                     // padded word + separator + padded second part +
                                                     // suffix. For example, prefix "B", word max "99",
                                                     // word 3, separator ".", max2 "15" and part 7 give
                                                     // "B03.07".
-                                                    for (; iCount < (strRegMaxValue.Length - (str1.ToString()).Length); iCount++)
+                                                    for (; iCount < (strRegMaxValue.Length - (wordNumber.ToString()).Length); iCount++)
                                                         strTagValue += "0";
-                                                    strTagValue += str1.ToString();
+                                                    strTagValue += wordNumber.ToString();
                                                     strTagValue += _addTagsPartInformationRange;
                                                     iCount = 0;
-                                                    for (; iCount < (_addTagsstrMaxValue2.Length - (str2.ToString()).Length); iCount++)
+                                                    for (; iCount < (_addTagsstrMaxValue2.Length - (part2Number.ToString()).Length); iCount++)
                                                         strTagValue += "0";
-                                                    strTagValue += str2.ToString();
+                                                    strTagValue += part2Number.ToString();
                                                     strGentrateTagadd = Prefix + strTagValue + tempSuffix;
                                                     _addTagTagStructure._TagAddress = strGentrateTagadd;
                                                     if (!TagAddressExists(strGentrateTagadd, _addTagTagStructure))
                                                     {
                                                         _addTagTagStructure._TagAddress = strGentrateTagadd;
-                                                        strGenrateName = GenrateTagName(nTagName, str2);
+                                                        strGenrateName = GenrateTagName(nTagName, part2Number);
                                                         _addTagTagStructure._TagName = strGenrateName;
                                                         TagAddressAdd(_addTagTagStructure, 
                                                             _addTagBlockStructure, 
@@ -898,7 +898,7 @@ namespace Ixravik
                                                                             strRegMaxValue, AddTagAutoAddTagErrorWarning.OUT_OF_RANGE);
                                                 }
                                                 IncrementProgressBar(progressMax, tagIndex);
-                                                str2 = str2 + 1;
+                                                part2Number = part2Number + 1;
 
                                             }
                                             else if (isSpecialPLC)
@@ -907,14 +907,14 @@ namespace Ixravik
                                                 {
 
 
-                                                    if (Convert.ToInt32(str3) < Convert.ToInt32(Convert.ToInt32(nuAddTag_NoOfTag.Value) + 2))
+                                                    if (Convert.ToInt32(bitNumber) < Convert.ToInt32(Convert.ToInt32(nuAddTag_NoOfTag.Value) + 2))
                                                     {
-                                                        if (!(str3 > Convert.ToInt32(nudAddTag_BitNumber.Maximum)))
+                                                        if (!(bitNumber > Convert.ToInt32(nudAddTag_BitNumber.Maximum)))
                                                         {
 
                                                             strTagaddMin = lblAddTag_RegisterValue.Text;
                                                             strTagsValue = strTagaddMin.Split('_');
-                                                            strGentrateTagadd = GenrateTagAddForBitTagAddress(strTagsValue[0], str3, strBitTagadd, tempSuffix);
+                                                            strGentrateTagadd = GenrateTagAddForBitTagAddress(strTagsValue[0], bitNumber, strBitTagadd, tempSuffix);
 
                                                             strTagsValue = strGentrateTagadd.Split('_');
                                                             _addTagTagStructure._TagAddress = strTagsValue[0];
@@ -926,7 +926,7 @@ namespace Ixravik
                                                                 _addTagTagStructure._TagAddress = strTagsValue[0];
                                                                 _addTagTagStructure._BitNumber = Convert.ToByte(strTagsValue[1]);
 
-                                                                strGenrateName = GenrateTagName(nTagName, str1);
+                                                                strGenrateName = GenrateTagName(nTagName, wordNumber);
                                                                 _addTagTagStructure._TagName = strGenrateName;
                                                                 TagAddressAdd(_addTagTagStructure, 
                                                                     _addTagBlockStructure, 
@@ -951,19 +951,19 @@ namespace Ixravik
                                                     }
                                                     IncrementProgressBar(progressMax, tagIndex);
  
-                                                    str3 = str3 + 1;
+                                                    bitNumber = bitNumber + 1;
                                                 }
                                                 else
                                                 {
                                                     nuAddTag_NoOfTag.Maximum = Convert.ToInt32(strMax2) + 1;
-                                                    if (str2 < (Convert.ToInt32(strMax2) + 1))
+                                                    if (part2Number < (Convert.ToInt32(strMax2) + 1))
                                                     {
 
 
                                                         // On special Siemens two-part registers, the two
                                                         // parts are stored separately. Otherwise the limits
                                                         // and the tag value are each joined into one number.
-                                                        strGentrateTagadd = GenerateTagAdderessSeimensSpecialTags(Prefix, str1, str2, strMin.Length, strMin2.Length);
+                                                        strGentrateTagadd = GenerateTagAdderessSeimensSpecialTags(Prefix, wordNumber, part2Number, strMin.Length, strMin2.Length);
                                                         _addTagTagStructure._TagAddress = strGentrateTagadd;
                                                         if (_addTagNoofParts == 2)
                                                         {                                                            
@@ -971,23 +971,23 @@ namespace Ixravik
                                                             _addTagTagStructure._RegMaxRange = Convert.ToInt32(strRegMaxValue);
                                                             _addTagTagStructure._RegMinRange2 = Convert.ToInt32(strMin2);
                                                             _addTagTagStructure._RegMaxRange2 = Convert.ToInt32(strMax2);
-                                                            _addTagTagStructure._TagValue2 = str2;                                                           
+                                                            _addTagTagStructure._TagValue2 = part2Number;                                                           
                                                         
                                                         }
                                                         else
                                                         {
                                                             _addTagTagStructure._RegMinRange = Convert.ToInt32(strMin + strMin2);
                                                             _addTagTagStructure._RegMaxRange = Convert.ToInt32(strRegMaxValue + strMax2);
-                                                            _addTagTagStructure._TagValue = Convert.ToInt32(str1.ToString().PadLeft(strMin.Length, '0') + str2.ToString().PadLeft(strMin2.Length, '0'));
+                                                            _addTagTagStructure._TagValue = Convert.ToInt32(wordNumber.ToString().PadLeft(strMin.Length, '0') + part2Number.ToString().PadLeft(strMin2.Length, '0'));
                                                         }
                                                         if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
                                                         {
-                                                            if (IsValidTagAdressForSeimensSpecialTags4ByteTag(Prefix, str1, str2, strMin.Length, strMin2.Length))
+                                                            if (IsValidTagAdressForSeimensSpecialTags4ByteTag(Prefix, wordNumber, part2Number, strMin.Length, strMin2.Length))
                                                             {
                                                                 if (!TagAddressExists(strGentrateTagadd, _addTagTagStructure))
                                                                 {
                                                                     _addTagTagStructure._TagAddress = strGentrateTagadd;
-                                                                    strGenrateName = GenrateTagName(nTagName, str2);
+                                                                    strGenrateName = GenrateTagName(nTagName, part2Number);
                                                                     _addTagTagStructure._TagName = strGenrateName;
                                                                     TagAddressAdd(_addTagTagStructure, 
                                                                         _addTagBlockStructure, 
@@ -1014,7 +1014,7 @@ namespace Ixravik
                                                             if (!TagAddressExists(strGentrateTagadd, _addTagTagStructure))
                                                             {
                                                                 _addTagTagStructure._TagAddress = strGentrateTagadd;
-                                                                strGenrateName = GenrateTagName(nTagName, str2);
+                                                                strGenrateName = GenrateTagName(nTagName, part2Number);
                                                                 _addTagTagStructure._TagName = strGenrateName;
                                                                 TagAddressAdd(_addTagTagStructure, 
                                                                     _addTagBlockStructure, 
@@ -1038,9 +1038,9 @@ namespace Ixravik
                                                     }
                                                     IncrementProgressBar(progressMax, tagIndex);
                                                     if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
-                                                        str2 = str2 + 2;
+                                                        part2Number = part2Number + 2;
                                                     else
-                                                        str2 = str2 + 1;
+                                                        part2Number = part2Number + 1;
                                                 }
                                             }
                                             else
@@ -1049,14 +1049,14 @@ namespace Ixravik
                                                 {
 
 
-                                                    if (Convert.ToInt32(str3) < Convert.ToInt32(Convert.ToInt32(nuAddTag_NoOfTag.Value) + 2))
+                                                    if (Convert.ToInt32(bitNumber) < Convert.ToInt32(Convert.ToInt32(nuAddTag_NoOfTag.Value) + 2))
                                                     {
-                                                        if (!(str3 > Convert.ToInt32(nudAddTag_BitNumber.Maximum)))
+                                                        if (!(bitNumber > Convert.ToInt32(nudAddTag_BitNumber.Maximum)))
                                                         {
 
                                                             strTagaddMin = lblAddTag_RegisterValue.Text;
                                                             strTagsValue = strTagaddMin.Split('_');
-                                                            strGentrateTagadd = GenrateTagAddForBitTagAddress(strTagsValue[0], str3, strBitTagadd, tempSuffix);
+                                                            strGentrateTagadd = GenrateTagAddForBitTagAddress(strTagsValue[0], bitNumber, strBitTagadd, tempSuffix);
 
                                                             strTagsValue = strGentrateTagadd.Split('_');
                                                             _addTagTagStructure._TagAddress = strTagsValue[0];
@@ -1068,7 +1068,7 @@ namespace Ixravik
                                                                 _addTagTagStructure._TagAddress = strTagsValue[0];
                                                                 _addTagTagStructure._BitNumber = Convert.ToByte(strTagsValue[1]);
 
-                                                                strGenrateName = GenrateTagName(nTagName, str1);
+                                                                strGenrateName = GenrateTagName(nTagName, wordNumber);
                                                                 _addTagTagStructure._TagName = strGenrateName;
                                                                 TagAddressAdd(_addTagTagStructure, 
                                                                     _addTagBlockStructure, 
@@ -1093,26 +1093,26 @@ namespace Ixravik
 
                                                     IncrementProgressBar(progressMax, tagIndex);
  
-                                                    str3 = str3 + 1;
+                                                    bitNumber = bitNumber + 1;
                                                 }
                                                 else
                                                 {
 
                                                     // The range test bounds the word number and, for a
                                                     // two-part address, the second part.
-                                                    if (Convert.ToInt32(str1) < (Convert.ToInt32(strRegMaxValue) + 1) && (_addTagNoofParts != 2 || str2 < (Convert.ToInt32(strMax2) + 1)))
+                                                    if (Convert.ToInt32(wordNumber) < (Convert.ToInt32(strRegMaxValue) + 1) && (_addTagNoofParts != 2 || part2Number < (Convert.ToInt32(strMax2) + 1)))
                                                     {
                                                         strTagValue = "";
                                                         int iCount = 0;
-                                                        for (; iCount < (strRegMaxValue.Length - (str1.ToString()).Length); iCount++)
+                                                        for (; iCount < (strRegMaxValue.Length - (wordNumber.ToString()).Length); iCount++)
                                                             strTagValue += "0";
-                                                        strTagValue += str1.ToString();
+                                                        strTagValue += wordNumber.ToString();
                                                         if (_addTagNoofParts == 2)
                                                         {
                                                             iCount = 0;
-                                                            for (; iCount < (strMax2.Length - (str2.ToString()).Length); iCount++)
+                                                            for (; iCount < (strMax2.Length - (part2Number.ToString()).Length); iCount++)
                                                                 strTagValue += "0";
-                                                            strTagValue += str2.ToString();
+                                                            strTagValue += part2Number.ToString();
                                                         }
                                                         // The numeric tag value is always decimal. The
                                                         // address text below may render each part in hex
@@ -1127,36 +1127,36 @@ namespace Ixravik
                                                         if (_addTagPart1Type == "H")
                                                         {
                                                             string strHexVal = "";
-                                                            strHexVal = Conversion.Hex(str1);
+                                                            strHexVal = Conversion.Hex(wordNumber);
                                                             iCount = 0;
                                                             for (; iCount < _addTagPart1Length - strHexVal.Length; iCount++)
                                                                 strTagValue += "0";
-                                                            strTagValue += Conversion.Hex(str1);
+                                                            strTagValue += Conversion.Hex(wordNumber);
                                                         }
                                                         else
                                                         {
                                                             iCount = 0;
-                                                            for (; iCount < (strRegMaxValue.Length - (str1.ToString()).Length); iCount++)
+                                                            for (; iCount < (strRegMaxValue.Length - (wordNumber.ToString()).Length); iCount++)
                                                                 strTagValue += "0";
-                                                            strTagValue += str1.ToString();
+                                                            strTagValue += wordNumber.ToString();
                                                         }
                                                         if (_addTagNoofParts == 2)
                                                         {
                                                             if (_addTagPart2Type == "H")
                                                             {
                                                                 string strHexVal = "";
-                                                                strHexVal = Conversion.Hex(str2);
+                                                                strHexVal = Conversion.Hex(part2Number);
                                                                 iCount = 0;
                                                                 for (; iCount < _addTagPart2Length - strHexVal.Length; iCount++)
                                                                     strTagValue += "0";
-                                                                strTagValue += Conversion.Hex(str2);
+                                                                strTagValue += Conversion.Hex(part2Number);
                                                             }
                                                             else
                                                             {
                                                                 iCount = 0;
-                                                                for (; iCount < (strMax2.Length - (str2.ToString()).Length); iCount++)
+                                                                for (; iCount < (strMax2.Length - (part2Number.ToString()).Length); iCount++)
                                                                     strTagValue += "0";
-                                                                strTagValue += str2.ToString();
+                                                                strTagValue += part2Number.ToString();
                                                             }
                                                         }
                                                         strGentrateTagadd = _addTagTagStructure._TagAddress = Prefix + strTagValue + tempSuffix;
@@ -1166,12 +1166,12 @@ namespace Ixravik
                                                             // Wide tags must fit inside the range as a whole.
                                                             // 8-byte tags advance by 4 and 4-byte tags by 2,
                                                             // which implies one address unit is 2 bytes.
-                                                            if (IsValidTagAdressFor4ByteTag(Prefix, str1, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
+                                                            if (IsValidTagAdressFor4ByteTag(Prefix, wordNumber, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
                                                             {
                                                                 if (!TagAddressExists(strGentrateTagadd, _addTagTagStructure))
                                                                 {
                                                                     _addTagTagStructure._TagAddress = strGentrateTagadd;
-                                                                    strGenrateName = GenrateTagName(nTagName, str1);
+                                                                    strGenrateName = GenrateTagName(nTagName, wordNumber);
                                                                     _addTagTagStructure._TagName = strGenrateName;
                                                                     TagAddressAdd(_addTagTagStructure, 
                                                                         _addTagBlockStructure, 
@@ -1195,12 +1195,12 @@ namespace Ixravik
                                                         }
                                                         else if (_addTagTagStructure._NoOfBytes == 8 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 3)
                                                         {
-                                                            if (IsValidTagAdressFor8ByteTag(Prefix, str1, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
+                                                            if (IsValidTagAdressFor8ByteTag(Prefix, wordNumber, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
                                                             {
                                                                 if (!TagAddressExists(strGentrateTagadd, _addTagTagStructure))
                                                                 {
                                                                     _addTagTagStructure._TagAddress = strGentrateTagadd;
-                                                                    strGenrateName = GenrateTagName(nTagName, str1);
+                                                                    strGenrateName = GenrateTagName(nTagName, wordNumber);
                                                                     _addTagTagStructure._TagName = strGenrateName;
                                                                     TagAddressAdd(_addTagTagStructure, 
                                                                         _addTagBlockStructure, 
@@ -1230,9 +1230,9 @@ namespace Ixravik
                                                                 // Two-part addresses are named by the second part,
                                                                 // because that is the part the run increments.
                                                                 if (_addTagNoofParts > 1)
-                                                                    strGenrateName = GenrateTagName(nTagName, str2);
+                                                                    strGenrateName = GenrateTagName(nTagName, part2Number);
                                                                 else
-                                                                    strGenrateName = GenrateTagName(nTagName, str1);
+                                                                    strGenrateName = GenrateTagName(nTagName, wordNumber);
                                                                 _addTagTagStructure._TagName = strGenrateName;
                                                                 TagAddressAdd(_addTagTagStructure, 
                                                                     _addTagBlockStructure, 
@@ -1262,29 +1262,29 @@ namespace Ixravik
                                                     if (_addTagPlcCode == (int)CommonConstants.PLC_IDx.COMPACT_LOGIX_PLC_5)
                                                     {
                                                         if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
-                                                            str1 = str1 + 2;
+                                                            wordNumber = wordNumber + 2;
                                                         else if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.SelectedIndex == 2)
-                                                            str1 = str1 + 4;
+                                                            wordNumber = wordNumber + 4;
                                                         else
                                                         {
                                                             if (_addTagNoofParts > 1)
-                                                                str2 = str2 + 1;
+                                                                part2Number = part2Number + 1;
                                                             else
-                                                                str1 = str1 + 1;
+                                                                wordNumber = wordNumber + 1;
                                                         }
                                                     }
                                                     else
                                                     {
                                                         if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
-                                                            str1 = str1 + 2;
+                                                            wordNumber = wordNumber + 2;
                                                         else if (_addTagTagStructure._NoOfBytes == 8 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 3)
-                                                            str1 = str1 + 4;
+                                                            wordNumber = wordNumber + 4;
                                                         else
                                                         {
                                                             if (_addTagNoofParts > 1)
-                                                                str2 = str2 + 1;
+                                                                part2Number = part2Number + 1;
                                                             else
-                                                                str1 = str1 + 1;
+                                                                wordNumber = wordNumber + 1;
                                                         }
                                                     }
                                                 }
@@ -1302,17 +1302,17 @@ namespace Ixravik
                                             // the run stays aligned.
                                             if (_isSpecialNodePresent || IsSpecialRangeForSeimensS7300Series() || IsPLCsCOil_DotNeeded(cmbAddTag_RegisterCoilType.Text))
                                                 if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
-                                                    str2 = str2 + 2;
+                                                    part2Number = part2Number + 2;
                                                 else
-                                                    str2 = str2 + 1;
+                                                    part2Number = part2Number + 1;
                                             else
                                             {
                                                 if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
-                                                    str1 = str1 + 2;
+                                                    wordNumber = wordNumber + 2;
                                                 else if (_addTagNoofParts > 1)
-                                                    str2 = str2 + 1;
+                                                    part2Number = part2Number + 1;
                                                 else
-                                                    str1 = str1 + 1;
+                                                    wordNumber = wordNumber + 1;
                                             }
                                         }
                                     }
@@ -1333,10 +1333,10 @@ namespace Ixravik
                             // once with an error.
                             if (_addTagTagStructure._NoOfBytes == 4 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 2)
                             {
-                                int str1;
-                                str1 = Convert.ToInt32(nudAddTag_RegisterRange.Value);
+                                int wordNumber;
+                                wordNumber = Convert.ToInt32(nudAddTag_RegisterRange.Value);
 
-                                if (IsValidTagAdressFor4ByteTag(Prefix, str1, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
+                                if (IsValidTagAdressFor4ByteTag(Prefix, wordNumber, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
                                 {
                                     if (!TagDataNameExists(tbxAddTag_TagName.Text.Trim()))
                                     {
@@ -1391,10 +1391,10 @@ namespace Ixravik
                             }
                             else if (_addTagTagStructure._NoOfBytes == 8 && cmbAddTag_Bytes.Enabled == true && cmbAddTag_Bytes.SelectedIndex == 3)
                             {
-                                int str1;
-                                str1 = Convert.ToInt32(nudAddTag_RegisterRange.Value);
+                                int wordNumber;
+                                wordNumber = Convert.ToInt32(nudAddTag_RegisterRange.Value);
 
-                                if (IsValidTagAdressFor8ByteTag(Prefix, str1, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
+                                if (IsValidTagAdressFor8ByteTag(Prefix, wordNumber, strBitTagadd, tempSuffix, Convert.ToInt32(strRegMaxValue)))
                                 {
                                     if (!TagDataNameExists(tbxAddTag_TagName.Text.Trim()))
                                     {

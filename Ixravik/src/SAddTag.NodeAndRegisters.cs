@@ -14,35 +14,35 @@ namespace Ixravik
 		// Methods
         private string GetRegCoilName(int piPLCCode, string strPrefix, string strSuffix)
         {
-            int num3;
-            int num2 = 1;
-            DataSet set = new DataSet();
+            int noOfParts;
+            int modelNo = 1;
+            DataSet dsRanges = new DataSet();
             // Case-sensitive selects keep prefixes that differ only in letter case apart.
-            set.CaseSensitive = true;
+            dsRanges.CaseSensitive = true;
             DataRow[] rowArray = null;
-            string str = "";
+            string regCoilName = "";
             if(piPLCCode == 0)
             {
                 if(CommonConstants.IsProductPLC(CommonConstants.ProductDataInfo.iProductID) && (!CommonConstants.g_Support_IEC_Ladder))
                 {
-                    set.ReadXml("MicropLC.xml");
+                    dsRanges.ReadXml("MicropLC.xml");
                 }
                 else
                 {
-                    set.ReadXml(CommonConstants.GetDeviceRangesXMLFileName(CommonConstants.ProductDataInfo.iProductID));
+                    dsRanges.ReadXml(CommonConstants.GetDeviceRangesXMLFileName(CommonConstants.ProductDataInfo.iProductID));
                 }
-                set.Tables["RegisterInformation"].CaseSensitive = true;
-                rowArray = set.Tables["RegisterInformation"].Select("Prefix='" + strPrefix + "'");
+                dsRanges.Tables["RegisterInformation"].CaseSensitive = true;
+                rowArray = dsRanges.Tables["RegisterInformation"].Select("Prefix='" + strPrefix + "'");
                 // If several rows share the prefix, the name of the last one is returned. No match
                 // returns an empty string.
                 foreach(DataRow row in rowArray)
                 {
-                    str = row["name1"].ToString();
+                    regCoilName = row["name1"].ToString();
                 }
             }
             else
             {
-                set.ReadXml("ModelInformation.xml");
+                dsRanges.ReadXml("ModelInformation.xml");
                 string prefix;
                 // PLCTypes stores codes as at least two digits, so single-digit codes get a
                 // leading zero. Example: code 7 is looked up as "07", and code 47 stays "47".
@@ -54,7 +54,7 @@ namespace Ixravik
                 {
                     prefix = "0" + piPLCCode.ToString();
                 }
-                rowArray = set.Tables["PLCTypes"].Select("PLCCode='" + prefix + "'");
+                rowArray = dsRanges.Tables["PLCTypes"].Select("PLCCode='" + prefix + "'");
                 // The model file is loaded only when exactly one PLCTypes row matches. With no
                 // match or with duplicates, the method returns an empty name.
                 if(rowArray.Length == 1)
@@ -63,127 +63,127 @@ namespace Ixravik
                     // name replaces the prefix variable and the dataset is reloaded from it.
                     prefix = rowArray[rowArray.Length - 1].ItemArray[1].ToString();
                     rowArray = null;
-                    set = new DataSet();
-                    set.ReadXml(prefix);
-                    rowArray = set.Tables["ModelInformation"].Select("ModelName='" + this._addTagModelName[this.cmbAddTag_NodeName.SelectedIndex].ToString() + "'");
+                    dsRanges = new DataSet();
+                    dsRanges.ReadXml(prefix);
+                    rowArray = dsRanges.Tables["ModelInformation"].Select("ModelName='" + this._addTagModelName[this.cmbAddTag_NodeName.SelectedIndex].ToString() + "'");
                     if(rowArray.Length > 0)
                     {
-                        // num2 starts at 1, so a model that is not found, or an unparsable
+                        // modelNo starts at 1, so a model that is not found, or an unparsable
                         // ModelNo, falls back to model 1.
-                        int.TryParse(rowArray[0]["ModelNo"].ToString(), out num2);
+                        int.TryParse(rowArray[0]["ModelNo"].ToString(), out modelNo);
                     }
                     rowArray = null;
                     // Files that have a Suffix column need prefix and suffix together to pick the
                     // register. Other files match on prefix alone.
-                    if(set.Tables["RegisterInformation"].Columns.Contains("Suffix"))
+                    if(dsRanges.Tables["RegisterInformation"].Columns.Contains("Suffix"))
                     {
-                        DataTable table2 = set.Tables["RegisterInformation"];
-                        object[] objArray1 = new object[] { "Prefix='", strPrefix, "' and Suffix='", strSuffix, "' and ModelNo='", num2, "'" };
+                        DataTable table2 = dsRanges.Tables["RegisterInformation"];
+                        object[] objArray1 = new object[] { "Prefix='", strPrefix, "' and Suffix='", strSuffix, "' and ModelNo='", modelNo, "'" };
                         rowArray = table2.Select(string.Concat(objArray1));
                     }
                     else
                     {
-                        DataTable table3 = set.Tables["RegisterInformation"];
-                        object[] objArray2 = new object[] { "Prefix='", strPrefix, "' and ModelNo='", num2, "'" };
+                        DataTable table3 = dsRanges.Tables["RegisterInformation"];
+                        object[] objArray2 = new object[] { "Prefix='", strPrefix, "' and ModelNo='", modelNo, "'" };
                         rowArray = table3.Select(string.Concat(objArray2));
                     }
-                    int num4 = 0;
-                    int num5 = 0;
-                    foreach(DataRow row2 in rowArray)
+                    int minRange = 0;
+                    int maxRange = 0;
+                    foreach(DataRow row in rowArray)
                     {
-                        int num7;
-                        string str3;
-                        int num8;
-                        int num9;
-                        int num10;
-                        int num11;
-                        int num12;
-                        int num13;
-                        string str5;
-                        int.TryParse(row2["MinRange"].ToString(), out num4);
-                        int.TryParse(row2["MaxRange"].ToString(), out num5);
+                        int partValue;
+                        string address;
+                        int part1Value;
+                        int part2Value;
+                        int part1Min;
+                        int part2Min;
+                        int part1Max;
+                        int part2Max;
+                        string partText;
+                        int.TryParse(row["MinRange"].ToString(), out minRange);
+                        int.TryParse(row["MaxRange"].ToString(), out maxRange);
                         // NoofParts must be a whole number in every matching row. Convert.ToInt32
                         // throws on an empty or non-numeric cell, where the other columns fall
                         // back to 0 through TryParse.
-                        num3 = Convert.ToInt32(row2["NoofParts"].ToString());
-                        this._addTagTagStructure._RegMinRange = num4;
-                        this._addTagTagStructure._RegMaxRange = num5;
+                        noOfParts = Convert.ToInt32(row["NoofParts"].ToString());
+                        this._addTagTagStructure._RegMinRange = minRange;
+                        this._addTagTagStructure._RegMaxRange = maxRange;
                         // When the node has special ranges, no range check is done. The name of
                         // the last row returned by the select is used.
                         if(this._isSpecialNodePresent)
                         {
-                            str = row2["name1"].ToString();
+                            regCoilName = row["name1"].ToString();
                             continue;
                         }
-                        if(this._addTagTagStructure._strPrefix == row2["Prefix"].ToString())
+                        if(this._addTagTagStructure._strPrefix == row["Prefix"].ToString())
                         {
-                            num7 = 0;
-                            num8 = 0;
-                            num9 = 0;
-                            num10 = 0;
-                            num11 = 0;
-                            num12 = 0;
-                            num13 = 0;
-                            if(num3 == 2)
+                            partValue = 0;
+                            part1Value = 0;
+                            part2Value = 0;
+                            part1Min = 0;
+                            part2Min = 0;
+                            part1Max = 0;
+                            part2Max = 0;
+                            if(noOfParts == 2)
                             {
-                                int.TryParse(row2["MinRange"].ToString(), out num10);
-                                int.TryParse(row2["MaxRange"].ToString(), out num12);
-                                int.TryParse(row2["MinRange2"].ToString(), out num11);
-                                int.TryParse(row2["MaxRange2"].ToString(), out num13);
-                                str3 = this._addTagTagStructure._TagAddress;
-                                str3 = str3.Replace(this._addTagTagStructure._strPrefix, "");
+                                int.TryParse(row["MinRange"].ToString(), out part1Min);
+                                int.TryParse(row["MaxRange"].ToString(), out part1Max);
+                                int.TryParse(row["MinRange2"].ToString(), out part2Min);
+                                int.TryParse(row["MaxRange2"].ToString(), out part2Max);
+                                address = this._addTagTagStructure._TagAddress;
+                                address = address.Replace(this._addTagTagStructure._strPrefix, "");
                                 if(this._addTagPart1Type == "H")
                                 {
-                                    str5 = "";
+                                    partText = "";
                                     // For a two-part address, the first part is as many characters
                                     // as _addTagstrMinValue, and the second part is the next
                                     // _addTagPart2Length characters. Example: a minimum value
                                     // "000" with part 2 length 2 reads address "01207" as part 1
                                     // "012" and part 2 "07".
-                                    str5 = str3.Substring(0, this._addTagstrMinValue.Length);
+                                    partText = address.Substring(0, this._addTagstrMinValue.Length);
                                     // Convert.ToInt32 with base 16 throws on non-hex text, unlike
                                     // the TryParse used for decimal parts, so a malformed hex part
                                     // ends this method with an exception.
-                                    num7 = Convert.ToInt32(str5, 0x10);
-                                    num8 = num7;
+                                    partValue = Convert.ToInt32(partText, 0x10);
+                                    part1Value = partValue;
                                 }
                                 else
                                 {
-                                    int.TryParse(str3.Substring(0, this._addTagstrMinValue.Length), out num7);
-                                    num8 = num7;
+                                    int.TryParse(address.Substring(0, this._addTagstrMinValue.Length), out partValue);
+                                    part1Value = partValue;
                                 }
                                 if(this._addTagPart2Type == "H")
                                 {
-                                    str5 = "";
-                                    str5 = str3.Substring(this._addTagstrMinValue.Length, this._addTagPart2Length);
-                                    num7 = Convert.ToInt32(str5, 0x10);
-                                    num9 = num7;
+                                    partText = "";
+                                    partText = address.Substring(this._addTagstrMinValue.Length, this._addTagPart2Length);
+                                    partValue = Convert.ToInt32(partText, 0x10);
+                                    part2Value = partValue;
                                 }
                                 else
                                 {
-                                    int.TryParse(str3.Substring(this._addTagstrMinValue.Length, this._addTagPart2Length), out num7);
-                                    num9 = num7;
+                                    int.TryParse(address.Substring(this._addTagstrMinValue.Length, this._addTagPart2Length), out partValue);
+                                    part2Value = partValue;
                                 }
                                 // A row matches only if both parts fall inside their own inclusive
                                 // ranges, and the first matching row wins because of the break.
                                 // Rows whose prefix is not the tag's own prefix are skipped above,
                                 // so one prefix can spread over several rows with different
                                 // ranges.
-                                if((((num8 >= num10) && (num8 <= num12)) && (num9 >= num11)) && (num9 <= num13))
+                                if((((part1Value >= part1Min) && (part1Value <= part1Max)) && (part2Value >= part2Min)) && (part2Value <= part2Max))
                                 {
-                                    str = row2["name1"].ToString();
-                                    this._addTagNoofParts = num3;
+                                    regCoilName = row["name1"].ToString();
+                                    this._addTagNoofParts = noOfParts;
                                     break;
                                 }
                             }
                             else
                             {
-                                int.TryParse(row2["MinRange"].ToString(), out num10);
-                                int.TryParse(row2["MaxRange"].ToString(), out num12);
-                                num8 = this._addTagTagStructure._TagValue;
-                                if((num8 >= num10) && (num8 <= num12))
+                                int.TryParse(row["MinRange"].ToString(), out part1Min);
+                                int.TryParse(row["MaxRange"].ToString(), out part1Max);
+                                part1Value = this._addTagTagStructure._TagValue;
+                                if((part1Value >= part1Min) && (part1Value <= part1Max))
                                 {
-                                    str = row2["name1"].ToString();
+                                    regCoilName = row["name1"].ToString();
                                     break;
                                 }
                             }
@@ -191,7 +191,7 @@ namespace Ixravik
                     }
                 }
             }
-            return str;
+            return regCoilName;
         }
 
         private void EditRegisterText()
@@ -737,9 +737,9 @@ namespace Ixravik
         private void SelectRegisterCoilType(string pstrTagAddress, DataSet pDataset, int piModelNo)
         {
             DataRow[] rowArray = null;
-            int num2 = 0;
-            string str = "";
-            int num4 = 0;
+            int registerNumber = 0;
+            string registerText = "";
+            int itemIndex = 0;
             int index = 0;
             for(int i = 0; i < this._addTagListPLCGeneralInfo.Count; i++)
             {
@@ -747,13 +747,13 @@ namespace Ixravik
                 // integer wins. Replace removes every occurrence, not only the leading one.
                 if(pstrTagAddress.StartsWith(this._addTagListPLCGeneralInfo[i]._Prefix))
                 {
-                    str = "";
-                    str = pstrTagAddress.Replace(this._addTagListPLCGeneralInfo[i]._Prefix, "");
+                    registerText = "";
+                    registerText = pstrTagAddress.Replace(this._addTagListPLCGeneralInfo[i]._Prefix, "");
                     if(this._addTagListPLCGeneralInfo[i]._Suffix != "")
                     {
-                        str = str.Replace(this._addTagListPLCGeneralInfo[i]._Suffix, "");
+                        registerText = registerText.Replace(this._addTagListPLCGeneralInfo[i]._Suffix, "");
                     }
-                    if(int.TryParse(str, out num2))
+                    if(int.TryParse(registerText, out registerNumber))
                     {
                         index = i;
                         this._addTagstrStartCharacter = this._addTagListPLCGeneralInfo[i]._Prefix;
@@ -778,14 +778,14 @@ namespace Ixravik
                 object[] objArray2 = new object[] { "Prefix='", this._addTagListPLCGeneralInfo[index]._Prefix, "' and ModelNo=", piModelNo };
                 rowArray = table3.Select(string.Concat(objArray2));
             }
-            foreach(DataRow row2 in rowArray)
+            foreach(DataRow row in rowArray)
             {
                 // Each matching name is selected in turn, so the last one found in the combo stays
                 // selected.
-                num4 = this.cmbAddTag_RegisterCoilType.Items.IndexOf(row2["Name1"].ToString());
-                if(num4 != -1)
+                itemIndex = this.cmbAddTag_RegisterCoilType.Items.IndexOf(row["Name1"].ToString());
+                if(itemIndex != -1)
                 {
-                    this.cmbAddTag_RegisterCoilType.SelectedIndex = num4;
+                    this.cmbAddTag_RegisterCoilType.SelectedIndex = itemIndex;
                 }
             }
         }
