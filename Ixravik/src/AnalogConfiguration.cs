@@ -9,7 +9,7 @@ namespace Ixravik
     /// </summary>
     public class AnalogConfiguration : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer)null;
+        private System.ComponentModel.IContainer components = null;
         private bool blFinish = false;
         private bool blFlag = false;
         private int iSelModelSeriesId;
@@ -166,8 +166,8 @@ namespace Ixravik
         private void AnalogConfiguration_Load(object sender, EventArgs e)
         {
             byte num = 0;
-            System.Data.DataRow dataRow1 = (System.Data.DataRow)null;
-            foreach (System.Data.DataRow dataRow2 in (System.Data.InternalDataCollectionBase)ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("AnalogConfig")].Rows)
+            System.Data.DataRow dataRow1 = null;
+            foreach (System.Data.DataRow dataRow2 in ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("AnalogConfig")].Rows)
             {
                 if (this.iSelHIOId == System.Convert.ToInt32(dataRow2.ItemArray[1].ToString()) && this.iSelModelSeriesId == System.Convert.ToInt32(dataRow2.ItemArray[0].ToString()))
                     dataRow1 = dataRow2;
@@ -188,7 +188,7 @@ namespace Ixravik
                     {
                         this.SetDefaultInputConfig();
                         this.lstAnalogInputStruct.Add(this.objAnalogInputConfig);
-                        this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber.Items.Add((object)(this._AnalogConfigPropMessage.GetString("InputChannel") + (object)(index + 1)));
+                        this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber.Items.Add(this._AnalogConfigPropMessage.GetString("InputChannel") + (index + 1));
                     }
                 }
                 else
@@ -196,7 +196,7 @@ namespace Ixravik
                     for (int index = 0; index < (int)num; ++index)
                     {
                         this.SetDefaultInputConfig();
-                        this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber.Items.Add((object)(this._AnalogConfigPropMessage.GetString("InputChannel") + (object)(index + 1)));
+                        this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber.Items.Add(this._AnalogConfigPropMessage.GetString("InputChannel") + (index + 1));
                     }
                 }
                 this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber.Items.Clear();
@@ -209,7 +209,7 @@ namespace Ixravik
                     {
                         this.SetDefaultOutputConfig();
                         this.lstAnalogOutputStruct.Add(this.objAnalogOutputConfig);
-                        this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber.Items.Add((object)(this._AnalogConfigPropMessage.GetString("OutputChannel") + (object)(index + 1)));
+                        this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber.Items.Add(this._AnalogConfigPropMessage.GetString("OutputChannel") + (index + 1));
                     }
                 }
                 else
@@ -217,7 +217,7 @@ namespace Ixravik
                     for (int index = 0; index < (int)num; ++index)
                     {
                         this.SetDefaultOutputConfig();
-                        this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber.Items.Add((object)(this._AnalogConfigPropMessage.GetString("OutputChannel") + (object)(index + 1)));
+                        this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber.Items.Add(this._AnalogConfigPropMessage.GetString("OutputChannel") + (index + 1));
                     }
                 }
                 // Node 0 is always the not-configured node. Type nodes follow in column order, and
@@ -238,7 +238,7 @@ namespace Ixravik
                         // in row order. A DBNull cell converts to an empty string and is skipped.
                         if (ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypes")].Columns.Contains(node.Text))
                         {
-                            foreach (System.Data.DataRow dataRow2 in (System.Data.InternalDataCollectionBase)ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypes")].Rows)
+                            foreach (System.Data.DataRow dataRow2 in ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypes")].Rows)
                             {
                                 if (dataRow2[node.Text] != null && !dataRow2[node.Text].ToString().Equals(""))
                                     node.Nodes.Add(dataRow2[node.Text].ToString());
@@ -260,7 +260,7 @@ namespace Ixravik
                             this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes.Add(node1);
                         if (ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypes")].Columns.Contains(node1.Text))
                         {
-                            foreach (System.Data.DataRow dataRow2 in (System.Data.InternalDataCollectionBase)ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypes")].Rows)
+                            foreach (System.Data.DataRow dataRow2 in ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypes")].Rows)
                             {
                                 if (dataRow2[node1.Text] != null && !dataRow2[node1.Text].ToString().Equals(""))
                                     node1.Nodes.Add(dataRow2[node1.Text].ToString());
@@ -274,19 +274,19 @@ namespace Ixravik
                 // null Tag.
                 int count1 = this.tv_NewProject_AnalogConfig_InputChannelType.Nodes.Count;
                 int count2 = this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes.Count;
-                this.tv_NewProject_AnalogConfig_InputChannelType.Nodes[0].Tag = (object)this._AnalogConfigPropMessage.GetString("N");
-                this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes[0].Tag = (object)this._AnalogConfigPropMessage.GetString("N");
-                foreach (System.Data.DataRow dataRow2 in (System.Data.InternalDataCollectionBase)ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypeCharacter")].Rows)
+                this.tv_NewProject_AnalogConfig_InputChannelType.Nodes[0].Tag = this._AnalogConfigPropMessage.GetString("N");
+                this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes[0].Tag = this._AnalogConfigPropMessage.GetString("N");
+                foreach (System.Data.DataRow dataRow2 in ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("IOTypeCharacter")].Rows)
                 {
                     for (int index = 0; index < count1; ++index)
                     {
                         if (dataRow2.ItemArray[0].ToString().Equals(this.tv_NewProject_AnalogConfig_InputChannelType.Nodes[index].Text))
-                            this.tv_NewProject_AnalogConfig_InputChannelType.Nodes[index].Tag = (object)dataRow2.ItemArray[1].ToString();
+                            this.tv_NewProject_AnalogConfig_InputChannelType.Nodes[index].Tag = dataRow2.ItemArray[1].ToString();
                     }
                     for (int index = 0; index < count2; ++index)
                     {
                         if (dataRow2.ItemArray[0].ToString().Equals(this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes[index].Text))
-                            this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes[index].Tag = (object)dataRow2.ItemArray[1].ToString();
+                            this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes[index].Tag = dataRow2.ItemArray[1].ToString();
                     }
                 }
                 // Selecting index 0 raises SelectedIndexChanged, which reads list entry 0. That is
@@ -469,7 +469,7 @@ namespace Ixravik
             {
                 if (this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber.SelectedIndex != index1 && System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_InputValue.Value) == this.lstAnalogInputStruct[index1].InputDataRegister2Value)
                 {
-                    int num = (int)System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + (object)" : " + (object)this.nud_NewProject_AnalogConfig_InputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + " : " + this.nud_NewProject_AnalogConfig_InputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     flag = false;
                     break;
                 }
@@ -479,7 +479,7 @@ namespace Ixravik
             {
                 if (System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_InputValue.Value) == this.lstAnalogOutputStruct[index2].OutputDataRegister2Value)
                 {
-                    int num = (int)System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + (object)" : " + (object)this.nud_NewProject_AnalogConfig_InputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + " : " + this.nud_NewProject_AnalogConfig_InputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     flag = false;
                     break;
                 }
@@ -645,14 +645,14 @@ namespace Ixravik
                     {
                         if (System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_OutputValue.Value) == this.lstAnalogOutputStruct[index1].OutputDataRegister2Value && this.objAnalogOutputConfig.OutputDataRegister2Value != this.lstAnalogOutputStruct[index1].OutputDataRegister2Value)
                         {
-                            int num = (int)System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + (object)" : " + (object)this.nud_NewProject_AnalogConfig_OutputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                            System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + " : " + this.nud_NewProject_AnalogConfig_OutputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             flag = false;
                             break;
                         }
                     }
                     else
                     {
-                        int num = (int)System.Windows.Forms.MessageBox.Show("Output Register Type should be either 'D' or '@'", "Error", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand);
+                        System.Windows.Forms.MessageBox.Show("Output Register Type should be either 'D' or '@'", "Error", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand);
                         flag = false;
                         this.tbx_NewProject_AnalogConfig_OutputRegister2Index.Text = this._AnalogConfigPropMessage.GetString("D");
                         break;
@@ -678,7 +678,7 @@ namespace Ixravik
                 {
                     if (System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_OutputValue.Value) == this.lstAnalogInputStruct[index2].InputDataRegister2Value)
                     {
-                        int num = (int)System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + (object)" : " + (object)this.nud_NewProject_AnalogConfig_OutputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        System.Windows.Forms.MessageBox.Show(this._AnalogConfigPropMessage.GetString("RegisterAddr") + " : " + this.nud_NewProject_AnalogConfig_OutputValue.Value + this._AnalogConfigPropMessage.GetString("alreadyassigned"), "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         flag = false;
                         this.tbx_NewProject_AnalogConfig_OutputRegister2Index.Text = this._AnalogConfigPropMessage.GetString("D");
                         break;
@@ -1073,17 +1073,17 @@ namespace Ixravik
             this.nud_NewProject_AnalogConfig_OutputDataRegValue.BeginInit();
             this.nud_NewProject_AnalogConfig_OutputValue.BeginInit();
             this.SuspendLayout();
-            this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.Controls.Add((System.Windows.Forms.Control)this.tabpage_NewProject_AnalogConfig_InputConfigtab);
-            this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.Controls.Add((System.Windows.Forms.Control)this.tabpage_NewProject_AnalogConfig_OutputConfigtab);
+            this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.Controls.Add(this.tabpage_NewProject_AnalogConfig_InputConfigtab);
+            this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.Controls.Add(this.tabpage_NewProject_AnalogConfig_OutputConfigtab);
             this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.Location = new System.Drawing.Point(18, 18);
             this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.Name = "tabctrl_NewProject_AnalogConfig_InputOutputConfig";
             this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.SelectedIndex = 0;
             this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.Size = new System.Drawing.Size(375, 415);
             this.tabctrl_NewProject_AnalogConfig_InputOutputConfig.TabIndex = 0;
             this.tabpage_NewProject_AnalogConfig_InputConfigtab.BackColor = System.Drawing.SystemColors.MenuBar;
-            this.tabpage_NewProject_AnalogConfig_InputConfigtab.Controls.Add((System.Windows.Forms.Control)this.btn_NewProject_AnalogConfig_ApplyInputConfig);
-            this.tabpage_NewProject_AnalogConfig_InputConfigtab.Controls.Add((System.Windows.Forms.Control)this.grbx_NewProject_Input);
-            this.tabpage_NewProject_AnalogConfig_InputConfigtab.Controls.Add((System.Windows.Forms.Control)this.chbx_NewProject_AnalogConfig_EnableAnalogInput);
+            this.tabpage_NewProject_AnalogConfig_InputConfigtab.Controls.Add(this.btn_NewProject_AnalogConfig_ApplyInputConfig);
+            this.tabpage_NewProject_AnalogConfig_InputConfigtab.Controls.Add(this.grbx_NewProject_Input);
+            this.tabpage_NewProject_AnalogConfig_InputConfigtab.Controls.Add(this.chbx_NewProject_AnalogConfig_EnableAnalogInput);
             this.tabpage_NewProject_AnalogConfig_InputConfigtab.Location = new System.Drawing.Point(4, 22);
             this.tabpage_NewProject_AnalogConfig_InputConfigtab.Name = "tabpage_NewProject_AnalogConfig_InputConfigtab";
             this.tabpage_NewProject_AnalogConfig_InputConfigtab.Padding = new System.Windows.Forms.Padding(3);
@@ -1099,16 +1099,16 @@ namespace Ixravik
             this.btn_NewProject_AnalogConfig_ApplyInputConfig.UseVisualStyleBackColor = true;
             this.btn_NewProject_AnalogConfig_ApplyInputConfig.Click += new System.EventHandler(this.btn_NewProject_AnalogConfig_ApplyInputConfig_Click);
             this.grbx_NewProject_Input.BackColor = System.Drawing.SystemColors.MenuBar;
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.tbx_NewProject_AnalogConfig_InputRegister2Index);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.nud_NewProject_AnalogConfig_InputDataRegValue);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.nud_NewProject_AnalogConfig_InputValue);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.tv_NewProject_AnalogConfig_InputChannelType);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_InputDataRegValue);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_AnalogInputValue);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_InputChannelType);
-            this.grbx_NewProject_Input.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_InputChannelNumber);
+            this.grbx_NewProject_Input.Controls.Add(this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex);
+            this.grbx_NewProject_Input.Controls.Add(this.tbx_NewProject_AnalogConfig_InputRegister2Index);
+            this.grbx_NewProject_Input.Controls.Add(this.nud_NewProject_AnalogConfig_InputDataRegValue);
+            this.grbx_NewProject_Input.Controls.Add(this.nud_NewProject_AnalogConfig_InputValue);
+            this.grbx_NewProject_Input.Controls.Add(this.tv_NewProject_AnalogConfig_InputChannelType);
+            this.grbx_NewProject_Input.Controls.Add(this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber);
+            this.grbx_NewProject_Input.Controls.Add(this.lbl_NewProject_AnalogConfig_InputDataRegValue);
+            this.grbx_NewProject_Input.Controls.Add(this.lbl_NewProject_AnalogConfig_AnalogInputValue);
+            this.grbx_NewProject_Input.Controls.Add(this.lbl_NewProject_AnalogConfig_InputChannelType);
+            this.grbx_NewProject_Input.Controls.Add(this.lbl_NewProject_AnalogConfig_InputChannelNumber);
             this.grbx_NewProject_Input.Location = new System.Drawing.Point(18, 58);
             this.grbx_NewProject_Input.Name = "grbx_NewProject_Input";
             this.grbx_NewProject_Input.Size = new System.Drawing.Size(327, 294);
@@ -1195,9 +1195,9 @@ namespace Ixravik
             this.chbx_NewProject_AnalogConfig_EnableAnalogInput.UseVisualStyleBackColor = true;
             this.chbx_NewProject_AnalogConfig_EnableAnalogInput.CheckedChanged += new System.EventHandler(this.chbx_NewProject_AnalogConfig_EnableAnalogInput_CheckedChanged);
             this.tabpage_NewProject_AnalogConfig_OutputConfigtab.BackColor = System.Drawing.SystemColors.MenuBar;
-            this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Controls.Add((System.Windows.Forms.Control)this.btn_NewProject_AnalogConfig_ApplyOutputConfig);
-            this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Controls.Add((System.Windows.Forms.Control)this.grbx_NewProject_Output);
-            this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Controls.Add((System.Windows.Forms.Control)this.chbx_NewProject_AnalogConfig_EnableAnalogOutput);
+            this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Controls.Add(this.btn_NewProject_AnalogConfig_ApplyOutputConfig);
+            this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Controls.Add(this.grbx_NewProject_Output);
+            this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Controls.Add(this.chbx_NewProject_AnalogConfig_EnableAnalogOutput);
             this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Location = new System.Drawing.Point(4, 22);
             this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Name = "tabpage_NewProject_AnalogConfig_OutputConfigtab";
             this.tabpage_NewProject_AnalogConfig_OutputConfigtab.Padding = new System.Windows.Forms.Padding(3);
@@ -1212,16 +1212,16 @@ namespace Ixravik
             this.btn_NewProject_AnalogConfig_ApplyOutputConfig.Text = "Apply Output Configuration";
             this.btn_NewProject_AnalogConfig_ApplyOutputConfig.UseVisualStyleBackColor = true;
             this.btn_NewProject_AnalogConfig_ApplyOutputConfig.Click += new System.EventHandler(this.btn_NewProject_AnalogConfig_ApplyOutputConfig_Click);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.tbx_NewProject_AnalogConfig_OutputDataRegisterIndex);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.tbx_NewProject_AnalogConfig_OutputRegister2Index);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.nud_NewProject_AnalogConfig_OutputDataRegValue);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.nud_NewProject_AnalogConfig_OutputValue);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.tv_NewProject_AnalogConfig_OutputChannelType);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_OutputDataRegValue);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_AnalogOutputValue);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_OutputChannelType);
-            this.grbx_NewProject_Output.Controls.Add((System.Windows.Forms.Control)this.lbl_NewProject_AnalogConfig_OutputChannelNumber);
+            this.grbx_NewProject_Output.Controls.Add(this.tbx_NewProject_AnalogConfig_OutputDataRegisterIndex);
+            this.grbx_NewProject_Output.Controls.Add(this.tbx_NewProject_AnalogConfig_OutputRegister2Index);
+            this.grbx_NewProject_Output.Controls.Add(this.nud_NewProject_AnalogConfig_OutputDataRegValue);
+            this.grbx_NewProject_Output.Controls.Add(this.nud_NewProject_AnalogConfig_OutputValue);
+            this.grbx_NewProject_Output.Controls.Add(this.tv_NewProject_AnalogConfig_OutputChannelType);
+            this.grbx_NewProject_Output.Controls.Add(this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber);
+            this.grbx_NewProject_Output.Controls.Add(this.lbl_NewProject_AnalogConfig_OutputDataRegValue);
+            this.grbx_NewProject_Output.Controls.Add(this.lbl_NewProject_AnalogConfig_AnalogOutputValue);
+            this.grbx_NewProject_Output.Controls.Add(this.lbl_NewProject_AnalogConfig_OutputChannelType);
+            this.grbx_NewProject_Output.Controls.Add(this.lbl_NewProject_AnalogConfig_OutputChannelNumber);
             this.grbx_NewProject_Output.Location = new System.Drawing.Point(18, 58);
             this.grbx_NewProject_Output.Name = "grbx_NewProject_Output";
             this.grbx_NewProject_Output.Size = new System.Drawing.Size(327, 294);
@@ -1316,14 +1316,14 @@ namespace Ixravik
             this.btn_NewProject_AnalogConfig_Cancel.Text = "Cancel";
             this.btn_NewProject_AnalogConfig_Cancel.UseVisualStyleBackColor = true;
             this.btn_NewProject_AnalogConfig_Cancel.Click += new System.EventHandler(this.btn_NewProject_AnalogConfig_Cancel_Click);
-            this.AcceptButton = (System.Windows.Forms.IButtonControl)this.btn_NewProject_AnalogConfig_OK;
+            this.AcceptButton = this.btn_NewProject_AnalogConfig_OK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = (System.Windows.Forms.IButtonControl)this.btn_NewProject_AnalogConfig_Cancel;
+            this.CancelButton = this.btn_NewProject_AnalogConfig_Cancel;
             this.ClientSize = new System.Drawing.Size(405, 474);
-            this.Controls.Add((System.Windows.Forms.Control)this.btn_NewProject_AnalogConfig_Cancel);
-            this.Controls.Add((System.Windows.Forms.Control)this.btn_NewProject_AnalogConfig_OK);
-            this.Controls.Add((System.Windows.Forms.Control)this.tabctrl_NewProject_AnalogConfig_InputOutputConfig);
+            this.Controls.Add(this.btn_NewProject_AnalogConfig_Cancel);
+            this.Controls.Add(this.btn_NewProject_AnalogConfig_OK);
+            this.Controls.Add(this.tabctrl_NewProject_AnalogConfig_InputOutputConfig);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
