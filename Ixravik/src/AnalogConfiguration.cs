@@ -165,7 +165,7 @@ namespace Ixravik
         /// </summary>
         private void AnalogConfiguration_Load(object sender, EventArgs e)
         {
-            byte num = 0;
+            byte channelCount = 0;
             System.Data.DataRow dataRow1 = null;
             foreach (System.Data.DataRow dataRow2 in ClassList.CommonConstants.dsRecentProjectList.Tables[this._AnalogConfigPropMessage.GetString("AnalogConfig")].Rows)
             {
@@ -174,9 +174,9 @@ namespace Ixravik
             }
             if (dataRow1 != null)
             {
-                byte num2;
-                num = num2 = System.Convert.ToByte(dataRow1.ItemArray[2].ToString());
-                this.btNoOfInputChannels = num2;
+                byte inputChannelCount;
+                channelCount = inputChannelCount = System.Convert.ToByte(dataRow1.ItemArray[2].ToString());
+                this.btNoOfInputChannels = inputChannelCount;
                 this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber.Items.Clear();
                 // An empty list is filled with one default entry per channel. A supplied list is
                 // kept as is and only the combo items are rebuilt. Combo indexes address the list
@@ -184,7 +184,7 @@ namespace Ixravik
                 // channel count.
                 if (this.lstAnalogInputStruct.Count == 0)
                 {
-                    for (int index = 0; index < (int)num; ++index)
+                    for (int index = 0; index < (int)channelCount; ++index)
                     {
                         this.SetDefaultInputConfig();
                         this.lstAnalogInputStruct.Add(this.objAnalogInputConfig);
@@ -193,19 +193,19 @@ namespace Ixravik
                 }
                 else
                 {
-                    for (int index = 0; index < (int)num; ++index)
+                    for (int index = 0; index < (int)channelCount; ++index)
                     {
                         this.SetDefaultInputConfig();
                         this.cmbx_NewProject_AnalogConfig_SelInputChannelNumber.Items.Add(this._AnalogConfigPropMessage.GetString("InputChannel") + (index + 1));
                     }
                 }
                 this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber.Items.Clear();
-                byte num4;
-                num = num4 = System.Convert.ToByte(dataRow1.ItemArray[9].ToString());
-                this.btNoOfOutputChannels = num4;
+                byte outputChannelCount;
+                channelCount = outputChannelCount = System.Convert.ToByte(dataRow1.ItemArray[9].ToString());
+                this.btNoOfOutputChannels = outputChannelCount;
                 if (this.lstAnalogOutputStruct.Count == 0)
                 {
-                    for (int index = 0; index < (int)num; ++index)
+                    for (int index = 0; index < (int)channelCount; ++index)
                     {
                         this.SetDefaultOutputConfig();
                         this.lstAnalogOutputStruct.Add(this.objAnalogOutputConfig);
@@ -214,7 +214,7 @@ namespace Ixravik
                 }
                 else
                 {
-                    for (int index = 0; index < (int)num; ++index)
+                    for (int index = 0; index < (int)channelCount; ++index)
                     {
                         this.SetDefaultOutputConfig();
                         this.cmbx_NewProject_AnalogConfig_SelOutputChannelNumber.Items.Add(this._AnalogConfigPropMessage.GetString("OutputChannel") + (index + 1));

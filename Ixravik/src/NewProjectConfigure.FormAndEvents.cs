@@ -4554,11 +4554,11 @@ namespace Ixravik
             {
                 default:
                     {
-                        string str1 = ApplicationData.ProtocolDetails.SelProPort1.strProtocolPort;
-                        string str2 = ApplicationData.ProtocolDetails.SelProPort2.strProtocolPort;
+                        string port1Protocol = ApplicationData.ProtocolDetails.SelProPort1.strProtocolPort;
+                        string port2Protocol = ApplicationData.ProtocolDetails.SelProPort2.strProtocolPort;
                         // Names are normalised to upper case with underscores, so "DF1 Master"
                         // matches. The DF1 flag is only ever set here, never cleared.
-                        switch (str1.ToUpper().Replace(" ", "_"))
+                        switch (port1Protocol.ToUpper().Replace(" ", "_"))
                         {
                            
                             case "DF1_MASTER":
@@ -4569,7 +4569,7 @@ namespace Ixravik
                                 }
                         }
 
-                        switch (str2.ToUpper().Replace(" ", "_"))
+                        switch (port2Protocol.ToUpper().Replace(" ", "_"))
                         {
                             case "DF1_MASTER":
                             case "DF1_SLAVE":

@@ -20,56 +20,56 @@ namespace Ixravik
 			{
 				return (((CommonConstants.Prizm3TagStructure)obj1)._TagAddress).CompareTo(((CommonConstants.Prizm3TagStructure)obj2)._TagAddress);
 			}
-			byte noOfBytes = ((CommonConstants.Prizm3TagStructure)obj1)._NoOfBytes;
-			byte num = ((CommonConstants.Prizm3TagStructure)obj2)._NoOfBytes;
+			byte noOfBytes1 = ((CommonConstants.Prizm3TagStructure)obj1)._NoOfBytes;
+			byte noOfBytes2 = ((CommonConstants.Prizm3TagStructure)obj2)._NoOfBytes;
 			// Type 51 tags sort against the other tag's address plus "_" and its bit number, so
 			// bits fall beside their word.
 			if (((CommonConstants.Prizm3TagStructure)obj1)._TagType == 51 && ((CommonConstants.Prizm3TagStructure)obj2)._TagType != 51)
 			{
-				string str = "";
+				string bitSuffix = "";
 				byte bitNumber = ((CommonConstants.Prizm3TagStructure)obj2)._BitNumber;
 				// Two-digit bit numbers get a "0" prefix ahead of them.
 				if (bitNumber.ToString().Length > 1)
 				{
-					str = "0";
+					bitSuffix = "0";
 				}
-				string str1 = str;
+				string padding = bitSuffix;
 				bitNumber = ((CommonConstants.Prizm3TagStructure)obj2)._BitNumber;
-				str = string.Concat(str1, bitNumber.ToString());
-				return (((CommonConstants.Prizm3TagStructure)obj1)._TagAddress).CompareTo(string.Concat(((CommonConstants.Prizm3TagStructure)obj2)._TagAddress, "_", str));
+				bitSuffix = string.Concat(padding, bitNumber.ToString());
+				return (((CommonConstants.Prizm3TagStructure)obj1)._TagAddress).CompareTo(string.Concat(((CommonConstants.Prizm3TagStructure)obj2)._TagAddress, "_", bitSuffix));
 			}
 			if (((CommonConstants.Prizm3TagStructure)obj1)._TagType != 51 && ((CommonConstants.Prizm3TagStructure)obj2)._TagType == 51)
 			{
-				string noOfBytes1 = "";
-				byte num1 = ((CommonConstants.Prizm3TagStructure)obj1)._BitNumber;
-				if (num1.ToString().Length > 1)
+				string bitSuffix = "";
+				byte bitNumber = ((CommonConstants.Prizm3TagStructure)obj1)._BitNumber;
+				if (bitNumber.ToString().Length > 1)
 				{
-					noOfBytes1 = "0";
+					bitSuffix = "0";
 				}
-				string str2 = noOfBytes1;
-				num1 = ((CommonConstants.Prizm3TagStructure)obj1)._BitNumber;
-				noOfBytes1 = string.Concat(str2, num1.ToString());
-				return -(((CommonConstants.Prizm3TagStructure)obj2)._TagAddress).CompareTo(string.Concat(((CommonConstants.Prizm3TagStructure)obj1)._TagAddress, "_", noOfBytes1));
+				string padding = bitSuffix;
+				bitNumber = ((CommonConstants.Prizm3TagStructure)obj1)._BitNumber;
+				bitSuffix = string.Concat(padding, bitNumber.ToString());
+				return -(((CommonConstants.Prizm3TagStructure)obj2)._TagAddress).CompareTo(string.Concat(((CommonConstants.Prizm3TagStructure)obj1)._TagAddress, "_", bitSuffix));
 			}
 			// Equal sizes that are single bytes order by low/high; mixed sizes order by byte
 			// count.
-			if (noOfBytes == num)
+			if (noOfBytes1 == noOfBytes2)
 			{
-				if (noOfBytes == 1 && num == 1 && ((CommonConstants.Prizm3TagStructure)obj1)._LowHigh != ((CommonConstants.Prizm3TagStructure)obj2)._LowHigh)
+				if (noOfBytes1 == 1 && noOfBytes2 == 1 && ((CommonConstants.Prizm3TagStructure)obj1)._LowHigh != ((CommonConstants.Prizm3TagStructure)obj2)._LowHigh)
 				{
 					return ((CommonConstants.Prizm3TagStructure)obj1)._LowHigh.CompareTo(((CommonConstants.Prizm3TagStructure)obj2)._LowHigh);
 				}
 			}
-			else if (noOfBytes == 1 || num == 1)
+			else if (noOfBytes1 == 1 || noOfBytes2 == 1)
 			{
-				if (noOfBytes != 1 || num != 1)
+				if (noOfBytes1 != 1 || noOfBytes2 != 1)
 				{
-					return noOfBytes.CompareTo(num);
+					return noOfBytes1.CompareTo(noOfBytes2);
 				}
 			}
 			else
 			{
-				return noOfBytes.CompareTo(num);
+				return noOfBytes1.CompareTo(noOfBytes2);
 			}
 			return 0;
 		}

@@ -1105,23 +1105,23 @@ namespace Ixravik
 		{//concat 3 textboxes and form telephonenumber, if any textbox is shorter than its width pad it with 0, make 
 		 //resultant value available in string strTelephoneNum. 
 
-			int num = tbxUserInfo_TelephoneNumCountry.Text.Length;
-			int num1 = tbxUserInfo_TelePhoneNumState.Text.Length;
-			int num2 = tbxUserInfo_TelephoneNumCity.Text.Length;
-			while(num < 3)
+			int countryLength = tbxUserInfo_TelephoneNumCountry.Text.Length;
+			int stateLength = tbxUserInfo_TelePhoneNumState.Text.Length;
+			int cityLength = tbxUserInfo_TelephoneNumCity.Text.Length;
+			while(countryLength < 3)
 			{
 				tbxUserInfo_TelephoneNumCountry.Text = "0" + tbxUserInfo_TelephoneNumCountry.Text;
-				num++;
+				countryLength++;
 			}
-			while(num1 < 4)
+			while(stateLength < 4)
 			{
 				tbxUserInfo_TelePhoneNumState.Text = "0" + tbxUserInfo_TelePhoneNumState.Text;
-				num1++;
+				stateLength++;
 			}
-			while(num2 < 8)
+			while(cityLength < 8)
 			{
 				tbxUserInfo_TelephoneNumCity.Text = "0" + tbxUserInfo_TelephoneNumCity.Text;
-				num2++;
+				cityLength++;
 			}
 			
 			strTelephoneNum = tbxUserInfo_TelephoneNumCountry.Text + tbxUserInfo_TelePhoneNumState.Text + tbxUserInfo_TelephoneNumCity.Text;

@@ -54,9 +54,9 @@ namespace Ixravik
         /// </summary>
         private void formMemStatus_Load(object sender, EventArgs e)
         {
-            string temp1;
-            string temp2;
-            string temp3;
+            string usedPercent;
+            string percent;
+            string usedKB;
 
             this.lblMemoryStatus_TotalNodes.Text = _objstMemoryStatus._totalNodes.ToString();
             this.lblMemoryStatus_NodesBytes.Text = _objstMemoryStatus._nodeBytes.ToString();
@@ -131,9 +131,9 @@ namespace Ixravik
             this.lblMemoryStatus_AvailableKB.Text = ((float)_objstMemoryStatus._availableMemory / 1024).ToString();
             this.lblMemoryStatus_Availablebytes.Text = Convert.ToDecimal(_objstMemoryStatus._availableMemory).ToString();
 
-            temp3 = ((float)_objstMemoryStatus._usedMemory / 1024).ToString();
+            usedKB = ((float)_objstMemoryStatus._usedMemory / 1024).ToString();
             this.lblMemoryStatus_UsedBytes.Text = _objstMemoryStatus._usedMemory.ToString();
-            this.lblMemoryStatus_UsedKB.Text = GetAdjustedDecimalpt(temp3);
+            this.lblMemoryStatus_UsedKB.Text = GetAdjustedDecimalpt(usedKB);
 
             // "Other" is whatever used memory the listed element types do not account for. Logger
             // bytes are subtracted only when the product supports the data logger, matching the 0
@@ -157,13 +157,13 @@ namespace Ixravik
 
             // With zero available memory the float division gives Infinity or NaN, and that text
             // is what gets shown.
-            temp1 = (((float)_objstMemoryStatus._usedMemory / (float)_objstMemoryStatus._availableMemory) * 100).ToString();
-            this.lblMemoryStatus_UsedPercent.Text = this.getAdjustedDecimalPt(temp1);
+            usedPercent = (((float)_objstMemoryStatus._usedMemory / (float)_objstMemoryStatus._availableMemory) * 100).ToString();
+            this.lblMemoryStatus_UsedPercent.Text = this.getAdjustedDecimalPt(usedPercent);
 
             if (Convert.ToDecimal(_objstMemoryStatus._availableMemory - _objstMemoryStatus._usedMemory) > 0)
             {
-                temp2 = ((((float)_objstMemoryStatus._availableMemory - (float)_objstMemoryStatus._usedMemory) / (float)_objstMemoryStatus._availableMemory) * 100).ToString();
-                this.lblMemoryStatus_Freepercrnt.Text = this.getAdjustedDecimalPt(temp2);
+                percent = ((((float)_objstMemoryStatus._availableMemory - (float)_objstMemoryStatus._usedMemory) / (float)_objstMemoryStatus._availableMemory) * 100).ToString();
+                this.lblMemoryStatus_Freepercrnt.Text = this.getAdjustedDecimalPt(percent);
             }
             else
                 this.lblMemoryStatus_Freepercrnt.Text = "0";
@@ -196,16 +196,16 @@ namespace Ixravik
                 lbl_avaiper.Visible = false;
                 lbl_usedper.Visible = false;
                 lbl_freepre.Visible = false;
-                temp2 = (((float)_objstMemoryStatus._usedLadderMemory / (float)_objstMemoryStatus._availableLadderMemory) * 100).ToString();
+                percent = (((float)_objstMemoryStatus._usedLadderMemory / (float)_objstMemoryStatus._availableLadderMemory) * 100).ToString();
                 // Replaces the step count set just above with a used percentage, to match the
                 // relabelled column.
-                lbl_usedSteps.Text = getAdjustedDecimalPt(temp2);
+                lbl_usedSteps.Text = getAdjustedDecimalPt(percent);
    
             }
             else
             {
-                temp2 = (((float)_objstMemoryStatus._usedLadderMemory / (float)_objstMemoryStatus._availableLadderMemory) * 100).ToString();
-                lbl_usedper.Text = getAdjustedDecimalPt(temp2);
+                percent = (((float)_objstMemoryStatus._usedLadderMemory / (float)_objstMemoryStatus._availableLadderMemory) * 100).ToString();
+                lbl_usedper.Text = getAdjustedDecimalPt(percent);
             }
 
             if (CommonConstants.IsProductSupportedFP3035(CommonConstants.ProductDataInfo.iProductID))
