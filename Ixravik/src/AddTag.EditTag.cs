@@ -193,7 +193,7 @@ namespace Ixravik
                 nudAddTag_BitNumber.Enabled = false;
             }
 
-            //213736:Straton_CoDeSys_Print the Global, Local and Retain Variables on the window.
+            //Straton_CoDeSys_Print the Global, Local and Retain Variables on the window.
 
             if ((CommonConstants.g_Support_IEC_Ladder && _addTagTagStructure._PLCCode == 0) && (_addTagTagStructure._strPrefix != "R"))
             {
@@ -310,7 +310,7 @@ namespace Ixravik
                     }
             }
 
-            //End : 213736:Straton_CoDeSys_Print the Global, Local and Retain Variables on the window.
+            //End : Straton_CoDeSys_Print the Global, Local and Retain Variables on the window.
 
             if (_addTagTagStructure._ReadWrite == 48)
                 lblAddTag_ReadWriteTag.Text = "Read Only";
@@ -330,7 +330,7 @@ namespace Ixravik
         /// </summary>
         /// <param name="pstrTagAddress"></param>
         /// <returns></returns>
-        //213988 - changing decimal as int results in exception for 640KBits.
+        //changing decimal as int results in exception for 640KBits.
         private decimal GetTagValue(string pstrTagAddress,string pstrPrefix,string pstrSuffix)
         {
             decimal intReturnValue = 0;

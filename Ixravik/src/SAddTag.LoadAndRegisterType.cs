@@ -25,7 +25,6 @@ namespace Ixravik
                 //clear PLC general information. ie which is stored for posting the signal only once for each PLC
                 _addTagListPLCGeneralInfo.Clear();
 
-                //ISSUE NO - 233 % 233
                 cmbAddTag_NodeName.Enabled = true;
                 cmbAddTag_RegisterCoilType.Enabled = true;
                 tbxAddTag_TagName.Enabled = true;
@@ -108,7 +107,6 @@ namespace Ixravik
                     }
 
 
-                    //ISsue No 266 Retentive Registers are not successfully added
                     if (_isSpecialNodePresent)
                     {
                         nudAddTag_RegisterRange2.Visible = true;
@@ -238,7 +236,6 @@ namespace Ixravik
                     // leaves the data-type list empty. The stream is closed only on success.
                     try
                     {
-                        //ISSUE NO - 000233 % 233
                         FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
 
                         DataSet objDsSymbolTypes = new DataSet();
@@ -357,8 +354,6 @@ namespace Ixravik
                 // The model list is indexed by the node combo position, so the combo must have
                 // been filled in the same order as the model list, as the load handler does.
                 modelName = _addTagModelName[cmbAddTag_NodeName.SelectedIndex].ToString();
-                //ISSUE NO : 000353
-                //ISSUE NO - 000569-IsSpecialRangeForSeimensS7300Series() is added    
                 if (_isSpecialNodePresent)
                     ShowRegisterRange("RegisterInformation", "Name2", "Name1", cmbAddTag_RegisterCoilType.SelectedItem.ToString(), modelName);
 
@@ -551,7 +546,7 @@ namespace Ixravik
         /// <returns></returns>
         private bool IsMitushibishiOctaTags()
         { 
-            //ISSUE NO - 0000569,Mistubishi uses OCTAL coil numbering ,decimal coil numbering must be changed to octal numbers
+            //Mistubishi uses OCTAL coil numbering ,decimal coil numbering must be changed to octal numbers
             if (_addTagPlcCode == Convert.ToInt32(PLCCode.MITSUBISHI_CHN_MEL) && 
                 (cmbAddTag_RegisterCoilType.Text == "Input coils" || cmbAddTag_RegisterCoilType.Text == "Output coils"))
                 return true;
@@ -593,7 +588,6 @@ namespace Ixravik
                 else
                     cmbAddTag_Bytes.SelectedIndex = 2;
 
-                //ISSUE NO:249-In EM21 Notifier, Counter Register type change does not enabled no of bytes option 
                if (_isSpecialNodePresent)
                     cmbAddTag_Bytes.Enabled = true;
                 else
