@@ -103,20 +103,20 @@ namespace Ixravik
                                 }
 
                                 //Fourth R/W/RO given 0 for RW and 1 for RO
-                                string secc = string.Empty;
+                                string access = string.Empty;
                                 // An attribute of 0 means read/write. Any other value is shown as
                                 // read-only.
                                 if (uintVarAttribute == 0)
                                 {
-                                    secc = "Read Write";
+                                    access = "Read Write";
                                 }
                                 else
                                 {
-                                    secc = "Read Only";
+                                    access = "Read Only";
                                 }
 
                                 //Forth Assing
-                                string strStructureName = Name + "," + strStructName + "," + value + "," + secc;
+                                string strStructureName = Name + "," + strStructName + "," + value + "," + access;
                                 tagVariableValue.Add(strStructureName);
                             }
                         }

@@ -252,7 +252,7 @@ namespace Ixravik
         public bool IsInterMediate_SlotEmpty()
         {
             int selectedindex = 0;
-            int intem = 0;
+            int lastFilledSlot = 0;
             // The first pass walks down from the last configured slot to find the highest slot
             // with a module. Only slots 1 to 16 have combo boxes.
             for (int k = _objHeaderInfo.intNoModules - 1; k >= 0; k--)
@@ -312,19 +312,19 @@ namespace Ixravik
                 // Index 0 is None, and -1 means no selection, so neither counts as filled.
                 if (selectedindex > 0)	// Not none
                 {
-                    intem = k;
+                    lastFilledSlot = k;
                     break;
                 }
             }
 
-            // intem stays 0 when only slot 1 is filled or no slot is filled. In that case nothing
+            // lastFilledSlot stays 0 when only slot 1 is filled or no slot is filled. In that case nothing
             // below it can be empty, so the check passes.
-            if (intem > 0)
+            if (lastFilledSlot > 0)
             {
                 // The second pass scans downward from just below the highest filled slot and stops
-                // at the first gap. For example, with slots 1, 3 and 4 filled, intem is 3 and slot
+                // at the first gap. For example, with slots 1, 3 and 4 filled, lastFilledSlot is 3 and slot
                 // 2 is reported. A slot with no selection (-1) is not reported as a gap.
-                for (int i = intem - 1; i >= 0; i--)
+                for (int i = lastFilledSlot - 1; i >= 0; i--)
                 {
                     switch (i)
                     {

@@ -475,14 +475,14 @@ namespace Ixravik
                 {
                     string szTagAddress = this._addTagTagStructure._TagAddress;
                     int Value = 0;
-                    string aaa = "";
+                    string partText = "";
                     if (this._addTagPart1Type == "H")
                     {
                         // The address is read as prefix + part 1 (Part1Length chars) + part 2
                         // (Part2Length chars). With prefix "X", width 2 and "X1A", the hex part is
                         // "1A" = 26.
-                        aaa = szTagAddress.Substring(this._addTagTagStructure._strPrefix.Length, this._addTagPart1Length);
-                        Value = Convert.ToInt32(aaa, 16);
+                        partText = szTagAddress.Substring(this._addTagTagStructure._strPrefix.Length, this._addTagPart1Length);
+                        Value = Convert.ToInt32(partText, 16);
                     }
                     else
                     {
@@ -503,10 +503,10 @@ namespace Ixravik
                         {
                             // Part 2 starts right after part 1, so its offset is the prefix length
                             // plus the width of part 1.
-                            aaa = szTagAddress.Substring(this._addTagTagStructure._strPrefix.Length + this._addTagPart1Length, this._addTagPart2Length);
-                            range2Value = Convert.ToInt32(aaa, 16);
+                            partText = szTagAddress.Substring(this._addTagTagStructure._strPrefix.Length + this._addTagPart1Length, this._addTagPart2Length);
+                            range2Value = Convert.ToInt32(partText, 16);
                             if (Convert.ToDecimal(range2Value) >= this.nudAddTag_RegisterRange2.Minimum && Convert.ToDecimal(range2Value) <= this.nudAddTag_RegisterRange2.Maximum)
-                                this.nudAddTag_RegisterRange2.Value = (Decimal)Convert.ToInt32(aaa, 16);
+                                this.nudAddTag_RegisterRange2.Value = (Decimal)Convert.ToInt32(partText, 16);
 
                         }
                         else
