@@ -1,5 +1,5 @@
 // Stand-in for the ladder monitor's link to a running PLC over USB (LadderMonitor), which the
-// monitor dialog (005 LadderMonitorTagAddressUI) uses to write and force operands. These machines
+// monitor dialog (ScreenInformation's LadderMonitorTagAddressUI) uses to write and force operands. These machines
 // have no PLC: the stand-in builds each query as a frame of text and reports that no controller
 // answered (no response, no USB data).
 namespace ClassList
