@@ -554,8 +554,8 @@ namespace Ixravik
             // SelectedIndex throws ArgumentOutOfRangeException past the last item, so a stored
             // type1 must be 0 or 1. A type1 of 1 also needs a type2 of 0, because Checksum2 then
             // holds only the CRC16 entry.
-            cmbxUniversalSerDr_Checksum1.SelectedIndex = (Int16) Convert.ToInt16(objSerialDriver._btChecksumType1);
-            cmbxUniversalSerDr_Checksum2.SelectedIndex = (Int16) Convert.ToInt16(objSerialDriver._btChecksumType2);               
+            cmbxUniversalSerDr_Checksum1.SelectedIndex = Convert.ToInt16(objSerialDriver._btChecksumType1);
+            cmbxUniversalSerDr_Checksum2.SelectedIndex = Convert.ToInt16(objSerialDriver._btChecksumType2);               
 
             if (objSerialDriver._btSilentIntervalSTXEnable == Convert.ToByte(1))
                 chkbxUniversalSerDr_SilentInterval.Checked = true;
@@ -650,8 +650,8 @@ namespace Ixravik
             if (objSerialDriver._btRecChecksumEnable == Convert.ToByte(1))
                 chkbxUniversalSerDr_RecChecksumMethod.Checked = true;
 
-            cmbxUniversalSerDr_RecChecksum1.SelectedIndex = (Int16) Convert.ToInt16(objSerialDriver._btRecChecksumType1);
-            cmbxUniversalSerDr_RecChecksum2.SelectedIndex = (Int16) Convert.ToInt16(objSerialDriver._btRecChecksumType2);
+            cmbxUniversalSerDr_RecChecksum1.SelectedIndex = Convert.ToInt16(objSerialDriver._btRecChecksumType1);
+            cmbxUniversalSerDr_RecChecksum2.SelectedIndex = Convert.ToInt16(objSerialDriver._btRecChecksumType2);
 
             if (objSerialDriver._btRecCheksumErrBitEnable == Convert.ToByte(1))
                 chkbxUniversalSerDr_RecChecksumErrBit.Checked = true;
