@@ -30,7 +30,7 @@ namespace Ixravik
                 {
                     if (((CommonConstants.Prizm3TagStructure)pTagList[lintCounter])._TagName == pTagName)
                     {
-                        if (((CommonConstants.Prizm3TagStructure)pTagList[lintCounter])._TagType == 51)
+                        if (((CommonConstants.Prizm3TagStructure)pTagList[lintCounter])._TagType == Convert.ToByte(CommonConstants.Prizm3TagStructure.PLCTagTypes.enmCoil))
                             lstrReturntagName = ((CommonConstants.Prizm3TagStructure)pTagList[lintCounter])._TagAddress.ToString() + "_" +
                                 ((CommonConstants.Prizm3TagStructure)pTagList[lintCounter])._BitNumber + " (" + pTagName + ")";
                         else
