@@ -467,9 +467,8 @@ namespace Ixravik
                     {
                         bitText = this.nudAddTag_BitNumber.Value.ToString();
                     }
-                    Label lblAddTag_RegisterValue = this.lblAddTag_RegisterValue;
                     string[] textArray1 = new string[] { this._addTagstrStartCharacter, formatedAddress, this._addTagSuffix, "_", bitText };
-                    lblAddTag_RegisterValue.Text = string.Concat(textArray1);
+                    this.lblAddTag_RegisterValue.Text = string.Concat(textArray1);
                 }
                 else
                 {
@@ -506,12 +505,11 @@ namespace Ixravik
                 }
                 string bitText = (this.nudAddTag_BitNumber.Value < 10M) ? ("0" + this.nudAddTag_BitNumber.Value.ToString()) : this.nudAddTag_BitNumber.Value.ToString();
                 this._addTagstrBitValue = bitText;
-                Label label2 = this.lblAddTag_RegisterValue;
                 // The label reads start character, part 1, part 2 (only when there are two parts),
                 // suffix, "_", then the bit. For example, "D" + "0010" + "" + "" + "_" + "03"
                 // gives "D0010_03".
                 string[] textArray3 = new string[] { this._addTagstrStartCharacter, this._addTagstrSelValue, (this._addTagNoofParts.ToString() == "2") ? this._addTagstrSelValue2 : "", this._addTagSuffix, "_", this._addTagstrBitValue };
-                label2.Text = string.Concat(textArray3);
+                this.lblAddTag_RegisterValue.Text = string.Concat(textArray3);
             }
         }
 
@@ -609,9 +607,8 @@ namespace Ixravik
                     {
                         bitText = this.nudAddTag_BitNumber.Value.ToString();
                     }
-                    Label lblAddTag_RegisterValue = this.lblAddTag_RegisterValue;
                     string[] textArray1 = new string[] { this._addTagstrStartCharacter, formatedAddress, this._addTagSuffix, "_", bitText };
-                    lblAddTag_RegisterValue.Text = string.Concat(textArray1);
+                    this.lblAddTag_RegisterValue.Text = string.Concat(textArray1);
                 }
                 else
                 {
@@ -696,9 +693,8 @@ namespace Ixravik
                         this._addTagstrSelValue2 = str5;
                     }
                 }
-                Label label2 = this.lblAddTag_RegisterValue;
                 string[] textArray3 = new string[] { this._addTagstrStartCharacter, this._addTagstrSelValue, (this._addTagNoofParts.ToString() == "2") ? this._addTagstrSelValue2 : "", this._addTagSuffix };
-                label2.Text = string.Concat(textArray3);
+                this.lblAddTag_RegisterValue.Text = string.Concat(textArray3);
             }
             // A bit suffix is added only when a bit address is selected and the bit control is
             // visible. For special nodes, the "_" check stops the suffix from being added twice
@@ -712,9 +708,8 @@ namespace Ixravik
                 }
                 else if (!this.IsSpecialRangeForSeimensS7300Series() && !this._isSpecialNodePresent)
                 {
-                    Label label3 = this.lblAddTag_RegisterValue;
                     string[] textArray4 = new string[] { this._addTagstrStartCharacter, this._addTagstrSelValue, (this._addTagNoofParts.ToString() == "2") ? this._addTagstrSelValue2 : "", this._addTagSuffix, "_", this._addTagstrBitValue };
-                    label3.Text = string.Concat(textArray4);
+                    this.lblAddTag_RegisterValue.Text = string.Concat(textArray4);
                 }
             }
         }
