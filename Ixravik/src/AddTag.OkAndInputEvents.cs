@@ -529,20 +529,20 @@ namespace Ixravik
                 }
                 else if (this.IsPLCsCOil_DotNeeded(this.cmbAddTag_RegisterCoilType.Text))
                 {
-                    int num = 0;
+                    int zeroCount = 0;
                     // In the dot style, each part is padded to the length of its minimum-value
                     // string, and the two parts are joined by _addTagsPartInformationRange.
-                    while (num < (this._addTagstrMinValue.Length - this.nudAddTag_RegisterRange.Value.ToString().Length))
+                    while (zeroCount < (this._addTagstrMinValue.Length - this.nudAddTag_RegisterRange.Value.ToString().Length))
                     {
                         str = str + "0";
-                        num++;
+                        zeroCount++;
                     }
                     str = (str + this.nudAddTag_RegisterRange.Value.ToString()) + this._addTagsPartInformationRange;
-                    num = 0;
-                    while (num < (this._addTagsstrMinValue2.Length - this.nudAddTag_RegisterRange2.Value.ToString().Length))
+                    zeroCount = 0;
+                    while (zeroCount < (this._addTagsstrMinValue2.Length - this.nudAddTag_RegisterRange2.Value.ToString().Length))
                     {
                         str = str + "0";
-                        num++;
+                        zeroCount++;
                     }
                     str = str + this.nudAddTag_RegisterRange2.Value.ToString();
                     this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + str;
@@ -576,18 +576,18 @@ namespace Ixravik
             else if (this.IsPLCsCOil_DotNeeded(this.cmbAddTag_RegisterCoilType.Text))
             {
                 string str = "";
-                int num = 0;
-                while (num < (this._addTagstrMinValue.Length - this.nudAddTag_RegisterRange.Value.ToString().Length))
+                int zeroCount = 0;
+                while (zeroCount < (this._addTagstrMinValue.Length - this.nudAddTag_RegisterRange.Value.ToString().Length))
                 {
                     str = str + "0";
-                    num++;
+                    zeroCount++;
                 }
                 str = (str + this.nudAddTag_RegisterRange.Value.ToString()) + this._addTagsPartInformationRange;
-                num = 0;
-                while (num < (this._addTagsstrMinValue2.Length - this.nudAddTag_RegisterRange2.Value.ToString().Length))
+                zeroCount = 0;
+                while (zeroCount < (this._addTagsstrMinValue2.Length - this.nudAddTag_RegisterRange2.Value.ToString().Length))
                 {
                     str = str + "0";
-                    num++;
+                    zeroCount++;
                 }
                 str = str + this.nudAddTag_RegisterRange2.Value.ToString();
                 this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + str;
@@ -721,28 +721,28 @@ namespace Ixravik
             if (this.IsPLCsCOil_DotNeeded(this.cmbAddTag_RegisterCoilType.Text))
             {
                 string str = "";
-                int num = 0;
+                int zeroCount = 0;
                 while (true)
                 {
-                    if (num >= (this._addTagstrMinValue.Length - this.nudAddTag_RegisterRange.Value.ToString().Length))
+                    if (zeroCount >= (this._addTagstrMinValue.Length - this.nudAddTag_RegisterRange.Value.ToString().Length))
                     {
                         str = (str + this.nudAddTag_RegisterRange.Value.ToString()) + this._addTagsPartInformationRange;
-                        num = 0;
+                        zeroCount = 0;
                         while (true)
                         {
-                            if (num >= (this._addTagsstrMinValue2.Length - this.nudAddTag_RegisterRange2.Value.ToString().Length))
+                            if (zeroCount >= (this._addTagsstrMinValue2.Length - this.nudAddTag_RegisterRange2.Value.ToString().Length))
                             {
                                 str = str + this.nudAddTag_RegisterRange2.Value.ToString();
                                 this.lblAddTag_RegisterValue.Text = this._addTagstrStartCharacter + str;
                                 break;
                             }
                             str = str + "0";
-                            num++;
+                            zeroCount++;
                         }
                         break;
                     }
                     str = str + "0";
-                    num++;
+                    zeroCount++;
                 }
             }
             else if (this.IsSpecialRangeForSeimensS7300Series())

@@ -492,7 +492,7 @@ namespace Ixravik
                 // node, because ShowHideRange2 reads it.
                 this.ShowHideRange2();
                 this._addTagListPLCGeneralInfo.Clear();
-                int num = 0;
+                int modelNo = 0;
                 string pstrPrefix = "";
                 string pstrSuffix = "";
                 DataRow[] rowArray = null;
@@ -512,10 +512,10 @@ namespace Ixravik
                     DataRow row = rowArray2[i];
                     // Only the first matching model row is used, and its first column is taken as
                     // the model number. With no match the number stays 0.
-                    num = Convert.ToInt32(row[0]);
+                    modelNo = Convert.ToInt32(row[0]);
                     break;
                 }
-                foreach(DataRow row2 in this._addTagDataSet.Tables["RegisterInformation"].Select("ModelNo='" + num.ToString() + "'"))
+                foreach(DataRow row2 in this._addTagDataSet.Tables["RegisterInformation"].Select("ModelNo='" + modelNo.ToString() + "'"))
                 {
                     pstrPrefix = "";
                     pstrSuffix = "";
