@@ -167,7 +167,6 @@ namespace Ixravik
 		/// </summary>
 		private void DefaultColumnSelection()
 		{
-			//V2v3 Import-Export Issue
 			cbImportTags_TagName.SelectedIndex = 0;
 			cbImportTags_TagType.SelectedIndex = 1;
 			cbImportTags_Prefix.SelectedIndex = 2;
@@ -504,7 +503,6 @@ namespace Ixravik
 			// is read. Only append mode exports a column layout the user chose.
 			try
 			{
-                //V2v3 Import-Export Issue
                 //Overwrite only resets the Tag Columns
                 if (rdbOverwrite.Checked == true)
                     DefaultColumnSelection();
