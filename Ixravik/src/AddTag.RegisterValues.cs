@@ -869,7 +869,7 @@ namespace Ixravik
         {
             uint iNumPrg = 0;
             ArrayList PrgmNameList = new ArrayList();
-            string temp;
+            string programEntry;
             uint iLen = 0;
             uint iKind = 0;
             uint iparam = 0;
@@ -896,7 +896,7 @@ namespace Ixravik
                     // be shorter than iNumPrg.
                     if (iLen == (uint)K5.DB_OBJ_TYPE.PRG)
                     {
-                        temp = Marshal.PtrToStringAnsi(pstrProgramName);
+                        programEntry = Marshal.PtrToStringAnsi(pstrProgramName);
 
                         uint iPrgmCommLen = K5.DBSrv.GetCommentLength(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, phPrgms[i], ClassList.CommonConstants.COMMENTHDRLANUAGE);
                         // The buffer is one character longer than the reported comment length, and
@@ -907,10 +907,10 @@ namespace Ixravik
                         string strProgramComment = strProgCom.ToString();
                         // The comment is appended inside parentheses. The caller in ShowRegister
                         // relies on that '(' to split the name back off.
-                        temp = temp + "(" + strProgramComment + ")";
-                        if (temp != null)
+                        programEntry = programEntry + "(" + strProgramComment + ")";
+                        if (programEntry != null)
                         {
-                            PrgmNameList.Add(temp);
+                            PrgmNameList.Add(programEntry);
                         }
                     }
                 }
