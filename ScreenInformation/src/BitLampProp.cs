@@ -1152,9 +1152,9 @@ namespace ScreenInformation
                 // dialog, columns 0, 1 and 2 as red, green and blue, so the swatch painted next
                 // matches the chosen index even though the property value returned is only the
                 // index as text.
-                objCurrColor = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[newColorPicker.SelectedColorIndex, 0],
-                                                  (int)CommonConstants.ProductDataInfo.ColorArray[newColorPicker.SelectedColorIndex, 1],
-                                                  (int)CommonConstants.ProductDataInfo.ColorArray[newColorPicker.SelectedColorIndex, 2]);
+                objCurrColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[newColorPicker.SelectedColorIndex, 0],
+                                                  CommonConstants.ProductDataInfo.ColorArray[newColorPicker.SelectedColorIndex, 1],
+                                                  CommonConstants.ProductDataInfo.ColorArray[newColorPicker.SelectedColorIndex, 2]);
             }
             return value;
 

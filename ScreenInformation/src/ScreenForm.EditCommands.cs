@@ -594,19 +594,19 @@ namespace ScreenInformation
         {
             // Every existing control gets the same ladder zoom factor, not only the active one.
             if (_m_Ctrl != null)
-                _m_Ctrl.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+                _m_Ctrl.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
             if (m_Ctrl_Action != null)
-                m_Ctrl_Action.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+                m_Ctrl_Action.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
             if (m_Ctrl_P1 != null)
-                m_Ctrl_P1.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+                m_Ctrl_P1.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
             if (m_Ctrl_P0 != null)
-                m_Ctrl_P0.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+                m_Ctrl_P0.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
             if (m_Ctrl_N != null)
-                m_Ctrl_N.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+                m_Ctrl_N.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
             if (m_Ctrl_Notes != null)
-                m_Ctrl_Notes.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+                m_Ctrl_Notes.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
             if (m_Ctrl_Condition != null)
-                m_Ctrl_Condition.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+                m_Ctrl_Condition.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
         }
 
         /// <summary>

@@ -137,7 +137,7 @@ namespace ScreenInformation
 
 					//code text
 					m_Ctrl_P1.SetText(m_ItemInfo.CodeP1);
-					m_Ctrl_P1.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+					m_Ctrl_P1.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
 
 					//--- extra ---//
 					m_Ctrl_P1.SetProjectPath(projpath);
@@ -190,7 +190,7 @@ namespace ScreenInformation
 	
 					// code text
 					m_Ctrl_P0.SetText(m_ItemInfo.CodeP0);
-					m_Ctrl_P0.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+					m_Ctrl_P0.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
 
 					//--- extra ---//
 					m_Ctrl_P0.SetProjectPath(projpath);
@@ -246,7 +246,7 @@ namespace ScreenInformation
 
 					// code text
 					m_Ctrl_N.SetText(m_ItemInfo.CodeN);
-					m_Ctrl_N.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+					m_Ctrl_N.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
 
 					//--- extra ---//
 					m_Ctrl_N.SetProjectPath(projpath);
@@ -315,7 +315,7 @@ namespace ScreenInformation
 
 					// code text
 					m_Ctrl_Condition.SetText(m_ItemInfo.CodeCondition);
-					m_Ctrl_Condition.SetZoom(0, (int)ClassList.CommonConstants.ZoomFactorLadder);
+					m_Ctrl_Condition.SetZoom(0, ClassList.CommonConstants.ZoomFactorLadder);
 
 					//--- extra ---//
 					m_Ctrl_Condition.SetProjectPath(projpath);

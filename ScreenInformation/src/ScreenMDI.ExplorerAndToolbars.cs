@@ -257,7 +257,7 @@ namespace ScreenInformation
 					// red, green and blue in columns 0, 1 and 2. For example, a row of 255, 0, 0
 					// paints the patch pure red.
 					byte screenBGcolor = System.Convert.ToByte(_screenMDIScreenInfoList[intScreenIndex].btBGColor);
-					ssLblScreenMDI_ScreenColorRect.BackColor = Color.FromArgb((int) (CommonConstants.ProductDataInfo.ColorArray[screenBGcolor, 0]), (int) (CommonConstants.ProductDataInfo.ColorArray[screenBGcolor, 1]), (int) (CommonConstants.ProductDataInfo.ColorArray[screenBGcolor, 2]));
+					ssLblScreenMDI_ScreenColorRect.BackColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[screenBGcolor, 0], CommonConstants.ProductDataInfo.ColorArray[screenBGcolor, 1], CommonConstants.ProductDataInfo.ColorArray[screenBGcolor, 2]);
 					ssLblScreenMDI_ScratchpadAreaColorRect.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
 				}
 			} else {

@@ -844,25 +844,25 @@ namespace ScreenInformation
 
                 _screenMDITextWizardProp.BackgroundColorValue =
                     Color.FromArgb(
-                    (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 0],
-                    (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 1],
-                    (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 2]);
+                    CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 0],
+                    CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 1],
+                    CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 2]);
 
                 tCntForColor = (int)((TextWizard)_screenMDIObjectList[pIndex]).CommonProperty._yTextCol;
 
                 _screenMDITextWizardProp.TextColorValue =
                     Color.FromArgb(
-                    (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 0],
-                    (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 1],
-                    (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 2]);
+                    CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 0],
+                    CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 1],
+                    CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 2]);
 
                 tCntForColor = (int)((TextWizard)_screenMDIObjectList[pIndex]).CommonProperty._yBorderCol;
 
                 _screenMDITextWizardProp.BorderColorValue =
                 Color.FromArgb(
-                 (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 0],
-                 (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 1],
-                 (int)CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 2]);
+                 CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 0],
+                 CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 1],
+                 CommonConstants.ProductDataInfo.ColorArray[tCntForColor, 2]);
 
                 _screenMDITextWizardProp.FlashSpeed = SetFlashSpeed(((Shape)_screenMDIObjectList[pIndex]).FlashSpeed);
 

@@ -73,7 +73,7 @@ namespace ScreenInformation
             {
                 // btBookmarks equal to 1 marks a bookmarked screen; one bookmark per screen, so
                 // adding is offered only when none is set.
-                if ((int)_screenMDIScreenInfoList[index].btBookmarks == 1)
+                if (_screenMDIScreenInfoList[index].btBookmarks == 1)
                 {
                     msmiBookmarks.Enabled = true;
                     msmiClearBookmark.Enabled = true;
@@ -92,7 +92,7 @@ namespace ScreenInformation
                 for (int i = 0; i < _screenMDIScreenInfoList.Count; i++)
                 {
 
-                    if ((int)_screenMDIScreenInfoList[i].btBookmarks == 1)
+                    if (_screenMDIScreenInfoList[i].btBookmarks == 1)
                     {
                         msmiNextBookmark.Enabled = true;
                         msmiPreviousBookmark.Enabled = true;
@@ -1016,7 +1016,7 @@ namespace ScreenInformation
             if (index != -1)
             {
 
-                if ((int)_screenMDIScreenInfoList[index].btBookmarks == 1)
+                if (_screenMDIScreenInfoList[index].btBookmarks == 1)
                 {
 
                     tsbClearBookmark.Enabled = true;
@@ -1031,7 +1031,7 @@ namespace ScreenInformation
                 int flag = 0;
                 for (int i = 0; i < _screenMDIScreenInfoList.Count; i++)
                 {
-                    if ((int)_screenMDIScreenInfoList[i].btBookmarks == 1)
+                    if (_screenMDIScreenInfoList[i].btBookmarks == 1)
                     {
                         tsbNextBookmark.Enabled = true;
                         tsbPreviousBookmark.Enabled = true;

@@ -61,7 +61,7 @@ namespace ScreenInformation
                 {
                     _screenMDIPolyLineProp.FillColorValue = ((Shape)_screenMDIObjectList[pIndex]).ShapeFillColor;
                     _screenMDIPolyLineProp.PatternColorValue = ((Shape)_screenMDIObjectList[pIndex]).ShapePatternColor;
-                    _screenMDIPolyLineProp.Pattern = (object)Convert.ToInt32(((Shape)_screenMDIObjectList[pIndex]).ShapeBrushValue);
+                    _screenMDIPolyLineProp.Pattern = Convert.ToInt32(((Shape)_screenMDIObjectList[pIndex]).ShapeBrushValue);
                     _screenMDIPolyLineProp.IsPolygon = true;
                 }
             if (((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)

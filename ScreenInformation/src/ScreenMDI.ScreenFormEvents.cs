@@ -799,7 +799,7 @@ namespace ScreenInformation
 					// The background value is a row index into ColorArray, whose columns 0-2 are
 					// taken as red, green and blue.
 					bColorIndex = Convert.ToByte(ScreenInformationList[screenIndex].btBGColor);
-					newScreenForm.ScreenColor = Color.FromArgb((int)(ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)bColorIndex, 0]), (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)bColorIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)bColorIndex, 2]);
+					newScreenForm.ScreenColor = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)bColorIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)bColorIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)bColorIndex, 2]);
 
 					// The screen properties object travels in the form's Tag.
 					newScreenForm.Tag = _screenMDIScrProp;

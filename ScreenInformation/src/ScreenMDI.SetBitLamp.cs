@@ -26,7 +26,7 @@ namespace ScreenInformation
                 else
                     ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = ClassList.BrushType.Shade;
 
-                ClassList.CommonConstants.SetPatternIndex((object)pBitButtonProp.LabelPattern, ref tempTxtInfo._txtinfoLblTxtPatternIndex);
+                ClassList.CommonConstants.SetPatternIndex(pBitButtonProp.LabelPattern, ref tempTxtInfo._txtinfoLblTxtPatternIndex);
                 ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).LblTextInfo = tempTxtInfo;
 
                 // A language switch skips this step, so the length kept for the simulated language
@@ -203,7 +203,7 @@ namespace ScreenInformation
             else
                 ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = ClassList.BrushType.Shade;
 
-            ClassList.CommonConstants.SetPatternIndex((object)pBitLampProp.OnTextPattern, ref tempTxtInfo._txtinfoLblTxtPatternIndex);
+            ClassList.CommonConstants.SetPatternIndex(pBitLampProp.OnTextPattern, ref tempTxtInfo._txtinfoLblTxtPatternIndex);
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OnTextInfo = tempTxtInfo;
 
             // A language switch skips this step, so the length kept for the simulated language
@@ -243,7 +243,7 @@ namespace ScreenInformation
             else
                 ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = ClassList.BrushType.Shade;
 
-            ClassList.CommonConstants.SetPatternIndex((object)pBitLampProp.OffTextPattern, ref tempTxtInfo._txtinfoLblTxtPatternIndex);
+            ClassList.CommonConstants.SetPatternIndex(pBitLampProp.OffTextPattern, ref tempTxtInfo._txtinfoLblTxtPatternIndex);
             ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).OffTextInfo = tempTxtInfo;
 
             // A language switch skips this step, so the length kept for the simulated language

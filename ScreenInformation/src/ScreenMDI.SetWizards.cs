@@ -43,10 +43,10 @@ namespace ScreenInformation
                     // another language's values.
                     if (((Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex != langIndex)
                         bLang = true;
-                    ((Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex = (int)langIndex;
+                    ((Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex = langIndex;
                     // The matched index is written back so the grid object stays in step with the
                     // shape.
-                    wordWizardProperty.LanguageIndex = (int)langIndex;
+                    wordWizardProperty.LanguageIndex = langIndex;
                 }
             }
             // When either corner moved from where the shape had it before this edit, the size is
@@ -303,7 +303,7 @@ namespace ScreenInformation
                     {
                         if (((Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex != langIndex)
                             bLang = true;
-                        ((Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex = (int)langIndex;
+                        ((Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex = langIndex;
                     }
                 }
                 // Text is stored for the current simulation language only. A text longer than 255

@@ -236,7 +236,7 @@ namespace ScreenInformation
 				tvScreenMDi_ScrExplorer.Nodes[0].Nodes[iScreenInfoListIndex].SelectedImageIndex = 2;
 				tvScreenMDi_ScrExplorer.Nodes[0].Nodes[iScreenInfoListIndex].ContextMenuStrip = cmScreenMdl_rightcllick;
 			}
-			_screenMDIOpenScreenList.Add((object)objChildForm.ScreeenNumber);
+			_screenMDIOpenScreenList.Add(objChildForm.ScreeenNumber);
             this._screenMDIOpenScreenListEvent?.Invoke(this._screenMDIOpenScreenList);
 			this._screenObjects.Add(objChildForm);
 			// Any BitWizard whose first undefined screen number equals the new screen's number has
