@@ -74,8 +74,8 @@ namespace ScreenInformation
         /// </summary>
         public event UpdateDMdata _updateDMdata
         {
-            add { gy += value; }
-            remove { gy -= value; }
+            add { _updateDMdataHandler += value; }
+            remove { _updateDMdataHandler -= value; }
         }
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace ScreenInformation
         /// </summary>
         public event UpdateModedata _updateModedata
         {
-            add { gz += value; }
-            remove { gz -= value; }
+            add { _updateModedataHandler += value; }
+            remove { _updateModedataHandler -= value; }
         }
 
         /// <summary>
@@ -92,8 +92,8 @@ namespace ScreenInformation
         /// </summary>
         public event UpdateModeTools _updateModeTools
         {
-            add { ha += value; }
-            remove { ha -= value; }
+            add { _updateModeToolsHandler += value; }
+            remove { _updateModeToolsHandler -= value; }
         }
 
         /// <summary>
@@ -101,8 +101,8 @@ namespace ScreenInformation
         /// </summary>
         public event UpdateSTtools _updateSTtools
         {
-            add { hb += value; }
-            remove { hb -= value; }
+            add { _updateSTtoolsHandler += value; }
+            remove { _updateSTtoolsHandler -= value; }
         }
 
         /// <summary>
@@ -110,8 +110,8 @@ namespace ScreenInformation
         /// </summary>
         public event GetTagInformationDelegate _screenTagInformation_IEC
         {
-            add { hc += value; }
-            remove { hc -= value; }
+            add { _screenTagInformation_IECHandler += value; }
+            remove { _screenTagInformation_IECHandler -= value; }
         }
 
         /// <summary>
@@ -119,8 +119,8 @@ namespace ScreenInformation
         /// </summary>
         public event ScreenMouseEventIECUndoRedo _screenMouseEventIECUndoRedo
         {
-            add { hd += value; }
-            remove { hd -= value; }
+            add { _screenMouseEventIECUndoRedoHandler += value; }
+            remove { _screenMouseEventIECUndoRedoHandler -= value; }
         }
 
         /// <summary>
@@ -128,8 +128,8 @@ namespace ScreenInformation
         /// </summary>
         public event RestoreDirtyFlag _restoreDirtyFlag
         {
-            add { he += value; }
-            remove { he -= value; }
+            add { _restoreDirtyFlagHandler += value; }
+            remove { _restoreDirtyFlagHandler -= value; }
         }
 
         /// <summary>
@@ -137,8 +137,8 @@ namespace ScreenInformation
         /// </summary>
         public event GetInstanceList _getInstanceList
         {
-            add { hf += value; }
-            remove { hf -= value; }
+            add { _getInstanceListHandler += value; }
+            remove { _getInstanceListHandler -= value; }
         }
 
         /// <summary>
@@ -146,8 +146,8 @@ namespace ScreenInformation
         /// </summary>
         public event ShowFindInLogic _showFindInLogic
         {
-            add { hg += value; }
-            remove { hg -= value; }
+            add { _showFindInLogicHandler += value; }
+            remove { _showFindInLogicHandler -= value; }
         }
 
         /// <summary>
@@ -155,8 +155,8 @@ namespace ScreenInformation
         /// </summary>
         public event GenerateHTML _generateHTML
         {
-            add { hh += value; }
-            remove { hh -= value; }
+            add { _generateHTMLHandler += value; }
+            remove { _generateHTMLHandler -= value; }
         }
 
         /// <summary>
@@ -164,14 +164,14 @@ namespace ScreenInformation
         /// </summary>
         public event NewWebScreen _newWebScreen
         {
-            add { hi += value; }
-            remove { hi -= value; }
+            add { _newWebScreenHandler += value; }
+            remove { _newWebScreenHandler -= value; }
         }
 
         public event IsPlcTagWithSameNamePresent _isPlcTagWithSameNamePresent
         {
-            add { hj += value; }
-            remove { hj -= value; }
+            add { _isPlcTagWithSameNamePresentHandler += value; }
+            remove { _isPlcTagWithSameNamePresentHandler -= value; }
         }
 
         #endregion Events

@@ -165,7 +165,7 @@ namespace ScreenInformation
                             // tag's address.
                             if (pszDbGrp == "(Global)" || pszDbGrp == "(Retain)")
                             {
-                                if (hj != null && hj(pszDbName, ref strPLCTagname))
+                                if (_isPlcTagWithSameNamePresentHandler != null && _isPlcTagWithSameNamePresentHandler(pszDbName, ref strPLCTagname))
                                 {
                                     string strError = "";
                                     K5.DBSrv.DeleteVar(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, hGroups[i], pnVar);
@@ -850,7 +850,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_DeleteBlock_Click(object sender, EventArgs e)
         {
-            fe?.Invoke(sender, e);
+            _screenFormDeleteHandler?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -858,7 +858,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_CloseBlock_Click(object sender, EventArgs e)
         {
-            fb?.Invoke(ScreeenNumber);
+            _screenFormCloseHandler?.Invoke(ScreeenNumber);
         }
 
         /// <summary>
@@ -869,7 +869,7 @@ namespace ScreenInformation
             // The flag is raised before the shared paste handler runs and is not cleared in this
             // method.
             ClassList.CommonConstants.bLadderScreenRightClick = true;
-            fd?.Invoke(sender, e);
+            _screenFormPasteHandler?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -877,7 +877,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_SelectAllObjects_Click(object sender, EventArgs e)
         {
-            fi?.Invoke(sender, e);
+            _screenFormSelectAllHandler?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -885,7 +885,7 @@ namespace ScreenInformation
         /// </summary>
         private void miLadderScreen_ShowComment_Click(object sender, EventArgs e)
         {
-            fs?.Invoke(_screenNumber);
+            _screenFormShowCommentHandler?.Invoke(_screenNumber);
         }
 
         /// <summary>
@@ -901,7 +901,7 @@ namespace ScreenInformation
         /// </summary>
         private void csmiLadderForm_Cut_Click(object sender, EventArgs e)
         {
-            ff?.Invoke(sender, e);
+            _screenFormCutHandler?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace ScreenInformation
         /// </summary>
         private void csmiLadderForm_Copy_Click(object sender, EventArgs e)
         {
-            fc?.Invoke(sender, e);
+            _screenFormCopyHandler?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -917,7 +917,7 @@ namespace ScreenInformation
         /// </summary>
         private void csmiLadderForm_Delete_Click(object sender, EventArgs e)
         {
-            fe?.Invoke(sender, e);
+            _screenFormDeleteHandler?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -934,7 +934,7 @@ namespace ScreenInformation
         private void csmiLadderForm_ShowRung_Click(object sender, EventArgs e)
         {
             // Calls the same handler as Show Comment.
-            fs?.Invoke(_screenNumber);
+            _screenFormShowCommentHandler?.Invoke(_screenNumber);
         }
 
         #endregion

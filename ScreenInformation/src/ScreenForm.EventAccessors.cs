@@ -20,7 +20,7 @@ namespace ScreenInformation
                 ScreenFormAlignRight right2;
                 // The field is read once, before the loop. Each retry starts from the value
                 // CompareExchange handed back, not from a fresh read.
-                right = this.et;
+                right = this._screenFormAlignRightHandler;
                 // The loop must test with ReferenceEquals. Delegate == compares invocation lists
                 // by content, so an equal but different list would end the loop even though the
                 // exchange had not stored right3, and the subscription would be lost.
@@ -40,7 +40,7 @@ namespace ScreenInformation
                     // rebuilds from the newer list. Example: the field holds [A, B] and this add
                     // builds [A, B, C], but another thread has meanwhile removed B. The exchange
                     // fails and returns [A], and the retry stores [A, C].
-                    right = Interlocked.CompareExchange<ScreenFormAlignRight>(ref this.et, right3, right2);
+                    right = Interlocked.CompareExchange<ScreenFormAlignRight>(ref this._screenFormAlignRightHandler, right3, right2);
                 }
                 while (!ReferenceEquals(right, right2));
             }
@@ -50,7 +50,7 @@ namespace ScreenInformation
             {
                 ScreenFormAlignRight right;
                 ScreenFormAlignRight right2;
-                right = this.et;
+                right = this._screenFormAlignRightHandler;
                 do
                 {
                     right2 = right;
@@ -59,7 +59,7 @@ namespace ScreenInformation
                     // Removing the only handler yields null, the same state as before any
                     // subscription.
                     ScreenFormAlignRight right3 = (ScreenFormAlignRight) Delegate.Remove(right2, value);
-                    right = Interlocked.CompareExchange<ScreenFormAlignRight>(ref this.et, right3, right2);
+                    right = Interlocked.CompareExchange<ScreenFormAlignRight>(ref this._screenFormAlignRightHandler, right3, right2);
                 }
                 while (!ReferenceEquals(right, right2));
             }
@@ -75,14 +75,14 @@ namespace ScreenInformation
             {
                 ScreenFormBreakGroup group;
                 ScreenFormBreakGroup group2;
-                group = this.ev;
+                group = this._screenFormBreakGroupHandler;
                 do
                 {
                     group2 = group;
                     // Subscribing the same handler twice puts it in the list twice, so it runs
                     // twice each time the delegate is invoked.
                     ScreenFormBreakGroup group3 = (ScreenFormBreakGroup) Delegate.Combine(group2, value);
-                    group = Interlocked.CompareExchange<ScreenFormBreakGroup>(ref this.ev, group3, group2);
+                    group = Interlocked.CompareExchange<ScreenFormBreakGroup>(ref this._screenFormBreakGroupHandler, group3, group2);
                 }
                 while (!ReferenceEquals(group, group2));
             }
@@ -90,14 +90,14 @@ namespace ScreenInformation
             {
                 ScreenFormBreakGroup group;
                 ScreenFormBreakGroup group2;
-                group = this.ev;
+                group = this._screenFormBreakGroupHandler;
                 do
                 {
                     group2 = group;
                     // After a double subscription, one remove takes off only the later copy. The
                     // handler stays until it has been removed as many times as it was added.
                     ScreenFormBreakGroup group3 = (ScreenFormBreakGroup) Delegate.Remove(group2, value);
-                    group = Interlocked.CompareExchange<ScreenFormBreakGroup>(ref this.ev, group3, group2);
+                    group = Interlocked.CompareExchange<ScreenFormBreakGroup>(ref this._screenFormBreakGroupHandler, group3, group2);
                 }
                 while (!ReferenceEquals(group, group2));
             }
@@ -112,12 +112,12 @@ namespace ScreenInformation
             {
                 ScreenFormClose close;
                 ScreenFormClose close2;
-                close = this.fb;
+                close = this._screenFormCloseHandler;
                 do
                 {
                     close2 = close;
                     ScreenFormClose close3 = (ScreenFormClose) Delegate.Combine(close2, value);
-                    close = Interlocked.CompareExchange<ScreenFormClose>(ref this.fb, close3, close2);
+                    close = Interlocked.CompareExchange<ScreenFormClose>(ref this._screenFormCloseHandler, close3, close2);
                 }
                 while (!ReferenceEquals(close, close2));
             }
@@ -125,14 +125,14 @@ namespace ScreenInformation
             {
                 ScreenFormClose close;
                 ScreenFormClose close2;
-                close = this.fb;
+                close = this._screenFormCloseHandler;
                 do
                 {
                     close2 = close;
                     // If close2 does not contain value, close3 is the same reference. The exchange
                     // then succeeds on the first pass without changing anything.
                     ScreenFormClose close3 = (ScreenFormClose) Delegate.Remove(close2, value);
-                    close = Interlocked.CompareExchange<ScreenFormClose>(ref this.fb, close3, close2);
+                    close = Interlocked.CompareExchange<ScreenFormClose>(ref this._screenFormCloseHandler, close3, close2);
                 }
                 while (!ReferenceEquals(close, close2));
             }
@@ -147,12 +147,12 @@ namespace ScreenInformation
             {
                 ScreenFormCopy copy;
                 ScreenFormCopy copy2;
-                copy = this.fc;
+                copy = this._screenFormCopyHandler;
                 do
                 {
                     copy2 = copy;
                     ScreenFormCopy copy3 = (ScreenFormCopy) Delegate.Combine(copy2, value);
-                    copy = Interlocked.CompareExchange<ScreenFormCopy>(ref this.fc, copy3, copy2);
+                    copy = Interlocked.CompareExchange<ScreenFormCopy>(ref this._screenFormCopyHandler, copy3, copy2);
                 }
                 while (!ReferenceEquals(copy, copy2));
             }
@@ -160,12 +160,12 @@ namespace ScreenInformation
             {
                 ScreenFormCopy copy;
                 ScreenFormCopy copy2;
-                copy = this.fc;
+                copy = this._screenFormCopyHandler;
                 do
                 {
                     copy2 = copy;
                     ScreenFormCopy copy3 = (ScreenFormCopy) Delegate.Remove(copy2, value);
-                    copy = Interlocked.CompareExchange<ScreenFormCopy>(ref this.fc, copy3, copy2);
+                    copy = Interlocked.CompareExchange<ScreenFormCopy>(ref this._screenFormCopyHandler, copy3, copy2);
                 }
                 while (!ReferenceEquals(copy, copy2));
             }
@@ -180,12 +180,12 @@ namespace ScreenInformation
             {
                 ScreenFormCut cut;
                 ScreenFormCut cut2;
-                cut = this.ff;
+                cut = this._screenFormCutHandler;
                 do
                 {
                     cut2 = cut;
                     ScreenFormCut cut3 = (ScreenFormCut) Delegate.Combine(cut2, value);
-                    cut = Interlocked.CompareExchange<ScreenFormCut>(ref this.ff, cut3, cut2);
+                    cut = Interlocked.CompareExchange<ScreenFormCut>(ref this._screenFormCutHandler, cut3, cut2);
                 }
                 while (!ReferenceEquals(cut, cut2));
             }
@@ -193,12 +193,12 @@ namespace ScreenInformation
             {
                 ScreenFormCut cut;
                 ScreenFormCut cut2;
-                cut = this.ff;
+                cut = this._screenFormCutHandler;
                 do
                 {
                     cut2 = cut;
                     ScreenFormCut cut3 = (ScreenFormCut) Delegate.Remove(cut2, value);
-                    cut = Interlocked.CompareExchange<ScreenFormCut>(ref this.ff, cut3, cut2);
+                    cut = Interlocked.CompareExchange<ScreenFormCut>(ref this._screenFormCutHandler, cut3, cut2);
                 }
                 while (!ReferenceEquals(cut, cut2));
             }
@@ -213,12 +213,12 @@ namespace ScreenInformation
             {
                 ScreenFormDelete delete;
                 ScreenFormDelete delete2;
-                delete = this.fe;
+                delete = this._screenFormDeleteHandler;
                 do
                 {
                     delete2 = delete;
                     ScreenFormDelete delete3 = (ScreenFormDelete) Delegate.Combine(delete2, value);
-                    delete = Interlocked.CompareExchange<ScreenFormDelete>(ref this.fe, delete3, delete2);
+                    delete = Interlocked.CompareExchange<ScreenFormDelete>(ref this._screenFormDeleteHandler, delete3, delete2);
                 }
                 while (!ReferenceEquals(delete, delete2));
             }
@@ -226,12 +226,12 @@ namespace ScreenInformation
             {
                 ScreenFormDelete delete;
                 ScreenFormDelete delete2;
-                delete = this.fe;
+                delete = this._screenFormDeleteHandler;
                 do
                 {
                     delete2 = delete;
                     ScreenFormDelete delete3 = (ScreenFormDelete) Delegate.Remove(delete2, value);
-                    delete = Interlocked.CompareExchange<ScreenFormDelete>(ref this.fe, delete3, delete2);
+                    delete = Interlocked.CompareExchange<ScreenFormDelete>(ref this._screenFormDeleteHandler, delete3, delete2);
                 }
                 while (!ReferenceEquals(delete, delete2));
             }
@@ -246,12 +246,12 @@ namespace ScreenInformation
             {
                 ScreenFormDrawMultilingualText text;
                 ScreenFormDrawMultilingualText text2;
-                text = this.fh;
+                text = this._screenFormDrawMultilingualTextHandler;
                 do
                 {
                     text2 = text;
                     ScreenFormDrawMultilingualText text3 = (ScreenFormDrawMultilingualText) Delegate.Combine(text2, value);
-                    text = Interlocked.CompareExchange<ScreenFormDrawMultilingualText>(ref this.fh, text3, text2);
+                    text = Interlocked.CompareExchange<ScreenFormDrawMultilingualText>(ref this._screenFormDrawMultilingualTextHandler, text3, text2);
                 }
                 while (!ReferenceEquals(text, text2));
             }
@@ -259,14 +259,14 @@ namespace ScreenInformation
             {
                 ScreenFormDrawMultilingualText text;
                 ScreenFormDrawMultilingualText text2;
-                text = this.fh;
+                text = this._screenFormDrawMultilingualTextHandler;
                 do
                 {
                     text2 = text;
                     // A value that itself holds several handlers is removed only if its whole list
                     // appears as one contiguous run in text2. Otherwise nothing is removed.
                     ScreenFormDrawMultilingualText text3 = (ScreenFormDrawMultilingualText) Delegate.Remove(text2, value);
-                    text = Interlocked.CompareExchange<ScreenFormDrawMultilingualText>(ref this.fh, text3, text2);
+                    text = Interlocked.CompareExchange<ScreenFormDrawMultilingualText>(ref this._screenFormDrawMultilingualTextHandler, text3, text2);
                 }
                 while (!ReferenceEquals(text, text2));
             }
@@ -281,12 +281,12 @@ namespace ScreenInformation
             {
                 ScreenFormFormSizeChanged changed;
                 ScreenFormFormSizeChanged changed2;
-                changed = this.fg;
+                changed = this._screenFormFormSizeChangedHandler;
                 do
                 {
                     changed2 = changed;
                     ScreenFormFormSizeChanged changed3 = (ScreenFormFormSizeChanged) Delegate.Combine(changed2, value);
-                    changed = Interlocked.CompareExchange<ScreenFormFormSizeChanged>(ref this.fg, changed3, changed2);
+                    changed = Interlocked.CompareExchange<ScreenFormFormSizeChanged>(ref this._screenFormFormSizeChangedHandler, changed3, changed2);
                 }
                 while (!ReferenceEquals(changed, changed2));
             }
@@ -294,12 +294,12 @@ namespace ScreenInformation
             {
                 ScreenFormFormSizeChanged changed;
                 ScreenFormFormSizeChanged changed2;
-                changed = this.fg;
+                changed = this._screenFormFormSizeChangedHandler;
                 do
                 {
                     changed2 = changed;
                     ScreenFormFormSizeChanged changed3 = (ScreenFormFormSizeChanged) Delegate.Remove(changed2, value);
-                    changed = Interlocked.CompareExchange<ScreenFormFormSizeChanged>(ref this.fg, changed3, changed2);
+                    changed = Interlocked.CompareExchange<ScreenFormFormSizeChanged>(ref this._screenFormFormSizeChangedHandler, changed3, changed2);
                 }
                 while (!ReferenceEquals(changed, changed2));
             }
@@ -314,14 +314,14 @@ namespace ScreenInformation
             {
                 IsPtInCommentArea area;
                 IsPtInCommentArea area2;
-                area = this.ft;
+                area = this._screenFormIsPtInCommentAreaHandler;
                 do
                 {
                     area2 = area;
                     // Subscribing a combined delegate appends all of its handlers at once, keeping
                     // their order.
                     IsPtInCommentArea area3 = (IsPtInCommentArea) Delegate.Combine(area2, value);
-                    area = Interlocked.CompareExchange<IsPtInCommentArea>(ref this.ft, area3, area2);
+                    area = Interlocked.CompareExchange<IsPtInCommentArea>(ref this._screenFormIsPtInCommentAreaHandler, area3, area2);
                 }
                 while (!ReferenceEquals(area, area2));
             }
@@ -329,12 +329,12 @@ namespace ScreenInformation
             {
                 IsPtInCommentArea area;
                 IsPtInCommentArea area2;
-                area = this.ft;
+                area = this._screenFormIsPtInCommentAreaHandler;
                 do
                 {
                     area2 = area;
                     IsPtInCommentArea area3 = (IsPtInCommentArea) Delegate.Remove(area2, value);
-                    area = Interlocked.CompareExchange<IsPtInCommentArea>(ref this.ft, area3, area2);
+                    area = Interlocked.CompareExchange<IsPtInCommentArea>(ref this._screenFormIsPtInCommentAreaHandler, area3, area2);
                 }
                 while (!ReferenceEquals(area, area2));
             }
@@ -349,12 +349,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeEqualHeight height;
                 ScreenFormMakeEqualHeight height2;
-                height = this.ew;
+                height = this._screenFormMakeEqualHeightHandler;
                 do
                 {
                     height2 = height;
                     ScreenFormMakeEqualHeight height3 = (ScreenFormMakeEqualHeight) Delegate.Combine(height2, value);
-                    height = Interlocked.CompareExchange<ScreenFormMakeEqualHeight>(ref this.ew, height3, height2);
+                    height = Interlocked.CompareExchange<ScreenFormMakeEqualHeight>(ref this._screenFormMakeEqualHeightHandler, height3, height2);
                 }
                 while (!ReferenceEquals(height, height2));
             }
@@ -362,12 +362,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeEqualHeight height;
                 ScreenFormMakeEqualHeight height2;
-                height = this.ew;
+                height = this._screenFormMakeEqualHeightHandler;
                 do
                 {
                     height2 = height;
                     ScreenFormMakeEqualHeight height3 = (ScreenFormMakeEqualHeight) Delegate.Remove(height2, value);
-                    height = Interlocked.CompareExchange<ScreenFormMakeEqualHeight>(ref this.ew, height3, height2);
+                    height = Interlocked.CompareExchange<ScreenFormMakeEqualHeight>(ref this._screenFormMakeEqualHeightHandler, height3, height2);
                 }
                 while (!ReferenceEquals(height, height2));
             }
@@ -382,12 +382,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeEqualSize size;
                 ScreenFormMakeEqualSize size2;
-                size = this.ey;
+                size = this._screenFormMakeEqualSizeHandler;
                 do
                 {
                     size2 = size;
                     ScreenFormMakeEqualSize size3 = (ScreenFormMakeEqualSize) Delegate.Combine(size2, value);
-                    size = Interlocked.CompareExchange<ScreenFormMakeEqualSize>(ref this.ey, size3, size2);
+                    size = Interlocked.CompareExchange<ScreenFormMakeEqualSize>(ref this._screenFormMakeEqualSizeHandler, size3, size2);
                 }
                 while (!ReferenceEquals(size, size2));
             }
@@ -395,12 +395,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeEqualSize size;
                 ScreenFormMakeEqualSize size2;
-                size = this.ey;
+                size = this._screenFormMakeEqualSizeHandler;
                 do
                 {
                     size2 = size;
                     ScreenFormMakeEqualSize size3 = (ScreenFormMakeEqualSize) Delegate.Remove(size2, value);
-                    size = Interlocked.CompareExchange<ScreenFormMakeEqualSize>(ref this.ey, size3, size2);
+                    size = Interlocked.CompareExchange<ScreenFormMakeEqualSize>(ref this._screenFormMakeEqualSizeHandler, size3, size2);
                 }
                 while (!ReferenceEquals(size, size2));
             }
@@ -415,12 +415,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeEqualWidth width;
                 ScreenFormMakeEqualWidth width2;
-                width = this.ex;
+                width = this._screenFormMakeEqualWidthHandler;
                 do
                 {
                     width2 = width;
                     ScreenFormMakeEqualWidth width3 = (ScreenFormMakeEqualWidth) Delegate.Combine(width2, value);
-                    width = Interlocked.CompareExchange<ScreenFormMakeEqualWidth>(ref this.ex, width3, width2);
+                    width = Interlocked.CompareExchange<ScreenFormMakeEqualWidth>(ref this._screenFormMakeEqualWidthHandler, width3, width2);
                 }
                 while (!ReferenceEquals(width, width2));
             }
@@ -428,12 +428,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeEqualWidth width;
                 ScreenFormMakeEqualWidth width2;
-                width = this.ex;
+                width = this._screenFormMakeEqualWidthHandler;
                 do
                 {
                     width2 = width;
                     ScreenFormMakeEqualWidth width3 = (ScreenFormMakeEqualWidth) Delegate.Remove(width2, value);
-                    width = Interlocked.CompareExchange<ScreenFormMakeEqualWidth>(ref this.ex, width3, width2);
+                    width = Interlocked.CompareExchange<ScreenFormMakeEqualWidth>(ref this._screenFormMakeEqualWidthHandler, width3, width2);
                 }
                 while (!ReferenceEquals(width, width2));
             }
@@ -448,12 +448,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeGroup group;
                 ScreenFormMakeGroup group2;
-                group = this.eu;
+                group = this._screenFormMakeGroupHandler;
                 do
                 {
                     group2 = group;
                     ScreenFormMakeGroup group3 = (ScreenFormMakeGroup) Delegate.Combine(group2, value);
-                    group = Interlocked.CompareExchange<ScreenFormMakeGroup>(ref this.eu, group3, group2);
+                    group = Interlocked.CompareExchange<ScreenFormMakeGroup>(ref this._screenFormMakeGroupHandler, group3, group2);
                 }
                 while (!ReferenceEquals(group, group2));
             }
@@ -461,12 +461,12 @@ namespace ScreenInformation
             {
                 ScreenFormMakeGroup group;
                 ScreenFormMakeGroup group2;
-                group = this.eu;
+                group = this._screenFormMakeGroupHandler;
                 do
                 {
                     group2 = group;
                     ScreenFormMakeGroup group3 = (ScreenFormMakeGroup) Delegate.Remove(group2, value);
-                    group = Interlocked.CompareExchange<ScreenFormMakeGroup>(ref this.eu, group3, group2);
+                    group = Interlocked.CompareExchange<ScreenFormMakeGroup>(ref this._screenFormMakeGroupHandler, group3, group2);
                 }
                 while (!ReferenceEquals(group, group2));
             }
@@ -481,12 +481,12 @@ namespace ScreenInformation
             {
                 ScreenFormMoveToFront front;
                 ScreenFormMoveToFront front2;
-                front = this.ez;
+                front = this._screenFormMoveToFrontHandler;
                 do
                 {
                     front2 = front;
                     ScreenFormMoveToFront front3 = (ScreenFormMoveToFront) Delegate.Combine(front2, value);
-                    front = Interlocked.CompareExchange<ScreenFormMoveToFront>(ref this.ez, front3, front2);
+                    front = Interlocked.CompareExchange<ScreenFormMoveToFront>(ref this._screenFormMoveToFrontHandler, front3, front2);
                 }
                 while (!ReferenceEquals(front, front2));
             }
@@ -494,12 +494,12 @@ namespace ScreenInformation
             {
                 ScreenFormMoveToFront front;
                 ScreenFormMoveToFront front2;
-                front = this.ez;
+                front = this._screenFormMoveToFrontHandler;
                 do
                 {
                     front2 = front;
                     ScreenFormMoveToFront front3 = (ScreenFormMoveToFront) Delegate.Remove(front2, value);
-                    front = Interlocked.CompareExchange<ScreenFormMoveToFront>(ref this.ez, front3, front2);
+                    front = Interlocked.CompareExchange<ScreenFormMoveToFront>(ref this._screenFormMoveToFrontHandler, front3, front2);
                 }
                 while (!ReferenceEquals(front, front2));
             }
@@ -514,12 +514,12 @@ namespace ScreenInformation
             {
                 ScreenFormPaste paste;
                 ScreenFormPaste paste2;
-                paste = this.fd;
+                paste = this._screenFormPasteHandler;
                 do
                 {
                     paste2 = paste;
                     ScreenFormPaste paste3 = (ScreenFormPaste) Delegate.Combine(paste2, value);
-                    paste = Interlocked.CompareExchange<ScreenFormPaste>(ref this.fd, paste3, paste2);
+                    paste = Interlocked.CompareExchange<ScreenFormPaste>(ref this._screenFormPasteHandler, paste3, paste2);
                 }
                 while (!ReferenceEquals(paste, paste2));
             }
@@ -527,12 +527,12 @@ namespace ScreenInformation
             {
                 ScreenFormPaste paste;
                 ScreenFormPaste paste2;
-                paste = this.fd;
+                paste = this._screenFormPasteHandler;
                 do
                 {
                     paste2 = paste;
                     ScreenFormPaste paste3 = (ScreenFormPaste) Delegate.Remove(paste2, value);
-                    paste = Interlocked.CompareExchange<ScreenFormPaste>(ref this.fd, paste3, paste2);
+                    paste = Interlocked.CompareExchange<ScreenFormPaste>(ref this._screenFormPasteHandler, paste3, paste2);
                 }
                 while (!ReferenceEquals(paste, paste2));
             }
@@ -547,12 +547,12 @@ namespace ScreenInformation
             {
                 ScreenFormRestoreDefault default2;
                 ScreenFormRestoreDefault default3;
-                default2 = this.fo;
+                default2 = this._screenFormRestoreDefaultHandler;
                 do
                 {
                     default3 = default2;
                     ScreenFormRestoreDefault default4 = (ScreenFormRestoreDefault) Delegate.Combine(default3, value);
-                    default2 = Interlocked.CompareExchange<ScreenFormRestoreDefault>(ref this.fo, default4, default3);
+                    default2 = Interlocked.CompareExchange<ScreenFormRestoreDefault>(ref this._screenFormRestoreDefaultHandler, default4, default3);
                 }
                 while (!ReferenceEquals(default2, default3));
             }
@@ -560,12 +560,12 @@ namespace ScreenInformation
             {
                 ScreenFormRestoreDefault default2;
                 ScreenFormRestoreDefault default3;
-                default2 = this.fo;
+                default2 = this._screenFormRestoreDefaultHandler;
                 do
                 {
                     default3 = default2;
                     ScreenFormRestoreDefault default4 = (ScreenFormRestoreDefault) Delegate.Remove(default3, value);
-                    default2 = Interlocked.CompareExchange<ScreenFormRestoreDefault>(ref this.fo, default4, default3);
+                    default2 = Interlocked.CompareExchange<ScreenFormRestoreDefault>(ref this._screenFormRestoreDefaultHandler, default4, default3);
                 }
                 while (!ReferenceEquals(default2, default3));
             }
@@ -581,12 +581,12 @@ namespace ScreenInformation
             {
                 screenFormSelectedShapeid shapeid;
                 screenFormSelectedShapeid shapeid2;
-                shapeid = this.fp;
+                shapeid = this._screenFormShapeidHandler;
                 do
                 {
                     shapeid2 = shapeid;
                     screenFormSelectedShapeid shapeid3 = (screenFormSelectedShapeid) Delegate.Combine(shapeid2, value);
-                    shapeid = Interlocked.CompareExchange<screenFormSelectedShapeid>(ref this.fp, shapeid3, shapeid2);
+                    shapeid = Interlocked.CompareExchange<screenFormSelectedShapeid>(ref this._screenFormShapeidHandler, shapeid3, shapeid2);
                 }
                 while (!ReferenceEquals(shapeid, shapeid2));
             }
@@ -594,12 +594,12 @@ namespace ScreenInformation
             {
                 screenFormSelectedShapeid shapeid;
                 screenFormSelectedShapeid shapeid2;
-                shapeid = this.fp;
+                shapeid = this._screenFormShapeidHandler;
                 do
                 {
                     shapeid2 = shapeid;
                     screenFormSelectedShapeid shapeid3 = (screenFormSelectedShapeid) Delegate.Remove(shapeid2, value);
-                    shapeid = Interlocked.CompareExchange<screenFormSelectedShapeid>(ref this.fp, shapeid3, shapeid2);
+                    shapeid = Interlocked.CompareExchange<screenFormSelectedShapeid>(ref this._screenFormShapeidHandler, shapeid3, shapeid2);
                 }
                 while (!ReferenceEquals(shapeid, shapeid2));
             }
@@ -614,12 +614,12 @@ namespace ScreenInformation
             {
                 SetFormWindowState state;
                 SetFormWindowState state2;
-                state = this.fr;
+                state = this._setFormWindowStateHandler;
                 do
                 {
                     state2 = state;
                     SetFormWindowState state3 = (SetFormWindowState) Delegate.Combine(state2, value);
-                    state = Interlocked.CompareExchange<SetFormWindowState>(ref this.fr, state3, state2);
+                    state = Interlocked.CompareExchange<SetFormWindowState>(ref this._setFormWindowStateHandler, state3, state2);
                 }
                 while (!ReferenceEquals(state, state2));
             }
@@ -627,12 +627,12 @@ namespace ScreenInformation
             {
                 SetFormWindowState state;
                 SetFormWindowState state2;
-                state = this.fr;
+                state = this._setFormWindowStateHandler;
                 do
                 {
                     state2 = state;
                     SetFormWindowState state3 = (SetFormWindowState) Delegate.Remove(state2, value);
-                    state = Interlocked.CompareExchange<SetFormWindowState>(ref this.fr, state3, state2);
+                    state = Interlocked.CompareExchange<SetFormWindowState>(ref this._setFormWindowStateHandler, state3, state2);
                 }
                 while (!ReferenceEquals(state, state2));
             }
@@ -647,12 +647,12 @@ namespace ScreenInformation
             {
                 ScreenFormSelectAll all;
                 ScreenFormSelectAll all2;
-                all = this.fi;
+                all = this._screenFormSelectAllHandler;
                 do
                 {
                     all2 = all;
                     ScreenFormSelectAll all3 = (ScreenFormSelectAll) Delegate.Combine(all2, value);
-                    all = Interlocked.CompareExchange<ScreenFormSelectAll>(ref this.fi, all3, all2);
+                    all = Interlocked.CompareExchange<ScreenFormSelectAll>(ref this._screenFormSelectAllHandler, all3, all2);
                 }
                 while (!ReferenceEquals(all, all2));
             }
@@ -660,12 +660,12 @@ namespace ScreenInformation
             {
                 ScreenFormSelectAll all;
                 ScreenFormSelectAll all2;
-                all = this.fi;
+                all = this._screenFormSelectAllHandler;
                 do
                 {
                     all2 = all;
                     ScreenFormSelectAll all3 = (ScreenFormSelectAll) Delegate.Remove(all2, value);
-                    all = Interlocked.CompareExchange<ScreenFormSelectAll>(ref this.fi, all3, all2);
+                    all = Interlocked.CompareExchange<ScreenFormSelectAll>(ref this._screenFormSelectAllHandler, all3, all2);
                 }
                 while (!ReferenceEquals(all, all2));
             }
@@ -680,12 +680,12 @@ namespace ScreenInformation
             {
                 ScreenFormSendToBack back;
                 ScreenFormSendToBack back2;
-                back = this.fa;
+                back = this._screenFormSendToBackHandler;
                 do
                 {
                     back2 = back;
                     ScreenFormSendToBack back3 = (ScreenFormSendToBack) Delegate.Combine(back2, value);
-                    back = Interlocked.CompareExchange<ScreenFormSendToBack>(ref this.fa, back3, back2);
+                    back = Interlocked.CompareExchange<ScreenFormSendToBack>(ref this._screenFormSendToBackHandler, back3, back2);
                 }
                 while (!ReferenceEquals(back, back2));
             }
@@ -693,12 +693,12 @@ namespace ScreenInformation
             {
                 ScreenFormSendToBack back;
                 ScreenFormSendToBack back2;
-                back = this.fa;
+                back = this._screenFormSendToBackHandler;
                 do
                 {
                     back2 = back;
                     ScreenFormSendToBack back3 = (ScreenFormSendToBack) Delegate.Remove(back2, value);
-                    back = Interlocked.CompareExchange<ScreenFormSendToBack>(ref this.fa, back3, back2);
+                    back = Interlocked.CompareExchange<ScreenFormSendToBack>(ref this._screenFormSendToBackHandler, back3, back2);
                 }
                 while (!ReferenceEquals(back, back2));
             }
@@ -713,12 +713,12 @@ namespace ScreenInformation
             {
                 ScreenFormShowComment comment;
                 ScreenFormShowComment comment2;
-                comment = this.fs;
+                comment = this._screenFormShowCommentHandler;
                 do
                 {
                     comment2 = comment;
                     ScreenFormShowComment comment3 = (ScreenFormShowComment) Delegate.Combine(comment2, value);
-                    comment = Interlocked.CompareExchange<ScreenFormShowComment>(ref this.fs, comment3, comment2);
+                    comment = Interlocked.CompareExchange<ScreenFormShowComment>(ref this._screenFormShowCommentHandler, comment3, comment2);
                 }
                 while (!ReferenceEquals(comment, comment2));
             }
@@ -726,12 +726,12 @@ namespace ScreenInformation
             {
                 ScreenFormShowComment comment;
                 ScreenFormShowComment comment2;
-                comment = this.fs;
+                comment = this._screenFormShowCommentHandler;
                 do
                 {
                     comment2 = comment;
                     ScreenFormShowComment comment3 = (ScreenFormShowComment) Delegate.Remove(comment2, value);
-                    comment = Interlocked.CompareExchange<ScreenFormShowComment>(ref this.fs, comment3, comment2);
+                    comment = Interlocked.CompareExchange<ScreenFormShowComment>(ref this._screenFormShowCommentHandler, comment3, comment2);
                 }
                 while (!ReferenceEquals(comment, comment2));
             }
@@ -746,12 +746,12 @@ namespace ScreenInformation
             {
                 ShowHistoricalTrend hisTrend;
                 ShowHistoricalTrend hisTrend2;
-                hisTrend = this.fq;
+                hisTrend = this._screenFormShowHisTrendHandler;
                 do
                 {
                     hisTrend2 = hisTrend;
                     ShowHistoricalTrend hisTrend3 = (ShowHistoricalTrend) Delegate.Combine(hisTrend2, value);
-                    hisTrend = Interlocked.CompareExchange<ShowHistoricalTrend>(ref this.fq, hisTrend3, hisTrend2);
+                    hisTrend = Interlocked.CompareExchange<ShowHistoricalTrend>(ref this._screenFormShowHisTrendHandler, hisTrend3, hisTrend2);
                 }
                 while (!ReferenceEquals(hisTrend, hisTrend2));
             }
@@ -759,12 +759,12 @@ namespace ScreenInformation
             {
                 ShowHistoricalTrend hisTrend;
                 ShowHistoricalTrend hisTrend2;
-                hisTrend = this.fq;
+                hisTrend = this._screenFormShowHisTrendHandler;
                 do
                 {
                     hisTrend2 = hisTrend;
                     ShowHistoricalTrend hisTrend3 = (ShowHistoricalTrend) Delegate.Remove(hisTrend2, value);
-                    hisTrend = Interlocked.CompareExchange<ShowHistoricalTrend>(ref this.fq, hisTrend3, hisTrend2);
+                    hisTrend = Interlocked.CompareExchange<ShowHistoricalTrend>(ref this._screenFormShowHisTrendHandler, hisTrend3, hisTrend2);
                 }
                 while (!ReferenceEquals(hisTrend, hisTrend2));
             }
@@ -779,12 +779,12 @@ namespace ScreenInformation
             {
                 UpdateRungCommentText text;
                 UpdateRungCommentText text2;
-                text = this.fu;
+                text = this._screenFormUpdateRungCommentTextHandler;
                 do
                 {
                     text2 = text;
                     UpdateRungCommentText text3 = (UpdateRungCommentText) Delegate.Combine(text2, value);
-                    text = Interlocked.CompareExchange<UpdateRungCommentText>(ref this.fu, text3, text2);
+                    text = Interlocked.CompareExchange<UpdateRungCommentText>(ref this._screenFormUpdateRungCommentTextHandler, text3, text2);
                 }
                 while (!ReferenceEquals(text, text2));
             }
@@ -792,12 +792,12 @@ namespace ScreenInformation
             {
                 UpdateRungCommentText text;
                 UpdateRungCommentText text2;
-                text = this.fu;
+                text = this._screenFormUpdateRungCommentTextHandler;
                 do
                 {
                     text2 = text;
                     UpdateRungCommentText text3 = (UpdateRungCommentText) Delegate.Remove(text2, value);
-                    text = Interlocked.CompareExchange<UpdateRungCommentText>(ref this.fu, text3, text2);
+                    text = Interlocked.CompareExchange<UpdateRungCommentText>(ref this._screenFormUpdateRungCommentTextHandler, text3, text2);
                 }
                 while (!ReferenceEquals(text, text2));
             }
@@ -812,12 +812,12 @@ namespace ScreenInformation
             {
                 ScreenFormUseAsDefault default2;
                 ScreenFormUseAsDefault default3;
-                default2 = this.fn;
+                default2 = this._screenFormUseAsDefaultHandler;
                 do
                 {
                     default3 = default2;
                     ScreenFormUseAsDefault default4 = (ScreenFormUseAsDefault) Delegate.Combine(default3, value);
-                    default2 = Interlocked.CompareExchange<ScreenFormUseAsDefault>(ref this.fn, default4, default3);
+                    default2 = Interlocked.CompareExchange<ScreenFormUseAsDefault>(ref this._screenFormUseAsDefaultHandler, default4, default3);
                 }
                 while (!ReferenceEquals(default2, default3));
             }
@@ -825,12 +825,12 @@ namespace ScreenInformation
             {
                 ScreenFormUseAsDefault default2;
                 ScreenFormUseAsDefault default3;
-                default2 = this.fn;
+                default2 = this._screenFormUseAsDefaultHandler;
                 do
                 {
                     default3 = default2;
                     ScreenFormUseAsDefault default4 = (ScreenFormUseAsDefault) Delegate.Remove(default3, value);
-                    default2 = Interlocked.CompareExchange<ScreenFormUseAsDefault>(ref this.fn, default4, default3);
+                    default2 = Interlocked.CompareExchange<ScreenFormUseAsDefault>(ref this._screenFormUseAsDefaultHandler, default4, default3);
                 }
                 while (!ReferenceEquals(default2, default3));
             }
@@ -846,12 +846,12 @@ namespace ScreenInformation
             {
                 GetTagInformationDelegate delegate2;
                 GetTagInformationDelegate delegate3;
-                delegate2 = this.fk;
+                delegate2 = this._screenTagInformationHandler;
                 do
                 {
                     delegate3 = delegate2;
                     GetTagInformationDelegate delegate4 = (GetTagInformationDelegate) Delegate.Combine(delegate3, value);
-                    delegate2 = Interlocked.CompareExchange<GetTagInformationDelegate>(ref this.fk, delegate4, delegate3);
+                    delegate2 = Interlocked.CompareExchange<GetTagInformationDelegate>(ref this._screenTagInformationHandler, delegate4, delegate3);
                 }
                 while (!ReferenceEquals(delegate2, delegate3));
             }
@@ -859,12 +859,12 @@ namespace ScreenInformation
             {
                 GetTagInformationDelegate delegate2;
                 GetTagInformationDelegate delegate3;
-                delegate2 = this.fk;
+                delegate2 = this._screenTagInformationHandler;
                 do
                 {
                     delegate3 = delegate2;
                     GetTagInformationDelegate delegate4 = (GetTagInformationDelegate) Delegate.Remove(delegate3, value);
-                    delegate2 = Interlocked.CompareExchange<GetTagInformationDelegate>(ref this.fk, delegate4, delegate3);
+                    delegate2 = Interlocked.CompareExchange<GetTagInformationDelegate>(ref this._screenTagInformationHandler, delegate4, delegate3);
                 }
                 while (!ReferenceEquals(delegate2, delegate3));
             }
@@ -879,12 +879,12 @@ namespace ScreenInformation
             {
                 GetObjectListDelegate delegate2;
                 GetObjectListDelegate delegate3;
-                delegate2 = this.fl;
+                delegate2 = this._screenObjectListHandler;
                 do
                 {
                     delegate3 = delegate2;
                     GetObjectListDelegate delegate4 = (GetObjectListDelegate) Delegate.Combine(delegate3, value);
-                    delegate2 = Interlocked.CompareExchange<GetObjectListDelegate>(ref this.fl, delegate4, delegate3);
+                    delegate2 = Interlocked.CompareExchange<GetObjectListDelegate>(ref this._screenObjectListHandler, delegate4, delegate3);
                 }
                 while (!ReferenceEquals(delegate2, delegate3));
             }
@@ -892,12 +892,12 @@ namespace ScreenInformation
             {
                 GetObjectListDelegate delegate2;
                 GetObjectListDelegate delegate3;
-                delegate2 = this.fl;
+                delegate2 = this._screenObjectListHandler;
                 do
                 {
                     delegate3 = delegate2;
                     GetObjectListDelegate delegate4 = (GetObjectListDelegate) Delegate.Remove(delegate3, value);
-                    delegate2 = Interlocked.CompareExchange<GetObjectListDelegate>(ref this.fl, delegate4, delegate3);
+                    delegate2 = Interlocked.CompareExchange<GetObjectListDelegate>(ref this._screenObjectListHandler, delegate4, delegate3);
                 }
                 while (!ReferenceEquals(delegate2, delegate3));
             }
@@ -912,12 +912,12 @@ namespace ScreenInformation
             {
                 GetSelectedObjectListDelegate delegate2;
                 GetSelectedObjectListDelegate delegate3;
-                delegate2 = this.fm;
+                delegate2 = this._screenSelectedObjectListHandler;
                 do
                 {
                     delegate3 = delegate2;
                     GetSelectedObjectListDelegate delegate4 = (GetSelectedObjectListDelegate) Delegate.Combine(delegate3, value);
-                    delegate2 = Interlocked.CompareExchange<GetSelectedObjectListDelegate>(ref this.fm, delegate4, delegate3);
+                    delegate2 = Interlocked.CompareExchange<GetSelectedObjectListDelegate>(ref this._screenSelectedObjectListHandler, delegate4, delegate3);
                 }
                 while (!ReferenceEquals(delegate2, delegate3));
             }
@@ -925,12 +925,12 @@ namespace ScreenInformation
             {
                 GetSelectedObjectListDelegate delegate2;
                 GetSelectedObjectListDelegate delegate3;
-                delegate2 = this.fm;
+                delegate2 = this._screenSelectedObjectListHandler;
                 do
                 {
                     delegate3 = delegate2;
                     GetSelectedObjectListDelegate delegate4 = (GetSelectedObjectListDelegate) Delegate.Remove(delegate3, value);
-                    delegate2 = Interlocked.CompareExchange<GetSelectedObjectListDelegate>(ref this.fm, delegate4, delegate3);
+                    delegate2 = Interlocked.CompareExchange<GetSelectedObjectListDelegate>(ref this._screenSelectedObjectListHandler, delegate4, delegate3);
                 }
                 while (!ReferenceEquals(delegate2, delegate3));
             }
@@ -945,14 +945,14 @@ namespace ScreenInformation
             {
                 ScreenObjectCount count;
                 ScreenObjectCount count2;
-                count = this.fj;
+                count = this._screenObjeCountHandler;
                 do
                 {
                     count2 = count;
                     ScreenObjectCount count3 = (ScreenObjectCount) Delegate.Combine(count2, value);
                     // A failed exchange costs only one more Combine and retry. No lock is held, so
                     // a subscriber on another thread never waits for this one.
-                    count = Interlocked.CompareExchange<ScreenObjectCount>(ref this.fj, count3, count2);
+                    count = Interlocked.CompareExchange<ScreenObjectCount>(ref this._screenObjeCountHandler, count3, count2);
                 }
                 while (!ReferenceEquals(count, count2));
             }
@@ -960,12 +960,12 @@ namespace ScreenInformation
             {
                 ScreenObjectCount count;
                 ScreenObjectCount count2;
-                count = this.fj;
+                count = this._screenObjeCountHandler;
                 do
                 {
                     count2 = count;
                     ScreenObjectCount count3 = (ScreenObjectCount) Delegate.Remove(count2, value);
-                    count = Interlocked.CompareExchange<ScreenObjectCount>(ref this.fj, count3, count2);
+                    count = Interlocked.CompareExchange<ScreenObjectCount>(ref this._screenObjeCountHandler, count3, count2);
                 }
                 while (!ReferenceEquals(count, count2));
             }

@@ -112,7 +112,7 @@ namespace ScreenInformation
 
 
                 // The hit tests use the scrolled and zoomed point, not the raw mouse position.
-                if (ft != null && ft(_screenNumber, pts[0], ref uiRowNumber, ref objRect, ref strComment))
+                if (_screenFormIsPtInCommentAreaHandler != null && _screenFormIsPtInCommentAreaHandler(_screenNumber, pts[0], ref uiRowNumber, ref objRect, ref strComment))
                 {
                     CommonConstants.LadderScreenInfo udtPreDefinedInformation = new CommonConstants.LadderScreenInfo();
                     _screenFormGetLadderScreenInfo?.Invoke(_screenNumber, ref udtPreDefinedInformation);
@@ -405,11 +405,11 @@ namespace ScreenInformation
             DrawingObjects SelectedObjID = new DrawingObjects();
 
             iTotalShapesSelected = _screenSelObjeCount != null ? _screenSelObjeCount() : 0;
-            iTotalShapes = fj != null ? fj() : 0;
+            iTotalShapes = _screenObjeCountHandler != null ? _screenObjeCountHandler() : 0;
 
             bMakeEqual = CheckBoundryConstraint();
-            ShapeArray = fl != null ? fl() : ShapeArray;
-            SelectedShapeArray = fm != null ? fm() : SelectedShapeArray;
+            ShapeArray = _screenObjectListHandler != null ? _screenObjectListHandler() : ShapeArray;
+            SelectedShapeArray = _screenSelectedObjectListHandler != null ? _screenSelectedObjectListHandler() : SelectedShapeArray;
 
             // KEY screens need more than one shape before Select All is offered; other listed
             // types need at least one. Any other screen type disables it.
@@ -435,7 +435,7 @@ namespace ScreenInformation
             }
             else if (iTotalShapesSelected == 1)
             {
-                SelectedObjID = fp != null ? fp() : DrawingObjects.NoObject;
+                SelectedObjID = _screenFormShapeidHandler != null ? _screenFormShapeidHandler() : DrawingObjects.NoObject;
                 if (SelectedObjID == DrawingObjects.DRAWGROUP)
                 {
                     // Only a single selected group can be ungrouped. Defaults apply only to a

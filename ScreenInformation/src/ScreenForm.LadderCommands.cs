@@ -1016,7 +1016,7 @@ namespace ScreenInformation
 							// variables, and a clash deletes the new variable.
 							if(TempStr == "(Global)" || TempStr == "(Retain)")
 							{
-								if (hj != null && hj(SelectedVarName, ref matchingStr))
+								if (_isPlcTagWithSameNamePresentHandler != null && _isPlcTagWithSameNamePresentHandler(SelectedVarName, ref matchingStr))
 								{
 									string message = "";
 									K5.DBSrv.DeleteVar(ClassList.CommonConstants.g_hDBClient,ClassList.CommonConstants.g_hDBProject,flistG[i],testHandle);

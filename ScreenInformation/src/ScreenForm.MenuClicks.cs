@@ -108,7 +108,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_Cut_Click(object sender, System.EventArgs e)
         {
-            ff(sender, e);
+            _screenFormCutHandler(sender, e);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_Copy_Click(object sender, System.EventArgs e)
         {
-            fc(sender, e);
+            _screenFormCopyHandler(sender, e);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace ScreenInformation
         /// <param name="e">EventArg Object</param>
         private void miScreenForm_Paste_Click(object sender, System.EventArgs e)
         {
-            fd(sender, e);
+            _screenFormPasteHandler(sender, e);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_Delete_Click(object sender, System.EventArgs e)
         {
-            fe(sender, e);
+            _screenFormDeleteHandler(sender, e);
         }
         /// <summary>
         /// Raises the group event for the selected objects
@@ -147,7 +147,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_Group_Click(object sender, System.EventArgs e)
         {
-            eu(sender, e);
+            _screenFormMakeGroupHandler(sender, e);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_AlignRight_Click(object sender, System.EventArgs e)
         {
-            et(sender, e);
+            _screenFormAlignRightHandler(sender, e);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace ScreenInformation
             // Unlike the other edit commands, this leaves DRAWOPERATION changed until a drawing
             // tool resets it to Default.
             ClassList.CommonConstants.DRAWOPERATION = ClassList.DrawingOperations.Ungroup;
-            ev(sender, e);
+            _screenFormBreakGroupHandler(sender, e);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace ScreenInformation
         /// <param name="e">Event Argument object</param>
         private void miScreenForm_MakeEqualWidth_Click(object sender, System.EventArgs e)
         {
-            ex(sender, e);
+            _screenFormMakeEqualWidthHandler(sender, e);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace ScreenInformation
         /// <param name="e"> Event Argument object</param>
         private void miScreenForm_MakeEqualHeight_Click(object sender, System.EventArgs e)
         {
-            ew(sender, e);
+            _screenFormMakeEqualHeightHandler(sender, e);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_BringFront_Click(object sender, System.EventArgs e)
         {
-            ez(sender, e);
+            _screenFormMoveToFrontHandler(sender, e);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace ScreenInformation
         /// <param name="e">eventArg Object</param>
         private void miScreenForm_SendBack_Click(object sender, System.EventArgs e)
         {
-            fa(sender, e);
+            _screenFormSendToBackHandler(sender, e);
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace ScreenInformation
         {
             // Only reports this screen's number to subscribers; the form itself is not closed
             // here.
-            fb(ScreeenNumber);
+            _screenFormCloseHandler(ScreeenNumber);
         }
         #endregion
 
@@ -430,7 +430,7 @@ namespace ScreenInformation
         {
             // Raised before the scroll fields are updated, so handlers of ScreenFormSizeChanged
             // still see the scroll positions saved on the previous resize.
-            fg(sender, e);
+            _screenFormFormSizeChangedHandler(sender, e);
             // HScroll is true only while the horizontal scrollbar is shown. Without the bar there
             // is no offset, so 0 is stored instead of reading HorizontalScroll.Value.
             if (this.HScroll == false)
@@ -949,7 +949,7 @@ namespace ScreenInformation
         {
             // Raises an event instead of choosing a drawing object, so DRAWOBJECT and
             // DRAWOPERATION keep their previous values.
-            fh(sender, e);
+            _screenFormDrawMultilingualTextHandler(sender, e);
         }
 
         /// <summary>
@@ -1467,7 +1467,7 @@ namespace ScreenInformation
         private void miScreenForm_SelectAllObject_Click(object sender, System.EventArgs e)
         {
             // Forwards sender and args unchanged and leaves the drawing tool as it was.
-            fi(sender, e);
+            _screenFormSelectAllHandler(sender, e);
         }
         #region ScreenForm Text Menu
 
@@ -1521,7 +1521,7 @@ namespace ScreenInformation
             ProductID = iProductID;
             // Asks the subscriber whether historical trends are allowed and caches the answer in
             // ShowHisTrend before any toolbar setup runs.
-            ShowHisTrend = fq();
+            ShowHisTrend = _screenFormShowHisTrendHandler();
 
             // This test reads the product id held in CommonConstants.ProductDataInfo, not
             // pProductID or its mapped value, so that global must already describe the current

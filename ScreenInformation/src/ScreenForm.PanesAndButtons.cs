@@ -19,7 +19,7 @@ namespace ScreenInformation
         {
             // DefaultTagList gets its own ArrayList, so adding or removing items there leaves
             // TagList unchanged.
-            TagList = fk();
+            TagList = _screenTagInformationHandler();
             _tagselectionGUI.DefaultTagList = new ArrayList(TagList);
 
             // DefaultTagNamesList is rebuilt from scratch and kept index-aligned with
@@ -204,7 +204,7 @@ namespace ScreenInformation
                                 // sLocActInfo receives the conflicting address for the message.
                                 if (grpname == "(Global)" || grpname == "(Retain)")
                                 {
-                                    if (hj != null && hj(sInfo, ref sLocActInfo))
+                                    if (_isPlcTagWithSameNamePresentHandler != null && _isPlcTagWithSameNamePresentHandler(sInfo, ref sLocActInfo))
                                     {
                                         string sErrorInfo = "";
                                         K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, lpGroupArray[I], usrvarid);
@@ -438,14 +438,14 @@ namespace ScreenInformation
         /// </summary>
         private void miScreenForm_GenerateHTML_Click(object sender, System.EventArgs e)
         {
-            hh?.Invoke(((ushort)ScreeenNumber));
+            _generateHTMLHandler?.Invoke(((ushort)ScreeenNumber));
         }
         /// <summary>
         /// Function to call New web Screen.
         /// </summary>
         private void miScreenForm_NewWebScreen_Click(object sender, System.EventArgs e)
         {
-            hi?.Invoke(sender, e);
+            _newWebScreenHandler?.Invoke(sender, e);
         }
 
         private void xYPlotToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -175,7 +175,7 @@ namespace ScreenInformation
         private void ScreenForm_Resize(object sender, EventArgs e)
         {
             // Ladder screens are laid out here, split by IEC support (a logic sheet's editor is laid
-            // out in a native ladder project too). Every other type goes to fr and the stored-size
+            // out in a native ladder project too). Every other type goes to _setFormWindowStateHandler and the stored-size
             // restore below.
             if (Type == ClassList.ScreenType.Ladder)
             {
@@ -324,9 +324,9 @@ namespace ScreenInformation
             }
             else
             {
-                // fr runs before the stored size is reapplied, so it sees the size the resize
+                // _setFormWindowStateHandler runs before the stored size is reapplied, so it sees the size the resize
                 // produced.
-                fr?.Invoke(WindowState);
+                _setFormWindowStateHandler?.Invoke(WindowState);
                 // Outside a user drag or MDI layout the form is always put back to the last size
                 // saved by ResizeEnd. Setting Height and Width here raises Resize again with the
                 // same stored values.

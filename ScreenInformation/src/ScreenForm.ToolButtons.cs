@@ -543,7 +543,7 @@ namespace ScreenInformation
 
         private void toolStripFindinogic_Click(object sender, EventArgs e)
         {
-            hg();
+            _showFindInLogicHandler();
         }
 
         /// <summary>
@@ -552,7 +552,7 @@ namespace ScreenInformation
         /// </summary>
         private void toolStripMenuItem7_Click(object sender, EventArgs e)
         {
-            hg();
+            _showFindInLogicHandler();
         }
 
 		private void msmispeedometer_Click(object sender, EventArgs e)

@@ -195,7 +195,7 @@ namespace ScreenInformation
 												// removed again, and the tag address is shown to the
 												// user.
 												if ((strName == "(Global)" | strName == "(Retain)")) {
-													if (hj != null && hj(VarName, ref AddressName)) {
+													if (_isPlcTagWithSameNamePresentHandler != null && _isPlcTagWithSameNamePresentHandler(VarName, ref AddressName)) {
 														string richMSG = "";
 														K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], NewGroup);
 														richMSG = "This variable name is used for PLC tag ( address: " + AddressName + " ) " +
@@ -365,7 +365,7 @@ namespace ScreenInformation
 										string AddressName = "";
 
 										if ((strName == "(Global)" | strName == "(Retain)")) {
-											if (hj != null && hj(VarName, ref AddressName)) {
+											if (_isPlcTagWithSameNamePresentHandler != null && _isPlcTagWithSameNamePresentHandler(VarName, ref AddressName)) {
 												string richMSG = "";
 												K5.DBSrv.DeleteVar(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], LPmembtn);
 												richMSG = "This variable name is used for PLC tag ( address: " + AddressName + " ) " +

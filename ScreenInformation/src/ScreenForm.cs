@@ -551,39 +551,39 @@ namespace ScreenInformation
         private ScreenDelete                         _screenDelete;
         private ScreenDuplicate                      _screenDuplicate;
         private ScreenSeleObjectCount                _screenSeleObjectCount;
-        private ScreenFormAlignRight                 et;
-        private ScreenFormMakeGroup                  eu;
-        private ScreenFormBreakGroup                 ev;
-        private ScreenFormMakeEqualHeight            ew;
-        private ScreenFormMakeEqualWidth             ex;
-        private ScreenFormMakeEqualSize              ey;
-        private ScreenFormMoveToFront                ez;
-        private ScreenFormSendToBack                 fa;
-        private ScreenFormClose                      fb;
-        private ScreenFormCopy                       fc;
-        private ScreenFormPaste                      fd;
-        private ScreenFormDelete                     fe;
-        private ScreenFormCut                        ff;
-        private ScreenFormFormSizeChanged            fg;
-        private ScreenFormDrawMultilingualText       fh;
-        private ScreenFormSelectAll                  fi;
-        private ScreenObjectCount                    fj;
+        private ScreenFormAlignRight                 _screenFormAlignRightHandler;
+        private ScreenFormMakeGroup                  _screenFormMakeGroupHandler;
+        private ScreenFormBreakGroup                 _screenFormBreakGroupHandler;
+        private ScreenFormMakeEqualHeight            _screenFormMakeEqualHeightHandler;
+        private ScreenFormMakeEqualWidth             _screenFormMakeEqualWidthHandler;
+        private ScreenFormMakeEqualSize              _screenFormMakeEqualSizeHandler;
+        private ScreenFormMoveToFront                _screenFormMoveToFrontHandler;
+        private ScreenFormSendToBack                 _screenFormSendToBackHandler;
+        private ScreenFormClose                      _screenFormCloseHandler;
+        private ScreenFormCopy                       _screenFormCopyHandler;
+        private ScreenFormPaste                      _screenFormPasteHandler;
+        private ScreenFormDelete                     _screenFormDeleteHandler;
+        private ScreenFormCut                        _screenFormCutHandler;
+        private ScreenFormFormSizeChanged            _screenFormFormSizeChangedHandler;
+        private ScreenFormDrawMultilingualText       _screenFormDrawMultilingualTextHandler;
+        private ScreenFormSelectAll                  _screenFormSelectAllHandler;
+        private ScreenObjectCount                    _screenObjeCountHandler;
         /// <summary>
         /// _getTagInformation and _getTagInformationEx share the type GetTagInformationDelegate.
         /// The compiler will not catch one assigned in place of the other, so check the target when
         /// wiring either of them.
         /// </summary>
-        private GetTagInformationDelegate            fk;
-        private GetObjectListDelegate                fl;
-        private GetSelectedObjectListDelegate        fm;
-        private ScreenFormUseAsDefault               fn;
-        private ScreenFormRestoreDefault             fo;
-        private screenFormSelectedShapeid            fp;
-        private ShowHistoricalTrend                  fq;
-        private SetFormWindowState                   fr;
-        private ScreenFormShowComment                fs;
-        private IsPtInCommentArea                    ft;
-        private UpdateRungCommentText                fu;
+        private GetTagInformationDelegate            _screenTagInformationHandler;
+        private GetObjectListDelegate                _screenObjectListHandler;
+        private GetSelectedObjectListDelegate        _screenSelectedObjectListHandler;
+        private ScreenFormUseAsDefault               _screenFormUseAsDefaultHandler;
+        private ScreenFormRestoreDefault             _screenFormRestoreDefaultHandler;
+        private screenFormSelectedShapeid            _screenFormShapeidHandler;
+        private ShowHistoricalTrend                  _screenFormShowHisTrendHandler;
+        private SetFormWindowState                   _setFormWindowStateHandler;
+        private ScreenFormShowComment                _screenFormShowCommentHandler;
+        private IsPtInCommentArea                    _screenFormIsPtInCommentAreaHandler;
+        private UpdateRungCommentText                _screenFormUpdateRungCommentTextHandler;
         private ScreenFormDeleteRungLine             _screenFormDeleteRungLine;
         private ScreenFormGetLadderScreenInfo        _screenFormGetLadderScreenInfo;
         public event ScreenFormInsertDelete               _screenFormInsertDelete;
@@ -613,18 +613,18 @@ namespace ScreenInformation
         public event GetCurrentProjectPath                _getCurrentProjectPath;
         private RefreshErrorListBox                  _refreshErrorListBox;
         public event AddstTag                             _addStTag;
-        private UpdateDMdata                         gy;
-        private UpdateModedata                       gz;
-        private UpdateModeTools                      ha;
-        private UpdateSTtools                        hb;
-        private GetTagInformationDelegate            hc;
-        private ScreenMouseEventIECUndoRedo          hd;
-        private RestoreDirtyFlag                     he;
-        private GetInstanceList                      hf;
-        private ShowFindInLogic                      hg;
-        private GenerateHTML                         hh;
-        private NewWebScreen                         hi;
-        private IsPlcTagWithSameNamePresent          hj;
+        private UpdateDMdata                         _updateDMdataHandler;
+        private UpdateModedata                       _updateModedataHandler;
+        private UpdateModeTools                      _updateModeToolsHandler;
+        private UpdateSTtools                        _updateSTtoolsHandler;
+        private GetTagInformationDelegate            _screenTagInformation_IECHandler;
+        private ScreenMouseEventIECUndoRedo          _screenMouseEventIECUndoRedoHandler;
+        private RestoreDirtyFlag                     _restoreDirtyFlagHandler;
+        private GetInstanceList                      _getInstanceListHandler;
+        private ShowFindInLogic                      _showFindInLogicHandler;
+        private GenerateHTML                         _generateHTMLHandler;
+        private NewWebScreen                         _newWebScreenHandler;
+        private IsPlcTagWithSameNamePresent          _isPlcTagWithSameNamePresentHandler;
 
         /// <summary>
         /// Both message arguments and the result are IntPtr so they stay pointer-sized; declaring

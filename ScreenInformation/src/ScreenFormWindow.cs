@@ -87,22 +87,22 @@ namespace ScreenInformation
 
         private void miScreenForm_MakeEqualSize_Click(object sender, EventArgs e)
         {
-            ey?.Invoke(sender, e);
+            _screenFormMakeEqualSizeHandler?.Invoke(sender, e);
         }
 
         private void miScreenForm_UseAsDefault_Click(object sender, EventArgs e)
         {
-            fn?.Invoke();
+            _screenFormUseAsDefaultHandler?.Invoke();
         }
 
         private void miScreenForm_RestoreDefault_Click(object sender, EventArgs e)
         {
-            fo?.Invoke();
+            _screenFormRestoreDefaultHandler?.Invoke();
         }
 
         private void showCommentAreaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            fs?.Invoke(_screenNumber);
+            _screenFormShowCommentHandler?.Invoke(_screenNumber);
         }
 
         private void deleteLineToolStripMenuItem_Click(object sender, EventArgs e)
@@ -206,7 +206,7 @@ namespace ScreenInformation
                 return;
             textBoxComment.Visible = false;
             if (_LastEditedRung >= 0)
-                fu?.Invoke(_screenNumber, _LastEditedRung, textBoxComment.Text);
+                _screenFormUpdateRungCommentTextHandler?.Invoke(_screenNumber, _LastEditedRung, textBoxComment.Text);
             _LastEditedRung = -1;
             this.Refresh();
         }
@@ -246,10 +246,10 @@ namespace ScreenInformation
         /// </summary>
         private bool CheckBoundryConstraint()
         {
-            if (fl == null || fm == null)
+            if (_screenObjectListHandler == null || _screenSelectedObjectListHandler == null)
                 return true;
-            ArrayList shapes = fl();
-            ArrayList selected = fm();
+            ArrayList shapes = _screenObjectListHandler();
+            ArrayList selected = _screenSelectedObjectListHandler();
             int maxWidth = 0, maxHeight = 0;
             for (int i = 0; i < selected.Count; i++)
             {
