@@ -88,7 +88,7 @@ namespace ClassList
         BitButton = BITBUTTON,
         BUTTON_BIT_WIZARD = BITBUTTON,
         KBitwiseOperatorObject = BITBUTTON,
-        // Draw > Advanced Bit Button draws the bit button (ScreenForm.8's same menu item).
+        // Draw > Advanced Bit Button draws the bit button (ScreenForm.MenuClicks's same menu item).
         AdvancedBitTool = BITBUTTON,
         BITLAMP = 16,
         BitLamp = BITLAMP,
@@ -146,7 +146,7 @@ namespace ClassList
         WordButton = WORDBUTTON,
         BUTTON_WORD_WIZARD = WORDBUTTON,
         KWordOperatorObject = WORDBUTTON,
-        // Draw > Word Button draws the word button (ScreenForm.8's same menu item).
+        // Draw > Word Button draws the word button (ScreenForm.MenuClicks's same menu item).
         AdvancedWordTool = WORDBUTTON,
         WORDLAMP = 26,
         WordLamp = WORDLAMP,
@@ -1710,7 +1710,7 @@ namespace ClassList
     /// <summary>
     /// Screen type byte of a screen (ScreenInfo.btScrType, the header's _BasePopupType): the index into
     /// EditScreenPropertiesList._editScrPropListScrType {"Base", "Popup", "Ladder", "Template",
-    /// "Factory", "GSM", "Webscreen"} (ScreenMDI.19). The values from 20 on are the kinds of screen
+    /// "Factory", "GSM", "Webscreen"} (ScreenMDI.SetScreenProperties). The values from 20 on are the kinds of screen
     /// window (ScreenForm.Type).
     /// </summary>
     public enum ScreenType : byte
@@ -1747,7 +1747,7 @@ namespace ClassList
         LogicSheet = Ladder,
         eLadderEditor = Ladder,
         ePop_Screen_Information = 26,
-        // A screen window paints as the product's whole screen unless it is a popup (ScreenForm.6).
+        // A screen window paints as the product's whole screen unless it is a popup (ScreenForm.PaintAndMouseMove).
         eProduct = Base,
         eWholeLadder = 28,
         ePop_Up_Screen = 29,

@@ -1,7 +1,7 @@
 namespace ScreenInformation
 {
     /// <summary>
-    /// Controls that InitializeComponent (ScreenMDI.31.cs) creates and lays out.
+    /// Controls that InitializeComponent (ScreenMDI.InitializeComponent.cs) creates and lays out.
     /// </summary>
     public partial class ScreenMDI
     {

@@ -6,7 +6,7 @@ using ClassList;
 namespace ScreenInformation
 {
     /// <summary>
-    /// Handlers that InitializeComponent (ScreenMDI.31.cs) wires to menu items and toolbar
+    /// Handlers that InitializeComponent (ScreenMDI.InitializeComponent.cs) wires to menu items and toolbar
     /// buttons. A toolbar button or menu item with a twin runs the twin's handler; the others take
     /// the path that the matching ScreenForm relay or menu handler already uses.
     /// </summary>
@@ -361,7 +361,7 @@ namespace ScreenInformation
         private void msmiSubstractValueFromTag_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.SubtractValueFromTag); }
 
         // Input, display and alarm objects: the same objects as ScreenForm's own menu handlers
-        // (ScreenForm.8.cs).
+        // (ScreenForm.MenuClicks.cs).
         private void msmiBitDataEntry_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KBitInput); }
         private void msmiNumericalDataEntry_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KNumericalInput); }
         private void msmiKeypad_Click(object sender, EventArgs e) { SelectDrawingTool(DrawingObjects.KPassWordKeyPad); }
