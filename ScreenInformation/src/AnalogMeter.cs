@@ -538,22 +538,22 @@ using Rectangle = System.Drawing.Rectangle;
             }
             if (ColorPatches > 0)
             {
-                double num2;
-                double num4;
+                double maxRange;
+                double minRange;
                 if (MeterDataType1 != null)
                 {
-                    num2 = MaxDispRange;
-                    num4 = MinDispRange;
+                    maxRange = MaxDispRange;
+                    minRange = MinDispRange;
                 }
                 else
                 {
-                    num2 = MaxDispRange;
-                    num4 = MinDispRange;
+                    maxRange = MaxDispRange;
+                    minRange = MinDispRange;
                 }
                 // The band width is truncated to a whole number. Example: 0..500 with 5 patches
                 // gives 100, so the bands start at 0, 100, 200, 300 and 400.
-                int num5 = (int) Math.Truncate((double) ((num2 - num4) / ((double) ColorPatches)));
-                double[] numArray = new double[ColorPatches];
+                int bandWidth = (int) Math.Truncate((double) ((maxRange - minRange) / ((double) ColorPatches)));
+                double[] bandStarts = new double[ColorPatches];
                 Color[] colorArray = new Color[ColorPatches];
                 int index = 0;
                 // The start values and colours must be captured before the list is cleared below.
@@ -561,7 +561,7 @@ using Rectangle = System.Drawing.Rectangle;
                 // position keeps the default Color value.
                 while (index < ColorPatches)
                 {
-                    numArray[index] = Convert.ToDouble((num4 + (num5 * Convert.ToUInt32(index))));
+                    bandStarts[index] = Convert.ToDouble((minRange + (bandWidth * Convert.ToUInt32(index))));
                     if (ColorPatchPropertiesList.Count > index)
                     {
                         colorArray[index] = ColorPatchPropertiesList[index].PatchColorValue;
@@ -574,16 +574,16 @@ using Rectangle = System.Drawing.Rectangle;
                 // gives a last band of 400..503.
                 for (index = 0; index < ColorPatches; index++)
                 {
-                    double num8;
+                    double bandEnd;
                     if ((index + 1) == ColorPatches)
                     {
-                        num8 = num2;
+                        bandEnd = maxRange;
                     }
                     else
                     {
-                        num8 = numArray[index + 1];
+                        bandEnd = bandStarts[index + 1];
                     }
-                    ColorPatchProperties item = new ColorPatchProperties(numArray[index], Convert.ToDouble(num8), colorArray[index]);
+                    ColorPatchProperties item = new ColorPatchProperties(bandStarts[index], Convert.ToDouble(bandEnd), colorArray[index]);
                     ColorPatchPropertiesList.Add(item);
                 }
                 // This restores the limits changed above. Values are read back as hex text, so a

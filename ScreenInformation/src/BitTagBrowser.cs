@@ -38,7 +38,7 @@ namespace ScreenInformation
             for (int i = 0; i < this._bitTagBrowserTagInfo.Count; i++)
             {
                 int comID;
-                byte num3;
+                byte noOfBytes;
                 // Each later SubItems.Add goes to the row just added, at Items.Count - 1.
                 this.lvBitTagBrowser_TagInfo.Items.Add((i + 1).ToString());
                 this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._TagName);
@@ -56,28 +56,28 @@ namespace ScreenInformation
                     this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(this._bitTagBrowserResMgr.GetString("strPrizmUnit"));
                 }
                 this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._TagAddress);
-                num3 = ((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._NoOfBytes;
+                noOfBytes = ((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._NoOfBytes;
                 // A byte count of 0 is shown as "-". A count of 1 gets a low or high suffix from
                 // _LowHigh, where 0 means low, so 1 becomes "1" plus the strLow text. Other counts
                 // are shown as plain numbers.
-                if (num3 == 0)
+                if (noOfBytes == 0)
                 {
                     this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add("-");
                 }
-                else if (num3 == 1)
+                else if (noOfBytes == 1)
                 {
                     if (((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._LowHigh == 0)
                     {
-                        this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(num3.ToString() + this._bitTagBrowserResMgr.GetString("strLow"));
+                        this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(noOfBytes.ToString() + this._bitTagBrowserResMgr.GetString("strLow"));
                     }
                     else
                     {
-                        this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(num3.ToString() + this._bitTagBrowserResMgr.GetString("strHigh"));
+                        this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(noOfBytes.ToString() + this._bitTagBrowserResMgr.GetString("strHigh"));
                     }
                 }
                 else
                 {
-                    this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(num3.ToString());
+                    this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(noOfBytes.ToString());
                 }
                 this.lvBitTagBrowser_TagInfo.Items[this.lvBitTagBrowser_TagInfo.Items.Count - 1].SubItems.Add(((ClassList.CommonConstants.Prizm3TagStructure) this._bitTagBrowserTagInfo[i])._NodeName);
             }

@@ -213,17 +213,17 @@ namespace ScreenInformation
                     _m_Ctrl.Load(sFilePath.ToString());
 
                     K5.DBSrv.str_K5DBvsel m_dbVarSel;
-                    var str1 = "";
+                    var defaultVarName = "";
                     uint uiNothing = 0;
                     m_dbVarSel.hwndParent = this.Handle;
                     m_dbVarSel.hParentGroup = 0;
                     m_dbVarSel.hPrefType = 0;
-                    WinAPI.Types.POINT p00;
-                    p00.x = 0;
-                    p00.y = 0;
-                    m_dbVarSel.ptPos = p00;
+                    WinAPI.Types.POINT dialogPosition;
+                    dialogPosition.x = 0;
+                    dialogPosition.y = 0;
+                    m_dbVarSel.ptPos = dialogPosition;
                     m_dbVarSel.dwOptions = 0x80001000u;
-                    K5.DBSrv.SelectVar(0, 0, str1, ref m_dbVarSel, ref uiNothing);
+                    K5.DBSrv.SelectVar(0, 0, defaultVarName, ref m_dbVarSel, ref uiNothing);
 
                     // A second ST editor, separate from _m_Ctrl, holds the program's local
                     // variable declarations.
@@ -233,7 +233,7 @@ namespace ScreenInformation
                     if (hProgram != 0)
                     {
                         var sPath = new System.Text.StringBuilder(261);
-                        uint j999 = K5.DBSrv.GetEqvPath(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, 0, hProgram, sPath);
+                        uint eqvPathLength = K5.DBSrv.GetEqvPath(ClassList.CommonConstants.g_hDBClient, ClassList.CommonConstants.g_hDBProject, 0, hProgram, sPath);
                         ScreenForm_Resize(null, null);
                         // If the local definition file does not exist, the local editor stays
                         // empty.

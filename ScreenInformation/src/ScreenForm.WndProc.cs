@@ -43,7 +43,7 @@ namespace ScreenInformation
 			uint VarProp = 0;
 			uint Nbr;
 			long ptr;
-			int j1;
+			int screenGroupIndex;
 			int k1;
 			K5.DBSrv.str_K5DBvsel KVarSelect;
 			POINT pt = new POINT();
@@ -78,21 +78,21 @@ namespace ScreenInformation
 								// the count GetGroups returns.
 								uint[] handle = new uint[Nbr];
 
-								// If no group is named ScreenName, j1 stays 0 and the first group
+								// If no group is named ScreenName, screenGroupIndex stays 0 and the first group
 								// becomes the parent of the selection dialog.
-								j1 = 0;
+								screenGroupIndex = 0;
 								Nbr = K5.DBSrv.GetGroups(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle);
 								for (k1 = 0; k1 < Nbr; k1++) {
 									TempPtr = K5.DBSrv.GetGroupDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], ref b, ref d, ref e, ref f, ref g);
 									strName = Marshal.PtrToStringAnsi(TempPtr);
 									if (strName == ScreenName) {
-										j1 = k1;
+										screenGroupIndex = k1;
 										break;
 									}
 								}
 
 								KVarSelect.hwndParent = this.Handle;
-								KVarSelect.hParentGroup = handle[j1];
+								KVarSelect.hParentGroup = handle[screenGroupIndex];
 								// getStandardType
 								VarType = m_Ctrl.GetTypeName();
 
@@ -442,19 +442,19 @@ namespace ScreenInformation
 
 								uint[] handle = new uint[Nbr];
 
-								j1 = 0;
+								screenGroupIndex = 0;
 								Nbr = K5.DBSrv.GetGroups(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle);
 								for (k1 = 0; k1 < Nbr; k1++) {
 									TempPtr = K5.DBSrv.GetGroupDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], ref b, ref d, ref e, ref f, ref g);
 									strName = Marshal.PtrToStringAnsi(TempPtr);
 									if (strName == ScreenName) {
-										j1 = k1;
+										screenGroupIndex = k1;
 										break;
 									}
 								}
 
 								KVarSelect.hwndParent = this.Handle;
-								KVarSelect.hParentGroup = handle[j1];
+								KVarSelect.hParentGroup = handle[screenGroupIndex];
 								// getStandardType
 								VarType = m_Ctrl_P1.GetTypeName();
 
@@ -581,19 +581,19 @@ namespace ScreenInformation
 								Nbr = K5.DBSrv.GetNbGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject);
 								uint[] handle = new uint[Nbr];
 
-								j1 = 0;
+								screenGroupIndex = 0;
 								Nbr = K5.DBSrv.GetGroups(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle);
 								for (k1 = 0; k1 < Nbr; k1++) {
 									TempPtr = K5.DBSrv.GetGroupDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], ref b, ref d, ref e, ref f, ref g);
 									strName = Marshal.PtrToStringAnsi(TempPtr);
 									if (strName == ScreenName) {
-										j1 = k1;
+										screenGroupIndex = k1;
 										break;
 									}
 								}
 
 								KVarSelect.hwndParent = this.Handle;
-								KVarSelect.hParentGroup = handle[j1];
+								KVarSelect.hParentGroup = handle[screenGroupIndex];
 								// getStandardType
 								VarType = m_Ctrl_P0.GetTypeName();
 
@@ -718,19 +718,19 @@ namespace ScreenInformation
 
 								uint[] handle = new uint[Nbr];
 
-								j1 = 0;
+								screenGroupIndex = 0;
 								Nbr = K5.DBSrv.GetGroups(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle);
 								for (k1 = 0; k1 < Nbr; k1++) {
 									TempPtr = K5.DBSrv.GetGroupDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], ref b, ref d, ref e, ref f, ref g);
 									strName = Marshal.PtrToStringAnsi(TempPtr);
 									if (strName == ScreenName) {
-										j1 = k1;
+										screenGroupIndex = k1;
 										break;
 									}
 								}
 
 								KVarSelect.hwndParent = this.Handle;
-								KVarSelect.hParentGroup = handle[j1];
+								KVarSelect.hParentGroup = handle[screenGroupIndex];
 								// getStandardType
 								VarType = m_Ctrl_N.GetTypeName();
 
@@ -876,19 +876,19 @@ namespace ScreenInformation
 								Nbr = K5.DBSrv.GetNbGroup(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject);
 								uint[] handle = new uint[Nbr];
 
-								j1 = 0;
+								screenGroupIndex = 0;
 								Nbr = K5.DBSrv.GetGroups(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle);
 								for (k1 = 0; k1 < Nbr; k1++) {
 									TempPtr = K5.DBSrv.GetGroupDesc(CommonConstants.g_hDBClient, CommonConstants.g_hDBProject, handle[k1], ref b, ref d, ref e, ref f, ref g);
 									strName = Marshal.PtrToStringAnsi(TempPtr);
 									if (strName == ScreenName) {
-										j1 = k1;
+										screenGroupIndex = k1;
 										break;
 									}
 								}
 
 								KVarSelect.hwndParent = this.Handle;
-								KVarSelect.hParentGroup = handle[j1];
+								KVarSelect.hParentGroup = handle[screenGroupIndex];
 								// getStandardType
 								VarType = m_Ctrl_Condition.GetTypeName();
 

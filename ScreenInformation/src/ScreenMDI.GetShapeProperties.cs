@@ -30,8 +30,8 @@ namespace ScreenInformation
             // gives a zero-length array. Each entry reads "address( name )", for example "X1(
             // Start )".
             AnimationList._animListBitTagList = new string[this._screenMDIBitTagInformation.Count];
-            int num3 = this._screenMDIBitTagInformation.Count - 1;
-            for (int j = 0; j <= num3; j++)
+            int lastBitTagIndex = this._screenMDIBitTagInformation.Count - 1;
+            for (int j = 0; j <= lastBitTagIndex; j++)
             {
                 AnimationList._animListBitTagList[j] = ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[j])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[j])._TagName + " )";
                 this._screenMDITagInformation.Add(this._screenMDIBitTagInformation[j]);
@@ -141,14 +141,14 @@ namespace ScreenInformation
             this._screenMDIRegTagInformation = this._screenMDIGetTagInformation(this._screenMDIProjectID, false, false);
             this._screenMDIRegTagInformation.TrimToSize();
             this._screenMDIBitTagInformation.TrimToSize();
-            int num3 = this._screenMDIRegTagInformation.Count - 1;
-            for (int i = 0; i <= num3; i++)
+            int lastRegTagIndex = this._screenMDIRegTagInformation.Count - 1;
+            for (int i = 0; i <= lastRegTagIndex; i++)
             {
                 this._screenMDITagInformation.Add(this._screenMDIRegTagInformation[i]);
             }
             AnimationList._animListBitTagList = new string[this._screenMDIBitTagInformation.Count];
-            int num4 = this._screenMDIBitTagInformation.Count - 1;
-            for (int j = 0; j <= num4; j++)
+            int lastBitTagIndex = this._screenMDIBitTagInformation.Count - 1;
+            for (int j = 0; j <= lastBitTagIndex; j++)
             {
                 AnimationList._animListBitTagList[j] = ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[j])._TagAddress + "( " + ((CommonConstants.Prizm3TagStructure)this._screenMDIBitTagInformation[j])._TagName + " )";
                 this._screenMDITagInformation.Add(this._screenMDIBitTagInformation[j]);
