@@ -251,10 +251,8 @@ namespace ScreenInformation
             // Looks up the active screen's background colour index. GetScreenIndex is assumed to
             // return a valid index here, because -1 is not checked before it is used as a list
             // index.
-            byte GetSelectedScreenBackgroundColorIndexRet = default(byte);
             int ScreenIndex = GetScreenIndex(Convert.ToUInt16(ClassList.CommonConstants.iActiveScreenNumber));
-            GetSelectedScreenBackgroundColorIndexRet = _screenMDIScreenInfoList[ScreenIndex].btBGColor;
-            return GetSelectedScreenBackgroundColorIndexRet;
+            return _screenMDIScreenInfoList[ScreenIndex].btBGColor;
         }
 
         /// <summary>
@@ -288,8 +286,7 @@ namespace ScreenInformation
         /// </summary>
         private int GetSelectedObjectLanguageIndex()
         {
-            int GetSelectedObjectLanguageIndexRet = default(int);
-            return GetSelectedObjectLanguageIndexRet;
+            return default(int);
         }
         /// <summary>
         /// Adds 32 entries, numbered from 1 to 32 after the localized word for state. It then
