@@ -331,7 +331,7 @@ namespace ScreenInformation
                                     // The open child form is hidden and dropped from the list, so
                                     // no form is left showing a screen that no longer exists.
                                     ScreenObjects[index].Hide();
-                                    // issue fixed - 17552 - To close child screens screenobjects list is used. 
+                                    // To close child screens screenobjects list is used. 
                                     ScreenObjects.RemoveAt(index);
                                 }
 
