@@ -86,7 +86,7 @@ namespace ScreenInformation
 
             //To translate the mouse point with zoom value
 
-            MouseEventArgs me = new MouseEventArgs(e.Button, e.Clicks, (int)pts[0].X, (int)pts[0].Y, e.Delta);
+            MouseEventArgs me = new MouseEventArgs(e.Button, e.Clicks, pts[0].X, pts[0].Y, e.Delta);
 
             if (Type == ClassList.ScreenType.LADDER)
             {
@@ -380,7 +380,7 @@ namespace ScreenInformation
             objFormGraphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.Device, mousePTArr);
 
             //To translate the mouse point with zoom value
-            MouseEventArgs ldmouevt = new MouseEventArgs(e.Button, e.Clicks, (int)mousePTArr[0].X, (int)mousePTArr[0].Y, e.Delta);
+            MouseEventArgs ldmouevt = new MouseEventArgs(e.Button, e.Clicks, mousePTArr[0].X, mousePTArr[0].Y, e.Delta);
 
             // The editor receives translated coordinates; the original args are not passed on.
             _screenScreenMouseUpEvent?.Invoke(sender, ldmouevt, _screenNumber);

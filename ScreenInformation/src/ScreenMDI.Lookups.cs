@@ -168,7 +168,7 @@ namespace ScreenInformation
             // screen only one.
             if (_screenMDIObjectList.Count > 0 && _screenMDIScrProp.ScreenType == EditScreenPropertiesList._editScrPropListScrType[(int)ClassList.ScreenType.STANDARD_SCREEN])
                 msmiSelectAll.Enabled = true;
-            else if (_screenMDIObjectList.Count > 1 && _screenMDIScrProp.ScreenType == (((ClassList.ScreenType)(ClassList.ScreenType.APP_LIBRARY)).ToString()))
+            else if (_screenMDIObjectList.Count > 1 && _screenMDIScrProp.ScreenType == (ClassList.ScreenType.APP_LIBRARY.ToString()))
                 msmiSelectAll.Enabled = true;
             else
                 msmiSelectAll.Enabled = false;

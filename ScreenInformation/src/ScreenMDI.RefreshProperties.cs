@@ -286,8 +286,8 @@ namespace ScreenInformation
             {
                 // Both default to eNONE so that Undo and Redo stay disabled unless the delegates
                 // report a pending action.
-                ClassList.ActionID currentValue = (ClassList.ActionID)ActionID.NULL;
-                ClassList.ActionID redovalue = (ClassList.ActionID)ActionID.NULL;
+                ClassList.ActionID currentValue = ActionID.NULL;
+                ClassList.ActionID redovalue = ActionID.NULL;
                 // Always true inside this else branch; the guard only keeps the delegate calls
                 // from ever running with screen number -1.
                 if (CommonConstants.iActiveScreenNumber != -1)

@@ -71,39 +71,39 @@ namespace ScreenInformation
             // off.
             if (_alarmProperties.ShowHideSelect == System.Convert.ToString(List._listOfBoolValues.GetValue(System.Convert.ToByte(ClassList.BoolValues.TRUE))))
             {
-                ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = true;
-                ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideBitTag = _alarmProperties.ShowHide.BitTag;
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = true;
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideBitTag = _alarmProperties.ShowHide.BitTag;
 
                 // A bit tag uses only the on/off selection. A register tag uses the low and high
                 // limits together with a within/outside test.
                 if (!_alarmProperties.ShowHide.BitTag)
                 {
-                    ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideLowLimit = _alarmProperties.ShowHide.LowRange;
-                    ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideHighLimit = _alarmProperties.ShowHide.HighRange;
+                    ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideLowLimit = _alarmProperties.ShowHide.LowRange;
+                    ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideHighLimit = _alarmProperties.ShowHide.HighRange;
 
                     // The show-when lists are zero-based, while ShowWhen values start at one,
                     // hence the minus one. Any text other than the Within entry is treated as
                     // Outside.
                     if (_alarmProperties.ShowHide.RegShowWhen == System.Convert.ToString(AnimationList._showHideAnimListShowWhenRegList.GetValue(System.Convert.ToByte(ClassList.ShowWhen.Within) - 1)))
-                        ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideWithinOutSide =
+                        ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideWithinOutSide =
                                                                         (byte)ClassList.ShowWhen.Within;
                     else
-                        ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideWithinOutSide =
+                        ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideWithinOutSide =
                                                                         (byte)ClassList.ShowWhen.Outside;
                 }
                 else
                 {
                     if (_alarmProperties.ShowHide.BitShowWhen == System.Convert.ToString(AnimationList._showHideAnimListShowWhenBitList.GetValue(System.Convert.ToByte(ClassList.ShowWhen.Within) - 1)))
-                        ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideOnOff = (byte)ClassList.ShowWhen.Within;
+                        ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideOnOff = (byte)ClassList.ShowWhen.Within;
                     else
-                        ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideOnOff = (byte)ClassList.ShowWhen.Outside;
+                        ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideOnOff = (byte)ClassList.ShowWhen.Outside;
                 }
 
-                ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimationTagID =
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimationTagID =
                                                                                 GetTagID(_alarmProperties.ShowHide.TagList);
             }
             else
-                ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = false;
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = false;
 
             // The shared AlarmWindowPropertiesList is rebuilt to hold exactly one entry, which
             // mirrors the column layout just written to the shape. Any earlier entries are
@@ -346,9 +346,9 @@ namespace ScreenInformation
             // A trend whose background index equals the screen's background index is marked
             // transparent. The comparison is done as strings.
             if (((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).TrendBgColorIndex == System.Convert.ToString(GetSelectedScreenBackgroundColorIndex()))
-                ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).IsShapeTransparent = true;
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).IsShapeTransparent = true;
             else
-                ((ClassList.Shape)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).IsShapeTransparent = false;
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).IsShapeTransparent = false;
         }
     }
 }

@@ -147,7 +147,7 @@ namespace ScreenInformation
                 if (pWordLamp)
                 {
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] =
-                        Convert.ToBoolean(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).DisplayText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
+                        Convert.ToBoolean(WordWizardList.WordLampStatePropertiesList[state].DisplayText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
                     // Text, length, colour and font are set only for states that show text, so
                     // states without text keep the defaults of the freshly allocated arrays.
                     // TextLength and the state's TextChar row must already cover state and
@@ -155,52 +155,52 @@ namespace ScreenInformation
                     if (((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] == true)
                     {
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList] =
-                            Convert.ToByte(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).TextVal[langIndexOfList].Length);
+                            Convert.ToByte(WordWizardList.WordLampStatePropertiesList[state].TextVal[langIndexOfList].Length);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList] =
                             new ushort[((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList]];
-                        CommonConstants.StringToUShortArray(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).TextVal[langIndexOfList], ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList]);
+                        CommonConstants.StringToUShortArray(WordWizardList.WordLampStatePropertiesList[state].TextVal[langIndexOfList], ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList]);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextColor[state] =
-                            GetColorIndex(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).TextColorValue);
+                            GetColorIndex(WordWizardList.WordLampStatePropertiesList[state].TextColorValue);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextMappedFont[state] =
-                            ((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).StateFont;
+                            WordWizardList.WordLampStatePropertiesList[state].StateFont;
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCharOfFaceName[state] =
-                                    new Int16[((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).StateFont.Name.Length];
+                                    new Int16[WordWizardList.WordLampStatePropertiesList[state].StateFont.Name.Length];
                     }
-                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LowLimit[state] = ((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).LowLimit;
-                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).HighLimit[state] = ((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).HighLimit;
+                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LowLimit[state] = WordWizardList.WordLampStatePropertiesList[state].LowLimit;
+                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).HighLimit[state] = WordWizardList.WordLampStatePropertiesList[state].HighLimit;
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).ButtonStyle[state] =
-                        SetButtonStyle(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).StateButtonStyle);
+                        SetButtonStyle(WordWizardList.WordLampStatePropertiesList[state].StateButtonStyle);
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextBGColor[state] =
-                        GetColorIndex(((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).TextBackgroundColorValue);
+                        GetColorIndex(WordWizardList.WordLampStatePropertiesList[state].TextBackgroundColorValue);
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).BorderStyle[state] =
-                        ((WordLampStateProperties)WordWizardList.WordLampStatePropertiesList[state]).StateBorderStyle;
+                        WordWizardList.WordLampStatePropertiesList[state].StateBorderStyle;
                 }
                 else
                 {
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] =
-                        Convert.ToBoolean(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).StateText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
+                        Convert.ToBoolean(WordWizardList.WordButtonStatePropertiesList[state].StateText == List._listOfBoolValues[(int)BoolValues.Yes] ? Convert.ToBoolean(BoolValues.Yes) : Convert.ToBoolean(BoolValues.No));
                     // Same rule as for lamps: text fields are set only when the state shows its
                     // text; a button state's Yes/No is its StateText (its DisplayText is the text).
                     if (((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck[state] == true)
                     {
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList] =
-                            Convert.ToByte(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).TextVal[langIndexOfList].Length);
+                            Convert.ToByte(WordWizardList.WordButtonStatePropertiesList[state].TextVal[langIndexOfList].Length);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList] =
                             new ushort[((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextLength[state, langIndexOfList]];
-                        CommonConstants.StringToUShortArray(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).TextVal[langIndexOfList], ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList]);
+                        CommonConstants.StringToUShortArray(WordWizardList.WordButtonStatePropertiesList[state].TextVal[langIndexOfList], ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextChar[state][langIndexOfList]);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextColor[state] =
-                            GetColorIndex(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).TextColorValue);
+                            GetColorIndex(WordWizardList.WordButtonStatePropertiesList[state].TextColorValue);
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextMappedFont[state] =
-                            ((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).StateFont;
+                            WordWizardList.WordButtonStatePropertiesList[state].StateFont;
                         ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCharOfFaceName[state] =
-                                    new Int16[((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).StateFont.Name.Length];
+                                    new Int16[WordWizardList.WordButtonStatePropertiesList[state].StateFont.Name.Length];
                     }
-                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LowLimit[state] = ((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).LowLimit;
-                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).HighLimit[state] = ((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).HighLimit;
+                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LowLimit[state] = WordWizardList.WordButtonStatePropertiesList[state].LowLimit;
+                    ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).HighLimit[state] = WordWizardList.WordButtonStatePropertiesList[state].HighLimit;
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).ButtonStyle[state] =
-                                                SetButtonStyle(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).StateButtonStyle);
+                                                SetButtonStyle(WordWizardList.WordButtonStatePropertiesList[state].StateButtonStyle);
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextBGColor[state] =
-                        GetColorIndex(((WordButtonStateProperties)WordWizardList.WordButtonStatePropertiesList[state]).TextBackgroundColorValue);
+                        GetColorIndex(WordWizardList.WordButtonStatePropertiesList[state].TextBackgroundColorValue);
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).PressTaskID[state] =
                                 new int[WordWizardList.PressTaskIDList[state].Length];
                     ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).PressedTaskID[state] =
