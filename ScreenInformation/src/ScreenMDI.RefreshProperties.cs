@@ -17,9 +17,9 @@ namespace ScreenInformation
         /// <summary>
         /// this method is for getting navigation button properties off text
         /// </summary>
-        /// <param name="_tempObj">Navigation button properties</param>
+        /// <param name="pNavigationButtonProp">Navigation button properties</param>
         /// <param name="pIndex">index of screenmdiobjectlist</param>
-        private void GetNavigationButtonOffTextProperties(NavigationButtonProperties _tempObj, int pIndex)
+        private void GetNavigationButtonOffTextProperties(NavigationButtonProperties pNavigationButtonProp, int pIndex)
         {
 
             // The off-text appearance is copied only when the button has a feedback tag; without
@@ -29,25 +29,25 @@ namespace ScreenInformation
                 // Each colour index selects a row of ColorArray whose columns 0, 1 and 2 are
                 // passed as red, green and blue, so the index has to be within the product's
                 // colour table.
-                _tempObj.OffTextBackgroundColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 0],
+                pNavigationButtonProp.OffTextBackgroundColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 0],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 1],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 2]);
-                _tempObj.OffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 0],
+                pNavigationButtonProp.OffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 0],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 1],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 2]);
-                _tempObj.OffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 0],
+                pNavigationButtonProp.OffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 0],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 1],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 2]);
-                _tempObj.OffTextFont = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextMappedFont;
-                _tempObj.OffTextBorderStyle = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBorderStyle;
-                _tempObj.OffTextTopLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopLeftColor;
-                _tempObj.OffTextBottomRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomRightColor;
-                _tempObj.OffTextTopRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopRightColor;
-                _tempObj.OffTextBottomLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomLeftColor;
+                pNavigationButtonProp.OffTextFont = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextMappedFont;
+                pNavigationButtonProp.OffTextBorderStyle = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBorderStyle;
+                pNavigationButtonProp.OffTextTopLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopLeftColor;
+                pNavigationButtonProp.OffTextBottomRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomRightColor;
+                pNavigationButtonProp.OffTextTopRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopRightColor;
+                pNavigationButtonProp.OffTextBottomLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomLeftColor;
                 // The stored alignment is converted to a byte and used as an index into
                 // List.FrameAlignment, so it has to be within that list.
-                _tempObj.OffTextFrameAlignment = List.FrameAlignment[(Convert.ToByte(((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameAlignment))];
-                _tempObj.OffTextFrameWidth = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameWidth;
+                pNavigationButtonProp.OffTextFrameAlignment = List.FrameAlignment[(Convert.ToByte(((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameAlignment))];
+                pNavigationButtonProp.OffTextFrameWidth = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameWidth;
             }
 
             // This second test also sets the tag binding. A feedback tag with no stored tag ID
@@ -55,14 +55,14 @@ namespace ScreenInformation
             // the shape, so that list must not be empty.
             if (((BitWizard)_screenMDIObjectList[pIndex]).FBTag)
             {
-                _tempObj.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.Yes)];
+                pNavigationButtonProp.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.Yes)];
                 if (((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID != -1)
                 {
-                    _tempObj.TagName = GetTagName(((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID);
+                    pNavigationButtonProp.TagName = GetTagName(((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID);
                 }
                 else
                 {
-                    _tempObj.TagName = GetTagName(((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID);
+                    pNavigationButtonProp.TagName = GetTagName(((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID);
                     ((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID = ((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID;
                 }
             }
@@ -70,7 +70,7 @@ namespace ScreenInformation
             {
                 // Without a feedback tag the stored tag ID is reset to -1, so an earlier binding
                 // is dropped on refresh.
-                _tempObj.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.No)];
+                pNavigationButtonProp.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.No)];
                 ((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID = -1;
             }
         }
@@ -78,52 +78,52 @@ namespace ScreenInformation
         /// <summary>
         /// this method is for getting Simplebutton properties off text
         /// </summary>
-        /// <param name="_tempObj">Simple button properties</param>
+        /// <param name="pSimpleButtonProp">Simple button properties</param>
         /// <param name="pIndex">index of screenmdiobjectlist</param>
-        private void GetSimpleButtonOffTextProperties(SimpleButtonProperties _tempObj, int pIndex)
+        private void GetSimpleButtonOffTextProperties(SimpleButtonProperties pSimpleButtonProp, int pIndex)
         {
 
             // Same off-text mapping as for navigation buttons, but the tag name goes to FBTagName
             // instead of TagName.
             if (((BitWizard)_screenMDIObjectList[pIndex]).FBTag)
             {
-                _tempObj.OffTextBackgroundColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 0],
+                pSimpleButtonProp.OffTextBackgroundColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 0],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 1],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtBgColIndex, 2]);
-                _tempObj.OffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 0],
+                pSimpleButtonProp.OffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 0],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 1],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoTxtColIndex, 2]);
-                _tempObj.OffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 0],
+                pSimpleButtonProp.OffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 0],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 1],
                     CommonConstants.ProductDataInfo.ColorArray[(int)((BitWizard)_screenMDIObjectList[pIndex]).OffTextInfo._txtinfoLblTxtPatternColIndex, 2]);
-                _tempObj.OffTextFont = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextMappedFont;
-                _tempObj.OffTextBorderStyle = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBorderStyle;
-                _tempObj.OffTextTopLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopLeftColor;
-                _tempObj.OffTextBottomRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomRightColor;
-                _tempObj.OffTextTopRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopRightColor;
-                _tempObj.OffTextBottomLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomLeftColor;
-                _tempObj.OffTextFrameAlignment = List.FrameAlignment[(Convert.ToByte(((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameAlignment))];
-                _tempObj.OffTextFrameWidth = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameWidth;
+                pSimpleButtonProp.OffTextFont = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextMappedFont;
+                pSimpleButtonProp.OffTextBorderStyle = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBorderStyle;
+                pSimpleButtonProp.OffTextTopLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopLeftColor;
+                pSimpleButtonProp.OffTextBottomRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomRightColor;
+                pSimpleButtonProp.OffTextTopRightColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextTopRightColor;
+                pSimpleButtonProp.OffTextBottomLeftColorValue = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextBottomLeftColor;
+                pSimpleButtonProp.OffTextFrameAlignment = List.FrameAlignment[(Convert.ToByte(((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameAlignment))];
+                pSimpleButtonProp.OffTextFrameWidth = ((BitWizard)_screenMDIObjectList[pIndex]).OffTextFrameWidth;
             }
             
             // A feedback tag with no tag ID yet is bound to the first known tag and written back
             // to the shape; without a feedback tag the ID is cleared to -1.
             if (((BitWizard)_screenMDIObjectList[pIndex]).FBTag)
             {
-                _tempObj.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.Yes)];
+                pSimpleButtonProp.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.Yes)];
                 if (((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID != -1)
                 {
-                    _tempObj.FBTagName = GetTagName(((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID);
+                    pSimpleButtonProp.FBTagName = GetTagName(((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID);
                 }
                 else
                 {
-                    _tempObj.FBTagName = GetTagName(((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID);
+                    pSimpleButtonProp.FBTagName = GetTagName(((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID);
                     ((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID = ((CommonConstants.Prizm3TagStructure)_screenMDITagInformation[0])._TagTagID;
                 }
             }
             else
             {
-                _tempObj.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.No)];
+                pSimpleButtonProp.FeedbackTag = List._listOfBoolValues[Convert.ToByte(BoolValues.No)];
                 ((Shape)_screenMDIObjectList[pIndex]).ShapeIdirectAddressTagID = -1;
             }
         }

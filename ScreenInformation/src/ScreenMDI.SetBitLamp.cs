@@ -77,30 +77,30 @@ namespace ScreenInformation
         {
             System.Drawing.Size sz = new System.Drawing.Size(0, 0);
             System.Drawing.Point pt = new System.Drawing.Point(0, 0);
-            BitLampProperties temp;
+            BitLampProperties bitLampProp;
 
             // The grid object must be a BitLampProperties. Any other type makes the whole method
             // do nothing.
-            temp = _screenMDIObjects[pPropertyGridObjectIndex] as BitLampProperties;
+            bitLampProp = _screenMDIObjects[pPropertyGridObjectIndex] as BitLampProperties;
 
 
-            if (temp != null)
+            if (bitLampProp != null)
             {
-                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = temp.Name;
-                this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], temp.ShowHideSelect, temp.ShowHide, temp.EnableTaskBit, temp.EBTagAddress);
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeName = bitLampProp.Name;
+                this.SetShapeShowHide((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex], bitLampProp.ShowHideSelect, bitLampProp.ShowHide, bitLampProp.EnableTaskBit, bitLampProp.EBTagAddress);
                 System.Drawing.Point oldTL = ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL;
                 System.Drawing.Point oldBR = ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR;
-                ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = temp.TopLeft;
-                ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = temp.BottomRight;
+                ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = bitLampProp.TopLeft;
+                ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = bitLampProp.BottomRight;
                 // The size is worked out from the corners. For example, top-left (10,20) and
                 // bottom-right (60,50) give 50x30. Corners given in reverse order produce a
                 // negative width or height.
-                sz.Width = temp.BottomRight.X - temp.TopLeft.X;
-                sz.Height = temp.BottomRight.Y - temp.TopLeft.Y;
+                sz.Width = bitLampProp.BottomRight.X - bitLampProp.TopLeft.X;
+                sz.Height = bitLampProp.BottomRight.Y - bitLampProp.TopLeft.Y;
 
                 // The keyboard layout follows the chosen language before the language index is
                 // stored.
-                SetKeyboardLayout(temp.Language);
+                SetKeyboardLayout(bitLampProp.Language);
 
                 // A language that differs from the stored index raises _screenMDIBitWizLangChange.
                 // This must happen before the On, Off and Label text setters run, because that
@@ -108,7 +108,7 @@ namespace ScreenInformation
                 // list leaves the index unchanged.
                 for (int i = 0; i < List._listofLanguages.Length; i++)
                 {
-                    if (temp.Language == List._listofLanguages[i])
+                    if (bitLampProp.Language == List._listofLanguages[i])
                     {
                         if (((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LanguageIndex != i)
                             _screenMDIBitWizLangChange = true;
@@ -117,67 +117,67 @@ namespace ScreenInformation
                     }
                 }
 
-                if (temp.BottomRight != oldBR || temp.TopLeft != oldTL)
+                if (bitLampProp.BottomRight != oldBR || bitLampProp.TopLeft != oldTL)
                 {
-                    temp.Size = sz;
-                    ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = temp.TopLeft;
-                    ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = temp.BottomRight;
+                    bitLampProp.Size = sz;
+                    ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = bitLampProp.TopLeft;
+                    ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = bitLampProp.BottomRight;
                 }
                 // The size edited in the grid wins over the corners. When it differs from the size
                 // worked out from the corners, the bottom-right corner is rebuilt from top-left
                 // plus size. For example, top-left (10,20) and size 50x30 give bottom-right
                 // (60,50), which is also written back to the grid object.
-                if (sz != temp.Size)
+                if (sz != bitLampProp.Size)
                 {
-                    ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = temp.TopLeft;
-                    pt.X = temp.Size.Width + temp.TopLeft.X;
-                    pt.Y = temp.Size.Height + temp.TopLeft.Y;
+                    ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = bitLampProp.TopLeft;
+                    pt.X = bitLampProp.Size.Width + bitLampProp.TopLeft.X;
+                    pt.Y = bitLampProp.Size.Height + bitLampProp.TopLeft.Y;
                     ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = pt;
-                    temp.BottomRight = pt;
+                    bitLampProp.BottomRight = pt;
                 }
-                ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeSize = temp.Size;
-                ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).ButtonStyle = SetButtonStyle(temp.LampStyle);//Pattern & Picture options.
-                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeIdirectAddressTagID = GetTagID(temp.TagAddress);
+                ((ClassList.Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeSize = bitLampProp.Size;
+                ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).ButtonStyle = SetButtonStyle(bitLampProp.LampStyle);//Pattern & Picture options.
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeIdirectAddressTagID = GetTagID(bitLampProp.TagAddress);
                 ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).BitWizardPicturByteFlag = true;
-                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = temp.BorderColorValue;
+                ((ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = bitLampProp.BorderColorValue;
 
                 ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FBTag = true;
 
                 // Names chosen from the picture library are copied only when they are non-empty.
                 // An empty choice keeps the file name already stored.
-                if (temp.LampStyle == "From Picture Library")
+                if (bitLampProp.LampStyle == "From Picture Library")
                 {
-                    if (temp.FromPictureLibraryON != null && temp.FromPictureLibraryON != "")
-                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileName = temp.FromPictureLibraryON;
-                    if (temp.FromPictureLibraryOFF != null && temp.FromPictureLibraryOFF != "")
-                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileNameOff = temp.FromPictureLibraryOFF;
+                    if (bitLampProp.FromPictureLibraryON != null && bitLampProp.FromPictureLibraryON != "")
+                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileName = bitLampProp.FromPictureLibraryON;
+                    if (bitLampProp.FromPictureLibraryOFF != null && bitLampProp.FromPictureLibraryOFF != "")
+                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileNameOff = bitLampProp.FromPictureLibraryOFF;
                 }
                 // A non-empty FileName is applied after the library name, so it replaces the
                 // library name set just above. The picture is sized to the current corners.
-                if ((temp.LampStyle == "From Picture Library" || temp.LampStyle == "User defined Images"))//pattern combination
+                if ((bitLampProp.LampStyle == "From Picture Library" || bitLampProp.LampStyle == "User defined Images"))//pattern combination
                 {
-                    if (temp.FileName != null && temp.FileName != "")
+                    if (bitLampProp.FileName != null && bitLampProp.FileName != "")
                     {
-                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileName = temp.FileName;
-                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Pict = new ClassList.Picture(temp.TopLeft.X, temp.TopLeft.Y, temp.BottomRight.X, temp.BottomRight.Y, temp.FileName);
+                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileName = bitLampProp.FileName;
+                        ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).Pict = new ClassList.Picture(bitLampProp.TopLeft.X, bitLampProp.TopLeft.Y, bitLampProp.BottomRight.X, bitLampProp.BottomRight.Y, bitLampProp.FileName);
                     }
-                    if (temp.FileNameOff != null && temp.FileNameOff != "")
+                    if (bitLampProp.FileNameOff != null && bitLampProp.FileNameOff != "")
                     {
                         // The Off picture is rebuilt only while Simulation is "Off". Otherwise a
                         // new Off file name is not stored.
-                        if (temp.Simulation == "Off")
+                        if (bitLampProp.Simulation == "Off")
                         {
-                            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileNameOff = temp.FileNameOff;
-                            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).PictOff = new ClassList.Picture(temp.TopLeft.X, temp.TopLeft.Y, temp.BottomRight.X, temp.BottomRight.Y, temp.FileNameOff);
+                            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).FileNameOff = bitLampProp.FileNameOff;
+                            ((ClassList.BitWizard)_screenMDIObjectList[pSelectedObjIndex]).PictOff = new ClassList.Picture(bitLampProp.TopLeft.X, bitLampProp.TopLeft.Y, bitLampProp.BottomRight.X, bitLampProp.BottomRight.Y, bitLampProp.FileNameOff);
                         }
                     }
                 }
                 // These three calls each set the single ShapeBrushType, so their order decides the
                 // result. The label pattern wins when the label is enabled; otherwise the Off text
                 // pattern wins.
-                SetBitLampOnTextProperties(pSelectedObjIndex, temp);
-                SetBitLampOffTextProperties(pSelectedObjIndex, temp);
-                SetBitLampLabelProperties(pSelectedObjIndex, temp);
+                SetBitLampOnTextProperties(pSelectedObjIndex, bitLampProp);
+                SetBitLampOffTextProperties(pSelectedObjIndex, bitLampProp);
+                SetBitLampLabelProperties(pSelectedObjIndex, bitLampProp);
                 // The flag is cleared only after all three text setters have run. Clearing it
                 // earlier would let a language switch overwrite the stored text lengths with the
                 // lengths of the text shown in the grid.

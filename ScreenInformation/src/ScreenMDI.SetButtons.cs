@@ -256,13 +256,13 @@ namespace ScreenInformation
 		/// Stores the navigation button's off-state text settings. It also sets ShapeBrushType from
 		/// the off pattern, which the caller later overrides.
 		/// </summary>
-		private void SetNavigationButtonOffTextProperties(NavigationButtonProperties _tempObj, int pSelectedObjIndex)
+		private void SetNavigationButtonOffTextProperties(NavigationButtonProperties pNavigationButtonProp, int pSelectedObjIndex)
 		{
 			BitWizard.TextInfo textInfo = default(BitWizard.TextInfo);
-			textInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(_tempObj.OffTextBackgroundColorValue);
-			textInfo._txtinfoLblTxtPatternColIndex = this.GetColorIndex(_tempObj.OffTextPatternColorValue);
-			textInfo._txtinfoTxtColIndex = this.GetColorIndex(_tempObj.OffTextColorValue);
-			if (Convert.ToByte(_tempObj.OffTextPattern) == 0)
+			textInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(pNavigationButtonProp.OffTextBackgroundColorValue);
+			textInfo._txtinfoLblTxtPatternColIndex = this.GetColorIndex(pNavigationButtonProp.OffTextPatternColorValue);
+			textInfo._txtinfoTxtColIndex = this.GetColorIndex(pNavigationButtonProp.OffTextColorValue);
+			if (Convert.ToByte(pNavigationButtonProp.OffTextPattern) == 0)
 			{
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = BrushType.Hatch;
 			}
@@ -270,35 +270,35 @@ namespace ScreenInformation
 			{
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = BrushType.Solid;
 			}
-			CommonConstants.SetPatternIndex(_tempObj.OffTextPattern, ref textInfo._txtinfoLblTxtPatternIndex);
+			CommonConstants.SetPatternIndex(pNavigationButtonProp.OffTextPattern, ref textInfo._txtinfoLblTxtPatternIndex);
 			// During a language change, both the off-text info and its text are kept. The font,
 			// frame and colours are still updated.
 			if (!this._screenMDIBitWizLangChange)
 			{
 				((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextInfo = textInfo;
 				// The characters go with the length, as the bit button's do.
-				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, _tempObj.OffText);
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pNavigationButtonProp.OffText);
 			}
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = _tempObj.OffTextFont;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = _tempObj.OffTextBorderStyle;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopLeftColor = _tempObj.OffTextTopLeftColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopRightColor = _tempObj.OffTextTopRightColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = _tempObj.OffTextBottomRightColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = _tempObj.OffTextBottomLeftColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = _tempObj.OffTextFrameWidth;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((_tempObj.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = pNavigationButtonProp.OffTextFont;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = pNavigationButtonProp.OffTextBorderStyle;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopLeftColor = pNavigationButtonProp.OffTextTopLeftColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopRightColor = pNavigationButtonProp.OffTextTopRightColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = pNavigationButtonProp.OffTextBottomRightColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = pNavigationButtonProp.OffTextBottomLeftColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = pNavigationButtonProp.OffTextFrameWidth;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((pNavigationButtonProp.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
 		}
 		/// <summary>
 		/// Same as the navigation-button version, except OffTextInfo is always replaced and only
 		/// the text is guarded by the language-change flag.
 		/// </summary>
-		private void SetSimpleButtonOffTextProperties(SimpleButtonProperties _tempObj, int pSelectedObjIndex)
+		private void SetSimpleButtonOffTextProperties(SimpleButtonProperties pSimpleButtonProp, int pSelectedObjIndex)
 		{
 			BitWizard.TextInfo textInfo = default(BitWizard.TextInfo);
-			textInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(_tempObj.OffTextBackgroundColorValue);
-			textInfo._txtinfoLblTxtPatternColIndex = this.GetColorIndex(_tempObj.OffTextPatternColorValue);
-			textInfo._txtinfoTxtColIndex = this.GetColorIndex(_tempObj.OffTextColorValue);
-			if (Convert.ToByte(_tempObj.OffTextPattern) == 0)
+			textInfo._txtinfoLblTxtBgColIndex = this.GetColorIndex(pSimpleButtonProp.OffTextBackgroundColorValue);
+			textInfo._txtinfoLblTxtPatternColIndex = this.GetColorIndex(pSimpleButtonProp.OffTextPatternColorValue);
+			textInfo._txtinfoTxtColIndex = this.GetColorIndex(pSimpleButtonProp.OffTextColorValue);
+			if (Convert.ToByte(pSimpleButtonProp.OffTextPattern) == 0)
 			{
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = BrushType.Hatch;
 			}
@@ -306,21 +306,21 @@ namespace ScreenInformation
 			{
 				((Shape)this._screenMDIObjectList[pSelectedObjIndex]).ShapeBrushType = BrushType.Solid;
 			}
-			CommonConstants.SetPatternIndex(_tempObj.OffTextPattern, ref textInfo._txtinfoLblTxtPatternIndex);
+			CommonConstants.SetPatternIndex(pSimpleButtonProp.OffTextPattern, ref textInfo._txtinfoLblTxtPatternIndex);
 			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextInfo = textInfo;
 			if (!this._screenMDIBitWizLangChange)
 			{
 				// The characters go with the length, as the bit button's do.
-				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, _tempObj.OffText);
+				SetWizardText(((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextChar, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextLength, ((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).IndexSimLang, pSimpleButtonProp.OffText);
 			}
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = _tempObj.OffTextFont;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = _tempObj.OffTextBorderStyle;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopLeftColor = _tempObj.OffTextTopLeftColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopRightColor = _tempObj.OffTextTopRightColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = _tempObj.OffTextBottomRightColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = _tempObj.OffTextBottomLeftColorValue;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = _tempObj.OffTextFrameWidth;
-			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((_tempObj.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextMappedFont = pSimpleButtonProp.OffTextFont;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBorderStyle = pSimpleButtonProp.OffTextBorderStyle;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopLeftColor = pSimpleButtonProp.OffTextTopLeftColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextTopRightColor = pSimpleButtonProp.OffTextTopRightColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomRightColor = pSimpleButtonProp.OffTextBottomRightColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextBottomLeftColor = pSimpleButtonProp.OffTextBottomLeftColorValue;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameWidth = pSimpleButtonProp.OffTextFrameWidth;
+			((BitWizard)this._screenMDIObjectList[pSelectedObjIndex]).OffTextFrameAlignment = ((pSimpleButtonProp.OffTextFrameAlignment == List.FrameAlignment[0]) ? ClassList.FrameAlignment.Outer : ClassList.FrameAlignment.Inner);
 		}
 		/// <summary>
 		/// Copies the bit-button panel values onto the selected shape. If the panel object is not a
