@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -7,12 +5,12 @@ using System.Runtime.InteropServices;
 // General Information about an assembly is controlled through the following 
 // set of attributes. Change these attribute values to modify the information
 // associated with an assembly.
-[assembly: AssemblyTitle("ComponentCalls2")]
-[assembly: AssemblyDescription("")]
+[assembly: AssemblyTitle("ScreenInformation")]
+[assembly: AssemblyDescription(".COM Component of Prizm3 Screen Editor.")]
 [assembly: AssemblyConfiguration("")]
-[assembly: AssemblyCompany("Example Corp")]
-[assembly: AssemblyProduct("ComponentCalls2")]
-[assembly: AssemblyCopyright("Copyright © 2010")]
+[assembly: AssemblyCompany("")]
+[assembly: AssemblyProduct("Screen Editor")]
+[assembly: AssemblyCopyright("Copyright ©  2016")]
 [assembly: AssemblyTrademark("")]
 [assembly: AssemblyCulture("")]
 
@@ -22,7 +20,7 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 
 // The following GUID is for the ID of the typelib if this project is exposed to COM
-[assembly: Guid("e2fdc861-b29a-4b4a-a38b-ae4f7b6e01a7")]
+[assembly: Guid("86babca0-d9d6-49a9-8655-9d541523a1f1")]
 
 // Version information for an assembly consists of the following four values:
 //
@@ -31,9 +29,9 @@ using System.Runtime.InteropServices;
 //      Build Number
 //      Revision
 //
+
 // You can specify all the values or you can default the Build and Revision Numbers 
 // by using the '*' as shown below:
-// [assembly: AssemblyVersion("1.0.*")]
-[assembly:AssemblyVersion("1.0.6360.18872")]
-[assembly:AssemblyFileVersion("1.0.6360.18872")]
-[assembly:System.Security.AllowPartiallyTrustedCallers]
+
+[assembly: AssemblyVersion("1.0.6360.18872")]
+[assembly: AssemblyFileVersion("1.0.6360.18872")]

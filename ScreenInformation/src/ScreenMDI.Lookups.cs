@@ -73,7 +73,7 @@ namespace ScreenInformation
             {
                 // btBookmarks equal to 1 marks a bookmarked screen; one bookmark per screen, so
                 // adding is offered only when none is set.
-                if ((int)_screenMDIScreenInfoList[index].btBookmarks == 1)
+                if (_screenMDIScreenInfoList[index].btBookmarks == 1)
                 {
                     msmiBookmarks.Enabled = true;
                     msmiClearBookmark.Enabled = true;
@@ -92,7 +92,7 @@ namespace ScreenInformation
                 for (int i = 0; i < _screenMDIScreenInfoList.Count; i++)
                 {
 
-                    if ((int)_screenMDIScreenInfoList[i].btBookmarks == 1)
+                    if (_screenMDIScreenInfoList[i].btBookmarks == 1)
                     {
                         msmiNextBookmark.Enabled = true;
                         msmiPreviousBookmark.Enabled = true;
@@ -168,7 +168,7 @@ namespace ScreenInformation
             // screen only one.
             if (_screenMDIObjectList.Count > 0 && _screenMDIScrProp.ScreenType == EditScreenPropertiesList._editScrPropListScrType[(int)ClassList.ScreenType.STANDARD_SCREEN])
                 msmiSelectAll.Enabled = true;
-            else if (_screenMDIObjectList.Count > 1 && _screenMDIScrProp.ScreenType == (((ClassList.ScreenType)(ClassList.ScreenType.APP_LIBRARY)).ToString()))
+            else if (_screenMDIObjectList.Count > 1 && _screenMDIScrProp.ScreenType == (ClassList.ScreenType.APP_LIBRARY.ToString()))
                 msmiSelectAll.Enabled = true;
             else
                 msmiSelectAll.Enabled = false;
@@ -1016,7 +1016,7 @@ namespace ScreenInformation
             if (index != -1)
             {
 
-                if ((int)_screenMDIScreenInfoList[index].btBookmarks == 1)
+                if (_screenMDIScreenInfoList[index].btBookmarks == 1)
                 {
 
                     tsbClearBookmark.Enabled = true;
@@ -1031,7 +1031,7 @@ namespace ScreenInformation
                 int flag = 0;
                 for (int i = 0; i < _screenMDIScreenInfoList.Count; i++)
                 {
-                    if ((int)_screenMDIScreenInfoList[i].btBookmarks == 1)
+                    if (_screenMDIScreenInfoList[i].btBookmarks == 1)
                     {
                         tsbNextBookmark.Enabled = true;
                         tsbPreviousBookmark.Enabled = true;
