@@ -354,7 +354,7 @@ namespace ClassList
             else { _bitwizardReleaseTaskID = ids; _bitwizardTotalReleaseTasks = (short)ids.Length; _bitwizardNoOfReleaseTasks = (short)ids.Length; }
         }
 
-        /// <summary>Buttons and lamps whose texts the object text import (Screen.37) takes back.</summary>
+        /// <summary>Buttons and lamps whose texts the object text import (Screen.ImportText) takes back.</summary>
         private static readonly DrawingObjects[] _bwTextExportKinds = {
             DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.NEXT, DrawingObjects.PREV, DrawingObjects.SET, DrawingObjects.RESET,
             DrawingObjects.MOMENTARY, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,

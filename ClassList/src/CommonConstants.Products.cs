@@ -58,18 +58,18 @@ namespace ClassList
 		private static Dictionary<string, List<int>> CreateProductGroups()
 		{
 			Dictionary<string, List<int>> groups = new Dictionary<string, List<int>>();
-			// "All four 4070 models" and "Both 4121 models" of the factory screens (Screen.25).
+			// "All four 4070 models" and "Both 4121 models" of the factory screens (Screen.FHWT2Screen).
 			groups["IsProductCompatibleWith4070"] = new List<int> { 1270, 1271, 1272, 1273 };
 			groups["IsProductCompatibleWith4121"] = new List<int> { 1280, 1281 };
 			// The smart modules: the 4043 branches of the factory screens pick among 1240
-			// (Smart M40-3p-1d), 1241 (Smart M40-Net), 1242 and 1243 (Screen.23, Screen.25).
+			// (Smart M40-3p-1d), 1241 (Smart M40-Net), 1242 and 1243 (Screen.FHWT232Info, Screen.FHWT2Screen).
 			groups["IsProductCompatibleWith4043"] = new List<int> { 1240, 1241, 1242, 1243 };
-			// The models given the Ethernet settings page and button (Screen.14, Screen.22).
+			// The models given the Ethernet settings page and button (Screen.SystemSetupMenu1, Screen.EthernetSettings).
 			groups["IsProductSupportsEthernet"] = new List<int> { 1242, 1243, 1272, 1273, 1281 };
 			// The six Flexi panels that read LdrIOFlexi3XX.xml (ConfigurePLC.ReadBaseUnit).
 			groups["IsProductFlexiPanels"] = new List<int> { 1702, 1704, 1712, 1715, 1722, 1725 };
 			// Members named as exceptions of their group in the expansion module checks
-			// (ConfigurePLC) and the access level checks (Screen.5).
+			// (ConfigurePLC) and the access level checks (Screen.AccessLevelScreens).
 			groups["IsProductMXSpecialCase_Based"] = new List<int> { 919 };
 			groups["IsProductFL005ExpandablePLCSeries"] = new List<int> { 920, 970 };
 			groups["IsProduct_Compatible_FL50"] = new List<int> { 920 };

@@ -42,8 +42,8 @@ namespace ClassList
 		public const int c_iPrizm35ProductID = 2;
 		public const int c_iPrizmVPProductID = 3;
 		public const int c_iNewFxCGProductID = 4;
-		// The two small panels: the factory screens give FxCG20/FxCG10 (Screen.20) the same
-		// small layout and colour/monochrome split as 5712/5710 (Screen.15, Screen.25).
+		// The two small panels: the factory screens give FxCG20/FxCG10 (Screen.EraseApplication) the same
+		// small layout and colour/monochrome split as 5712/5710 (Screen.SystemSetupMenu2, Screen.FHWT2Screen).
 		public const int c_iNewFxCG10ProductID = 5710;
 		public const int c_iNewFxCG20ProductID = 5712;
 		public const int c_iNewFxCGPlusProductId = 7;
@@ -232,7 +232,7 @@ namespace ClassList
 		public static int ProductIdentifier;
 		public static int SelectedProjectID;
 		public static int ProjectReadVersion;
-		// The project format this program writes: the newest the readers know (Screen.32 tells projects below 93 apart).
+		// The project format this program writes: the newest the readers know (Screen.XmlObjectReading tells projects below 93 apart).
 		public static int ProjectCurrentVersion = 93;
 		public static bool ModelConversion;
 		public static DataSet dsRecentProjectList = CreateRecentProjectList();

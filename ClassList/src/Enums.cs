@@ -4,7 +4,7 @@ namespace ClassList
 {
     /// <summary>
     /// Kind of a drawn object (Shape._shapeID); the record type of a screen file is the coarser
-    /// EV3Shape._ObjectType. RECTANGLE is 14 and the word button 25 as Screen.46 compares; 45, 46 and
+    /// EV3Shape._ObjectType. RECTANGLE is 14 and the word button 25 as Screen.DefaultProperties compares; 45, 46 and
     /// 47 are the three input buttons whose tag address and name SimpleButtonProperties takes from the
     /// resources.
     /// </summary>
@@ -1569,7 +1569,7 @@ namespace ClassList
     /// Number type byte of a task value or register object, as stored: the position in the number-type
     /// combo (Unsigned 0, Signed 1, Hexadecimal 2, BCD 3, Binary 4, Float 5); Long Float is stored as
     /// its combo index + 4, which is 9 (TasksControl, UCPowerOnTasklistCntrl); 6 is the ASCII entry
-    /// type (Screen.5, Screen.41).
+    /// type (Screen.AccessLevelScreens, Screen.InfoWriting).
     /// </summary>
     public enum NumberType : byte
     {
@@ -1685,7 +1685,7 @@ namespace ClassList
 
     /// <summary>
     /// Which part of the project a tag usage record (TagUsageInformation.iClassIdentification) comes
-    /// from; Screen.47 and FTPConfig write it, TagHistory reads it.
+    /// from; Screen.IndirectAddressing and FTPConfig write it, TagHistory reads it.
     /// </summary>
     public enum ClassIdentification
     {

@@ -10,7 +10,7 @@ namespace ClassList
 {
     /// <summary>
     /// Drawing, selection and undo/redo steps of the screen editor, the counts and blocks the
-    /// screen writer (Screen.41) uses, and the remaining helpers the screen files call.
+    /// screen writer (Screen.InfoWriting) uses, and the remaining helpers the screen files call.
     /// </summary>
     public partial class Screen
     {
@@ -87,7 +87,7 @@ namespace ClassList
                     int iSimpleAction = Array.IndexOf(new[] { DrawingObjects.SET, DrawingObjects.RESET, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,
                         DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.HIDEPOPUPSCREEN,
                         DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.MOMENTARY }, pObject);
-                    // A button's task text, as the project reader (Screen.34) gives its kind, shows in its grid (and lets a go-to's grid offer the target).
+                    // A button's task text, as the project reader (Screen.ObjectInfoXml) gives its kind, shows in its grid (and lets a go-to's grid offer the target).
                     int iTaskText = Array.IndexOf(new[] { DrawingObjects.GOTO, DrawingObjects.NEXT, DrawingObjects.PREV, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.HIDEPOPUPSCREEN,
                         DrawingObjects.SET, DrawingObjects.RESET, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.MOMENTARY, DrawingObjects.WRITEVALUETOTAG,
                         DrawingObjects.ADDVALUETOTAG, DrawingObjects.SUBTRACTVALUEFROMTAG, DrawingObjects.ADDTAGS, DrawingObjects.SUBTRACTTAGS, DrawingObjects.PRINT, DrawingObjects.NEXT_ALARM,

@@ -9,7 +9,7 @@ namespace ClassList
 {
     /// <summary>
     /// The readers ReadScreenObjects calls for the object kinds, tasks and groups, each the mirror
-    /// of what WriteScreenObjects (Screen.4) writes.
+    /// of what WriteScreenObjects (Screen.ObjectWriting) writes.
     /// </summary>
     public partial class Screen
     {

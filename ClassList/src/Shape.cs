@@ -26,7 +26,7 @@ namespace ClassList
     public abstract partial class Shape
     {
         /// <summary>
-        /// The fixed 24-byte record each screen object starts with (Screen.2/.4/.32/.33): the
+        /// The fixed 24-byte record each screen object starts with (Screen.ObjectReading/.ObjectWriting/.XmlObjectReading/.ScreenInfoXml): the
         /// background and foreground colours sit at bytes 17 and 18, as the writer's colour
         /// reversal expects.
         /// </summary>

@@ -109,7 +109,7 @@ namespace ClassList
             CopyFieldsFrom(pSource);
         }
 
-        /// <summary>Its one text is a line of the object text export (Screen.12/.49).</summary>
+        /// <summary>Its one text is a line of the object text export (Screen.EditingAndKeypads/.ShapeQueries).</summary>
         public override bool IsShapeTobeExport() { return true; }
 
         public override List<string> GetPropertiesNamesContainingText() { return new List<string> { "TextObjectText" }; }

@@ -157,7 +157,7 @@ namespace ClassList
             CopyFieldsFrom(pSource);
         }
 
-        /// <summary>The text of each language is one line of the object text export (Screen.12/.49).</summary>
+        /// <summary>The text of each language is one line of the object text export (Screen.EditingAndKeypads/.ShapeQueries).</summary>
         public override bool IsShapeTobeExport() { return true; }
 
         public override List<string> GetPropertiesNamesContainingText() { return new List<string> { "TextChar" }; }

@@ -189,7 +189,7 @@ namespace ClassList
         public override bool IsShapeTobeExport() { return true; }
 
         /// <summary>
-        /// One export line each, in the row order of the object text import (Screen.37): the label,
+        /// One export line each, in the row order of the object text import (Screen.ImportText): the label,
         /// then the texts of each of the 32 states ("TextChar[state]").
         /// </summary>
         public override List<string> GetPropertiesNamesContainingText()
