@@ -521,7 +521,7 @@ namespace ClassList
                         // whether or not it is a data entry object.
                         if (CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation)
                             ((this._screenShapes[i] as Group).ShapesInGroup[j] as ClassList.Shape).SetWriteKeyPadCoordinate();
-                        //CR-875 if this is being done without being fixed grid size product...decimal values will be lost
+                        //if this is being done without being fixed grid size product...decimal values will be lost
                         if ((((this._screenShapes[i] as Group).ShapesInGroup[j] as ClassList.Shape)._shapeID == DrawingObjects.DATAENTRYREGISTER) ||
                             (((this._screenShapes[i] as Group).ShapesInGroup[j] as ClassList.Shape)._shapeID == DrawingObjects.DATAENTRYCOIL))
                         {
@@ -580,7 +580,7 @@ namespace ClassList
                     // the write.
                     if (CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation)
                         (this._screenShapes[i] as ClassList.Shape).SetWriteKeyPadCoordinate();
-                    //CR-875 if this is being done without being fixed grid size product...decimal values will be lost
+                    //if this is being done without being fixed grid size product...decimal values will be lost
                     if (((this._screenShapes[i] as ClassList.Shape)._shapeID == DrawingObjects.DATAENTRYREGISTER) ||
                         ((this._screenShapes[i] as ClassList.Shape)._shapeID == DrawingObjects.DATAENTRYCOIL))
                     {

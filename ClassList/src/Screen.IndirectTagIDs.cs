@@ -110,7 +110,7 @@ namespace ClassList
                             // Inside a group the X and Y limits, pen tags, plot-point tags, the
                             // array index tag and the start and stop coil tags are collected as
                             // for a top-level XY trend.
-                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LowLimitTagid;    //v3.1.0 #059 - added variable tagid instead of repeating the same line.
+                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LowLimitTagid;
                             if (tagID != -1 && !parrTagID.Contains(tagID))
                                 parrTagID.Add(tagID);
                             tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LowLimitTagidY;
@@ -119,7 +119,7 @@ namespace ClassList
                             tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).HighLimitTagidY;
                             if (tagID != -1 && !parrTagID.Contains(tagID))
                                 parrTagID.Add(tagID);
-                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).HighLimitTagid;    //v3.1.0 #059 - added variable tagid instead of repeating the same line.
+                            tagID = ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).HighLimitTagid;
                             if (tagID != -1 && !parrTagID.Contains(tagID))
                                 parrTagID.Add(tagID);
                             for (int tagCnt = 0; tagCnt < ((XYTrend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).NoofTags; tagCnt++)

@@ -312,7 +312,6 @@ namespace ClassList
                                         cTempObj2._BottomRightX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Shape)_screenShapes[i]).ShapeBR.X - 1);
                                         cTempObj2._BottomRightY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Shape)_screenShapes[i]).ShapeBR.Y - 1);
                                     }
-                                    //ver 12.2.2.3 issue fix - 
                                     if (!(((Shape)_screenShapes[i])._shapeID == DrawingObjects.HIDEPOPUPSCREEN))
                                     {
                                         // A keypad receives the popup origin and rebuilds its

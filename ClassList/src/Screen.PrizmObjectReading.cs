@@ -550,7 +550,7 @@ namespace ClassList
             }
         }
 
-        //coding for CR1099 - allow in process download with language change 
+        //allow in process download with language change 
         public void SetLanguageID(List<CommonConstants.LanguageInformation> pLanguageInfoList)
         {
 

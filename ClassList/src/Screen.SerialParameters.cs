@@ -351,10 +351,8 @@ public partial class Screen
 			{
 				objTextObject.SetBottomRight(316, 27);
 				objTextObject.SetTopLeft(4, 3);
-				//Reason for adding if/else if block is P-3N-31006
 				if (piScreenNo == 64915)
 				{   
-					//Fix for P-3N-38654
 					if (piProductId == 3503 || piProductId == 5708 || piProductId == 1230)
 					{
 						objTextObject.TextObjectText = "Serial Communication Parameters:Port 1";
@@ -369,7 +367,6 @@ public partial class Screen
 				}
 				else if (piScreenNo == 64916)
 				{       
-					//Fix for P-3N-38654
 					if (piProductId == 3503 || piProductId == 5708 || piProductId == 1250 || piProductId == 1230)
 					{
 						objTextObject.TextObjectText = "Serial Communication Parameters:Port 2";
@@ -482,7 +479,7 @@ public partial class Screen
 					if (CommonConstants.ProductIdentifier == 1243) //FOR 6V2
 					{
 						objPortNoTextObject.SetBottomRight(166, 45);
-						objPortNoTextObject.SetTopLeft(102, 21); //CR-3-24406
+						objPortNoTextObject.SetTopLeft(102, 21);
 					}
 					else
 					{

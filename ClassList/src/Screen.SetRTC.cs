@@ -22,7 +22,7 @@ namespace ClassList
             // Each helper takes the current _objZLevel, and the counter is bumped right after, so
             // every object gets its own z-level in call order. Reordering the calls reorders the
             // stacking. Dropping an increment gives two objects the same level.
-            if (CommonConstants.IsProductCompatibleWith4043(piProductId)) //PWX-31149 : Added for TCO product
+            if (CommonConstants.IsProductCompatibleWith4043(piProductId)) //Added for TCO product
             {
                 // The menu button is created first here, so it takes the lowest z-level of this
                 // set. In the hand-built path it gets 19, above everything else.
@@ -124,13 +124,13 @@ namespace ClassList
                 // between these two lines.
                 _screenShapes.Add(objDate);
                 ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.DATE;
-                //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
+                //Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     // For the two Pid_4070 ids the date box spans 42..191 by 16..38, which is 149
                     // wide and 22 tall. It uses font 1, while every other branch uses font 2.
-                    objDate.SetBottomRight(191, 38);//PWX-28261
-                    objDate.SetTopLeft(42, 16);//PWX-28261
+                    objDate.SetBottomRight(191, 38);
+                    objDate.SetTopLeft(42, 16);
                     objDate.ShapeFont = 1;
                     objDate.SetDateValues(piProductId);
                 }
@@ -159,8 +159,8 @@ namespace ClassList
                     else
                     {
                         // Date box 280 wide by 29 tall.
-                        objDate.SetBottomRight(306, 34);//PWX-28261
-                        objDate.SetTopLeft(26, 5);//PWX-28261
+                        objDate.SetBottomRight(306, 34);
+                        objDate.SetTopLeft(26, 5);
                         objDate.ShapeFont = 2;
                         objDate.SetDateValues(piProductId);
                     }
@@ -176,14 +176,14 @@ namespace ClassList
                 Time objTime = new Time();
                 _screenShapes.Add(objTime);
                 ((Shape)(_screenShapes[_screenShapes.Count - 1]))._shapeID = DrawingObjects.TIME;
-                //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
+                //Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     // For the two Pid_4070 ids the time box is 102 by 22 and keeps the ShapeFont
                     // it was created with. Only the 4070 and 4121 sub-branches set ShapeFont on
                     // the time.
-                    objTime.SetBottomRight(163, 170);//PWX-28261
-                    objTime.SetTopLeft(61, 148);//PWX-28261
+                    objTime.SetBottomRight(163, 170);
+                    objTime.SetTopLeft(61, 148);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -204,8 +204,8 @@ namespace ClassList
                     else
                     {
                         // Time box 192 by 29, with ShapeFont left as it was.
-                        objTime.SetBottomRight(313, 153);//PWX-28261
-                        objTime.SetTopLeft(121, 124);//PWX-28261                   
+                        objTime.SetBottomRight(313, 153);
+                        objTime.SetTopLeft(121, 124);
                     }
 
                 }
@@ -227,13 +227,13 @@ namespace ClassList
                 oBitWizard1.SetDefaultProperties();
                 oBitWizard1.ShapeName = "Bit Button";
                 oBitWizard1._shapeID = DrawingObjects.BITBUTTON;
-                //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
+                //Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     // 79 by 34 for the two Pid_4070 ids. The matching "-" starts at 97, 11 below
                     // this button's bottom.
-                    oBitWizard1.SetBottomRight(83, 86);//PWX-28261
-                    oBitWizard1.SetTopLeft(4, 52);//PWX-28261
+                    oBitWizard1.SetBottomRight(83, 86);
+                    oBitWizard1.SetTopLeft(4, 52);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -252,8 +252,8 @@ namespace ClassList
                     else
                     {
                         // 80 by 32. The "-" below starts at 82, 8 below this bottom.
-                        oBitWizard1.SetBottomRight(111, 74);//PWX-28261
-                        oBitWizard1.SetTopLeft(31, 42); //PWX-28261
+                        oBitWizard1.SetBottomRight(111, 74);
+                        oBitWizard1.SetTopLeft(31, 42);
                     }
                    
                 }
@@ -290,13 +290,13 @@ namespace ClassList
                     // a new one.
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -311,13 +311,13 @@ namespace ClassList
                     oBitWizard1.OnTextChar[i] = new ushort[oBitWizard1.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard1.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard1.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -337,11 +337,11 @@ namespace ClassList
                 oBitWizard2.SetDefaultProperties();
                 oBitWizard2.ShapeName = "Bit Button";
                 oBitWizard2._shapeID = DrawingObjects.BITBUTTON;
-                //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
+                //Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard2.SetBottomRight(84, 129);//PWX-28261
-                    oBitWizard2.SetTopLeft(4, 97);//PWX-28261
+                    oBitWizard2.SetBottomRight(84, 129);
+                    oBitWizard2.SetTopLeft(4, 97);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -357,8 +357,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard2.SetBottomRight(111, 114);//PWX-28261
-                        oBitWizard2.SetTopLeft(31, 82); //PWX-28261
+                        oBitWizard2.SetBottomRight(111, 114);
+                        oBitWizard2.SetTopLeft(31, 82);
                     }
                 }
 
@@ -377,13 +377,13 @@ namespace ClassList
                     oBitWizard2.LblTextChar[i] = new ushort[oBitWizard2.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -397,13 +397,13 @@ namespace ClassList
                     oBitWizard2.OnTextChar[i] = new ushort[oBitWizard2.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard2.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard2.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -421,13 +421,13 @@ namespace ClassList
                 oBitWizard3.SetDefaultProperties();
                 oBitWizard3.ShapeName = "Bit Button";
                 oBitWizard3._shapeID = DrawingObjects.BITBUTTON;
-                //PWX-28261 : Date/time height and side margin changes for TO3120(1230)
+                //Date/time height and side margin changes for TO3120(1230)
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     // 34 by 32 for the two Pid_4070 ids, narrower than the 79 of the day-of-week
                     // button.
-                    oBitWizard3.SetBottomRight(129, 86);//PWX-28261
-                    oBitWizard3.SetTopLeft(95, 54);//PWX-28261
+                    oBitWizard3.SetBottomRight(129, 86);
+                    oBitWizard3.SetTopLeft(95, 54);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -443,8 +443,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard3.SetBottomRight(174, 75);//PWX-28261
-                        oBitWizard3.SetTopLeft(135, 42);//PWX-28261
+                        oBitWizard3.SetBottomRight(174, 75);
+                        oBitWizard3.SetTopLeft(135, 42);
                     }
                 }
 
@@ -464,13 +464,13 @@ namespace ClassList
                     oBitWizard3.LblTextChar[i] = new ushort[oBitWizard3.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -485,13 +485,13 @@ namespace ClassList
                     oBitWizard3.OnTextChar[i] = new ushort[oBitWizard3.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard3.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard3.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -513,8 +513,8 @@ namespace ClassList
 
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard4.SetBottomRight(129, 128);//PWX-28261
-                    oBitWizard4.SetTopLeft(96, 96);//PWX-28261
+                    oBitWizard4.SetBottomRight(129, 128);
+                    oBitWizard4.SetTopLeft(96, 96);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -530,8 +530,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard4.SetBottomRight(174, 114);//PWX-28261
-                        oBitWizard4.SetTopLeft(135, 81);//PWX-28261
+                        oBitWizard4.SetBottomRight(174, 114);
+                        oBitWizard4.SetTopLeft(135, 81);
 
                     }
                 }
@@ -549,13 +549,13 @@ namespace ClassList
                     oBitWizard4.LblTextChar[i] = new ushort[oBitWizard4.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -569,13 +569,13 @@ namespace ClassList
                     oBitWizard4.OnTextChar[i] = new ushort[oBitWizard4.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard4.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard4.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -595,8 +595,8 @@ namespace ClassList
                 oBitWizard5._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard5.SetBottomRight(181, 87);//PWX-28261
-                    oBitWizard5.SetTopLeft(142, 55);//PWX-28261
+                    oBitWizard5.SetBottomRight(181, 87);
+                    oBitWizard5.SetTopLeft(142, 55);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -612,8 +612,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard5.SetBottomRight(237, 75);//PWX-28261
-                        oBitWizard5.SetTopLeft(198, 42);//PWX-28261
+                        oBitWizard5.SetBottomRight(237, 75);
+                        oBitWizard5.SetTopLeft(198, 42);
                     }
                 }
 
@@ -632,13 +632,13 @@ namespace ClassList
                     oBitWizard5.LblTextChar[i] = new ushort[oBitWizard5.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -652,13 +652,13 @@ namespace ClassList
                     oBitWizard5.OnTextChar[i] = new ushort[oBitWizard5.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard5.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard5.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -679,8 +679,8 @@ namespace ClassList
                 oBitWizard6._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard6.SetBottomRight(181, 128);//PWX-28261
-                    oBitWizard6.SetTopLeft(142, 96);//PWX-28261
+                    oBitWizard6.SetBottomRight(181, 128);
+                    oBitWizard6.SetTopLeft(142, 96);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -696,8 +696,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard6.SetBottomRight(237, 114);//PWX-28261
-                        oBitWizard6.SetTopLeft(198,81);//PWX-28261
+                        oBitWizard6.SetBottomRight(237, 114);
+                        oBitWizard6.SetTopLeft(198,81);
 
                     }
                 }
@@ -715,13 +715,13 @@ namespace ClassList
                     oBitWizard6.LblTextChar[i] = new ushort[oBitWizard6.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -735,13 +735,13 @@ namespace ClassList
                     oBitWizard6.OnTextChar[i] = new ushort[oBitWizard6.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard6.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard6.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -763,8 +763,8 @@ namespace ClassList
                 oBitWizard7._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard7.SetBottomRight(233, 87);//PWX-28261
-                    oBitWizard7.SetTopLeft(194, 55);//PWX-28261
+                    oBitWizard7.SetBottomRight(233, 87);
+                    oBitWizard7.SetTopLeft(194, 55);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -782,8 +782,8 @@ namespace ClassList
                     {
                         // On the remaining products the columns step 63 and 63 from 135 (date) to
                         // 198 (month) to 261 (year).
-                        oBitWizard7.SetBottomRight(300, 75);//PWX-28261
-                        oBitWizard7.SetTopLeft(261, 42);//PWX-28261
+                        oBitWizard7.SetBottomRight(300, 75);
+                        oBitWizard7.SetTopLeft(261, 42);
                     }
                 }
 
@@ -802,13 +802,13 @@ namespace ClassList
                     oBitWizard7.LblTextChar[i] = new ushort[oBitWizard7.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -822,13 +822,13 @@ namespace ClassList
                     oBitWizard7.OnTextChar[i] = new ushort[oBitWizard7.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard7.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard7.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -849,8 +849,8 @@ namespace ClassList
                 oBitWizard8._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard8.SetBottomRight(233, 128);//PWX-28261
-                    oBitWizard8.SetTopLeft(194, 96);//PWX-28261
+                    oBitWizard8.SetBottomRight(233, 128);
+                    oBitWizard8.SetTopLeft(194, 96);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -866,8 +866,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard8.SetBottomRight(300, 115);//PWX-28261
-                        oBitWizard8.SetTopLeft(261, 82);//PWX-28261
+                        oBitWizard8.SetBottomRight(300, 115);
+                        oBitWizard8.SetTopLeft(261, 82);
 
                     }
                 }
@@ -885,13 +885,13 @@ namespace ClassList
                     oBitWizard8.LblTextChar[i] = new ushort[oBitWizard8.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -905,13 +905,13 @@ namespace ClassList
                     oBitWizard8.OnTextChar[i] = new ushort[oBitWizard8.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard8.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard8.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -935,8 +935,8 @@ namespace ClassList
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
                     // Both ends share y, so the line is horizontal, here 240 long at y 140.
-                    oLine.SetBottomRight(240, 140);//PWX-28261
-                    oLine.SetTopLeft(0, 140);//PWX-28261
+                    oLine.SetBottomRight(240, 140);
+                    oLine.SetTopLeft(0, 140);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -954,8 +954,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oLine.SetBottomRight(317, 119);//PWX-28261
-                        oLine.SetTopLeft(1, 119);//PWX-28261
+                        oLine.SetBottomRight(317, 119);
+                        oLine.SetTopLeft(1, 119);
                     }
                 }
 
@@ -978,8 +978,8 @@ namespace ClassList
                 {
                     // 39 by 33 for the two Pid_4070 ids, with its top at 185, 45 below the divider
                     // at 140.
-                    oBitWizard10.SetBottomRight(75, 218);//PWX-28261
-                    oBitWizard10.SetTopLeft(36, 185);//PWX-28261
+                    oBitWizard10.SetBottomRight(75, 218);
+                    oBitWizard10.SetTopLeft(36, 185);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -996,8 +996,8 @@ namespace ClassList
                     else
                     {
                         // On the remaining products the top is 161, 42 below the divider at 119.
-                        oBitWizard10.SetBottomRight(177, 194);//PWX-28261
-                        oBitWizard10.SetTopLeft(138, 161);//PWX-28261
+                        oBitWizard10.SetBottomRight(177, 194);
+                        oBitWizard10.SetTopLeft(138, 161);
                     }
                 }
 
@@ -1016,13 +1016,13 @@ namespace ClassList
                     oBitWizard10.LblTextChar[i] = new ushort[oBitWizard10.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1036,13 +1036,13 @@ namespace ClassList
                     oBitWizard10.OnTextChar[i] = new ushort[oBitWizard10.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard10.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard10.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1064,8 +1064,8 @@ namespace ClassList
                 oBitWizard11._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard11.SetBottomRight(75, 264);//PWX-28261
-                    oBitWizard11.SetTopLeft(36, 231);//PWX-28261
+                    oBitWizard11.SetBottomRight(75, 264);
+                    oBitWizard11.SetTopLeft(36, 231);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -1081,8 +1081,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard11.SetBottomRight(177, 234);//PWX-28261
-                        oBitWizard11.SetTopLeft(138, 201);//PWX-28261
+                        oBitWizard11.SetBottomRight(177, 234);
+                        oBitWizard11.SetTopLeft(138, 201);
                     }
                    
                 }
@@ -1100,13 +1100,13 @@ namespace ClassList
                     oBitWizard11.LblTextChar[i] = new ushort[oBitWizard11.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1120,13 +1120,13 @@ namespace ClassList
                     oBitWizard11.OnTextChar[i] = new ushort[oBitWizard11.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard11.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard11.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1149,8 +1149,8 @@ namespace ClassList
                 oBitWizard12._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard12.SetBottomRight(138, 217);//PWX-28261
-                    oBitWizard12.SetTopLeft(99, 184);//PWX-28261
+                    oBitWizard12.SetBottomRight(138, 217);
+                    oBitWizard12.SetTopLeft(99, 184);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -1166,8 +1166,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard12.SetBottomRight(238, 194);//PWX-28261
-                        oBitWizard12.SetTopLeft(199, 161);//PWX-28261
+                        oBitWizard12.SetBottomRight(238, 194);
+                        oBitWizard12.SetTopLeft(199, 161);
                     }
                    
                 }
@@ -1187,13 +1187,13 @@ namespace ClassList
                     oBitWizard12.LblTextChar[i] = new ushort[oBitWizard12.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1207,13 +1207,13 @@ namespace ClassList
                     oBitWizard12.OnTextChar[i] = new ushort[oBitWizard12.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard12.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard12.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1233,8 +1233,8 @@ namespace ClassList
                 oBitWizard13._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard13.SetBottomRight(139, 263);//PWX-28261
-                    oBitWizard13.SetTopLeft(100, 230);//PWX-28261
+                    oBitWizard13.SetBottomRight(139, 263);
+                    oBitWizard13.SetTopLeft(100, 230);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -1250,8 +1250,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard13.SetBottomRight(238, 234);//PWX-28261
-                        oBitWizard13.SetTopLeft(199, 201);//PWX-28261
+                        oBitWizard13.SetBottomRight(238, 234);
+                        oBitWizard13.SetTopLeft(199, 201);
 
                     }
 
@@ -1270,13 +1270,13 @@ namespace ClassList
                     oBitWizard13.LblTextChar[i] = new ushort[oBitWizard13.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1290,13 +1290,13 @@ namespace ClassList
                     oBitWizard13.OnTextChar[i] = new ushort[oBitWizard13.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard13.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard13.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1320,8 +1320,8 @@ namespace ClassList
                 oBitWizard14._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard14.SetBottomRight(204, 217);//PWX-28261
-                    oBitWizard14.SetTopLeft(165, 184);//PWX-28261
+                    oBitWizard14.SetBottomRight(204, 217);
+                    oBitWizard14.SetTopLeft(165, 184);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -1337,8 +1337,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard14.SetBottomRight(300, 194);//PWX-28261
-                        oBitWizard14.SetTopLeft(261, 161);//PWX-28261
+                        oBitWizard14.SetBottomRight(300, 194);
+                        oBitWizard14.SetTopLeft(261, 161);
                     }
                 }
 
@@ -1357,13 +1357,13 @@ namespace ClassList
                     oBitWizard14.LblTextChar[i] = new ushort[oBitWizard14.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1377,13 +1377,13 @@ namespace ClassList
                     oBitWizard14.OnTextChar[i] = new ushort[oBitWizard14.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard14.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard14.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1405,8 +1405,8 @@ namespace ClassList
                 oBitWizard15._shapeID = DrawingObjects.BITBUTTON;
                 if (piProductId == (int)ProductId.Pid_4070_8INCH || piProductId == (int)ProductId.Pid_4070_5p7_INCH)
                 {
-                    oBitWizard15.SetBottomRight(204, 263);//PWX-28261
-                    oBitWizard15.SetTopLeft(165, 230);//PWX-28261
+                    oBitWizard15.SetBottomRight(204, 263);
+                    oBitWizard15.SetTopLeft(165, 230);
                 }
                 else if (piProductId == (int)ProductId.Pid_3503_INCH || piProductId == (int)ProductId.Pid_5708_INCH || piProductId == (int)ProductId.Pid_5706_INCH || piProductId == (int)ProductId.Pid_3801_INCH || piProductId == (int)ProductId.Pid_1250_INCH || piProductId == (int)ProductId.Pid_1230_INCH)
                 {
@@ -1422,8 +1422,8 @@ namespace ClassList
                     }
                     else
                     {
-                        oBitWizard15.SetBottomRight(300, 234);//PWX-28261
-                        oBitWizard15.SetTopLeft(261, 201);//PWX-28261
+                        oBitWizard15.SetBottomRight(300, 234);
+                        oBitWizard15.SetTopLeft(261, 201);
                     }
                     
                 }
@@ -1441,13 +1441,13 @@ namespace ClassList
                     oBitWizard15.LblTextChar[i] = new ushort[oBitWizard15.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
@@ -1461,13 +1461,13 @@ namespace ClassList
                     oBitWizard15.OnTextChar[i] = new ushort[oBitWizard15.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
-                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
+                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 18, FontStyle.Regular);
                     }
                     else if (CommonConstants.IsProductCompatibleWith4121(CommonConstants.ProductIdentifier))
                     {
-                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
-                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);//4070_LAYOUT_ISSUE
+                        oBitWizard15.OnTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
+                        oBitWizard15.LabelTextMappedFont = new Font("Tahoma", 22, FontStyle.Regular);
                     }
                     else
                     {
