@@ -107,11 +107,11 @@ namespace ClassList
 
 			// The template and animation XML are read from the working directory, so this method
 			// depends on the current directory being the application folder when it runs.
-			XMLFileName = System.IO.Directory.GetCurrentDirectory() + @"\" + CommonConstants.XMLTemplateFolder + @"\" + Convert.ToString(61) + CommonConstants.objectXMLFileExtension;
+			XMLFileName = System.IO.Directory.GetCurrentDirectory() + @"\" + CommonConstants.XMLTemplateFolder + @"\" + Convert.ToString((int)GraphicsList.BITBUTTON) + CommonConstants.objectXMLFileExtension;
 			AnimXMLFileName = System.IO.Directory.GetCurrentDirectory() + @"\" + CommonConstants.XMLTemplateFolder + @"\" + CommonConstants.ObjectAnimationXMLFile;
 			// SavePath is turned from a folder into the full path of this shape type's XML file,
 			// so the File.Exists test below checks the table file itself and not the folder.
-			SavePath = SavePath + "\\" + Convert.ToString(61) + CommonConstants.objectXMLFileExtension;
+			SavePath = SavePath + "\\" + Convert.ToString((int)GraphicsList.BITBUTTON) + CommonConstants.objectXMLFileExtension;
             ShapeOnTextBorderAttributeByte = ShapeOffTextBorderAttributeByte = 0;
             // When the file already exists, the rows held in xmlWDataSet from earlier shapes are
             // kept and this shape's rows are appended; only a new file starts from the cleared

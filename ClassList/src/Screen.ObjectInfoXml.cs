@@ -36,7 +36,7 @@ namespace ClassList
                 // Both branches read from the object file named after type 61, so a type 62 lamp
                 // is read from the same file as a button. For example, savePath "C:\P\Scr" becomes
                 // "C:\P\Scr\61" followed by the object XML extension.
-                savePath = savePath + @"\" + Convert.ToString(61) + CommonConstants.objectXMLFileExtension;
+                savePath = savePath + @"\" + Convert.ToString((int)GraphicsList.BITBUTTON) + CommonConstants.objectXMLFileExtension;
                 _bw.ReadXML(pFileStream, dsBitWizard, savePath, ObjectID);
                 // Once ReadXML has run, the default record is replaced by the incoming record. The
                 // type byte written next is applied on top of that record.
@@ -224,7 +224,7 @@ namespace ClassList
                 _eV3BW = _bw.ev3ScreenObject;
                 _eV3BW._Animation = pEV3ScreenObject._Animation;
                 _bw.ev3ScreenObject = _eV3BW;
-                savePath = savePath + @"\" + Convert.ToString(61) + CommonConstants.objectXMLFileExtension;
+                savePath = savePath + @"\" + Convert.ToString((int)GraphicsList.BITBUTTON) + CommonConstants.objectXMLFileExtension;
                 _bw.ReadXML(pFileStream, dsBitWizard, savePath, ObjectID);
                 _bw.ev3ScreenObject = pEV3ScreenObject;
                 this._screenShapes.Add(_bw);
@@ -406,7 +406,7 @@ namespace ClassList
                 _eV3WW = _ww.ev3ScreenObject;
                 _eV3WW._Animation = pEV3ScreenObject._Animation;
                 _ww.ev3ScreenObject = _eV3WW;
-                savePath = savePath + @"\" + Convert.ToString(63) + CommonConstants.objectXMLFileExtension;
+                savePath = savePath + @"\" + Convert.ToString((int)GraphicsList.WORDBUTTON) + CommonConstants.objectXMLFileExtension;
                 _ww.ReadXML(pFileStream, dsWordWizrd, savePath, ObjectID);
                 // The shape ID is set after ReadXML, so it overrides any value that ReadXML set.
                 // getDrawData runs after the shape ID is set.
@@ -425,7 +425,7 @@ namespace ClassList
                 _eV3WW._Animation = pEV3ScreenObject._Animation;
                 _ww.ev3ScreenObject = _eV3WW;
                 // Both word types read the file named after type 63.
-                savePath = savePath + @"\" + Convert.ToString(63) + CommonConstants.objectXMLFileExtension;
+                savePath = savePath + @"\" + Convert.ToString((int)GraphicsList.WORDBUTTON) + CommonConstants.objectXMLFileExtension;
                 _ww.ReadXML(pFileStream, dsWordWizrd, savePath, ObjectID);
                 _ww._shapeID = DrawingObjects.WORDLAMP;
                 _ww.getDrawData();

@@ -135,13 +135,13 @@ namespace ClassList
                 {
                     pMsgDataTable.ReadXml(pObjDirPath + Convert.ToString(6) + CommonConstants.objectXMLFileExtension);
                 }
-                if (File.Exists(pObjDirPath + Convert.ToString(61) + CommonConstants.objectXMLFileExtension))
+                if (File.Exists(pObjDirPath + Convert.ToString((int)GraphicsList.BITBUTTON) + CommonConstants.objectXMLFileExtension))
                 {
-                    pBitWizardDataTable.ReadXml(pObjDirPath + Convert.ToString(61) + CommonConstants.objectXMLFileExtension);
+                    pBitWizardDataTable.ReadXml(pObjDirPath + Convert.ToString((int)GraphicsList.BITBUTTON) + CommonConstants.objectXMLFileExtension);
                 }
-                if (File.Exists(pObjDirPath + Convert.ToString(63) + CommonConstants.objectXMLFileExtension))
+                if (File.Exists(pObjDirPath + Convert.ToString((int)GraphicsList.WORDBUTTON) + CommonConstants.objectXMLFileExtension))
                 {
-                    pWordWizardDataTable.ReadXml(pObjDirPath + Convert.ToString(63) + CommonConstants.objectXMLFileExtension);
+                    pWordWizardDataTable.ReadXml(pObjDirPath + Convert.ToString((int)GraphicsList.WORDBUTTON) + CommonConstants.objectXMLFileExtension);
                 }
                 if (File.Exists(pObjDirPath + Convert.ToString(10) + CommonConstants.objectXMLFileExtension))
                 {

@@ -30,10 +30,10 @@ namespace ClassList
 
             // The template and the saved file share the same type-number file name, so both
             // resolve to the same table layout.
-            SourcePath = Directory.GetCurrentDirectory() + "\\" + CommonConstants.XMLTemplateFolder + "\\" + Convert.ToString(97) + CommonConstants.objectXMLFileExtension;
+            SourcePath = Directory.GetCurrentDirectory() + "\\" + CommonConstants.XMLTemplateFolder + "\\" + Convert.ToString((int)GraphicsList.XYPLOT) + CommonConstants.objectXMLFileExtension;
             AnimSourcePath = Directory.GetCurrentDirectory() + "\\" + CommonConstants.XMLTemplateFolder + "\\" + CommonConstants.ObjectAnimationXMLFile;
 
-            SavePath = SavePath + "\\" + Convert.ToString(97) + CommonConstants.objectXMLFileExtension;
+            SavePath = SavePath + "\\" + Convert.ToString((int)GraphicsList.XYPLOT) + CommonConstants.objectXMLFileExtension;
             dAnimTable = new DataTable();
             dataTable = new DataTable();
             dataTable2 = new DataTable();
@@ -412,7 +412,7 @@ namespace ClassList
         public override void ReadXML(System.IO.FileStream pfilestream, String pFilePath, int pObjID)
         {
             DataSet dSet = new DataSet();
-            pFilePath = pFilePath + "\\" + Convert.ToString(97) + CommonConstants.objectXMLFileExtension;
+            pFilePath = pFilePath + "\\" + Convert.ToString((int)GraphicsList.XYPLOT) + CommonConstants.objectXMLFileExtension;
             DataTable dAnimTable, dataTable, dataTable2, dataTable3, dataTable4, dataTable5, dataTable6, dRefLabelTable;
             DataRow[] dAnimRow;
             SetDefaultProperties();
