@@ -20,17 +20,17 @@ namespace ClassList
             // The header buffer is sized from the marshalled struct layout and reused for every
             // object, so any change to EV3Shape's fields changes how many bytes each header
             // consumes.
-            byte[] array = new byte[Marshal.SizeOf(ev3Shape)];
-            bool flag = false;
-            int num = 0;
-            int num3 = 0;
-            while (num3 < pObjectCount)
+            byte[] headerBytes = new byte[Marshal.SizeOf(ev3Shape)];
+            bool isChained = false;
+            int maxChainNumber = 0;
+            int objectIndex = 0;
+            while (objectIndex < pObjectCount)
             {
                 // Start of this object's header, used after the readers to realign the stream for
                 // keypads.
                 long position = pFilestream.Position;
-                pFilestream.Read(array, 0, array.Length);
-                ev3Shape = (Shape.EV3Shape)CommonConstants.RawDeserialize(array, ev3Shape.GetType());
+                pFilestream.Read(headerBytes, 0, headerBytes.Length);
+                ev3Shape = (Shape.EV3Shape)CommonConstants.RawDeserialize(headerBytes, ev3Shape.GetType());
                 // Fixed-grid products store coordinates in grid cells. These lines scale them to
                 // pixels: with a grid width of 6, a cell X of 10 becomes 60. Convert.ToInt16
                 // throws OverflowException if a scaled value leaves the Int16 range.
@@ -126,26 +126,26 @@ namespace ClassList
                     // Substring below throws. The last four characters are cut as the extension.
                     string name = pFilestream.Name;
                     FileInfo fileInfo = new FileInfo(name);
-                    string text = fileInfo.Directory.ToString();
-                    string text2 = name.Substring(name.LastIndexOf("\\") + 1);
-                    FileInfo fileInfo2 = new FileInfo(text2);
-                    string text3 = text2.Remove(text2.LastIndexOf(fileInfo2.Extension));
-                    string text4 = pFilestream.Name.Substring(pFilestream.Name.LastIndexOf('\\'), pFilestream.Name.Length - pFilestream.Name.LastIndexOf('\\'));
-                    text4 = text4.Remove(0, 1);
-                    // num3 is the object's index in this screen, so bitmap names depend on object
+                    string folder = fileInfo.Directory.ToString();
+                    string fileName = name.Substring(name.LastIndexOf("\\") + 1);
+                    FileInfo fileNameInfo = new FileInfo(fileName);
+                    string projectName = fileName.Remove(fileName.LastIndexOf(fileNameInfo.Extension));
+                    string projectFileName = pFilestream.Name.Substring(pFilestream.Name.LastIndexOf('\\'), pFilestream.Name.Length - pFilestream.Name.LastIndexOf('\\'));
+                    projectFileName = projectFileName.Remove(0, 1);
+                    // objectIndex is the object's index in this screen, so bitmap names depend on object
                     // order in the file.
                     string strPictureFilePath = String.Concat(new string[] 
 					{
-						text,
+						folder,
 						"\\",
-						text3,
+						projectName,
 						"\\Picture\\bmp",
 						ScreenNumber.ToString(),
-						text4.Remove(text4.Length - 4, 4),
-						num3.ToString(),
+						projectFileName.Remove(projectFileName.Length - 4, 4),
+						objectIndex.ToString(),
 						"_T.bmp"
 					});
-                    Picture picture = new Picture((int)ev3Shape._TopLeftX, (int)ev3Shape._TopLeftY, (int)ev3Shape._BottomRightX, (int)ev3Shape._BottomRightY, strPictureFilePath, num3);
+                    Picture picture = new Picture((int)ev3Shape._TopLeftX, (int)ev3Shape._TopLeftY, (int)ev3Shape._BottomRightX, (int)ev3Shape._BottomRightY, strPictureFilePath, objectIndex);
                     picture.ev3ScreenObject = ev3Shape;
                     picture.Read(pFilestream);
                     this._screenShapes.Add(picture);
@@ -155,24 +155,24 @@ namespace ClassList
                     // Same path rule as for type 0.
                     string name = pFilestream.Name;
                     FileInfo fileInfo = new FileInfo(name);
-                    string text = fileInfo.Directory.ToString();
-                    string text2 = name.Substring(name.LastIndexOf("\\") + 1);
-                    FileInfo fileInfo2 = new FileInfo(text2);
-                    string text3 = text2.Remove(text2.LastIndexOf(fileInfo2.Extension));
-                    string text4 = pFilestream.Name.Substring(pFilestream.Name.LastIndexOf('\\'), pFilestream.Name.Length - pFilestream.Name.LastIndexOf('\\'));
-                    text4 = text4.Remove(0, 1);
+                    string folder = fileInfo.Directory.ToString();
+                    string fileName = name.Substring(name.LastIndexOf("\\") + 1);
+                    FileInfo fileNameInfo = new FileInfo(fileName);
+                    string projectName = fileName.Remove(fileName.LastIndexOf(fileNameInfo.Extension));
+                    string projectFileName = pFilestream.Name.Substring(pFilestream.Name.LastIndexOf('\\'), pFilestream.Name.Length - pFilestream.Name.LastIndexOf('\\'));
+                    projectFileName = projectFileName.Remove(0, 1);
                     string strPictureFilePath1 = String.Concat(new string[] 
 					{
-						text,
+						folder,
 						"\\",
-						text3,
+						projectName,
 						"\\Picture\\bmp",
 						ScreenNumber.ToString(),
-						text4.Remove(text4.Length - 4, 4),
-						num3.ToString(),
+						projectFileName.Remove(projectFileName.Length - 4, 4),
+						objectIndex.ToString(),
 						"_T.bmp"
 					});
-                    AdvancedPicture advancedPicture = new AdvancedPicture((int)ev3Shape._TopLeftX, (int)ev3Shape._TopLeftY, (int)ev3Shape._BottomRightX, (int)ev3Shape._BottomRightY, strPictureFilePath1, num3);
+                    AdvancedPicture advancedPicture = new AdvancedPicture((int)ev3Shape._TopLeftX, (int)ev3Shape._TopLeftY, (int)ev3Shape._BottomRightX, (int)ev3Shape._BottomRightY, strPictureFilePath1, objectIndex);
                     advancedPicture.ev3ScreenObject = ev3Shape;
                     advancedPicture.Read(pFilestream);
                     this._screenShapes.Add(advancedPicture);
@@ -341,32 +341,32 @@ namespace ClassList
                         ((Shape)this._screenShapes[this._screenShapes.Count - 1]).PopUpScreenTop = this.Prizm3ScreenStructure._TopLeftY;
                     }
                 }
-                // num5 is the count of bytes read beyond the 4 bytes plus _ScreenObjectSize this
-                // object declares. Example: start 1000, size 200, position 1230 gives num5 = 26.
-                long num4 = ev3Shape._ScreenObjectSize;
+                // overread is the count of bytes read beyond the 4 bytes plus _ScreenObjectSize this
+                // object declares. Example: start 1000, size 200, position 1230 gives overread = 26.
+                long objectSize = ev3Shape._ScreenObjectSize;
                 long position2 = pFilestream.Position;
-                long num5 = position2 - position - num4 - 4L;
+                long overread = position2 - position - objectSize - 4L;
                 // Only keypads are realigned. The stream is moved to start + 4 +
-                // _ScreenObjectSize, backwards if too much was read and forwards if num5 is
+                // _ScreenObjectSize, backwards if too much was read and forwards if overread is
                 // negative. Other types rely on their readers consuming exactly their data.
                 if (ev3Shape._ObjectType == 67)
                 {
-                    pFilestream.Position -= num5;
+                    pFilestream.Position -= overread;
                 }
-                num3++;
+                objectIndex++;
             }
             // Second pass after all objects exist. Indexes 0 to pObjectCount-1 assume
             // _screenShapes held only this screen's objects, one per object read.
             for (int i = 0; i < pObjectCount; i++)
             {
-                // Any object with a chain link sets flag. num keeps the highest
+                // Any object with a chain link sets isChained. maxChainNumber keeps the highest
                 // ChainedObjectNumber, and both go to ReadGroupObjectInfo.
                 if (((Shape)this._screenShapes[i]).ev3ScreenObject._NumberOfAnotherChainedObject >= 0)
                 {
-                    flag = true;
-                    if (num < ((Shape)this._screenShapes[i]).ChainedObjectNumber)
+                    isChained = true;
+                    if (maxChainNumber < ((Shape)this._screenShapes[i]).ChainedObjectNumber)
                     {
-                        num = ((Shape)this._screenShapes[i]).ChainedObjectNumber;
+                        maxChainNumber = ((Shape)this._screenShapes[i]).ChainedObjectNumber;
                     }
                 }
                 // Screen number 0 skips background-colour propagation entirely.
@@ -424,7 +424,7 @@ namespace ClassList
             }
             // Uses the chain flag, the highest chain number and the header buffer, which still
             // holds the last object's header bytes.
-            this.ReadGroupObjectInfo(flag, num, array);
+            this.ReadGroupObjectInfo(isChained, maxChainNumber, headerBytes);
             // Runs after groups are read so the z-order adjustment sees the final grouping.
             this.ArrangeZOrderForDataEntry();
         }
