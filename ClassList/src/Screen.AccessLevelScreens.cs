@@ -568,9 +568,9 @@ namespace ClassList
                     for (int j = 0; j < ((Group)this._screenShapes[i]).ShapesInGroup.Count; j++)
                     {
                         //Write all those tasks which are associated with data entry register and data entry coil object..
-                        if (((Shape)((Group)(this._screenShapes[i])).ShapesInGroup[j])._shapeID == DrawingObjects.DATAENTRYREGISTER || ((Shape)((Group)(this._screenShapes[i])).ShapesInGroup[j])._shapeID == DrawingObjects.DATAENTRYCOIL)
+                        if (((Group)(this._screenShapes[i])).ShapesInGroup[j]._shapeID == DrawingObjects.DATAENTRYREGISTER || ((Group)(this._screenShapes[i])).ShapesInGroup[j]._shapeID == DrawingObjects.DATAENTRYCOIL)
                         {
-                            ((Shape)((Group)(this._screenShapes[i])).ShapesInGroup[j]).WriteTaskInfo(pFileStream);
+                            ((Group)(this._screenShapes[i])).ShapesInGroup[j].WriteTaskInfo(pFileStream);
                         }
                     }
                 }
@@ -605,8 +605,8 @@ namespace ClassList
                         for (int j = 0; j < ((Group)this._screenShapes[i]).ShapesInGroup.Count; j++)
                         {
                             // If its normal group, then check whether the objects in the group are data entry objects or not....
-                            if (((Shape)((Group)(this._screenShapes[i])).ShapesInGroup[j])._shapeID != DrawingObjects.DATAENTRYREGISTER && ((Shape)((Group)(this._screenShapes[i])).ShapesInGroup[j])._shapeID != DrawingObjects.DATAENTRYCOIL)
-                                ((Shape)((Group)(this._screenShapes[i])).ShapesInGroup[j]).WriteTaskInfo(pFileStream);
+                            if (((Group)(this._screenShapes[i])).ShapesInGroup[j]._shapeID != DrawingObjects.DATAENTRYREGISTER && ((Group)(this._screenShapes[i])).ShapesInGroup[j]._shapeID != DrawingObjects.DATAENTRYCOIL)
+                                ((Group)(this._screenShapes[i])).ShapesInGroup[j].WriteTaskInfo(pFileStream);
 
                         }
                     }

@@ -254,7 +254,7 @@ namespace ClassList
                 // settings.
                 _bitButton.SetFillColor(Color.Black);
                 _bitButton.LblPosition = (Int32)(ButtonBorder.TXT_M_JUST);
-                _bitButton.LanguageIndex = (Int32)CommonConstants.LANG_DEFAULT;
+                _bitButton.LanguageIndex = CommonConstants.LANG_DEFAULT;
                 _bitButton._shapeZLevel = 3;
                 _bitButton.Draw(l_dcMemory);
 
@@ -298,7 +298,7 @@ namespace ClassList
                 _bitButton2.SetFillColor(Color.Black);
                 _bitButton2.LblPosition = (Int32)(ButtonBorder.TXT_M_JUST);
                 _bitButton2._shapeID = DrawingObjects.BITBUTTON;
-                _bitButton2.LanguageIndex = (Int32)CommonConstants.LANG_DEFAULT;
+                _bitButton2.LanguageIndex = CommonConstants.LANG_DEFAULT;
                 _bitButton2._shapeZLevel = 4;
                 _bitButton2.Draw(l_dcMemory);
 
@@ -404,7 +404,7 @@ namespace ClassList
                 BitWizard _bitButton4 = new BitWizard();
                 _screenShapes.Add(_bitButton4);
                 ((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.BITBUTTON;
-                _bitButton4.LanguageIndex = (Int32)CommonConstants.LANG_DEFAULT;
+                _bitButton4.LanguageIndex = CommonConstants.LANG_DEFAULT;
                 _bitButton4.OnTextBorderStyle = RectBorderStyle.None;
                 _bitButton4._shapeID = DrawingObjects.BITBUTTON;
                 _bitButton4.ButtonStyle = (Int32)(ButtonStyleEnum.Flat);
@@ -542,7 +542,7 @@ namespace ClassList
                 ((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.BITBUTTON;
                 _bitButton5.SetDefaultProperties();
 
-                _bitButton5.LanguageIndex = (Int32)CommonConstants.LANG_DEFAULT;
+                _bitButton5.LanguageIndex = CommonConstants.LANG_DEFAULT;
                 _bitButton5.OnTextBorderStyle = RectBorderStyle.Raised;
                 _bitButton5._shapeID = DrawingObjects.BITBUTTON;
                 _bitButton5.ButtonStyle = (Int32)(ButtonStyleEnum.Outline);
@@ -745,7 +745,7 @@ namespace ClassList
                 ((Shape)_screenShapes[_screenShapes.Count - 1])._shapeID = DrawingObjects.BITBUTTON;
                 _bitButton5.SetDefaultProperties();
 
-                _bitButton5.LanguageIndex = (Int32)CommonConstants.LANG_DEFAULT;
+                _bitButton5.LanguageIndex = CommonConstants.LANG_DEFAULT;
                 _bitButton5.OnTextBorderStyle = RectBorderStyle.Raised;
                 _bitButton5._shapeID = DrawingObjects.BITBUTTON;
                 _bitButton5.ButtonStyle = (Int32)(ButtonStyleEnum.Outline);

@@ -133,7 +133,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iLoop]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iLoop]).ShapesInGroup[i])._shapeID == DrawingObjects.SPEEDOMETER)
+                        if (((Group)_screenShapes[iLoop]).ShapesInGroup[i]._shapeID == DrawingObjects.SPEEDOMETER)
                         {
                             // A shape whose _shapeID is SPEEDOMETER but is not a SpeedoMeter gives
                             // null from "as" and throws NullReferenceException here.
@@ -171,8 +171,8 @@ namespace ClassList
                  {
                      for (int i = 0; i < ((Group)_screenShapes[iLoop]).ShapesInGroup.Count; i++)
                      {
-                         if (((Shape)((Group)_screenShapes[iLoop]).ShapesInGroup[i])._shapeID == DrawingObjects.TREND ||
-                             ((Shape)((Group)_screenShapes[iLoop]).ShapesInGroup[i])._shapeID == DrawingObjects.HISTORICALTRENDS)
+                         if (((Group)_screenShapes[iLoop]).ShapesInGroup[i]._shapeID == DrawingObjects.TREND ||
+                             ((Group)_screenShapes[iLoop]).ShapesInGroup[i]._shapeID == DrawingObjects.HISTORICALTRENDS)
                              arrTrendList.Add(((Group)_screenShapes[iLoop]).ShapesInGroup[i]);
                      }
                  }

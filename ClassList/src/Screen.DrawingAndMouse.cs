@@ -86,7 +86,7 @@ namespace ClassList
                                 ((Shape)_screenShapes[i]).ShapeBR = new Point(((Shape)_screenShapes[i]).ShapeBR.X + Prizm3ScreenStructure._TopLeftX,
                                                             ((Shape)_screenShapes[i]).ShapeBR.Y + Prizm3ScreenStructure._TopLeftY);
                             }
-                            if (((int)(CommonConstants.DRAWOPERATION) != 0 || i != _screenShapes.Count || ((MouseStatus)this.CurrentMouseStatus) != MouseStatus.Down))
+                            if (((int)(CommonConstants.DRAWOPERATION) != 0 || i != _screenShapes.Count || this.CurrentMouseStatus != MouseStatus.Down))
                             {
                                 //added here to support Print Preview
                                 if (pFormObject == null)//Condition for Print Preview
@@ -155,7 +155,7 @@ namespace ClassList
                             ((Shape)_screenShapes[i]).ShapeBR = new Point(((Shape)_screenShapes[i]).ShapeBR.X + Prizm3ScreenStructure._TopLeftX,
                                                         ((Shape)_screenShapes[i]).ShapeBR.Y + Prizm3ScreenStructure._TopLeftY);
                         }
-                        if (((int)(CommonConstants.DRAWOPERATION) != 0 || i != _screenShapes.Count || ((MouseStatus)this.CurrentMouseStatus != MouseStatus.Down)))
+                        if (((int)(CommonConstants.DRAWOPERATION) != 0 || i != _screenShapes.Count || (this.CurrentMouseStatus != MouseStatus.Down)))
                         {
                             //added here to support Print Preview
                             if (pFormObject == null)//Condition for Print Preview
@@ -266,7 +266,7 @@ namespace ClassList
             }
 
             if (!(this._screenShapes.Count == 0 ||
-                ((MouseStatus)this.CurrentMouseStatus == MouseStatus.Down)))
+                (this.CurrentMouseStatus == MouseStatus.Down)))
             {
                 // With a selection, the temporary group used for multi-object moves is built or
                 // broken for the current operation.
@@ -281,7 +281,7 @@ namespace ClassList
                     // to NONE and clears the drag coordinates.
                     if (e.Button == MouseButtons.None)
                     {
-                        if (((DrawingOperations)CommonConstants.DRAWOPERATION == DrawingOperations.MOVING) || ((DrawingOperations)CommonConstants.DRAWOPERATION == DrawingOperations.SELECTING))
+                        if ((CommonConstants.DRAWOPERATION == DrawingOperations.MOVING) || (CommonConstants.DRAWOPERATION == DrawingOperations.SELECTING))
                             CommonConstants.DRAWOPERATION = DrawingOperations.NONE;
                         x2 = 0;
                         x1 = 0;

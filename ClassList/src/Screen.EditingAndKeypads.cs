@@ -79,7 +79,7 @@ namespace ClassList
             //Highest Point of the shape
             topPositionOfAllSelectedShape = Convert.ToInt32(_screenPrizm3._BottomRightY - _screenPrizm3._TopLeftY);
             //Lowest Point of the shape
-            bottomPositionOfAllSelectedShape = (int)0;
+            bottomPositionOfAllSelectedShape = 0;
 
             for (int i = 0; i < _screenSelectedShapes.Count; i++)
             {
@@ -155,7 +155,7 @@ namespace ClassList
             //Rightest Point of the shape which is selected
             rightMostPositionOfShapeSelectedInScreen = Convert.ToInt32(_screenPrizm3._BottomRightX - _screenPrizm3._TopLeftX );
             //Lowest Point of the shape which we have selected
-            leftMostPositionOfShapeSelectedInScreen = (int)0;
+            leftMostPositionOfShapeSelectedInScreen = 0;
             for (int i = 0; i < _screenSelectedShapes.Count; i++)
             {
                 localAlignMiddleShapeActionArrayList.Add(_screenSelectedShapes[i]);
@@ -290,9 +290,9 @@ namespace ClassList
 
                     //MOVED TO LAST , WHICH IS CHECKING ALL EMPTY FILL , BACK COLOR , BITLAMPTEXT , WORDLAMP, ANALOG, MULTIPLEBAR ,TXTWIZARD 
                     else (_screenShapes[i] as Shape).ShapeFillColor = System.Drawing.Color.FromArgb(
-                                      (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 0],
-                                              (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 1],
-                                              (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 2]);
+                                      CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 0],
+                                              CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 1],
+                                              CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 2]);
                 }
                 else
                 {
@@ -300,14 +300,14 @@ namespace ClassList
                     // keep it. Other types are left as they are.
                     if ((_screenShapes[i] as Shape).IsShapeTypeisNotAllowedOverlappedobjects() && !(_screenShapes[i] as Shape).IsShapeisNotONandOFFText())
                         (_screenShapes[i] as BitWizard).ScreenBGColor = System.Drawing.Color.FromArgb(
-                                     (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 0],
-                                      (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 1],
-                                      (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 2]);
+                                     CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 0],
+                                      CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 1],
+                                      CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 2]);
                     else if ((_screenShapes[i] as Shape)._shapeID == DrawingObjects.BITLAMP)
                         (_screenShapes[i] as BitWizard).ScreenBGColor = System.Drawing.Color.FromArgb(
-                            (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 0],
-                           (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 1],
-                           (int)CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 2]);
+                            CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 0],
+                           CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 1],
+                           CommonConstants.ProductDataInfo.ColorArray[pScreenBackgroundColorIndex, 2]);
                     else if ((_screenShapes[i] as Shape)._shapeID == DrawingObjects.WORDBUTTON)
                         (_screenShapes[i] as WordWizard).ScreenBackGroundColor = _screenPrizm3._ScreenBgColorIndex;
                     else if ((_screenShapes[i] as Shape)._shapeID == DrawingObjects.WORDLAMP)
@@ -488,7 +488,7 @@ namespace ClassList
                     // own members and keeps its name; the snapshot holds clones of
                     // the shape's tasks, which undo and redo exchange with the list's (a grid edit changes
                     // a Go to's target or a button's tag in its task).
-                    TemporaryShape = (Shape)createObject((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])], false);
+                    TemporaryShape = createObject((Shape)_screenShapes[Convert.ToInt32(_screenSelectedShapes[i])], false);
                     TemporaryShape.ObjectID = objId;
                     TemporaryShape.ShapeBgColor = shape.ShapeBgColor;
                     if (TemporaryShape is BitWizard || TemporaryShape is RegisterDataEntry || TemporaryShape is Group)

@@ -33,23 +33,23 @@ namespace ClassList
             for (int i = 0; i < ((Group)_screenShapes[iShapeIndex]).ShapesInGroup.Count; i++)
             {
                 int barIndex = 0;
-                dObj = ((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._shapeID;
+                dObj = ((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]._shapeID;
 
 
                 if (dObj == DrawingObjects.DATAENTRYREGISTER || dObj == DrawingObjects.KEYPADWITHTAG)
                 {
-                    if (!arrUniqueTagIDList.Contains(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeDirectAddressTagID))
-                        arrUniqueTagIDList.Add(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeDirectAddressTagID);
+                    if (!arrUniqueTagIDList.Contains(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShapeDirectAddressTagID))
+                        arrUniqueTagIDList.Add(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShapeDirectAddressTagID);
                 }
                 {
                     // This block is not an else branch. It runs for every child, data-entry
                     // registers included, so a register's indirect tag and the cases below are
                     // collected as well.
-                    if (((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeIdirectAddressTagID != -1)
+                    if (((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShapeIdirectAddressTagID != -1)
                     {
-                        if (!arrUniqueTagIDList.Contains(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeIdirectAddressTagID))
+                        if (!arrUniqueTagIDList.Contains(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShapeIdirectAddressTagID))
                         {
-                            arrUniqueTagIDList.Add(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShapeIdirectAddressTagID);
+                            arrUniqueTagIDList.Add(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShapeIdirectAddressTagID);
                         }
                     }
 
@@ -68,7 +68,7 @@ namespace ClassList
                         dObj == DrawingObjects.WORDBUTTON
                         )
                     {
-                        ((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).GetUniqueTagID(arrUniqueTagIDList);
+                        ((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].GetUniqueTagID(arrUniqueTagIDList);
                     }
 
 
@@ -224,17 +224,17 @@ namespace ClassList
             // FlashAnimation is false.
             for (int i = 0; i < ((Group)_screenShapes[iShapeIndex]).ShapesInGroup.Count; i++)
             {
-                if (((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShowHideAnimationTagID != -1 &&
-                    !arrUniqueTagIDList.Contains(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShowHideAnimationTagID) &&
-                    ((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShowHideAnimation)
+                if (((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShowHideAnimationTagID != -1 &&
+                    !arrUniqueTagIDList.Contains(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShowHideAnimationTagID) &&
+                    ((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShowHideAnimation)
 
-                    arrUniqueTagIDList.Add(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ShowHideAnimationTagID);
+                    arrUniqueTagIDList.Add(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ShowHideAnimationTagID);
 
-                if (((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).FlashAnimationTagID != -1 &&
-                    !arrUniqueTagIDList.Contains(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).FlashAnimationTagID) &&
-                    ((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).FlashAnimation)
+                if (((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].FlashAnimationTagID != -1 &&
+                    !arrUniqueTagIDList.Contains(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].FlashAnimationTagID) &&
+                    ((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].FlashAnimation)
 
-                    arrUniqueTagIDList.Add(((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).FlashAnimationTagID);
+                    arrUniqueTagIDList.Add(((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].FlashAnimationTagID);
             }
         }
 
@@ -250,7 +250,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iShapeIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ObjectID == piShapeID)
                         {
                             ((Line)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LineStartXDirectAddressTagID = piTagID;
                             break;
@@ -273,7 +273,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iShapeIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ObjectID == piShapeID)
                         {
                             {
                                 ((Line)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LineStartYDirectAddressTagID = piTagID;
@@ -297,7 +297,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iShapeIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ObjectID == piShapeID)
                         {
                             {
                                 ((Line)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LineEndXDirectAddressTagID = piTagID;
@@ -321,7 +321,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iShapeIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i].ObjectID == piShapeID)
                         {
                             {
                                 ((Line)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LineEndYDirectAddressTagID = piTagID;
@@ -348,7 +348,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).ObjectID == piShapeId)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[i].ObjectID == piShapeId)
                         {
                             {
                                 bDirectAddBytes = ((Line)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).LineStartXDirectAddressTag;
@@ -374,7 +374,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).ObjectID == piShapeId)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[i].ObjectID == piShapeId)
                         {
                             {
                                 bDirectAddBytes = ((Line)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).LineStartYDirectAddressTag;
@@ -400,7 +400,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).ObjectID == piShapeId)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[i].ObjectID == piShapeId)
                         {
                             {
                                 bDirectAddBytes = ((Line)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).LineEndXDirectAddressTag;
@@ -426,7 +426,7 @@ namespace ClassList
                 {
                     for (int i = 0; i < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; i++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).ObjectID == piShapeId)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[i].ObjectID == piShapeId)
                         {
                             {
                                 bDirectAddBytes = ((Line)((Group)_screenShapes[iIndex]).ShapesInGroup[i]).LineEndYDirectAddressTag;

@@ -259,9 +259,9 @@ namespace ClassList
     
                     for (int iIndindexgroup = 0; iIndindexgroup < ((Group)_screenShapes[iIndindex]).ShapesInGroup.Count; iIndindexgroup++)
                     {
-                        objType = ((Shape)((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup])._shapeID;
+                        objType = ((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup]._shapeID;
                         if (objType != DrawingObjects.RECTANGLE && objType != DrawingObjects.ROUNDRECT && objType != DrawingObjects.ELLIPSE && objType != DrawingObjects.LINE && objType != DrawingObjects.DATAENTRYCOIL && objType != DrawingObjects.DATAENTRYREGISTER)
-                            parrShapeIDList.Add(((Shape)((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup]).ObjectID);
+                            parrShapeIDList.Add(((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup].ObjectID);
                     }
                 }
             }
@@ -285,9 +285,9 @@ namespace ClassList
 
                     for (int iIndindexgroup = 0; iIndindexgroup < ((Group)_screenShapes[iIndindex]).ShapesInGroup.Count; iIndindexgroup++)
                     {
-                        objType = ((Shape)((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup])._shapeID;
+                        objType = ((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup]._shapeID;
                         if (objType == DrawingObjects.DATAENTRYCOIL || objType == DrawingObjects.DATAENTRYREGISTER)
-                            parrShapeIDList.Add(((Shape)((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup]).ObjectID);
+                            parrShapeIDList.Add(((Group)_screenShapes[iIndindex]).ShapesInGroup[iIndindexgroup].ObjectID);
                     }
                 }
             }
@@ -347,9 +347,9 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
-                            ((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ShapeDirectAddressTagID = piTagID;
+                            ((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ShapeDirectAddressTagID = piTagID;
                             break;
                         }
                     }
@@ -369,9 +369,9 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
-                            ((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ShapeIdirectAddressTagID = piTagID;
+                            ((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ShapeIdirectAddressTagID = piTagID;
                             break;
                         }
                     }
@@ -418,9 +418,9 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndexValue]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex]).ObjectID == piShapeId)
+                        if (((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex].ObjectID == piShapeId)
                         {
-                            parrBytes = ((Shape)((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex]).ShapeIndirectAddressTag;
+                            parrBytes = ((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex].ShapeIndirectAddressTag;
                             break;
                         }
                     }
@@ -442,9 +442,9 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndexValue]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex]).ObjectID == piShapeId)
+                        if (((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex].ObjectID == piShapeId)
                         {
-                            parrBytes = ((Shape)((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex]).ShapeDirectAddressTag;
+                            parrBytes = ((Group)_screenShapes[iIndexValue]).ShapesInGroup[innerIndex].ShapeDirectAddressTag;
                             break;
                         }
                     }
@@ -485,7 +485,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piObjectId)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piObjectId)
                         {
                             bIsContains = true;
                             break;
@@ -508,7 +508,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                            ((BarGraph)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).Tagid[piBarNo] = piTagID;
                         }
@@ -539,7 +539,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((SpeedoMeter)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ListOfMeters[pimeterNo].ShapeIdirectAddressTagID = piTagID;
                         }
@@ -567,7 +567,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).SpanTagid = piTagID;
                         }
@@ -597,7 +597,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagid = piTagID;
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = _getTagType(piTagID);
@@ -629,7 +629,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagid = piTagID;
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagType = _getTagType(piTagID);
@@ -661,7 +661,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).Tagid[piBarNo] = piTagID;
                         }
@@ -693,7 +693,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             parrBytes = ((BarGraph)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).GetIndirectAddBytes(piBarNo);
                             return parrBytes;
@@ -724,7 +724,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             parrBytes = ((Trend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).GetSpanIndirectAddBytes();
                             return parrBytes;
@@ -756,7 +756,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             parrBytes = ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).GetLowLimitIndirectAddBytesX();
                             return parrBytes;
@@ -785,7 +785,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagid = piTagID;
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = _getTagType(piTagID);
@@ -819,7 +819,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             parrBytes = ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).GetHighLimitIndirectAddBytesX();
                             return parrBytes;
@@ -848,7 +848,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagid = piTagID;
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).HighLimitTagType = _getTagType(piTagID);
@@ -882,7 +882,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             parrBytes = ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).GetLowLimitIndirectAddBytesY();
                             return parrBytes;
@@ -907,7 +907,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagidY = piTagID;
                             ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).LowLimitTagType = _getTagType(piTagID);
@@ -941,7 +941,7 @@ namespace ClassList
                 {
                     for (int innerIndex = 0; innerIndex < ((Group)_screenShapes[iIndex]).ShapesInGroup.Count; innerIndex++)
                     {
-                        if (((Shape)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).ObjectID == piShapeID)
+                        if (((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex].ObjectID == piShapeID)
                         {
                             parrBytes = ((XYTrend)((Group)_screenShapes[iIndex]).ShapesInGroup[innerIndex]).GetHighLimitIndirectAddBytesY();
                             return parrBytes;

@@ -29,11 +29,11 @@ namespace ClassList
                     {
                         // Inside a group a data entry register and a keypad with tag take their
                         // direct tag ID, as at top level.
-                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.DATAENTRYREGISTER
-                            || ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.KEYPADWITHTAG)
-                            tagID = ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).ShapeDirectAddressTagID;
+                        if (((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.DATAENTRYREGISTER
+                            || ((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.KEYPADWITHTAG)
+                            tagID = ((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt].ShapeDirectAddressTagID;
                         else
-                            tagID = ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).ShapeIdirectAddressTagID;
+                            tagID = ((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt].ShapeIdirectAddressTagID;
                         // Every shape contributes one base tag before any type-specific tags, so a
                         // line, a trend or a bar graph also yields its own direct or indirect tag.
                         if (tagID != -1 && !parrTagID.Contains(tagID))
@@ -41,7 +41,7 @@ namespace ClassList
 
                         // A line can move each endpoint from a separate tag, so all four
                         // coordinates are gathered.
-                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.LINE)
+                        if (((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.LINE)
                         {
                             tagID = ((Line)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LineStartXIndirectAddressTagID;
                             if (tagID != -1 && !parrTagID.Contains(tagID))
@@ -59,7 +59,7 @@ namespace ClassList
 
                         // Only the first NoofBars entries of Tagid are read. Entries past that
                         // count are ignored even if they hold a tag ID.
-                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.MULTIPLEBARGRAPH)
+                        if (((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.MULTIPLEBARGRAPH)
                         {
                             for (int tagCnt = 0; tagCnt < ((BarGraph)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).NoofBars; tagCnt++)
                             {
@@ -71,7 +71,7 @@ namespace ClassList
 
                         // Historical trends are cast to Trend here, so they share the limit, span
                         // and pen tags with ordinary trends before their own extra tags are added.
-                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.TREND || ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.HISTORICALTRENDS)
+                        if (((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.TREND || ((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.HISTORICALTRENDS)
                         {
                             tagID = ((Trend)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LowLimitTagid;
                             if (tagID != -1 && !parrTagID.Contains(tagID))
@@ -105,7 +105,7 @@ namespace ClassList
                             //End v2.1.11
                         }
                         //v2.1.6 - to import XY Trend
-                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.XYTREND)
+                        if (((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.XYTREND)
                         {
                             // Inside a group the X and Y limits, pen tags, plot-point tags, the
                             // array index tag and the start and stop coil tags are collected as
@@ -183,7 +183,7 @@ namespace ClassList
                         //End v2.1.6
 
                         //v3.0.2
-                        if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt])._shapeID == DrawingObjects.SINGLEBARGRAPH)
+                        if (((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]._shapeID == DrawingObjects.SINGLEBARGRAPH)
                         {
                             tagID = ((SingleBargraph)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).LowLimitTagid;
                             if (tagID != -1 && !parrTagID.Contains(tagID))
@@ -200,12 +200,12 @@ namespace ClassList
                             // Group members add the fill color tag before the line color tag, the
                             // reverse of the top-level order below. This changes only the order in
                             // which new IDs are appended.
-                            if (((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).ColorAnimation)
+                            if (((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt].ColorAnimation)
                             {
-                                tagID = ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).TagIdFillColorTag;
+                                tagID = ((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt].TagIdFillColorTag;
                                 if (tagID != -1 && !parrTagID.Contains(tagID))
                                     parrTagID.Add(tagID);
-                                tagID = ((Shape)((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt]).TagIdLineColorTag;
+                                tagID = ((Group)this._screenShapes[screenShapeNo]).ShapesInGroup[cnt].TagIdLineColorTag;
                                 if (tagID != -1 && !parrTagID.Contains(tagID))
                                     parrTagID.Add(tagID);
                             }

@@ -157,7 +157,7 @@ namespace ClassList
 						{
                             for(int j = 0; j < ((Group)_screenShapes[i]).ShapesInGroup.Count; j++)
 							{
-                                shapeInGroup.Add((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]);
+                                shapeInGroup.Add(((Group)_screenShapes[i]).ShapesInGroup[j]);
 
                                 ////Here the object have to set the parameters from extension control
                                 Shape.EV3Shape ev3ShapeInsideGroup = ((Shape)shapeInGroup[shapeInGroup.Count - 1]).ev3ScreenObject;
@@ -440,13 +440,13 @@ namespace ClassList
                 {
                     for (int j = 0; j < ((Group)_screenShapes[i]).ShapesInGroup.Count; j++)
                     {
-                        if (IsAddButtonIndex((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]))
-                            if (((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.BITMAP &&
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.ADVANCEDPICTURE &&
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.TEXTWIZARD &&
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.BITLAMP &&
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.TREND &&
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID != DrawingObjects.HISTORICALTRENDS)
+                        if (IsAddButtonIndex(((Group)_screenShapes[i]).ShapesInGroup[j]))
+                            if (((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID != DrawingObjects.BITMAP &&
+                                ((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID != DrawingObjects.ADVANCEDPICTURE &&
+                                ((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID != DrawingObjects.TEXTWIZARD &&
+                                ((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID != DrawingObjects.BITLAMP &&
+                                ((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID != DrawingObjects.TREND &&
+                                ((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID != DrawingObjects.HISTORICALTRENDS)
                             {
                                 uniqueButtonIndices.Add(i);
                             }

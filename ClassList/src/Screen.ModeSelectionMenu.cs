@@ -112,9 +112,9 @@ namespace ClassList
 					// ArgumentException for any column outside 0..255. Columns 0, 1 and 2 are read
 					// as red, green and blue.
 					int tempIndex1 = Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), CommonConstants.YELLOW));
-					((Shape)_screenShapes[_screenShapes.Count - 1]).ShapeTextColor = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[tempIndex1, 0],
-						(int)CommonConstants.ProductDataInfo.ColorArray[tempIndex1, 1],
-						(int)CommonConstants.ProductDataInfo.ColorArray[tempIndex1, 2]);
+					((Shape)_screenShapes[_screenShapes.Count - 1]).ShapeTextColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[tempIndex1, 0],
+						CommonConstants.ProductDataInfo.ColorArray[tempIndex1, 1],
+						CommonConstants.ProductDataInfo.ColorArray[tempIndex1, 2]);
 					// The title gets the yellow text colour from ColorArray only for these four
 					// ids. 5712 takes its text colour from SetColorOfText instead.
 					ctextShapeObject.ShapeBgColor = (int) Shape.GColor.UNDERWATER_BLUE;

@@ -272,11 +272,11 @@ namespace ClassList
                             // logged and the loop goes on with the next.
                             try
                             {
-                                ( ( Shape )( ( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ] ) ).WriteTaskInfoXML( pFileStream, FileName, screenObjectTask );
+                                ( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ].WriteTaskInfoXML( pFileStream, FileName, screenObjectTask );
                             }
                             catch ( Exception ex )
                             {
-                                string msg = "Error occured for task of object " + ( ( Shape )( ( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ] ) )._shapeID.ToString() + " at Screen: " + ScreenName + "(" + ScreenNumber.ToString() + ")";
+                                string msg = "Error occured for task of object " + ( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ]._shapeID.ToString() + " at Screen: " + ScreenName + "(" + ScreenNumber.ToString() + ")";
                                 ExceptionLogger.log(ex, msg, CoreConstStrings.ExWrScrnObjGrpTskHdr, FileName + @"\");
                             }
                         }
@@ -365,8 +365,8 @@ namespace ClassList
                                         // Each row is passed to every group member that
                                         // IsAddButtonIndex accepts, all with the group's ObjectID.
                                         for ( int j = 0; j < ( ( Group )this._screenShapes[ i ] ).ShapesInGroup.Count; j++ )
-                                            if ( IsAddButtonIndex( ( ( Shape )( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ] ) ) )
-                                                ( ( Shape )( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ] ).ReadTaskInfoXML( pFileStream, screenObjTask, FileName, ObjID );
+                                            if ( IsAddButtonIndex( ( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ] ) )
+                                                ( ( Group )this._screenShapes[ i ] ).ShapesInGroup[ j ].ReadTaskInfoXML( pFileStream, screenObjTask, FileName, ObjID );
                                     }
                                     else
                                     {

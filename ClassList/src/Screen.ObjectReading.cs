@@ -376,7 +376,7 @@ namespace ClassList
                     // receive only the palette index.
                     if ((this._screenShapes[i] as Shape)._shapeID == DrawingObjects.BITLAMP)
                     {
-                        (this._screenShapes[i] as BitWizard).ScreenBGColor = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 2]);
+                        (this._screenShapes[i] as BitWizard).ScreenBGColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 2]);
                     }
                     else if ((this._screenShapes[i] as Shape)._shapeID == DrawingObjects.WORDBUTTON)
                     {
@@ -388,7 +388,7 @@ namespace ClassList
                     }
                     else if ((this._screenShapes[i] as Shape).IsShapeTypeisNotAllowedOverlappedobjects() && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.TREND && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.KEYPAD && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.HISTORICALTRENDS && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.DISPLAYDATACOIL && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.DISPLAYDATAREGISTER && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.ASCIIKEYPAD && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.DATAENTRYCOIL && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.DATAENTRYREGISTER && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.TEXTWIZARD && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.TEXTOBJECT && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.DISPLAYDATAREGISTERTEXT && (this._screenShapes[i] as Shape)._shapeID != DrawingObjects.ALARM)
                     {
-                        (this._screenShapes[i] as BitWizard).ScreenBGColor = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 2]);
+                        (this._screenShapes[i] as BitWizard).ScreenBGColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 2]);
                     }
                 }
             }

@@ -102,38 +102,38 @@ namespace ClassList
                             // must keep the same condition, or the shape is left in write
                             // coordinates.
                             if (CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation)
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).SetWriteKeyPadCoordinate();
+                                ((Group)_screenShapes[i]).ShapesInGroup[iNo].SetWriteKeyPadCoordinate();
 
                             if (CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).AdjustObjectCoordinatesForPictureObject_Write();
+                                ((Group)_screenShapes[i]).ShapesInGroup[iNo].AdjustObjectCoordinatesForPictureObject_Write();
                             else
                             {
-                                if (((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.WORDBUTTON ||
-                                    ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.WORDLAMP)
+                                if (((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID == DrawingObjects.WORDBUTTON ||
+                                    ((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID == DrawingObjects.WORDLAMP)
                                 {
                                     //ver 12.2.1.6 Tscreen wordlamp and wordbutton 13 bytes wide  leftside will have one pixel wider on left side zoom view
                                     //this added to restrict bordersize 1px completive with touchscreen firmware
-                                    ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).AdjustObjectCoordinatesForWordWizard_Write();
+                                    ((Group)_screenShapes[i]).ShapesInGroup[iNo].AdjustObjectCoordinatesForWordWizard_Write();
                                 }
                             }
                             //Ver954
-                            if (((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.LINE)
+                            if (((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID == DrawingObjects.LINE)
                             {
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeBorder = 0;
+                                ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeBorder = 0;
                             }
                             // Data-entry register and coil objects produce no record in this loop.
-                            if (((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID != DrawingObjects.DATAENTRYREGISTER &&
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID != DrawingObjects.DATAENTRYCOIL)
+                            if (((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID != DrawingObjects.DATAENTRYREGISTER &&
+                                ((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID != DrawingObjects.DATAENTRYCOIL)
                             {
                                 cTempObj = new Shape.EV3Shape();
                                 cTempObj = ((Shape)_screenShapes[i]).ev3ScreenObject;
                                 // With popup type 1, the written coordinates are ShapeTL and
                                 // ShapeBR plus the popup's top-left.
                                 if (Prizm3ScreenStructure._BasePopupType == 1) //Coordinates of the objects inside the popup screen fix.
-                                    if ((((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.TEXTOBJECT ||
-                                    ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.DISPLAYDATAREGISTER ||
-                                    ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.DISPLAYDATAREGISTERTEXT ||
-                                    ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo])._shapeID == DrawingObjects.DISPLAYDATACOIL))
+                                    if ((((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID == DrawingObjects.TEXTOBJECT ||
+                                    ((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID == DrawingObjects.DISPLAYDATAREGISTER ||
+                                    ((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID == DrawingObjects.DISPLAYDATAREGISTERTEXT ||
+                                    ((Group)_screenShapes[i]).ShapesInGroup[iNo]._shapeID == DrawingObjects.DISPLAYDATACOIL))
                                     {
                                         // The offset is skipped only when ShapeTL is non-negative
                                         // and the stored top-left already equals ShapeTL plus the
@@ -142,47 +142,47 @@ namespace ClassList
                                         // the offset from being moved twice. Example: with popup
                                         // origin (40,20), ShapeTL (10,5) and ShapeBR (60,25), the
                                         // record becomes (50,25)-(100,45).
-                                        if (!(((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.X >= 0 &&
-                                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.Y >= 0 &&
-                                            ((-((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.X) + (((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject._TopLeftX - ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).TempBorderDiff) == Prizm3ScreenStructure._TopLeftX &&
-                                            (-((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.Y + (((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject._TopLeftY - ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).TempBorderDiff) == Prizm3ScreenStructure._TopLeftY)
+                                        if (!(((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.X >= 0 &&
+                                            ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.Y >= 0 &&
+                                            ((-((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.X) + (((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject._TopLeftX - ((Group)_screenShapes[i]).ShapesInGroup[iNo].TempBorderDiff) == Prizm3ScreenStructure._TopLeftX &&
+                                            (-((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.Y + (((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject._TopLeftY - ((Group)_screenShapes[i]).ShapesInGroup[iNo].TempBorderDiff) == Prizm3ScreenStructure._TopLeftY)
                                             )))
                                         {
                                             // The adjusted record is assigned back to the child
                                             // and is not restored in this method. On a later save
                                             // the guard above recognises it and leaves it alone.
                                             cTempObj2 = new Shape.EV3Shape();
-                                            cTempObj2 = ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject;
+                                            cTempObj2 = ((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject;
                                             // Convert.ToInt16 throws OverflowException when an
                                             // offset coordinate falls outside -32768..32767, and
                                             // that ends the whole write.
-                                            cTempObj2._TopLeftX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.X);
-                                            cTempObj2._TopLeftY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.Y);
-                                            cTempObj2._BottomRightX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeBR.X);
-                                            cTempObj2._BottomRightY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeBR.Y);
-                                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject = cTempObj2;
+                                            cTempObj2._TopLeftX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.X);
+                                            cTempObj2._TopLeftY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.Y);
+                                            cTempObj2._BottomRightX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeBR.X);
+                                            cTempObj2._BottomRightY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeBR.Y);
+                                            ((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject = cTempObj2;
                                         }
                                     }
                                     else
-                                        if (!(((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.X >= 0 &&
-                                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.Y >= 0 &&
-                                            (-((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.X + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject._TopLeftX == Prizm3ScreenStructure._TopLeftX &&
-                                            (-((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.Y + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject._TopLeftY == Prizm3ScreenStructure._TopLeftY)
+                                        if (!(((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.X >= 0 &&
+                                            ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.Y >= 0 &&
+                                            (-((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.X + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject._TopLeftX == Prizm3ScreenStructure._TopLeftX &&
+                                            (-((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.Y + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject._TopLeftY == Prizm3ScreenStructure._TopLeftY)
                                             )))
                                         {
                                             cTempObj2 = new Shape.EV3Shape();
-                                            cTempObj2 = ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject;
-                                            cTempObj2._TopLeftX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.X);
-                                            cTempObj2._TopLeftY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeTL.Y);
+                                            cTempObj2 = ((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject;
+                                            cTempObj2._TopLeftX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.X);
+                                            cTempObj2._TopLeftY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeTL.Y);
                                             // For the other types the bottom-right is made
                                             // inclusive by subtracting 1, so the same example
                                             // becomes (50,25)-(99,44).
-                                            cTempObj2._BottomRightX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeBR.X - 1);
-                                            cTempObj2._BottomRightY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ShapeBR.Y - 1);
-                                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject = cTempObj2;
+                                            cTempObj2._BottomRightX = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftX + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeBR.X - 1);
+                                            cTempObj2._BottomRightY = System.Convert.ToInt16(Prizm3ScreenStructure._TopLeftY + ((Group)_screenShapes[i]).ShapesInGroup[iNo].ShapeBR.Y - 1);
+                                            ((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject = cTempObj2;
                                         }
 
-                                cBuffer = CommonConstants.RawSerialize(((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).ev3ScreenObject);
+                                cBuffer = CommonConstants.RawSerialize(((Group)_screenShapes[i]).ShapesInGroup[iNo].ev3ScreenObject);
 
                                 // Only bytes 17 and 18 of the serialized record are reversed. This
                                 // runs before the two-entry check below, so that check sees the
@@ -206,11 +206,11 @@ namespace ClassList
                                 // the shape's own Write appends. A reader has to consume them in
                                 // this order.
                                 pFileStream.Write(cBuffer, 0, cBuffer.Length);
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).Write(pFileStream);
+                                ((Group)_screenShapes[i]).ShapesInGroup[iNo].Write(pFileStream);
 
                             }
                             if (CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation)
-                                ((Shape)((Group)_screenShapes[i]).ShapesInGroup[iNo]).SetReadKeyPadCoordinate();
+                                ((Group)_screenShapes[i]).ShapesInGroup[iNo].SetReadKeyPadCoordinate();
                         }
                 }
                 // This is not an else of the group test. _screenShapes[i] is read again, so

@@ -224,7 +224,7 @@ namespace ClassList
                                 {
                                     for (int i = 0; i < ((Group)newShape).ShapesInGroup.Count; i++)
                                     {
-                                        if (((Shape)((Group)newShape).ShapesInGroup[i])._shapeID == DrawingObjects.HISTORICALTRENDS)
+                                        if (((Group)newShape).ShapesInGroup[i]._shapeID == DrawingObjects.HISTORICALTRENDS)
                                         {
                                             if (iNoOfHistoricalTrend == 0)
                                             {
@@ -241,21 +241,21 @@ namespace ClassList
                                 {
                                     for (int i = 0; i < ((Group)m_tempShapes[j]).ShapesInGroup.Count; i++)
                                     {
-                                        if (((Shape)((Group)m_tempShapes[j]).ShapesInGroup[i])._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK && _screenType == 3)
+                                        if (((Group)m_tempShapes[j]).ShapesInGroup[i]._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK && _screenType == 3)
                                         {
                                             isAllowtoPaste = false;
                                         }
 
 
-                                        if ((((Shape)((Group)m_tempShapes[j]).ShapesInGroup[i])._shapeID == DrawingObjects.DATAENTRYREGISTER && _screenType == 1) ||
-                                                (((Shape)((Group)m_tempShapes[j]).ShapesInGroup[i])._shapeID == DrawingObjects.DATAENTRYCOIL && _screenType == 1))
+                                        if ((((Group)m_tempShapes[j]).ShapesInGroup[i]._shapeID == DrawingObjects.DATAENTRYREGISTER && _screenType == 1) ||
+                                                (((Group)m_tempShapes[j]).ShapesInGroup[i]._shapeID == DrawingObjects.DATAENTRYCOIL && _screenType == 1))
                                         {
                                             isAllowtoPaste = false;
                                         }
-                                        else if ((((Shape)((Group)m_tempShapes[j]).ShapesInGroup[i])._shapeID == DrawingObjects.KEYPAD ||
-                                                 ((Shape)((Group)m_tempShapes[j]).ShapesInGroup[i])._shapeID == DrawingObjects.ASCIIKEYPAD ||
-                                                 ((Shape)((Group)m_tempShapes[j]).ShapesInGroup[i])._shapeID == DrawingObjects.CUSTOMKEYPAD ||
-                                                 ((Shape)((Group)m_tempShapes[j]).ShapesInGroup[i])._shapeID == DrawingObjects.KEYPADWITHTAG) &&
+                                        else if ((((Group)m_tempShapes[j]).ShapesInGroup[i]._shapeID == DrawingObjects.KEYPAD ||
+                                                 ((Group)m_tempShapes[j]).ShapesInGroup[i]._shapeID == DrawingObjects.ASCIIKEYPAD ||
+                                                 ((Group)m_tempShapes[j]).ShapesInGroup[i]._shapeID == DrawingObjects.CUSTOMKEYPAD ||
+                                                 ((Group)m_tempShapes[j]).ShapesInGroup[i]._shapeID == DrawingObjects.KEYPADWITHTAG) &&
                                          IsPopupScreen(CommonConstants.iActiveScreenNumber) && IsScreenContainsKeypadObject())
                                         {
                                             isAllowtoPaste = false;
@@ -431,34 +431,34 @@ namespace ClassList
                     {
                         for (int i = 0; i < ((Group)m_shapesToDrop[5]).ShapesInGroup.Count; i++)
                         {
-                            if (((Shape)((Group)m_shapesToDrop[5]).ShapesInGroup[i])._shapeID == DrawingObjects.GROUP)
+                            if (((Group)m_shapesToDrop[5]).ShapesInGroup[i]._shapeID == DrawingObjects.GROUP)
                             {
                                 // Nested groups are checked one level deep only. The same
                                 // screen-type rules as paste apply: type 3 refuses block-copy
                                 // objects, and type 1 refuses data entry objects.
                                 for (int j = 0; j < ((Group)((Group)m_shapesToDrop[5]).ShapesInGroup[i]).ShapesInGroup.Count; j++)
                                 {
-                                    if ((((Shape)((Group)((Group)m_shapesToDrop[5]).ShapesInGroup[i]).ShapesInGroup[j])._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK && _screenType == 3) ||
+                                    if ((((Group)((Group)m_shapesToDrop[5]).ShapesInGroup[i]).ShapesInGroup[j]._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK && _screenType == 3) ||
 
-                                        (((Shape)((Group)((Group)m_shapesToDrop[5]).ShapesInGroup[i]).ShapesInGroup[j])._shapeID == DrawingObjects.DATAENTRYREGISTER && _screenType == 1) ||
-                                        (((Shape)((Group)((Group)m_shapesToDrop[5]).ShapesInGroup[i]).ShapesInGroup[j])._shapeID == DrawingObjects.DATAENTRYCOIL && _screenType == 1))
+                                        (((Group)((Group)m_shapesToDrop[5]).ShapesInGroup[i]).ShapesInGroup[j]._shapeID == DrawingObjects.DATAENTRYREGISTER && _screenType == 1) ||
+                                        (((Group)((Group)m_shapesToDrop[5]).ShapesInGroup[i]).ShapesInGroup[j]._shapeID == DrawingObjects.DATAENTRYCOIL && _screenType == 1))
                                     {
                                         e.Effect = DragDropEffects.None;
                                         return;
                                     }
                                 }
                             }
-                            if ((((Shape)((Group)m_shapesToDrop[5]).ShapesInGroup[i])._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK && _screenType == 3) ||
+                            if ((((Group)m_shapesToDrop[5]).ShapesInGroup[i]._shapeID == DrawingObjects.COPY_PLCBLOCKTOPRIZMBLOCK && _screenType == 3) ||
 
-                                (((Shape)((Group)m_shapesToDrop[5]).ShapesInGroup[i])._shapeID == DrawingObjects.DATAENTRYREGISTER && _screenType == 1) ||
-                                (((Shape)((Group)m_shapesToDrop[5]).ShapesInGroup[i])._shapeID == DrawingObjects.DATAENTRYCOIL && _screenType == 1))
+                                (((Group)m_shapesToDrop[5]).ShapesInGroup[i]._shapeID == DrawingObjects.DATAENTRYREGISTER && _screenType == 1) ||
+                                (((Group)m_shapesToDrop[5]).ShapesInGroup[i]._shapeID == DrawingObjects.DATAENTRYCOIL && _screenType == 1))
                             {
                                 e.Effect = DragDropEffects.None;
                                 return;
                             }
                             // On screen type 3, historical trends inside a dropped group are
                             // refused when _getIsDataLoggerHasAllPLCTags() is true, matching the template rule in paste.
-                            if (_screenType == 3 && (_getIsDataLoggerHasAllPLCTags() == true) && (((Shape)((Group)m_shapesToDrop[5]).ShapesInGroup[i])._shapeID == DrawingObjects.HISTORICALTRENDS))
+                            if (_screenType == 3 && (_getIsDataLoggerHasAllPLCTags() == true) && (((Group)m_shapesToDrop[5]).ShapesInGroup[i]._shapeID == DrawingObjects.HISTORICALTRENDS))
                             {
                                 e.Effect = DragDropEffects.None;
                                 return;
@@ -619,28 +619,28 @@ namespace ClassList
                 {
                     for (int j = 0; j < ((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup.Count; j++)
                     {
-                        if (((Shape)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1 ]]).ShapesInGroup[j])._shapeID == DrawingObjects.GROUP)
+                        if (((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1 ]]).ShapesInGroup[j]._shapeID == DrawingObjects.GROUP)
                         {
 
                             // Members of nested groups get z-levels above the existing shapes,
                             // from iAvailbleShapes + j + k + 1. Levels can coincide between
                             // different j and k pairs.
                             for (int k = 0; k < ((Group)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]).ShapesInGroup.Count; k++)
-                                ((Shape)((Group)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]).ShapesInGroup[k])._shapeZLevel =
+                                ((Group)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]).ShapesInGroup[k]._shapeZLevel =
                                     iAvailbleShapes + j + k + 1;
                             ((Group)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]).AlignShapes();
                         }
                         else
-                            ((Shape)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j])._shapeZLevel = iAvailbleShapes + j + 1;
+                            ((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]._shapeZLevel = iAvailbleShapes + j + 1;
                         if (IsScreenContainsHistoricalTrend())
                             _isHistoricalTrendPresent = true;
 
-                        if (((Shape)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j])._shapeID == DrawingObjects.GROUP)
+                        if (((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]._shapeID == DrawingObjects.GROUP)
                         {
 
                             for (int k = 0; k < ((Group)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]).ShapesInGroup.Count; k++)
                             {
-                                if (((Shape)((Group)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]).ShapesInGroup[k])._shapeID == DrawingObjects.HISTORICALTRENDS)
+                                if (((Group)((Group)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapesInGroup[j]).ShapesInGroup[k]._shapeID == DrawingObjects.HISTORICALTRENDS)
                                 {
                                     _isHistoricalTrendPresent = true;
                                 }

@@ -369,7 +369,7 @@ namespace ClassList
                 if (TaskManager.IsValidTaskForGlobalBlockList(_screenWSTaskIDList[j]))
                 {
                     TaskCode enumTaskCode;
-                    enumTaskCode = (TaskCode)TaskManager.GetTaskCode(_screenWSTaskIDList[j]);
+                    enumTaskCode = TaskManager.GetTaskCode(_screenWSTaskIDList[j]);
                     // For most task codes, tag 1 is taken whenever it is > 0.
                     if (enumTaskCode != TaskCode.CopyTagBToTagA)
                     {
@@ -413,7 +413,7 @@ namespace ClassList
                 if (TaskManager.IsValidTaskForGlobalBlockList(_screenBSTaskIDList[j]))
                 {
                     TaskCode enumTaskCode;
-                    enumTaskCode = (TaskCode)TaskManager.GetTaskCode(_screenBSTaskIDList[j]);
+                    enumTaskCode = TaskManager.GetTaskCode(_screenBSTaskIDList[j]);
                     if (enumTaskCode != TaskCode.CopyTagBToTagA)
                     {
                         iTempTagID = TaskManager.GetTagID1(_screenBSTaskIDList[j]);
@@ -452,7 +452,7 @@ namespace ClassList
                 if (TaskManager.IsValidTaskForGlobalBlockList(_screenAHTaskIDList[j]))
                 {
                     TaskCode enumTaskCode;
-                    enumTaskCode = (TaskCode)TaskManager.GetTaskCode(_screenAHTaskIDList[j]);
+                    enumTaskCode = TaskManager.GetTaskCode(_screenAHTaskIDList[j]);
                     if (enumTaskCode != TaskCode.CopyTagBToTagA)
                     {
                         iTempTagID = TaskManager.GetTagID1(_screenAHTaskIDList[j]);
@@ -495,7 +495,7 @@ namespace ClassList
                     if (TaskManager.IsValidTaskForGlobalBlockList(_screenScreenKeys[j].PressTaskIDList[y]))
                     {
                         TaskCode enumTaskCode;
-                        enumTaskCode = (TaskCode)TaskManager.GetTaskCode(_screenScreenKeys[j].PressTaskIDList[y]);
+                        enumTaskCode = TaskManager.GetTaskCode(_screenScreenKeys[j].PressTaskIDList[y]);
                         if (enumTaskCode != TaskCode.CopyTagBToTagA)
                         {
                             iTempTagID = TaskManager.GetTagID1(_screenScreenKeys[j].PressTaskIDList[y]);
@@ -531,7 +531,7 @@ namespace ClassList
                     if (TaskManager.IsValidTaskForGlobalBlockList(_screenScreenKeys[j].PressedTaskIDList[y]))
                     {
                         TaskCode enumTaskCode;
-                        enumTaskCode = (TaskCode)TaskManager.GetTaskCode(_screenScreenKeys[j].PressedTaskIDList[y]);
+                        enumTaskCode = TaskManager.GetTaskCode(_screenScreenKeys[j].PressedTaskIDList[y]);
                         if (enumTaskCode != TaskCode.CopyTagBToTagA)
                         {
                             iTempTagID = TaskManager.GetTagID1(_screenScreenKeys[j].PressedTaskIDList[y]);
@@ -567,7 +567,7 @@ namespace ClassList
                     if (TaskManager.IsValidTaskForGlobalBlockList(_screenScreenKeys[j].ReleasedTaskIDList[y]))
                     {
                         TaskCode enumTaskCode;
-                        enumTaskCode = (TaskCode)TaskManager.GetTaskCode(_screenScreenKeys[j].ReleasedTaskIDList[y]);
+                        enumTaskCode = TaskManager.GetTaskCode(_screenScreenKeys[j].ReleasedTaskIDList[y]);
                         if (enumTaskCode != TaskCode.CopyTagBToTagA)
                         {
                             iTempTagID = TaskManager.GetTagID1(_screenScreenKeys[j].ReleasedTaskIDList[y]);
@@ -716,7 +716,7 @@ namespace ClassList
                         {
                             for (int j = 0; j < ((Group)(object)(Shape)arrUndoObjects[i]).ShapesInGroup.Count; j++)
                             {
-                                if (((Shape)((Group)(object)(Shape)arrUndoObjects[i]).ShapesInGroup[j])._shapeID == DrawingObjects.HISTORICALTRENDS)
+                                if (((Group)(object)(Shape)arrUndoObjects[i]).ShapesInGroup[j]._shapeID == DrawingObjects.HISTORICALTRENDS)
                                 {
                                     _screenUndoActionStack.Clear();
                                     _screenRedoActionStack.Clear();

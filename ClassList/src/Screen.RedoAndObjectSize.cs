@@ -295,16 +295,16 @@ namespace ClassList
                     ChainedObjectNumber++;
                     for (int j = 0; j < ((Group)this._screenShapes[i]).ShapesInGroup.Count; j++)
                     {
-                        ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber++);
+                        ((Group)_screenShapes[i]).ShapesInGroup[j].ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber++);
                         // The next member is given the coming number ahead of time; the next pass
                         // assigns it again with the same value, so the result is the same either
                         // way.
                         if (j + 1 < ((Group)_screenShapes[i]).ShapesInGroup.Count)
                         {
-                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j + 1]).ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber);
-                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
+                            ((Group)_screenShapes[i]).ShapesInGroup[j + 1].ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber);
+                            ((Group)_screenShapes[i]).ShapesInGroup[j].ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
                         }
-                        ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
+                        ((Group)_screenShapes[i]).ShapesInGroup[j].ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
                         if (((Group)_screenShapes[i]).IsPolyGonGroup || ((Group)_screenShapes[i]).IsPolyLineGroup)
                         {
                             if (j > 0)
@@ -349,8 +349,8 @@ namespace ClassList
                         }
                         else
                         {
-                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).SetTotalSize();
-                            ControlObjectSize += ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ShapeObjectSize;
+                            ((Group)_screenShapes[i]).ShapesInGroup[j].SetTotalSize();
+                            ControlObjectSize += ((Group)_screenShapes[i]).ShapesInGroup[j].ShapeObjectSize;
                         }
                     }
                 }
@@ -423,13 +423,13 @@ namespace ClassList
                     ChainedObjectNumber++;
                     for (int j = 0; j < ((Group)_screenShapes[i]).ShapesInGroup.Count; j++)
                     {
-                        ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber++);
+                        ((Group)_screenShapes[i]).ShapesInGroup[j].ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber++);
                         if (j + 1 < ((Group)_screenShapes[i]).ShapesInGroup.Count)
                         {
-                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j + 1]).ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber);
-                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
+                            ((Group)_screenShapes[i]).ShapesInGroup[j + 1].ScreenObjectNumber = CommonConstants.LOBYTE(ScreenObjectNumber);
+                            ((Group)_screenShapes[i]).ShapesInGroup[j].ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
                         }
-                        ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
+                        ((Group)_screenShapes[i]).ShapesInGroup[j].ChainedObjectNumber = CommonConstants.LOBYTE(ChainedObjectNumber);
                     }
                 }
             }
@@ -452,9 +452,9 @@ namespace ClassList
                 {
                     for (int j = 0; j < ((Group)_screenShapes[i]).ShapesInGroup.Count; j++)
                     {
-                        if (((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID == DrawingObjects.DATAENTRYCOIL ||
-                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j])._shapeID == DrawingObjects.DATAENTRYREGISTER)
-                            ((Shape)((Group)_screenShapes[i]).ShapesInGroup[j]).ScreenObjectNumber = (bDataEntryCount = (byte)(bDataEntryCount + 1));
+                        if (((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID == DrawingObjects.DATAENTRYCOIL ||
+                            ((Group)_screenShapes[i]).ShapesInGroup[j]._shapeID == DrawingObjects.DATAENTRYREGISTER)
+                            ((Group)_screenShapes[i]).ShapesInGroup[j].ScreenObjectNumber = (bDataEntryCount = (byte)(bDataEntryCount + 1));
                     }
                 }
 

@@ -386,25 +386,25 @@ namespace ClassList
                         try
                         {
 
-                            System.Drawing.Point ptPopup = PopupOffset((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]);
+                            System.Drawing.Point ptPopup = PopupOffset(((Group)_screenShapes[ix]).ShapesInGroup[j]);
                             if (!ptPopup.IsEmpty)
-                                ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).MoveBy(ptPopup.X, ptPopup.Y);
+                                ((Group)_screenShapes[ix]).ShapesInGroup[j].MoveBy(ptPopup.X, ptPopup.Y);
                             // Fixed-grid products get keypad coordinates only for the write. These
                             // are switched back with SetReadKeyPadCoordinate once the object has
                             // been written. An exception in between skips that switch-back.
                             if (CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation)
-                                ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).SetWriteKeyPadCoordinate();
+                                ((Group)_screenShapes[ix]).ShapesInGroup[j].SetWriteKeyPadCoordinate();
 
                             // For two-color products, the coordinates are adjusted before the EV3
                             // struct is copied, so the row holds the adjusted values.
                             if (CommonConstants.IsProductSupports2Color(CommonConstants.ProductDataInfo.iProductID))
-                                ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).AdjustObjectCoordinatesForPictureObject_Write();
+                                ((Group)_screenShapes[ix]).ShapesInGroup[j].AdjustObjectCoordinatesForPictureObject_Write();
 
                             Shape.EV3Shape sobj = new Shape.EV3Shape();
 
-                            sobj = ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).ev3ScreenObject;               
+                            sobj = ((Group)_screenShapes[ix]).ShapesInGroup[j].ev3ScreenObject;               
                             if (!ptPopup.IsEmpty)
-                                ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).MoveBy(-ptPopup.X, -ptPopup.Y);
+                                ((Group)_screenShapes[ix]).ShapesInGroup[j].MoveBy(-ptPopup.X, -ptPopup.Y);
 
                             DataRow objRow = ObjectTableschema.NewRow();
 
@@ -425,20 +425,20 @@ namespace ClassList
                             objRow["Brdr"]      = sobj._Border;
                             objRow["Animation"] = sobj._Animation;
                             objRow["ColrAnimation"] = sobj._ColorAnimation;
-                            objRow["ObjID"]     = System.Convert.ToString(((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).ObjectID);
+                            objRow["ObjID"]     = System.Convert.ToString(((Group)_screenShapes[ix]).ShapesInGroup[j].ObjectID);
                             
-                            ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).WriteXML(newFileStream, singlescreenpath);
+                            ((Group)_screenShapes[ix]).ShapesInGroup[j].WriteXML(newFileStream, singlescreenpath);
                             // The row is added only after the shape's own XML is written. A shape
                             // that fails to write gets no header row.
                             screenObjHeader.Tables["ObjectHeader"].Rows.Add(objRow);
                             screenObjHeader.AcceptChanges();
 
                             if (CommonConstants.IsFixedGridSizeProduct(CommonConstants.ProductDataInfo.iProductID) && !CommonConstants.blSaveForSimulation)
-                                ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j]).SetReadKeyPadCoordinate();
+                                ((Group)_screenShapes[ix]).ShapesInGroup[j].SetReadKeyPadCoordinate();
                         }
                         catch (Exception e)
                         {
-                            string strLogString = "Error occured for object " + ((Shape)((Group)_screenShapes[ix]).ShapesInGroup[j])._shapeID + "in group at Screen: " + this.ScreenName + "(" + this.ScreenNumber + ")";
+                            string strLogString = "Error occured for object " + ((Group)_screenShapes[ix]).ShapesInGroup[j]._shapeID + "in group at Screen: " + this.ScreenName + "(" + this.ScreenNumber + ")";
                             ExceptionLogger.log(e, strLogString, CoreConstStrings.ExWrScrnObjGrpHdr, singlescreenpath + "\\");
                         }
                     }

@@ -151,31 +151,31 @@ public partial class Screen
 					// The 4070 title carries no port number, so the port is a separate text object
 					// added next. The title takes the current _objZLevel without a prior
 					// increment.
-					SetPropertiesOfTextObject4030(26, 0, 2, 57, 784, (int)35, 4, 3, "Serial Communication Parameters:", _objZLevel, false);
+					SetPropertiesOfTextObject4030(26, 0, 2, 57, 784, 35, 4, 3, "Serial Communication Parameters:", _objZLevel, false);
 
 			_objZLevel++;
 			// Only 64915 and 64916 get a port label here. Other screen numbers still advance
 			// _objZLevel at the next step.
 			if (piScreenNo == 64915)// serialCommport1
-			    SetPropertiesOfTextObject4030(26, 0, 2, 57, (int)150, (int)75, 6, 43, "Port 1", _objZLevel, false);
+			    SetPropertiesOfTextObject4030(26, 0, 2, 57, 150, 75, 6, 43, "Port 1", _objZLevel, false);
 			else if (piScreenNo == 64916)
-			    SetPropertiesOfTextObject4030(26, 0, 2, 57, (int)150, (int)75, 6, 43, "Port 2", _objZLevel, false);
+			    SetPropertiesOfTextObject4030(26, 0, 2, 57, 150, 75, 6, 43, "Port 2", _objZLevel, false);
 			_objZLevel++;
 
 			// Adding baudrate label
-			SetPropertiesOfTextObject4030(241, 1, 1, 97, (int)184, (int)160, 5, 127, "Baud Rate(bps)", _objZLevel, false);
+			SetPropertiesOfTextObject4030(241, 1, 1, 97, 184, 160, 5, 127, "Baud Rate(bps)", _objZLevel, false);
 
 			_objZLevel++;
 			// Adding parity label
-			SetPropertiesOfTextObject4030(48, 1, 1, 97, (int)90, (int)263, 5, 231, "Parity", _objZLevel, false);
+			SetPropertiesOfTextObject4030(48, 1, 1, 97, 90, 263, 5, 231, "Parity", _objZLevel, false);
 
 			_objZLevel++;
 			// Adding data bits label
-			SetPropertiesOfTextObject4030(241, 1, 1, 97, (int)91, (int)320, 5, 288, "D Bits", _objZLevel, false);
+			SetPropertiesOfTextObject4030(241, 1, 1, 97, 91, 320, 5, 288, "D Bits", _objZLevel, false);
 
 			_objZLevel++;
 			// Adding stop bits label
-			SetPropertiesOfTextObject4030(48, 1, 1, 97, (int)79, (int)378, 5, 345, "S Bit", _objZLevel, false);
+			SetPropertiesOfTextObject4030(48, 1, 1, 97, 79, 378, 5, 345, "S Bit", _objZLevel, false);
 
 
 			_objZLevel++;
@@ -197,31 +197,31 @@ public partial class Screen
 		    _objZLevel++;
 		    // The grid is 90 wide and 35 tall per button, in columns at x 452, 558 and 663, filled
 		    // top to bottom: 1200, 2400, 4800, then 9600 and so on.
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 542, (int)115, 452, (int)80, "1200", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 542, 115, 452, 80, "1200", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 542, (int)160, 452, (int)125, "2400", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 542, 160, 452, 125, "2400", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 542, (int)205, 452, (int)170, "4800", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 542, 205, 452, 170, "4800", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 648, (int)115, 558, (int)80, "9600", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 648, 115, 558, 80, "9600", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 648, (int)160, 558, (int)125, "19200", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 648, 160, 558, 125, "19200", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 648, (int)205, 558, (int)170, "38400", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 648, 205, 558, 170, "38400", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 753, (int)115, 663, (int)80, "57600", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 753, 115, 663, 80, "57600", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 753, (int)160, 663, (int)125, "115200", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 753, 160, 663, 125, "115200", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
-		    SetPropertiesOfBitButtonObject(241, 1, 2, 753, (int)205, 663, (int)170, "187500", _objZLevel, (byte)0, (byte)0, piProductId);
+		    SetPropertiesOfBitButtonObject(241, 1, 2, 753, 205, 663, 170, "187500", _objZLevel, (byte)0, (byte)0, piProductId);
 
 		    _objZLevel++;
 		    SetPropertiesOfBitButtonObject(48, 1, 2, 542, 264, 452, 229, "None", _objZLevel, (byte)0, (byte)0, piProductId);

@@ -57,8 +57,8 @@ namespace ClassList
                 {
                     for (int liShapeGroupInnerLoop = 0; liShapeGroupInnerLoop < ((Group)_screenShapes[liShapeLoop]).ShapesInGroup.Count; liShapeGroupInnerLoop++)
                     {
-                        if (((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop])._shapeID == DrawingObjects.MULTIPLEBARGRAPH)
-                            parrShapeIDList.Add(((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]).ObjectID);
+                        if (((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]._shapeID == DrawingObjects.MULTIPLEBARGRAPH)
+                            parrShapeIDList.Add(((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop].ObjectID);
                     }
                 }
                 else
@@ -83,8 +83,8 @@ namespace ClassList
                 {
                     for (int liShapeGroupInnerLoop = 0; liShapeGroupInnerLoop < ((Group)_screenShapes[liShapeLoop]).ShapesInGroup.Count; liShapeGroupInnerLoop++)
                     {
-                        if (((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop])._shapeID == DrawingObjects.TREND || ((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop])._shapeID == DrawingObjects.HISTORICALTRENDS)
-                            parrShapeIDList.Add(((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]).ObjectID);
+                        if (((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]._shapeID == DrawingObjects.TREND || ((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]._shapeID == DrawingObjects.HISTORICALTRENDS)
+                            parrShapeIDList.Add(((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop].ObjectID);
                     }
                 }
                 else
@@ -104,8 +104,8 @@ namespace ClassList
                 {
                     for (int liShapeGroupInnerLoop = 0; liShapeGroupInnerLoop < ((Group)_screenShapes[liShapeLoop]).ShapesInGroup.Count; liShapeGroupInnerLoop++)
                     {
-                        if (((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop])._shapeID == DrawingObjects.XYTREND)
-                            parrShapeIDList.Add(((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]).ObjectID);
+                        if (((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]._shapeID == DrawingObjects.XYTREND)
+                            parrShapeIDList.Add(((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop].ObjectID);
                     }
                 }
                 else
@@ -125,8 +125,8 @@ namespace ClassList
                 {
                     for (int liShapeGroupInnerLoop = 0; liShapeGroupInnerLoop < ((Group)_screenShapes[liShapeLoop]).ShapesInGroup.Count; liShapeGroupInnerLoop++)
                     {
-                        if (((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop])._shapeID == DrawingObjects.SINGLEBARGRAPH)
-                            parrShapeIDList.Add(((Shape)((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]).ObjectID);
+                        if (((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop]._shapeID == DrawingObjects.SINGLEBARGRAPH)
+                            parrShapeIDList.Add(((Group)_screenShapes[liShapeLoop]).ShapesInGroup[liShapeGroupInnerLoop].ObjectID);
                     }
                 }
                 else

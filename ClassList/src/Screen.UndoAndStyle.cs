@@ -507,7 +507,7 @@ namespace ClassList
                         // Members go in just after the group, so the group keeps its index for
                         // the RemoveAt below and a shape after it (a popup's hide shape) stays last.
                         _screenShapes.Insert(lGroupID + lCount + 1,
-                            (Shape)((Group)_screenShapes[lGroupID]).ShapesInGroup[lCount]);
+                            ((Group)_screenShapes[lGroupID]).ShapesInGroup[lCount]);
 
                         lGroupID = pShapeID;
                     }

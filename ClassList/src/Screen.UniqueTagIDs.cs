@@ -289,7 +289,7 @@ namespace ClassList
                 //if this task block is not deleted, then proceed the below mentioned steps.
                 if (TaskManager.IsValidTaskForGlobalBlockList(_screenWSTaskIDList[intCount]))
                 {
-                     TaskCode taskcode = (TaskCode)(TaskManager.GetTaskCode(_screenWSTaskIDList[intCount]));
+                     TaskCode taskcode = TaskManager.GetTaskCode(_screenWSTaskIDList[intCount]);
                      if (taskcode != TaskCode.CopyTagBToTagA)
                      {
                          tagId = TaskManager.GetTagID1(_screenWSTaskIDList[intCount]);
@@ -336,7 +336,7 @@ namespace ClassList
                 //if this task block is not deleted, then proceed the below mentioned steps.
                 if (TaskManager.IsValidTaskForGlobalBlockList(_screenBSTaskIDList[intCount]))
                 {
-                    TaskCode taskcode = (TaskCode)(TaskManager.GetTaskCode(_screenBSTaskIDList[intCount]));
+                    TaskCode taskcode = TaskManager.GetTaskCode(_screenBSTaskIDList[intCount]);
                     if (taskcode != TaskCode.CopyTagBToTagA)
                     {
                         tagId = TaskManager.GetTagID1(_screenBSTaskIDList[intCount]);
@@ -374,7 +374,7 @@ namespace ClassList
                 //if this task block is not deleted, then proceed the below mentioned steps.
                 if (TaskManager.IsValidTaskForGlobalBlockList(_screenAHTaskIDList[intCount]))
                 {
-                    TaskCode taskcode = (TaskCode)(TaskManager.GetTaskCode(_screenAHTaskIDList[intCount]));
+                    TaskCode taskcode = TaskManager.GetTaskCode(_screenAHTaskIDList[intCount]);
                     if (taskcode != TaskCode.CopyTagBToTagA)
                     {
                         tagId = TaskManager.GetTagID1(_screenAHTaskIDList[intCount]);
@@ -416,7 +416,7 @@ namespace ClassList
                     //if this task block is not deleted, then proceed the below mentioned steps.
                     if (TaskManager.IsValidTaskForGlobalBlockList(_screenScreenKeys[intCount].PressTaskIDList[intInnerCount]))
                     {
-                        TaskCode taskcode = (TaskCode)(TaskManager.GetTaskCode(_screenScreenKeys[intCount].PressTaskIDList[intInnerCount]));
+                        TaskCode taskcode = TaskManager.GetTaskCode(_screenScreenKeys[intCount].PressTaskIDList[intInnerCount]);
                         if (taskcode != TaskCode.CopyTagBToTagA)
                         {
                             tagId = TaskManager.GetTagID1(_screenScreenKeys[intCount].PressTaskIDList[intInnerCount]);
@@ -454,7 +454,7 @@ namespace ClassList
                     //if this task block is not deleted, then proceed the below mentioned steps.
                     if (TaskManager.IsValidTaskForGlobalBlockList(_screenScreenKeys[intCount].PressedTaskIDList[intInnerCount]))
                     {
-                        TaskCode taskcode = (TaskCode)(TaskManager.GetTaskCode(_screenScreenKeys[intCount].PressedTaskIDList[intInnerCount]));
+                        TaskCode taskcode = TaskManager.GetTaskCode(_screenScreenKeys[intCount].PressedTaskIDList[intInnerCount]);
                         if (taskcode != TaskCode.CopyTagBToTagA)
                         {
                             tagId = TaskManager.GetTagID1(_screenScreenKeys[intCount].PressedTaskIDList[intInnerCount]);
@@ -492,7 +492,7 @@ namespace ClassList
                     //if this task block is not deleted, then proceed the below mentioned steps.
                     if (TaskManager.IsValidTaskForGlobalBlockList(_screenScreenKeys[intCount].ReleasedTaskIDList[intInnerCount]))
                     {
-                        TaskCode taskcode = (TaskCode)(TaskManager.GetTaskCode(_screenScreenKeys[intCount].ReleasedTaskIDList[intInnerCount]));
+                        TaskCode taskcode = TaskManager.GetTaskCode(_screenScreenKeys[intCount].ReleasedTaskIDList[intInnerCount]);
                         if (taskcode != TaskCode.CopyTagBToTagA)
                         {
                             tagId = TaskManager.GetTagID1(_screenScreenKeys[intCount].ReleasedTaskIDList[intInnerCount]);
@@ -589,7 +589,7 @@ namespace ClassList
                     // is not searched for text tags.
                     for (int intInnerCount = 0; intInnerCount < ((Group)_screenShapes[intShapeCount]).ShapesInGroup.Count; intInnerCount++)
                     {
-                        if (((Shape)((Group)_screenShapes[intShapeCount]).ShapesInGroup[intInnerCount])._shapeID == DrawingObjects.DATAENTRYREGISTER)
+                        if (((Group)_screenShapes[intShapeCount]).ShapesInGroup[intInnerCount]._shapeID == DrawingObjects.DATAENTRYREGISTER)
                         {
                             if (((RegisterDataEntry)((Group)_screenShapes[intShapeCount]).ShapesInGroup[intInnerCount]).DataType == Convert.ToByte(NumberType.ASCII))
                             {
@@ -605,7 +605,7 @@ namespace ClassList
                                 }
                             }
                         }
-                        else if (((Shape)((Group)_screenShapes[intShapeCount]).ShapesInGroup[intInnerCount])._shapeID == DrawingObjects.DISPLAYDATAREGISTER)
+                        else if (((Group)_screenShapes[intShapeCount]).ShapesInGroup[intInnerCount]._shapeID == DrawingObjects.DISPLAYDATAREGISTER)
                         {
                             if (((RegisterDisplayData)((Group)_screenShapes[intShapeCount]).ShapesInGroup[intInnerCount]).DataType == Convert.ToByte(NumberType.ASCII))
                             {

@@ -630,7 +630,7 @@ namespace ClassList
                 if (((Shape)_screenShapes[iSelectedIndex])._shapeID == DrawingObjects.GROUP)
                 {
                     for (int j = 0; j < ((Group)_screenShapes[iSelectedIndex]).ShapesInGroup.Count; j++)
-                        PrepareUsedImageListForObject(((Shape)((Group)_screenShapes[iSelectedIndex]).ShapesInGroup[j]), pImageList);
+                        PrepareUsedImageListForObject(((Group)_screenShapes[iSelectedIndex]).ShapesInGroup[j], pImageList);
                 }
                 else
                 {

@@ -26,7 +26,7 @@ using System.Collections;
                         {
                             // There is no break inside a group, so every grouped member with this
                             // ObjectID is updated, not just the first.
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).HighLimitTagidY = piTagID;
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).HighLimitTagType = _getTagType(piTagID);
@@ -70,7 +70,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesX(piTagNo);
                                 // A match inside a group returns at once and ends the scan.
@@ -112,7 +112,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesArrayX(piTagNo);
                                 // A grouped match returns immediately, while a top-level match
@@ -150,7 +150,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesArrayIndex(piTagNo);
                                 return pbytearr;
@@ -186,7 +186,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesStartX(piTagNo);
                                 return pbytearr;
@@ -220,7 +220,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesStopX(piTagNo);
                                 return pbytearr;
@@ -257,7 +257,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).TagidArray_X[piBarNo] = piTagID;
 
@@ -289,7 +289,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).StratCoilTagID = piTagID;
 
@@ -320,7 +320,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).StopCoilTagID = piTagID;
 
@@ -356,7 +356,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesArrayY(piTagNo);
                                 return pbytearr;
@@ -395,7 +395,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).TagidArray_Y[piBarNo] = piTagID;
 
@@ -431,7 +431,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).Tagid[piBarNo] = piTagID;
 
@@ -469,7 +469,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesY(piTagNo);
                                 return pbytearr;
@@ -507,7 +507,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).Tagid_Y[piBarNo] = piTagID;
 
@@ -545,7 +545,7 @@ using System.Collections;
                         {
                             // There is no break here, so the last grouped member with this id
                             // gives the count, unless a top-level match comes later.
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pNoOfTags = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).NoofTags;
 
@@ -577,7 +577,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ArrayIndexTagID = piTagID;
 
@@ -607,7 +607,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 // Grouped matches do not stop the scan, so a later match
                                 // overwrites this value.
@@ -643,7 +643,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 // The reference-line count is read first so that k is checked
                                 // before NoofPointinRefLinetemp is indexed.
@@ -694,7 +694,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesRefLineX(piTagNo, RefLinenumber);
                                 return pbytearr;
@@ -727,7 +727,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt])._TempReflineTagid_X[piBarNo][RefLinenumber] = piTagID;
 
@@ -761,7 +761,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesRefLineY(piTagNo, RefLinenumber);
                                 return pbytearr;
@@ -794,7 +794,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt])._TempReflineTagid_Y[piBarNo][RefLinenumber] = piTagID;
 
@@ -827,7 +827,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytesRefLineControlfeature(piTagNo, RefLinenumber);
                                 return pbytearr;
@@ -860,7 +860,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
 
                                 ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt])._reference_line_control_feature_tagID[piBarNo][RefLinenumber] = piTagID;
@@ -902,7 +902,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((Trend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetLowLimitIndirectAddBytes();
                                 return pbytearr;
@@ -942,7 +942,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((SpeedoMeter)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddressBytes(pMeterNo);
                                 return pbytearr;
@@ -979,7 +979,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((Trend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetHighLimitIndirectAddBytes();
                                 return pbytearr;
@@ -1019,7 +1019,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((Trend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetIndirectAddBytes(piTagNo);
                                 return pbytearr;
@@ -1058,7 +1058,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((SingleBargraph)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetLowLimitIndirectAddBytes();
                                 return pbytearr;
@@ -1098,8 +1098,8 @@ using System.Collections;
                         {
                             // Selection here goes by _shapeID, so no cast to SpeedoMeter is made
                             // and other shape types are skipped without error.
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt])._shapeID == DrawingObjects.SPEEDOMETER)
-                                parrShapeIDList.Add(((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID);
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]._shapeID == DrawingObjects.SPEEDOMETER)
+                                parrShapeIDList.Add(((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID);
 
                         }
                     }
@@ -1129,7 +1129,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 pbytearr = ((SingleBargraph)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).GetHighLimitIndirectAddBytes();
                                 return pbytearr;
@@ -1166,7 +1166,7 @@ using System.Collections;
                     {
                         for (int liGroupShapeCt = 0; liGroupShapeCt < ((Group)_screenShapes[liShapeCt]).ShapesInGroup.Count; liGroupShapeCt++)
                         {
-                            if (((Shape)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).ObjectID == piShapeID)
+                            if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
                                 ((SingleBargraph)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt]).LowLimitTagid = piTagID;
 
