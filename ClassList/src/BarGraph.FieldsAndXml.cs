@@ -252,23 +252,23 @@ namespace ClassList
             System.Data.DataRow drowObjInfo = dtObjInfo.NewRow();
 
             // These column names must match the template and the names ReadXML looks up.
-            drowObjInfo["ObjID"] = (UInt32)ObjectID;
-            drowObjInfo["DTgID"] = (Int32)ShapeDirectAddressTagID;
-            drowObjInfo["IDTgID"] = (Int32)ShapeIdirectAddressTagID;
+            drowObjInfo["ObjID"] = ObjectID;
+            drowObjInfo["DTgID"] = ShapeDirectAddressTagID;
+            drowObjInfo["IDTgID"] = ShapeIdirectAddressTagID;
             drowObjInfo["NoofBar"] = (Int32)_bargraphNoofBar;
-            drowObjInfo["BrgapWidth"] = (Int32)_bargraphBargapWidth;
-            drowObjInfo["BrWidth"] = (Int32)_bargraphBarWidth;
+            drowObjInfo["BrgapWidth"] = _bargraphBargapWidth;
+            drowObjInfo["BrWidth"] = _bargraphBarWidth;
             drowObjInfo["BGColr"] = (Int32)(_bargraphBGColor);
             drowObjInfo["Border"] = (Int32)(_bargraphBorder);
             drowObjInfo["DType"] = (Int32)_bargraphDataType;
-            drowObjInfo["ObjLblChk"] = (Int32)(_bargraphObjLabelCheck);
+            drowObjInfo["ObjLblChk"] = _bargraphObjLabelCheck;
             drowObjInfo["LblBckColr"] = (Int32)_bargraphLabelBackColor;
             drowObjInfo["LblPos"] = (Int32)_bargraphLblPosition;
             drowObjInfo["LblColrIndx"] = (Int32)_bargraphLabelColorIndex;
             drowObjInfo["NoofLang"] = (Int32)_bargraphNoofLang;
-            drowObjInfo["SimIndx"] = (Int32)(_bargraphSimulationIndex);
+            drowObjInfo["SimIndx"] = _bargraphSimulationIndex;
             drowObjInfo["Style"] = (Int32)_bargraphStyle;
-            drowObjInfo["LblChrOfFaceNm"] = (string)CommonConstants.ShortArrayToString(_bargraphLblCharOfFaceName);
+            drowObjInfo["LblChrOfFaceNm"] = CommonConstants.ShortArrayToString(_bargraphLblCharOfFaceName);
             drowObjInfo["LblFntSz"] = _bargraphLblMappedFont.Size;
             drowObjInfo["LblFntStyle"] = (Convert.ToInt32(_bargraphLblMappedFont.Style)).ToString();
             drowObjInfo["Axis"] = (Int32)_bargraphAxis;
@@ -314,7 +314,7 @@ namespace ClassList
                 else
                     drowObjInfo["MaxValY"] = (Convert.ToUInt32(_bargraphMaxValY));
             }
-            drowObjInfo["YaxsLbl"] = (Int32)(_bargraphYaxisLblCheck);
+            drowObjInfo["YaxsLbl"] = _bargraphYaxisLblCheck;
             drowObjInfo["YaxsLblTxtColr"] = (Int32)(_bargraphYaxisLblTextColor);
             drowObjInfo["YaxsLblTxtbgColr"] = (Int32)(_bargraphYaxisLblTextbgColor);
             dtObjInfo.Rows.Add(drowObjInfo);
@@ -326,13 +326,13 @@ namespace ClassList
             {
                 System.Data.DataRow drowBarInfo = dtBarInfo.NewRow();
 
-                drowBarInfo["ObjID"] = (UInt32)(ObjectID);
-                drowBarInfo["BrIndx"] = (Int32)i;
-                drowBarInfo["FillColr"] = (Int32)_bargraphFillColorIndex[i];
+                drowBarInfo["ObjID"] = ObjectID;
+                drowBarInfo["BrIndx"] = i;
+                drowBarInfo["FillColr"] = _bargraphFillColorIndex[i];
                 drowBarInfo["XaxisBrLbl"] = (Int32)(_bargraphXaxisLblCheck[i]);
                 drowBarInfo["BrLblBckColr"] = (Int32)(_bargraphBarLabelBackColor[i]);
-                drowBarInfo["LblXTxtColr"] = (Int32)(_bargraphLabelXTextIndex[i]);
-                drowBarInfo["BrLineColr"] = (Int32)(_bargraphBarLineColorIndex[i]);
+                drowBarInfo["LblXTxtColr"] = _bargraphLabelXTextIndex[i];
+                drowBarInfo["BrLineColr"] = _bargraphBarLineColorIndex[i];
 
                 if (_bargraphDataType == (int)CommonConstants.DataType.TYPE_FLOAT)
                 {
@@ -362,7 +362,7 @@ namespace ClassList
                         drowBarInfo["MaxTgVal"] = (Convert.ToUInt32(_bargraphMaxTagValue[i]));
                 }
 
-                drowBarInfo["BrTg"] = (Int32)_bargraphTagid[i];
+                drowBarInfo["BrTg"] = _bargraphTagid[i];
                 drowBarInfo["TLX"] = (Int32)_bargraphTopLeftX[i];
                 drowBarInfo["TLY"] = (Int32)_bargraphTopLeftY[i];
                 drowBarInfo["BRX"] = (Int32)_bargraphBottomRightX[i];
@@ -591,10 +591,10 @@ namespace ClassList
             {
                 System.Data.DataRow drowInfo = pLabelInfoTable.NewRow();
 
-                drowInfo["ObjID"] = (UInt32)ObjectID;
-                drowInfo["LangID"] = (Int32)iLanguageCount;
-                drowInfo["LblTxtChr"] = (string)CommonConstants.UShortArrayToString(LabelTextChar[iLanguageCount]);
-                drowInfo["AxsTxtChr"] = (string)_bargraphYaxisLabelText[iLanguageCount];
+                drowInfo["ObjID"] = ObjectID;
+                drowInfo["LangID"] = iLanguageCount;
+                drowInfo["LblTxtChr"] = CommonConstants.UShortArrayToString(LabelTextChar[iLanguageCount]);
+                drowInfo["AxsTxtChr"] = _bargraphYaxisLabelText[iLanguageCount];
                 pLabelInfoTable.Rows.Add(drowInfo);
             }
         }
@@ -634,10 +634,10 @@ namespace ClassList
                     {
                         DataRow drowInfo = pBarTextInfoTable.NewRow();
 
-                        drowInfo["ObjID"] = (UInt32)ObjectID;
-                        drowInfo["BrIndx"] = (Int32)iCount;
-                        drowInfo["LangID"] = (Int32)iLanguageCount;
-                        drowInfo["BrTxtChr"] = (string)_bargraphTextX[iCount][iLanguageCount];
+                        drowInfo["ObjID"] = ObjectID;
+                        drowInfo["BrIndx"] = iCount;
+                        drowInfo["LangID"] = iLanguageCount;
+                        drowInfo["BrTxtChr"] = _bargraphTextX[iCount][iLanguageCount];
                         pBarTextInfoTable.Rows.Add(drowInfo);
                     }
                 }

@@ -133,7 +133,7 @@ namespace ClassList
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
-                                Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();
+                                Str = Convert.ToInt64(CalcPixelX).ToString();
                             }
                             else
                             {
@@ -329,7 +329,7 @@ namespace ClassList
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
-                                Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();
+                                Str = Convert.ToInt64(CalcPixelX).ToString();
                             }
                             else
                             {
@@ -499,7 +499,7 @@ namespace ClassList
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
-                                Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();
+                                Str = Convert.ToInt64(CalcPixelX).ToString();
                             }
                             else
                             {
@@ -669,7 +669,7 @@ namespace ClassList
                             else if (_bargraphDataType == Convert.ToByte(ClassList.DataType.SIGNED))
                             {
                                 CalcPixelX = System.Math.Truncate(CalcPixelX);
-                                Str = ((System.Int64)Convert.ToInt64(CalcPixelX)).ToString();
+                                Str = Convert.ToInt64(CalcPixelX).ToString();
                             }
                             else
                             {

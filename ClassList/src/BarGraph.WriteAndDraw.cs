@@ -736,7 +736,7 @@ namespace ClassList
                 this._shapeWidth = tx2 - tx1;
                 this._shapeSize.Height = this._shapeHeight;
                 this._shapeSize.Width = this._shapeWidth;
-                Color clr = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[this._bargraphBGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[this._bargraphBGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[this._bargraphBGColor, 2]);
+                Color clr = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[this._bargraphBGColor, 0], CommonConstants.ProductDataInfo.ColorArray[this._bargraphBGColor, 1], CommonConstants.ProductDataInfo.ColorArray[this._bargraphBGColor, 2]);
                 // DrawRectangle covers width + 1 by height + 1 pixels, so the fill is widened by
                 // one for the call and then restored, matching the border.
                 this._shapeWidth += 1;

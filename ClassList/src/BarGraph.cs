@@ -412,7 +412,7 @@ namespace ClassList
             // Holds the address read for the last language in ReadInfo. Two 4-byte values are read
             // from there, and the second overwrites the first.
             pos = (long)this._bargraphPictAdd;
-            pfilestream.Seek((long)pos, SeekOrigin.Begin);
+            pfilestream.Seek(pos, SeekOrigin.Begin);
             pfilestream.Read(abyImageLocation, 0, abyImageLocation.Length);
             pfilestream.Read(abyImageLocation, 0, abyImageLocation.Length);
             var size = CommonConstants.MAKEINT(abyImageLocation);
@@ -613,7 +613,7 @@ namespace ClassList
             // The graph's Y range uses the same encoding as the per-bar limits.
             if ( this._bargraphDataType == 4 )
             {            
-                pfilestream.Read(bytes_of_Size_Of_structFloatData, 0, (int)bytes_of_Size_Of_structFloatData.Length);
+                pfilestream.Read(bytes_of_Size_Of_structFloatData, 0, bytes_of_Size_Of_structFloatData.Length);
                 _floatData = (FloatDataMultipleBarGraph)CommonConstants.RawDeserialize(bytes_of_Size_Of_structFloatData, _floatData.GetType());
 
 
