@@ -543,7 +543,7 @@ namespace ClassList
             ShowHideEnableTaskBit = Text(row, "ShwHdEnblTsk") == "True";
             ShapeTouchActionTagID = Convert.ToInt32(Text(row, "EnblBitTgID") == "" ? "-1" : Text(row, "EnblBitTgID"));
             _bitwizardFBTag = Byte(row, "FBTag") != 0;
-            _bwButtonStyle = (byte)Byte(row, "BtnStyle");
+            _bwButtonStyle = Byte(row, "BtnStyle");
             if (Text(row, "ShpID") != "")
                 _shapeID = (DrawingObjects)Convert.ToByte(Text(row, "ShpID"));
             _bwOnTextBorder3DStyle = (RectBorderStyle)Byte(row, "OnTxtBtnStyle");

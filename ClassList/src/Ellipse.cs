@@ -24,10 +24,10 @@ namespace ClassList
 			// Index 0 gives the default line and pattern colour, and index 26 the default fill,
 			// each taken from the product's colour table.
 			byte ByteColor			= Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0),0));
-			_shapePatternColor		= Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
-			_shapeLineColor			= Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
+			_shapePatternColor		= Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
+			_shapeLineColor			= Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
 			ByteColor				= Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0),26));
-			_shapeFillColor			= Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
+			_shapeFillColor			= Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
 			_rectangleFillPattern	= 0;//Solid
 			// The screen object size is the marshalled struct plus the indirect address tag; the
 			// -4+4 cancels out. The object size adds 4 more bytes. Convert.ToByte throws if either
@@ -59,10 +59,10 @@ namespace ClassList
 			_shapeID		= DrawingObjects.ELLIPSE;
 			ShapeName		= CommonConstants.StrEllipse;
 			byte ByteColor			= Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0),0));
-			_shapePatternColor		= Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
-			_shapeLineColor			= Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
+			_shapePatternColor		= Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
+			_shapeLineColor			= Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
 			ByteColor				= Convert.ToByte(CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0),26));
-			_shapeFillColor			= Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],(int)CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
+			_shapeFillColor			= Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ByteColor,0],CommonConstants.ProductDataInfo.ColorArray[ByteColor,1],CommonConstants.ProductDataInfo.ColorArray[ByteColor,2]);
 			_rectangleFillPattern	= 0;//Solid
 			_shapeEV3Shape._ScreenObjectSize = Convert.ToByte(System.Runtime.InteropServices.Marshal.SizeOf(_shapeEV3Shape)+ShapeIndirectAddressTag.Length-4+4);
 			_shapeObjectSize = Convert.ToByte(System.Runtime.InteropServices.Marshal.SizeOf(_shapeEV3Shape)+ShapeIndirectAddressTag.Length+4);

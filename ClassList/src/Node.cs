@@ -782,7 +782,7 @@ namespace ClassList
                 {
                     btBuffer1 = new byte[Marshal.SizeOf(_nodeEthernetNodeInfo._uiIPAddress)];
                     pFileStream.Read(btBuffer1, 0, btBuffer1.Length);
-                    _nodeEthernetNodeInfo._uiIPAddress = (uint )CommonConstants.MAKEUINT(btBuffer1);
+                    _nodeEthernetNodeInfo._uiIPAddress = CommonConstants.MAKEUINT(btBuffer1);
 
                     btBuffer1 = new byte[Marshal.SizeOf(_nodeEthernetNodeInfo._usPortNumber)];
                     pFileStream.Read(btBuffer1, 0, btBuffer1.Length);

@@ -55,7 +55,7 @@ namespace ClassList
             ScreenNumber = pScreenNumber;
             ObjectNumber = pObjectNumber;
             List<int> press = new List<int>();
-            press.Add(TaskManager.AddTask(TaskCode.GoToPopUpScreen, pPopUpScreenNumber, pScreenNumber, (ushort)pObjectNumber));
+            press.Add(TaskManager.AddTask(TaskCode.GoToPopUpScreen, pPopUpScreenNumber, pScreenNumber, pObjectNumber));
             SetTouchScreenTasksListIDList(press, new List<int>(), new List<int>());
         }
 

@@ -110,7 +110,7 @@ namespace ClassList
                         CommonConstants._noOfTagsPerXML.Add((object)CommonConstants._noOfTagsPerScreen[(object)this.ScreenNumber].ToString(), (object)tagCount);
                         // The page script reads the global xmlName to find which tag XML belongs
                         // to this page.
-                        streamWriter.WriteLine("var xmlName=" + '"' + (object)CommonConstants._noOfTagsPerScreen[(object)this.ScreenNumber] + '"');
+                        streamWriter.WriteLine("var xmlName=" + '"' + CommonConstants._noOfTagsPerScreen[(object)this.ScreenNumber] + '"');
                         streamWriter.WriteLine("</script>");
                     }
                 }
@@ -130,7 +130,7 @@ namespace ClassList
                 // ColorArray is a palette whose columns 0, 1 and 2 give red, green and blue.
                 // Example: a row of 0, 128, 255 becomes Color.FromArgb(0,128,255), and
                 // ColorTranslator.ToHtml renders it as "#0080FF".
-                Color color = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 2]);
+                Color color = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)this._screenPrizm3._ScreenBgColorIndex, 2]);
                 streamWriter.Write(" style=" + '"' + "position:relative; ");
                 streamWriter.Write(" width:" + CommonConstants.WEB_SCREEN_WIDTH + "px; ");
                 streamWriter.Write(" height:" + CommonConstants.WEB_SCREEN_HEIGHT + "px; ");
@@ -263,9 +263,9 @@ namespace ClassList
                             streamWriter.Write(" width:" + (textWizard.ShapeBR.X - textWizard.ShapeTL.X) + "px;");
                             streamWriter.Write(" height:" + (textWizard.ShapeBR.Y - textWizard.ShapeTL.Y + 1) + "px;");
                         }
-                        streamWriter.Write(" border-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBorderCol, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBorderCol, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBorderCol, 2])) + ";");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yTextCol, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yTextCol, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yTextCol, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBgCol, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBgCol, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBgCol, 2])) + ";");
+                        streamWriter.Write(" border-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBorderCol, 0], CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBorderCol, 1], CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBorderCol, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yTextCol, 0], CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yTextCol, 1], CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yTextCol, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBgCol, 0], CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBgCol, 1], CommonConstants.ProductDataInfo.ColorArray[(int)textWizard.CommonProperty._yBgCol, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.ShortArrayToString(textWizard.CharOfFaceName) + ";");
                         // The text wizard writes its font width in pt. The bit buttons further
                         // down write the same kind of field in px.
@@ -288,7 +288,7 @@ namespace ClassList
                         streamWriter.WriteLine(">");
                         // The label shows the text of the currently selected simulation language,
                         // IndexSimLang.
-                        streamWriter.WriteLine(CommonConstants.IntArrayToString(textWizard.TextChar[(int)textWizard.IndexSimLang]));
+                        streamWriter.WriteLine(CommonConstants.IntArrayToString(textWizard.TextChar[textWizard.IndexSimLang]));
                         streamWriter.WriteLine("</label>");
                         streamWriter.WriteLine("</div>");
                         ++divIndex;
@@ -352,8 +352,8 @@ namespace ClassList
                             streamWriter.Write(" width:" + (coilDataEntry.ShapeBR.X - coilDataEntry.ShapeTL.X - 1) + "px; height:" + (coilDataEntry.ShapeBR.Y - coilDataEntry.ShapeTL.Y - 2) + "px;");
                         }
                         streamWriter.Write(" border-color:Black;");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._FGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._FGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._FGColor, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._BGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._BGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._BGColor, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._FGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._FGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._FGColor, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._BGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._BGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)coilDataEntry.ev3ScreenObject._BGColor, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.strFontName + ";");
                         // The entry and display fields take their font size in px from
                         // GetTrueTypeFontSize of the object's thickness value, not from a font
@@ -425,8 +425,8 @@ namespace ClassList
                             streamWriter.Write(" width:" + (coilDisplayData.ShapeBR.X - coilDisplayData.ShapeTL.X - 1) + "px; height:" + (coilDisplayData.ShapeBR.Y - coilDisplayData.ShapeTL.Y - 2) + "px;");
                         }
                         streamWriter.Write(" border-color:#000000;");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._FGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._FGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._FGColor, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._BGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._BGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._BGColor, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._FGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._FGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._FGColor, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._BGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._BGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)coilDisplayData.ev3ScreenObject._BGColor, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.strFontName + ";");
                         streamWriter.Write(" font-size:" + this.GetTrueTypeFontSize(coilDisplayData.ev3ScreenObject._Thickness) + "px;");
                         streamWriter.Write(" text-align:center;");
@@ -495,8 +495,8 @@ namespace ClassList
                             streamWriter.Write(" width:" + (registerDataEntry.ShapeBR.X - registerDataEntry.ShapeTL.X - 1) + "px; height:" + (registerDataEntry.ShapeBR.Y - registerDataEntry.ShapeTL.Y - 2) + "px;");
                         }
                         streamWriter.Write(" border-color:Black;");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._FGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._FGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._FGColor, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._BGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._BGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._BGColor, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._FGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._FGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._FGColor, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._BGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._BGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)registerDataEntry.ev3ScreenObject._BGColor, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.strFontName + ";");
                         streamWriter.Write(" font-size:" + this.GetTrueTypeFontSize(registerDataEntry.ev3ScreenObject._Thickness) + "px;");
                         streamWriter.Write(" text-align:center;");
@@ -565,8 +565,8 @@ namespace ClassList
                             streamWriter.Write(" width:" + (registerDisplayData.ShapeBR.X - registerDisplayData.ShapeTL.X - 1) + "px; height:" + (registerDisplayData.ShapeBR.Y - registerDisplayData.ShapeTL.Y - 2) + "px;");
                         }
                         streamWriter.Write(" border-color:#000000;");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._FGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._FGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._FGColor, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._BGColor, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._BGColor, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._BGColor, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._FGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._FGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._FGColor, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._BGColor, 0], CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._BGColor, 1], CommonConstants.ProductDataInfo.ColorArray[(int)registerDisplayData.ev3ScreenObject._BGColor, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.strFontName + ";");
                         streamWriter.Write(" font-size:" + this.GetTrueTypeFontSize(registerDisplayData.ev3ScreenObject._Thickness) + "px;");
                         streamWriter.Write(" text-align:center;");
@@ -675,8 +675,8 @@ namespace ClassList
                         streamWriter.Write(" style=" + '"');
                         streamWriter.Write("height: " + (bitWizard.ShapeBR.Y - bitWizard.ShapeTL.Y) + "px; width: " + (bitWizard.ShapeBR.X - bitWizard.ShapeTL.X) + "px;");
                         streamWriter.Write(" border:outset; border-color:#FFFFFF;");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.ShortArrayToString(bitWizard.OnTextCharOfFaceName) + ";");
                         streamWriter.Write(" font-size:" + bitWizard.OnTextFontInfo._fFontWidth + "px;");
                         if ((bitWizard.OnTextFontInfo._fUnderline == (byte)1) & (bitWizard.OnTextFontInfo._fStrikeOut == (byte)0))
@@ -737,8 +737,8 @@ namespace ClassList
                         streamWriter.Write(" style=" + '"');
                         streamWriter.Write("height: " + (bitWizard.ShapeBR.Y - bitWizard.ShapeTL.Y) + "px; width: " + (bitWizard.ShapeBR.X - bitWizard.ShapeTL.X) + "px;");
                         streamWriter.Write(" border:outset; border-color:#FFFFFF;");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.ShortArrayToString(bitWizard.OnTextCharOfFaceName) + ";");
                         streamWriter.Write(" font-size:" + bitWizard.OnTextFontInfo._fFontWidth + "px;");
                         if ((bitWizard.OnTextFontInfo._fUnderline == (byte)1) & (bitWizard.OnTextFontInfo._fStrikeOut == (byte)0))
@@ -809,8 +809,8 @@ namespace ClassList
                         streamWriter.Write(" style=" + '"');
                         streamWriter.Write("height: " + (bitWizard.ShapeBR.Y - bitWizard.ShapeTL.Y) + "px; width: " + (bitWizard.ShapeBR.X - bitWizard.ShapeTL.X) + "px;");
                         streamWriter.Write(" border:outset; border-color:#FFFFFF;");
-                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 2])) + ";");
-                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 2])) + ";");
+                        streamWriter.Write(" color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoTxtColIndex, 2])) + ";");
+                        streamWriter.Write(" background-color:" + ColorTranslator.ToHtml(Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)bitWizard.OnTextInfo._txtinfoLblTxtBgColIndex, 2])) + ";");
                         streamWriter.Write(" font-family:" + CommonConstants.ShortArrayToString(bitWizard.OnTextCharOfFaceName) + ";");
                         streamWriter.Write(" font-size:" + bitWizard.OnTextFontInfo._fFontWidth + "px;");
                         if ((bitWizard.OnTextFontInfo._fUnderline == (byte)1) & (bitWizard.OnTextFontInfo._fStrikeOut == (byte)0))

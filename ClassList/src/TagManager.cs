@@ -40,7 +40,7 @@ namespace ClassList
                 return bytes;
             bytes[0] = (byte)(pNodeID & 0xFF);
             bytes[1] = (byte)((pNodeID >> 8) & 0xFF);
-            bytes[2] = (byte)tag._TagType;
+            bytes[2] = tag._TagType;
             bytes[3] = (byte)(tag._RegNo & 0xFF);
             bytes[4] = (byte)((tag._RegNo >> 8) & 0xFF);
             bytes[5] = tag._BitNumber;
