@@ -267,11 +267,11 @@ namespace ClassList
                 //V065.5 Added new parameters for date/time screen bit wizards for swipe objects changes 
                 oBitWizard1.SetDateTimeScrAdvanceBitBtnValues("+", piProductId);
                 oBitWizard1.LanguageIndex = 0;
-                // text holds "+" and Onetext holds "-". Both, and the label strings text1 to
-                // text7, are reused by the later buttons of the same sign or field.
-                string text = "+";
-                // "Day Of Week" is 11 characters; text1 serves both day-of-week buttons.
-                string text1 = "Day Of Week";
+                // plusText holds "+" and minusText holds "-". Both, and the label strings dayOfWeekText to
+                // secondText, are reused by the later buttons of the same sign or field.
+                string plusText = "+";
+                // "Day Of Week" is 11 characters; dayOfWeekText serves both day-of-week buttons.
+                string dayOfWeekText = "Day Of Week";
                 // Fills all nine label entries with the same text, so the label reads the same
                 // whichever entry is used. Each entry's length byte and ushort array must agree,
                 // because the array is allocated from that byte.
@@ -279,7 +279,7 @@ namespace ClassList
                 {
                     // Convert.ToByte throws OverflowException for a length above 255. Every label
                     // here is 11 characters or fewer.
-                    oBitWizard1.LblTextLength[i] = Convert.ToByte(text1.Length);
+                    oBitWizard1.LblTextLength[i] = Convert.ToByte(dayOfWeekText.Length);
                     // The array is exactly the string length, and StringToUShortArray then fills
                     // it.
                     oBitWizard1.LblTextChar[i] = new ushort[oBitWizard1.LblTextLength[i]];
@@ -302,12 +302,12 @@ namespace ClassList
                     {
                         oBitWizard1.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text1, oBitWizard1.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(dayOfWeekText, oBitWizard1.LblTextChar[i]);
                 }
                 // Same nine-entry fill for the on-text, here the one-character "+".
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard1.OnTextLength[i] = Convert.ToByte(text.Length);
+                    oBitWizard1.OnTextLength[i] = Convert.ToByte(plusText.Length);
                     oBitWizard1.OnTextChar[i] = new ushort[oBitWizard1.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -323,7 +323,7 @@ namespace ClassList
                     {
                         oBitWizard1.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text, oBitWizard1.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(plusText, oBitWizard1.OnTextChar[i]);
                 }
                 // Date buttons take z-levels 3 to 10 in creation order.
                 oBitWizard1._shapeZLevel = 3;
@@ -370,10 +370,10 @@ namespace ClassList
                 oBitWizard2.SetDateTimeScrAdvanceBitBtnValues("-", piProductId);
                 oBitWizard2.LanguageIndex = 0;
                 // The "-" on-text shared by every "-" button below.
-                string Onetext = "-";
+                string minusText = "-";
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard2.LblTextLength[i] = Convert.ToByte(text1.Length);
+                    oBitWizard2.LblTextLength[i] = Convert.ToByte(dayOfWeekText.Length);
                     oBitWizard2.LblTextChar[i] = new ushort[oBitWizard2.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -389,11 +389,11 @@ namespace ClassList
                     {
                         oBitWizard2.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text1, oBitWizard2.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(dayOfWeekText, oBitWizard2.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard2.OnTextLength[i] = Convert.ToByte(Onetext.Length);
+                    oBitWizard2.OnTextLength[i] = Convert.ToByte(minusText.Length);
                     oBitWizard2.OnTextChar[i] = new ushort[oBitWizard2.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -409,7 +409,7 @@ namespace ClassList
                     {
                         oBitWizard2.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(Onetext, oBitWizard2.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(minusText, oBitWizard2.OnTextChar[i]);
                 }
                 oBitWizard2._shapeZLevel = 4;
                 oBitWizard2.Draw(tempdrawGraphics);
@@ -457,10 +457,10 @@ namespace ClassList
                 oBitWizard3.SetDateTimeScrAdvanceBitBtnValues("+", piProductId);
                 oBitWizard3.LanguageIndex = 0;
                 // "Date" label, shared with the Date "-" button.
-                string text2 = "Date";
+                string dateText = "Date";
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard3.LblTextLength[i] = Convert.ToByte(text2.Length);
+                    oBitWizard3.LblTextLength[i] = Convert.ToByte(dateText.Length);
                     oBitWizard3.LblTextChar[i] = new ushort[oBitWizard3.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -477,11 +477,11 @@ namespace ClassList
                         oBitWizard3.LabelTextMappedFont = new Font("Arial", 9);
                     }
 
-                    CommonConstants.StringToUShortArray(text2, oBitWizard3.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(dateText, oBitWizard3.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard3.OnTextLength[i] = Convert.ToByte(text.Length);
+                    oBitWizard3.OnTextLength[i] = Convert.ToByte(plusText.Length);
                     oBitWizard3.OnTextChar[i] = new ushort[oBitWizard3.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -497,7 +497,7 @@ namespace ClassList
                     {
                         oBitWizard3.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text, oBitWizard3.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(plusText, oBitWizard3.OnTextChar[i]);
                 }
                 oBitWizard3._shapeZLevel = 5;
                 oBitWizard3.Draw(tempdrawGraphics);
@@ -545,7 +545,7 @@ namespace ClassList
                 oBitWizard4.LanguageIndex = 0;
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard4.LblTextLength[i] = Convert.ToByte(text2.Length);
+                    oBitWizard4.LblTextLength[i] = Convert.ToByte(dateText.Length);
                     oBitWizard4.LblTextChar[i] = new ushort[oBitWizard4.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -561,11 +561,11 @@ namespace ClassList
                     {
                         oBitWizard4.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text2, oBitWizard4.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(dateText, oBitWizard4.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard4.OnTextLength[i] = Convert.ToByte(Onetext.Length);
+                    oBitWizard4.OnTextLength[i] = Convert.ToByte(minusText.Length);
                     oBitWizard4.OnTextChar[i] = new ushort[oBitWizard4.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -581,7 +581,7 @@ namespace ClassList
                     {
                         oBitWizard4.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(Onetext, oBitWizard4.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(minusText, oBitWizard4.OnTextChar[i]);
                 }
                 oBitWizard4._shapeZLevel = 6;
                 oBitWizard4.Draw(tempdrawGraphics);
@@ -625,10 +625,10 @@ namespace ClassList
                 oBitWizard5.SetDateTimeScrAdvanceBitBtnValues("+", piProductId);
                 oBitWizard5.LanguageIndex = 0;
                 // "Month", shared with oBitWizard6.
-                string text3 = "Month";
+                string monthText = "Month";
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard5.LblTextLength[i] = Convert.ToByte(text3.Length);
+                    oBitWizard5.LblTextLength[i] = Convert.ToByte(monthText.Length);
                     oBitWizard5.LblTextChar[i] = new ushort[oBitWizard5.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -644,11 +644,11 @@ namespace ClassList
                     {
                         oBitWizard5.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text3, oBitWizard5.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(monthText, oBitWizard5.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard5.OnTextLength[i] = Convert.ToByte(text.Length);
+                    oBitWizard5.OnTextLength[i] = Convert.ToByte(plusText.Length);
                     oBitWizard5.OnTextChar[i] = new ushort[oBitWizard5.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -664,7 +664,7 @@ namespace ClassList
                     {
                         oBitWizard5.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text, oBitWizard5.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(plusText, oBitWizard5.OnTextChar[i]);
                 }
                 oBitWizard5._shapeZLevel = 7;
                 oBitWizard5.Draw(tempdrawGraphics);
@@ -711,7 +711,7 @@ namespace ClassList
                 oBitWizard6.LanguageIndex = 0;
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard6.LblTextLength[i] = Convert.ToByte(text3.Length);
+                    oBitWizard6.LblTextLength[i] = Convert.ToByte(monthText.Length);
                     oBitWizard6.LblTextChar[i] = new ushort[oBitWizard6.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -727,11 +727,11 @@ namespace ClassList
                     {
                         oBitWizard6.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text3, oBitWizard6.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(monthText, oBitWizard6.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard6.OnTextLength[i] = Convert.ToByte(Onetext.Length);
+                    oBitWizard6.OnTextLength[i] = Convert.ToByte(minusText.Length);
                     oBitWizard6.OnTextChar[i] = new ushort[oBitWizard6.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -747,7 +747,7 @@ namespace ClassList
                     {
                         oBitWizard6.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(Onetext, oBitWizard6.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(minusText, oBitWizard6.OnTextChar[i]);
 
                 }
                 oBitWizard6._shapeZLevel = 8;
@@ -795,10 +795,10 @@ namespace ClassList
                 oBitWizard7.SetDateTimeScrAdvanceBitBtnValues("+", piProductId);
                 oBitWizard7.LanguageIndex = 0;
                 // "Year", shared with oBitWizard8.
-                string text4 = "Year";
+                string yearText = "Year";
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard7.LblTextLength[i] = Convert.ToByte(text4.Length);
+                    oBitWizard7.LblTextLength[i] = Convert.ToByte(yearText.Length);
                     oBitWizard7.LblTextChar[i] = new ushort[oBitWizard7.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -814,11 +814,11 @@ namespace ClassList
                     {
                         oBitWizard7.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text4, oBitWizard7.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(yearText, oBitWizard7.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard7.OnTextLength[i] = Convert.ToByte(text.Length);
+                    oBitWizard7.OnTextLength[i] = Convert.ToByte(plusText.Length);
                     oBitWizard7.OnTextChar[i] = new ushort[oBitWizard7.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -834,7 +834,7 @@ namespace ClassList
                     {
                         oBitWizard7.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text, oBitWizard7.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(plusText, oBitWizard7.OnTextChar[i]);
                 }
                 oBitWizard7._shapeZLevel = 9;
                 oBitWizard7.Draw(tempdrawGraphics);
@@ -881,7 +881,7 @@ namespace ClassList
                 oBitWizard8.LanguageIndex = 0;
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard8.LblTextLength[i] = Convert.ToByte(text4.Length);
+                    oBitWizard8.LblTextLength[i] = Convert.ToByte(yearText.Length);
                     oBitWizard8.LblTextChar[i] = new ushort[oBitWizard8.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -897,11 +897,11 @@ namespace ClassList
                     {
                         oBitWizard8.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text4, oBitWizard8.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(yearText, oBitWizard8.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard8.OnTextLength[i] = Convert.ToByte(Onetext.Length);
+                    oBitWizard8.OnTextLength[i] = Convert.ToByte(minusText.Length);
                     oBitWizard8.OnTextChar[i] = new ushort[oBitWizard8.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -917,7 +917,7 @@ namespace ClassList
                     {
                         oBitWizard8.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(Onetext, oBitWizard8.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(minusText, oBitWizard8.OnTextChar[i]);
                 }
                 oBitWizard8._shapeZLevel = 10;
                 oBitWizard8.Draw(tempdrawGraphics);
@@ -1009,10 +1009,10 @@ namespace ClassList
                 oBitWizard10.SetDateTimeScrAdvanceBitBtnValues("+", piProductId);
                 oBitWizard10.LanguageIndex = 0;
                 // "Hour", shared with oBitWizard11.
-                string text5 = "Hour";
+                string hourText = "Hour";
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard10.LblTextLength[i] = Convert.ToByte(text5.Length);
+                    oBitWizard10.LblTextLength[i] = Convert.ToByte(hourText.Length);
                     oBitWizard10.LblTextChar[i] = new ushort[oBitWizard10.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1028,11 +1028,11 @@ namespace ClassList
                     {
                         oBitWizard10.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text5, oBitWizard10.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(hourText, oBitWizard10.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard10.OnTextLength[i] = Convert.ToByte(text.Length);
+                    oBitWizard10.OnTextLength[i] = Convert.ToByte(plusText.Length);
                     oBitWizard10.OnTextChar[i] = new ushort[oBitWizard10.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1048,7 +1048,7 @@ namespace ClassList
                     {
                         oBitWizard10.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text, oBitWizard10.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(plusText, oBitWizard10.OnTextChar[i]);
                 }
                 oBitWizard10._shapeZLevel = 12;
                 oBitWizard10.Draw(tempdrawGraphics);
@@ -1096,7 +1096,7 @@ namespace ClassList
                 oBitWizard11.LanguageIndex = 0;
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard11.LblTextLength[i] = Convert.ToByte(text5.Length);
+                    oBitWizard11.LblTextLength[i] = Convert.ToByte(hourText.Length);
                     oBitWizard11.LblTextChar[i] = new ushort[oBitWizard11.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1112,11 +1112,11 @@ namespace ClassList
                     {
                         oBitWizard11.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text5, oBitWizard11.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(hourText, oBitWizard11.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard11.OnTextLength[i] = Convert.ToByte(Onetext.Length);
+                    oBitWizard11.OnTextLength[i] = Convert.ToByte(minusText.Length);
                     oBitWizard11.OnTextChar[i] = new ushort[oBitWizard11.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1132,7 +1132,7 @@ namespace ClassList
                     {
                         oBitWizard11.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(Onetext, oBitWizard11.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(minusText, oBitWizard11.OnTextChar[i]);
                 }
                 oBitWizard11._shapeZLevel = 13;
                 oBitWizard11.Draw(tempdrawGraphics);
@@ -1180,10 +1180,10 @@ namespace ClassList
                 oBitWizard12.SetDateTimeScrAdvanceBitBtnValues("+", piProductId);
                 oBitWizard12.LanguageIndex = 0;
                 // "Min", shared with oBitWizard13.
-                string text6 = "Min";
+                string minuteText = "Min";
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard12.LblTextLength[i] = Convert.ToByte(text6.Length);
+                    oBitWizard12.LblTextLength[i] = Convert.ToByte(minuteText.Length);
                     oBitWizard12.LblTextChar[i] = new ushort[oBitWizard12.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1199,11 +1199,11 @@ namespace ClassList
                     {
                         oBitWizard12.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text6, oBitWizard12.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(minuteText, oBitWizard12.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard12.OnTextLength[i] = Convert.ToByte(text.Length);
+                    oBitWizard12.OnTextLength[i] = Convert.ToByte(plusText.Length);
                     oBitWizard12.OnTextChar[i] = new ushort[oBitWizard12.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1219,7 +1219,7 @@ namespace ClassList
                     {
                         oBitWizard12.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text, oBitWizard12.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(plusText, oBitWizard12.OnTextChar[i]);
                 }
                 oBitWizard12._shapeZLevel = 14;
                 oBitWizard12.Draw(tempdrawGraphics);
@@ -1266,7 +1266,7 @@ namespace ClassList
                 oBitWizard13.LanguageIndex = 0;
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard13.LblTextLength[i] = Convert.ToByte(text6.Length);
+                    oBitWizard13.LblTextLength[i] = Convert.ToByte(minuteText.Length);
                     oBitWizard13.LblTextChar[i] = new ushort[oBitWizard13.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1282,11 +1282,11 @@ namespace ClassList
                     {
                         oBitWizard13.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text6, oBitWizard13.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(minuteText, oBitWizard13.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard13.OnTextLength[i] = Convert.ToByte(Onetext.Length);
+                    oBitWizard13.OnTextLength[i] = Convert.ToByte(minusText.Length);
                     oBitWizard13.OnTextChar[i] = new ushort[oBitWizard13.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1302,7 +1302,7 @@ namespace ClassList
                     {
                         oBitWizard13.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(Onetext, oBitWizard13.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(minusText, oBitWizard13.OnTextChar[i]);
                 }
                 oBitWizard13._shapeZLevel = 15;
                 oBitWizard13.Draw(tempdrawGraphics);
@@ -1350,10 +1350,10 @@ namespace ClassList
                 oBitWizard14.SetDateTimeScrAdvanceBitBtnValues("+", piProductId);
                 oBitWizard14.LanguageIndex = 0;
                 // "Sec", shared with oBitWizard15.
-                string text7 = "Sec";
+                string secondText = "Sec";
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard14.LblTextLength[i] = Convert.ToByte(text7.Length);
+                    oBitWizard14.LblTextLength[i] = Convert.ToByte(secondText.Length);
                     oBitWizard14.LblTextChar[i] = new ushort[oBitWizard14.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1369,11 +1369,11 @@ namespace ClassList
                     {
                         oBitWizard14.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text7, oBitWizard14.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(secondText, oBitWizard14.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard14.OnTextLength[i] = Convert.ToByte(text.Length);
+                    oBitWizard14.OnTextLength[i] = Convert.ToByte(plusText.Length);
                     oBitWizard14.OnTextChar[i] = new ushort[oBitWizard14.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1389,7 +1389,7 @@ namespace ClassList
                     {
                         oBitWizard14.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text, oBitWizard14.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(plusText, oBitWizard14.OnTextChar[i]);
                 }
                 oBitWizard14._shapeZLevel = 16;
                 oBitWizard14.Draw(tempdrawGraphics);
@@ -1437,7 +1437,7 @@ namespace ClassList
                 oBitWizard15.LanguageIndex = 0;
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard15.LblTextLength[i] = Convert.ToByte(text7.Length);
+                    oBitWizard15.LblTextLength[i] = Convert.ToByte(secondText.Length);
                     oBitWizard15.LblTextChar[i] = new ushort[oBitWizard15.LblTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1453,11 +1453,11 @@ namespace ClassList
                     {
                         oBitWizard15.LabelTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(text7, oBitWizard15.LblTextChar[i]);
+                    CommonConstants.StringToUShortArray(secondText, oBitWizard15.LblTextChar[i]);
                 }
                 for (int i = 0; i < 9; i++)
                 {
-                    oBitWizard15.OnTextLength[i] = Convert.ToByte(Onetext.Length);
+                    oBitWizard15.OnTextLength[i] = Convert.ToByte(minusText.Length);
                     oBitWizard15.OnTextChar[i] = new ushort[oBitWizard15.OnTextLength[i]];
                     if (CommonConstants.IsProductCompatibleWith4070(CommonConstants.ProductIdentifier))//TFS#4129(task#8947)
                     {
@@ -1473,7 +1473,7 @@ namespace ClassList
                     {
                         oBitWizard15.OnTextMappedFont = new Font("Arial", 9);
                     }
-                    CommonConstants.StringToUShortArray(Onetext, oBitWizard15.OnTextChar[i]);
+                    CommonConstants.StringToUShortArray(minusText, oBitWizard15.OnTextChar[i]);
                 }
                 oBitWizard15._shapeZLevel = 17;
                 oBitWizard15.Draw(tempdrawGraphics);
