@@ -57,7 +57,7 @@ namespace ClassList
 
             byte btDataType = this._bargraphDataType;
             pFilestream.WriteByte(btDataType);
-            byte[] temp = new byte[6];
+            byte[] addressBytes = new byte[6];
 
             //Writing the Tag Address
             for (i = 0; i < this._bargraphNoofBar; i++)
@@ -67,10 +67,10 @@ namespace ClassList
 
                 // Only the first 6 bytes of the bar's row are written, whatever length
                 // SetIndirectAddressBytes copied in.
-                for (j = 0; j < temp.Length; j++)
-                    temp[j] = this._bargraphIndirectTagAddress[i, j];
+                for (j = 0; j < addressBytes.Length; j++)
+                    addressBytes[j] = this._bargraphIndirectTagAddress[i, j];
 
-                pFilestream.Write(temp, 0, 6);
+                pFilestream.Write(addressBytes, 0, 6);
                 // Data type 4 writes the range as the serialized float pair, 1 as signed 32-bit
                 // integers, and any other value as unsigned 32-bit integers.
                 if (this._bargraphDataType == 4)
@@ -82,47 +82,47 @@ namespace ClassList
                 }
                 else if (this._bargraphDataType == 1)
                 {
-                    byte[] temp1 = new byte[4];
+                    byte[] minBytes = new byte[4];
                     // Convert.ToInt32 rounds to the nearest integer and throws for NaN or values
                     // outside the Int32 range. The catch then writes int.MaxValue, for the minimum
                     // as well as the maximum. Example: 3.0E9 is written as 2147483647.
                     try
                     {
-                        CommonConstants.BREAKINT(temp1, Convert.ToInt32(this._bargraphMinTagValue[i]));
+                        CommonConstants.BREAKINT(minBytes, Convert.ToInt32(this._bargraphMinTagValue[i]));
                     }
                     catch
                     {
-                        CommonConstants.BREAKINT(temp1, int.MaxValue);
+                        CommonConstants.BREAKINT(minBytes, int.MaxValue);
                     }
-                    pFilestream.Write(temp1, 0, 4);
-                    byte[] temp2 = new byte[4];
+                    pFilestream.Write(minBytes, 0, 4);
+                    byte[] maxBytes = new byte[4];
                     try
                     {
-                        CommonConstants.BREAKINT(temp2, Convert.ToInt32(this._bargraphMaxTagValue[i]));
+                        CommonConstants.BREAKINT(maxBytes, Convert.ToInt32(this._bargraphMaxTagValue[i]));
                     }
                     catch
                     {
-                        CommonConstants.BREAKINT(temp2, int.MaxValue);
+                        CommonConstants.BREAKINT(maxBytes, int.MaxValue);
                     }
-                    pFilestream.Write(temp2, 0, 4);
+                    pFilestream.Write(maxBytes, 0, 4);
                 }
                 else
                 {
-                    byte[] temp11 = new byte[4];
-                    CommonConstants.BREAKUINT(temp11, Convert.ToUInt32(this._bargraphMinTagValue[i]));
-                    pFilestream.Write(temp11, 0, 4);
-                    byte[] temp22 = new byte[4];
+                    byte[] minBytes = new byte[4];
+                    CommonConstants.BREAKUINT(minBytes, Convert.ToUInt32(this._bargraphMinTagValue[i]));
+                    pFilestream.Write(minBytes, 0, 4);
+                    byte[] maxBytes = new byte[4];
                     // A maximum above 4294967295 is clamped both in the written bytes and in the
                     // stored field. The float cast gives 4294967296, which is still above the
                     // limit, so later writes take this branch again and produce the same bytes.
                     if (Convert.ToUInt64(this._bargraphMaxTagValue[i]) > 4294967295)
                     {
                         this._bargraphMaxTagValue[i] = (float)(4294967295 * 1.0);
-                        CommonConstants.BREAKUINT(temp22, Convert.ToUInt32(uint.MaxValue));
+                        CommonConstants.BREAKUINT(maxBytes, Convert.ToUInt32(uint.MaxValue));
                     }
                     else
-                        CommonConstants.BREAKUINT(temp22, Convert.ToUInt32(this._bargraphMaxTagValue[i]));
-                    pFilestream.Write(temp22, 0, 4);
+                        CommonConstants.BREAKUINT(maxBytes, Convert.ToUInt32(this._bargraphMaxTagValue[i]));
+                    pFilestream.Write(maxBytes, 0, 4);
                 }
 
                 // Reversal applies only to the written bytes; the stored fill and outline indices
@@ -139,28 +139,28 @@ namespace ClassList
                     pFilestream.WriteByte(Convert.ToByte(this._bargraphBarLineColorIndex[i]));
                 }
 
-                byte[] temp4 = new byte[2];
+                byte[] topLeftXBytes = new byte[2];
                 // The pop-up offset is added to the stored array entry for writing and then
                 // removed again, so the per-bar corners keep their unshifted values.
                 this._bargraphTopLeftX[i] += (short)PopUpScreenLeft;
-                CommonConstants.BREAKWORD(temp4, this._bargraphTopLeftX[i]);
+                CommonConstants.BREAKWORD(topLeftXBytes, this._bargraphTopLeftX[i]);
                 this._bargraphTopLeftX[i] -= (short)PopUpScreenLeft;
-                pFilestream.Write(temp4, 0, 2);
-                byte[] temp5 = new byte[2];
+                pFilestream.Write(topLeftXBytes, 0, 2);
+                byte[] topLeftYBytes = new byte[2];
                 this._bargraphTopLeftY[i] += (short)PopUpScreenTop;
-                CommonConstants.BREAKWORD(temp5, this._bargraphTopLeftY[i]);
+                CommonConstants.BREAKWORD(topLeftYBytes, this._bargraphTopLeftY[i]);
                 this._bargraphTopLeftY[i] -= (short)PopUpScreenTop;
-                pFilestream.Write(temp5, 0, 2);
-                byte[] temp6 = new byte[2];
+                pFilestream.Write(topLeftYBytes, 0, 2);
+                byte[] bottomRightXBytes = new byte[2];
                 this._bargraphBottomRightX[i] += (short)PopUpScreenLeft;
-                CommonConstants.BREAKWORD(temp6, this._bargraphBottomRightX[i]);
+                CommonConstants.BREAKWORD(bottomRightXBytes, this._bargraphBottomRightX[i]);
                 this._bargraphBottomRightX[i] -= (short)PopUpScreenLeft;
-                pFilestream.Write(temp6, 0, 2);
-                byte[] temp7 = new byte[2];
+                pFilestream.Write(bottomRightXBytes, 0, 2);
+                byte[] bottomRightYBytes = new byte[2];
                 this._bargraphBottomRightY[i] += (short)PopUpScreenTop;
-                CommonConstants.BREAKWORD(temp7, this._bargraphBottomRightY[i]);
+                CommonConstants.BREAKWORD(bottomRightYBytes, this._bargraphBottomRightY[i]);
                 this._bargraphBottomRightY[i] -= (short)PopUpScreenTop;
-                pFilestream.Write(temp7, 0, 2);
+                pFilestream.Write(bottomRightYBytes, 0, 2);
 
             }
 
@@ -177,42 +177,42 @@ namespace ClassList
             }
             else if (this._bargraphDataType == 1)
             {
-                byte[] temp1 = new byte[4];
+                byte[] minBytes = new byte[4];
                 try
                 {
-                    CommonConstants.BREAKINT(temp1, Convert.ToInt32(this._bargraphMinValY));
+                    CommonConstants.BREAKINT(minBytes, Convert.ToInt32(this._bargraphMinValY));
                 }
                 catch
                 {
-                    CommonConstants.BREAKINT(temp1, int.MaxValue);
+                    CommonConstants.BREAKINT(minBytes, int.MaxValue);
                 }
-                pFilestream.Write(temp1, 0, 4);
-                byte[] temp2 = new byte[4];
+                pFilestream.Write(minBytes, 0, 4);
+                byte[] maxBytes = new byte[4];
                 try
                 {
-                    CommonConstants.BREAKINT(temp2, Convert.ToInt32(this._bargraphMaxValY));
+                    CommonConstants.BREAKINT(maxBytes, Convert.ToInt32(this._bargraphMaxValY));
                 }
                 catch
                 {
-                    CommonConstants.BREAKINT(temp2, int.MaxValue);
+                    CommonConstants.BREAKINT(maxBytes, int.MaxValue);
                 }
-                pFilestream.Write(temp2, 0, 4);
+                pFilestream.Write(maxBytes, 0, 4);
 
             }
             else
             {
-                byte[] temp11 = new byte[4];
-                CommonConstants.BREAKUINT(temp11, Convert.ToUInt32(this._bargraphMinValY));
-                pFilestream.Write(temp11, 0, 4);
-                byte[] temp22 = new byte[4];
+                byte[] minBytes = new byte[4];
+                CommonConstants.BREAKUINT(minBytes, Convert.ToUInt32(this._bargraphMinValY));
+                pFilestream.Write(minBytes, 0, 4);
+                byte[] maxBytes = new byte[4];
                 if (Convert.ToUInt64(this._bargraphMaxValY) > 4294967295)
                 {
                     this._bargraphMaxValY = (float)(4294967295 * 1.0);
-                    CommonConstants.BREAKUINT(temp22, Convert.ToUInt32(uint.MaxValue));
+                    CommonConstants.BREAKUINT(maxBytes, Convert.ToUInt32(uint.MaxValue));
                 }
                 else
-                    CommonConstants.BREAKUINT(temp22, Convert.ToUInt32(this._bargraphMaxValY));
-                pFilestream.Write(temp22, 0, 4);
+                    CommonConstants.BREAKUINT(maxBytes, Convert.ToUInt32(this._bargraphMaxValY));
+                pFilestream.Write(maxBytes, 0, 4);
             }
 
             //checking background color
