@@ -183,19 +183,19 @@ namespace ClassList
         /// </summary>
         public void SetScreenWidthHeight(int Width, int height, float zoomH, float zoomY, Graphics g, int colorSource, int colorDest)
         {
-            Prizm3ScreenHeader temp = new Prizm3ScreenHeader();
-            temp = _screenPrizm3;
+            Prizm3ScreenHeader header = new Prizm3ScreenHeader();
+            header = _screenPrizm3;
             // The bottom-right is the top-left plus the size, so top-left (0,0) with 320 x 240
             // gives (320,240). The Int16 cast wraps values over 32767.
-            temp._BottomRightX = (Int16)(_screenPrizm3._TopLeftX + Width);
-            temp._BottomRightY = (Int16)(_screenPrizm3._TopLeftY + height);
+            header._BottomRightX = (Int16)(_screenPrizm3._TopLeftX + Width);
+            header._BottomRightY = (Int16)(_screenPrizm3._TopLeftY + height);
             
             // Only 2 and 256 colours set a background index; any other target keeps the current
             // one.
-            if (colorDest == 2) temp._ScreenBgColorIndex = 1;
-            else if (colorDest == 256) temp._ScreenBgColorIndex = 26;
+            if (colorDest == 2) header._ScreenBgColorIndex = 1;
+            else if (colorDest == 256) header._ScreenBgColorIndex = 26;
 
-            _screenPrizm3 = temp;
+            _screenPrizm3 = header;
             // Colours are converted before rescaling, and only when the colour count changes.
             if (colorSource != colorDest) ConvertColorValues(colorSource, colorDest);
             int j = 0;
@@ -204,7 +204,7 @@ namespace ClassList
             int deltay = 0;
             Point p = new Point();
             Point p1 = new Point();
-            Point temp1 = new Point();
+            Point scaledPoint = new Point();
             for (int i = 0; i < _screenShapes.Count; i++)
             {
                 // Objects drawn with the panel font keep their width and height, and only their
@@ -218,13 +218,13 @@ namespace ClassList
                     // Horizontal and vertical are scaled in separate steps: zoomH is applied to X
                     // only and zoomY to Y only, although GetmodifiedValue scales both coordinates
                     // each time.
-                    temp1 = GetmodifiedValue(p1, zoomH);
-                    ((Shape)_screenShapes[i]).SetTopLeft(temp1.X, p1.Y);
+                    scaledPoint = GetmodifiedValue(p1, zoomH);
+                    ((Shape)_screenShapes[i]).SetTopLeft(scaledPoint.X, p1.Y);
 
                     p1.X = ((Shape)_screenShapes[i]).ShapeTL.X;
                     p1.Y = ((Shape)_screenShapes[i]).ShapeTL.Y;
-                    temp1 = GetmodifiedValue(p1, zoomY);
-                    ((Shape)_screenShapes[i]).SetTopLeft(p1.X, temp1.Y);
+                    scaledPoint = GetmodifiedValue(p1, zoomY);
+                    ((Shape)_screenShapes[i]).SetTopLeft(p1.X, scaledPoint.Y);
 
                     p1.X = ((Shape)_screenShapes[i]).ShapeTL.X + deltax;
                     p1.Y = ((Shape)_screenShapes[i]).ShapeTL.Y + deltay;
@@ -234,23 +234,23 @@ namespace ClassList
                 {
                     p1.X = ((Shape)_screenShapes[i]).ShapeTL.X;
                     p1.Y = ((Shape)_screenShapes[i]).ShapeTL.Y;
-                    temp1 = GetmodifiedValue(p1, zoomH);
-                    ((Shape)_screenShapes[i]).SetTopLeft(temp1.X, p1.Y);
+                    scaledPoint = GetmodifiedValue(p1, zoomH);
+                    ((Shape)_screenShapes[i]).SetTopLeft(scaledPoint.X, p1.Y);
 
                     p1.X = ((Shape)_screenShapes[i]).ShapeBR.X;
                     p1.Y = ((Shape)_screenShapes[i]).ShapeBR.Y;
-                    temp1 = GetmodifiedValue(p1, zoomH);
-                    ((Shape)_screenShapes[i]).SetBottomRight(temp1.X, p1.Y);
+                    scaledPoint = GetmodifiedValue(p1, zoomH);
+                    ((Shape)_screenShapes[i]).SetBottomRight(scaledPoint.X, p1.Y);
 
                     p1.X = ((Shape)_screenShapes[i]).ShapeTL.X;
                     p1.Y = ((Shape)_screenShapes[i]).ShapeTL.Y;
-                    temp1 = GetmodifiedValue(p1, zoomY);
-                    ((Shape)_screenShapes[i]).SetTopLeft(p1.X, temp1.Y);
+                    scaledPoint = GetmodifiedValue(p1, zoomY);
+                    ((Shape)_screenShapes[i]).SetTopLeft(p1.X, scaledPoint.Y);
 
                     p1.X = ((Shape)_screenShapes[i]).ShapeBR.X;
                     p1.Y = ((Shape)_screenShapes[i]).ShapeBR.Y;
-                    temp1 = GetmodifiedValue(p1, zoomY);
-                    ((Shape)_screenShapes[i]).SetBottomRight(p1.X, temp1.Y);
+                    scaledPoint = GetmodifiedValue(p1, zoomY);
+                    ((Shape)_screenShapes[i]).SetBottomRight(p1.X, scaledPoint.Y);
                 }
                 // These flags are set before Draw below, so the drawing call sees the changed
                 // object.

@@ -295,25 +295,25 @@ namespace ClassList
             Graphics grp5 = CommonConstants.CreateMemoryDC(Prizm3ScreenStructure._TopLeftX,
                 Prizm3ScreenStructure._TopLeftY, Prizm3ScreenStructure._BottomRightX, Prizm3ScreenStructure._BottomRightY);
 
-            TextObject obj1 = new TextObject();
-            _screenShapes.Add(obj1);
+            TextObject textObject = new TextObject();
+            _screenShapes.Add(textObject);
             (_screenShapes[(_screenShapes.Count - 1)] as Shape)._shapeID = DrawingObjects.TEXTOBJECT;
-            obj1.ShowHideAnimation = false;
-            obj1.ShapeBgColor = bBackGrndClr;
-            obj1.ShapeBorder = bBorder;
-            obj1.ShapeFont = bFont;
-            obj1.SetBottomRight(iBtmRghtX, iBtmRghtY);
+            textObject.ShowHideAnimation = false;
+            textObject.ShapeBgColor = bBackGrndClr;
+            textObject.ShapeBorder = bBorder;
+            textObject.ShapeFont = bFont;
+            textObject.SetBottomRight(iBtmRghtX, iBtmRghtY);
             
-            obj1.SetTopLeft(iTopLftX, iTopLftY);
-            obj1.TextObjectText = strTxt;
+            textObject.SetTopLeft(iTopLftX, iTopLftY);
+            textObject.TextObjectText = strTxt;
             // Every call in this file passes true, so the text is always black.
             if(bBlackClr)
-            obj1.ShapeTextColor = System.Drawing.Color.Black;//give the color to screen objects for polishing
+            textObject.ShapeTextColor = System.Drawing.Color.Black;//give the color to screen objects for polishing
             else
-            obj1.SetColorOfText(strTxt);
-            obj1._shapeID = DrawingObjects.TEXTOBJECT;
-            obj1._shapeZLevel = iZlevel;             
-            obj1.Draw(grp5);
+            textObject.SetColorOfText(strTxt);
+            textObject._shapeID = DrawingObjects.TEXTOBJECT;
+            textObject._shapeZLevel = iZlevel;             
+            textObject.Draw(grp5);
             // The memory DC serves only this one draw and is released straight after it.
             grp5.Dispose();
         }
@@ -327,16 +327,16 @@ namespace ClassList
             Graphics grp5 = CommonConstants.CreateMemoryDC(Prizm3ScreenStructure._TopLeftX,
                 Prizm3ScreenStructure._TopLeftY, Prizm3ScreenStructure._BottomRightX, Prizm3ScreenStructure._BottomRightY);
 
-            TextObject obj1 = new TextObject();
-            _screenShapes.Add(obj1);            
+            TextObject textObject = new TextObject();
+            _screenShapes.Add(textObject);            
             (_screenShapes[(_screenShapes.Count - 1)] as Shape)._shapeID = DrawingObjects.TEXTOBJECT;
-            obj1.ShowHideAnimation = false;
-            obj1.SetBottomRight(iBtmRghtX, iBtmRghtY);
-            obj1.SetTopLeft(iTopLftX, iTopLftY);
-            obj1.TextObjectText = strTxt;
-            obj1._shapeID = DrawingObjects.TEXTOBJECT;
-            obj1._shapeZLevel = iZlevel;
-            obj1.Draw(grp5);
+            textObject.ShowHideAnimation = false;
+            textObject.SetBottomRight(iBtmRghtX, iBtmRghtY);
+            textObject.SetTopLeft(iTopLftX, iTopLftY);
+            textObject.TextObjectText = strTxt;
+            textObject._shapeID = DrawingObjects.TEXTOBJECT;
+            textObject._shapeZLevel = iZlevel;
+            textObject.Draw(grp5);
             grp5.Dispose();
         }
 

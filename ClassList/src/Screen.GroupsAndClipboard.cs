@@ -74,7 +74,7 @@ namespace ClassList
 
                     else
                     {
-                        int temp;
+                        int tagId;
                         if (dObj == DrawingObjects.MULTIPLEBARGRAPH)
                         {
                             // NoofBars bounds how many Tagid entries are read, so Tagid must hold
@@ -83,10 +83,10 @@ namespace ClassList
 
                             for (int j = 0; j < numberOfBars; j++)
                             {
-                                temp = ((BarGraph)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
+                                tagId = ((BarGraph)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
 
-                                if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                    arrUniqueTagIDList.Add(temp);
+                                if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                    arrUniqueTagIDList.Add(tagId);
                             }
                         }
                         else if (dObj == DrawingObjects.SPEEDOMETER)
@@ -95,10 +95,10 @@ namespace ClassList
                             // array must hold at least four elements.
                             for (int j = 0; j < 4; j++)
                             {
-                                temp = ((SpeedoMeter)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
+                                tagId = ((SpeedoMeter)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
 
-                                if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                    arrUniqueTagIDList.Add(temp);
+                                if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                    arrUniqueTagIDList.Add(tagId);
                             }
                         }
                         else if (dObj == DrawingObjects.TREND || dObj == DrawingObjects.HISTORICALTRENDS)
@@ -107,45 +107,45 @@ namespace ClassList
                             // high-limit tags.
                             for (int j = 0; j < ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).NoofTags; j++)
                             {
-                                temp = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
+                                tagId = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
 
-                                if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                    arrUniqueTagIDList.Add(temp);
+                                if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                    arrUniqueTagIDList.Add(tagId);
                             }
 
-                            temp = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).SpanTagid;
+                            tagId = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).SpanTagid;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
 
-                            temp = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagid;
+                            tagId = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagid;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
 
-                            temp = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagid;
+                            tagId = ((Trend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagid;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
                         }
                         else if (dObj == DrawingObjects.XYTREND)
                         {
                             for (int j = 0; j < ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).NoofTags; j++)
                             {
-                                temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
+                                tagId = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).Tagid[j];
 
-                                if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                    arrUniqueTagIDList.Add(temp);
+                                if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                    arrUniqueTagIDList.Add(tagId);
                             }
 
                             // The X tags are counted by NoofPlotPoint_NEwStyle, independently of
                             // NoofTags.
                             for (int j = 0; j < ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).NoofPlotPoint_NEwStyle; j++)
                             {
-                                temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).TagidArray_X[j];
+                                tagId = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).TagidArray_X[j];
 
-                                if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                    arrUniqueTagIDList.Add(temp);
+                                if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                    arrUniqueTagIDList.Add(tagId);
                             }
 
                             for (int j = 0; j < ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).NoofRefLine; j++)
@@ -158,62 +158,62 @@ namespace ClassList
                                     // the test. ArrayList.Contains compares with Equals, so a
                                     // boxed value of another numeric type would never match an int
                                     // already in the list and would be added twice.
-                                    temp = (Convert.ToInt32(((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._TempReflineTagid_X[j][barIndex]));
+                                    tagId = (Convert.ToInt32(((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._TempReflineTagid_X[j][barIndex]));
 
-                                    if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                        arrUniqueTagIDList.Add(temp);
+                                    if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                        arrUniqueTagIDList.Add(tagId);
                                 }
 
                                 for (barIndex = 0; barIndex < ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).NoofPointinRefLinetemp[j]; barIndex++)
                                 {
-                                    temp = Convert.ToInt32(((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._tempReflineTagid_Y[j][barIndex]);
+                                    tagId = Convert.ToInt32(((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._tempReflineTagid_Y[j][barIndex]);
 
-                                    if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                        arrUniqueTagIDList.Add(temp);
+                                    if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                        arrUniqueTagIDList.Add(tagId);
                                 }
 
                                 // Only the first entry of each line's control feature tag array is
                                 // collected.
-                                temp = Convert.ToInt32(((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._reference_line_control_feature_tagID[j][0]);
+                                tagId = Convert.ToInt32(((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i])._reference_line_control_feature_tagID[j][0]);
 
-                                if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                    arrUniqueTagIDList.Add(temp);
+                                if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                    arrUniqueTagIDList.Add(tagId);
                             }
 
-                            temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagid;
+                            tagId = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagid;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
 
-                            temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagid;
+                            tagId = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagid;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
 
-                            temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagidY;
+                            tagId = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagidY;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
 
-                            temp = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagidY;
+                            tagId = ((XYTrend)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagidY;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
                         }
 
 
                         else if (dObj == DrawingObjects.SINGLEBARGRAPH)
                         {
                             // Only the two limit tags are read in this branch.
-                            temp = ((SingleBargraph)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagid;
+                            tagId = ((SingleBargraph)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).LowLimitTagid;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
 
-                            temp = ((SingleBargraph)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagid;
+                            tagId = ((SingleBargraph)((Group)_screenShapes[iShapeIndex]).ShapesInGroup[i]).HighLimitTagid;
 
-                            if (temp != -1 && !arrUniqueTagIDList.Contains(temp))
-                                arrUniqueTagIDList.Add(temp);
+                            if (tagId != -1 && !arrUniqueTagIDList.Contains(tagId))
+                                arrUniqueTagIDList.Add(tagId);
                         }
                     }
                 }
