@@ -927,23 +927,20 @@ namespace ClassList
         {
 
             // The PLCCode parameter is ignored; this always filters on the FLEXILOGICS code.
-            DataRow[] drPlcCode = dsReadModelInfoFile.Tables["LH7A400PLC"].Select("PLCCode='" + Convert.ToByte(ClassList.PLCCode.FLEXILOGICS) + "'");
-            return drPlcCode;
+            return dsReadModelInfoFile.Tables["LH7A400PLC"].Select("PLCCode='" + Convert.ToByte(ClassList.PLCCode.FLEXILOGICS) + "'");
 
         }
         public DataRow[] GetProtocolNameFromPLCCodeModbus(PLCCode PLCCode, ref DataRow[] dr)
         {
             string plcCode = "";
             plcCode = Convert.ToString("09");
-           DataRow[] drPlcCode = dsReadModelInfoFile.Tables["LH7A400PLC"].Select("PLCCode='" + plcCode + "'");
-            return drPlcCode;
+            return dsReadModelInfoFile.Tables["LH7A400PLC"].Select("PLCCode='" + plcCode + "'");
 
         }
 
         public DataRow[] GetEthernetProtocolNameFromPLCCodeModbusSlave(int PLCCode, ref DataRow[] dr)
         {
-            DataRow[] drPlcCode = dsReadModelInfoFile.Tables["LH7A400PLC"].Select("PLCCode='" + PLCCode + "'");
-            return drPlcCode;
+            return dsReadModelInfoFile.Tables["LH7A400PLC"].Select("PLCCode='" + PLCCode + "'");
 
         }
         #region Read the file header
