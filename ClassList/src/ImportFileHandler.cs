@@ -78,7 +78,7 @@ namespace ClassList
         DataSet dsReadModelInfoFile;
         string strPLCFileName = "";
         string strModelInfoFileName = "";
-        bool flag = false;
+        bool isModelSupported = false;
 
         int status = 0;
         public byte port = 0;
@@ -910,13 +910,13 @@ namespace ClassList
 
         public bool IsModelSupport(string strModel)
          {
-            flag = false;
+            isModelSupported = false;
             // Single quotes are doubled because the name is embedded in a DataTable.Select filter
             // string; otherwise a quote would end the literal.
             DataRow[] dr = dsReadPLCFile.Tables["ModelInformation"].Select("ModelName='" + (strModel == null ? null : strModel.Replace("'", "''")) + "'");
             if (dr.Length > 0)
-                flag = true;
-            return flag;
+                isModelSupported = true;
+            return isModelSupported;
         }
          /// <summary>
          /// function to get protocol from plc code#

@@ -839,14 +839,14 @@ namespace ClassList
         {
             uint symboltableindex = 0;
             string sngettagText = "";
-            string tmpgettagfrmsymboltable = "";
+            string symbolTablePath = "";
 
             symboltableindex = ui32;
 
             int l_i32positionchar = CommonConstants.ProjectExtension.Length;
             // Strips the project extension from the path to build the sibling symbol file path.
-            tmpgettagfrmsymboltable = CommonConstants.g_ProjectPath.Remove(CommonConstants.g_ProjectPath.Length - l_i32positionchar, l_i32positionchar);
-            tmpgettagfrmsymboltable += "\\APPLI.SYB";
+            symbolTablePath = CommonConstants.g_ProjectPath.Remove(CommonConstants.g_ProjectPath.Length - l_i32positionchar, l_i32positionchar);
+            symbolTablePath += "\\APPLI.SYB";
 
             string snfoundlinetext = "";
             bool l_booreadkeydata = false;
@@ -863,9 +863,9 @@ namespace ClassList
             sninisectionname += strhextoint;
 
             strhextoint = sninisectionname.ToLower();
-            if (File.Exists(tmpgettagfrmsymboltable))
+            if (File.Exists(symbolTablePath))
             {
-                StreamReader pszstreadrdr = new StreamReader(tmpgettagfrmsymboltable);
+                StreamReader pszstreadrdr = new StreamReader(symbolTablePath);
                 while ((sngettagText = pszstreadrdr.ReadLine()) != null)
                 {
                     snfoundlinetext = sngettagText;
