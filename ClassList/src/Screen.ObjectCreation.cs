@@ -343,7 +343,6 @@ namespace ClassList
 		/// <param name="piShapeID">The pi shape ID.</param>
 		public int[] GetHisLoggedIDList(int piShapeID)
 		{
-			//For Bug Fix - 1382
 			int[] larrTagID = new int[4];
 			for(int liCounter = 0;liCounter < _screenShapes.Count;liCounter++)
 			{
@@ -360,7 +359,6 @@ namespace ClassList
 					}	
 				}
 			}
-			//end for Bug Fix - 1382
 			return larrTagID;
 		}
 
@@ -372,7 +370,6 @@ namespace ClassList
 		/// <param name="btarrTagIndex">Index of the BTARR tag.</param>
 		public void SetHisTrendShapeGrpNo(int piShapeID, byte[] btarrGrpNo, byte[] btarrTagIndex)
 		{
-			//For Bug Fix - 1382
 			for(int liCounter = 0;liCounter < _screenShapes.Count;liCounter++)
 			{
 				// Convert.ToUInt16 throws OverflowException for a negative ID or one above 65535.
@@ -387,7 +384,6 @@ namespace ClassList
 					}	
 				}
 			}	
-			//end for Bug Fix - 1382
 		}
 
 		/// <summary>
