@@ -714,9 +714,9 @@ namespace ClassList
                         }
                         if (((Shape)arrUndoObjects[i])._shapeID == DrawingObjects.GROUP && iValueOfFunctionDataLogger == 0)
                         {
-                            for (int j = 0; j < ((Group)(object)(Shape)arrUndoObjects[i]).ShapesInGroup.Count; j++)
+                            for (int j = 0; j < ((Group)(Shape)arrUndoObjects[i]).ShapesInGroup.Count; j++)
                             {
-                                if (((Group)(object)(Shape)arrUndoObjects[i]).ShapesInGroup[j]._shapeID == DrawingObjects.HISTORICALTRENDS)
+                                if (((Group)(Shape)arrUndoObjects[i]).ShapesInGroup[j]._shapeID == DrawingObjects.HISTORICALTRENDS)
                                 {
                                     _screenUndoActionStack.Clear();
                                     _screenRedoActionStack.Clear();
@@ -792,7 +792,7 @@ namespace ClassList
                 else
                 {
                     if (!IsBitWizardObjectIndex(_screenShapes.Count - 1))
-                        _screenSelectedShapes.Add((object)(_screenShapes.Count - 1));
+                        _screenSelectedShapes.Add(_screenShapes.Count - 1);
                 }
             }
         }

@@ -58,7 +58,7 @@ namespace ClassList
                 // The page is named after the screen's sequential position in
                 // _sequencialScreenMap, not its ScreenNumber. GOTO, NEXT and PREV buttons link to
                 // "/h<position>.html", so both sides must use this same map.
-                string htmlFileName = strHtmlPath + "\\h" + CommonConstants._sequencialScreenMap[(object)this.ScreenNumber] + ".html";
+                string htmlFileName = strHtmlPath + "\\h" + CommonConstants._sequencialScreenMap[this.ScreenNumber] + ".html";
                 // false overwrites any page left by an earlier run. UTF8Encoding(false) writes no
                 // byte order mark, matching the UTF-8 charset declared in the head.
                 streamWriter = new StreamWriter(htmlFileName, false, new UTF8Encoding(false));
@@ -101,16 +101,16 @@ namespace ClassList
                     // The tag XML is written before its count is recorded. The count is only
                     // stored when the screen has an entry in _noOfTagsPerScreen.
                     this.GenerateTagsXML(strHtmlPath);
-                    if (CommonConstants._noOfTagsPerScreen.ContainsKey((object)this.ScreenNumber))
+                    if (CommonConstants._noOfTagsPerScreen.ContainsKey(this.ScreenNumber))
                     {
                         streamWriter.WriteLine("<script>");
                         // Add throws when this XML name has already been recorded. That would
                         // abort the page after the head, so each XML name may be registered only
                         // once per generation run.
-                        CommonConstants._noOfTagsPerXML.Add((object)CommonConstants._noOfTagsPerScreen[(object)this.ScreenNumber].ToString(), (object)tagCount);
+                        CommonConstants._noOfTagsPerXML.Add(CommonConstants._noOfTagsPerScreen[this.ScreenNumber].ToString(), tagCount);
                         // The page script reads the global xmlName to find which tag XML belongs
                         // to this page.
-                        streamWriter.WriteLine("var xmlName=" + '"' + CommonConstants._noOfTagsPerScreen[(object)this.ScreenNumber] + '"');
+                        streamWriter.WriteLine("var xmlName=" + '"' + CommonConstants._noOfTagsPerScreen[this.ScreenNumber] + '"');
                         streamWriter.WriteLine("</script>");
                     }
                 }
@@ -667,8 +667,8 @@ namespace ClassList
                         int pageIndex = 0;
                         // A target screen missing from the map leaves pageIndex 0, so the button
                         // links to /h0.html.
-                        if (CommonConstants._sequencialScreenMap.ContainsKey((object)bitWizard.ScreenNumber))
-                            pageIndex = (int)CommonConstants._sequencialScreenMap[(object)bitWizard.ScreenNumber];
+                        if (CommonConstants._sequencialScreenMap.ContainsKey(bitWizard.ScreenNumber))
+                            pageIndex = (int)CommonConstants._sequencialScreenMap[bitWizard.ScreenNumber];
                         // NavigateToPage reads the target URL from the name attribute. The leading
                         // '/' makes the link relative to the web server root.
                         streamWriter.Write("<input type=" + '"' + "button" + '"' + " value=" + '"' + CommonConstants.UShortArrayToString(bitWizard.OnTextChar[(int)bitWizard.IndexSimLang]) + '"' + " id=" + '"' + "g" + gotoIndex + '"' + " name='/h" + pageIndex + ".html' onClick=" + '"' + "return NavigateToPage(this);" + '"');
@@ -720,8 +720,8 @@ namespace ClassList
                             // GetNextWebScreenNo and GetPreviousWebScreenNo. The same 0 fallback
                             // applies when the result is not in the map.
                             ushort nextWebScreenNo = this.GetNextWebScreenNo(bitWizard.ScreenNumber);
-                            if (CommonConstants._sequencialScreenMap.ContainsKey((object)nextWebScreenNo))
-                                pageIndex = (int)CommonConstants._sequencialScreenMap[(object)nextWebScreenNo];
+                            if (CommonConstants._sequencialScreenMap.ContainsKey(nextWebScreenNo))
+                                pageIndex = (int)CommonConstants._sequencialScreenMap[nextWebScreenNo];
                             // NEXT and PREV buttons take their numbers from separate counters but
                             // share the "np" id prefix.
                             buttonIndex = nextIndex++;
@@ -729,8 +729,8 @@ namespace ClassList
                         else
                         {
                             ushort previousWebScreenNo = this.GetPreviousWebScreenNo(bitWizard.ScreenNumber);
-                            if (CommonConstants._sequencialScreenMap.ContainsKey((object)previousWebScreenNo))
-                                pageIndex = (int)CommonConstants._sequencialScreenMap[(object)previousWebScreenNo];
+                            if (CommonConstants._sequencialScreenMap.ContainsKey(previousWebScreenNo))
+                                pageIndex = (int)CommonConstants._sequencialScreenMap[previousWebScreenNo];
                             buttonIndex = prevIndex++;
                         }
                         streamWriter.Write("<input type=" + '"' + "button" + '"' + " value=" + '"' + CommonConstants.UShortArrayToString(bitWizard.OnTextChar[(int)bitWizard.IndexSimLang]) + '"' + " id=" + '"' + "np" + buttonIndex + '"' + " name='/h" + pageIndex + ".html' onClick=" + '"' + "return NavigateToPage(this);" + '"');
