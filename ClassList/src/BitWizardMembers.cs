@@ -354,7 +354,7 @@ namespace ClassList
             else { _bitwizardReleaseTaskID = ids; _bitwizardTotalReleaseTasks = (short)ids.Length; _bitwizardNoOfReleaseTasks = (short)ids.Length; }
         }
 
-        /// <summary>Buttons and lamps whose texts the object text import (Screen.37) takes back.</summary>
+        /// <summary>Buttons and lamps whose texts the object text import (Screen.ImportText) takes back.</summary>
         private static readonly DrawingObjects[] _bwTextExportKinds = {
             DrawingObjects.GOTO, DrawingObjects.GOTOPOPUPSCREEN, DrawingObjects.NEXT, DrawingObjects.PREV, DrawingObjects.SET, DrawingObjects.RESET,
             DrawingObjects.MOMENTARY, DrawingObjects.TOGGLE, DrawingObjects.HOLDON, DrawingObjects.HOLDOFF, DrawingObjects.WRITEVALUETOTAG,
@@ -543,7 +543,7 @@ namespace ClassList
             ShowHideEnableTaskBit = Text(row, "ShwHdEnblTsk") == "True";
             ShapeTouchActionTagID = Convert.ToInt32(Text(row, "EnblBitTgID") == "" ? "-1" : Text(row, "EnblBitTgID"));
             _bitwizardFBTag = Byte(row, "FBTag") != 0;
-            _bwButtonStyle = (byte)Byte(row, "BtnStyle");
+            _bwButtonStyle = Byte(row, "BtnStyle");
             if (Text(row, "ShpID") != "")
                 _shapeID = (DrawingObjects)Convert.ToByte(Text(row, "ShpID"));
             _bwOnTextBorder3DStyle = (RectBorderStyle)Byte(row, "OnTxtBtnStyle");
