@@ -179,7 +179,7 @@ namespace ScreenInformation
                         _twPropProps[iIndex] = TypeDescriptor.CreateProperty(GetType(), _twPropGlobalizedProps[iIndex], new ReadOnlyAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
                     }
                 }
-                //Fix for Limitation#4(Web Screens with more number of wigets)
+                //Web Screens with more number of wigets
                 if (CommonConstants.bEnableWebserver)
                 {
                     if (CommonConstants.IsProductSupportsWebScreens(CommonConstants.ProductDataInfo.iProductID))
@@ -365,7 +365,7 @@ namespace ScreenInformation
         [Category("Appearance")]
         [Editor(typeof(MultiLingualTextBGColorEditor), typeof(UITypeEditor))]
         [GlobalizedCategoryDescriptor("dscBackgroundColor")]
-        public string BackgroundColor//REF:Bug Id:-13168,Desc: While using Help the display value for the ColorEditorColor is always shows BackgorundImage.Re initialize the ColorEditorColor with BackgroundImage value before returning value from GET 
+        public string BackgroundColor//While using Help the display value for the ColorEditorColor is always shows BackgorundImage.Re initialize the ColorEditorColor with BackgroundImage value before returning value from GET 
         {
             get
             {
@@ -402,7 +402,7 @@ namespace ScreenInformation
 
         [Category("Appearance")]
         [Editor(typeof(MultiLingualTextColorEditor), typeof(UITypeEditor))]
-        public string TextColor//REF:Bug Id:-13168,Desc: While using Help the display value for the ColorEditorColor is always shows BackgorundImage.Re initialize the ColorEditorColor with BackgroundImage value before returning value from GET 
+        public string TextColor//While using Help the display value for the ColorEditorColor is always shows BackgorundImage.Re initialize the ColorEditorColor with BackgroundImage value before returning value from GET 
         {
             get
             {
@@ -435,7 +435,7 @@ namespace ScreenInformation
 
         [Category("Appearance")]
         [Editor(typeof(MultiLingualTextBorderColorEditor), typeof(UITypeEditor))]
-        public string BorderColor//REF:Bug Id:-13168,Desc: While using Help the display value for the ColorEditorColor is always shows BackgorundImage.Re initialize the ColorEditorColor with BackgroundImage value before returning value from GET 
+        public string BorderColor//While using Help the display value for the ColorEditorColor is always shows BackgorundImage.Re initialize the ColorEditorColor with BackgroundImage value before returning value from GET 
         {
             get
             {

@@ -1995,14 +1995,12 @@ using ComponentList;
         private string _trendInterlockTagName = TagList.InterlockTagName[0];
         private string _trendInterlockTagAddress = TagList.InterlockTagAddress[0];
        
-        //ESCID #3345
         private int _trendPropTagIndex = 0;
-        //ESCID #3900
         public static string SelTagName = "";
         public static string SelTagMaxName = "";
         public static string SelTagMinName = "";
 
-        //ESCID #9924: Changes are done to support 87 interlock tag
+        //Changes are done to support 87 interlock tag
         //All the COMBO BOX, STRING UPDOWN should other than tag browser in runtime. 
         //So the tags are based on tag based project file configuration,
         //Undefined tag properties are need to be consider while configuring the subscreen.
@@ -2157,7 +2155,7 @@ using ComponentList;
 
                     // In IEC ladder projects tags are chosen by name only, so the address field
                     // stays hidden.
-                    if (CommonConstants.g_Support_IEC_Ladder) //ESCID #3345
+                    if (CommonConstants.g_Support_IEC_Ladder)
                     {
                         iIndex_2 = GetShowHideIndex("SpanTimeAddress");
                         this._trendPropProps[iIndex_2] = TypeDescriptor.CreateProperty(this.GetType(),
@@ -2563,7 +2561,7 @@ using ComponentList;
                     // In IEC ladder projects MaxAddress and MinAddress are forced hidden whatever
                     // the value-scale setting is. Outside IEC this method leaves them as
                     // ShowHideDataTypeMinMaxProperties set them.
-                    if (CommonConstants.g_Support_IEC_Ladder) //ESCID #3345
+                    if (CommonConstants.g_Support_IEC_Ladder)
                     {
                         iIndex_2 = GetShowHideIndex("MaxAddress");
                         this._trendPropProps[iIndex_2] = TypeDescriptor.CreateProperty(this.GetType(),
@@ -2588,7 +2586,7 @@ using ComponentList;
                                      new BrowsableAttribute(true),
                                      new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)
                     );
-                    if (CommonConstants.g_Support_IEC_Ladder) //ESCID #3345
+                    if (CommonConstants.g_Support_IEC_Ladder)
                     {
                         iIndex_2 = GetShowHideIndex("MaxAddress");
                         this._trendPropProps[iIndex_2] = TypeDescriptor.CreateProperty(this.GetType(),
@@ -2642,7 +2640,7 @@ using ComponentList;
                     this._trendPropGlobalizedProps.CopyTo(this._trendPropProps, 0);
                 }
 
-                /*ESCID #1851- Changes done for the display of the symoblic name in the properties window*/
+                /*Changes done for the display of the symoblic name in the properties window*/
                 if (this._trendPropGlobalizedProps[iCounter].Name == "ShowLabel")
                     ShowHideShowLabelProperties();
                 if (this._trendPropGlobalizedProps[iCounter].Name == "Span")
@@ -2679,8 +2677,7 @@ using ComponentList;
                     );
                 }
                 
-                //ESCID #3345
-                if (CommonConstants.g_Support_IEC_Ladder) //ESCID #3345
+                if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     if (this._trendPropGlobalizedProps[iCounter].Name == "Id")
                     {
@@ -2713,7 +2710,6 @@ using ComponentList;
             System.Collections.ArrayList _trendTagBrowserTempList = new System.Collections.ArrayList();
             System.Collections.ArrayList _tempTag = new System.Collections.ArrayList();
             int _tempCount;
-            //CmdsmithId #10462-Removed the test dependent functionality from shipping code.
             if (CommonConstants.IsTemplateScreen(CommonConstants.iActiveScreenNumber) || CommonConstants.IsPopUpScreen(CommonConstants.iActiveScreenNumber))
             {
                 //1.Removing Non-System defined tags and National Instruments tags in trend list
@@ -2756,7 +2752,7 @@ using ComponentList;
             // In IEC ladder projects a tag is kept if its data type is in the supported set or it
             // belongs to a PLC (PLC code not 0). Other tags are dropped before any list is
             // rebuilt.
-            if (CommonConstants.g_Support_IEC_Ladder) //ESCID #3345
+            if (CommonConstants.g_Support_IEC_Ladder)
             {
                 //If the tag data type is not supported by observer and prizm component library then it is better 
                 //to remove the tag from the list as a part of preventive mechanism
@@ -2804,7 +2800,7 @@ using ComponentList;
                 SimpleList._simpleListTagName[_tempCount] = ((CommonConstants.Prizm3TagStructure)_tempTag[_tempCount])._TagName;
                 SimpleList._simpleListTagAddress[_tempCount] = ((CommonConstants.Prizm3TagStructure)_tempTag[_tempCount])._TagAddress.ToString();
                 SimpleList._simpleListTagStruct[_tempCount] = (CommonConstants.Prizm3TagStructure)_tempTag[_tempCount];
-            }   /* ESCID#3897-Reassinging the global _taglist based on project change */
+            }   /* Reassinging the global _taglist based on project change */
             RegTagList = _trendTagBrowserTempList;
             RegTagNamesList = new ArrayList(SimpleList._simpleListTagName);
 
@@ -2816,7 +2812,7 @@ using ComponentList;
             {
                 // IEC projects list animation tags by name only. Otherwise an entry reads as
                 // address followed by the name in parentheses, for example "40001( Tank )".
-                if (CommonConstants.g_Support_IEC_Ladder) //ESCID #3345
+                if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     AnimationList._animListTagList[_tempCount] = ((CommonConstants.Prizm3TagStructure)_tempTag[_tempCount])._TagName.ToString(); 
                 }
@@ -2832,7 +2828,7 @@ using ComponentList;
 
             //ShowHideAnimation
             ShowHideAnimation.showhideAnimationTagList = new ArrayList(_tempTag);
-            if (CommonConstants.g_Support_IEC_Ladder) //ESCID #3345
+            if (CommonConstants.g_Support_IEC_Ladder)
                 ShowHideAnimation.showhideAnimationTagNamesList = new ArrayList(AnimationList._animListTagList);
             else
                 ShowHideAnimation.showhideAnimationTagNamesList = new ArrayList(_trendAnimationTag);
