@@ -167,7 +167,7 @@ namespace ScreenInformation
                 value = ((ColorDialog)colorEditor).SelectedColorIndex.ToString();
                 // Columns 0, 1 and 2 of the palette row are read as red, green and blue, so the
                 // swatch shows the picked colour without a round trip through the property.
-                objCurrColor = System.Drawing.Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[((ColorDialog)colorEditor).SelectedColorIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[((ColorDialog)colorEditor).SelectedColorIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[((ColorDialog)colorEditor).SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[((ColorDialog)colorEditor).SelectedColorIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ColorDialog)colorEditor).SelectedColorIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[((ColorDialog)colorEditor).SelectedColorIndex, 2]);
                  
             }
             return value;

@@ -99,7 +99,7 @@ namespace ScreenInformation
                 value = (clrDlg.SelectedColorIndex.ToString());
                 // The palette row holds the R, G and B components in columns 0, 1 and 2, cast to
                 // int. FromArgb takes each as 0 to 255, and the result is opaque.
-                objCurrColor = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 2]);
+                objCurrColor = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -195,7 +195,7 @@ namespace ScreenInformation
                 // The stored value is the palette index as a string.
                 value = (clrDlg.SelectedColorIndex.ToString());
                 // Columns 0, 1 and 2 of the chosen palette row are R, G and B.
-                objCurrColor = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 2]);
+                objCurrColor = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -293,7 +293,7 @@ namespace ScreenInformation
                 // The property keeps the palette index as text.
                 value = (clrDlg.SelectedColorIndex.ToString());
                 // Columns 0, 1 and 2 of the chosen palette row are R, G and B.
-                objCurrColor = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 2]);
+                objCurrColor = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[clrDlg.SelectedColorIndex, 2]);
             }
             return value;
         }

@@ -79,7 +79,7 @@ namespace ScreenInformation
                 value = dlgColorDialog.SelectedColorIndex.ToString();
                 // Palette rows hold red, green and blue in columns 0–2; the static colour is
                 // updated so the swatch repaints at once.
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)dlgColorDialog.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)dlgColorDialog.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)dlgColorDialog.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[(int)dlgColorDialog.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[(int)dlgColorDialog.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[(int)dlgColorDialog.SelectedColorIndex, 2]);
             }
             return value;
         }

@@ -159,7 +159,7 @@ namespace ScreenInformation
 
                     // Updating the static colour here is what makes the next PaintValue show the
                     // new choice.
-                    objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                    objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
                 }
                 return value;
@@ -246,9 +246,9 @@ namespace ScreenInformation
 
                     // The row index must lie within ColorArray's first dimension, which is the
                     // same length passed to the dialog as its palette size.
-                    objCurrColor = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                    objCurrColor = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
                 }
 
                 return value;
@@ -385,9 +385,9 @@ namespace ScreenInformation
 
                 value = UpdatedColorDialog.SelectedColorIndex.ToString();//get the color index
                 
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                            , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                            , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                            , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                            , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
             }
 
@@ -467,9 +467,9 @@ namespace ScreenInformation
 
                     value = UpdatedColorDialog.SelectedColorIndex.ToString();//get the color index
                     
-                    objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                    objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
                 }
 
@@ -541,9 +541,9 @@ namespace ScreenInformation
 
                     value = UpdatedColorDialog.SelectedColorIndex.ToString();//get the color index
                     
-                    objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                    objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
                 }
 
@@ -615,9 +615,9 @@ namespace ScreenInformation
 
                     value = UpdatedColorDialog.SelectedColorIndex.ToString();//get the color index
                     
-                    objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                    objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
                 }
 
@@ -778,9 +778,9 @@ namespace ScreenInformation
 
                 value = UpdatedColorDialog.SelectedColorIndex.ToString();//get the color index
                 
-                objCurrColorFillLeftArc = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                            , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                            , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                objCurrColorFillLeftArc = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                            , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                            , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
             }
 
@@ -851,9 +851,9 @@ namespace ScreenInformation
 
                 value = UpdatedColorDialog.SelectedColorIndex.ToString();//get the color index
                 
-                objCurrColorFillRightArc = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                            , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                            , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                objCurrColorFillRightArc = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                            , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                            , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
             }
 
@@ -925,9 +925,9 @@ namespace ScreenInformation
 
                     value = UpdatedColorDialog.SelectedColorIndex.ToString();//get the color index
                     
-                    objCurrColorLeftArc = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
-                                                                , (int)CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
+                    objCurrColorLeftArc = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 0]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 1]
+                                                                , CommonConstants.ProductDataInfo.ColorArray[UpdatedColorDialog.SelectedColorIndex, 2]);
 
                 }
 

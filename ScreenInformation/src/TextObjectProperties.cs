@@ -68,12 +68,12 @@ namespace ScreenInformation
             // GetInitializationColorIndex with the same arguments. The text and background
             // therefore start with matching RGB values.
             int ci = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _toPropTextColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ci, 0], (int)CommonConstants.ProductDataInfo.ColorArray[ci, 1],
-               (int)CommonConstants.ProductDataInfo.ColorArray[ci, 2]);
+            _toPropTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ci, 0], CommonConstants.ProductDataInfo.ColorArray[ci, 1],
+               CommonConstants.ProductDataInfo.ColorArray[ci, 2]);
 
             ci = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _toPropBgColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[ci, 0], (int)CommonConstants.ProductDataInfo.ColorArray[ci, 1],
-               (int)CommonConstants.ProductDataInfo.ColorArray[ci, 2]);
+            _toPropBgColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ci, 0], CommonConstants.ProductDataInfo.ColorArray[ci, 1],
+               CommonConstants.ProductDataInfo.ColorArray[ci, 2]);
         }
         #endregion
  

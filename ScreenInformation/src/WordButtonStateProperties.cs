@@ -125,25 +125,25 @@ namespace ScreenInformation
             // Picks a palette row for the background colour from the palette size and a preferred
             // row. Each palette row holds red, green and blue in columns 0, 1 and 2.
             Int32 colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
-            TextBackgroundColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            TextBackgroundColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            TextColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            TextColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             // The top-left and top-right frame colours share one palette row, and the bottom pair
             // shares another, so both edges of each pair start equal.
             colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _wbPropOnTextTopLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextTopLeftColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextTopRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextTopRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextBottamRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextBottamRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _wbButtonsBorderColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbButtonsBorderColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             LowLimit = pLowLimit;
             HighLimit = pHighLimit;
@@ -232,17 +232,17 @@ namespace ScreenInformation
             // The frame colours and border colour are set here to palette defaults and then taken
             // from the source again, so a copied state keeps the source's frame and border colours.
             Int32 colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _wbPropOnTextTopLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextTopLeftColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextTopRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextTopRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextBottamLeftColorvalue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
-            _wbPropOnTextBottamRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbPropOnTextBottamRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
 
             colorArrayIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _wbButtonsBorderColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
+            _wbButtonsBorderColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 0], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 1], ClassList.CommonConstants.ProductDataInfo.ColorArray[colorArrayIndex, 2]);
             _wbPropOnTextTopLeftColorValue = pobjWrButtonStateProperties._wbPropOnTextTopLeftColorValue;
             _wbPropOnTextTopRightColorValue = pobjWrButtonStateProperties._wbPropOnTextTopRightColorValue;
             _wbPropOnTextBottamLeftColorvalue = pobjWrButtonStateProperties._wbPropOnTextBottamLeftColorvalue;

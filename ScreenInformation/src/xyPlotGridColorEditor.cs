@@ -87,9 +87,9 @@ namespace ScreenInformation
                 value = colorDlg.SelectedColorIndex.ToString();
                 // The swatch color is rebuilt from the palette's first three columns as red, green
                 // and blue; the index must be below the palette row count or this throws.
-                objCurrColor = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)colorDlg.SelectedColorIndex,0],
-                                              (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)colorDlg.SelectedColorIndex,1],
-                                              (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)colorDlg.SelectedColorIndex,2]);
+                objCurrColor = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)colorDlg.SelectedColorIndex,0],
+                                              ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)colorDlg.SelectedColorIndex,1],
+                                              ClassList.CommonConstants.ProductDataInfo.ColorArray[(int)colorDlg.SelectedColorIndex,2]);
             }     // End of if editorService != null()
             // Returns the new index string, or the original value when no editor service was
             // found.
