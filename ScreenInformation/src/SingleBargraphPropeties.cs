@@ -1040,9 +1040,9 @@ namespace ScreenInformation
                 {
                     MessageBox.Show(_sbgraphPropMessage.GetString("Invalid entry"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     value = 0;
-                    _sbgraphMinPercentage = (float)value;
+                    _sbgraphMinPercentage = value;
                 }
-                else _sbgraphMinPercentage = (float)value;
+                else _sbgraphMinPercentage = value;
 
             }
             get
@@ -1164,7 +1164,7 @@ namespace ScreenInformation
             {
                 // The raw value is stored first. If the error branch below fires, it is replaced
                 // with 0.
-                _sbgraphMinPercentage = (uint)value;
+                _sbgraphMinPercentage = value;
                 int iTagIndex = 0;
                 for (int i = 0; i < SimpleList._simpleListTagAddress.Length; i++)
                 {
@@ -1179,12 +1179,12 @@ namespace ScreenInformation
                     if (value > uint.MaxValue)
                     {
                         value = 100;
-                        _sbgraphMaxPercentage = (uint)value;
+                        _sbgraphMaxPercentage = value;
 
                     }
                     else
                     {
-                        ListValue.MinPercentage = (uint)value;
+                        ListValue.MinPercentage = value;
                         if (Convert.ToUInt32(Math.Abs(value)) >= _sbgraphMaxPercentage)
                         {
                             if (CommonConstants.SingleBarGraphMaximumRangeMsg == false)
@@ -1197,7 +1197,7 @@ namespace ScreenInformation
 
                         else
                         {
-                            _sbgraphMinPercentage = (uint)value;
+                            _sbgraphMinPercentage = value;
                             if (CommonConstants.SingleBarGraphMaximumRangeMsg) CommonConstants.SingleBarGraphMaximumRangeMsg = false;
 
                         }
@@ -1209,11 +1209,11 @@ namespace ScreenInformation
                     if (value > 65535)
                     {
                         value = 0;
-                        _sbgraphMinPercentage = (uint)value;
+                        _sbgraphMinPercentage = value;
                     }
                     else
                     {
-                        ListValue.MinPercentage = (uint)value;
+                        ListValue.MinPercentage = value;
                         if (Convert.ToUInt32(Math.Abs(value)) >= _sbgraphMaxPercentage)
                         {
                             if (CommonConstants.SingleBarGraphMaximumRangeMsg == false)
@@ -1226,7 +1226,7 @@ namespace ScreenInformation
 
                         else
                         {
-                            _sbgraphMinPercentage = (uint)value;
+                            _sbgraphMinPercentage = value;
                             if (CommonConstants.SingleBarGraphMaximumRangeMsg) CommonConstants.SingleBarGraphMaximumRangeMsg = false;
                         }
                     }
@@ -1574,16 +1574,16 @@ namespace ScreenInformation
             {
                 // ListValue.MaxPercentage records the entered value even when the check below
                 // replaces it.
-                ListValue.MaxPercentage = (float)value;
+                ListValue.MaxPercentage = value;
 
                 // A maximum below the current minimum resets the maximum to 100, or to the minimum
                 // if that is higher, without showing a message.
                 if (value < _sbgraphMinPercentage)
                 {
                     value = 100;
-                    _sbgraphMaxPercentage = Math.Max((float)value, _sbgraphMinPercentage);
+                    _sbgraphMaxPercentage = Math.Max(value, _sbgraphMinPercentage);
                 }
-                else _sbgraphMaxPercentage = (float)value;
+                else _sbgraphMaxPercentage = value;
             }
             get
             {
@@ -1709,7 +1709,7 @@ namespace ScreenInformation
                     if (value > uint.MaxValue)
                     {
                         value = 100;
-                        _sbgraphMaxPercentage = (uint)value;
+                        _sbgraphMaxPercentage = value;
 
                     }
                     else
@@ -1725,7 +1725,7 @@ namespace ScreenInformation
 
                         else
                         {
-                            _sbgraphMaxPercentage = (uint)value;
+                            _sbgraphMaxPercentage = value;
                             if (CommonConstants.SingleBarGraphMaximumRangeMsg) CommonConstants.SingleBarGraphMaximumRangeMsg = false;
                         }
                     }
@@ -1736,11 +1736,11 @@ namespace ScreenInformation
                     if (value > 65535)
                     {
                         value = 100;
-                        _sbgraphMaxPercentage = (uint)value;
+                        _sbgraphMaxPercentage = value;
                     }
                     else
                     {
-                        ListValue.MaxPercentage = (uint)value;
+                        ListValue.MaxPercentage = value;
                         if (Convert.ToUInt32(Math.Abs(value)) <= _sbgraphMinPercentage)
                         {
                             if (CommonConstants.SingleBarGraphMaximumRangeMsg == false)
@@ -1752,7 +1752,7 @@ namespace ScreenInformation
 
                         else
                         {
-                            _sbgraphMaxPercentage = (uint)value;
+                            _sbgraphMaxPercentage = value;
                             if (CommonConstants.SingleBarGraphMaximumRangeMsg) CommonConstants.SingleBarGraphMaximumRangeMsg = false;
                         }
                     }

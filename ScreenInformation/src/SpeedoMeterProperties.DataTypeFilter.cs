@@ -91,7 +91,7 @@ namespace ScreenInformation
 				// member is passed through Convert.ToByte, which throws OverflowException if its
 				// value lies outside 0 to 255. The branches are tested in order and only the first
 				// match is applied.
-				if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.IntegrationType))))
+				if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.IntegrationType))))
 				{
 					t = GetShowHideIndex("iStartValue");
 					// Only BrowsableAttribute changes from false to true. The serialization
@@ -110,7 +110,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.LongIntegrationType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.LongIntegrationType))))
 				{
 					// The long-integration type uses the unprefixed StartValue/EndValue pair.
 					t = GetShowHideIndex("StartValue");
@@ -127,7 +127,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.DoubleIntegrationType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.DoubleIntegrationType))))
 				{
 					// The double-integration type uses the h-prefixed start/end pair.
 					t = GetShowHideIndex("hStartValue");
@@ -144,7 +144,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.UIntegratnType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.UIntegratnType))))
 				{
 					// The unsigned type uses the ui-prefixed start/end pair.
 					t = GetShowHideIndex("uiStartValue");
@@ -159,7 +159,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.FloatType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.FloatType))))
 				{
 					// For the float type with DisplayRange enabled on "Meter", four fields end up
 					// browsable: bStartValue, bEndValue, bMinimumDisplayRange and
@@ -184,7 +184,7 @@ namespace ScreenInformation
 				// For any other SpeedoMeterName, the start/end pairs follow the same
 				// type-to-prefix mapping as the "Meter" branch. The same ordering applies: the
 				// first matching type wins, and an unmatched value leaves everything hidden.
-				if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.IntegrationType))))
+				if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.IntegrationType))))
 				{
 					// The integer start/end pair is made browsable regardless of the DisplayRange
 					// value.
@@ -200,7 +200,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.LongIntegrationType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.LongIntegrationType))))
 				{
 					// The unprefixed pair is shown for the long-integration type, the same as in
 					// the "Meter" branch.
@@ -216,7 +216,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.DoubleIntegrationType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.DoubleIntegrationType))))
 				{
 					// The h-prefixed start/end pair is shown for the double-integration type.
 					t = GetShowHideIndex("hStartValue");
@@ -231,7 +231,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.UIntegratnType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.UIntegratnType))))
 				{
 					// The ui-prefixed start/end pair is shown for the unsigned type.
 					t = GetShowHideIndex("uiStartValue");
@@ -248,7 +248,7 @@ namespace ScreenInformation
 						_speedoPropProps[(int)Conversion.Int(t)] = TypeDescriptor.CreateProperty(GetType(), _speedoPropGlobalizedProps[(int)Conversion.Int(t)], new Attribute[] { new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden) });
 					}
 				}
-				else if (Convert.ToString(_speedoPropGlobalizedProps[(int)pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.FloatType))))
+				else if (Convert.ToString(_speedoPropGlobalizedProps[pIndex].GetValue(this)) == Convert.ToString(AnalogMeterValue._DataTypes.GetValue((int)System.Convert.ToByte(DataType.FloatType))))
 				{
 					// The b-prefixed start/end pair is shown for the float type regardless of
 					// DisplayRange.

@@ -237,7 +237,7 @@ namespace ScreenInformation
             {
                 // Conversion.Hex shows the stored number in hex. For example, 255 is shown as
                 // "FF".
-                return Conversion.Hex((object)_speedoStartValue);
+                return Conversion.Hex(_speedoStartValue);
             }
 
             set
@@ -323,7 +323,7 @@ namespace ScreenInformation
         {
             get
             {
-                return Conversion.Hex((object)_speedoStartValue);
+                return Conversion.Hex(_speedoStartValue);
             }
 
             set
@@ -471,7 +471,7 @@ namespace ScreenInformation
         {
             get
             {
-                return Conversion.Hex((object)_speedoHexEndValue);
+                return Conversion.Hex(_speedoHexEndValue);
             }
 
             set
@@ -564,7 +564,7 @@ namespace ScreenInformation
             {
                 // Hex of the stored number shows BCD digits unchanged. For example, 0x1234 is
                 // shown as "1234".
-                return Conversion.Hex((object)_speedoEndValue);
+                return Conversion.Hex(_speedoEndValue);
             }
 
             set

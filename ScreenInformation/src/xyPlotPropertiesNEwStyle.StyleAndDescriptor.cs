@@ -298,7 +298,7 @@ namespace ScreenInformation
             }
             set
             {
-                _reference_line_control_feature = (string)value;
+                _reference_line_control_feature = value;
 
             }
         }
@@ -458,7 +458,7 @@ namespace ScreenInformation
             get { return _xyPlotNewPointRadious; }
             set
             {
-                _xyPlotNewPointRadious = (string)value;
+                _xyPlotNewPointRadious = value;
             }
         }
 
@@ -471,7 +471,7 @@ namespace ScreenInformation
             get { return _xyPlotLineWidth; }
             set
             {
-                _xyPlotLineWidth = (string)value;
+                _xyPlotLineWidth = value;
             }
         }
 
