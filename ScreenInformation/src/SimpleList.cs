@@ -44,44 +44,30 @@ namespace ScreenInformation
             // below come from that class's resource set; GetString returns null for a missing key,
             // which would then sit in the lists as a null entry.
             _resMgrSimButtonProp = new ResourceManager(typeof(SimpleButtonProperties));
-            string[] textArray1 = new string[] { "Carry bit" };
-            _simpleListTagName = textArray1;
-            textArray1 = new string[] { "s0000" };
-            _simpleListTagAddress = textArray1;
-            textArray1 = new string[] { "Language" };
-            InterlockTagName = textArray1;
-            textArray1 = new string[] { "S0000" };
-            InterlockTagAddress = textArray1;
+            _simpleListTagName = new string[] { "Carry bit" };
+            _simpleListTagAddress = new string[] { "s0000" };
+            InterlockTagName = new string[] { "Language" };
+            InterlockTagAddress = new string[] { "S0000" };
             _lstStrSimpleListNodeName = new List<string>();
             _lstStrSimpleListRegCoilTypeList = new List<string>();
             _lstStrSimpleListTagName = new List<string>();
             _lstStrSimpleListTagAddress = new List<string>();
-            textArray1 = new string[] { "Holding Register", "Input Coil" };
-            _simpleListRegCoilType = textArray1;
+            _simpleListRegCoilType = new string[] { "Holding Register", "Input Coil" };
             DataTypeConverterSimpleButton = new List<string>();
             // Tag A starts with a single empty name, paired with the localized address caption at
             // the same index.
-            textArray1 = new string[] { "" };
-            TagASimpleButton = textArray1;
-            textArray1 = new string[] { _resMgrSimButtonProp.GetString("strAdderess") };
-            _TagAadderess = textArray1;
-            textArray1 = new string[] { "" };
-            TagBSimpleButton = textArray1;
-            textArray1 = new string[] { _resMgrSimButtonProp.GetString("strAdderess") };
-            _TagBadderess = textArray1;
+            TagASimpleButton = new string[] { "" };
+            _TagAadderess = new string[] { _resMgrSimButtonProp.GetString("strAdderess") };
+            TagBSimpleButton = new string[] { "" };
+            _TagBadderess = new string[] { _resMgrSimButtonProp.GetString("strAdderess") };
             // One data-type byte, matching the single default tag at index 0.
-            byte[] buffer1 = new byte[] { 1 };
-            _simpleListTagDataType = buffer1;
+            _simpleListTagDataType = new byte[] { 1 };
             strDefaultTag = _resMgrSimButtonProp.GetString("strLanguage");
             strDefaultAdd = _resMgrSimButtonProp.GetString("strLanguageAddress");
-            textArray1 = new string[] { "Carry bit" };
-            CoilTagName = textArray1;
-            textArray1 = new string[] { "s0000" };
-            CoilTagAddress = textArray1;
-            textArray1 = new string[] { "Carry bit" };
-            EBTCoilTagName = textArray1;
-            textArray1 = new string[] { "s0000" };
-            EBTCoilTagAddress = textArray1;
+            CoilTagName = new string[] { "Carry bit" };
+            CoilTagAddress = new string[] { "s0000" };
+            EBTCoilTagName = new string[] { "Carry bit" };
+            EBTCoilTagAddress = new string[] { "s0000" };
             _lstStrTagByte = new List<string>();
             // Display order is unsigned, signed, hexadecimal, BCD, binary, float; indexes 0 to 5
             // follow this order.

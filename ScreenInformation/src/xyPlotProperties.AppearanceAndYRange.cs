@@ -22,14 +22,9 @@ namespace ScreenInformation
         {
             get
             {
-                double doub1;
-                string str1;
-
                 // The stored number is returned as plain decimal text, with no BCD conversion on
                 // the way out.
-                doub1 = _xyPlotdeBCDMaxValue_X;
-                str1 = doub1.ToString();
-                return str1;
+                return _xyPlotdeBCDMaxValue_X.ToString();
             }
 
             set
