@@ -148,8 +148,8 @@ namespace ScreenInformation
 
         public void UpdateTagBrowserList(ArrayList ptrendTagBrowserList, ArrayList pTagBrowserList)
         {
-            ArrayList TempList1 = new ArrayList();
-            ArrayList TempList2 = new ArrayList();
+            ArrayList tempTrendTagBrowserList = new ArrayList();
+            ArrayList tempTagBrowserList = new ArrayList();
             int i;
 
             // if the screen is Template Mode..consider only the unregistered simple tags for the tag binding...
@@ -163,7 +163,7 @@ namespace ScreenInformation
                     {
                         if (((ClassList.CommonConstants.Prizm3TagStructure)ptrendTagBrowserList[i])._PLCCode == 0)
                         {
-                            TempList1.Add(ptrendTagBrowserList[i]);
+                            tempTrendTagBrowserList.Add(ptrendTagBrowserList[i]);
                         }
                     }
                 }
@@ -174,7 +174,7 @@ namespace ScreenInformation
                     {
                         if (((ClassList.CommonConstants.Prizm3TagStructure)pTagBrowserList[i])._PLCCode == 0)
                         {
-                            TempList2.Add(pTagBrowserList[i]);
+                            tempTagBrowserList.Add(pTagBrowserList[i]);
                         }
                     }
                 }
@@ -183,12 +183,12 @@ namespace ScreenInformation
             {
                 for (i = 0; (i <= (ptrendTagBrowserList.Count - 1)); i++)
                 {
-                    TempList1.Add(ptrendTagBrowserList[i]);
+                    tempTrendTagBrowserList.Add(ptrendTagBrowserList[i]);
                 }
 
                 for (i = 0; (i <= (pTagBrowserList.Count - 1)); i++)
                 {
-                    TempList2.Add(pTagBrowserList[i]);
+                    tempTagBrowserList.Add(pTagBrowserList[i]);
                 }
             }
 
@@ -197,76 +197,76 @@ namespace ScreenInformation
 
             if (ClassList.CommonConstants.g_Support_IEC_Ladder)
             {
-                for (i = 0; (i <= (TempList2.Count - 1)); i++)
+                for (i = 0; (i <= (tempTagBrowserList.Count - 1)); i++)
                 {
                     // With IEC ladder support, a tag is kept when its Straton data type is in the
                     // supported set or when its PLC code is non-zero. Only PLC-code-0 tags are
                     // filtered by data type.
-                    if (IsStratonDataTypeSupported(((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._StratonDataType) || ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._PLCCode != 0)
+                    if (IsStratonDataTypeSupported(((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._StratonDataType) || ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._PLCCode != 0)
                     {
-                        TagsListPartialCodesys.Add(TempList2[i]);
+                        TagsListPartialCodesys.Add(tempTagBrowserList[i]);
                     }
                 }
                 // Clone is needed here because TagsListPartialCodesys is cleared and reused for
-                // TempList1 next. Assigning it directly would leave TempList2 empty.
-                TempList2 = (ArrayList)TagsListPartialCodesys.Clone();
+                // tempTrendTagBrowserList next. Assigning it directly would leave tempTagBrowserList empty.
+                tempTagBrowserList = (ArrayList)TagsListPartialCodesys.Clone();
 
                 TagsListPartialCodesys.Clear();
-                for (i = 0; (i <= (TempList1.Count - 1)); i++)
+                for (i = 0; (i <= (tempTrendTagBrowserList.Count - 1)); i++)
                 {
-                    if (IsStratonDataTypeSupported(((ClassList.CommonConstants.Prizm3TagStructure)TempList1[i])._StratonDataType) || ((ClassList.CommonConstants.Prizm3TagStructure)TempList1[i])._PLCCode != 0)
+                    if (IsStratonDataTypeSupported(((ClassList.CommonConstants.Prizm3TagStructure)tempTrendTagBrowserList[i])._StratonDataType) || ((ClassList.CommonConstants.Prizm3TagStructure)tempTrendTagBrowserList[i])._PLCCode != 0)
                     {
-                        TagsListPartialCodesys.Add(TempList1[i]);
+                        TagsListPartialCodesys.Add(tempTrendTagBrowserList[i]);
                     }
                 }
                 // No clone here, since the shared list is not touched again after this point.
-                TempList1 = TagsListPartialCodesys;
+                tempTrendTagBrowserList = TagsListPartialCodesys;
             }
 
 
-            // Both name and address arrays are sized from TempList2, the simple tag list, and are
-            // filled below from TempList2 over its own count.
-            SimpleList._simpleListTagName = new string[TempList2.Count];
-            SimpleList._simpleListTagAddress = new string[TempList2.Count];
-            SimpleList._simpleListTagStruct = new ClassList.CommonConstants.Prizm3TagStructure[TempList2.Count];
+            // Both name and address arrays are sized from tempTagBrowserList, the simple tag list, and are
+            // filled below from tempTagBrowserList over its own count.
+            SimpleList._simpleListTagName = new string[tempTagBrowserList.Count];
+            SimpleList._simpleListTagAddress = new string[tempTagBrowserList.Count];
+            SimpleList._simpleListTagStruct = new ClassList.CommonConstants.Prizm3TagStructure[tempTagBrowserList.Count];
 
 
-            TagList._trendTagBrowserList = TempList1;
-            TagList._trendListTagList = new string[TempList1.Count];
-            // The trend list is filled from TempList1 and the simple lists from TempList2, each
+            TagList._trendTagBrowserList = tempTrendTagBrowserList;
+            TagList._trendListTagList = new string[tempTrendTagBrowserList.Count];
+            // The trend list is filled from tempTrendTagBrowserList and the simple lists from tempTagBrowserList, each
             // over its own count.
-            for (i = 0; (i <= (TempList1.Count - 1)); i++)
-                TagList._trendListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList1[i])._TagAddress.ToString();
-            for (i = 0; (i <= (TempList2.Count - 1)); i++)
+            for (i = 0; (i <= (tempTrendTagBrowserList.Count - 1)); i++)
+                TagList._trendListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTrendTagBrowserList[i])._TagAddress.ToString();
+            for (i = 0; (i <= (tempTagBrowserList.Count - 1)); i++)
             {
-                SimpleList._simpleListTagName[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagName;
-                SimpleList._simpleListTagAddress[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagAddress.ToString();
-                SimpleList._simpleListTagStruct[i] = (ClassList.CommonConstants.Prizm3TagStructure)TempList2[i];
+                SimpleList._simpleListTagName[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagName;
+                SimpleList._simpleListTagAddress[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagAddress.ToString();
+                SimpleList._simpleListTagStruct[i] = (ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i];
             }
 
-            // RegTagList shares the TempList1 instance that TagList._trendTagBrowserList also
+            // RegTagList shares the tempTrendTagBrowserList instance that TagList._trendTagBrowserList also
             // holds. A change made through one is seen by the other.
-            RegTagList = TempList1;
+            RegTagList = tempTrendTagBrowserList;
             RegTagNamesList = new ArrayList(SimpleList._simpleListTagName);
 
             // Update the AnimationList._animListTagList for the Animation
-            AnimationList._animListTagList = new string[TempList2.Count];
-            string[] AnimationList2 = new string[TempList2.Count];
-            for (i = 0; (i <= (TempList2.Count - 1)); i++)
+            AnimationList._animListTagList = new string[tempTagBrowserList.Count];
+            string[] AnimationList2 = new string[tempTagBrowserList.Count];
+            for (i = 0; (i <= (tempTagBrowserList.Count - 1)); i++)
             {
                 if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                 {
-                    AnimationList._animListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagName.ToString();
+                    AnimationList._animListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagName.ToString();
                 }
                 else
                 {
-                    AnimationList._animListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagAddress.ToString() + "( " + ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagName.ToString() + " )";
-                    AnimationList2[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList2[i])._TagName.ToString();
+                    AnimationList._animListTagList[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagAddress.ToString() + "( " + ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagName.ToString() + " )";
+                    AnimationList2[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTagBrowserList[i])._TagName.ToString();
                 }
             }
 
             // Show Hide Animation
-            ShowHideAnimation.showhideAnimationTagList = new ArrayList(TempList2);
+            ShowHideAnimation.showhideAnimationTagList = new ArrayList(tempTagBrowserList);
             // The names list must match the branch that filled it above. In the IEC case
             // AnimationList2 was never written.
             if (ClassList.CommonConstants.g_Support_IEC_Ladder)
@@ -277,8 +277,8 @@ namespace ScreenInformation
 
         public void UpdateTagBrowserListBitTag(ArrayList ptrendTagBrowserList, ArrayList pTagBrowserList)
         {
-            ArrayList TempList1 = new ArrayList();
-            ArrayList TempList2 = new ArrayList();
+            ArrayList tempTrendTagBrowserList = new ArrayList();
+            ArrayList tempTagBrowserList = new ArrayList();
             int i;
 
             // if the screen is Template Mode..consider only the unregistered simple tags for the tag binding...
@@ -292,7 +292,7 @@ namespace ScreenInformation
                     {
                         if (((ClassList.CommonConstants.Prizm3TagStructure)ptrendTagBrowserList[i])._PLCCode == 0)
                         {
-                            TempList1.Add(ptrendTagBrowserList[i]);
+                            tempTrendTagBrowserList.Add(ptrendTagBrowserList[i]);
                         }
                     }
                 }
@@ -303,7 +303,7 @@ namespace ScreenInformation
                     {
                         if (((ClassList.CommonConstants.Prizm3TagStructure)pTagBrowserList[i])._PLCCode == 0)
                         {
-                            TempList2.Add(pTagBrowserList[i]);
+                            tempTagBrowserList.Add(pTagBrowserList[i]);
                         }
                     }
                 }
@@ -312,26 +312,26 @@ namespace ScreenInformation
             {
                 for (i = 0; (i <= (ptrendTagBrowserList.Count - 1)); i++)
                 {
-                    TempList1.Add(ptrendTagBrowserList[i]);
+                    tempTrendTagBrowserList.Add(ptrendTagBrowserList[i]);
                 }
 
                 for (i = 0; (i <= (pTagBrowserList.Count - 1)); i++)
                 {
-                    TempList2.Add(pTagBrowserList[i]);
+                    tempTagBrowserList.Add(pTagBrowserList[i]);
                 }
             }
 
-            // The coil arrays are rebuilt from the trend-side list only. TempList2 is gathered but
+            // The coil arrays are rebuilt from the trend-side list only. tempTagBrowserList is gathered but
             // never used below.
-            DisplayDataList.CoilTagName = new string[TempList1.Count];
-            DisplayDataList.CoilTagAddress = new string[TempList1.Count];
-            for (i = 0; (i <= (TempList1.Count - 1)); i++)
+            DisplayDataList.CoilTagName = new string[tempTrendTagBrowserList.Count];
+            DisplayDataList.CoilTagAddress = new string[tempTrendTagBrowserList.Count];
+            for (i = 0; (i <= (tempTrendTagBrowserList.Count - 1)); i++)
             {
-                DisplayDataList.CoilTagName[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList1[i])._TagName;
-                DisplayDataList.CoilTagAddress[i] = ((ClassList.CommonConstants.Prizm3TagStructure)TempList1[i])._TagAddress.ToString();
+                DisplayDataList.CoilTagName[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTrendTagBrowserList[i])._TagName;
+                DisplayDataList.CoilTagAddress[i] = ((ClassList.CommonConstants.Prizm3TagStructure)tempTrendTagBrowserList[i])._TagAddress.ToString();
             }
 
-            BitTagList = TempList1;
+            BitTagList = tempTrendTagBrowserList;
             BitTagNamesList = new ArrayList(DisplayDataList.CoilTagName);
         }
         /// <summary>
