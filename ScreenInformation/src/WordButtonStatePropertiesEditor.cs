@@ -890,13 +890,13 @@ namespace ScreenInformation
 					int[] ReleasedTaskID = new int[objTasksList.ReleasedTaskIDList.Count];
 
 					for (int i = 0; i < objTasksList.PressTaskIDList.Count; i++)
-						PressTaskID[i] = (int)objTasksList.PressTaskIDList[i];
+						PressTaskID[i] = objTasksList.PressTaskIDList[i];
 
 					for (int i = 0; i < objTasksList.PressedTaskIDList.Count; i++)
-						PressedTaskID[i] = (int)objTasksList.PressedTaskIDList[i];
+						PressedTaskID[i] = objTasksList.PressedTaskIDList[i];
 
 					for (int i = 0; i < objTasksList.ReleasedTaskIDList.Count; i++)
-						ReleasedTaskID[i] = (int)objTasksList.ReleasedTaskIDList[i];
+						ReleasedTaskID[i] = objTasksList.ReleasedTaskIDList[i];
 
 					WordWizardList.PressTaskIDList.Insert(WordWizardList.SelectedIndex, PressTaskID);
 

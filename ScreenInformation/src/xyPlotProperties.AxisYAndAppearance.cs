@@ -691,7 +691,7 @@ namespace ScreenInformation
                     // The span is measured against the current hMaxValue_Y parsed as hexadecimal.
                     // Like the other formats, the minimum is kept only when the span exceeds the
                     // grid count.
-                    if (((uint)_xyPlotNoofXGrids) < ((uint)Convert.ToUInt32(hMaxValue_Y, 16)) - Convert.ToInt32(value, 16))
+                    if (((uint)_xyPlotNoofXGrids) < (Convert.ToUInt32(hMaxValue_Y, 16)) - Convert.ToInt32(value, 16))
                         _xyPlotMinValue_Y = Convert.ToInt32(value, 16);
                     if (ClassList.CommonConstants.RepeatMsg == true)
                         ClassList.CommonConstants.RepeatMsg = false;

@@ -246,7 +246,7 @@ using ComponentList;
                 {
                     // The minimum is stored only when the span from it to hMaxValue_Y is larger
                     // than the grid count. Otherwise nothing changes and no message is shown.
-                    if ((uint)this._xyPlotNoofXGrids < (uint)System.Convert.ToUInt32(hMaxValue_Y, 16) - System.Convert.ToInt32(value, 16))
+                    if ((uint)this._xyPlotNoofXGrids < System.Convert.ToUInt32(hMaxValue_Y, 16) - System.Convert.ToInt32(value, 16))
                         this._xyPlotMinValue_Y = Convert.ToInt32(value, 16);
                     if (ClassList.CommonConstants.RepeatMsg)
                         ClassList.CommonConstants.RepeatMsg = false;
