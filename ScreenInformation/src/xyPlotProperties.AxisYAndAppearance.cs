@@ -29,13 +29,13 @@ namespace ScreenInformation
 
             set
             {
-                string str1;
+                string bcdText;
 
                 // The entry is parsed as a decimal number, passed through ConvertToBCD(value, 10,
                 // 16), and the result is parsed again as decimal to compare it with the X minimum.
                 // An entry below the minimum is rejected. The error dialog appears only while
                 // RepeatMsg is false, so repeated bad entries do not stack message boxes.
-                str1 = System.Convert.ToString(ClassList.CommonConstants.ConvertToBCD(Convert.ToUInt32(value), 10, 16)); if (Convert.ToUInt32(str1) < _xyPlotMinValue_X) { if (ClassList.CommonConstants.RepeatMsg == false) { MessageBox.Show(_xyPlotPropMessage.GetString("Invalid entry"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); ClassList.CommonConstants.RepeatMsg = true; } }
+                bcdText = System.Convert.ToString(ClassList.CommonConstants.ConvertToBCD(Convert.ToUInt32(value), 10, 16)); if (Convert.ToUInt32(bcdText) < _xyPlotMinValue_X) { if (ClassList.CommonConstants.RepeatMsg == false) { MessageBox.Show(_xyPlotPropMessage.GetString("Invalid entry"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); ClassList.CommonConstants.RepeatMsg = true; } }
                     else
                     {
                         // A WORD tag holds four BCD digits in 16 bits, so 9999 is the largest
@@ -335,15 +335,15 @@ namespace ScreenInformation
         {
             get
             {
-                double doub1;
-                float singl1;
+                double roundedSize;
+                float fontSize;
 
                 // Each read rounds the size to whole points and replaces the stored Font with a
                 // new one in point units. Math.Round rounds halves to even, so 9.75 becomes 10 and
                 // 10.5 becomes 10.
-                doub1 = Math.Round(((double)_xyPlotLabelFont.Size));
-                singl1 = Convert.ToSingle(doub1);
-                _xyPlotLabelFont = new Font(_xyPlotLabelFont.FontFamily, singl1, _xyPlotLabelFont.Style, GraphicsUnit.Point,_xyPlotLabelFont.GdiCharSet, _xyPlotLabelFont.GdiVerticalFont);
+                roundedSize = Math.Round(((double)_xyPlotLabelFont.Size));
+                fontSize = Convert.ToSingle(roundedSize);
+                _xyPlotLabelFont = new Font(_xyPlotLabelFont.FontFamily, fontSize, _xyPlotLabelFont.Style, GraphicsUnit.Point,_xyPlotLabelFont.GdiCharSet, _xyPlotLabelFont.GdiVerticalFont);
                 return _xyPlotLabelFont;
             }
             set
