@@ -10,7 +10,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A3: the add node dialog as the main window opens it (PrizmMDI.OpenAddNodeDlgNew): a node record for the project.
+    // The add node dialog as the main window opens it (PrizmMDI.OpenAddNodeDlgNew): a node record for the project.
     public class AddNodeDlgNewTests
     {
         static AddNodeDlgNew NewDialog(List<CommonConstants.NodeInfo> pNodes)

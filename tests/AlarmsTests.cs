@@ -9,7 +9,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A11: the alarms of the open project as the main window hosts them (Alarms>Alarms, PrizmMDI.NewAlarms) and the
+    // The alarms of the open project as the main window hosts them (Alarms>Alarms, PrizmMDI.NewAlarms) and the
     // answer texts of the alarm parameters (Alarms>Alarm parameters).
     public class AlarmsTests
     {

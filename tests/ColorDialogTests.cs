@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D5: the colour editors of the property grid open ColorDialog and store the chosen palette index.
+    // The colour editors of the property grid open ColorDialog and store the chosen palette index.
     public class ColorDialogTests
     {
         // The property grid's editor service: shows the dialog modally and lets the test act in it.

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D7: the grid configuration dialog the Draw menu opens, sending the sizes to the designer on OK.
+    // The grid configuration dialog the Draw menu opens, sending the sizes to the designer on OK.
     public class ConfigureGridTests
     {
         static T Field<T>(object o, string name)

@@ -9,7 +9,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A10: the data loggers of the open project as the main window hosts them (Data logger>Data logger,
+    // The data loggers of the open project as the main window hosts them (Data logger>Data logger,
     // Data logger>External data logger): a group logging a tag, kept and shown again.
     public class DataLoggerTests
     {

@@ -10,7 +10,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A12: the e-mail of the open project (E-mail>E-mail, E-mail>E-mail tags) and its contact groups (E-mail>Contact groups).
+    // The e-mail of the open project (E-mail>E-mail, E-mail>E-mail tags) and its contact groups (E-mail>Contact groups).
     public class EmailTests
     {
         [Fact]

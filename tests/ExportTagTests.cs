@@ -9,7 +9,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A4: tag export as the main window opens it (PrizmMDI.NewExportTag): the tags of the chosen nodes go to a CSV file.
+    // Tag export as the main window opens it (PrizmMDI.NewExportTag): the tags of the chosen nodes go to a CSV file.
     public class ExportTagTests
     {
         static ExportTag Open(List<CommonConstants.ExportTagInfo> pExports)

@@ -10,7 +10,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A20: the project's FTP settings: the download record, its size, the tags it uses.
+    // The project's FTP settings: the download record, its size, the tags it uses.
     public class FTPConfigTests
     {
         static FTPConfig RoundTrip(FTPConfig pFtp)

@@ -7,7 +7,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A19: the gateway control words as the main window opens the dialog (PrizmMDI menu Gateway, Control word).
+    // The gateway control words as the main window opens the dialog (PrizmMDI menu Gateway, Control word).
     public class Gwy_ControlWordTests
     {
         static Gwy_ControlWord Open(List<GwyContolWordInfo> pWords)

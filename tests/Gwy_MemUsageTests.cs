@@ -7,7 +7,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A14: the gateway memory status as the main window shows it (PrizmMDI.ShowGatewayMemory).
+    // The gateway memory status as the main window shows it (PrizmMDI.ShowGatewayMemory).
     public class Gwy_MemUsageTests
     {
         static string Shown(Gwy_MemUsage frm, string pstrLabel)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    // A4: tag and node files exported and imported as PrizmMDI (004) does it, through ClassList.ImportFileHandler.
+    // Tag and node files exported and imported as PrizmMDI (004) does it, through ClassList.ImportFileHandler.
     public class ImportFileHandlerTests
     {
         // Export and import read the unit (ProductDataInfo) and the ladder kind of the project as the program starts.

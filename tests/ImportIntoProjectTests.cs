@@ -14,7 +14,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A7: Import screens (ImportScreen) and Import tasks (ImportTasks) bring the screens and tasks of another
+    // Import screens (ImportScreen) and Import tasks (ImportTasks) bring the screens and tasks of another
     // project file, saved by the main window with its XML data (PrizmMDI.SaveProject), into the open project.
     public class ImportIntoProjectTests
     {

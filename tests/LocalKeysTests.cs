@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D6: local keys of a screen, set up in LocalKeys as the designer's Local Keys menu opens it.
+    // Local keys of a screen, set up in LocalKeys as the designer's Local Keys menu opens it.
     public class LocalKeysTests
     {
         static T Field<T>(object o, string name)

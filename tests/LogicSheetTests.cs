@@ -9,7 +9,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // D12: in an IEC project (made through the wizard's unit page), a program of the project (PrizmMDI.AddProgram, as Programs>New program adds it) opens in the screen
+    // In an IEC project (made through the wizard's unit page), a program of the project (PrizmMDI.AddProgram, as Programs>New program adds it) opens in the screen
     // designer (Screens>Screen designer, PrizmMDI.ShowScreenDesigner) from the screen explorer as its logic sheet,
     // hosting the workbench's editor window of the program's language.
     public class LogicSheetTests

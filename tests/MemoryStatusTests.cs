@@ -9,7 +9,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A14: the memory status of the open project as the main window shows it (PrizmMDI.ShowMemoryStatus).
+    // The memory status of the open project as the main window shows it (PrizmMDI.ShowMemoryStatus).
     public class MemoryStatusTests
     {
         [Fact]

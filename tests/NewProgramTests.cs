@@ -5,7 +5,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A16: a new program (block) as the main window asks for it (PrizmMDI.ShowNewProgram).
+    // A new program (block) as the main window asks for it (PrizmMDI.ShowNewProgram).
     public class NewProgramTests
     {
         static NewProgram Open(PrizmMDI pMain)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    // A3: node records of ClassList.Node written to and read from a project file.
+    // Node records of ClassList.Node written to and read from a project file.
     public class NodeTests
     {
         static Node RoundTrip(CommonConstants.NodeInfo pInfo)

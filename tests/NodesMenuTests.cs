@@ -12,7 +12,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A3: the Nodes menu as PrizmMDI runs it: each dialog gets the open project's data and what the user
+    // The Nodes menu as PrizmMDI runs it: each dialog gets the open project's data and what the user
     // enters lands in PrizmMDI.ProjectNodes (and the project's port settings).
     public class NodesMenuTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D5: the Pattern property of a rectangle in the property grid, edited in PatternDialog.
+    // The Pattern property of a rectangle in the property grid, edited in PatternDialog.
     public class PatternDialogTests
     {
         class EditorService : IWindowsFormsEditorService, IServiceProvider

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D5: a rectangle's properties in the designer's property grid (RectangularShapeProperties),
+    // A rectangle's properties in the designer's property grid (RectangularShapeProperties),
     // read from the shape by ScreenMDI.GetObjectProperties and written back when the grid reports a change.
     public class RectangularShapePropertiesTests
     {

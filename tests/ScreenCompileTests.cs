@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D8: compiling a screen (Screen.Compile) gives the error and warning list the designer shows.
+    // Compiling a screen (Screen.Compile) gives the error and warning list the designer shows.
     public class ScreenCompileTests
     {
         static CommonConstants.ScreenInfo Info()

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D2: the Draw menu's tool, then a drag on the screen (ScreenForm's mouse handlers, as the user draws), adds the
+    // The Draw menu's tool, then a drag on the screen (ScreenForm's mouse handlers, as the user draws), adds the
     // object and the property grid shows its properties, with no message box.
     public class ScreenDesignerDrawTests
     {

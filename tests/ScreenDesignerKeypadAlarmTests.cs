@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D2: Draw > Ascii Keypad and Draw > Alarm through ScreenMDI's own tool handlers and ScreenForm's mouse handlers:
+    // Draw > Ascii Keypad and Draw > Alarm through ScreenMDI's own tool handlers and ScreenForm's mouse handlers:
     // the new keypad has its keys, so its properties show with the first key's colours, and the new alarm window has
     // its columns, so the column editor opens on them and the columns chosen there are kept in the window.
     public class ScreenDesignerKeypadAlarmTests

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D4: cut, copy, paste and delete with the keys the designer sends, undo and redo.
+    // Cut, copy, paste and delete with the keys the designer sends, undo and redo.
     public class ScreenEditTests
     {
         static Screen ScreenWith(params Shape[] shapes)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D3: align, flip, z-order, equal size, group and ungroup on a screen's selected shapes.
+    // Align, flip, z-order, equal size, group and ungroup on a screen's selected shapes.
     public class ScreenLayoutTests
     {
         static Screen ScreenWith(params Shape[] shapes)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D11: memory status of a screen, from Screen.GetScreenMemoryStatus through the grid's editor
+    // Memory status of a screen, from Screen.GetScreenMemoryStatus through the grid's editor
     // (ScrMemoryStatus) to its dialog (ScreenMemoryStatus).
     public class ScreenMemoryStatusTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D6: screen tasks added in ScreenTasksList, opened from the screen's "Tasks" property (TaskListEditor).
+    // Screen tasks added in ScreenTasksList, opened from the screen's "Tasks" property (TaskListEditor).
     public class ScreenTasksListTests
     {
         // The property grid's editor service: shows the dialog modally and lets the user act once it is up.

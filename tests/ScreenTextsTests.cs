@@ -11,7 +11,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // D10: object texts exported to CSV and imported back (Screen.EditingAndKeypads/.ImportText/.ShapeQueries).
+    // Object texts exported to CSV and imported back (Screen.EditingAndKeypads/.ImportText/.ShapeQueries).
     public class ScreenTextsTests
     {
         static BitWizard Button(DrawingObjects kind, string onText)

@@ -11,7 +11,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // D9: the screen objects written through the object templates of the program's XMLTemplates folder (a bit button
+    // The screen objects written through the object templates of the program's XMLTemplates folder (a bit button
     // with its touch-screen task, two bar graphs with no labelled bars) come back when the project is saved and opened again.
     public class ScreenXmlTemplatesTests
     {

@@ -9,7 +9,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // D10: the HTML page of a screen (ScreensClass: Screen.GenerateHTMLPages).
+    // The HTML page of a screen (ScreensClass: Screen.GenerateHTMLPages).
     public class ScreensClassTests
     {
         // The grid's screen properties of the designer's active screen, as the grid shows them.

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D5: the states of a word button edited in StatePropertiesBrowser from the grid's state list property.
+    // The states of a word button edited in StatePropertiesBrowser from the grid's state list property.
     public class StatePropertiesBrowserTests
     {
         class EditorService : IWindowsFormsEditorService, IServiceProvider

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    // A9: the project's task list: tasks added as the task list controls (002) add them, their codes and ID lookups.
+    // The project's task list: tasks added as the task list controls (002) add them, their codes and ID lookups.
     public class TaskManagerTests
     {
         [Fact]

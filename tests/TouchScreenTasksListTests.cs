@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // D6: press tasks of a button added in TouchScreenTasksList, opened from the button's "Tasks" property (BitButtonTaskListEditor).
+    // Press tasks of a button added in TouchScreenTasksList, opened from the button's "Tasks" property (BitButtonTaskListEditor).
     public class TouchScreenTasksListTests
     {
         // The editor runs here without a designer: an earlier test's designer is not told of the tasks.

@@ -7,7 +7,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A13: the project's languages as the main window hosts the control (PrizmMDI.NewLanguageConfig).
+    // The project's languages as the main window hosts the control (PrizmMDI.NewLanguageConfig).
     public class UCLanguageConfigTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A8: local keys as the main window hosts the control (PrizmMDI.NewLocalKeys): a task assigned to a key of the unit.
+    // Local keys as the main window hosts the control (PrizmMDI.NewLocalKeys): a task assigned to a key of the unit.
     public class UCLocalKeysTests
     {
         [Fact]

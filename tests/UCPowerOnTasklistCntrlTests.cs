@@ -8,7 +8,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A9: power-on and global tasks as the main window hosts the control (PrizmMDI.NewPowerOnTasks).
+    // Power-on and global tasks as the main window hosts the control (PrizmMDI.NewPowerOnTasks).
     public class UCPowerOnTasklistCntrlTests
     {
         static CommonConstants.Prizm3TagStructure BitTag(int piID, string pstrName, string pstrAddress)

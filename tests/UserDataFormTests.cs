@@ -6,7 +6,7 @@ using static Tests.DialogDriver;
 
 namespace Tests
 {
-    // A15: a new user of the project as the main window adds one (PrizmMDI.ShowAddUser).
+    // A new user of the project as the main window adds one (PrizmMDI.ShowAddUser).
     public class UserDataFormTests
     {
         static UserDataForm NewUserDialog()

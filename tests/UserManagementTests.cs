@@ -8,7 +8,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A15: the users of the project as the main window keeps them (PrizmMDI.ShowUserManagement, ShowAddUser).
+    // The users of the project as the main window keeps them (PrizmMDI.ShowUserManagement, ShowAddUser).
     public class UserManagementTests
     {
         static void NewUser(Form pForm, string pstrName)

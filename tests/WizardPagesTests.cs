@@ -9,7 +9,7 @@ using static Tests.MainWindowDriver;
 
 namespace Tests
 {
-    // A2: the pages of the new-project wizard as the main window runs them (New, unit, OK, ...).
+    // The pages of the new-project wizard as the main window runs them (New, unit, OK, ...).
     public class WizardPagesTests
     {
         [Fact]
