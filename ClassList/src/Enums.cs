@@ -931,7 +931,7 @@ namespace ClassList
         kECode_Undefined = 0x7FFF,
     }
 
-    /// <summary>Sub-code of a key specific task (4th byte of its record); values as the case comments of TouchScreenTasksList.4 give them.</summary>
+    /// <summary>Sub-code of a key specific task (4th byte of its record); values as the case comments of TouchScreenTasksList.KeyTaskCodes give them.</summary>
     public enum KeyTaskCode : byte
     {
         ClearDataEntry = 0,
@@ -1818,7 +1818,7 @@ namespace ClassList
         public const string strNodeEthernet = "Ethernet";
     }
 
-    /// <summary>PLC protocol code of a node (_btPLCCode, the PLCCode column of the PLCTypes table): FlexiLogics 187 (the PLC settings and add node dialogs); 0x5A the Prizm PLC and 0x64 the Modbus slave (AddNodeDlg), 179 the Mitsubishi Q series (AddTag.2), 132 Modbus TCP/IP (PlcSettings).</summary>
+    /// <summary>PLC protocol code of a node (_btPLCCode, the PLCCode column of the PLCTypes table): FlexiLogics 187 (the PLC settings and add node dialogs); 0x5A the Prizm PLC and 0x64 the Modbus slave (AddNodeDlg), 179 the Mitsubishi Q series (AddTag.LoadAndRegisterType), 132 Modbus TCP/IP (PlcSettings).</summary>
     public enum PLCCode : byte
     {
         FLEXILOGICS = 187,
