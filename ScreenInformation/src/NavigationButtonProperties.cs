@@ -266,8 +266,6 @@ namespace ScreenInformation
                         ShowHideFrameProperties(nPropIdx);
                     }
 
-                    //Start for Changes made for IR8Q25599.
-                    //---------------------------------------
                     if (_nButtonsGlobalizedProps[nPropIdx].Name == "ShowHideSelect")
                     {
                         // ShowHide is hidden when ShowHideSelect equals the first bool-list entry
@@ -286,7 +284,6 @@ namespace ScreenInformation
                             new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
                         }
                     }
-                    //End for Changes made for IR8Q25599.
 
                     if (_nButtonsGlobalizedProps[nPropIdx].Name == "EnableTaskBit")
                     {

@@ -1207,7 +1207,7 @@ namespace ScreenInformation
             {
 
 
-                #region Bug17327:For Scientific Notation should not set to global data type
+                #region For Scientific Notation should not set to global data type
 
                 // Scientific Notation is offered in the data type list, but picking it leaves the
                 // stored data type and every dependent setting unchanged, because the setter
@@ -1837,7 +1837,7 @@ namespace ScreenInformation
                                 DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAsciiNumeric"));
                             }
                         }
-                        #region Bug17327:For supporting Scientific Notation
+                        #region For supporting Scientific Notation
                         // Scientific Notation is listed only for 4-byte tags on the listed product
                         // families, and never on a web screen.
                         if ((CommonConstants.IsProductSupportedFP4035(CommonConstants.ProductDataInfo.iProductID)
@@ -2000,7 +2000,7 @@ namespace ScreenInformation
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAscii"));
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAsciiNumeric"));
                         }
-                        #region Bug17327:For supporting Scientific Notation
+                        #region For supporting Scientific Notation
                         if ((CommonConstants.IsProductSupportedFP4035(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP4057(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP5043(CommonConstants.ProductDataInfo.iProductID)
@@ -2034,7 +2034,7 @@ namespace ScreenInformation
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAscii"));
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAsciiNumeric"));
                         }
-                        #region Bug17327:For supporting Scientific Notation
+                        #region For supporting Scientific Notation
                         if ((CommonConstants.IsProductSupportedFP4035(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP4057(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP5043(CommonConstants.ProductDataInfo.iProductID)

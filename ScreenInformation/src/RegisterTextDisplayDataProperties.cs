@@ -179,12 +179,10 @@ using ComponentList;
                                 _rtddProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _rtddGlobalizedProps[index], new BrowsableAttribute(false),
                                     new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
-                                //PPCR000237655
                                 index = GetShowHideIndex("ShowHide");
                                 _rtddProps[index] = TypeDescriptor.CreateProperty(this.GetType(), _rtddGlobalizedProps[index], new BrowsableAttribute(false),
                                     new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
-                                //PPCR000237839
                                 if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                                 {
                                     // With IEC ladder support, ColorSelect is also hidden for
@@ -199,7 +197,7 @@ using ComponentList;
                             }
                         }
 
-                        //PPCR000236888 - Hide properties
+                        //Hide properties
                         if (_rtddGlobalizedProps[i].Name == "BackgroundColor")
                         {
                             // When a product is both text-based and in the 2001–2003 range, the
@@ -282,7 +280,7 @@ using ComponentList;
                         // while FlashSpeed is still null.
                         if (FlashSpeed != RegTextDispList._flash[0])
                         {
-                            //PPCR000292146 - Assinging True False values
+                            //Assinging True False values
                             FlashSelect = List._listOfBoolValues[0];
 
                             int index = GetShowHideIndex("FlashSelect");
@@ -349,7 +347,6 @@ using ComponentList;
 
                 }
 
-                //PPCR000237839
                 if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                 {
                     if (_rtddGlobalizedProps[i].Name == "TagAddress")
@@ -360,7 +357,7 @@ using ComponentList;
                     }
                 }
 
-                //PPCR000236888 - Hide properties
+                //Hide properties
                 if (ClassList.CommonConstants.g_Support_IEC_Ladder)
                 {
                     if (_rtddGlobalizedProps[i].Name == "ColorSelect")
@@ -626,7 +623,7 @@ using ComponentList;
             ArrayList _regTagBrowserList = new ArrayList();
             ArrayList _regslaveTagBrowserList = new ArrayList();
 
-            //PPCR000246574 - If it's a template screen, only use tags from HMI
+            //If it's a template screen, only use tags from HMI
             if (ClassList.CommonConstants.IsTemplateScreen(ClassList.CommonConstants.iActiveScreenNumber))
             {
                 for (int i = 0; i < pRegTagBrowserList.Count; i++)
@@ -844,7 +841,7 @@ using ComponentList;
                 // overwrites the field, so it returns a colour index, not the exact string passed
                 // to the setter.
                 RegTextDispDataTextColorEditor.ColorEditorColor = _rtddPropTextColorValue;
-                //PPCR000242806 - Conversion issue
+                //Conversion issue
                 _rtddPropTextColor = ClassList.CommonConstants.GetColorIndex(_rtddPropTextColorValue).ToString();
                 return _rtddPropTextColor;
             }
@@ -889,7 +886,7 @@ using ComponentList;
                 // The getter rebuilds the string from the Color through GetColorIndex, just as
                 // TextColor does, and also refreshes the shared editor colour.
                 RegTextDispDataBGColorEditor.ColorEditorColor = _rtddPropBgColorValue;
-                //PPCR000242806 - Conversion issue
+                //Conversion issue
                 _rtddPropBgColor = ClassList.CommonConstants.GetColorIndex(_rtddPropBgColorValue).ToString();
                 return _rtddPropBgColor;
             }
@@ -939,7 +936,7 @@ using ComponentList;
         {
             set
             {
-                //PPCR000237655 - Assigning only supported font values
+                //Assigning only supported font values
                 for (int i = 0; i < List.ListofPrizmFontsOld.Length; i++)
                 {
                     if (value == List.ListofPrizmFontsOld[i])
