@@ -461,16 +461,16 @@ namespace ScreenInformation
             // Columns 0, 1 and 2 supply the red, green and blue parts.
             int iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _nbPropOffTextTopLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nbPropOffTextTopRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextTopLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextTopRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _nbPropOffTextBottomRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nbPropOffTextBottomLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextBottomRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextBottomLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _nbPropOffTextColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nbPropOffTextPatternColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
-            _nbPropOffTextBgColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextBgColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 141);
             // The string forms are taken from Color.ToString(), not from a palette index like the
             // public colour properties use.
@@ -506,16 +506,16 @@ namespace ScreenInformation
             _nbPropOffTextFont = new Font("Arial", 12);
             int iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _nbPropOffTextTopLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nbPropOffTextTopRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextTopLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextTopRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _nbPropOffTextBottomRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nbPropOffTextBottomLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextBottomRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextBottomLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _nbPropOffTextColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nbPropOffTextPatternColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
-            _nbPropOffTextBgColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nbPropOffTextBgColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 141);
             _nbPropOffTextColor = _nbPropOffTextColorValue.ToString();
             _nbPropOffTextBgColor = _nbPropOffTextBgColorValue.ToString();
@@ -576,21 +576,21 @@ namespace ScreenInformation
             }
             //text color
             int iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _nButtonsTextColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             //pattern color
-            _nButtonsPatternColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             //bg color
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
-            _nButtonsBgColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsBgColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             //border
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _nButtonsTopRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nButtonsBottomRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsTopRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsBottomRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _nButtonsTopLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
-            _nButtonsBottomLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsTopLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsBottomLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
             iColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 141);
-            _nButtonsBorderColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
+            _nButtonsBorderColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[iColorIndex, 2]);
         }
         #endregion
 

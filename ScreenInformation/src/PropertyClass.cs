@@ -621,7 +621,7 @@ namespace ScreenInformation
                 // swatch colour is then rebuilt from columns 0, 1 and 2 of the colour table at
                 // that index, for example row {255,0,0} gives red.
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -695,7 +695,7 @@ namespace ScreenInformation
                 popup.WindowFormEdService = edSvc;
                 edSvc.ShowDialog((Form)popup);
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -769,7 +769,7 @@ namespace ScreenInformation
                 popup.WindowFormEdService = edSvc;
                 edSvc.ShowDialog((Form)popup);
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -978,7 +978,7 @@ namespace ScreenInformation
                 popup.WindowFormEdService = edSvc;
                 edSvc.ShowDialog((Form)popup);
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }

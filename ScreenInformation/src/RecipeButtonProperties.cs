@@ -482,33 +482,33 @@ namespace ScreenInformation
             // the row count of ColorArray, and the result is used as a row index whose columns 0,
             // 1 and 2 are passed to Color.FromArgb.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _rButtonsPropOffTextTopLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);              
+            _rButtonsPropOffTextTopLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);              
             
-            _rButtonsPropOffTextTopRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],(int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextTopRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             // Both bottom corners share one palette entry, which differs from the one used for the
             // top corners.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _rButtonsPropOffTextBottomLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextBottomLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
-            _rButtonsPropOffTextBottomRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextBottomRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             // The text colour and the pattern colour share one palette entry.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _rButtonsPropOffTextColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
-            _rButtonsPropOffTextPatternColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             // The background colour uses a palette entry of its own.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
-            _rButtonsPropOffTextBgColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextBgColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 141);
 
@@ -564,32 +564,32 @@ namespace ScreenInformation
 
             // The top corners take the same palette entry as in the parameterless constructor.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 70);
-            _rButtonsPropOffTextTopLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextTopLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
-            _rButtonsPropOffTextTopRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextTopRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             // The bottom corners share one palette entry, as in the parameterless constructor.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 255);
-            _rButtonsPropOffTextBottomLeftColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextBottomLeftColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
-            _rButtonsPropOffTextBottomRightColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextBottomRightColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             // The text colour and the pattern colour share one palette entry.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
-            _rButtonsPropOffTextColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
-            _rButtonsPropOffTextPatternColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextPatternColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             // The background colour uses its own palette entry.
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
-            _rButtonsPropOffTextBgColorValue = Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
-            (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
+            _rButtonsPropOffTextBgColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 0],
+            CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[_colorIndex, 2]);
 
             _colorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 141);
 

@@ -88,26 +88,26 @@ namespace ScreenInformation
 
             // Top-right and top-left share one colour, and bottom-right and bottom-left share
             // another, so each diagonal frame pair starts with two different shades.
-            _rectShapePropTopRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
+            _rectShapePropTopRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
 
-            _rectShapePropTopLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
+            _rectShapePropTopLeftColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
 
 
             lIntColorIndex = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                                         255);
 
 
-            _rectShapePropBottomRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
+            _rectShapePropBottomRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
 
-            _rectShapePropBottomLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
+            _rectShapePropBottomLeftColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[lIntColorIndex, 2]);
             
         }
         #endregion

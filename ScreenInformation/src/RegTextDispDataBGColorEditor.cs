@@ -132,12 +132,12 @@ namespace ScreenInformation
                     // taking columns 0, 1 and 2 as red, green and blue. An index outside the
                     // palette's rows throws here, after value has already been set.
                     objCurrColor = Color.FromArgb(
-                        (int)ClassList.CommonConstants.ProductDataInfo.
-                        ColorArray[(int)objDialog.SelectedColorIndex, 0],
-                        (int)ClassList.CommonConstants.ProductDataInfo.
-                        ColorArray[(int)objDialog.SelectedColorIndex, 1],
-                        (int)ClassList.CommonConstants.ProductDataInfo.
-                        ColorArray[(int)objDialog.SelectedColorIndex, 2]);
+                        ClassList.CommonConstants.ProductDataInfo.
+                        ColorArray[objDialog.SelectedColorIndex, 0],
+                        ClassList.CommonConstants.ProductDataInfo.
+                        ColorArray[objDialog.SelectedColorIndex, 1],
+                        ClassList.CommonConstants.ProductDataInfo.
+                        ColorArray[objDialog.SelectedColorIndex, 2]);
                 }
 
             }
@@ -254,12 +254,12 @@ namespace ScreenInformation
                     // Columns 0, 1 and 2 of the palette row give red, green and blue; the index
                     // must be a valid row of ColorArray.
                     objCurrColor = Color.FromArgb(
-                        (int)ClassList.CommonConstants.ProductDataInfo.
-                        ColorArray[(int)objDialog.SelectedColorIndex, 0],
-                        (int)ClassList.CommonConstants.ProductDataInfo.
-                        ColorArray[(int)objDialog.SelectedColorIndex, 1],
-                        (int)ClassList.CommonConstants.ProductDataInfo.
-                        ColorArray[(int)objDialog.SelectedColorIndex, 2]);
+                        ClassList.CommonConstants.ProductDataInfo.
+                        ColorArray[objDialog.SelectedColorIndex, 0],
+                        ClassList.CommonConstants.ProductDataInfo.
+                        ColorArray[objDialog.SelectedColorIndex, 1],
+                        ClassList.CommonConstants.ProductDataInfo.
+                        ColorArray[objDialog.SelectedColorIndex, 2]);
                 }
             }
             return value;

@@ -17,9 +17,9 @@ namespace ScreenInformation
         /// <summary>Colour of a palette index of the product colour table.</summary>
         private static Color GetPaletteColor(int pColorIndex)
         {
-            return Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 0],
-                (int)CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 1],
-                (int)CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 2]);
+            return Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 0],
+                CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 1],
+                CommonConstants.ProductDataInfo.ColorArray[pColorIndex, 2]);
         }
 
         /// <summary>

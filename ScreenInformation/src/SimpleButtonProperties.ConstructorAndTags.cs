@@ -107,45 +107,45 @@ namespace ScreenInformation
             // columns are used as red, green and blue.
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                 (int)MiscEnums.ColorName.Black);
-            _sButtonsTextColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                    (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                    (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
-            _sButtonsPatternColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsTextColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                    ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                    ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsPatternColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
 
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                                 (int)MiscEnums.ColorName.LightGray);
-            _sButtonsBgColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                    (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                    (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsBgColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                    ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                    ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
 
             // White is used for both the top-left and the top-right bevel edges.
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                     (int)MiscEnums.ColorName.White);
-            _sButtonsTopLeftColorValue = Color.FromArgb((int) ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                        (int) ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                        (int) ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsTopLeftColorValue = Color.FromArgb( ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                         ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                         ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
 
-            _sButtonsTopRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsTopRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
 
             // Dark gray is used for both the bottom-right and the bottom-left bevel edges.
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                                 (int) MiscEnums.ColorName.DarkGray);
 
-            _sButtonsBottomRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
-            _sButtonsBottomLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsBottomRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsBottomLeftColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                             (int) MiscEnums.ColorName.Gray);
-            _sButtonsBorderColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                    (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                    (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sButtonsBorderColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                    ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                    ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
             // The feedback tag setting starts on the second boolean value. The picture-library
             // editor is given the same value so both start alike.
             _sbPropFbTag = List._listOfBoolValues[1];
@@ -178,35 +178,35 @@ namespace ScreenInformation
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                 (int)MiscEnums.ColorName.White);
 
-            _sbPropOffTextTopLeftColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
-            _sbPropOffTextTopRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sbPropOffTextTopLeftColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sbPropOffTextTopRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                              (int)MiscEnums.ColorName.DarkGray);
-            _sbPropOffTextBottomRightColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                                (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                                (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
-            _sbPropOffTextBottomLeftColorValue =Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                                (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                                (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sbPropOffTextBottomRightColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                                ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                                ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sbPropOffTextBottomLeftColorValue =Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                                ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                                ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
 
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                 (int)MiscEnums.ColorName.Black);
-            _sbPropOffTextColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
-            _sbPropOffTextPatternColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                            (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sbPropOffTextColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sbPropOffTextPatternColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                            ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
 
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                             (int)MiscEnums.ColorName.LightGray);
-            _sbPropOffTextBgColorValue = Color.FromArgb((int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
-                                                        (int)ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
+            _sbPropOffTextBgColorValue = Color.FromArgb(ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 0],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 1],
+                                                        ClassList.CommonConstants.ProductDataInfo.ColorArray[colorIndex, 2]);
 
             colorIndex = ClassList.CommonConstants.GetInitializationColorIndex(ClassList.CommonConstants.ProductDataInfo.ColorArray.GetLength(0),
                                                                 (int)MiscEnums.ColorName.Gray);
