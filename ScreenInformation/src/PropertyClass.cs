@@ -616,7 +616,7 @@ namespace ScreenInformation
                 // colour table.
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 // The property receives the index of the chosen colour as a string. The static
                 // swatch colour is then rebuilt from columns 0, 1 and 2 of the colour table at
                 // that index, for example row {255,0,0} gives red.
@@ -693,7 +693,7 @@ namespace ScreenInformation
             {
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 value = popup.SelectedColorIndex.ToString();
                 objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
@@ -767,7 +767,7 @@ namespace ScreenInformation
             {
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 value = popup.SelectedColorIndex.ToString();
                 objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
@@ -780,7 +780,7 @@ namespace ScreenInformation
     #region Latched Navigation button pattern editor
     public class NavButtonPropPatternEditor : UITypeEditor
     {
-        private static object objBrushValue = (object)(0);
+        private static object objBrushValue = 0;
 
         public static object BrushValue
         {
@@ -875,7 +875,7 @@ namespace ScreenInformation
                 // last painted or edited, not necessarily the value passed in.
                 PatternDialog popup = new PatternDialog(objBrushValue);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
 
                 value = popup.SelectedPattern;
                 // Holds the raw HatchStyle number until it is replaced by the mapped code below.
@@ -976,7 +976,7 @@ namespace ScreenInformation
             {
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 value = popup.SelectedColorIndex.ToString();
                 objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }

@@ -65,7 +65,7 @@ namespace ScreenInformation
             {
                 // The entered text is trimmed before the length check, so surrounding whitespace
                 // does not count toward the limit.
-                value = (string)_rButtonsWhiteSpaceTrimString.ConvertToString(value);
+                value = _rButtonsWhiteSpaceTrimString.ConvertToString(value);
 
                 // Text longer than 255 characters is cut to its first 255 after a warning. For
                 // example, 300 characters keep 255 and drop 45.

@@ -378,7 +378,7 @@ namespace ScreenInformation
 			{
 				// Whitespace is trimmed through the converter before the length check, so the 255
 				// limit counts trimmed characters.
-				value = (string)_rButtonsWhiteSpaceTrimString.ConvertToString(value);
+				value = _rButtonsWhiteSpaceTrimString.ConvertToString(value);
 				
 				// Text over 255 characters brings up a warning and is cut to its first 255. For
 				// example, 300 characters lose the last 45.

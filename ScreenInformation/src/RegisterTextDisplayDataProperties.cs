@@ -732,7 +732,7 @@ using ComponentList;
             { return (_RegTextDisplayFlash); }
 
             set
-            { _RegTextDisplayFlash = (string)value; }
+            { _RegTextDisplayFlash = value; }
         }
 
         /// <summary>

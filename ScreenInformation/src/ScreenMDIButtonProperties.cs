@@ -137,10 +137,10 @@ namespace ScreenInformation
             objProp.BottomRight = (this._screenMDIObjectList[pIndex] as Shape).ShapeBR;
             objProp.Size = (this._screenMDIObjectList[pIndex] as Rectangular).ShapeSize;
 
-            objProp.BackgroundColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
-            objProp.PatternColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.BackgroundColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.PatternColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
             objProp.Pattern = objButton.OnTextInfo._txtinfoLblTxtPatternIndex.ToString();
-            objProp.TextColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoTxtColIndex);
+            objProp.TextColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoTxtColIndex);
             objProp.ButtonStyle = this.GetButtonStyle(Convert.ToByte(objButton.ButtonStyle));
             objProp.Font = objButton.OnTextMappedFont;
             objProp.OnTextBorderStyle = objButton.OnTextBorderStyle;
@@ -276,10 +276,10 @@ namespace ScreenInformation
             objProp.BottomRight = (this._screenMDIObjectList[pIndex] as Shape).ShapeBR;
             objProp.Size = (this._screenMDIObjectList[pIndex] as Rectangular).ShapeSize;
 
-            objProp.BackgroundColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
-            objProp.PatternColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.BackgroundColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.PatternColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoLblTxtPatternColIndex);
             objProp.Pattern = objButton.OnTextInfo._txtinfoLblTxtPatternIndex.ToString();
-            objProp.TextColorValue = GetPaletteColor((int)objButton.OnTextInfo._txtinfoTxtColIndex);
+            objProp.TextColorValue = GetPaletteColor(objButton.OnTextInfo._txtinfoTxtColIndex);
             objProp.ButtonStyle = this.GetButtonStyle(Convert.ToByte(objButton.ButtonStyle));
             objProp.Font = objButton.OnTextMappedFont;
             objProp.OnTextBorderStyle = objButton.OnTextBorderStyle;
@@ -359,9 +359,9 @@ namespace ScreenInformation
                 objProp.TagAddress = this.GetTagAddress((this._screenMDIObjectList[pIndex] as Shape).ShapeIdirectAddressTagID);
             }
 
-            objProp.OnTextBackgroundColorValue = GetPaletteColor((int)objLamp.OnTextInfo._txtinfoLblTxtBgColIndex);
-            objProp.OnTextColorValue = GetPaletteColor((int)objLamp.OnTextInfo._txtinfoTxtColIndex);
-            objProp.OnTextPatternColorValue = GetPaletteColor((int)objLamp.OnTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.OnTextBackgroundColorValue = GetPaletteColor(objLamp.OnTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.OnTextColorValue = GetPaletteColor(objLamp.OnTextInfo._txtinfoTxtColIndex);
+            objProp.OnTextPatternColorValue = GetPaletteColor(objLamp.OnTextInfo._txtinfoLblTxtPatternColIndex);
             objProp.OnTextFont = objLamp.OnTextMappedFont;
             objProp.OnTextBorderStyle = objLamp.OnTextBorderStyle;
             objProp.OnTextTopLeftColorValue = objLamp.OnTextTopLeftColor;
@@ -371,9 +371,9 @@ namespace ScreenInformation
             objProp.OnTextFrameWidth = objLamp.OnTextFrameWidth;
             objProp.OnTextFrameAlignment = List.FrameAlignment[(int)Convert.ToByte(objLamp.OnTextFrameAlignment)];
 
-            objProp.OffTextBackgroundColorValue = GetPaletteColor((int)objLamp.OffTextInfo._txtinfoLblTxtBgColIndex);
-            objProp.OffTextColorValue = GetPaletteColor((int)objLamp.OffTextInfo._txtinfoTxtColIndex);
-            objProp.OffTextPatternColorValue = GetPaletteColor((int)objLamp.OffTextInfo._txtinfoLblTxtPatternColIndex);
+            objProp.OffTextBackgroundColorValue = GetPaletteColor(objLamp.OffTextInfo._txtinfoLblTxtBgColIndex);
+            objProp.OffTextColorValue = GetPaletteColor(objLamp.OffTextInfo._txtinfoTxtColIndex);
+            objProp.OffTextPatternColorValue = GetPaletteColor(objLamp.OffTextInfo._txtinfoLblTxtPatternColIndex);
             objProp.OffTextFont = objLamp.OffTextMappedFont;
             objProp.OffTextBorderStyle = objLamp.OffTextBorderStyle;
             objProp.OffTextTopLeftColorValue = objLamp.OffTextTopLeftColor;
@@ -386,9 +386,9 @@ namespace ScreenInformation
             if (Convert.ToBoolean(objLamp.ObjProp._opObjLabel))
             {
                 objProp.Label = List._listOfBoolValues[(int)Convert.ToByte(BoolValues.Yes)];
-                objProp.LabelBackgroundColorValue = GetPaletteColor((int)objLamp.LblTextInfo._txtinfoLblTxtBgColIndex);
-                objProp.LabelTextColorValue = GetPaletteColor((int)objLamp.LblTextInfo._txtinfoTxtColIndex);
-                objProp.LabelPatternColorValue = GetPaletteColor((int)objLamp.LblTextInfo._txtinfoLblTxtPatternColIndex);
+                objProp.LabelBackgroundColorValue = GetPaletteColor(objLamp.LblTextInfo._txtinfoLblTxtBgColIndex);
+                objProp.LabelTextColorValue = GetPaletteColor(objLamp.LblTextInfo._txtinfoTxtColIndex);
+                objProp.LabelPatternColorValue = GetPaletteColor(objLamp.LblTextInfo._txtinfoLblTxtPatternColIndex);
                 objProp.LabelTextFont = objLamp.LabelTextMappedFont;
             }
             else
