@@ -143,8 +143,7 @@ namespace ScreenInformation
                             // The select is reset before the animation entries are refreshed, so
                             // the Flash animation entry is hidden in the same pass.
                             this.FlashSelect = List._listOfBoolValues[0];
-                            int j = GetShowHideIndex("FlashSelect");
-                            ShowHideAnimationProperties(j);
+                            ShowHideAnimationProperties(GetShowHideIndex("FlashSelect"));
                             int index = GetShowHideIndex("FlashSelect");
                             _polylinePropProps[index] = TypeDescriptor.CreateProperty(GetType(), _polylinePropGlobalizedProps[index],
                                 new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden),
