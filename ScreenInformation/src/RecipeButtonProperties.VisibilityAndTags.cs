@@ -390,7 +390,7 @@ namespace ScreenInformation
         /// </summary>
         private bool IsStratonDataTypeSupported(string DataType)
         {
-            bool flag = false;
+            bool isSupported = false;
             switch (DataType)
             {
                 case "SINT":
@@ -404,13 +404,13 @@ namespace ScreenInformation
                 case "UDINT":
                 case "REAL":
                 case "TIME":
-                    flag = true;
+                    isSupported = true;
                     break;
                 default:
                     break;
             }
 
-            return flag;
+            return isSupported;
         }
 
     }

@@ -821,7 +821,7 @@ namespace ScreenInformation
                     // When the data type is ASCII, the filter also accepts STRING variables.
                     if (CommonConstants._asciiDT)
                     {
-                        if (IsStratonDataTypeSupported1(((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._StratonDataType) || ((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._PLCCode != 0)
+                        if (IsStratonDataTypeOrStringSupported(((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._StratonDataType) || ((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._PLCCode != 0)
                         {
                             RemainingTags.Add(pRegTagBrowserList[i]);
                         }
@@ -932,7 +932,7 @@ namespace ScreenInformation
         /// <summary>
         /// The same types plus STRING, used when ASCII entry is active.
         /// </summary>
-        public bool IsStratonDataTypeSupported1(string DataType)
+        public bool IsStratonDataTypeOrStringSupported(string DataType)
         {
             bool bRetVal = false;
             switch (DataType)

@@ -1099,7 +1099,7 @@ namespace ScreenInformation
                     // differ only in the STRING case.
                     if (ClassList.CommonConstants._asciiDT)
                     {
-                        if (IsStratonDataTypeSupported1(_tag._StratonDataType) || _tag._PLCCode != 0)
+                        if (IsStratonDataTypeOrStringSupported(_tag._StratonDataType) || _tag._PLCCode != 0)
                             _supportedTags.Add(pRegTagBrowserList[_i]);
                     }
                     else
@@ -1165,12 +1165,12 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// Lists the IEC data types a register display can show. IsStratonDataTypeSupported1 is the
+        /// Lists the IEC data types a register display can show. IsStratonDataTypeOrStringSupported is the
         /// same list plus STRING, used while the data type is ASCII.
         /// </summary>
         public bool IsStratonDataTypeSupported(string DataType)
         {
-            bool b = false;
+            bool isSupported = false;
              
             switch (DataType)
             {
@@ -1186,17 +1186,17 @@ namespace ScreenInformation
                 case "REAL":
                 case "TIME":
                 case "LREAL":
-                    b = true;
+                    isSupported = true;
                     break;
                 default:
                     break;
             }
-            return b;
+            return isSupported;
         }
 
-        public bool IsStratonDataTypeSupported1(string DataType)
+        public bool IsStratonDataTypeOrStringSupported(string DataType)
         {
-            bool b = false;
+            bool isSupported = false;
  
             switch (DataType)
             {
@@ -1213,12 +1213,12 @@ namespace ScreenInformation
                 case "TIME":
                 case "STRING":
                 case "LREAL":
-                    b = true;
+                    isSupported = true;
                     break;
                 default:
                     break;
             }
-            return b;
+            return isSupported;
         }
 
         #endregion

@@ -116,8 +116,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = isUndefinedTagPresentEvent;
-					IsTagAlreadyPresent value2 = (IsTagAlreadyPresent)Delegate.Combine(expected, value);
-					isUndefinedTagPresentEvent = Interlocked.CompareExchange<IsTagAlreadyPresent>(ref this._isUndefinedTagPresentEvent, value2, expected);
+					IsTagAlreadyPresent updated = (IsTagAlreadyPresent)Delegate.Combine(expected, value);
+					isUndefinedTagPresentEvent = Interlocked.CompareExchange<IsTagAlreadyPresent>(ref this._isUndefinedTagPresentEvent, updated, expected);
 				} while (!ReferenceEquals(isUndefinedTagPresentEvent, expected));
 			}
 			remove
@@ -130,8 +130,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = isUndefinedTagPresentEvent;
-					IsTagAlreadyPresent value2 = (IsTagAlreadyPresent)Delegate.Remove(expected, value);
-					isUndefinedTagPresentEvent = Interlocked.CompareExchange<IsTagAlreadyPresent>(ref this._isUndefinedTagPresentEvent, value2, expected);
+					IsTagAlreadyPresent updated = (IsTagAlreadyPresent)Delegate.Remove(expected, value);
+					isUndefinedTagPresentEvent = Interlocked.CompareExchange<IsTagAlreadyPresent>(ref this._isUndefinedTagPresentEvent, updated, expected);
 				} while (!ReferenceEquals(isUndefinedTagPresentEvent, expected));
 			}
 		}
@@ -148,8 +148,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = iTempTagUndefined;
-					AddUndefinedTagAddress value2 = (AddUndefinedTagAddress)Delegate.Combine(expected, value);
-					iTempTagUndefined = Interlocked.CompareExchange<AddUndefinedTagAddress>(ref this._addTagUndefined, value2, expected);
+					AddUndefinedTagAddress updated = (AddUndefinedTagAddress)Delegate.Combine(expected, value);
+					iTempTagUndefined = Interlocked.CompareExchange<AddUndefinedTagAddress>(ref this._addTagUndefined, updated, expected);
 				} while (!ReferenceEquals(iTempTagUndefined, expected));
 			}
 			remove
@@ -159,8 +159,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = iTempTagUndefined;
-					AddUndefinedTagAddress value2 = (AddUndefinedTagAddress)Delegate.Remove(expected, value);
-					iTempTagUndefined = Interlocked.CompareExchange<AddUndefinedTagAddress>(ref this._addTagUndefined, value2, expected);
+					AddUndefinedTagAddress updated = (AddUndefinedTagAddress)Delegate.Remove(expected, value);
+					iTempTagUndefined = Interlocked.CompareExchange<AddUndefinedTagAddress>(ref this._addTagUndefined, updated, expected);
 				} while (!ReferenceEquals(iTempTagUndefined, expected));
 			}
 		}
@@ -176,8 +176,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = addDefTag;
-					AddDefaultTag value2 = (AddDefaultTag)Delegate.Combine(expected, value);
-					addDefTag = Interlocked.CompareExchange<AddDefaultTag>(ref this._addDefTag, value2, expected);
+					AddDefaultTag updated = (AddDefaultTag)Delegate.Combine(expected, value);
+					addDefTag = Interlocked.CompareExchange<AddDefaultTag>(ref this._addDefTag, updated, expected);
 				} while (!ReferenceEquals(addDefTag, expected));
 			}
 			remove
@@ -187,8 +187,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = addDefTag;
-					AddDefaultTag value2 = (AddDefaultTag)Delegate.Remove(expected, value);
-					addDefTag = Interlocked.CompareExchange<AddDefaultTag>(ref this._addDefTag, value2, expected);
+					AddDefaultTag updated = (AddDefaultTag)Delegate.Remove(expected, value);
+					addDefTag = Interlocked.CompareExchange<AddDefaultTag>(ref this._addDefTag, updated, expected);
 				} while (!ReferenceEquals(addDefTag, expected));
 			}
 		}
@@ -204,8 +204,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = quickTagData;
-					QuickTagData value2 = (QuickTagData)Delegate.Combine(expected, value);
-					quickTagData = Interlocked.CompareExchange<QuickTagData>(ref this._quickTagData, value2, expected);
+					QuickTagData updated = (QuickTagData)Delegate.Combine(expected, value);
+					quickTagData = Interlocked.CompareExchange<QuickTagData>(ref this._quickTagData, updated, expected);
 				} while (!ReferenceEquals(quickTagData, expected));
 			}
 			remove
@@ -215,8 +215,8 @@ namespace ScreenInformation
 				do
 				{
 					expected = quickTagData;
-					QuickTagData value2 = (QuickTagData)Delegate.Remove(expected, value);
-					quickTagData = Interlocked.CompareExchange<QuickTagData>(ref this._quickTagData, value2, expected);
+					QuickTagData updated = (QuickTagData)Delegate.Remove(expected, value);
+					quickTagData = Interlocked.CompareExchange<QuickTagData>(ref this._quickTagData, updated, expected);
 				} while (!ReferenceEquals(quickTagData, expected));
 			}
 		}
