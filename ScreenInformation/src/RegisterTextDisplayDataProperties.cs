@@ -830,9 +830,9 @@ using ComponentList;
             {
                 // Storing the string also sets the Color value and the shared editor colour, so
                 // the editor opens on the colour that was set.
-                Color c2 = List.GetLineColor(value);
-                RegTextDispDataTextColorEditor.ColorEditorColor = c2;
-                _rtddPropTextColorValue = c2;
+                Color color = List.GetLineColor(value);
+                RegTextDispDataTextColorEditor.ColorEditorColor = color;
+                _rtddPropTextColorValue = color;
                 _rtddPropTextColor = value;
             }
             get
@@ -876,9 +876,9 @@ using ComponentList;
         {
             set
             {
-                Color c1 = List.GetLineColor(value);
-                RegTextDispDataBGColorEditor.ColorEditorColor = c1;
-                _rtddPropBgColorValue = c1;
+                Color color = List.GetLineColor(value);
+                RegTextDispDataBGColorEditor.ColorEditorColor = color;
+                _rtddPropBgColorValue = color;
                 _rtddPropBgColor = value;
             }
             get

@@ -98,17 +98,17 @@ namespace ScreenInformation
             dynamic prop;
             if (xy.Style == 1)
             {
-                var p2 = new xyPlotPropertiesNEwStyle();
-                p2._isUndefinedTagPresent += this.tempObjBBProp__isUndefinedTagPresent;
-                p2._addUndefinedTag += this.tempObjBBProp__addUndefinedTag;
-                prop = p2;
+                var newStyleProp = new xyPlotPropertiesNEwStyle();
+                newStyleProp._isUndefinedTagPresent += this.tempObjBBProp__isUndefinedTagPresent;
+                newStyleProp._addUndefinedTag += this.tempObjBBProp__addUndefinedTag;
+                prop = newStyleProp;
             }
             else
             {
-                var p1 = new xyPlotProperties();
-                p1._isUndefinedTagPresent += this.tempObjBBProp__isUndefinedTagPresent;
-                p1._addUndefinedTag += this.tempObjBBProp__addUndefinedTag;
-                prop = p1;
+                var oldStyleProp = new xyPlotProperties();
+                oldStyleProp._isUndefinedTagPresent += this.tempObjBBProp__isUndefinedTagPresent;
+                oldStyleProp._addUndefinedTag += this.tempObjBBProp__addUndefinedTag;
+                prop = oldStyleProp;
             }
             prop.UpdateTagBrowserList(this._screenMDITagInformation, this._screenMDIRegTagInformation);
             prop.UpdateTagBrowserListBitTag(this._screenMDIBitTagInformation, this._screenMDIBitTagInformation);

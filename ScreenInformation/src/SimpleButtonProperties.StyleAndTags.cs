@@ -116,9 +116,9 @@ namespace ScreenInformation
                 // The string is turned into a Color through List.GetLineColor. The raw string is
                 // stored as well, but the next get overwrites it with the index of the stored
                 // Color.
-                Color a = List.GetLineColor(value);
-                SimpleButtonPropTextBGColorEditor.ColorEditorColor = a;
-                this._sButtonsBgColorValue = a;
+                Color color = List.GetLineColor(value);
+                SimpleButtonPropTextBGColorEditor.ColorEditorColor = color;
+                this._sButtonsBgColorValue = color;
                 this._sButtonsBgColor = value;
                
             }
@@ -162,10 +162,10 @@ namespace ScreenInformation
             {
                 // The string is turned into a Color here. The string form is always rebuilt from
                 // that Color on the next read.
-                Color a = List.GetLineColor(value);
-                SimpleButtonPropPatternColorEditor.ColorEditorColor = a;
+                Color color = List.GetLineColor(value);
+                SimpleButtonPropPatternColorEditor.ColorEditorColor = color;
 
-                this._sButtonsPatternColorValue = a;
+                this._sButtonsPatternColorValue = color;
 
                 this._sButtonsPatternColor = value;
             }
