@@ -58,10 +58,10 @@ namespace ScreenInformation
             _screenMDIArcProp.Id = ((Arc)_screenMDIObjectList[pIndex]).ObjectCount.ToString();
             // Size is derived from the corners. For example, TL (10,20) and BR (110,70) give 100 x
             // 50.
-            _screenMDIArcProp.Size = new Size(((Shape)((Arc)_screenMDIObjectList[pIndex])).ShapeBR.X - ((Shape)((Arc)_screenMDIObjectList[pIndex])).ShapeTL.X, ((Shape)((Arc)_screenMDIObjectList[pIndex])).ShapeBR.Y - ((Shape)((Arc)_screenMDIObjectList[pIndex])).ShapeTL.Y);
-            _screenMDIArcProp.TopLeft = ((Shape)((Arc)_screenMDIObjectList[pIndex])).ShapeTL;
-            _screenMDIArcProp.BottomRight = ((Shape)((Arc)_screenMDIObjectList[pIndex])).ShapeBR;
-            _screenMDIArcProp.LineColorValue = ((Shape)((Arc)_screenMDIObjectList[pIndex])).ShapeLineColor;
+            _screenMDIArcProp.Size = new Size(((Arc)_screenMDIObjectList[pIndex]).ShapeBR.X - ((Arc)_screenMDIObjectList[pIndex]).ShapeTL.X, ((Arc)_screenMDIObjectList[pIndex]).ShapeBR.Y - ((Arc)_screenMDIObjectList[pIndex]).ShapeTL.Y);
+            _screenMDIArcProp.TopLeft = ((Arc)_screenMDIObjectList[pIndex]).ShapeTL;
+            _screenMDIArcProp.BottomRight = ((Arc)_screenMDIObjectList[pIndex]).ShapeBR;
+            _screenMDIArcProp.LineColorValue = ((Arc)_screenMDIObjectList[pIndex]).ShapeLineColor;
             // The bool becomes byte 0 or 1, which indexes the yes/no display list.
             _screenMDIArcProp.ColorSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)]);
             _screenMDIArcProp.ShowHideSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)]);
@@ -186,13 +186,13 @@ namespace ScreenInformation
             _screenMDIPieProp.Id = ((Pie)_screenMDIObjectList[pIndex]).ObjectCount.ToString();
             // Size is derived from the corners. For example, TL (10,20) and BR (110,70) give 100 x
             // 50.
-            _screenMDIPieProp.Size = new Size(((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeBR.X - ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeTL.X, ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeBR.Y - ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeTL.Y);
-            _screenMDIPieProp.TopLeft = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeTL;
-            _screenMDIPieProp.BottomRight = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeBR;
-            _screenMDIPieProp.LineColorValue = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeLineColor;
+            _screenMDIPieProp.Size = new Size(((Pie)_screenMDIObjectList[pIndex]).ShapeBR.X - ((Pie)_screenMDIObjectList[pIndex]).ShapeTL.X, ((Pie)_screenMDIObjectList[pIndex]).ShapeBR.Y - ((Pie)_screenMDIObjectList[pIndex]).ShapeTL.Y);
+            _screenMDIPieProp.TopLeft = ((Pie)_screenMDIObjectList[pIndex]).ShapeTL;
+            _screenMDIPieProp.BottomRight = ((Pie)_screenMDIObjectList[pIndex]).ShapeBR;
+            _screenMDIPieProp.LineColorValue = ((Pie)_screenMDIObjectList[pIndex]).ShapeLineColor;
             // The grid shows a pie's fill colour (FillColor is browsable for a pie only).
             _screenMDIPieProp.IsPie = true;
-            _screenMDIPieProp.FillColorValue = ((Shape)((Pie)_screenMDIObjectList[pIndex])).ShapeFillColor;
+            _screenMDIPieProp.FillColorValue = ((Pie)_screenMDIObjectList[pIndex]).ShapeFillColor;
             // The bool becomes byte 0 or 1, which indexes the yes/no display list.
             _screenMDIPieProp.ColorSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ColorAnimation)]);
             _screenMDIPieProp.ShowHideSelect = (List._listOfBoolValues[Convert.ToByte(((Shape)_screenMDIObjectList[pIndex]).ShowHideAnimation)]);
@@ -298,18 +298,18 @@ namespace ScreenInformation
                 // When a corner moved, the size follows the corners. This makes the check below
                 // false, so corner edits take priority over Size.
                 polyLineProp.Size = tmp;
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeTL = polyLineProp.TopLeft;
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBR = polyLineProp.BottomRight;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = polyLineProp.TopLeft;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = polyLineProp.BottomRight;
             }
             // This only runs when the corners are unchanged but Size was edited. BR is then
             // rebuilt from TL plus Size. For example, TL (10,20) with size 50 x 30 gives BR
             // (60,50).
             if (tmp != polyLineProp.Size)
             {
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeTL = polyLineProp.TopLeft;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = polyLineProp.TopLeft;
                 btm.X = polyLineProp.Size.Width + polyLineProp.TopLeft.X;
                 btm.Y = polyLineProp.Size.Height + polyLineProp.TopLeft.Y;
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBR = btm;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = btm;
                 // The grid's BR is updated as well, so a later call sees matching corners and
                 // size.
                 polyLineProp.BottomRight = btm;
@@ -454,17 +454,17 @@ namespace ScreenInformation
                 // When a corner moved, the size follows the corners, which makes the next check
                 // false.
                 arcProp.Size = tmp;
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeTL = arcProp.TopLeft;
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBR = arcProp.BottomRight;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = arcProp.TopLeft;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = arcProp.BottomRight;
             }
             // This only runs when Size alone was edited. BR becomes TL plus Size, so TL (10,20)
             // with 50 x 30 gives BR (60,50).
             if (tmp != arcProp.Size)
             {
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeTL = arcProp.TopLeft;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeTL = arcProp.TopLeft;
                 btm.X = arcProp.Size.Width + arcProp.TopLeft.X;
                 btm.Y = arcProp.Size.Height + arcProp.TopLeft.Y;
-                ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBR = btm;
+                ((Rectangular)_screenMDIObjectList[pSelectedObjIndex]).ShapeBR = btm;
                 // The grid's BR is updated as well, so a later call sees matching corners and
                 // size.
                 arcProp.BottomRight = btm;
