@@ -616,12 +616,12 @@ namespace ScreenInformation
                 // colour table.
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 // The property receives the index of the chosen colour as a string. The static
                 // swatch colour is then rebuilt from columns 0, 1 and 2 of the colour table at
                 // that index, for example row {255,0,0} gives red.
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -693,9 +693,9 @@ namespace ScreenInformation
             {
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -767,9 +767,9 @@ namespace ScreenInformation
             {
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }
@@ -780,7 +780,7 @@ namespace ScreenInformation
     #region Latched Navigation button pattern editor
     public class NavButtonPropPatternEditor : UITypeEditor
     {
-        private static object objBrushValue = (object)(0);
+        private static object objBrushValue = 0;
 
         public static object BrushValue
         {
@@ -875,7 +875,7 @@ namespace ScreenInformation
                 // last painted or edited, not necessarily the value passed in.
                 PatternDialog popup = new PatternDialog(objBrushValue);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
 
                 value = popup.SelectedPattern;
                 // Holds the raw HatchStyle number until it is replaced by the mapped code below.
@@ -976,9 +976,9 @@ namespace ScreenInformation
             {
                 ColorDialog popup = new ColorDialog(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), ColorEditorColor, ScreenBGColorEditor.ColorEditorColor);
                 popup.WindowFormEdService = edSvc;
-                edSvc.ShowDialog((Form)popup);
+                edSvc.ShowDialog(popup);
                 value = popup.SelectedColorIndex.ToString();
-                objCurrColor = System.Drawing.Color.FromArgb((int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 0], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 1], (int)CommonConstants.ProductDataInfo.ColorArray[(int)popup.SelectedColorIndex, 2]);
+                objCurrColor = System.Drawing.Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 0], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 1], CommonConstants.ProductDataInfo.ColorArray[popup.SelectedColorIndex, 2]);
             }
             return value;
         }

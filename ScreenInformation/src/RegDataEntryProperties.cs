@@ -821,7 +821,7 @@ namespace ScreenInformation
                     // When the data type is ASCII, the filter also accepts STRING variables.
                     if (CommonConstants._asciiDT)
                     {
-                        if (IsStratonDataTypeSupported1(((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._StratonDataType) || ((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._PLCCode != 0)
+                        if (IsStratonDataTypeOrStringSupported(((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._StratonDataType) || ((CommonConstants.Prizm3TagStructure)pRegTagBrowserList[i])._PLCCode != 0)
                         {
                             RemainingTags.Add(pRegTagBrowserList[i]);
                         }
@@ -932,7 +932,7 @@ namespace ScreenInformation
         /// <summary>
         /// The same types plus STRING, used when ASCII entry is active.
         /// </summary>
-        public bool IsStratonDataTypeSupported1(string DataType)
+        public bool IsStratonDataTypeOrStringSupported(string DataType)
         {
             bool bRetVal = false;
             switch (DataType)
@@ -1207,7 +1207,7 @@ namespace ScreenInformation
             {
 
 
-                #region Bug17327:For Scientific Notation should not set to global data type
+                #region For Scientific Notation should not set to global data type
 
                 // Scientific Notation is offered in the data type list, but picking it leaves the
                 // stored data type and every dependent setting unchanged, because the setter
@@ -1837,7 +1837,7 @@ namespace ScreenInformation
                                 DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAsciiNumeric"));
                             }
                         }
-                        #region Bug17327:For supporting Scientific Notation
+                        #region For supporting Scientific Notation
                         // Scientific Notation is listed only for 4-byte tags on the listed product
                         // families, and never on a web screen.
                         if ((CommonConstants.IsProductSupportedFP4035(CommonConstants.ProductDataInfo.iProductID)
@@ -2000,7 +2000,7 @@ namespace ScreenInformation
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAscii"));
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAsciiNumeric"));
                         }
-                        #region Bug17327:For supporting Scientific Notation
+                        #region For supporting Scientific Notation
                         if ((CommonConstants.IsProductSupportedFP4035(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP4057(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP5043(CommonConstants.ProductDataInfo.iProductID)
@@ -2034,7 +2034,7 @@ namespace ScreenInformation
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAscii"));
                             DisplayDataList.RegDataTypeList.Add(_rdeResMngr.GetString("strAsciiNumeric"));
                         }
-                        #region Bug17327:For supporting Scientific Notation
+                        #region For supporting Scientific Notation
                         if ((CommonConstants.IsProductSupportedFP4035(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP4057(CommonConstants.ProductDataInfo.iProductID)
                             || CommonConstants.IsProductSupportedFP5043(CommonConstants.ProductDataInfo.iProductID)
