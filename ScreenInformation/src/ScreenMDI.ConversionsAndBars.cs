@@ -183,7 +183,7 @@ namespace ScreenInformation
         /// object at position i into the multi-bargraph panel. Any tag slot still at -1 gets the
         /// first tag in _screenMDITagInformation, so that list must hold at least one entry.
         /// </summary>
-        private void getset(int i)
+        private void ShowSelectedBar(int i)
         {
             // Bar is compared with the _barlist entries to pick slot 0 to 3. A Bar value matching
             // none of them skips every slot block, and only the trailing loop runs.
@@ -379,11 +379,11 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// Trend counterpart of getset: fills the given trend panel with the color and tag of the
+        /// Trend counterpart of ShowSelectedBar: fills the given trend panel with the color and tag of the
         /// slot chosen in Tag for the trend object at position i, and gives any unset tag slot the
         /// first tag in _screenMDITagInformation.
         /// </summary>
-        private void getsetTag(int i, TrendProperties _screenMDItrend)
+        private void ShowSelectedTrendTag(int i, TrendProperties _screenMDItrend)
         {
             // Tag is compared with the _taglist entries to pick slot 0 to 3. A value matching none
             // of them leaves the color and tag name untouched.

@@ -37,12 +37,12 @@ namespace ScreenInformation
         #region "Private Methods"
 
 
-        /*Name			            :   getsetTag
+        /*Name			            :   ShowSelectedTrendTag
          *Function of Module        :   set the tag for the Trend related properties
         *Input Parameters           :   int screeenid and trend properities data type
         * returns					:None
         */
-        private void getsetTag(int i, HistoricalTrendProperties _screenMDItrend)
+        private void ShowSelectedTrendTag(int i, HistoricalTrendProperties _screenMDItrend)
         {
             // Each branch matches the trend's current tag against one of the first four entries of
             // the tag list, takes the colour and id from that same slot, and sets the display

@@ -232,12 +232,12 @@ namespace ScreenInformation
             ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).LowLimitTagid = GetHistoricalTagMinMaxID(((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).MinAddress);
             ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).HighLimitTagid = GetHistoricalTagMinMaxID(((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).MaxAddress);
 
-            // getsetTag runs only when the selected tag slot actually changes. Either way, the
+            // ShowSelectedTrendTag runs only when the selected tag slot actually changes. Either way, the
             // shape ends up with the grid's Tag.
             if (((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).Tag != ((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Tag)
             {
                 ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).Tag = ((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Tag;
-                getsetTag(pSelectedObjIndex, _selectedHistoricalTrendProperties);
+                ShowSelectedTrendTag(pSelectedObjIndex, _selectedHistoricalTrendProperties);
             }
             else
                 ((ClassList.Trend)(ClassList.Shape)_screenMDIObjectList[pSelectedObjIndex]).Tag = ((HistoricalTrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Tag;

@@ -149,9 +149,9 @@ namespace ScreenInformation
             {
                 ((Trend)_screenMDIObjectList[pSelectedObjIndex]).Tag =
                     ((TrendProperties)_screenMDIObjects[pPropertyGridObjectIndex]).Tag;
-                // Only a change of the selected tag calls getsetTag. After that, only the colour
+                // Only a change of the selected tag calls ShowSelectedTrendTag. After that, only the colour
                 // and address of the selected tag are copied.
-                getsetTag(pSelectedObjIndex, c);
+                ShowSelectedTrendTag(pSelectedObjIndex, c);
             }
             else
                 ((Trend)_screenMDIObjectList[pSelectedObjIndex]).Tag =

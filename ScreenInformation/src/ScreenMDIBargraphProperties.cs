@@ -7,7 +7,7 @@ namespace ScreenInformation
 {
     /// <summary>
     /// Multi bar graphs between their BarGraph shape and the property grid: the graph settings
-    /// here, the settings of the selected bar through getset (load) and its reverse (store).
+    /// here, the settings of the selected bar through ShowSelectedBar (load) and its reverse (store).
     /// Data type codes are read as the grid shows their fields (MultiBarGraph): WORD unsigned (ui),
     /// SWORD signed (i), HEX hexadecimal (h), REAL32 float (f).
     /// </summary>
@@ -84,7 +84,7 @@ namespace ScreenInformation
 
             // The selected bar's settings.
             this._screenMDIMultiBargraph.Bar = objBargraph.Bar;
-            this.getset(pIndex);
+            this.ShowSelectedBar(pIndex);
 
             this._screenMDIMultiBargraph.ShowHideSelect = List._listOfBoolValues[Convert.ToByte(objShape.ShowHideAnimation)];
             this.GetShapeAnimations(objShape, new FlashAnimation(), this._screenMDIMultiBargraph.ShowHide);
@@ -173,14 +173,14 @@ namespace ScreenInformation
             }
 
             // The grid shows one bar at a time; its settings go to that bar's slot. A bar newly chosen
-            // is first shown with its own settings, as a trend's newly chosen pen is (getsetTag); a bar
+            // is first shown with its own settings, as a trend's newly chosen pen is (ShowSelectedTrendTag); a bar
             // past a cut number of bars falls back to the first.
             if (Array.IndexOf(BarList._barlist, objProp.Bar) < 0)
                 objProp.Bar = BarList._barlist[0];
             if (objBargraph.Bar != objProp.Bar)
             {
                 objBargraph.Bar = objProp.Bar;
-                this.getset(pSelectedObjIndex);
+                this.ShowSelectedBar(pSelectedObjIndex);
             }
             int iBar = Array.IndexOf(BarList._barlist, objProp.Bar);
             if (iBar >= 0)

@@ -59,7 +59,7 @@ namespace ScreenInformation
         /// <summary>
         /// Fills _screenMDITagInformation with the bit tags (pBitTags, as GetBitButtonProperties
         /// does) or the register tags, followed by the undefined tags; the feedback or trend tag
-        /// slot defaults to its first entry (see getsetTag).
+        /// slot defaults to its first entry (see ShowSelectedTrendTag).
         /// </summary>
         private void LoadTagAndUndefinedTagInformation(bool pBitTags)
         {

@@ -73,7 +73,7 @@ namespace ScreenInformation
 
             // The tag slot shown is the one stored in the shape.
             objProp.Tag = objTrend.Tag;
-            this.getsetTag(pIndex, objProp);
+            this.ShowSelectedTrendTag(pIndex, objProp);
 
             objProp.ErrorMessageColorValue = GetPaletteColor(objTrend.ErrorMessageColor);
             objProp.GridColorValue = GetPaletteColor(objTrend.GridColor);
@@ -162,7 +162,7 @@ namespace ScreenInformation
             TagList._hisTrendStartEndTagIndex = ((HistoricalTrend)objTrend)._historicalTrendTagID;
 
             objProp.Tag = objTrend.Tag;
-            this.getsetTag(pIndex, objProp);
+            this.ShowSelectedTrendTag(pIndex, objProp);
 
             objProp.ErrorMessageColorValue = GetPaletteColor(objTrend.ErrorMessageColor);
             objProp.GridColorValue = GetPaletteColor(objTrend.GridColor);
