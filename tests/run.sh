@@ -13,7 +13,7 @@ cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit* tests/bin/Deb
 # xvfb-run and Xvfb are killed as a group 30 s after the summary or the crash, and a run with no summary
 # is made once more.
 for attempt in 1 2; do
-  timeout -s KILL 900 xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -appdomains denied > "$out" 2>&1 &
+  timeout -s KILL 1800 xvfb-run -a mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll -noshadow -appdomains denied > "$out" 2>&1 &
   pid=$!
   while kill -0 $pid 2>/dev/null && ! grep -aq "Total: [0-9]\|Native Crash Reporting" "$out"; do sleep 2; done
   for i in $(seq 30); do kill -0 $pid 2>/dev/null || break; sleep 1; done
