@@ -65,6 +65,22 @@ namespace Tests
             Assert.Equal(7, read._modbusSlaveID);
         }
 
+        // An Ethernet node given a new address and port by UpdateNode_Info keeps them.
+        [Fact]
+        public void AnEthernetNodeTakesTheAddressAndPortItIsUpdatedWith()
+        {
+            var info = new CommonConstants.NodeInfo { _strName = "Line2", _strModel = "", _btPLCCode = (byte)PLCCode.FLEXILOGICS, _btPort = 3, _uiEthernetIpAddress = 0x0A000005, _usEthernetPortNumber = 502 };
+            var node = new Node(info);
+            info._uiEthernetIpAddress = 0x0A000009;
+            info._usEthernetPortNumber = 503;
+
+            node.UpdateNode_Info(info);
+
+            var read = node.GetNodeInformation();
+            Assert.Equal(0x0A000009u, read._uiEthernetIpAddress);
+            Assert.Equal(503, read._usEthernetPortNumber);
+        }
+
         [Fact]
         public void TheProtocolOfAReadNodeComesFromThePlcTable()
         {

@@ -1600,9 +1600,9 @@ namespace ClassList
             _nodeReconnectTag = pNodeInfo._ReconnectTag;
             _ModbusBlkSz = pNodeInfo._btModbusBlkSz;
 
-            // The Ethernet block is copied only when the new port is not 3. For a port 3 node the
+            // The Ethernet block is copied only when the new port is 3. For a serial node the
             // Ethernet values in the argument are ignored.
-            if (pNodeInfo._btPort != 3)
+            if (pNodeInfo._btPort == 3)
             {
                 _nodePort1Port2NodeInfo._btRetryCount = pNodeInfo._btRetryCount;
                 _nodePort1Port2NodeInfo._usInterframeDelay = pNodeInfo._usInterframeDelay;
