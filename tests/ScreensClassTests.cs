@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ClassList;
 using Ixravik;
 using ScreenInformation;
@@ -128,6 +129,22 @@ namespace Tests
                 Assert.Contains("function OnSetButton", File.ReadAllText(Path.Combine(dir, "HTML", "j3.js")));
             }
             finally { Directory.Delete(dir, true); }
+        }
+
+        // On both network settings pages each keypad entry, the twelve address octets and then the port, is an
+        // object of its own: the port is 13, after the last gateway octet's 12.
+        [Fact]
+        public void EachEntryOfTheNetworkPagesIsAnObjectOfItsOwn()
+        {
+            InProgramFolder();
+            int product = CommonConstants.ProductDataInfo.iProductID;
+            var settings = new Screen { ScreenNumber = 1 };
+            settings.AddEthernetSettingsOnScreen(product, 1);
+            var configure = new Screen { ScreenNumber = 2 };
+            configure.AddObjectsOn_ConfigureEthernetSetting(product, 2, null);
+
+            foreach (var screen in new[] { settings, configure })
+                Assert.Equal(Enumerable.Range(1, 13), screen.ScreenShapes.OfType<RegisterDataEntry>().Select(e => (int)e.ObjectNumber));
         }
     }
 }

@@ -3318,7 +3318,7 @@ namespace ClassList
             oShape_41.ShapeTextColor = Color.Black;
             oShape_41.DataType = (byte)RealTimeDataType.OCT;
             oShape_41.Keypad = true;
-            oShape_41.ObjectNumber = 12;
+            oShape_41.ObjectNumber = 13;
             oShape_41.ScreenName = "Numeric Keypad";
             oShape_41.ScreenNumber = 64979;
             oShape_41.PopUpScreenNumber = 65001;
@@ -3400,7 +3400,7 @@ namespace ClassList
             // Five digits are the fewest that hold 65535, the upper bound shown by the
             // "(1024-65535)" hint beside this box. The octet boxes use three.
             oShape_41.NumberOfDigits = 5;
-            oShape_41.SetTasksForFactoryScreenObject(oShape_37.PopUpScreenNumber, oShape_37.ScreenNumber, oShape_37.ObjectNumber);
+            oShape_41.SetTasksForFactoryScreenObject(oShape_41.PopUpScreenNumber, oShape_41.ScreenNumber, oShape_41.ObjectNumber);
             oShape_41.SetTotalSize();
             oShape_41._shapeZLevel = 37;
             oShape_41.Draw(chpGraphics);

@@ -1826,7 +1826,7 @@ namespace ClassList
             _TempData9 . ShapeTextColor = System . Drawing . Color . Black ;
             _TempData9 . DataType = 0 ;
             _TempData9 . Keypad = true ;
-            _TempData9 . ObjectNumber = 12 ;
+            _TempData9 . ObjectNumber = 13 ;
             _TempData9 . ScreenName = "Numeric Keypad" ;
             _TempData9 . ScreenNumber = 64923 ;
             _TempData9 . PopUpScreenNumber = 65001 ;
@@ -1868,7 +1868,7 @@ namespace ClassList
             // The port field holds five digits, enough for the largest port number, 65535. The
             // address fields hold three.
             _TempData9 . NumberOfDigits = 5 ;
-            _TempData9 . SetTasksForFactoryScreenObject ( _TempData8 . PopUpScreenNumber , _TempData8 . ScreenNumber , _TempData8 . ObjectNumber ) ;
+            _TempData9 . SetTasksForFactoryScreenObject ( _TempData9 . PopUpScreenNumber , _TempData9 . ScreenNumber , _TempData9 . ObjectNumber ) ;
             _TempData9 . SetTotalSize ( ) ;
             _TempData9 . _shapeZLevel = ( 37 ) ;
             _TempData9 . Draw ( _TempGraphics ) ;
