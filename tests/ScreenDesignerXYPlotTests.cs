@@ -505,5 +505,24 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // A reference line's control-feature tag set on the screen lands in that line's cell of a plot in a
+        // group as of a plot on its own.
+        [Fact]
+        public void AReferenceLinesControlFeatureTagIsSetOnAGroupedPlotAsOnAPlotAlone()
+        {
+            var alone = new XYTrend(10, 10, 100, 80) { ObjectID = 1 };
+            var grouped = new XYTrend(110, 10, 200, 80) { ObjectID = 2 };
+            var group = new Group { ObjectID = 3 };
+            group.ShapesInGroup.Add(grouped);
+            var screen = new ClassList.Screen();
+            screen.ScreenShapes.Add(alone);
+            screen.ScreenShapes.Add(group);
+
+            screen.SetxyPlotShapeIndirectAddTagIDRefLinecontrolfeature(7, 1, 0, 2);
+            screen.SetxyPlotShapeIndirectAddTagIDRefLinecontrolfeature(7, 2, 0, 2);
+
+            Assert.Equal(new[] { 7, 7 }, new[] { alone._reference_line_control_feature_tagID[2][0], grouped._reference_line_control_feature_tagID[2][0] });
+        }
     }
 }

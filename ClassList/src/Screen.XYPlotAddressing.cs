@@ -863,7 +863,7 @@ using System.Collections;
                             if (((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt].ObjectID == piShapeID)
                             {
 
-                                ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt])._reference_line_control_feature_tagID[piBarNo][RefLinenumber] = piTagID;
+                                ((XYTrend)((Group)_screenShapes[liShapeCt]).ShapesInGroup[liGroupShapeCt])._reference_line_control_feature_tagID[RefLinenumber][0] = piTagID;
 
 
                             }
