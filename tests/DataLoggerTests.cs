@@ -91,6 +91,38 @@ namespace Tests
             }
         }
 
+        // A PLC's mode list (Power Up, Start Stop Time, Bit Task, Event Based): group 1 of two set to Event Based,
+        // group 2 and group 1 clicked; either logger shows group 1 in Event Based, and the data logger's OK keeps it (3 on a PLC).
+        [Fact]
+        public void APLCGroupsEventBasedModeIsKeptThroughAGroupClick()
+        {
+            InProgramFolder(920);
+            CommonConstants.SelectedProjectID = 9376;
+            AddRegister("D0000", "L1");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var main = new PrizmMDI())
+            {
+                foreach (string strMenu in new[] { "Data logger>Data logger", "Data logger>External data logger" })
+                    Item(main, strMenu, f =>
+                    {
+                        var logger = f.Controls[0];
+                        AddGroupWithFirstTag(logger);
+                        Get<ComboBox>(logger, "cbDataLogger_LogMode").SelectedItem = "Event Based";
+                        Get<NumericUpDown>(logger, "nudDataLogger_NoofGroups").Value = 2;
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 1;
+                        Get<ListBox>(logger, "lbDataLogger_DefinedTags").SelectedIndex = 0;
+                        Run(logger, "btDataLogger_Add_Click");
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 0;
+                        shown.Add(Get<ComboBox>(logger, "cbDataLogger_LogMode").Text);
+                        Get<ListBox>(logger, "lbDataLogger_Groups").SelectedIndex = 1;
+                        if (logger is DataLogger)
+                            Run(logger, "btDataLogger_Ok_Click");
+                    });
+                shown.Add(((System.Collections.Generic.List<CommonConstants.LoggerGroupInfo>)main.DataLoggerSettings["GetLoggerGrpInfo"])[0].LoggerMode.ToString());
+            }
+            Assert.Equal(new[] { "Event Based", "Event Based", "3" }, shown);
+        }
+
         [Fact]
         public void AnExternalGroupWritingAFileIsKeptAndShownAgain()
         {

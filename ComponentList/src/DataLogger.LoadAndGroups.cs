@@ -698,10 +698,12 @@ namespace ComponentList
                 if (lbDataLogger_Groups.SelectedIndex < _LogGrpinfo.Count && lbDataLogger_Groups.SelectedIndex > -1)
                 {
                     objLoggerGroupInfo = _LogGrpinfo[lbDataLogger_Groups.SelectedIndex];
-                    // With six log modes the combo index equals the stored mode; with fewer (the
+                    // With six log modes, or on the products SetDataLoggerGroupsInfo stores the
+                    // index for, the combo index equals the stored mode; with fewer (the
                     // frequency-tag entry removed for groups other than the first) indices from 3
                     // upward are shifted by one, so index 3 stores mode 4.
-                    if (cbDataLogger_LogMode.Items.Count == 6)
+                    if (cbDataLogger_LogMode.Items.Count == 6 || CommonConstants.IsProductMXSpecialCase_Based(CommonConstants.ProductIdentifier)
+                        || 970 == CommonConstants.ProductIdentifier || 920 == CommonConstants.ProductIdentifier)
                         objLoggerGroupInfo.LoggerMode = Convert.ToByte(cbDataLogger_LogMode.SelectedIndex);
                     else
                     {

@@ -1677,10 +1677,11 @@ namespace ComponentList
             if ((this.lbDataLogger_Groups.Items.Count > 0) && ((this.lbDataLogger_Groups.SelectedIndex < this._LogGrpinfo.Count) && ((this.lbDataLogger_Groups.SelectedIndex > -1) && (this._LogGrpinfo.Count > 0))))
             {
                 item = this._LogGrpinfo[this.lbDataLogger_Groups.SelectedIndex];
-                // Mode numbers follow the 6-entry layout. In shorter lists, positions above 2 are
-                // shifted up by one. Example: with 5 entries (Frequency Tag removed), position 3
+                // Mode numbers follow the 6-entry layout, except on the products
+                // SetDataLoggerGroupsInfo stores the position for. In shorter lists, positions above
+                // 2 are shifted up by one. Example: with 5 entries (Frequency Tag removed), position 3
                 // Bit Task stores 4 and position 4 Event Based stores 5.
-                if (this.cbDataLogger_LogMode.Items.Count == 6)
+                if ((this.cbDataLogger_LogMode.Items.Count == 6) || (CommonConstants.IsProductMXSpecialCase_Based(CommonConstants.ProductIdentifier) || (970 == CommonConstants.ProductIdentifier)) || (920 == CommonConstants.ProductIdentifier))
                 {
                     item.LoggerMode = Convert.ToByte(this.cbDataLogger_LogMode.SelectedIndex);
                 }
