@@ -347,12 +347,13 @@ namespace ComponentList
 
         private bool _EnableScreenSaver;
         private ushort _ScreenSaverTime = 0;
-        private bool _HighWordLowWordFloatFormat = false;
+        private bool _HighWordLowWordFloatFormat = true;
         /// <summary>
         /// These defaults stand until a radio button handler runs. InitializeComponent sets Checked
-        /// before it attaches the handlers, so that first setting does not update these fields.
+        /// before it attaches the handlers, so that first setting does not update these fields;
+        /// they match the button it checks (high word, low word).
         /// </summary>
-        private bool _LowWordHighWordFloatFormat = true;
+        private bool _LowWordHighWordFloatFormat = false;
         private System.Windows.Forms.Panel pnlPrizmSettings_Panel;
         private System.Windows.Forms.GroupBox gbxPrizmSettings_FloatFormat;
         private System.Windows.Forms.GroupBox gbxPrizmSettings_HardwareSettings;
