@@ -102,9 +102,9 @@ namespace Tests
             ctl.FindForm().Close();
         }
 
-        // Stored tasks whose tags were deleted from the project are still listed when the tasks open.
+        // Stored tasks whose tags were deleted from the project are still listed when the tasks open, and a bit task among them opens for editing with no tag picked.
         [Fact]
-        public void StoredTasksWhoseTagsWereDeletedAreStillListed()
+        public void StoredTasksWhoseTagsWereDeletedAreStillListedAndOpenForEditing()
         {
             var ctl = NewControl(new List<int> { TaskManager.AddTask(TaskCode.SwapTagAandTagBBoth, 53, 99), TaskManager.AddTask(TaskCode.Set, 98) }, new List<int>(), new List<List<int>>());
             ctl.RegisterTagInformationList = new ArrayList { BitTag(53, "Level", "R0003") };
@@ -116,6 +116,10 @@ namespace Tests
             Assert.Equal(2, rows.Count);
             Assert.StartsWith(resource.GetString("strSwapTag"), (string)rows[0]);
             Assert.StartsWith(resource.GetString("strTurnBit"), (string)rows[1]);
+
+            Get<ListBox>(ctl, "lbxTasksList_PowerOnTask").SelectedIndex = 1;
+            Assert.True(Get<Button>(ctl, "btnTasksList_EditTask").Enabled);
+            Assert.Equal("", Get<ComboBox>(ctl, "cmbTasksList_BitOperTag").Text);
             ctl.FindForm().Close();
         }
 

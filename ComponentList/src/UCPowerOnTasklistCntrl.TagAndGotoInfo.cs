@@ -704,11 +704,12 @@ namespace ComponentList
 
                 // The selection is found by position in pTagIDList, but the combo holds only
                 // filtered tags. If the filter skipped any tag, the built text may not match an
-                // item and the selection stays unchanged. If no id matches, iRow equals Count and
-                // indexing pTagInfoList throws.
+                // item and the selection stays unchanged. If no id matches (the tag was deleted),
+                // iRow equals Count and no tag is selected.
                 for (iRow = 0; iRow < pTagIDList.Count; iRow++)
                     if (Convert.ToInt32(pTagIDList[iRow]) == TaskManager.TaskManagerTasks[iIndex].Tag1)
                         break;
+                if (iRow < pTagInfoList.Count)
                 if (CommonConstants.g_Support_IEC_Ladder)
                 {
                     cmbTasksList_BitOperTag.SelectedItem = ((CommonConstants.Prizm3TagStructure)pTagInfoList[iRow])._TagName;
