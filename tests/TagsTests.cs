@@ -612,6 +612,27 @@ namespace Tests
             }
         }
 
+        // An eight-byte tag at R0000 spans R0000 to R0003: with Level at R0002 and Total at R0000 added, the check the dialog
+        // makes for an eight-byte tag at R0000 finds Level.
+        [Fact]
+        public void AnEightByteTagAtTheFirstRegisterIsRefusedOverATagItSpans()
+        {
+            using (var main = NewMain(7651))
+            {
+                bool valid = true;
+                foreach (var reg in new[] { System.Tuple.Create("Level", 2), System.Tuple.Create("Total", 0) })
+                    Assert.Empty(Item(main, "Tags>Add tag", f =>
+                    {
+                        Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "Internal Registers";
+                        Get<NumericUpDown>(f, "nudAddTag_RegisterRange").Value = reg.Item2;
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = reg.Item1;
+                        Click(f, "btnAddTag_Ok_Click");
+                        valid = (bool)Call(f, "IsValidTagAdressFor8ByteTag", "R", 0, "5", "", 4095);
+                    }));
+                Assert.False(valid);
+            }
+        }
+
         // Edit tag of a bit of a register (D1300_07) renamed and moved to a free bit (5) beside another bit tag of the register
         // (D1300_03) stores it; that tag moved onto its bit is refused.
         [Fact]

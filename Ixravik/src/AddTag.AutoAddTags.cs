@@ -213,8 +213,8 @@ namespace Ixravik
                     return true;
             }
 
-            // Only the value 0 takes the upper-neighbour-only path. Values 1 and 2 still probe
-            // negative offsets through GenrateTagAdd.
+            // Only the value 0 takes the upper-neighbours-only path (pTagValue+1 to pTagValue+3).
+            // Values 1 and 2 still probe negative offsets through GenrateTagAdd.
             if (pTagValue != 0)
             {
                
@@ -261,7 +261,17 @@ namespace Ixravik
                 _addTagTagStructure._TagAddress = generatedTagAddress6;
                 if (_addTagIsTagAddPresent.Invoke(generatedTagAddress6, _addTagTagStructure))
                     endtag = true;
-                if (endtag)
+
+                String generatedTagAddress7 = GenrateTagAdd(strPrefix, pTagValue + 2, strAddress, strsuffix);
+                _addTagTagStructure._TagAddress = generatedTagAddress7;
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress7, _addTagTagStructure))
+                    endtag1 = true;
+
+                String generatedTagAddress8 = GenrateTagAdd(strPrefix, pTagValue + 3, strAddress, strsuffix);
+                _addTagTagStructure._TagAddress = generatedTagAddress8;
+                if (_addTagIsTagAddPresent.Invoke(generatedTagAddress8, _addTagTagStructure))
+                    endtag2 = true;
+                if (endtag || endtag1 || endtag2)
                     return false;
                 else
                     return true;
