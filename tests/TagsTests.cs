@@ -633,6 +633,31 @@ namespace Tests
             }
         }
 
+        // An IEC tag renamed to a name its variable cannot take (2Sluice) and retyped, which moves its address: the dialog
+        // says so and the tag keeps its name; renamed to a name it can take, it is stored.
+        [Fact]
+        public void AnIecTagRenamedToANameItsVariableCannotTakeAndRetypedIsNotStored()
+        {
+            using (var main = NewMain(7652, true))
+            {
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Sluice", "BOOL"));
+                var msgs = EditFirstTag(main, f =>
+                {
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "2Sluice";
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
+                });
+                Assert.Contains("Invalid Tag Name", Assert.Single(msgs));
+                Assert.Equal("Sluice", Assert.Single(Tags())._TagName);
+
+                Assert.Empty(EditFirstTag(main, f =>
+                {
+                    Get<TextBox>(f, "tbxAddTag_TagName").Text = "Sluice2";
+                    Get<ComboBox>(f, "cmbAddTag_RegisterCoilType").SelectedItem = "INT";
+                }));
+                Assert.Equal("Sluice2 INT", Assert.Single(Tags())._TagName + " " + Tags()[0]._StratonDataType);
+            }
+        }
+
         // Edit tag of a bit of a register (D1300_07) renamed and moved to a free bit (5) beside another bit tag of the register
         // (D1300_03) stores it; that tag moved onto its bit is refused.
         [Fact]

@@ -592,6 +592,14 @@ namespace Ixravik
                                 SByte res = 0;
                                 bool status1 = false;
                                 status1 = EditTaginStratonVMDB(_addTagTagStructure, _addTagPrevTagName, strPrevDimension, StratonBlockType, ref res);
+                                // A name the ladder database refuses stores nothing, as for a rename alone.
+                                if (!status1)
+                                {
+                                    System.Windows.Forms.MessageBox.Show("Invalid Tag Name", this._addTagResources.GetString("strInformation"),
+                                        System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                                    this._addTagError = true;
+                                    return;
+                                }
                                 EditTagTypeinStratonVMDB(_addTagTagStructure, _addTagPrevType, ref res);
                                 _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                                 // The previous name and address are refreshed only after a
