@@ -313,7 +313,7 @@ namespace Tests
                 Assert.Equal(new[] { 300, 999 }, new int[] { main.AnalogInputList[0].InputDataRegister2Value, main.AnalogOutputList[0].OutputDataRegister2Value });
 
                 // The next opening shows the channel as it was applied; Cancel keeps the project's channels.
-                string type = null;
+                string type = null, typed = "";
                 decimal register = 0;
                 bool enabled = false;
                 messages = Answering(new Dictionary<string, Action<Form>>
@@ -325,6 +325,12 @@ namespace Tests
                             register = Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_InputValue").Value;
                             Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_InputValue").Value = 20;
                             Click(f, "btn_NewProject_AnalogConfig_ApplyInputConfig_Click");
+                            // Register types typed: a letter neither D, @ nor S is put back to D; S takes registers 48 to 53.
+                            foreach (string box in new[] { "InputRegister2Index", "InputDataRegisterIndex" })
+                                typed += (Get<TextBox>(f, "tbx_NewProject_AnalogConfig_" + box).Text = "X") + Get<TextBox>(f, "tbx_NewProject_AnalogConfig_" + box).Text;
+                            Get<TextBox>(f, "tbx_NewProject_AnalogConfig_InputRegister2Index").Text = "S";
+                            var value = Get<NumericUpDown>(f, "nud_NewProject_AnalogConfig_InputValue");
+                            typed += " " + value.Minimum + "-" + value.Maximum + " " + value.Value;
                             Click(f, "btn_NewProject_AnalogConfig_Cancel_Click");
                         } },
                 }, delegate { Call(main, "ShowAnalogConfiguration"); });
@@ -332,6 +338,7 @@ namespace Tests
                 Assert.True(enabled);
                 Assert.Equal("0-10 V", type);
                 Assert.Equal(300, register);
+                Assert.Equal("XDXD 48-53 48", typed);
                 Assert.Equal(300, main.AnalogInputList[0].InputDataRegister2Value);
             }
             finally

@@ -586,8 +586,9 @@ namespace Ixravik
 
         /// <summary>
         /// The range follows the register-2 type. The "S" key gives 48..53 and every other type
-        /// gives 0..999. Moving Minimum and Maximum clamps the current value: 10 becomes 48 and 500
-        /// becomes 53 when switching to "S". Any text other than the three resource strings is
+        /// gives -1..999, as the designer sets it (-1 is a channel never applied). Moving Minimum
+        /// and Maximum clamps the current value: 10 becomes 48 and 500 becomes 53 when switching
+        /// to "S". Any text other than the three resource strings is
         /// replaced with the "D" string, which re-enters this handler once with valid text.
         /// </summary>
         private void tbx_NewProject_AnalogConfig_InputRegister2Index_TextChanged(object sender, EventArgs e)
@@ -599,7 +600,7 @@ namespace Ixravik
             }
             else
             {
-                this.nud_NewProject_AnalogConfig_InputValue.Minimum = new Decimal(0);
+                this.nud_NewProject_AnalogConfig_InputValue.Minimum = new Decimal(-1);
                 this.nud_NewProject_AnalogConfig_InputValue.Maximum = new Decimal(999);
             }
             if (this.tbx_NewProject_AnalogConfig_InputRegister2Index.Text == this._AnalogConfigPropMessage.GetString("D") || this.tbx_NewProject_AnalogConfig_InputRegister2Index.Text == this._AnalogConfigPropMessage.GetString("@") || this.tbx_NewProject_AnalogConfig_InputRegister2Index.Text == this._AnalogConfigPropMessage.GetString("S"))
@@ -1121,6 +1122,7 @@ namespace Ixravik
             this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex.Name = "tbx_NewProject_AnalogConfig_InputDataRegisterIndex";
             this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex.Size = new System.Drawing.Size(30, 20);
             this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex.TabIndex = 7;
+            this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex.TextChanged += new System.EventHandler(this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex_TextChanged);
 
             this.tbx_NewProject_AnalogConfig_InputRegister2Index.Enabled = false;
             this.tbx_NewProject_AnalogConfig_InputRegister2Index.Location = new System.Drawing.Point(143, 219);
@@ -1128,6 +1130,7 @@ namespace Ixravik
             this.tbx_NewProject_AnalogConfig_InputRegister2Index.Name = "tbx_NewProject_AnalogConfig_InputRegister2Index";
             this.tbx_NewProject_AnalogConfig_InputRegister2Index.Size = new System.Drawing.Size(30, 20);
             this.tbx_NewProject_AnalogConfig_InputRegister2Index.TabIndex = 5;
+            this.tbx_NewProject_AnalogConfig_InputRegister2Index.TextChanged += new System.EventHandler(this.tbx_NewProject_AnalogConfig_InputRegister2Index_TextChanged);
 
             this.nud_NewProject_AnalogConfig_InputDataRegValue.Enabled = false;
             this.nud_NewProject_AnalogConfig_InputDataRegValue.Location = new System.Drawing.Point(177, 264);
