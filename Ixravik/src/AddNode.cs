@@ -1051,7 +1051,7 @@ namespace Ixravik
 		
 			lPlcSettings.ShowDialog();
 			
-			if (DialogResult == DialogResult.OK)
+			if (lPlcSettings.DialogResult == DialogResult.OK)
 			{
 				if (!_addNodeIsTagAddPresent(lPlcSettings.TagStructure._TagAddress,lPlcSettings.TagStructure))
 				{
