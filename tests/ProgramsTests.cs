@@ -288,6 +288,51 @@ namespace Tests
             }
         }
 
+        // A group of one channel in HW_Intr_Config.xml is a zero-based index, as in a list: "3" is shown and kept as Channel 4.
+        [Fact]
+        public void AGroupOfOneChannelIsNumberedAsAListIs()
+        {
+            InProgramFolder(920);
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "intr_" + System.Guid.NewGuid().ToString("N"))).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "HW_Intr_Config.xml"),
+                "<HW_Intr_Config><GrpInfo><Product_Id>920</Product_Id><GroupA>3</GroupA><GroupB>4,5</GroupB></GrpInfo></HW_Intr_Config>");
+            System.IO.Directory.SetCurrentDirectory(dir);
+            var info = new CommonConstants.LadderScreenInfo { LadderBlockName = "Intr1", ListChannelInfo = new ArrayList() };
+            try
+            {
+                using (var form = new HWIntr_ChannelConfig(info, new ArrayList()))
+                {
+                    Show(form);
+                    var grid = Get<DataGridView>(form, "dataGridView1");
+                    Assert.Equal("Channel 4", grid.Rows[0].Cells[0].Value);
+                    grid.Rows[0].Cells[1].Value = true;
+                    Click(form, "btnOK_Click");
+                }
+                Assert.Equal(4, ((CommonConstants.HWChannel_ConfigInfo)Assert.Single(info.ListChannelInfo)).btChannelNumber);
+            }
+            finally
+            {
+                InProgramFolder(920);
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        // Select breakpoint offers Remove All after the breakpoints; chosen, OK removes every one.
+        [Fact]
+        public void RemoveAllInSelectBreakpointRemovesEveryBreakpoint()
+        {
+            using (var main = NewMain())
+            {
+                main.BreakPoints.AddRange(new[] { "Mixer1 3", "Mixer1 7" });
+                Menu(main, "ShowSelectBreakPoint", f =>
+                {
+                    Get<ComboBox>(f, "comboBox1").SelectedItem = "Remove All";
+                    Get<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Empty(main.BreakPoints);
+            }
+        }
+
         [Fact]
         public void DebugColoursStartWithTheDefaultsAndTheChosenAreShownAgain()
         {

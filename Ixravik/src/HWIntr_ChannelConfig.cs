@@ -193,11 +193,11 @@ namespace Ixravik
                     }
                     else if (strResult != "")
                     {
-                        // A single value is used as it stands, without the plus 1 applied to
-                        // lists, so "3" shows as Channel 3. If the product or group was not found,
-                        // strResult is empty and the grid stays empty.
-                        iChannelNumber = Convert.ToInt32(strResult);
-                        strProductId = "Channel " + strResult;
+                        // A single value is a zero-based channel index too, so "3" shows as
+                        // Channel 4. If the product or group was not found, strResult is empty
+                        // and the grid stays empty.
+                        iChannelNumber = Convert.ToInt32(strResult) + 1;
+                        strProductId = "Channel " + iChannelNumber.ToString();
                         if (IsValuePresent(strProductId) == false)
                         {
                             dataGridView1.Rows.Add();
