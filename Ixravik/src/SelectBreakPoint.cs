@@ -33,8 +33,7 @@ namespace Ixravik
 		{			
 			if(comboBox1.SelectedIndex >= 0)
 			{
-				// Load never adds "Remove All", so this branch runs only if some other code adds
-				// that item to the list.
+				// "Remove All" is the last item Load adds.
 				if((string)comboBox1.SelectedItem == "Remove All")			
 				{
 					m_RemoveAll = true;
@@ -88,6 +87,7 @@ namespace Ixravik
 			}
 			if(comboBox1.Items.Count>0)
 			{
+				comboBox1.Items.Add("Remove All");
 				comboBox1.SelectedIndex = 0;
 			}
 			this.CenterToParent();	
