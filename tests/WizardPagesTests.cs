@@ -142,5 +142,28 @@ namespace Tests
                 }
             }
         }
+
+        // Where the ladder type is not the MAP builder's (units listed by model, not by series), the unit page lists the
+        // models of its unit type and starts on the first, with its units.
+        [Fact]
+        public void TheUnitPageListsModelsWhenUnitsAreNotListedBySeries()
+        {
+            InProgramFolder(760);
+            string strType = CommonConstants.ProjectHMILadderType;
+            CommonConstants.ProjectHMILadderType = "";
+            try
+            {
+                using (var page = new NewProjectSelectUnit(1))
+                {
+                    Show(page);
+                    Assert.Equal("Prizm 545", Get<ComboBox>(page, "cmbxSelModel").SelectedItem);
+                    Assert.Equal(new object[] { "Prizm 545", "Prizm CE545" }, Get<ComboBox>(page, "cmbxSubModel").Items.Cast<object>().ToArray());
+                }
+            }
+            finally
+            {
+                CommonConstants.ProjectHMILadderType = strType;
+            }
+        }
     }
 }

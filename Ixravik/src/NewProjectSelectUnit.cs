@@ -212,7 +212,7 @@ namespace Ixravik
                     }
                 }
 
-                this.cmbxProductSeries.SelectedIndex = 0;
+                this.cmbxSelModel.SelectedIndex = 0;
                 if (CommonConstants.ProjectHMILadderType == HMILadderType.HMIMAPBuilder.ToString()) // For MAP7000 & GTXLSoft
                 {
                     this.cmbxProductSeries.SelectedIndex = 0;
