@@ -591,6 +591,24 @@ namespace Tests
             }
         }
 
+        // Expansion tags on a node without a protocol, which has no register ranges, are refused and none is added.
+        [Fact]
+        public void ExpansionTagsOnANodeWithoutAProtocolAreRefused()
+        {
+            using (var main = NewMain(7643))
+            {
+                main.ProjectNodes.Add(new CommonConstants.NodeInfo { _strName = "PLC1", _iNodeId = 1, _btPort = 1, _strPortName = "COM1", _strProtocol = "", _strModel = "" });
+                bool blError = false;
+                Assert.Empty(Item(main, "Tags>Add system tag", f =>
+                {
+                    ((SAddTag)f).AddTagInformationforExpansion(1, "PLC1", "Data Registers", "Level", "D0000", 1, 2, false);
+                    blError = Get<bool>(f, "_addTagError");
+                }));
+                Assert.True(blError);
+                Assert.Empty(Tags());
+            }
+        }
+
         // Edit tag of a register tag (R0250, 4 bytes) with only its size changed to 2 bytes stores it: the tag itself is no
         // other tag at its address.
         [Fact]

@@ -19,7 +19,8 @@ namespace Ixravik
         /// the given node and register type. A node type of 0 reads the device's own range file;
         /// any other value reads the file for the protocol at that index. On an invalid start
         /// address it shows a message, sets _addTagError and returns before any tag is added or the
-        /// report file is opened.
+        /// report file is opened; a node with no range file read returns the same way, without a
+        /// message.
         /// </summary>
         public void AddTagInformationforExpansion(short ExpansionNodeType, string ExpansionNodeName, string ExpansionRegType, string ExpansionTagName, string ExpansionTagAddress, short ExpansionAutoAdd_NoOfTag, byte NoOfBytes, bool AutoTagNameFlag)
         {
@@ -48,8 +49,7 @@ namespace Ixravik
                 {
                     strFileName = GetXMLFileName("PLCTypes", "FileName", "PLCName", _addTagProtocol[ExpansionNodeType].ToString(), ref _addTagPlcCode);
                     cmbAddTag_RegisterCoilType.Items.Clear();
-                    // If no file name is found, the data set stays empty and the register lookup
-                    // below returns no rows.
+                    // If no file name is found, the data set stays empty and the method returns below.
                     if (strFileName.Trim().Length != 0)
                     {
                         ReadData(strFileName);
@@ -59,6 +59,12 @@ namespace Ixravik
                         _isSpecialNodePresent = false;
                     }
                 }
+            }
+            // A node without a protocol or without a range file has no registers to add tags from.
+            if (_addTagDataSet.Tables.Count == 0)
+            {
+                _addTagError = true;
+                return;
             }
             string strRegType = "";
             string strTag1Type = "";

@@ -47,7 +47,7 @@ namespace Ixravik
 		/// <summary>
 		/// Adds up to ExpansionAutoAdd_NoOfTag tags starting at ExpansionTagAddress. Each problem
 		/// goes to the report file instead of stopping the run. It returns early, with _addTagError
-		/// set, only when the start address fails validation.
+		/// set, only when the node has no range file or the start address fails validation.
 		/// </summary>
 		public void AddTagInformationforExpansion(
 			short ExpansionNodeType,
@@ -81,8 +81,7 @@ namespace Ixravik
 			else if (_addTagProtocol[(int) ExpansionNodeType].ToString().Trim().Length != 0)
 			{
 				// _addTagPlcCode is passed by ref and receives the code for the matched protocol.
-				// If no file name is found, no ranges are loaded, the table lookups below have
-				// nothing to read, and the model lookup at foundRows[0] throws.
+				// If no file name is found, no ranges are loaded and the method returns below.
 				FileName = this.GetXMLFileName("PLCTypes", "FileName", "PLCName",
 					_addTagProtocol[(int) ExpansionNodeType].ToString(), ref _addTagPlcCode);
 				cmbAddTag_RegisterCoilType.Items.Clear();
@@ -94,6 +93,12 @@ namespace Ixravik
 					else												
 						_isSpecialNodePresent=false;
 				}
+			}
+			// A node without a protocol or without a range file has no registers to add tags from.
+			if (_addTagDataSet.Tables.Count == 0)
+			{
+				_addTagError = true;
+				return;
 			}
 			string Type="";
 			string Type1="";
