@@ -963,6 +963,36 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // A bit lamp, Go to, advanced bit button and Toggle Bit button given the style User defined Images in their
+        // grids offer its picture's file name, and the picture chosen there goes to the object (the grids hid the file
+        // name for that style, so its pictures could not be chosen).
+        [Theory]
+        [InlineData("msmiBitLamp_Click", "LampStyle")]
+        [InlineData("msmiGotoScreen_Click", "ButtonStyle")]
+        [InlineData("msmiAdvancedBitButton_Click", "ButtonStyle")]
+        [InlineData("msmiToggleBit_Click", "ButtonStyle")]
+        public void AUserDefinedImagesStyleOffersItsPictureFile(string pstrTool, string pstrStyle)
+        {
+            DialogDriver.NoProjectTags();
+            string picture = Path.Combine(Path.GetTempPath(), "user_" + System.Guid.NewGuid().ToString("N") + ".bmp");
+            using (var bitmap = new System.Drawing.Bitmap(8, 8))
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var shape = Assert.IsType<BitWizard>(Draw(mdi, pstrTool));
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                grid.SelectedObject.GetType().GetProperty(pstrStyle).SetValue(grid.SelectedObject, "User defined Images");
+                GridEdited(mdi);
+                var file = System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject)["FileName"];
+                Assert.True(file.IsBrowsable);
+                file.SetValue(grid.SelectedObject, picture);
+                GridEdited(mdi);
+                Assert.Equal(picture, shape.FileName);
+            }
+            finally { mdi.Close(); File.Delete(picture); }
+        }
+
         // A drawn numerical display, multilingual text and Go to, whose grids have not set their colours, are drawn
         // black on white, not black on black.
         [Theory]
