@@ -482,7 +482,7 @@ namespace ScreenInformation
                             new ReadOnlyAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
                     }
                     //logic for file name property.
-                    if ((ButtonStyle == "User defined Images")
+                    if ((ButtonStyle == _bbResourceMgr.GetString("strPicture"))
                             || (ButtonStyle == _bbResourceMgr.GetString("strBitmap")))
                     {
                         // This block and the picture-library block below run for every trigger

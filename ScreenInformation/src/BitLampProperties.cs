@@ -212,9 +212,10 @@ namespace ScreenInformation
                         _blPropProps[_blShowHideIndex] = TypeDescriptor.CreateProperty(GetType(), _blPropGlobalizedProps[_blShowHideIndex], new ReadOnlyAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
                     }
 
-                    // User defined Images and Bitmap show the two file names. LampStyle holds the
-                    // English name from the style list, so it is matched as that text.
-                    if (LampStyle == "User defined Images" || LampStyle == _blResMngr.GetString("strBitmap"))
+                    // Picture and Bitmap styles are matched against localized resource strings,
+                    // but "From Picture Library" below is compared as a literal. Both comparisons
+                    // have to match whatever value LampStyle actually holds.
+                    if (LampStyle == _blResMngr.GetString("strPicture") || LampStyle == _blResMngr.GetString("strBitmap"))
                     {
                         int _blShowHideIndex = GetShowHideIndex("FileName");
                         _blPropProps[_blShowHideIndex] = TypeDescriptor.CreateProperty(GetType(), _blPropGlobalizedProps[_blShowHideIndex], new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));

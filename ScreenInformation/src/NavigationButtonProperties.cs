@@ -186,7 +186,7 @@ namespace ScreenInformation
                     //End for Border Style
 
                     //BEGIN: (STYLE)
-                    if ((ButtonStyle == "User defined Images") || (ButtonStyle == _NavButtonResMngr.GetString("strBitmap")))
+                    if ((ButtonStyle == _NavButtonResMngr.GetString("strPicture")) || (ButtonStyle == _NavButtonResMngr.GetString("strBitmap")))
                     {
                         nIdx = GetShowHideIndex("FileName");
                         _nButtonsProps[nIdx] = TypeDescriptor.CreateProperty(this.GetType(), _nButtonsGlobalizedProps[nIdx],
@@ -224,8 +224,8 @@ namespace ScreenInformation
                         new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
                     }
 
-                    // Like the user defined images check above, this one compares against a
-                    // literal English string rather than a resource string.
+                    // Unlike the other style checks, this one compares against a literal English
+                    // string rather than a resource string.
                     if (ButtonStyle == "From Picture Library")
                     {
                         nIdx = GetShowHideIndex("FromPictureLibrary");

@@ -146,9 +146,9 @@ namespace ScreenInformation
                             new BrowsableAttribute(true), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
                     }
-                    // User defined images and bitmap styles show FileName. FileNameOff appears only
-                    // when feedback is on, so the off-state image can differ.
-                    if (ButtonStyle == "User defined Images" ||
+                    // Picture and bitmap styles show FileName. FileNameOff appears only when
+                    // feedback is on, so the off-state image can differ.
+                    if (ButtonStyle == _SimButtonResMngr.GetString("strPicture") ||
                         ButtonStyle == _SimButtonResMngr.GetString("strBitmap"))
                     {
 
@@ -186,8 +186,8 @@ namespace ScreenInformation
                           new BrowsableAttribute(false), new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
                     }
-                    // This style is matched against a literal string, as user defined images is
-                    // above.
+                    // This style is matched against a literal string, not a resource lookup like
+                    // the styles above.
                     if (ButtonStyle == "From Picture Library")
                     {
                         nIndex = GetShowHideIndex("FromPictureLibrary");
