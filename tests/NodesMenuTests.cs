@@ -198,6 +198,42 @@ namespace Tests
             }
         }
 
+        // Its node (FL050, 19200 and Even set) opened in its Update mode keeps the model and serial settings it has.
+        [Fact]
+        public void AddNodeByProtocolFileUpdatesANodeKeepingItsModelAndSettings()
+        {
+            using (var main = NewMain())
+            {
+                Menu(main, "OpenAddNode", f =>
+                {
+                    if (f is CommSettings)
+                    {
+                        Get<ComboBox>(f, "cmbBaudRate").SelectedItem = "19200";
+                        Get<ComboBox>(f, "cmbParity").SelectedItem = "Even";
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    Get<ComboBox>(f, "cmbAddNode_Model").SelectedItem = "FL050";
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "Press";
+                    Get<TextBox>(f, "tbxAddNode_Addr").Text = "4";
+                    MainWindowDriver.Click(f, "btnAddNode_CommSettings_Click");
+                    Run(f, "btnAddNode_Ok_Click");
+                }, false);
+                var added = Assert.Single(main.ProjectNodes);
+                using (var frm = new Ixravik.AddNode { FlagAddNode = false, NodeInfoProperty = added })
+                {
+                    frm._addnodeUpdateNodeInformation += main.UpdateProjectNode;
+                    frm._addnodeIsPortAssignNode += pstrPort => true;
+                    frm._addnodeProtocolName += pbtPort => added._strProtocol;
+                    Show(frm);
+                    Assert.Empty(Run(frm, "btnAddNode_Ok_Click"));
+                }
+                Func<CommonConstants.NodeInfo, string> settings = n => n._strModel + " " + n._btPLCModel + " " + n._btBaudRate + " " + n._btParity + " " + n._btRegLength;
+                Assert.StartsWith("FL050 2 2 1 ", settings(added));
+                Assert.Equal(settings(added), settings(Assert.Single(main.ProjectNodes)));
+            }
+        }
+
         // Nodes > PLC settings lists the project's nodes, each entry opening its node's settings (a Modbus TCP node's too),
         // as Edit node's PLC Settings button does.
         [Fact]

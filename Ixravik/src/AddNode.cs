@@ -597,7 +597,7 @@ namespace Ixravik
 		
 		private void ShowSelectedNode()
 		{
-			if(_addnodeNodeInfo._btType == 1)
+			if(_addnodeNodeInfo._btType != 0)
 				rbtnAddNode_PLC.Checked = true;
 			else
 				rbtnAddNode_PLC.Checked = false;
@@ -680,15 +680,16 @@ namespace Ixravik
 			{
 				btnAddNode_Ok.Text = _addnodeResources.GetString("strbtnUpdateText");
 				AddPortInformation(CommonConstants.strPortInfoFileName.ToString());
+				ShowSelectedNode();
 
-				// These are seeded from the stored node so the comm settings dialog and the saved
-				// structure start from the node's own serial values.
+				// These are seeded from the stored node, after ShowSelectedNode's protocol choice has
+				// set the protocol's defaults, so the comm settings dialog and the saved structure
+				// start from the node's own serial values.
 				_addnodebtBaudRate = _addnodeNodeInfo._btBaudRate;
 				_addnodebtParity = _addnodeNodeInfo._btParity;
 				_addnodebtDataBits = _addnodeNodeInfo._btDataBits;
 				_addnodebtStopBits = _addnodeNodeInfo._btStopBits;
 	
-				ShowSelectedNode();
 				// This must follow ShowSelectedNode, which enables the protocol and model combos.
 				// It disables them again so that only the name, address and settings stay
 				// editable.
