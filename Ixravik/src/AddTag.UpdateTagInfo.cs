@@ -707,11 +707,12 @@ namespace Ixravik
                         {
                             SByte res = 0;
                             EditTagTypeinStratonVMDB(_addTagTagStructure, _addTagPrevType, ref res);
-                            _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                             if (res == 2)
                             {
                                 this._addTagError = true;
+                                return;
                             }
+                            _addTagUpdateInformation.Invoke(_addTagTagStructure, _addTagPrevTagAddress, _addTagPrevTagName);
                         }
                         else if (_addTagIsTagAddPresent.Invoke(_addTagTagStructure._TagAddress, _addTagTagStructure) == false)
                         {
