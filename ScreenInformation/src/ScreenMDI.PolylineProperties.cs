@@ -286,15 +286,15 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimationTagID = GetTagID(polyLineProperties.ShowHide.TagList);
             }
             else ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = false;
-            if (_screenMDIPolyLineProp.IsPolygon)
+            if (polyLineProperties.IsPolygon)
             {
-                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFillColor = _screenMDIPolyLineProp.FillColorValue;
-                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapePatternColor = _screenMDIPolyLineProp.PatternColorValue;
+                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeFillColor = polyLineProperties.FillColorValue;
+                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapePatternColor = polyLineProperties.PatternColorValue;
                 // Pattern 0 means no brush. Any other value selects a fixed pattern.
                 if (Convert.ToByte(polyLineProperties.Pattern) == 0) ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = BrushType.None;
                 else ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = BrushType.FixedPattern;
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = polyLineProperties.Pattern;
-                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = _screenMDIPolyLineProp.Pattern;
+                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = polyLineProperties.Pattern;
             }
             // The line colour is kept by the group, which its grid shows, and pushed to every member.
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = polyLineProperties.LineColorValue;
