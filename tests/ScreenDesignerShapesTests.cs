@@ -122,6 +122,32 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Two arcs, then two pies, selected together: FirstAngle 100 given in the first one's grid, applied twice,
+        // goes to that one alone (the other keeps 0), and each keeps its end angle 90.
+        [Theory]
+        [InlineData("msmiArc_Click")]
+        [InlineData("msmiPie_Click")]
+        public void TwoSelectedArcsOrPiesEachTakeTheirOwnGridsAngles(string pstrTool)
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, pstrTool);
+                Drag(form, 40, 160);
+                DialogDriver.Run(mdi, pstrTool);
+                Drag(form, 200, 320);
+                DialogDriver.Run(mdi, "msmiSelectAll_Click");
+                var grid = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties");
+                Assert.IsType<ArcProperties>(grid.SelectedObjects[0]).FirstAngle = 100;
+                GridEdited(mdi);
+                GridEdited(mdi);
+                var arcs = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Arc>();
+                Assert.Equal(new[] { "0 90", "100 90" }, arcs.Select(a => System.Math.Round(a.StartAngle) + " " + System.Math.Round(a.StartAngle + a.SweepAngle) % 360).OrderBy(a => a));
+            }
+            finally { mdi.Close(); }
+        }
+
         // Draw > Chord draws a chord; its grid's angles 45 / 270, line colour 12 and fill 9 are shown when it
         // is selected again and drawn: the line between its ends closes it (right of the centre, outside the pie of these
         // angles, is filled); Copy and Paste give a chord of them.
@@ -513,6 +539,34 @@ namespace Tests
                 var lines = Assert.Single(mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.Cast<Shape>()) is Group g ? g.ShapesInGroup : null;
                 Assert.Equal(corners, new[] { lines[0].ShapeTL }.Concat(lines.Select(l => l.ShapeBR)));
                 Assert.False(form.Capture);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // A polygon, then a polyline, selected together: the fill colour 9 given in the polygon's grid goes to the polygon.
+        [Fact]
+        public void APolygonSelectedWithAPolylineTakesItsOwnGridsFill()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Form form = NewScreenWithTool(mdi, "msmiPolygon_Click");
+                System.Action<string, MouseButtons, int, int> mouse = (step, button, x, y) => typeof(Control).GetMethod(step, ALL).Invoke(form, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+                foreach (var (tool, top) in new[] { ("msmiPolygon_Click", 40), ("msmiPolyline_Click", 200) })
+                {
+                    DialogDriver.Run(mdi, tool);
+                    foreach (var x in new[] { 40, 200, 120 })
+                        foreach (var step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                            mouse(step, step == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, x, x == 120 ? top + 120 : top);
+                    typeof(Control).GetMethod("OnKeyDown", ALL).Invoke(form, new object[] { new KeyEventArgs(Keys.Return) });
+                }
+                DialogDriver.Run(mdi, "msmiSelectAll_Click");
+                var grids = DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObjects.Cast<PolylineProperties>();
+                Assert.Single(grids, g => g.IsPolygon).FillColorValue = Palette(9);
+                GridEdited(mdi);
+                var polygon = mdi.GetScreenData(CommonConstants.iActiveScreenNumber).ScreenShapes.OfType<Group>().Single(g => g.IsPolyGonGroup);
+                Assert.Equal(Palette(9).ToArgb(), polygon.ShapeFillColor.ToArgb());
             }
             finally { mdi.Close(); }
         }

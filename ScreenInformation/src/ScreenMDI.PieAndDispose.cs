@@ -149,16 +149,16 @@ namespace ScreenInformation
 			//
 			// Pie Specific Property Set
 			//
-			if(Convert.ToInt32(((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_1) != _screenMDIPieProp.FirstAngle)
+			if(Convert.ToInt32(((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_1) != ((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).FirstAngle)
 			{
-				((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_1 = _screenMDIPieProp.FirstAngle;
+				((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_1 = ((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).FirstAngle;
 			}
 			// Angles are compared after conversion to int, so a stored fractional angle that
 			// rounds to the grid value is not overwritten. Angle_2 reads the sweep from the start and
 			// is set as the end angle, so the grid's second angle is compared with start plus sweep.
-			if(Convert.ToInt32(((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_1 + ((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_2) % 360 != _screenMDIPieProp.SecondAngle % 360)
+			if(Convert.ToInt32(((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_1 + ((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_2) % 360 != ((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).SecondAngle % 360)
 			{
-				((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_2 = _screenMDIPieProp.SecondAngle;
+				((Pie)_screenMDIObjectList[pSelectedObjIndex]).Angle_2 = ((ArcProperties)_screenMDIObjects[pPropertyGridObjectIndex]).SecondAngle;
 			}
 		}
 		#endregion

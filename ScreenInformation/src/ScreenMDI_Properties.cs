@@ -557,8 +557,8 @@ namespace ScreenInformation
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShowHideAnimation = false;
 
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).SetLineColor(arcProp.LineColorValue);
-            ((Arc)(_screenMDIObjectList[pSelectedObjIndex])).Angle_1 = _screenMDIArcProp.FirstAngle;
-            ((Arc)(_screenMDIObjectList[pSelectedObjIndex])).Angle_2 = _screenMDIArcProp.SecondAngle;
+            ((Arc)(_screenMDIObjectList[pSelectedObjIndex])).Angle_1 = arcProp.FirstAngle;
+            ((Arc)(_screenMDIObjectList[pSelectedObjIndex])).Angle_2 = arcProp.SecondAngle;
 
         }
 
