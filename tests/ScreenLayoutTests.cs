@@ -25,6 +25,47 @@ namespace Tests
                 screen.SelectedShapes.Add(i);
         }
 
+        class FailingToDraw : ClassList.Rectangle
+        {
+            public FailingToDraw() : base(10, 10, 30, 30) { }
+            public override void Draw(Graphics pG) { throw new System.InvalidOperationException(); }
+        }
+
+        // On a popup at 20,30, a shape whose drawing fails stays where it is held through repaints.
+        [Fact]
+        public void APopupsShapeWhoseDrawingFailsKeepsItsPlaceOnRepaint()
+        {
+            var failing = new FailingToDraw();
+            var screen = ScreenWith(failing);
+            var header = screen.Prizm3ScreenStructure;
+            header._TopLeftX = 20;
+            header._TopLeftY = 30;
+            screen.Prizm3ScreenStructure = header;
+            using (var page = new Bitmap(200, 200))
+            using (var g = Graphics.FromImage(page))
+                for (int i = 0; i < 2; i++)
+                    screen.DrawShapes(g, null, false);
+            Assert.Equal(new[] { new Point(10, 10), new Point(30, 30) }, new[] { failing.ShapeTL, failing.ShapeBR });
+        }
+
+        // The system setup menu of unit 1272 (wide layout, with Ethernet): ScreenSaver takes the right column of its
+        // row, beside Ethernet Settings in the left one, not the centred slot over it.
+        [Fact]
+        public void TheSetupMenuOfAWideUnitWithEthernetPutsScreenSaverBesideEthernetSettings()
+        {
+            int product = CommonConstants.ProductIdentifier;
+            DialogDriver.InProgramFolder(1272);
+            var screen = new Screen();
+            var header = screen.Prizm3ScreenStructure;
+            header._BottomRightX = 799;
+            header._BottomRightY = 479;
+            screen.Prizm3ScreenStructure = header;
+            try { screen.AddModeSystemSetupMenuOnScreen1(1230, 1); }
+            finally { CommonConstants.ProductDataInfo.iProductID = CommonConstants.ProductIdentifier = product; }
+            var saver = (Shape)screen.ScreenShapes[5]; // after the title and the first four menu buttons
+            Assert.Equal(new[] { new Point(461, 292), new Point(749, 368) }, new[] { saver.ShapeTL, saver.ShapeBR });
+        }
+
         [Fact]
         public void AlignLeftMovesEachShapeToTheLeftmostEdgeKeepingItsWidthAndUndoPutsThemBack()
         {

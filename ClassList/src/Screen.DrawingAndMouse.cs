@@ -102,7 +102,8 @@ namespace ClassList
                                     ((Group)_screenShapes[i]).Top = Prizm3ScreenStructure._TopLeftY;
 
                                 }
-                                ((Shape)_screenShapes[i]).Draw(pG);
+                                // A shape whose Draw fails is passed over here, so its offset is still taken off below.
+                                try { ((Shape)_screenShapes[i]).Draw(pG); } catch (Exception) { }
                                 if (pblDrawTracker && _screenSelectedShapes.Contains(i))
                                     ((Shape)_screenShapes[i]).DrawTracker(pG);
                             }
@@ -169,7 +170,7 @@ namespace ClassList
                                 ((Group)_screenShapes[i]).Top = Prizm3ScreenStructure._TopLeftY;
 
                             }
-                            ((Shape)_screenShapes[i]).Draw(pG);
+                            try { ((Shape)_screenShapes[i]).Draw(pG); } catch (Exception) { }
                             
                             if (pblDrawTracker && _screenSelectedShapes.Contains(i))
                                 ((Shape)_screenShapes[i]).DrawTracker(pG);

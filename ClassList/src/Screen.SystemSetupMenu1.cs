@@ -498,29 +498,29 @@ namespace ClassList
                             bitButton5.SetBottomRight(235, 195);
                             bitButton5.SetTopLeft(90, 151);
                         }
-                        // This runs after the base placement, so it overrides it. With Ethernet,
-                        // ScreenSaver leaves the centred slot for the right column and Ethernet
-                        // Settings takes the left one. On a small panel, 90..235 becomes 166..311.
-                        // It is not reached when the selected product is 4070-compatible.
-                        if (CommonConstants.IsProductSupportsEthernet(CommonConstants.ProductIdentifier))
+                    }
+                    // This runs after the base placement, so it overrides it. With Ethernet,
+                    // ScreenSaver leaves the centred slot for the right column and Ethernet
+                    // Settings takes the left one. On a small panel, 90..235 becomes 166..311;
+                    // on a 4070-compatible one, 255..543 becomes 461..749.
+                    if (CommonConstants.IsProductSupportsEthernet(CommonConstants.ProductIdentifier))
+                    {
+                        if (CommonConstants.ProductIdentifier == 1272 || CommonConstants.ProductIdentifier == 1273)
                         {
-                            if (CommonConstants.ProductIdentifier == 1272 || CommonConstants.ProductIdentifier == 1273)
+                            bitButton5.SetBottomRight(749, 368);
+                            bitButton5.SetTopLeft(461, 292);
+                        }
+                        else
+                        {
+                            if (CommonConstants.ProductIdentifier == 1281)
                             {
-                                bitButton5.SetBottomRight(749, 368);
-                                bitButton5.SetTopLeft(461, 292);
+                                bitButton5.SetBottomRight(773, 502);
+                                bitButton5.SetTopLeft(413, 412);
                             }
                             else
                             {
-                                if (CommonConstants.ProductIdentifier == 1281)
-                                {
-                                    bitButton5.SetBottomRight(773, 502);
-                                    bitButton5.SetTopLeft(413, 412);
-                                }
-                                else
-                                {
-                                    bitButton5.SetBottomRight(311, 195);
-                                    bitButton5.SetTopLeft(166, 151);
-                                }
+                                bitButton5.SetBottomRight(311, 195);
+                                bitButton5.SetTopLeft(166, 151);
                             }
                         }
                     }
