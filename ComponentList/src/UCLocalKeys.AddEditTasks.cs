@@ -510,11 +510,11 @@ namespace ComponentList {
                 int _iTaskNumber = 0;
 
 
-                // The command-register copy looks up tag A in the read/write list and tag B in the
+                // A copy looks up tag A in the read/write list and tag B in the
                 // bit list, so the two tags come from different pick lists. The type check and
                 // AddTask must use the same pair of lookups, or they would compare one pair of IDs
                 // and store another.
-                if ((int)pTaskCode == (int)TaskCode.CM_REGISTER_COPY_COMMAND) {
+                if ((int)pTaskCode == (int)TaskCode.REG_COPY || (int)pTaskCode == (int)TaskCode.CM_REGISTER_COPY_COMMAND) {
                     if (IsCopyTagTypeSame(GetTagID(_lkRegRWBitTaskInfoList, _lkRegRWBitTaskIDList, _strRegA), GetTagID(_lkRegBitTaskInfoList, _lkRegBitTaskIDList, _strRegB))) {
 
                         // The description names B as the source and A as the destination, matching
