@@ -88,6 +88,21 @@ namespace Tests
             ctl.FindForm().Close();
         }
 
+        // A stored goto opened for editing shows its own screen when a hidden screen comes first in the list.
+        [Fact]
+        public void AStoredGotoShowsItsOwnScreenWhenAHiddenScreenComesFirst()
+        {
+            var ctl = NewControl(new List<int> { TaskManager.AddTask(TaskCode.GoToScreen, 1) }, new List<int>(), new List<List<int>>());
+            ctl.ScreenNamesList = new List<string> { "Hidden", "Main", "Alarms" };
+            ctl.ScreenNumbersList = new List<int> { 64950, 1, 3 };
+            ctl.AccessZeroScreenNameNumbersList = new List<KeyValuePair<string, int>> { new KeyValuePair<string, int>("Hidden", 64950), new KeyValuePair<string, int>("Main", 1), new KeyValuePair<string, int>("Alarms", 3) };
+            Show(ctl);
+
+            Get<ListBox>(ctl, "lbxTasksList_PowerOnTask").SelectedIndex = 0;
+            Assert.Equal("1", Get<ComboBox>(ctl, "cmbTasksList_ScreenNumber").Text);
+            ctl.FindForm().Close();
+        }
+
         // A stored swap of two registers is listed as a swap when the tasks open again.
         [Fact]
         public void AStoredSwapOfTwoRegistersIsListedAsASwap()
