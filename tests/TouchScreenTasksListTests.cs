@@ -273,6 +273,61 @@ namespace Tests
             Assert.Equal(92, TaskManager.GetTagID1(Assert.Single(BitButtonList.PressTaskIDList)));
         }
 
+        // A stored external logging key task of one group shows that group's start or stop button.
+        [Fact]
+        public void AStoredExternalLoggingTaskOfOneGroupShowsTheOneGroupButton()
+        {
+            BitButtonList.PressTaskIDList.Clear();
+            BitButtonList.PressTaskIDList.Add(TaskManager.AddTask(TaskCode.KeyTask, (short)2, (short)0, Convert.ToByte(KeyTaskCode.StartExternalLoggerOfGroup)));
+            BitButtonList.PressTaskIDList.Add(TaskManager.AddTask(TaskCode.KeyTask, (short)2, (short)0, Convert.ToByte(KeyTaskCode.StopExternalLoggerOfGroup)));
+            bool start = false, stop = false;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    var list = Field<ListBox>(dlg, "lbxTasksList_PressTask");
+                    list.SelectedIndex = 0;
+                    start = Field<RadioButton>(dlg, "rbtnTasksList_StartExternalLoggerofGroup").Checked;
+                    list.SelectedIndex = 1;
+                    stop = Field<RadioButton>(dlg, "rbtnTasksList_StopExternalLoggerofGroup").Checked;
+                    Click(dlg, "btnTasksList_Cancel_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "2 Tasks");
+
+            Assert.True(start);
+            Assert.True(stop);
+        }
+
+        // A digit typed into the delay box is checked against the delay box's own text.
+        [Fact]
+        public void TheDelayBoxTakesDigitsUpTo3600()
+        {
+            var keys = new System.Collections.Generic.List<char>();
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    var delay = Field<TextBox>(dlg, "tbxTaskList_Delay");
+                    foreach (string strTyped in new[] { "1", "3500" })
+                    {
+                        // The box's TextChanged throws under Mono's invariant culture after the text is set.
+                        try { delay.Text = strTyped; }
+                        catch (System.Globalization.CultureNotFoundException) { }
+                        var e = new KeyPressEventArgs(strTyped == "1" ? '0' : '1');
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(delay, new object[] { e });
+                        keys.Add(e.KeyChar);
+                    }
+                    Click(dlg, "btnTasksList_Cancel_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Equal(new[] { '0', '\0' }, keys.ToArray());
+        }
+
         // A Long Float constant is stored with double precision.
         [Fact]
         public void ALongFloatConstantIsStoredWithDoublePrecision()

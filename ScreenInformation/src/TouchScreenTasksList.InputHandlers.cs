@@ -554,23 +554,22 @@ namespace ScreenInformation
             tbxTaskList_WaitOperandNumber_Validating(sender, c);
         }
         /// <summary>
-        /// Allows only keys 49..57 ('1'..'9'), which rejects '0', plus editing keys. The candidate
-        /// is tbxTasksList_Number's text with the key appended, and it is refused once it exceeds
-        /// 3600. Convert.ToInt16 throws for candidates above 32767.
+        /// Allows only keys 48..57 ('0'..'9') plus editing keys. The candidate is the delay box's
+        /// text with the key appended, and it is refused once it exceeds 3600.
         /// </summary>
         private void tbxTaskList_Delay_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             string strvalue = "";
 
-            if ((e.KeyChar > 48 && e.KeyChar < 58) || e.KeyChar == 8 || e.KeyChar == 127)
+            if ((e.KeyChar >= 48 && e.KeyChar < 58) || e.KeyChar == 8 || e.KeyChar == 127)
             {
                 if (e.KeyChar != 8 && e.KeyChar != 127)
-                    strvalue = tbxTasksList_Number.Text + e.KeyChar;
+                    strvalue = tbxTaskList_Delay.Text + e.KeyChar;
                 else
-                    strvalue = tbxTasksList_Number.Text;
+                    strvalue = tbxTaskList_Delay.Text;
 
                 if (strvalue != "")
-                    if (Convert.ToInt16(strvalue) > 3600)
+                    if (Convert.ToInt32(strvalue) > 3600)
                         e.KeyChar = '\0';
             }
             else

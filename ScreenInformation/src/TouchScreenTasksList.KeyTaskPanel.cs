@@ -702,7 +702,7 @@ namespace ScreenInformation
                         {
                             // Only the external start group field is enabled here, so a group
                             // number can be chosen for starting the external logger.
-                            rbtnTasksList_StartExternalLoggerforAllGroups.Checked = true;
+                            rbtnTasksList_StartExternalLoggerofGroup.Checked = true;
                             nudTasksList_StopExternalLoggerOfGroup.Enabled = false;
                             nudTasksList_StartExternalLoggerOfGroup.Enabled = true;
                             break;
@@ -712,7 +712,7 @@ namespace ScreenInformation
                         {
                             // Only the external stop group field is enabled here, so a group
                             // number can be chosen for stopping the external logger.
-                            rbtnTasksList_StopExternalLoggerforAllGroups.Checked = true;
+                            rbtnTasksList_StopExternalLoggerofGroup.Checked = true;
                             nudTasksList_StopExternalLoggerOfGroup.Enabled = true;
                             nudTasksList_StartExternalLoggerOfGroup.Enabled = false;
                             break;
