@@ -790,11 +790,11 @@ namespace ScreenInformation
             // client space. A drop at screen (500, 300) on a form whose client origin sits at
             // screen (200, 100) becomes (300, 200).
             System.Drawing.Point point = this.PointToClient(new System.Drawing.Point(screenFormDragDropEvent.X, screenFormDragDropEvent.Y));
+            screenFormDragDropEvent.Effect = DragDropEffects.Move;
             // A new DragEventArgs is built because X and Y on the stored one are read-only. Data,
             // key state and both effects are copied from the stored event.
             System.Windows.Forms.DragEventArgs mvingarg = new System.Windows.Forms.DragEventArgs(screenFormDragDropEvent.Data, screenFormDragDropEvent.KeyState, point.X,
             point.Y, screenFormDragDropEvent.AllowedEffect, screenFormDragDropEvent.Effect);
-            screenFormDragDropEvent.Effect = DragDropEffects.Move;
             // Passes this form's screen number so the handler knows which screen receives the
             // dropped items. screenFormSender and screenFormDragDropEvent must already be set from
             // the drop that opened this menu.
@@ -816,11 +816,11 @@ namespace ScreenInformation
         private void DragdropMenuCopyhere_Click(object sender, System.EventArgs e)
         {
             System.Drawing.Point point = this.PointToClient(new System.Drawing.Point(screenFormDragDropEvent.X, screenFormDragDropEvent.Y));
-            System.Windows.Forms.DragEventArgs mvingarg = new System.Windows.Forms.DragEventArgs(screenFormDragDropEvent.Data, screenFormDragDropEvent.KeyState, point.X,
-            point.Y, screenFormDragDropEvent.AllowedEffect, screenFormDragDropEvent.Effect);
             // Same path as Move here, except the stored event is marked Copy before the handler
             // runs.
             screenFormDragDropEvent.Effect = DragDropEffects.Copy;
+            System.Windows.Forms.DragEventArgs mvingarg = new System.Windows.Forms.DragEventArgs(screenFormDragDropEvent.Data, screenFormDragDropEvent.KeyState, point.X,
+            point.Y, screenFormDragDropEvent.AllowedEffect, screenFormDragDropEvent.Effect);
             _screenScreenDragDrop(screenFormSender, mvingarg, _screenNumber);
             // Closed after the handler returns, as in the move case.
             screenFormTempForm.Close();
