@@ -68,6 +68,29 @@ namespace Tests
             Assert.Same(pasted, screen.ScreenShapes[3]);
         }
 
+        // A Close Popup button pasted with a rectangle, or alone, is put back by Redo with the rest, and the Undo
+        // after the Redo takes every pasted copy away again.
+        [Fact]
+        public void UndoAfterRedoOfAPastedClosePopupButtonTakesAwayEveryCopy()
+        {
+            var a = new ClassList.Rectangle(10, 10, 50, 40);
+            var close = new BitWizard(60, 10, 120, 40) { _shapeID = DrawingObjects.HIDEPOPUPSCREEN };
+            close.SetDefaultProperties();
+            var screen = ScreenWith(a, close);
+            foreach (var selection in new[] { new[] { 0, 1 }, new[] { 1 } })
+            {
+                screen.SelectedShapes.Clear();
+                screen.SelectedShapes.AddRange(selection);
+                Key(screen, Keys.Control | Keys.C);
+                Key(screen, Keys.Control | Keys.V);
+                screen.UndoAction();
+                screen.RedoAction();
+                Assert.Equal(2 + selection.Length, screen.ScreenShapes.Count);
+                screen.UndoAction();
+                Assert.Equal(new object[] { a, close }, screen.ScreenShapes.ToArray());
+            }
+        }
+
         [Fact]
         public void CutRemovesTheSelectionAndUndoBringsItBack()
         {

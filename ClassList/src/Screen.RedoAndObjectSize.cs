@@ -28,12 +28,11 @@ namespace ClassList
                     this._screenSelectedShapes.Add(this._screenShapes.Count - 1);
             }
 
-            if (this._screenSelectedShapes.Count > 0)
+            if (parrSelObjects.Count > 0)
             {
-                // The undo entry holds only the number of selected objects. Bit wizard objects are
-                // left out of that count, so an undo that removes that many from the end may not
-                // match what was appended when bit wizards were pasted.
-                arrScreenObjectList.Add(this._screenSelectedShapes.Count);
+                // The undo entry holds the number of objects appended, bit wizard objects included,
+                // which an undo removes from the end.
+                arrScreenObjectList.Add(parrSelObjects.Count);
                 this._screenUndoActionStack.PushAction(ActionID.Paste, arrScreenObjectList);
             }
         }
