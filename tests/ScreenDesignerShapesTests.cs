@@ -339,6 +339,30 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // The copy of a word button a grid edit keeps for Undo has its own picture and file names: names given to the
+        // button after it leave the copy's, and Undo brings back the old ones.
+        [Fact]
+        public void UndoOfAGridEditBringsBackAWordButtonsPictureFileNames()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var button = Assert.IsType<WordWizard>(Draw(mdi, "msmiWordButton_Click"));
+                string[] names = { button.TextPicFileName[0], button.TextFileName[0] };
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                screen.SelectedShapes.Clear();
+                screen.SelectedShapes.Add(0);
+                screen.PropertyChange();
+                button.TextPicFileName[0] = "Valve.bmp";
+                button.TextFileName[0] = "Pump.bmp";
+                screen.UndoAction();
+                var back = Assert.IsType<WordWizard>(screen.ScreenShapes[0]);
+                Assert.Equal(names, new[] { back.TextPicFileName[0], back.TextFileName[0] });
+            }
+            finally { mdi.Close(); }
+        }
+
         // A word lamp whose two states show the texts Low and High (in its state browser) draws
         // High in its second state.
         [Fact]

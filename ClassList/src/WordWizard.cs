@@ -475,9 +475,9 @@ namespace ClassList
                     for (; j < pWordWizard.TaskList4EachState[i].sNoOfReleaseTasks; j++)
                         ReleasedTaskID[i][j] = TaskManager.CopyTask(Convert.ToInt32(pWordWizard.ReleasedTaskID[i][j]));
                     if (_wwPicFileName[i] != null || _wwPicFileName[i] != "")
-                        _wwPicFileName = pWordWizard._wwPicFileName;
+                        _wwPicFileName = (string[])pWordWizard._wwPicFileName.Clone();
                     if (_wwFileName[i] != null || _wwFileName[i] != "")
-                        _wwFileName = pWordWizard._wwFileName;
+                        _wwFileName = (string[])pWordWizard._wwFileName.Clone();
                 }
             }
             // The object counter for this shape type is raised, so each copy counts as a new
