@@ -211,15 +211,15 @@ namespace ClassList
                             (_getTagId((newShape as BitWizard).TagID1) &&
                             _getTagId((newShape as BitWizard).TagID2)))
                         {
-                            // A historical trend is pasted only while _getHistoricaltagId() reports remaining
-                            // capacity, so a value of 0 blocks it. All other shapes pass this
+                            // A historical trend is pasted only while _getHistoricaltagId() reports logged tags
+                            // (a data logger is there), so a value of 0 blocks it. All other shapes pass this
                             // test.
                             if ((newShape._shapeID == DrawingObjects.HISTORICALTRENDS) && (iNoOfHistoricalTrend > 0) ||
                                 (newShape._shapeID != DrawingObjects.HISTORICALTRENDS))
                             {
                                 bool isAllowtoPaste = true;
                                 // A group is rejected as a whole if it holds a historical trend
-                                // and no capacity is left. A partial group is never pasted.
+                                // and no tag is logged. A partial group is never pasted.
                                 if (newShape._shapeID == DrawingObjects.GROUP)
                                 {
                                     for (int i = 0; i < ((Group)newShape).ShapesInGroup.Count; i++)
@@ -344,7 +344,7 @@ namespace ClassList
                 DirtyFlag = true;
                 ScreenFlag = true;
                 // The historical-trend flag is recomputed from the whole screen after the paste.
-                // It is forced false when _getHistoricaltagId() reported no capacity.
+                // It is forced false when _getHistoricaltagId() reported no logged tag.
                 if (IsScreenContainsHistoricalTrend()&& iNoOfHistoricalTrend>0)
                     _isHistoricalTrendPresent = true;
                 else
