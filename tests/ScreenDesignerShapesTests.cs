@@ -264,8 +264,11 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void NewLibraryCreatesTheFileAndOpensItsOwnScreen()
+        // The location is taken with or without a trailing separator.
+        [Theory]
+        [InlineData("/")]
+        [InlineData("")]
+        public void NewLibraryCreatesTheFileAndOpensItsOwnScreen(string pstrEnd)
         {
             string folder = Path.Combine(Path.GetTempPath(), "lib" + System.Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(folder);
@@ -278,7 +281,7 @@ namespace Tests
                 if (dialog == null) return;
                 timer.Stop();
                 DialogDriver.Get<TextBox>(dialog, "tbxNewLibrary_Name").Text = "Valves";
-                DialogDriver.Get<ComboBox>(dialog, "cmbNewLibrary_Location").Text = folder;
+                DialogDriver.Get<ComboBox>(dialog, "cmbNewLibrary_Location").Text = folder.TrimEnd(Path.DirectorySeparatorChar) + pstrEnd;
                 DialogDriver.Get<Button>(dialog, "btnNewLibrary_OK").PerformClick();
             };
             try
@@ -293,7 +296,7 @@ namespace Tests
                 Assert.NotEqual(mdi.MdiChildren.OfType<ScreenForm>().Single(f => f != library).ScreeenNumber, library.ScreeenNumber);
                 Assert.Contains(mdi.ScreenInformationList, s => s.strScrName == "Library Valves.lib" && s.usScrNumber == library.ScreeenNumber);
             }
-            finally { timer.Dispose(); mdi.Close(); Directory.Delete(folder, true); }
+            finally { timer.Dispose(); mdi.Close(); Directory.Delete(folder, true); File.Delete(folder.TrimEnd(Path.DirectorySeparatorChar) + "Valves.lib"); }
         }
 
         [Fact]
@@ -619,6 +622,24 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // A data entry on the 16-bit RegB given a format of 8 digits keeps the 16-bit limit of 5 digits.
+        [Fact]
+        public void ADataEntrysFormatPastItsTagsDigitLimitTakesTheLimit()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiNumericalDataEntry_Click");
+                var props = Assert.IsType<RegDataEntryProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TagName = "RegB";
+                props.Format = new RegDisplayDataFormat { NumberOfDigits = 8 };
+                Assert.Equal(new object[] { "Unsigned", (byte)5 }, new object[] { props.DataType, props.Format.NumberOfDigits });
+            }
+            finally { mdi.Close(); }
+        }
+
         // A numerical display switched to ASCII in the grid reads, and keeps, the grid's default Length of 10.
         [Fact]
         public void ANumericalDisplaySwitchedToAsciiHasLength10()
@@ -791,6 +812,24 @@ namespace Tests
                 history.TagName = "RegC";
                 GridEdited(mdi);
                 Assert.Equal("RegC", Assert.IsType<HistoricalTrendProperties>(grid.SelectedObject).TagName);
+            }
+            finally { mdi.Close(); }
+        }
+
+        // A meter whose colour range is on lists its colour patches and their editor in its grid.
+        [Fact]
+        public void AMetersColourRangeOnListsItsColourPatches()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiMeter_Click");
+                var props = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.ColorRange = "Yes";
+                var listed = System.ComponentModel.TypeDescriptor.GetProperties(props);
+                Assert.True(listed["ColorPatchPropertiesBrowser"].IsBrowsable && listed["ColorPatches"].IsBrowsable);
             }
             finally { mdi.Close(); }
         }

@@ -148,21 +148,21 @@ namespace ScreenInformation
 					if(_newLibName.IndexOf(".")<=0)
 						_newLibName+=".lib";
 					//Check for existance of already available library with the same name
-					if(File.Exists(_locationName+_newLibName))
+					if(File.Exists(Path.Combine(_locationName,_newLibName)))
 						if(MessageBox.Show("The Library already exist, \nDo you want to overwrite?","Error",MessageBoxButtons.YesNo,MessageBoxIcon.Error)==DialogResult.No)
 							return;
 					
 					FileStream fs;
-					if(File.Exists(_locationName+_newLibName))
+					if(File.Exists(Path.Combine(_locationName,_newLibName)))
 					{
 						// FileMode.Create truncates the existing file to zero length.
-						fs =File.Open(_locationName + _newLibName,FileMode.Create);
+						fs =File.Open(Path.Combine(_locationName,_newLibName),FileMode.Create);
                         // Overwriting reports Cancel; OK means only that a new file was created.
                         this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 					}
 					else
 					{
-                        fs = File.Create(_locationName + _newLibName);
+                        fs = File.Create(Path.Combine(_locationName,_newLibName));
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
 					}
                     fs.Close();
@@ -181,7 +181,7 @@ namespace ScreenInformation
 			FolderBrowserDialog fbd=new FolderBrowserDialog();
 			fbd.Description="Choose the folder, in which library to be created";
 			fbd.SelectedPath=cmbNewLibrary_Location.Text;
-			// The trailing backslash is what lets the OK handler concatenate the name directly.
+			// The OK handler joins folder and name with Path.Combine, with or without this trailing backslash.
 			if(fbd.ShowDialog()==DialogResult.OK)
 				this.cmbNewLibrary_Location.Text=fbd.SelectedPath+"\\";
 		}

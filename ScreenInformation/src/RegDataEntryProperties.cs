@@ -1384,9 +1384,11 @@ namespace ScreenInformation
             {
                 // This is the validated path for edits made in the grid. The digit limits depend
                 // on the static tagDt set by the last tag chosen: 4 for 32-bit, 2 for 16-bit,
-                // anything else for 8-bit.
+                // anything else for 8-bit. The requested count is stored first; a count past the
+                // type's limit is then replaced by that limit.
                 if (!_rdeDefaultFormat)
                 {
+                    _rdeFormat.NumberOfDigits = value.NumberOfDigits;
                     if (DataType == _rdeResMngr.GetString("strUnsigned") || DataType == _rdeResMngr.GetString("strUnsigned32") ||
                         DataType == _rdeResMngr.GetString("strUnsignedSingle") || DataType == _rdeResMngr.GetString("strUnsigned32ForDataEntry"))
                     {
@@ -1538,10 +1540,6 @@ namespace ScreenInformation
                         else
                             _rdeFormat.DecimalPointFromRight = value.DecimalPointFromRight;
                     }
-                    // The requested digit count is written last, so the digit count stored by this
-                    // setter is always value.NumberOfDigits. The clamped counts assigned above do
-                    // not remain; only the decimal point adjustments do.
-                    _rdeFormat.NumberOfDigits = value.NumberOfDigits;
                 }
                 else
                     _rdeFormat.NumberOfDigits = value.NumberOfDigits;

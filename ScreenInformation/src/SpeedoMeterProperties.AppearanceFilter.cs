@@ -31,15 +31,15 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// Hides the patch-properties browser entry. It has no branch of its own and always sets
-        /// Browsable to false.
+        /// Shows the patch-properties browser entry, whose editor edits the colour patches. Its
+        /// caller runs it when the colour range is on.
         /// </summary>
         private void ShowHideColorPatchesProperties()
         {
             int mIndex = GetShowHideIndex("ColorPatchPropertiesBrowser");
             // The slot is overwritten in _speedoPropProps, so whatever the type descriptor returns
-            // from that array no longer lists the entry.
-            _speedoPropProps[mIndex] =TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[mIndex],new BrowsableAttribute(false),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+            // from that array lists the entry.
+            _speedoPropProps[mIndex] =TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[mIndex],new BrowsableAttribute(true),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
         }
 
         /// <summary>
@@ -69,10 +69,10 @@ namespace ScreenInformation
                 if (ColorRange == Convert.ToString(List._listOfBoolValues.GetValue((byte)ClassList.BoolValues.TrueValue)))
                 {
                     iIndex = GetShowHideIndex("ColorPatches");
-                    _speedoPropProps[iIndex] =TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[iIndex],new BrowsableAttribute(false),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
+                    _speedoPropProps[iIndex] =TypeDescriptor.CreateProperty(GetType(),_speedoPropGlobalizedProps[iIndex],new BrowsableAttribute(true),new DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden));
 
-                    // Runs after the patches entry is updated, so the patch browser entry ends up
-                    // hidden on this path as well.
+                    // Runs after the patches entry is updated, so the patch browser entry is
+                    // shown on this path as well.
                     ShowHideColorPatchesProperties();
                 }
                 else

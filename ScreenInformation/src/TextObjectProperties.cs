@@ -64,14 +64,13 @@ namespace ScreenInformation
 
         public TextObjectProperties()
         {
-            // Both default colours come from the same colour table row, chosen by
-            // GetInitializationColorIndex with the same arguments. The text and background
-            // therefore start with matching RGB values.
+            // The default colours come from the colour table rows chosen by
+            // GetInitializationColorIndex: black text (entry 0) on a white background (entry 26).
             int ci = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
             _toPropTextColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ci, 0], CommonConstants.ProductDataInfo.ColorArray[ci, 1],
                CommonConstants.ProductDataInfo.ColorArray[ci, 2]);
 
-            ci = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 0);
+            ci = CommonConstants.GetInitializationColorIndex(CommonConstants.ProductDataInfo.ColorArray.GetLength(0), 26);
             _toPropBgColorValue = Color.FromArgb(CommonConstants.ProductDataInfo.ColorArray[ci, 0], CommonConstants.ProductDataInfo.ColorArray[ci, 1],
                CommonConstants.ProductDataInfo.ColorArray[ci, 2]);
         }
