@@ -294,7 +294,6 @@ namespace ScreenInformation
                 if (Convert.ToByte(polyLineProperties.Pattern) == 0) ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = BrushType.None;
                 else ((Shape)((Rectangular)_screenMDIObjectList[pSelectedObjIndex])).ShapeBrushType = BrushType.FixedPattern;
                 ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = polyLineProperties.Pattern;
-                ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeBrushValue = polyLineProperties.Pattern;
             }
             // The line colour is kept by the group, which its grid shows, and pushed to every member.
             ((Shape)_screenMDIObjectList[pSelectedObjIndex]).ShapeLineColor = polyLineProperties.LineColorValue;
