@@ -122,6 +122,20 @@ namespace Tests
             Assert.Equal(new Point(70, 50), a.ShapeBR);
         }
 
+        // A line drawn from right to left, selected last, gives its width 60 to the rectangle.
+        [Fact]
+        public void MakeEqualWidthTakesTheWidthOfALineDrawnRightToLeft()
+        {
+            var a = new ClassList.Rectangle(10, 10, 30, 20);
+            var line = new Line(90, 50, 30, 50);
+            var screen = ScreenWith(a, line);
+            Select(screen, 0, 1);
+
+            screen.MakeEqualWidth();
+
+            Assert.Equal(new Point(70, 20), a.ShapeBR);
+        }
+
         [Fact]
         public void FlipsMirrorALineWithinItsBox()
         {

@@ -292,11 +292,12 @@ namespace ClassList
         {
             int val = 0;
             ArrayList lstPrevProp = new ArrayList();
-            // The reference width is BR.X - TL.X of the last selected shape, kept signed. Each
-            // shape's BR.X becomes TL.X plus that width: a reference 60 wide and TL.X 10 give BR.X
-            // 70.
+            // The reference width is the absolute BR.X - TL.X of the last selected shape, so a line
+            // drawn from right to left counts too. Each shape's BR.X becomes TL.X plus that width: a
+            // reference 60 wide and TL.X 10 give BR.X 70.
             val = ((Shape)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapeTL.X - ((Shape)_screenShapes[(int)_screenSelectedShapes[_screenSelectedShapes.Count - 1]]).ShapeBR.X;
-            val *= -1;
+            if (val < 0)
+                val *= -1;
 
             Point point = new Point(0, 0);
             for (int i = 0; i < _screenSelectedShapes.Count; i++)
