@@ -676,6 +676,35 @@ namespace Tests
             }
         }
 
+        // An IEC tag renamed only, to a name its variable cannot take (2Weir): the dialog says so and stays open (no close
+        // on an error).
+        [Fact]
+        public void AnIecTagRenamedOnlyToANameItsVariableCannotTakeKeepsTheDialogOpen()
+        {
+            using (var main = NewMain(7653, true))
+            {
+                Assert.Empty(AddTag(main, "Tags>Add tag", "Weir", "BOOL"));
+                bool blError = false;
+                var msgs = Item(main, "Tags>Tag database", f =>
+                {
+                    if (f is TagForm)
+                    {
+                        Get<ListView>(f, "lvTagForm_TagList").Items[0].Selected = true;
+                        Click(f, "TagFormEdit_Click");
+                    }
+                    else if (f is AddTag)
+                    {
+                        Get<TextBox>(f, "tbxAddTag_TagName").Text = "2Weir";
+                        Click(f, "btnAddTag_Ok_Click");
+                        blError = Get<bool>(f, "_addTagError");
+                    }
+                });
+                Assert.Contains("Invalid Tag Name", Assert.Single(msgs));
+                Assert.True(blError);
+                Assert.Equal("Weir", Assert.Single(Tags())._TagName);
+            }
+        }
+
         // Edit tag of a bit of a register (D1300_07) renamed and moved to a free bit (5) beside another bit tag of the register
         // (D1300_03) stores it; that tag moved onto its bit is refused.
         [Fact]

@@ -304,6 +304,8 @@ namespace Ixravik
                                         _addTagTagStructure._BitNumber = Convert.ToByte(strTestString[1]);
                                         if (AutoTagNameFlag)
                                             strGenrateName = GenrateTagName(ExpansionTagName, iAddress);
+                                        else
+                                            strGenrateName = ExpansionTagName;
                                         _addTagTagStructure._TagName = strGenrateName;
                                         _addTagData.Invoke(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
                                         TagSelectionDelegateClass.TagSelectionIsTagAdded = true;

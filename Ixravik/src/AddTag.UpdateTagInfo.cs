@@ -676,9 +676,9 @@ namespace Ixravik
                                     }
                                     else
                                     {
-                                        // This path shows a message but leaves _addTagError unset.
                                         System.Windows.Forms.MessageBox.Show("Invalid Tag Name", this._addTagResources.GetString("strInformation"),
                                             System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                                        this._addTagError = true;
                                         return;
                                     }
                                 }
