@@ -331,6 +331,8 @@ namespace Ixravik
 									_addTagTagStructure._BitNumber = Convert.ToByte(tagtokenlist2[1]);
 									if(AutoTagNameFlag==true)
 									strGenrateName = GenrateTagName(strTagName, Range1);
+									if(AutoTagNameFlag==false)
+										strGenrateName = strTagName;
 									_addTagTagStructure._TagName = strGenrateName;								
 									this._addTagData(_addTagTagStructure, _addTagBlockStructure, _addTagblDefineTag, _addTagUndefinedTagID);
 								}									
