@@ -182,5 +182,41 @@ namespace Tests
             Assert.Contains("Warning: Select the bit tag of the task.", shown);
             Assert.Equal(new[] { existing }, EditScreenPropertiesList._editScrBeforeShowingTaskIDList.ToArray());
         }
+
+        // A 1-byte wait tag's number operand is held to 0..255, as the number box holds a 1-byte tag.
+        [Fact]
+        public void TheWaitNumberOfAOneByteTagIsCutBackInto0To255()
+        {
+            ScreensOfTheProject();
+            CommonConstants.g_Support_IEC_Ladder = false;
+            EditScreenPropertiesList._editScrRegisterTagInformationList.Clear();
+            EditScreenPropertiesList._editScrRegisterTagIDList.Clear();
+            EditScreenPropertiesList._editScrRegisterTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 83, _TagName = "Mode", _TagAddress = "D0002", _ReadWrite = 50, _NoOfBytes = 1 });
+            EditScreenPropertiesList._editScrRegisterTagIDList.Add(83);
+            string typed = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Field<RadioButton>(dlg, "rbtnTasksList_WhileShowingTask").Checked = true;
+                    var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+                    var number = Field<TextBox>(dlg, "tbxTaskList_WaitOperandNumber");
+                    // The box's TextChanged throws under Mono's invariant culture once the text is set,
+                    // so each setting of the text (the validator's first cut included) ends there.
+                    try { task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(ScreenTasksList)).GetString("strWait")); }
+                    catch (System.Globalization.CultureNotFoundException) { }
+                    try { number.Text = "300"; }
+                    catch (System.Globalization.CultureNotFoundException) { }
+                    try { typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(number, new object[] { new KeyEventArgs(Keys.D0) }); }
+                    catch (TargetInvocationException) { }
+                    typed = number.Text;
+                    Click(dlg, "btnTasksList_Cancel_Click");
+                }
+            };
+
+            new TaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.InRange(int.Parse(typed), 0, 255);
+        }
     }
 }

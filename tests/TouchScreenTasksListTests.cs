@@ -359,5 +359,38 @@ namespace Tests
             int id = Assert.Single(BitButtonList.PressTaskIDList);
             Assert.Equal(0.1, TaskManager.TaskManagerTasks.Find(t => t.TaskID == id).FloatNumber_double);
         }
+
+        // A signed number typed for a stored wait task past -32768 loses its last digit, not its minus sign.
+        [Fact]
+        public void AWaitNumberPastTheSigned16BitRangeKeepsItsMinusSign()
+        {
+            Registers();
+            BitButtonList.PressTaskIDList.Add(TaskManager.AddTask(TaskCode.Wait, 91, (byte)0, Convert.ToByte(OperandType.Number), (ushort)5, (byte)0));
+            string typed = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Choose(dlg, "strWriteValueToTag");
+                    Field<ComboBox>(dlg, "cmbTasksList_Tag").SelectedIndex = 0;
+                    Field<ComboBox>(dlg, "cmbTasksList_NumberType").SelectedItem = "Signed";
+                    var number = Field<TextBox>(dlg, "tbxTaskList_WaitOperandNumber");
+                    // The box's TextChanged throws under Mono's invariant culture once the text is set,
+                    // so each setting of the text (the validator's first cut included) ends there.
+                    try { Field<ListBox>(dlg, "lbxTasksList_PressTask").SelectedIndex = 0; }
+                    catch (System.Globalization.CultureNotFoundException) { }
+                    try { number.Text = "-40000"; }
+                    catch (System.Globalization.CultureNotFoundException) { }
+                    try { typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(number, new object[] { new KeyEventArgs(Keys.D0) }); }
+                    catch (TargetInvocationException) { }
+                    typed = number.Text;
+                    Click(dlg, "btnTasksList_Cancel_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "1 Tasks");
+
+            Assert.StartsWith("-", typed);
+        }
     }
 }

@@ -576,8 +576,8 @@ namespace ScreenInformation
         }
         /// <summary>
         /// This is the validator for the wait operand. It uses the same trimming rules as the
-        /// number box, but with no 1-byte branch, so a 1-byte tag is checked as 2 bytes (0..65535
-        /// or -32768..32767). The size still comes from strTag.
+        /// number box: a 1-byte tag is held to 0..255 or -128..127, and any size other than 4 or 1
+        /// to 0..65535 or -32768..32767. The size still comes from strTag.
         /// </summary>
         private void tbxTaskList_WaitOperandNumber_Validating(object sender, CancelEventArgs e)
         {
@@ -617,7 +617,7 @@ namespace ScreenInformation
                     }
                     else
                     {
-                        if (Convert.ToUInt64(tbxTaskList_WaitOperandNumber.Text) > 65535)
+                        if (Convert.ToUInt64(tbxTaskList_WaitOperandNumber.Text) > (typeofoperand == 1 ? 255UL : 65535UL))
                         {
 
                             char[] OldNum = strGetValue.ToCharArray();
@@ -678,12 +678,12 @@ namespace ScreenInformation
                         int iresult = 0;
                         if (tbxTaskList_WaitOperandNumber.Text != "-")
                         {
-                            // Values are held to -32768..32767 by dropping the last character. For
-                            // example, "-32769" becomes "-3276".
+                            // Values are held to -32768..32767 (-128..127 for a 1-byte tag) by dropping
+                            // the last character. For example, "-32769" becomes "-3276".
                             if ((int.TryParse(tbxTaskList_WaitOperandNumber.Text, out iresult)))
                             {
-                                if (Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) > 32767 ||
-                                   Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) < -32768)
+                                if (Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) > (typeofoperand == 1 ? 127 : 32767) ||
+                                   Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) < (typeofoperand == 1 ? -128 : -32768))
                                 {
                                     char[] OldNum = strGetValue.ToCharArray();
                                     for (int i = 0; i < strGetValue.Length - 1; i++)

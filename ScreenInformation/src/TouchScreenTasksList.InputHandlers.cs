@@ -501,9 +501,9 @@ namespace ScreenInformation
                                 if (Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) > 32767 || Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) < -32768)
                                 {
                                     strchar = strbxresulttt.ToCharArray();
-                                    // For a 16-bit signed value out of range, the first character
-                                    // is removed. For example, "40000" becomes "0000".
-                                    for (int newvar = 1; newvar < strbxresulttt.Length; newvar++)
+                                    // For a 16-bit signed value out of range, the last character
+                                    // is removed. For example, "-40000" becomes "-4000".
+                                    for (int newvar = 0; newvar < strbxresulttt.Length - 1; newvar++)
                                     {
                                         strbxresult += strchar[newvar];
                                         tbxTaskList_WaitOperandNumber.Text = strbxresult;
