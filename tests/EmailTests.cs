@@ -169,6 +169,84 @@ namespace Tests
             finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
         }
 
+        // A contact in group1 and group2, removed from group2: group1 keeps it (the first row with its address was removed).
+        [Fact]
+        public void AContactRemovedFromItsSecondGroupStaysInTheFirst()
+        {
+            InProgramFolder(545);
+            string strBook = File.ReadAllText("EmailGroupsMaster.xml");
+            try
+            {
+                using (var main = new PrizmMDI())
+                {
+                    Item(main, "E-mail>Contact groups", f =>
+                    {
+                        Get<System.Data.DataSet>(f, "_emailGlobalDS").Tables[0].Rows.Add("Operator", "ops@plant.example");
+                        var book = Get<ListView>(f, "listView1");
+                        book.Items.Add("Operator").SubItems.Add("ops@plant.example");
+                        Get<NumericUpDown>(f, "nudNoOfGroups").Value = 2;
+                        for (int i = 0; i < 2; i++)
+                        {
+                            Get<ComboBox>(f, "cmbxCurrentGroup").SelectedIndex = i;
+                            book.Items[book.Items.Count - 1].Selected = true;
+                            Click(f, "btnSelectedAddContact_Click");
+                        }
+                        Get<ListView>(f, "listView2").Items[0].Selected = true;
+                        Click(f, "btnSelectedRemoveContact_Click");
+                        Click(f, "btnOK_Click");
+                    });
+                    Assert.Equal("group1", Assert.Single(main.ProjectEmailGroups.Rows.Cast<System.Data.DataRow>())["emGpNm"]);
+                }
+            }
+            finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
+        }
+
+        // "Op" is added beside "Operator" (the duplicate check matched by prefix); a member removed and then Cancel
+        // keeps it; a contact removed from the contact list leaves its groups, as its question says.
+        [Fact]
+        public void AMemberRemovedIsKeptOnCancelAndAContactRemovedLeavesItsGroups()
+        {
+            InProgramFolder(545);
+            string strBook = File.ReadAllText("EmailGroupsMaster.xml");
+            try
+            {
+                using (var main = new PrizmMDI())
+                {
+                    System.Func<string> members = () => string.Join(",", main.ProjectEmailGroups.Rows.Cast<System.Data.DataRow>().Select(r => r["emNm"]));
+                    Item(main, "E-mail>Contact groups", f =>
+                    {
+                        var book = Get<ListView>(f, "listView1");
+                        Get<NumericUpDown>(f, "nudNoOfGroups").Value = 1;
+                        foreach (string strName in new[] { "Operator", "Op" })
+                        {
+                            Get<System.Data.DataSet>(f, "_emailGlobalDS").Tables[0].Rows.Add(strName, strName + "@plant.example");
+                            book.Items.Add(strName).SubItems.Add(strName + "@plant.example");
+                            book.SelectedItems.Clear();
+                            book.Items[book.Items.Count - 1].Selected = true;
+                            Click(f, "btnSelectedAddContact_Click");
+                        }
+                        Click(f, "btnOK_Click");
+                    });
+                    Assert.Equal("Operator,Op", members());
+                    Item(main, "E-mail>Contact groups", f =>
+                    {
+                        Get<ListView>(f, "listView2").Items[0].Selected = true;
+                        Click(f, "btnSelectedRemoveContact_Click");
+                        Click(f, "btnCancel_Click");
+                    }, DialogResult.Yes);
+                    Assert.Equal("Operator,Op", members());
+                    Item(main, "E-mail>Contact groups", f =>
+                    {
+                        Get<ListView>(f, "listView1").FindItemWithText("Operator").Selected = true;
+                        Click(f, "btnRemoveContact_Click");
+                        Click(f, "btnOK_Click");
+                    }, DialogResult.Yes);
+                    Assert.Equal("Op", members());
+                }
+            }
+            finally { File.WriteAllText("EmailGroupsMaster.xml", strBook); }
+        }
+
         // A tag picked for the To list is added to the empty list, and beside an entry whose name it begins
         // (the duplicate check matched by prefix, so "Tank1" was not added beside "Tank10").
         [Fact]

@@ -143,6 +143,42 @@ namespace Tests
             }
         }
 
+        // The Prizm 760 (COM1, COM2 and its expansion port, no Ethernet) with FL005 on its expansion port: the node is
+        // on port 4, the expansion port, with that port's serial settings.
+        [Fact]
+        public void TheWizardsNodeOnTheExpansionPortIsOnThatPort()
+        {
+            InProgramFolder(545);
+            using (var main = new PrizmMDI())
+            {
+                Call(main, "LoadProtocolInformation");
+                Menu(main, "NewProject", f =>
+                {
+                    if (f is NewPrizmProject)
+                    {
+                        TreeView units = Get<TreeView>(f, "trvNewproject_SelUnitTree");
+                        units.SelectedNode = units.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "Prizm 760");
+                        Get<ComboBox>(f, "cmbNewProject_SelPort").SelectedItem = "ExpansionPort";
+                        TreeView protocols = Get<TreeView>(f, "trvNewproject_SelProtocolTree");
+                        TreeNode model = protocols.Nodes.Cast<TreeNode>().First(n => n.Text == "FlexiLogics").Nodes[0];
+                        Call(f, "trvNewproject_SelProtocolTree_NodeMouseClick", protocols, new TreeNodeMouseClickEventArgs(model, MouseButtons.Left, 1, 0, 0));
+                        Get<TextBox>(f, "txbNewProject_ProjectName").Text = "WizPort4";
+                        Get<CheckBox>(f, "chkbxNewProject_OpenScreenExplorer").Checked = false;
+                    }
+                    Click(f, f is NewPrizmProject ? "btn_NewProject_Ok_Click" : "btnOk_Click");
+                });
+                try
+                {
+                    CommonConstants.NodeInfo node = Assert.Single(main.ProjectNodes);
+                    Assert.Equal(new object[] { 4, "ExpansionPort", 1 }, new object[] { (int)node._btPort, node._strPortName, (int)node._btBaudRate });
+                }
+                finally
+                {
+                    Menu(main, "CloseProject", f => { }, DialogResult.No);
+                }
+            }
+        }
+
         // Where the ladder type is not the MAP builder's (units listed by model, not by series), the unit page lists the
         // models of its unit type and starts on the first, with its units.
         [Fact]

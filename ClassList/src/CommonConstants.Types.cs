@@ -262,7 +262,7 @@ namespace ClassList
 			public byte InputDataRegister2TypeIndex;
 			public short InputDataRegister2Value;
 			public byte InputDataRegister4TypeIndex;
-			public byte InputDataRegister4Value;
+			public short InputDataRegister4Value;
 		}
 
 		public struct AnalogOutputConfiguration
@@ -276,7 +276,7 @@ namespace ClassList
 			public byte OutputDataRegister2TypeIndex;
 			public short OutputDataRegister2Value;
 			public byte OutputDataRegister4TypeIndex;
-			public byte OutputDataRegister4Value;
+			public short OutputDataRegister4Value;
 		}
 
 		public class AssociatedScreenInfo

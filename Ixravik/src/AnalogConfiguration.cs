@@ -512,7 +512,7 @@ namespace Ixravik
                 if (this.tbx_NewProject_AnalogConfig_InputDataRegisterIndex.Text == this._AnalogConfigPropMessage.GetString("@"))
                     analogInputConfiguration.InputDataRegister4TypeIndex = (byte)1;
             }
-            analogInputConfiguration.InputDataRegister4Value = System.Convert.ToByte(this.nud_NewProject_AnalogConfig_InputDataRegValue.Value);
+            analogInputConfiguration.InputDataRegister4Value = System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_InputDataRegValue.Value);
             // InputChannelIndex must keep mirroring InputChannelTypeIndex. The channel-selection
             // handler uses the first to test for children and the second to find the parent.
             analogInputConfiguration.InputChannelIndex = analogInputConfiguration.InputChannelTypeIndex;
@@ -721,7 +721,7 @@ namespace Ixravik
                             analogOutputConfiguration.OutputDataRegister4TypeIndex = (byte)1;
                     }
                 }
-                analogOutputConfiguration.OutputDataRegister4Value = System.Convert.ToByte(this.nud_NewProject_AnalogConfig_OutputDataRegValue.Value);
+                analogOutputConfiguration.OutputDataRegister4Value = System.Convert.ToInt16(this.nud_NewProject_AnalogConfig_OutputDataRegValue.Value);
                 analogOutputConfiguration.OutputChannelIndex = analogOutputConfiguration.OutputChannelTypeIndex;
                 analogOutputConfiguration.OutputChannelNo = index3;
                 analogOutputConfiguration.OutputChannelDependentTypeIndex = System.Convert.ToByte(this.tv_NewProject_AnalogConfig_OutputChannelType.SelectedNode.Index);

@@ -182,7 +182,7 @@ namespace Ixravik
             {
                 // Duplicates are checked by display text, which is the contact name. If the name
                 // already exists, the existing entry is selected instead of being added again.
-                ListViewItem foundExisting = listView2.FindItemWithText(listView1.SelectedItems[i].Text);
+                ListViewItem foundExisting = listView2.Items.Count == 0 ? null : listView2.FindItemWithText(listView1.SelectedItems[i].Text, false, 0, false);
                 if (foundExisting == null)
                 {
                     ListViewItem lvi = new ListViewItem();
@@ -218,11 +218,12 @@ namespace Ixravik
             // the indices still to be visited.
             for (int i = listView2.SelectedItems.Count - 1; i >= 0; i--)
             {
-                DataRow[] selections = _emailContactsDS.Select("emAd='" + listView2.Items[listView2.SelectedIndices[i]].SubItems[1].Text.Replace("'", "''") + "'");
+                DataRow[] selections = _emailContactsDS.Select("emAd='" + listView2.Items[listView2.SelectedIndices[i]].SubItems[1].Text.Replace("'", "''") + "' AND emGpNm='" + cmbxCurrentGroup.Text.Replace("'", "''") + "'");
                 if (selections.Length > 0)
                 {
-                    // Only the first row with this address is removed from the group table.
-                    _emailContactsDS.Rows.Remove(selections[0]);
+                    // Only the first row with this address in the shown group is deleted from the group table
+                    // (Cancel's reject brings it back).
+                    selections[0].Delete();
                 }
                 listView2.Items[listView2.SelectedIndices[i]].Remove();
             }
@@ -288,9 +289,11 @@ namespace Ixravik
                     {
                         DataRow[] selections = _emailGlobalDS.Tables[0].Select("MailAddress='" + listView1.Items[listView1.SelectedIndices[i]].SubItems[1].Text.Replace("'", "''") + "'");
                         if (selections.Length > 0) _emailGlobalDS.Tables[0].Rows.RemoveAt(listView1.SelectedIndices[i]);
+                        foreach (DataRow drMember in _emailContactsDS.Select("emAd='" + listView1.Items[listView1.SelectedIndices[i]].SubItems[1].Text.Replace("'", "''") + "'")) drMember.Delete();
                         listView1.Items[listView1.SelectedIndices[i]].Remove();
                     }
 
+                    comboBox1_SelectedIndexChanged(sender, e);
                     _emailDirtyFlag = true;
                 }
         }
@@ -410,7 +413,7 @@ namespace Ixravik
                 // rows would no longer match the combo entry and would drop out of the group.
                 for (int i = 0; i < _emailContactsDS.Rows.Count; i++)
                 {
-                    if (_emailContactsDS.Rows[i]["emGpNm"].ToString() == oldName)
+                    if (_emailContactsDS.Rows[i].RowState != DataRowState.Deleted && _emailContactsDS.Rows[i]["emGpNm"].ToString() == oldName)
                     {
                         _emailContactsDS.Rows[i]["emGpNm"] = cmbxCurrentGroup.Text;
                     }

@@ -438,8 +438,8 @@ namespace Ixravik
                     _addnodeNodeInfo._usResponseTime = Convert.ToUInt16(drProtocolRow.ItemArray[5].ToString());
                 }
             }
-            // The port id is the 1-based position in the port combo, as set in FillNodeStructure,
-            // not a column number.
+            // The port id is the fixed number of the port chosen in the combo, as set in
+            // FillNodeStructure.
             foreach (DataRow drPortRow in CommonConstants.PLCInformation.Tables[2].Rows)
             {
                 if (bPortId == Convert.ToByte(drPortRow.ItemArray[0].ToString()))
@@ -814,9 +814,9 @@ namespace Ixravik
             // dialog opened with count 2, the node is named with suffix 3.
             _addnodeNodeInfo._strName = _newProjectResources.GetString("Node") + count;
             _addnodeNodeInfo._usAddress = Convert.ToUInt16(1);
-            // The port combo lists only the ports enabled for the unit, so the id is the 1-based
-            // position among those, not a fixed port number.
-            _addnodeNodeInfo._btPort = Convert.ToByte(cmbNewProject_SelPort.SelectedIndex + 1);
+            // The port combo lists only the ports enabled for the unit, by the names of columns 14
+            // to 17, so the id comes from the chosen name's column: COM1 1 to ExpansionPort 4.
+            _addnodeNodeInfo._btPort = Convert.ToByte(CommonConstants.dsRecentProjectList.Tables[_newProjectResources.GetString("UnitInformation")].Columns.IndexOf(cmbNewProject_SelPort.Text) - 13);
             _addnodeNodeInfo._strPortName = "";
             _addnodeNodeInfo._strProtocol = _addnodestrProtocolName;
             _addnodeNodeInfo._strModel = _addnodestrModelName;
