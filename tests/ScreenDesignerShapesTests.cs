@@ -416,6 +416,27 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Edit > Undo of a border style given to a word lamp's first state in its state browser
+        // brings back the lamp's old border style.
+        [Fact]
+        public void UndoOfAWordLampsStateBorderStyleBringsBackTheOldOne()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                var lamp = Assert.IsType<WordWizard>(Draw(mdi, "msmiWordLamp_Click"));
+                var old = lamp.BorderStyle[0];
+                WordWizardList.WordLampStatePropertiesList[0].StateBorderStyle = RectBorderStyle.Frame;
+                GridEdited(mdi);
+                Assert.Equal(RectBorderStyle.Frame, lamp.BorderStyle[0]);
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                screen.UndoAction();
+                Assert.Equal(old, Assert.IsType<WordWizard>(screen.ScreenShapes[0]).BorderStyle[0]);
+            }
+            finally { mdi.Close(); }
+        }
+
         // A polyline ended with a double-click is held as its line group; the screen's memory
         // sizing takes it back to the polyline and groups it again.
         [Fact]

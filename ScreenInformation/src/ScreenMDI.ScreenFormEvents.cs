@@ -442,14 +442,13 @@ namespace ScreenInformation
 
 
 		/// <summary>
-		/// Returns the highest screen number of any type, or 0 when the list is empty;
-		/// Convert.ToInt16 throws an OverflowException for numbers above 32767.
+		/// Returns the highest screen number of any type, or 0 when the list is empty.
 		/// </summary>
-		private short GetDefualtNewScreenNumber()
+		private ushort GetDefualtNewScreenNumber()
 		{
 			//variable to calculate the next screen number available whether the screen
 			//is maximum screen or popup screen
-			short sNextAvailScreenNumber = 0;
+			ushort sNextAvailScreenNumber = 0;
 			//atleast there has to be a screen already present in _screenMDIScreenList
 			if (ScreenInformationList.Count != 0)
 			{
@@ -463,7 +462,7 @@ namespace ScreenInformation
 				AvailableScreenNumbers.Sort();
 				AvailableScreenNumbers.TrimToSize();
 				//take the largest number
-				sNextAvailScreenNumber = Convert.ToInt16(AvailableScreenNumbers[AvailableScreenNumbers.Count - 1]);
+				sNextAvailScreenNumber = Convert.ToUInt16(AvailableScreenNumbers[AvailableScreenNumbers.Count - 1]);
 				AvailableScreenNumbers.Clear();
 				AvailableScreenNumbers = null;
 			}//End of if

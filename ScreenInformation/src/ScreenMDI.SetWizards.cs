@@ -116,7 +116,7 @@ namespace ScreenInformation
             if (bLang == false)
             {
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck = new bool[wordWizardProperty.NumberOfStates];
-                ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextCheck = new bool[wordWizardProperty.NumberOfStates];
+                ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).BorderStyle = new RectBorderStyle[wordWizardProperty.NumberOfStates];
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextColor = new byte[wordWizardProperty.NumberOfStates];
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).TextBGColor = new byte[wordWizardProperty.NumberOfStates];
                 ((WordWizard)_screenMDIObjectList[pSelectedObjIndex]).LowLimit = new ushort[wordWizardProperty.NumberOfStates];
