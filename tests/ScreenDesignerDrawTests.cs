@@ -298,6 +298,25 @@ namespace Tests
             finally { mdi.Close(); DialogDriver.NoProjectTags(); }
         }
 
+        // A BCD multiple bar graph on the 2-byte RegB takes a maximum of 5000 and a bar value of 3000, and keeps
+        // its maximum.
+        [Fact]
+        public void ABCDMultipleBarGraphsBarValueLeavesItsMaximum()
+        {
+            var mdi = NewScreen();
+            try
+            {
+                Draw(mdi, "msmiMultipleBargraph_Click");
+                var graph = Grid(mdi);
+                graph.DataTypes = BarList._DataType[3];
+                graph.TagName = "RegB";
+                graph.bMaxTagValue = "5000";
+                graph.BCDBarValue = "3000";
+                Assert.Equal(new[] { "5000", "3000" }, new string[] { graph.bMaxTagValue, graph.BCDBarValue });
+            }
+            finally { mdi.Close(); DialogDriver.NoProjectTags(); }
+        }
+
         [Fact]
         public void ADateIsDrawnInTheFontItsGridSets()
         {

@@ -53,19 +53,27 @@ namespace ScreenInformation
         }
 
         /// <summary>
-        /// Only the name array is replaced, and _blListTagAddress keeps its old length. After this
-        /// call the two arrays can differ in size, so index-based pairing in TagAddress/TagName may
-        /// read the wrong entry or go out of range.
+        /// The name array is replaced and _blListTagAddress is rebuilt at the same length, each
+        /// name with its address in RegTagListBit (empty if it is not there), so index-based
+        /// pairing in TagAddress/TagName still reads the entry of the same tag.
         /// </summary>
         public void UpdateTagNameList_IEC(ArrayList pTagNameList)
         {
             // Need to update Register Tag Name array
             BitLampList._blListTagName = new string[pTagNameList.Count];
+            BitLampList._blListTagAddress = new string[pTagNameList.Count];
             for (int Index = 0; Index < pTagNameList.Count; Index++)
             {
                 // Each element must be a string. A null element is stored as null and will throw
                 // later at ToString() in the TagName setter.
                 BitLampList._blListTagName[Index] = (string)pTagNameList[Index];
+                BitLampList._blListTagAddress[Index] = string.Empty;
+                foreach (CommonConstants.Prizm3TagStructure lTag in RegTagListBit)
+                    if (lTag._TagName == BitLampList._blListTagName[Index])
+                    {
+                        BitLampList._blListTagAddress[Index] = lTag._TagAddress.ToString();
+                        break;
+                    }
             }
         }
 
@@ -1312,8 +1320,8 @@ namespace ScreenInformation
 				else
 				{
 					// Loc indexes both lists, so _blListTagName and _blListTagAddress must stay
-					// the same length and order. UpdateTagBrowserList keeps them that way, but
-					// UpdateTagNameList_IEC rebuilds only the name array.
+					// the same length and order. UpdateTagBrowserList and UpdateTagNameList_IEC
+					// keep them that way.
 					this._blPropTagName = BitLampList._blListTagName.GetValue(Loc).ToString();
 				}
 			}

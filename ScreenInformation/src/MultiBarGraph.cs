@@ -1864,10 +1864,10 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        // The typed digits are parsed as base-16 but compared against decimal
-                        // 99999999 and 9999. Unparsable input is replaced by the same limit
-                        // string.
-                        if (Convert.ToUInt32(value, 16) > 99999999)
+                        // The typed digits are parsed as base-16 and compared against the
+                        // base-16 limits 99999999 and 9999. Unparsable input is replaced by the
+                        // same limit string.
+                        if (Convert.ToUInt32(value, 16) > 0x99999999)
                         {
                             value = "99999999";
                         }
@@ -1881,7 +1881,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        if (Convert.ToUInt32(value, 16) > 9999)
+                        if (Convert.ToUInt32(value, 16) > 0x9999)
                         {
                             value = "9999";
                         }
@@ -1939,7 +1939,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        if (Convert.ToUInt32(value, 16) > 99999999)
+                        if (Convert.ToUInt32(value, 16) > 0x99999999)
                         {
                             value = "0";
                         }
@@ -1953,7 +1953,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        if (Convert.ToUInt32(value, 16) > 9999)
+                        if (Convert.ToUInt32(value, 16) > 0x9999)
                         {
                             value = "0";
                         }
@@ -2991,7 +2991,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        if (Convert.ToUInt32(value, 16) > 99999999)
+                        if (Convert.ToUInt32(value, 16) > 0x99999999)
                         {
                             value = "99999999";
                         }
@@ -3005,7 +3005,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        if (Convert.ToUInt32(value, 16) > 9999)
+                        if (Convert.ToUInt32(value, 16) > 0x9999)
                         {
                             value = "9999";
                         }
@@ -3070,7 +3070,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        if (Convert.ToUInt32(value, 16) > 99999999)
+                        if (Convert.ToUInt32(value, 16) > 0x99999999)
                         {
                             value = "0";
                         }
@@ -3084,7 +3084,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 {
                     try
                     {
-                        if (Convert.ToUInt32(value, 16) > 9999)
+                        if (Convert.ToUInt32(value, 16) > 0x9999)
                         {
                             value = "0";
                         }
@@ -3572,8 +3572,7 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
         {
             get
             {
-                //To show the default value if value is not in MinMAx range
-                return Conversion.Hex(_mbargraphdeBCDMaxTagValue);
+                return Conversion.Hex(_mbargraphFPropSimulation);
             }
             set
             {
@@ -3588,24 +3587,23 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                 }
                 if (SimpleList._simpleListTagStruct[index]._NoOfBytes == 4)
                 {
-                    if (Convert.ToUInt32(value, 16) > 99999999)
+                    if (Convert.ToUInt32(value, 16) > 0x99999999)
                     {
                         value = "99999999";
                     }
                 }
                 else if (SimpleList._simpleListTagStruct[index]._NoOfBytes == 2)
                 {
-                    if (Convert.ToUInt32(value, 16) > 9999)
+                    if (Convert.ToUInt32(value, 16) > 0x9999)
                     {
                         value = "9999";
                     }
                 }
 
-                // A value at or below the maximum also replaces the BCD maximum itself, so a
-                // smaller simulation value lowers the maximum.
+                // A value at or below the maximum is taken as the simulation value; the BCD
+                // maximum stays as it is.
                 if (!(Convert.ToUInt64(value, 16) > Convert.ToUInt64(_mbargraphdeBCDMaxTagValue)))
                 {
-                    _mbargraphdeBCDMaxTagValue = Convert.ToUInt64(value, 16);
                     _mbargraphFPropSimulation = Convert.ToUInt64(value, 16);
                 }
                 else

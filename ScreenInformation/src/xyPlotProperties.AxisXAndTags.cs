@@ -753,10 +753,10 @@ namespace ScreenInformation
             get
             {
 
-                // Reading this property truncates the stored minimum in place, so any fractional
-                // part is lost for every view.
-                _xyPlotMinValue_X = Math.Truncate(_xyPlotMinValue_X);
-                return Convert.ToUInt32(Math.Abs(_xyPlotMinValue_X));
+                // Reading this property truncates a copy of the stored minimum, so any fractional
+                // part is kept for the other views.
+                double truncatedMin = Math.Truncate(_xyPlotMinValue_X);
+                return Convert.ToUInt32(Math.Abs(truncatedMin));
 
             }
             set

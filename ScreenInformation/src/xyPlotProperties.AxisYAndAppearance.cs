@@ -638,10 +638,10 @@ namespace ScreenInformation
         {
             get
             {
-                // Each read truncates the stored minimum in place and returns its magnitude, so
-                // -3.7 becomes -3 in the field and reads as 3.
-                _xyPlotMinValue_Y = Math.Truncate(_xyPlotMinValue_Y);
-                return Convert.ToUInt32(Math.Abs(_xyPlotMinValue_Y));
+                // Each read truncates a copy of the stored minimum and returns its magnitude, so
+                // -3.7 reads as 3 and the field keeps -3.7.
+                double truncatedMin = Math.Truncate(_xyPlotMinValue_Y);
+                return Convert.ToUInt32(Math.Abs(truncatedMin));
             }
             set
             {

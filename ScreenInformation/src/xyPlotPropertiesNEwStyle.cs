@@ -657,11 +657,10 @@ namespace ScreenInformation
 		{
 			get
 			{
-				// Reading this property also truncates the shared stored minimum to a whole
-				// number. Just showing it in the grid removes any fraction entered through
-				// fMinValue_X.
-				_xyPlotMinValue_X = Math.Truncate(_xyPlotMinValue_X);
-                return Convert.ToUInt32(Math.Abs(_xyPlotMinValue_X));
+				// Reading this property truncates a copy of the shared minimum, so a fraction
+				// entered through fMinValue_X is kept.
+				double truncatedMin = Math.Truncate(_xyPlotMinValue_X);
+                return Convert.ToUInt32(Math.Abs(truncatedMin));
             }
 			set
 			{
