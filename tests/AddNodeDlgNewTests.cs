@@ -323,5 +323,36 @@ namespace Tests
                 Assert.Equal(1, main.ProjectNodes.Single()._modbusSlaveID);
             }
         }
+
+        // On a unit with COM1, COM2 and an expansion port but no Ethernet (ModelNo 760), FlexiLogics nodes added on the
+        // expansion port, the port list's third entry, by Add node and by Add node (port and protocol) go on port 4 with its
+        // settings (9600), the second at the next address there; not on Ethernet's port 3.
+        [Fact]
+        public void ExpansionPortNodesOfAUnitWithoutEthernetGoOnPort4()
+        {
+            InProgramFolder(760);
+            using (var main = new PrizmMDI())
+            {
+                var messages = Item(main, "Nodes>Add node...", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedItem = "ExpansionPort[Serial]";
+                    var protocols = Get<ComboBox>(f, "cmbAddNode_Protocol");
+                    protocols.SelectedIndex = protocols.FindStringExact("FlexiLogics");
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "EX1";
+                    Click(f, "btnAddNode_Add_Click");
+                });
+                messages.AddRange(Item(main, "Nodes>Add node (port", f =>
+                {
+                    Get<ComboBox>(f, "cmbAddNode_Port").SelectedItem = "ExpansionPort[Serial]";
+                    Run(f, "cmbAddNode_Protocol_Click");
+                    var tree = Get<TreeView>(f, "tvAddNode_ProtocolList");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "FlexiLogics").Nodes[0];
+                    Get<TextBox>(f, "tbxAddNode_Name").Text = "EX2";
+                    Click(f, "btnAddNode_Add_Click");
+                }));
+                Assert.Empty(messages);
+                Assert.Equal("EX1 4 1 1, EX2 4 2 1", string.Join(", ", main.ProjectNodes.Select(n => n._strName + " " + n._btPort + " " + n._usAddress + " " + n._btBaudRate)));
+            }
+        }
     }
 }

@@ -281,13 +281,14 @@ namespace Tests
         }
 
         // Edit node's PLC Settings give the dialog the node's model, as Nodes > PLC settings does: OK of a FlexiLogics and a
-        // Modbus TCP node adds each its named field tag, not a tag without name, address or node.
+        // Modbus TCP node (of a 760E, a unit with Ethernet) adds each its named field tag, not a tag without name, address or node.
         [Fact]
         public void EditNodesPlcSettingsAddANamedTag()
         {
             using (var main = NewMain())
             {
                 NoProjectTags();
+                CommonConstants.ProductDataInfo.iProductID = 762;
                 var node = FlexiNode("FL1", 1);
                 node._btPLCModel = 1;   // FL005, as Add node gives it
                 node._usResponseTime = 500;
@@ -548,13 +549,14 @@ namespace Tests
             }
         }
 
-        // Edit node of a Modbus TCP node keeps its IP address and PLC port through its PLC Settings' OK and an Update
+        // Edit node of a 760E's Modbus TCP node keeps its IP address and PLC port through its PLC Settings' OK and an Update
         // with only its retry count changed.
         [Fact]
         public void EditNodeKeepsAModbusTcpNodesIpAddressAndPort()
         {
             using (var main = NewMain())
             {
+                CommonConstants.ProductDataInfo.iProductID = 762;
                 main.AddProjectNode(new CommonConstants.NodeInfo { _strName = "MT2", _strProtocol = "Modbus TCP Client", _strModel = "Modbus TCP Client", _strPortName = "Ethernet", _btPort = 3, _usAddress = 1, _btPLCCode = 132, _btPLCModel = 1, _btType = 1, _btRetryCount = 3, _usResponseTime = 500, _usEthernetResponseTimeOut = 20, _uiEthernetIpAddress = 3232235836, _usEthernetPortNumber = 502 });
                 Assert.Empty(Menu(main, "Edit node>MT2", f =>
                 {

@@ -265,10 +265,10 @@ namespace Ixravik
         private void cmbPort_SelectedIndexChanged(object sender, EventArgs e)
         {
             int iAdderess = 0;
-            // The port number is the list position plus one, so it depends on the order in which
-            // Load adds COM1, COM2 and the expansion entry, e.g. index 0 gives port 1. The
+            // Load lists only the unit's ports, so the port number is the fixed number of the name
+            // chosen: COM1 1, COM2 2, Ethernet 3, an expansion entry 4 (none chosen gives 0). The
             // branches below may remap it.
-            _addNodebtPort = Convert.ToByte(cmbAddNode_Port.SelectedIndex + 1);
+            _addNodebtPort = Convert.ToByte(cmbAddNode_Port.Text.StartsWith("ExpansionPort") ? 4 : Array.IndexOf(new[] { _addnodeResMgr.GetString("strCom1"), _addnodeResMgr.GetString("strCom2"), _addnodeResMgr.GetString("strEthernet") }, cmbAddNode_Port.Text) + 1);
             // for six-d
             if (ProductDataInfo.iProductID == 3504)
             {
@@ -313,10 +313,8 @@ namespace Ixravik
             }
             else
             {
-                // Index 2 is matched by position rather than text, and it is tested before the
-                // expansion-port texts. With a nonzero _btType, any entry at index 2 takes this
-                // branch.
-                if (cmbAddNode_Port.SelectedIndex == 2 && _addNodeNodeInfo._btType != 0)
+                // Ethernet is matched by its name, tested before the expansion-port texts.
+                if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet") && _addNodeNodeInfo._btType != 0)
                 {
                     grEthernet.Enabled = true;
                     gbxAddNode_Communication.Enabled = false;
@@ -362,10 +360,9 @@ namespace Ixravik
             if (!_addNodeDlgEdit)
             {
                 // Get the max address which is already added on a port
-                if (_getProtocolLastAdderess(Convert.ToByte(cmbAddNode_Port.SelectedIndex + 1), out iAdderess))
+                if (_getProtocolLastAdderess(_addNodebtPort, out iAdderess))
                 {
-                    // The query passes the list position plus one, not the remapped
-                    // _addNodebtPort. A highest address of 7 on the port gives "8".
+                    // The query passes the port number chosen. A highest address of 7 on the port gives "8".
                     tbxAddNode_Address.Text = Convert.ToString(iAdderess + 1);
                 }
                 else
@@ -738,8 +735,8 @@ namespace Ixravik
             tbxAddNode_RetryCount.Text = _addNodeNodeInfo._btRetryCount.ToString();
             // This is the reverse of the port mapping in cmbPort_SelectedIndexChanged. Port 1 is
             // index 0, port 3 on the product below is index 1, an expansion port (4) is the last
-            // entry, and otherwise the index is port minus one. Setting the index rebuilds the
-            // protocol tree.
+            // entry, and otherwise the entry of the port's name (COM2 or Ethernet), as Load lists
+            // only the unit's ports. Setting the index rebuilds the protocol tree.
             if (_addNodeNodeInfo._btPort == 1)
                 cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
             else
@@ -750,7 +747,7 @@ namespace Ixravik
                 else if (_addNodeNodeInfo._btPort == 4)
                     cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.Count - 1;
                 else
-                    cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
+                    cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.IndexOf(_addnodeResMgr.GetString(_addNodeNodeInfo._btPort == 2 ? "strCom2" : "strEthernet"));
             }
             //Converting Unsigned int to IPAddress format
             btAry = RawSerialize(_addNodeNodeInfo._uiEthernetIpAddress);
@@ -1780,10 +1777,9 @@ namespace Ixravik
                 if (_addnodebtPLCCode != 0)
                 {
                     ClassList.CommonConstants.PLCInformation.Tables["PortPLCData"].CaseSensitive = true;
-                    // The lookup uses the PLC code and the list position plus one, not the
-                    // remapped _addNodebtPort. With no matching row, the combos get the previous
-                    // values of the fields.
-                    drFind = ClassList.CommonConstants.PLCInformation.Tables["PortPLCData"].Select("PLCCode='" + _addnodebtPLCCode + "' and PortID='" + (cmbAddNode_Port.SelectedIndex + 1) + "'");
+                    // The lookup uses the PLC code and the port number chosen (_addNodebtPort).
+                    // With no matching row, the combos get the previous values of the fields.
+                    drFind = ClassList.CommonConstants.PLCInformation.Tables["PortPLCData"].Select("PLCCode='" + _addnodebtPLCCode + "' and PortID='" + _addNodebtPort + "'");
                     foreach (DataRow dr in drFind)
                     {
                         _addnodebtBaudRate = Convert.ToByte(dr["BaudRate"].ToString());

@@ -247,7 +247,7 @@ namespace Ixravik
                 if (cmbAddNode_Port.Items.Count > 0)
                 {
                     if (IsSerialPrinterEdit)
-                        cmbAddNode_Port.SelectedIndex = Convert.ToByte(SerialPrinterEditPort - 1);
+                        cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.IndexOf(_addnodeResMgr.GetString(SerialPrinterEditPort == 1 ? "strCom1" : "strCom2"));
                     else
                         cmbAddNode_Port.SelectedIndex = 0;
                 }

@@ -53,9 +53,9 @@ namespace Ixravik
             else
                 _addNodeNodeInfo._usAddress = Convert.ToUInt16(tbxAddNode_Address.Text.Trim());
 
-            // Only the Ethernet choice (index 2) fills the Ethernet timeout and scan-time fields.
-            // Every other index writes the serial fields instead.
-            if (cmbAddNode_Port.SelectedIndex == 2)  // For Ethernet port
+            // Only the Ethernet choice fills the Ethernet timeout and scan-time fields.
+            // Every other port writes the serial fields instead.
+            if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet"))  // For Ethernet port
             {
                 _addNodeNodeInfo._usEthernetResponseTimeOut = _addNodeusResposeTime;
                 _addNodeNodeInfo._usEthernetScanTime = _addNodeusInterFrameDelay;
@@ -240,12 +240,12 @@ namespace Ixravik
                 tbxMobile.Enabled = false;
             }
             int iIPOffset;
-            // The port byte is the combo index plus one: Com1 = 1, Com2 = 2, third entry = 3.
-            _addNodebtPort = Convert.ToByte(cmbAddNode_Port.SelectedIndex + 1);
+            // The combo lists only the unit's ports (AddNodeDlg_Load), so the port byte is the fixed number of the name
+            // chosen: Com1 = 1, Com2 = 2, Ethernet = 3, an expansion port = 4 (none chosen gives 0).
+            _addNodebtPort = Convert.ToByte(cmbAddNode_Port.Text.StartsWith("ExpansionPort") ? 4 : Array.IndexOf(new[] { _addnodeResMgr.GetString("strCom1"), _addnodeResMgr.GetString("strCom2"), _addnodeResMgr.GetString("strEthernet") }, cmbAddNode_Port.Text) + 1);
             grEthernet.Enabled = false;
             // On products that are both 4035-Ethernet and Ethernet-capable, a port byte of 2
-            // becomes 3. The second combo entry is therefore stored with the same port number as
-            // the third entry on other products.
+            // becomes 3, Ethernet's number.
             if (CommonConstants.IsProduct4035_EthernetProducts(CommonConstants.ProductDataInfo.iProductID) && CommonConstants.IsProductSupportsEthernet(CommonConstants.ProductDataInfo.iProductID))
             {
                 if (_addNodebtPort == Convert.ToByte(2))
@@ -311,7 +311,7 @@ namespace Ixravik
             {
                 // In this branch, string comparisons are exact and case-sensitive: the combo reads
                 // "Com2", "ExpansionPort[Serial]" or "ExpansionPort[MPI]", as the product checks above compare.
-                if (cmbAddNode_Port.SelectedIndex == 2 && _addNodeNodeInfo._btType != Convert.ToByte(LibNodeType.NT_NORDENO_GEN))
+                if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet") && _addNodeNodeInfo._btType != Convert.ToByte(LibNodeType.NT_NORDENO_GEN))
                 {
                     grEthernet.Enabled = true;
                     gbxAddNode_Communication.Enabled = false;
@@ -425,7 +425,7 @@ namespace Ixravik
                 // When the call returns true, the default address is its out value plus one (an
                 // offset of 4 gives address "5"). Otherwise the default is "0" for Delta_Hmi and
                 // "1" for other codes, and Prizm7 keeps the current text.
-                if (_getProtocolLastAdderess(Convert.ToByte(cmbAddNode_Port.SelectedIndex + 1), out iIPOffset))
+                if (_getProtocolLastAdderess(_addNodebtPort, out iIPOffset))
                 {
                     tbxAddNode_Address.Text = Convert.ToString(iIPOffset + 1);
                 }
@@ -457,9 +457,9 @@ namespace Ixravik
             }
             else { lbCom1.Visible = false;  lbCom2.Visible = false;}
 
-            // The web server note appears only for the third port entry, and only when the product
+            // The web server note appears only for the Ethernet port, and only when the product
             // supports web screens and the web server is enabled.
-            if ( CommonConstants.IsProductSupportsWebScreens(CommonConstants.ProductDataInfo.iProductID) && CommonConstants.bEnableWebserver  && cmbAddNode_Port.SelectedIndex == 2 ) //ethernet selected
+            if ( CommonConstants.IsProductSupportsWebScreens(CommonConstants.ProductDataInfo.iProductID) && CommonConstants.bEnableWebserver  && cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet") ) //ethernet selected
             {
                 lblwebservermsg.Text = _addnodeResMgr.GetString("strWebserverMsg") ;
                 lblwebservermsg.Visible = true;

@@ -312,7 +312,8 @@ namespace Ixravik
             // Maps the stored port number to a combo index. Port 1 is always index 0. Product 3504
             // uses port - 2, which shifts later ports down one slot. Ethernet port 3 on the 4035
             // Ethernet products also maps to index 1, and an expansion port (4) is the last entry.
-            // Every other case uses port - 1.
+            // Every other case is the entry of the port's name (Com2 or Ethernet), as the combo
+            // lists only the unit's ports.
             if (_addNodeNodeInfo._btPort == 1)
                 cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
             else
@@ -326,7 +327,7 @@ namespace Ixravik
                 else if (_addNodeNodeInfo._btPort == 4)
                     cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.Count - 1;
                 else
-                    cmbAddNode_Port.SelectedIndex = Convert.ToInt32(_addNodeNodeInfo._btPort) - 1;
+                    cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.IndexOf(_addnodeResMgr.GetString(_addNodeNodeInfo._btPort == 2 ? "strCom2" : "strEthernet"));
             }
             // The protocol is locked only when its text is found among the items. An unmatched
             // protocol leaves the combo unchanged and enabled.
@@ -356,9 +357,9 @@ namespace Ixravik
             }
             else
                 tbxAddNode_ModbusSlaveID.Text = "0";
-            // Index 2 or port 3 means an Ethernet port, so the timing boxes show the Ethernet scan
+            // The Ethernet entry or port 3 means an Ethernet port, so the timing boxes show the Ethernet scan
             // time and timeout instead of the serial interframe delay and response time.
-            if (cmbAddNode_Port.SelectedIndex == 2)
+            if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet"))
             {
                 tbxAddNode_InterframeDelay.Text = _addNodeNodeInfo._usEthernetScanTime.ToString();
                 tbxAddNode_ResponseTimeOut.Text = _addNodeNodeInfo._usEthernetResponseTimeOut.ToString();
@@ -500,7 +501,7 @@ namespace Ixravik
             // On Ethernet the communication group stays enabled for the timing fields, but the
             // serial line settings are greyed out. The Modbus/TCP Server (Slave) protocol skips
             // this step, so its controls keep their current state.
-            if (cmbAddNode_Port.SelectedIndex == 2)
+            if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet"))
             {
                 if (_addNodestrProtocol != "Modbus/TCP Server (Slave)")
                 {

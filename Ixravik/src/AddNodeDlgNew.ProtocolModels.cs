@@ -34,15 +34,15 @@ namespace Ixravik
             int iLoop;
 
             // SelectedIndex is -1 when no port is chosen, which gives 0 here and makes the method
-            // return false.
-            iSelectedPort = cmbAddNode_Port.SelectedIndex + 1;
+            // return false; a chosen port gives its fixed number (cmbPort_SelectedIndexChanged).
+            iSelectedPort = cmbAddNode_Port.SelectedIndex < 0 ? 0 : _addNodebtPort;
             iSelectedPlc = GetPLCCode_FromPlcName(strSelPLCName);
 
             if (iSelectedPort > 0)
             {
                 strLoop = "";
                 strSelectedPort = iSelectedPort.ToString();
-                // Pads the 1-based port index to two digits, so port 3 becomes "03". Ports past 99
+                // Pads the port number to two digits, so port 3 becomes "03". Ports past 99
                 // are not padded and not cut.
                 iLoop = 2 - strSelectedPort.Length;
 
@@ -587,10 +587,10 @@ namespace Ixravik
                 if (_addnodebtPLCCode != 0)
                 {
                     CommonConstants.PLCInformation.Tables["PortPLCData"].CaseSensitive = true;
-                    // PortID is the 1-based port index, the same numbering that
+                    // PortID is the chosen port's fixed number, the same numbering that
                     // IsDriverFilePresent uses. With no match, the serial fields keep their
                     // earlier values.
-                    objDataRow = CommonConstants.PLCInformation.Tables["PortPLCData"].Select("PLCCode='" + _addnodebtPLCCode.ToString() + "' and PortID='" + (cmbAddNode_Port.SelectedIndex + 1) + "'");
+                    objDataRow = CommonConstants.PLCInformation.Tables["PortPLCData"].Select("PLCCode='" + _addnodebtPLCCode.ToString() + "' and PortID='" + _addNodebtPort + "'");
                     foreach (DataRow objCommparams in objDataRow)
                     {
                         _addnodebtBaudRate = Convert.ToByte(objCommparams["BaudRate"].ToString());
@@ -746,10 +746,10 @@ namespace Ixravik
             else
                 _addNodeNodeInfo._modbusSlaveID = 0;
 
-            // Ethernet is detected by the combo box index here, while wifi is detected by the
+            // Ethernet is detected by the port's name here, while wifi is detected by the
             // stored port byte. The serial timing fields are overwritten below whichever branch
             // runs.
-            if (cmbAddNode_Port.SelectedIndex == (int)Port.EthernetPort)
+            if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet"))
             {
                     _addNodeNodeInfo._usEthernetResponseTimeOut = _addNodeusResposeTime;
                     _addNodeNodeInfo._usEthernetScanTime = _addNodeusInterFrameDelay;
@@ -847,7 +847,7 @@ namespace Ixravik
             // In the Ethernet and serial branches the timing goes into the main node record, not
             // the safety controller record. The safety controller's own timing fields are always
             // set by the lines after this block.
-            if (cmbAddNode_Port.SelectedIndex == (int)Port.EthernetPort)
+            if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet"))
             {
                 _addNodeNodeInfo._usEthernetResponseTimeOut = _addNodeusResposeTime;
                 _addNodeNodeInfo._usEthernetScanTime = _addNodeusInterFrameDelay;

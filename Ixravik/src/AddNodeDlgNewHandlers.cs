@@ -174,7 +174,7 @@ namespace Ixravik
             if (btType == Convert.ToByte(1) || btIBMCommunicationAdded == Convert.ToByte(1))
             {
                 // The printer's port with Serial Printer chosen (this dialog's tree lists no printer).
-                cmbAddNode_Port.SelectedIndex = btType == Convert.ToByte(1) ? 0 : 1;
+                cmbAddNode_Port.SelectedIndex = cmbAddNode_Port.Items.IndexOf(_addnodeResMgr.GetString(btType == Convert.ToByte(1) ? "strCom1" : "strCom2"));
                 cmbAddNode_Protocol.SelectedItem = _addnodeResMgr.GetString("strSerialPrinter");
                 if (btType == Convert.ToByte(1))
                 {
@@ -911,7 +911,7 @@ namespace Ixravik
             // The model name goes with the model number the model list set; an Ethernet node's timings and a Modbus TCP
             // node's slave ID are kept where Edit node reads them.
             _addNodeNodeInfo._strModel = _addNodeStrModel;
-            if (cmbAddNode_Port.SelectedIndex == 2 || _addNodebtPort == 3)
+            if (cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet") || _addNodebtPort == 3)
             {
                 _addNodeNodeInfo._usEthernetResponseTimeOut = _addNodeNodeInfo._usResponseTime;
                 _addNodeNodeInfo._usEthernetScanTime = _addNodeNodeInfo._usInterframeDelay;
@@ -1232,7 +1232,7 @@ namespace Ixravik
                 if (tn.Text == _addnodeResMgr.GetString("strSerialPrinter"))
                     tnPrinter = tn;
             }
-            if (tnPrinter != null && cmbAddNode_Port.SelectedIndex == (int)Port.EthernetPort)
+            if (tnPrinter != null && cmbAddNode_Port.Text == _addnodeResMgr.GetString("strEthernet"))
                 tvAddNode_ProtocolList.Nodes.Remove(tnPrinter);
         }
 
@@ -1262,7 +1262,7 @@ namespace Ixravik
             // on the port chosen: the COM box GetPort reads; Add and Apply wait for the link's OK).
             if (cmbAddNode_Protocol.Text == _addnodeResMgr.GetString("strSerialPrinter"))
             {
-                (cmbAddNode_Port.SelectedIndex == 0 ? checkBox5 : checkBox4).Checked = true;
+                (_addNodebtPort == 1 ? checkBox5 : checkBox4).Checked = true;
                 tvAddNode_ProtocolList_AfterSelect(tvAddNode_ProtocolList, new TreeViewEventArgs(new TreeNode(cmbAddNode_Protocol.Text) { Tag = 0 }));
             }
         }
