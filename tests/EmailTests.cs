@@ -295,5 +295,41 @@ namespace Tests
             }
             finally { CommonConstants.g_Support_IEC_Ladder = false; }
         }
+
+        // In IEC mode the ASCII entry of a double word tag is stored as ASCII and shown again as ASCII on edit
+        // (it was stored as signed double word).
+        [Fact]
+        public void AnIECDoubleWordTagPickedAsASCIIIsKeptAsASCII()
+        {
+            InProgramFolder(545);
+            CommonConstants.g_Support_IEC_Ladder = true;
+            try
+            {
+                var tag = new CommonConstants.Prizm3TagStructure { _TagName = "Level", _TagAddress = "D0001", _NoOfBytes = 4, _StratonDataType = "DINT", _NodeID = 1 };
+                string stored;
+                using (var f = new EmailTagSelect())
+                {
+                    f._tagselectionGUI.DefaultTagList = new System.Collections.ArrayList { tag };
+                    f._tagselectionGUI.DefaultTagNamesList = new System.Collections.ArrayList { "Level" };
+                    f._tagselectionGUI.SelectedTagName = "Level";
+                    Show(f);
+                    Get<ComboBox>(f, "cmbxDataType").SelectedIndex = 2;
+                    Get<TextBox>(f, "tbxOnTextNoOfDigit").Text = "8";
+                    Get<TextBox>(f, "tbxOffTextDigitAfterDecimal").Text = "0";
+                    Click(f, "button3_Click");
+                    stored = f._tagselectionGUI.SelectedTagName;
+                }
+                Assert.Equal("Level:10:8:0", stored);
+                using (var f = new EmailTagSelect { EditExistingTag = true })
+                {
+                    f._tagselectionGUI.DefaultTagList = new System.Collections.ArrayList { tag };
+                    f._tagselectionGUI.DefaultTagNamesList = new System.Collections.ArrayList { "Level" };
+                    f._tagselectionGUI.SelectedTagName = stored;
+                    Show(f);
+                    Assert.Equal(new object[] { "ASCII", 10 }, new object[] { Get<ComboBox>(f, "cmbxDataType").Text, f.DataType });
+                }
+            }
+            finally { CommonConstants.g_Support_IEC_Ladder = false; }
+        }
     }
 }

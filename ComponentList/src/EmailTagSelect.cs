@@ -364,9 +364,9 @@ namespace ComponentList
         {
             if (CommonConstants.g_Support_IEC_Ladder == true)
             {
-                // IEC codes are 2–7 for unsigned/signed byte, word and double word. Bool, Real and
-                // String use their own caseOfDataType (1, 8, 9) directly as the code. For example,
-                // caseOfDataType 45 at index 1 gives 5.
+                // IEC codes are 2–7 for unsigned/signed byte, word and double word, and 10 for the
+                // double word's ASCII entry. Bool, Real and String use their own caseOfDataType (1,
+                // 8, 9) directly as the code. For example, caseOfDataType 45 at index 1 gives 5.
                 if ((caseOfDataType == 23))
                     if (cmbxDataType.SelectedIndex == 0)
                         DataType = 2;
@@ -380,8 +380,10 @@ namespace ComponentList
                 if ((caseOfDataType == 67))
                     if (cmbxDataType.SelectedIndex == 0)
                         DataType = 6;
-                    else
+                    else if (cmbxDataType.SelectedIndex == 1)
                         DataType = 7;
+                    else
+                        DataType = 10;
                 if ((caseOfDataType == 1 || caseOfDataType == 8 || caseOfDataType == 9))
                     DataType = caseOfDataType;
 
