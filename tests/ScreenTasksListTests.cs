@@ -218,5 +218,44 @@ namespace Tests
 
             Assert.InRange(int.Parse(typed), 0, 255);
         }
+
+        // A while-showing bit task is added with the enable control left as it opens (no enable,
+        // done or error tag chosen): the empty tag names are stored as no tag.
+        [Fact]
+        public void AWhileShowingBitTaskIsAddedWithNoEnableTagChosen()
+        {
+            ScreensOfTheProject();
+            CommonConstants.g_Support_IEC_Ladder = false;
+            EditScreenPropertiesList._editScrBitTagInformationList.Clear();
+            EditScreenPropertiesList._editScrBitTagIDList.Clear();
+            EditScreenPropertiesList._editScrBitTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 90, _TagName = "Run", _TagAddress = "M0001", _ReadWrite = 50 });
+            EditScreenPropertiesList._editScrBitTagIDList.Add(90);
+            EditScreenPropertiesList._editScrInternalBitTagInformationList.Clear();
+            EditScreenPropertiesList._editScrInternalBitTagIDList.Clear();
+            EditScreenPropertiesList._editScrInternalBitTagInformationList.Add(new CommonConstants.Prizm3TagStructure { _TagTagID = 91, _TagName = "Busy", _TagAddress = "S0001", _ReadWrite = 50 });
+            EditScreenPropertiesList._editScrInternalBitTagIDList.Add(91);
+            Exception error = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Field<RadioButton>(dlg, "rbtnTasksList_WhileShowingTask").Checked = true;
+                    var task = Field<ComboBox>(dlg, "cmbTasksList_SelectTask");
+                    task.SelectedIndex = task.FindStringExact(new System.Resources.ResourceManager(typeof(ScreenTasksList)).GetString("strTurnBitON"));
+                    Field<ComboBox>(dlg, "cmbTasksList_BitOperTag").SelectedIndex = 0;
+                    try { Click(dlg, "btnTasksList_AddTask_Click"); }
+                    catch (Exception ex) { error = ex; }
+                    Click(dlg, "btnTasksList_OK_Click");
+                }
+            };
+
+            new TaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Null(error);
+            int id = Assert.Single(EditScreenPropertiesList._editScrWhileShowingTaskIDList);
+            Assert.Equal(TaskCode.TURN_BIT_ON, TaskManager.GetTaskCode(id));
+            Assert.Equal(90, TaskManager.GetTagID1(id));
+            Assert.Equal(-1, TaskManager.TaskManagerTasks[TaskManager.GetTaskIDIndex(id)].EnableTag);
+        }
     }
 }

@@ -509,11 +509,10 @@ namespace ScreenInformation
                 }
             }
 
-            // If no name matches, cnt ends equal to pTagInfoList.Count, so the lookup relies on
-            // pTagIDList holding at least one entry past the info list; otherwise it throws
-            // ArgumentOutOfRangeException. Callers assume the name is present and the two lists
-            // are parallel.
-            return Convert.ToInt32(pTagIDList[cnt]);
+            // A name that matches no entry, such as an enable, done or error tag combo left
+            // empty, gives -1 (no tag), as a task's unset tag IDs hold. The two lists are
+            // parallel.
+            return cnt < pTagInfoList.Count ? Convert.ToInt32(pTagIDList[cnt]) : -1;
         }
 
         private CommonConstants.Prizm3TagStructure GetTagInfo(ArrayList pTagInfoList, ArrayList pTagIDList, string pTagName)
@@ -527,8 +526,8 @@ namespace ScreenInformation
                 }
             }
 
-            // Same loop as GetTagID; an unmatched name leaves cnt at Count and the indexer throws
-            // ArgumentOutOfRangeException.
+            // Same loop as GetTagID; an unmatched name leaves cnt at Count and, unlike GetTagID,
+            // the indexer throws ArgumentOutOfRangeException.
             return (CommonConstants.Prizm3TagStructure)pTagInfoList[cnt];
         }
 
