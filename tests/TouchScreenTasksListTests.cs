@@ -392,5 +392,68 @@ namespace Tests
 
             Assert.StartsWith("-", typed);
         }
+
+        // A negative wait number typed as Signed, with the number type then set to Unsigned, is
+        // checked on the next key release without an exception.
+        [Fact]
+        public void AMinusSignInTheWaitNumberAfterSwitchingToUnsignedDoesNotThrow()
+        {
+            Registers();
+            Exception error = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Choose(dlg, "strWriteValueToTag");
+                    Field<ComboBox>(dlg, "cmbTasksList_Tag").SelectedIndex = 0;
+                    var type = Field<ComboBox>(dlg, "cmbTasksList_NumberType");
+                    type.SelectedItem = "Signed";
+                    var number = Field<TextBox>(dlg, "tbxTaskList_WaitOperandNumber");
+                    try { number.Text = "-5"; }
+                    catch (System.Globalization.CultureNotFoundException) { }
+                    type.SelectedItem = "Unsigned";
+                    try { typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(number, new object[] { new KeyEventArgs(Keys.Right) }); }
+                    catch (Exception ex) { error = ex; }
+                    Click(dlg, "btnTasksList_Cancel_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Null(error);
+        }
+
+        // A wait number past the signed 32-bit range for a 4-byte tag loses its last digit.
+        [Fact]
+        public void AWaitNumberPastTheSigned32BitRangeOfAFourByteTagIsCutBack()
+        {
+            Registers();
+            var first = (CommonConstants.Prizm3TagStructure)WizardList.RegisterTagInformationList[0];
+            first._NoOfBytes = 4;
+            WizardList.RegisterTagInformationList[0] = first;
+            string typed = null;
+            var service = new EditorService
+            {
+                User = dlg =>
+                {
+                    Choose(dlg, "strWriteValueToTag");
+                    Field<ComboBox>(dlg, "cmbTasksList_Tag").SelectedIndex = 0;
+                    var type = Field<ComboBox>(dlg, "cmbTasksList_NumberType");
+                    type.SelectedItem = "Unsigned";
+                    var number = Field<TextBox>(dlg, "tbxTaskList_WaitOperandNumber");
+                    try { number.Text = "3000000000"; }
+                    catch (System.Globalization.CultureNotFoundException) { }
+                    type.SelectedItem = "Signed";
+                    try { typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(number, new object[] { new KeyEventArgs(Keys.D0) }); }
+                    catch (TargetInvocationException) { }
+                    typed = number.Text;
+                    Click(dlg, "btnTasksList_Cancel_Click");
+                }
+            };
+
+            new BitButtonTaskListEditor().EditValue(null, service, "0 Tasks");
+
+            Assert.Equal("300000000", typed);
+        }
     }
 }

@@ -421,11 +421,12 @@ namespace ScreenInformation
                 char[] strchar;
                 if (strCurrNumberTypeSel == _tstlResource.GetString("strUnsigned"))
                 {
+                    ulong u = 0;
                     if (BytesForAnalog == (byte)Cache.LocalEventTag.T_LONGLONGTAG)
                     {
-                        // Convert.ToUInt64 throws on text that is not a plain number. This method
-                        // has no catch of its own.
-                        if (Convert.ToUInt64(tbxTaskList_WaitOperandNumber.Text) > 4294967295)
+                        // Text that is not a plain unsigned number, such as a "-" left from the
+                        // signed format, is not trimmed here.
+                        if (UInt64.TryParse(tbxTaskList_WaitOperandNumber.Text, out u) && u > 4294967295)
                         {
                             // Drops the last character. For example, "4294967296" becomes
                             // "429496729" and is then selected.
@@ -440,7 +441,7 @@ namespace ScreenInformation
                     }
                     else
                     {
-                        if (Convert.ToUInt64(tbxTaskList_WaitOperandNumber.Text) > 65535)
+                        if (UInt64.TryParse(tbxTaskList_WaitOperandNumber.Text, out u) && u > 65535)
                         {
                             // Drops the last character. For example, "65536" becomes "6553".
                             strchar = strbxresulttt.ToCharArray();
@@ -456,13 +457,13 @@ namespace ScreenInformation
                 {
                     if (BytesForAnalog == (byte)Cache.LocalEventTag.T_LONGLONGTAG)
                     {
-                        int f = 0;
+                        long f = 0;
                         // A lone "-" is left alone so that a negative number can still be typed.
                         if (tbxTaskList_WaitOperandNumber.Text != "-")
                         {
-                            if (Int32.TryParse(tbxTaskList_WaitOperandNumber.Text, out f))
+                            if (Int64.TryParse(tbxTaskList_WaitOperandNumber.Text, out f))
                             {
-                                if (Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) > 21474836471 || Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) < -2147483648)
+                                if (Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) > 2147483647 || Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) < -2147483648)
                                 {
                                     strchar = strbxresulttt.ToCharArray();
                                     for (int newvar = 0; newvar < strbxresulttt.Length - 1; newvar++)
