@@ -1842,5 +1842,72 @@ namespace Tests
             }
             finally { mdi.Close(); }
         }
+
+        // The grid's edits run as the user makes them; their message boxes are answered OK.
+        static void Answered(System.Action pEdits)
+        {
+            typeof(DialogDriver).GetMethod("Answering", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { DialogResult.OK, pEdits });
+        }
+
+        // A BCD multiple bar graph on the 2-byte RegB with the maximum 1000 takes the minimum 500, below it.
+        [Fact]
+        public void ABCDMultipleBarGraphTakesAMinimumBelowItsMaximum()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiMultipleBargraph_Click");
+                var props = Assert.IsType<MultiBarGraph>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.DataTypes = BarList._DataType[3];
+                props.TagName = "RegB";
+                Answered(() => { props.bMaxTagValue = "1000"; props.bMinTagValue = "500"; });
+                Assert.Equal(new[] { "1000", "500" }, new[] { props.bMaxTagValue, props.bMinTagValue });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // A BCD multiple bar graph on the 2-byte RegB with the maximum 1000 and the minimum 500 does not take the
+        // maximum 400, below its minimum.
+        [Fact]
+        public void ABCDMultipleBarGraphRefusesAMaximumBelowItsMinimum()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiMultipleBargraph_Click");
+                var props = Assert.IsType<MultiBarGraph>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.DataTypes = BarList._DataType[3];
+                props.TagName = "RegB";
+                Answered(() => { props.bMaxTagValue = "1000"; props.bMinTagValue = "500"; props.bMaxTagValue = "400"; });
+                Assert.Equal(new[] { "1000", "500" }, new[] { props.bMaxTagValue, props.bMinTagValue });
+            }
+            finally { mdi.Close(); }
+        }
+
+        // A hexadecimal meter on the 2-byte RegB given the maximum 1F4 (500), whose hex text has a letter, keeps the
+        // range 0..500 for its colour patches: the last patch ends at 500.
+        [Fact]
+        public void AHexadecimalMetersColourPatchesKeepAMaximumWithALetter()
+        {
+            DialogDriver.NoProjectTags();
+            RegisterTags(0);
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                Draw(mdi, "msmiMeter_Click");
+                var props = Assert.IsType<SpeedoMeterProperties>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
+                props.TagName = "RegB";
+                props.MeterDataType = System.Convert.ToString(DataType.HexaDecimal);
+                AnalogMeterValue.ColorPatches = 5;
+                props.hMinimumDisplayRange = "0";
+                props.hMaximumDisplayRange = "1F4";
+                Assert.Equal(new[] { 0.0, 500.0, 500.0 }, new[] { AnalogMeterValue.MinDispRange, AnalogMeterValue.MaxDispRange, AnalogMeterValue.ColorPatchPropertiesList.Last().PatchHighLimit });
+            }
+            finally { AnalogMeterValue.MeterDataType1 = ""; mdi.Close(); }
+        }
     }
 }

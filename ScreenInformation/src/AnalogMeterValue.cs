@@ -64,6 +64,7 @@ namespace ScreenInformation
 			int ColorPatchSpace;
 			double[] ColorPatchMinRangeSpace;
 			Color[] ObjColor;
+			bool RangeInHexDigits = false;
 
 
 			if (MeterDataType1 == Convert.ToString(ClassList.DataType.HexaDecimal))
@@ -72,17 +73,16 @@ namespace ScreenInformation
 				{
 					// For hexadecimal data the range is rewritten as the hex digits read as a
 					// decimal number, for example 256 becomes "100" and then 100. It is turned
-					// back at the end.
-					MaxDispRange = System.Convert.ToDouble(Conversion.Hex(MaxDispRange));
+					// back at the end. Both limits are read before either is rewritten.
+					double MaxDigits = System.Convert.ToDouble(Conversion.Hex(MaxDispRange));
 					MinDispRange = System.Convert.ToDouble(Conversion.Hex(MinDispRange));
+					MaxDispRange = MaxDigits;
+					RangeInHexDigits = true;
 				}
 				catch
 				{
-                    // When the hex text has letters and cannot parse, the range falls back to
-                    // 0..256 in the same digit form.
-                    MaxDispRange = System.Convert.ToDouble(Conversion.Hex(256));
-					MinDispRange = System.Convert.ToDouble(Conversion.Hex(0));
-
+                    // When the hex text has letters and cannot parse, the range keeps its own
+                    // values and the patches are split over them.
 				}
 			}
 
@@ -147,9 +147,10 @@ namespace ScreenInformation
 				}
 
 				
-				// Reverses the earlier digit rewrite by parsing the digits as base 16, for example
-				// 100 becomes 256. It only round-trips when the value has no fractional part.
-				if (MeterDataType1 == Convert.ToString(ClassList.DataType.HexaDecimal))
+				// Reverses the earlier digit rewrite, when it was made, by parsing the digits as
+				// base 16, for example 100 becomes 256. It only round-trips when the value has no
+				// fractional part.
+				if (RangeInHexDigits)
 				{
 					MaxDispRange = Convert.ToUInt64(MaxDispRange.ToString(), 16);
 					MinDispRange = Convert.ToUInt64(MinDispRange.ToString(), 16);

@@ -3016,9 +3016,9 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                     }
                 }
 
-                // Compares against bMinTagValue, which is the shared minimum formatted as hex and
-                // read back as decimal text.
-                if (Convert.ToUInt64(value, 16) < Convert.ToUInt64(bMinTagValue))
+                // Compares against bMinTagValue, the minimum's BCD digits, read in the same base
+                // 16 as the typed digits.
+                if (Convert.ToUInt64(value, 16) < Convert.ToUInt64(bMinTagValue, 16))
                 {
                     if (!CommonConstants.MultiBarGraphMsg)
                     {
@@ -3095,9 +3095,9 @@ new DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSeria
                     }
                 }
 
-                // Uses the bMaxTagValue getter, that is the maximum's hex digits read as decimal,
-                // on the right side of the comparison.
-                if (Convert.ToUInt64(value, 16) >= Convert.ToUInt64(bMaxTagValue))
+                // Uses the bMaxTagValue getter, that is the maximum's BCD digits read in the same
+                // base 16 as the typed digits, on the right side of the comparison.
+                if (Convert.ToUInt64(value, 16) >= Convert.ToUInt64(bMaxTagValue, 16))
                 {
                     if (!CommonConstants.MultiBarGraphMsg)
                     {
