@@ -59,5 +59,37 @@ namespace Tests
                 Assert.True(frm.Visible);
             }
         }
+
+        // The administrator edits a normal user (type 1) to whom configure rights were given: the stored rights are
+        // shown and handed back as they are when only the description is changed.
+        [Fact]
+        public void AnEditedUserKeepsItsStoredConfigureAndExecuteRights()
+        {
+            using (var frm = new UserDataForm())
+            {
+                frm.ValidUser = "admin";
+                frm.AdminUser = true;
+                frm.AddEditSelectionFlag = false;
+                frm.UserNameList = new ArrayList { "admin", "Operator" };
+                frm.SelectedUserName = "Operator";
+                frm.userformdataproperty = new ClassList.CommonConstants.UserData
+                {
+                    _userID = 1, _userName = "Operator", _userPassword = "pw1", _userDescription = "", _userEmail = "",
+                    _userTelephone = "***************", _userSecretQuestion = "", _userAnswer = "", _userAccessLevel = 1,
+                    _userType = 1, _userConfigure = true, _userExecute = true,
+                };
+                frm._editsetUser += delegate { };
+                Show(frm);
+                Assert.True(Get<CheckBox>(frm, "cbxUserInfo_Configure").Checked);
+
+                Get<TextBox>(frm, "tbxUserInfo_Description").Text = "Night shift";
+                Run(frm, "btnUserInfo_OK_Click");
+
+                Assert.True(frm.OnOkCancel);
+                Assert.Equal(1, frm.userformdataproperty._userType);
+                Assert.True(frm.userformdataproperty._userConfigure);
+                Assert.True(frm.userformdataproperty._userExecute);
+            }
+        }
     }
 }

@@ -669,14 +669,15 @@ namespace Ixravik
 				cmbUserInfo_SecretQ.Text = userfrmdata._userSecretQuestion;
 				tbxUserInfo_Answer.Text = userfrmdata._userAnswer;
 				nudUserInfo_AccessLevel.Value = Convert.ToDecimal(userfrmdata._userAccessLevel);
+				//the type is set first: its change handler checks the type's default rights, which the stored ones then replace.
+				if(UserID == 0)cmbUserInfo_UserType.SelectedIndex = -1;
+				else cmbUserInfo_UserType.SelectedIndex = userfrmdata._userType;
 				cbxUserInfo_Configure.Checked = userfrmdata._userConfigure; 
 				cbxUserInfo_Execute.Checked = userfrmdata._userExecute;
 				cbxUserInfo_PermToDownload.Checked = userfrmdata._userPermToDownload;
 				cbxUserInfo_PermToUpload.Checked = userfrmdata._userPermToUpload;
 				cbxUserInfo_PermToConfLadderLogic.Checked = userfrmdata._userPermToConfLadderLogic;
 				cbxUserInfo_PermToCreateNewProject.Checked = userfrmdata._userPermToCreateNewProject;
-				if(UserID == 0)cmbUserInfo_UserType.SelectedIndex = -1;
-				else cmbUserInfo_UserType.SelectedIndex = userfrmdata._userType;
 				if(AdminUser)
 				{//Assign the user types Administrative user and Normal user to combobox.
 					grpbxUserInfo_AdditionalRights.Enabled = true;
