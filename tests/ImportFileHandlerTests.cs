@@ -144,5 +144,43 @@ namespace Tests
                 File.Delete(path);
             }
         }
+
+        // A file dragged over the file name box of the import dialog (ImportTagData): a ".csv" file may be dropped and
+        // its path is taken; any other file is refused by the drop cursor, with no message box raised while dragging.
+        [Fact]
+        public void AFileDraggedOverTheImportDialogIsAcceptedOnlyIfCsv()
+        {
+            using (var dlg = new Ixravik.ImportTagData())
+            {
+                var shown = new System.Collections.Generic.List<string>();
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (System.Windows.Forms.Form f in new System.Collections.Generic.List<System.Windows.Forms.Form>(DialogDriver.OpenForms()))
+                        if (f.GetType().Name == "MessageBoxForm") { shown.Add(f.Text); f.Close(); }
+                };
+                var dragOver = typeof(Ixravik.ImportTagData).GetMethod("tbImportTags_FileName_DragOver", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Func<string, System.Windows.Forms.DragEventArgs> over = pFile =>
+                {
+                    var data = new System.Windows.Forms.DataObject();
+                    data.SetData("FileName", new[] { pFile });
+                    var e = new System.Windows.Forms.DragEventArgs(data, 0, 10, 10, System.Windows.Forms.DragDropEffects.Copy, System.Windows.Forms.DragDropEffects.None);
+                    dragOver.Invoke(dlg, new object[] { dlg, e });
+                    return e;
+                };
+                timer.Start();
+                try
+                {
+                    var txt = over("/tmp/tags.txt");
+                    Assert.Empty(shown);
+                    Assert.Equal(System.Windows.Forms.DragDropEffects.None, txt.Effect);
+
+                    var csv = over("/tmp/tags.csv");
+                    Assert.Equal(System.Windows.Forms.DragDropEffects.Copy, csv.Effect);
+                    Assert.Equal("/tmp/tags.csv", DialogDriver.Get<System.Windows.Forms.TextBox>(dlg, "tbImportTags_FileName").Text);
+                }
+                finally { timer.Stop(); timer.Dispose(); }
+            }
+        }
     }
 }

@@ -479,9 +479,12 @@ namespace Ixravik
                 string[] sFileName = new string[1];
                 sFileName = (string[])e.Data.GetData("FileName", true);
                 if (sFileName[0].ToString().EndsWith(".csv") || sFileName[0].ToString().EndsWith(".CSV"))
+                {
                     tbImportTags_FileName.Text = sFileName[0].ToString();
+                    e.Effect = DragDropEffects.Copy;
+                }
                 else
-                    MessageBox.Show("Only files having extention of '.csv' has to be imported.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Effect = DragDropEffects.None;
             }
         }
 
