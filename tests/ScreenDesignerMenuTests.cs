@@ -313,6 +313,58 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
+        // Draw > Snap to Grid on, a rectangle drawn in a popup moved to 20,30: it starts at the grid point under
+        // the press in the popup, whose grid starts at its corner, and is held relative to the popup as when drawn
+        // without snapping (it was held at the screen's point, so it showed moved by the popup's corner).
+        [Fact]
+        public void ARectangleSnappedToTheGridInAMovedPopupStartsWhereItIsDrawn()
+        {
+            DialogDriver.NoProjectTags();
+            var mdi = new ScreenMDI(ProjectType.C1240);
+            try
+            {
+                mdi.Show();
+                DialogDriver.Run(mdi, "tsbNewPopUpScreen_Click");
+                var screen = mdi.GetScreenData(CommonConstants.iActiveScreenNumber);
+                mdi.RefreshProperties();
+                var props = DialogDriver.Get<EditScreenProperties>(mdi, "_screenMDIScrProp");
+                props.TopLeft = new Point(20, 30);
+                props.Size = new Size(150, 100);
+                typeof(ScreenMDI).GetMethod("pGridScreenMDI_Properties_PropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mdi, new object[] { null, null });
+                DialogDriver.Run(mdi, "msmiSnapToGrid_Click");
+                DialogDriver.Run(mdi, "msmiRectangle_Click");
+                foreach (var step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                    typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi.ActiveMdiChild, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step == "OnMouseDown" ? 31 : 70, step == "OnMouseDown" ? 41 : 80, 0) });
+
+                Assert.Equal(new Point(8, 8), screen.ScreenShapes.OfType<ClassList.Rectangle>().Single().ShapeTL);
+            }
+            finally
+            {
+                CommonConstants.ProductDataInfo.BlSnapToGrid = false;
+                mdi.Close();
+            }
+        }
+
+        // File > New Library with its location a folder that is not there: the dialog says why and stays open for
+        // another location (the click threw out of the dialog).
+        [Fact]
+        public void ANewLibraryInAFolderThatIsNotThereIsToldAndTheDialogStaysOpen()
+        {
+            var dialog = new NewLibrary { LibraryLocation = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "NoSuchFolder" + System.Guid.NewGuid().ToString("N")) };
+            try
+            {
+                DialogDriver.Show(dialog);
+                Field<TextBox>(dialog, "tbxNewLibrary_Name").Text = "Pumps";
+
+                var shown = DialogDriver.Run(dialog, "btnNewLibrary_OK_Click");
+
+                Assert.Single(shown);
+                Assert.True(dialog.Visible);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+            }
+            finally { dialog.Close(); }
+        }
+
         // The grid's editor service: shows an editor's dialog, which Use works as a user does.
         class EditorService : System.Windows.Forms.Design.IWindowsFormsEditorService
         {

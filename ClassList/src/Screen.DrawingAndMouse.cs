@@ -326,10 +326,12 @@ namespace ClassList
                 }
                 if (CommonConstants.ProductDataInfo.BlSnapToGrid)
                 {
-                    // Integer division floors the point to the grid. For example, with grid width
-                    // 8, X = 21 becomes 16. A grid size of zero throws a DivideByZeroException.
-                    iX = e.X / CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Width * CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Width;
-                    iY = e.Y / CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Height * CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Height;
+                    // The point is made relative to the popup origin, where the popup's grid starts
+                    // and as shapes are stored, then integer division floors it to the grid. For
+                    // example, with grid width 8, X = 21 becomes 16. A grid size of zero throws a
+                    // DivideByZeroException.
+                    iX = (e.X - Prizm3ScreenStructure._TopLeftX) / CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Width * CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Width;
+                    iY = (e.Y - Prizm3ScreenStructure._TopLeftY) / CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Height * CommonConstants.ProductDataInfo.SzAlphanumericGridSize.Height;
                     MouseEventArgs eSnap = new MouseEventArgs(e.Button, e.Clicks, iX, iY, e.Delta);
                     AddShape(sender, eSnap, pForm);
                 }

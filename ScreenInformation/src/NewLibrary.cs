@@ -147,25 +147,35 @@ namespace ScreenInformation
 					// while "a.b" is kept as typed.
 					if(_newLibName.IndexOf(".")<=0)
 						_newLibName+=".lib";
-					//Check for existance of already available library with the same name
-					if(File.Exists(Path.Combine(_locationName,_newLibName)))
-						if(MessageBox.Show("The Library already exist, \nDo you want to overwrite?","Error",MessageBoxButtons.YesNo,MessageBoxIcon.Error)==DialogResult.No)
-							return;
+					try
+					{
+						//Check for existance of already available library with the same name
+						if(File.Exists(Path.Combine(_locationName,_newLibName)))
+							if(MessageBox.Show("The Library already exist, \nDo you want to overwrite?","Error",MessageBoxButtons.YesNo,MessageBoxIcon.Error)==DialogResult.No)
+								return;
 					
-					FileStream fs;
-					if(File.Exists(Path.Combine(_locationName,_newLibName)))
-					{
-						// FileMode.Create truncates the existing file to zero length.
-						fs =File.Open(Path.Combine(_locationName,_newLibName),FileMode.Create);
-                        // Overwriting reports Cancel; OK means only that a new file was created.
-                        this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+						FileStream fs;
+						if(File.Exists(Path.Combine(_locationName,_newLibName)))
+						{
+							// FileMode.Create truncates the existing file to zero length.
+							fs =File.Open(Path.Combine(_locationName,_newLibName),FileMode.Create);
+                            // Overwriting reports Cancel; OK means only that a new file was created.
+                            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+						}
+						else
+						{
+                            fs = File.Create(Path.Combine(_locationName,_newLibName));
+                            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+						}
+                        fs.Close();
 					}
-					else
+					catch(Exception exp)
 					{
-                        fs = File.Create(Path.Combine(_locationName,_newLibName));
-                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
+						// A location with no such folder, or a name or location no file can have, is told
+						// and the dialog stays open for another.
+						MessageBox.Show(exp.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+						return;
 					}
-                    fs.Close();
 					this.Close();
 				}
 		}
