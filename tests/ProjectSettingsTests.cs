@@ -361,6 +361,32 @@ namespace Tests
             }
         }
 
+        // A unit with analog outputs and no analog input, its output channel kept and enabled: the dialog opens with the
+        // output types open to a change (and the input types, of which there are no channels, closed).
+        [Fact]
+        public void AnAnalogUnitWithoutInputsOpensWithItsOutputTypesUsable()
+        {
+            InProgramFolder(760);
+            System.Data.DataTable table = CommonConstants.dsRecentProjectList.Tables["AnalogConfig"];
+            System.Data.DataRow row = table.Rows.Add("9", "9", "0", "True", "False", "False", "False", "False", "False", "1", "True", "True", "False", "False", "False");
+            try
+            {
+                using (var f = new AnalogConfiguration { SelectedModelId = 9, SelectedHIOlId = 9 })
+                {
+                    var output = new List<CommonConstants.AnalogOutputConfiguration> { new CommonConstants.AnalogOutputConfiguration
+                        { OutputChannelIndex = 1, OutputChannelTypeIndex = 1, OutputChannelTypeChar = (byte)'V', OutputDataRegister2Value = 5 } };
+                    f.ShowConfiguration(new List<CommonConstants.AnalogInputConfiguration>(), output, false, true);
+                    Show(f);
+                    Assert.Equal("0-10 V", Get<TreeView>(f, "tv_NewProject_AnalogConfig_OutputChannelType").SelectedNode.Text);
+                    Assert.Equal(new[] { false, true }, new[] { "Input", "Output" }.Select(s => Get<TreeView>(f, "tv_NewProject_AnalogConfig_" + s + "ChannelType").Enabled).ToArray());
+                }
+            }
+            finally
+            {
+                table.Rows.Remove(row);
+            }
+        }
+
         [Fact]
         public void TheUnitPageOpensOnTheUnitOfTheFirstPageAndAUnitChosenThereIsTheProjects()
         {

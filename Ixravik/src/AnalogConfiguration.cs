@@ -135,9 +135,9 @@ namespace Ixravik
             this.objAnalogInputConfig.InputChannelDependentTypeIndex = (byte)0;
             this.objAnalogInputConfig.InputCalibration = (byte)0;
             this.objAnalogInputConfig.InputDataRegister2TypeIndex = (byte)0;
-            // -1 lies outside what Apply can store, since Apply writes a byte of 0..255. A channel
-            // that was never applied therefore never equals an entered address in the duplicate
-            // checks.
+            // -1 lies outside what Apply can store, since Apply writes the box's value, which its
+            // ValueChanged handler keeps at 0..999. A channel that was never applied therefore
+            // never equals an entered address in the duplicate checks.
             this.objAnalogInputConfig.InputDataRegister2Value = -1;
             this.objAnalogInputConfig.InputDataRegister4TypeIndex = (byte)0;
             this.objAnalogInputConfig.InputDataRegister4Value = (byte)0;
@@ -331,7 +331,7 @@ namespace Ixravik
                         this.tv_NewProject_AnalogConfig_OutputChannelType.Select();
                     }
                     else
-                        this.tv_NewProject_AnalogConfig_OutputChannelType.Enabled = false;
+                        this.tv_NewProject_AnalogConfig_InputChannelType.Enabled = false;
                     if (this.lstAnalogOutputStruct.Count > 0)
                     {
                         if (this.tv_NewProject_AnalogConfig_OutputChannelType.Nodes[(int)this.lstAnalogOutputStruct[0].OutputChannelIndex].Nodes.Count != 0)
