@@ -201,5 +201,43 @@ namespace Tests
                 CommonConstants.ProjectHMILadderType = strType;
             }
         }
+
+        // Listed by model, a unit with the IEC61131-3 / native ladder choice (the FL005 PLC) offers that choice, and OK
+        // takes the unit and the choice. The unit list of that software names each unit by its sub-model (ModelName), as
+        // the page's port lookup reads it.
+        [Fact]
+        public void TheUnitPageListingModelsOffersTheLadderChoiceOfAnIECUnitAndTakesItOnOK()
+        {
+            InProgramFolder(760);
+            string strType = CommonConstants.ProjectHMILadderType;
+            CommonConstants.ProjectHMILadderType = "";
+            CommonConstants.g_Build_IEC_Ladder = false;
+            System.Data.DataTable units = CommonConstants.dsRecentProjectList.Tables["UnitInformation"];
+            System.Data.DataRow row = units.NewRow();
+            row.ItemArray = units.Select("SubModel='FL005'")[0].ItemArray;
+            row["ModelName"] = "FL005";
+            units.Rows.Add(row);
+            try
+            {
+                using (var page = new NewProjectSelectUnit(2) { ProductSeries = "FlexiLogics" })
+                {
+                    Show(page);
+                    Assert.Equal("FL005", Get<ComboBox>(page, "cmbxSubModel").SelectedItem);
+                    Assert.True(CommonConstants.g_Build_IEC_Ladder);
+                    Assert.Equal(new object[] { "IEC61131-3", "Native Ladder" }, Get<ComboBox>(page, "CB_LadderLang").Items.Cast<object>().ToArray());
+                    // IEC61131-3 chosen, OK (the page lists no series): the unit is taken, with the series the page was given.
+                    Get<ComboBox>(page, "CB_LadderLang").SelectedItem = "IEC61131-3";
+                    Run(page, "btnOk_Click");
+                    Assert.Equal(new object[] { DialogResult.OK, "FL005", "FlexiLogics", true }, new object[] { page.DialogResult, page.SubModelName, page.ProductSeries, CommonConstants.g_Support_IEC_Ladder });
+                }
+            }
+            finally
+            {
+                units.Rows.Remove(row);
+                CommonConstants.ProjectHMILadderType = strType;
+                CommonConstants.g_Build_IEC_Ladder = false;
+                CommonConstants.g_Support_IEC_Ladder = false;
+            }
+        }
     }
 }

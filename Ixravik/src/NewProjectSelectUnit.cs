@@ -577,7 +577,10 @@ namespace Ixravik
                 this.DialogResult = DialogResult.OK;
                 this.strModelName = cmbxSelModel.SelectedItem.ToString();
                 this.strSubModelName = cmbxSubModel.SelectedItem.ToString();
-                this.strProductSeries = cmbxProductSeries.SelectedItem.ToString();
+                // Only the image builder mode lists series; listed by model, the page keeps the
+                // series it was given.
+                if (cmbxProductSeries.SelectedItem != null)
+                    this.strProductSeries = cmbxProductSeries.SelectedItem.ToString();
                 this.Close();
             }
         }
@@ -691,10 +694,11 @@ namespace Ixravik
                 strScreenheight = drSel.ItemArray[8].ToString();
                 strResolution = strScreenWidth + " x " + strScreenheight;
                 this.lblSelectModel_ResolutionValue.Text = strResolution;
+                // Column 13 of the sub-model's UnitInformation row holds its product ID, as
+                // SetDescription reads it in the other branch.
+                pProductId = Convert.ToInt32(drSel.ItemArray[13].ToString());
             }
 
-            // In the spec-panel branch pProductId is still 0 at this point, so the IEC check is
-            // made for ID 0.
             if (CommonConstants.IsProductSupportsIEC(pProductId))
             {
                 lbLadder1.Visible = true;
