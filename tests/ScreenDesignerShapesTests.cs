@@ -1849,9 +1849,10 @@ namespace Tests
             typeof(DialogDriver).GetMethod("Answering", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { DialogResult.OK, pEdits });
         }
 
-        // A BCD multiple bar graph on the 2-byte RegB with the maximum 1000 takes the minimum 500, below it.
+        // A BCD multiple bar graph on the 2-byte RegB with the maximum 1000 takes the minimum 500, below it, and
+        // then does not take the maximum 400, below its minimum.
         [Fact]
-        public void ABCDMultipleBarGraphTakesAMinimumBelowItsMaximum()
+        public void ABCDMultipleBarGraphComparesItsMaximumAndMinimumAsBCD()
         {
             DialogDriver.NoProjectTags();
             RegisterTags(0);
@@ -1864,25 +1865,7 @@ namespace Tests
                 props.TagName = "RegB";
                 Answered(() => { props.bMaxTagValue = "1000"; props.bMinTagValue = "500"; });
                 Assert.Equal(new[] { "1000", "500" }, new[] { props.bMaxTagValue, props.bMinTagValue });
-            }
-            finally { mdi.Close(); }
-        }
-
-        // A BCD multiple bar graph on the 2-byte RegB with the maximum 1000 and the minimum 500 does not take the
-        // maximum 400, below its minimum.
-        [Fact]
-        public void ABCDMultipleBarGraphRefusesAMaximumBelowItsMinimum()
-        {
-            DialogDriver.NoProjectTags();
-            RegisterTags(0);
-            var mdi = new ScreenMDI(ProjectType.C1240);
-            try
-            {
-                Draw(mdi, "msmiMultipleBargraph_Click");
-                var props = Assert.IsType<MultiBarGraph>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
-                props.DataTypes = BarList._DataType[3];
-                props.TagName = "RegB";
-                Answered(() => { props.bMaxTagValue = "1000"; props.bMinTagValue = "500"; props.bMaxTagValue = "400"; });
+                Answered(() => props.bMaxTagValue = "400");
                 Assert.Equal(new[] { "1000", "500" }, new[] { props.bMaxTagValue, props.bMinTagValue });
             }
             finally { mdi.Close(); }

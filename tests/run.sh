@@ -4,6 +4,9 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build PanelConfigurator.slnx -v q -nologo
 export MONO_IOMAP=all
+# A machine's own locale, as a user's has: Mono's C locale gives no culture for its keyboard layout id,
+# which the task dialogs' number boxes build on each change.
+export LANG=en_US.UTF-8
 out=$(mktemp)
 # The runner runs beside Tests.dll and in its app domain, so the program's folder (Application.StartupPath,
 # where the data files are copied) is tests/bin/Debug, as it is for the program.
