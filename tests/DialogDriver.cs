@@ -81,7 +81,7 @@ namespace Tests
             });
         }
 
-        static List<string> Answering(DialogResult pAnswer, Action pAction)
+        internal static List<string> Answering(DialogResult pAnswer, Action pAction)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 50 };

@@ -140,7 +140,7 @@ namespace Tests
         // Runs pAction answering the message boxes it raises, as DialogDriver.Run does; returns their texts.
         static System.Collections.Generic.List<string> Answered(System.Action pAction)
         {
-            return (System.Collections.Generic.List<string>)typeof(DialogDriver).GetMethod("Answering", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { DialogResult.OK, pAction });
+            return DialogDriver.Answering(DialogResult.OK, pAction);
         }
 
         // The grid's Ranges of a message display on a 2-byte tag, used twice: Add, an overlapping limit

@@ -1843,12 +1843,6 @@ namespace Tests
             finally { mdi.Close(); }
         }
 
-        // The grid's edits run as the user makes them; their message boxes are answered OK.
-        static void Answered(System.Action pEdits)
-        {
-            typeof(DialogDriver).GetMethod("Answering", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { DialogResult.OK, pEdits });
-        }
-
         // A BCD multiple bar graph on the 2-byte RegB with the maximum 1000 takes the minimum 500, below it, and
         // then does not take the maximum 400, below its minimum.
         [Fact]
@@ -1863,9 +1857,9 @@ namespace Tests
                 var props = Assert.IsType<MultiBarGraph>(DialogDriver.Get<PropertyGrid>(mdi, "pGridScreenMDI_Properties").SelectedObject);
                 props.DataTypes = BarList._DataType[3];
                 props.TagName = "RegB";
-                Answered(() => { props.bMaxTagValue = "1000"; props.bMinTagValue = "500"; });
+                DialogDriver.Answering(DialogResult.OK, () => { props.bMaxTagValue = "1000"; props.bMinTagValue = "500"; });
                 Assert.Equal(new[] { "1000", "500" }, new[] { props.bMaxTagValue, props.bMinTagValue });
-                Answered(() => props.bMaxTagValue = "400");
+                DialogDriver.Answering(DialogResult.OK, () => props.bMaxTagValue = "400");
                 Assert.Equal(new[] { "1000", "500" }, new[] { props.bMaxTagValue, props.bMinTagValue });
             }
             finally { mdi.Close(); }
