@@ -463,7 +463,7 @@ namespace ScreenInformation
                         {
                             if (Int64.TryParse(tbxTaskList_WaitOperandNumber.Text, out f))
                             {
-                                if (Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) > 2147483647 || Convert.ToInt64(tbxTaskList_WaitOperandNumber.Text) < -2147483648)
+                                if (f > 2147483647 || f < -2147483648)
                                 {
                                     strchar = strbxresulttt.ToCharArray();
                                     for (int newvar = 0; newvar < strbxresulttt.Length - 1; newvar++)
